@@ -1,0 +1,24 @@
+using Torlenex.JTLWawi.Modell.Workflow;
+using System.ComponentModel.DataAnnotations.Schema;
+
+namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
+{
+    /// <summary>
+    /// Event numbers below 100 cast straight to the enum. Any number of 100 or above reads as
+    /// PropertyChanged.
+    /// </summary>
+    internal class CreditNoteWorkflow : Workflow, ICreditNoteWorkflow
+    {
+        [NotMapped]
+        public NWorkflowCreditNoteEvent Event
+        {
+            get { return EventNumber < 100 ? (NWorkflowCreditNoteEvent) EventNumber : NWorkflowCreditNoteEvent.PropertyChanged; }
+            // Setting PropertyChanged stores its own enum value, which the getter reads back only
+            // if it is below 100.
+            set { EventNumber = (int)value; }
+        }
+
+        [NotMapped]
+        public override NWorkflowObjektType ObjectType => NWorkflowObjektType.Creditnote;
+    }
+}

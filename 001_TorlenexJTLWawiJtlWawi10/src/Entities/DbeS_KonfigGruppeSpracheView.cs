@@ -1,0 +1,21 @@
+namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
+{
+    using System.ComponentModel.DataAnnotations;
+    using Torlenex.JTLWawi.JtlWawi1_0.Ef;
+
+    /// <summary>
+    /// Name and description of a configurator group in one language for one shop.
+    /// </summary>
+    public class DbeS_KonfigGruppeSpracheView : EfBaseEntity
+    {
+        public int KonfiggruppeId { get; set; }
+
+        public int SpracheId { get; set; }
+
+        public string Name { get; set; }
+
+        public string Beschreibung { get; set; }
+
+        public int ShopId { get; set; }
+    }
+}

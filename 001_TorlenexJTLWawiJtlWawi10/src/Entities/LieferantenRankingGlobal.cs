@@ -1,0 +1,21 @@
+using System;
+using Torlenex.JTLWawi.JtlWawi1_0.Ef;
+
+namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
+{
+    /// <summary>
+    /// Global supplier ranking per LieferantId and Type, with share and flat amount.
+    /// </summary>
+    public class LieferantenRankingGlobal : EfBaseEntity
+    {
+        public int LieferantId { get; set; }
+        public byte Type { get; set; }
+        public int Rang { get; set; }
+        public int? RangMax { get; set; }
+        public decimal AnteilProzent { get; set; }
+        public decimal Pauschal { get; set; }
+        public DateTime? Stand { get; set; }
+        public DateTime? Von { get; set; }
+        public byte[] Rowversion { get; set; }
+    }
+}

@@ -1,0 +1,28 @@
+using Torlenex.JTLWawi.JtlWawi1_0.Ef;
+using Torlenex.Core.EntityFramework;
+
+namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
+{
+    /// <summary>
+    /// Read model for stock figures of variation combinations. Every stock figure is nullable, so
+    /// sums over these rows need null handling.
+    /// </summary>
+    public class MaintenanceIntern_LagerbestandVarkombinationView : EfBaseEntity 
+    {
+        public int ArtikelId { get; set; }
+        public decimal? BestandEigen { get; set; }
+        public decimal? Bestand { get; set; }
+        public decimal? Verfuegbar { get; set; }
+        public decimal? VerfuegbarGesperrt { get; set; }
+        public decimal? InAuftraegen { get; set; }
+        public decimal? Zulauf { get; set; }
+        public int LagerAktiv { get; set; }
+        public int Artikeltyp { get; set; }
+        public int Teilbar { get; set; }
+        public int LagerKleinerNull { get; set; }
+
+        public MaintenanceIntern_LagerbestandVarkombinationView()
+        {
+        }
+    }
+}

@@ -1,0 +1,33 @@
+#pragma warning disable 1591
+
+namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
+{
+    /// <summary>
+    /// Tax keys per shipping method and rate; zone, class and each key id may be null.
+    /// </summary>
+    public class Steuern_VersandartSteuerschluesselView : Ef.EfBaseEntity
+    {
+
+        public int VersandArtId {get; set;}
+
+        public int SteuersatzId {get; set;}
+
+        public System.Nullable<int> SteuerzoneId {get; set;}
+
+        public System.Nullable<int> SteuerklasseId {get; set;}
+
+        public System.Nullable<int> SteuerschluesselId {get; set;}
+
+        public System.Nullable<int> SteuerschluesselIglId {get; set;}
+
+        public System.Nullable<int> SteuerschluesselUstIglId {get; set;}
+
+        public System.Nullable<int> SteuerschluesselReverseChargeId {get; set;}
+
+
+        public Steuern_VersandartSteuerschluesselView()
+        {
+        }
+    }
+}
+#pragma warning restore 1591

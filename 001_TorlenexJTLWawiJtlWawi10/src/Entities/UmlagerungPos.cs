@@ -1,0 +1,12 @@
+namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
+{
+    using System.Data.Entity;
+
+    public class UmlagerungPos : JTLWawi.JtlWawi1_0.Ef.EfBaseEntity
+    {
+        public int UmlagerungPosId { get; set; } // UmlagerungPos.ID (Primary key)
+        public int UmlagerungId { get; set; } // UmlagerungId
+        public int AuftragPositionId { get; set; } // AuftragPositionId
+        public string SellerSku { get; set; } // SellerSku (length: 40)
+    }
+}

@@ -1,0 +1,13 @@
+namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
+{
+    using System.Data.Entity;
+
+    public class UserSetting : JTLWawi.JtlWawi1_0.Ef.EfBaseEntity
+    {
+        public int UserSettingId { get; set; } // UserSetting.ID (Primary key)
+        public int BenutzerId { get; set; } // BenutzerId
+        public string Name { get; set; } // Name (length: 255)
+        public string Wert { get; set; } // Wert (length: 2147483647)
+        public byte[] Rowversion { get; set; } // RowVersion (timestamp)
+    }
+}

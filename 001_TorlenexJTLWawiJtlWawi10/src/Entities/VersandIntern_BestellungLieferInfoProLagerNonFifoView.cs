@@ -1,0 +1,14 @@
+namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
+{
+    /// <summary>
+    /// Deliverability per order and warehouse from the non-FIFO variant.
+    /// </summary>
+    public class VersandIntern_BestellungLieferInfoProLagerNonFifoView:Torlenex.JTLWawi.JtlWawi1_0.Ef.EfBaseEntity
+    {
+        public int BestellungId { get; set; }
+        public int WarenLagerId { get; set; }
+        public int? LieferbarEigen { get; set; }
+        public int? Lieferbar { get; set; }
+        public int? HatTeilmengen { get; set; }
+    }
+}

@@ -1,0 +1,469 @@
+namespace Torlenex.JTLWawi.JtlWawi1_0.Maps {
+    // Mappings
+    using System.ComponentModel.DataAnnotations.Schema;
+    using System.Data.SqlTypes;
+    using System.Diagnostics.CodeAnalysis;
+    using DbExtensions;
+    using Torlenex.JTLWawi.JtlWawi1_0.Entities;
+    /// <summary>
+    /// Maps each recorded status change of a stock demand, keeping the status before and after, who
+    /// made the change and when.
+    /// </summary>
+    public class Beschaffung_ItemStockDemandStatusTransitionConfiguration : System.Data.Entity.ModelConfiguration.EntityTypeConfiguration<Beschaffung_ItemStockDemandStatusTransition> {
+
+        /// <summary>
+        /// Without an explicit schema the table is looked up in the Beschaffung schema.
+        /// </summary>
+        public Beschaffung_ItemStockDemandStatusTransitionConfiguration() : this("Beschaffung") {
+        }
+
+        public Beschaffung_ItemStockDemandStatusTransitionConfiguration(string schema) {
+            // The schema is placed in front of the table name, so a different schema passed in
+            // selects a table of the same name there.
+            this.ToTable($"{schema}.tItemStockDemandStatusTransition");
+            this.HasKey(x => x.ItemStockDemandStatusTransitionId);
+
+            // The key is assigned by the database on insert and is only known after SaveChanges.
+            this.Property(x => x.ItemStockDemandStatusTransitionId)
+                .HasColumnName(@"kItemStockDemandStatusTransition")
+                .IsRequired()
+                .HasColumnType("int")
+                .HasDatabaseGeneratedOption(DatabaseGeneratedOption.Identity);
+
+            this.Property(x => x.ItemStockDemandId)
+                .HasColumnName(@"kItemStockDemand")
+                .IsRequired()
+                .HasColumnType("int");
+
+            this.Property(x => x.BenutzerId)
+                .HasColumnName(@"kBenutzer")
+                .IsRequired()
+                .HasColumnType("int");
+
+            // The comment is required, so an empty string must be stored when there is nothing to
+            // say; null fails validation before the save.
+            this.Property(x => x.Comment)
+                .HasColumnName(@"cComment")
+                .IsRequired()
+                .HasColumnType("ntext")
+                .IsMaxLength();
+
+            // Both status values are stored as tinyint, so they must stay within 0 to 255.
+            this.Property(x => x.PreviousStatus)
+                .HasColumnName(@"nPreviousStatus")
+                .IsRequired()
+                .HasColumnType("tinyint");
+
+            this.Property(x => x.NextStatus)
+                .HasColumnName(@"nNextStatus")
+                .IsRequired()
+                .HasColumnType("tinyint");
+
+            // The time is kept with its offset, so changes made in different time zones still
+            // compare in the right order.
+            this.Property(x => x.CreationDate)
+                .HasColumnName(@"dCreationDate")
+                .IsRequired()
+                .HasColumnType("datetimeoffset");
+
+            // SQL Server fills this timestamp column on every write, so it is never sent in
+            // inserts or updates; EF includes it in the WHERE clause of updates and deletes, and a
+            // changed value makes the save fail with a concurrency exception instead of
+            // overwriting another writer's change.
+            this.Property(x => x.Rowversion)
+                .HasColumnName(@"bRowversion")
+                .IsRequired()
+                .IsFixedLength()
+                .HasColumnType("timestamp")
+                .HasMaxLength(8)
+                .IsRowVersion()
+                .HasDatabaseGeneratedOption(DatabaseGeneratedOption.Computed);
+
+            // Foreign keys
+            this.HasRequired(a => a.Beschaffung_ItemStockDemand)
+                .WithMany(b => b.Beschaffung_ItemStockDemandStatusTransitions)
+                .HasForeignKey(c => c.ItemStockDemandId);
+        }
+    }
+
+    /// <summary>
+    /// Maps which shipping method is used for a transfer from one warehouse to another.
+    /// </summary>
+    public class Beschaffung_UmlagerungVersandartenMappingConfiguration : System.Data.Entity.ModelConfiguration.EntityTypeConfiguration<Beschaffung_UmlagerungVersandartenMapping> {
+
+        public Beschaffung_UmlagerungVersandartenMappingConfiguration() : this("Beschaffung") {
+        }
+
+        public Beschaffung_UmlagerungVersandartenMappingConfiguration(string schema) {
+            this.ToTable($"{schema}.tUmlagerungVersandartenMapping");
+            // One shipping method per pair of source and target warehouse; the pair is the key, so
+            // a second entry for the same route replaces nothing and fails as a duplicate key.
+            this.HasKey(x => new { x.StartlagerId, x.ZiellagerId });
+
+            // Both warehouse keys are supplied by the caller, never generated by the database, so
+            // they must be set before the entity is added.
+            this.Property(x => x.StartlagerId)
+                .HasColumnName(@"kStartlager")
+                .IsRequired()
+                .HasColumnType("int")
+                .HasDatabaseGeneratedOption(DatabaseGeneratedOption.None);
+
+            this.Property(x => x.ZiellagerId)
+                .HasColumnName(@"kZiellager")
+                .IsRequired()
+                .HasColumnType("int")
+                .HasDatabaseGeneratedOption(DatabaseGeneratedOption.None);
+
+            this.Property(x => x.VersandartId)
+                .HasColumnName(@"kVersandart")
+                .IsRequired()
+                .HasColumnType("int");
+        }
+    }
+
+    /// <summary>
+    /// Maps the view of quantities on the shopping list, one row per item.
+    /// </summary>
+    public class Bestand_AufEinkaufslisteViewConfiguration : System.Data.Entity.ModelConfiguration.EntityTypeConfiguration<Bestand_AufEinkaufslisteView> {
+
+        public Bestand_AufEinkaufslisteViewConfiguration() : this("Bestand") {
+        }
+
+        public Bestand_AufEinkaufslisteViewConfiguration(string schema) {
+            this.ToTable($"{schema}.vAufEinkaufsliste");
+            this.HasKey(x => x.ArtikelId);
+
+            this.Property(x => x.ArtikelId)
+                .HasColumnName(@"kArtikel")
+                .IsRequired()
+                .HasColumnType("int");
+
+            // The quantity is nullable, so an item with no shopping list amount comes back as null
+            // rather than zero and callers must handle both.
+            this.Property(x => x.Anzahl)
+                .HasColumnName(@"fAnzahl")
+                .IsOptional()
+                .HasColumnType("decimal")
+                .HasPrecision(38, 13);
+        }
+    }
+
+    /// <summary>
+    /// Maps the view of stock per item and warehouse, including stock blocked for availability and
+    /// for delivery.
+    /// </summary>
+    public class Bestand_BestandBestandsartikelProLagerViewConfiguration : System.Data.Entity.ModelConfiguration.EntityTypeConfiguration<Bestand_BestandBestandsartikelProLagerView> {
+
+        public Bestand_BestandBestandsartikelProLagerViewConfiguration() : this("Bestand") {
+        }
+
+        public Bestand_BestandBestandsartikelProLagerViewConfiguration(string schema) {
+            this.ToTable($"{schema}.vBestandBestandsartikelProLager");
+            // Stock is split per warehouse here, so the item alone repeats across rows; the item
+            // and warehouse together must stay the key or rows of one item would be merged on
+            // load.
+            this.HasKey(x => new { x.ArtikelId, x.WarenLagerId });
+
+            this.Property(x => x.ArtikelId)
+                .HasColumnName(@"kArtikel")
+                .IsRequired()
+                .HasColumnType("int");
+
+            this.Property(x => x.WarenLagerId)
+                .HasColumnName(@"kWarenLager")
+                .IsRequired()
+                .HasColumnType("int");
+
+            // All three stock figures are nullable; a missing sum reads as null, not zero, and
+            // with 13 decimal places a value of 1.5 is stored as 1.5000000000000.
+            this.Property(x => x.Bestand)
+                .HasColumnName(@"fBestand")
+                .IsOptional()
+                .HasColumnType("decimal")
+                .HasPrecision(38, 13);
+
+            this.Property(x => x.BestandGesperrtFuerVerfuegbar)
+                .HasColumnName(@"fBestandGesperrtFuerVerfuegbar")
+                .IsOptional()
+                .HasColumnType("decimal")
+                .HasPrecision(38, 13);
+
+            this.Property(x => x.BestandGesperrtFuerAuslieferung)
+                .HasColumnName(@"fBestandGesperrtFuerAuslieferung")
+                .IsOptional()
+                .HasColumnType("decimal")
+                .HasPrecision(38, 13);
+        }
+    }
+
+    /// <summary>
+    /// Maps the view of stock totals per item across all warehouses.
+    /// </summary>
+    public class Bestand_BestandBestandsartikelViewConfiguration : System.Data.Entity.ModelConfiguration.EntityTypeConfiguration<Bestand_BestandBestandsartikelView> {
+
+        public Bestand_BestandBestandsartikelViewConfiguration() : this("Bestand") {
+        }
+
+        public Bestand_BestandBestandsartikelViewConfiguration(string schema) {
+            this.ToTable($"{schema}.vBestandBestandsartikel");
+            this.HasKey(x => x.ArtikelId);
+
+            this.Property(x => x.ArtikelId)
+                .HasColumnName(@"kArtikel")
+                .IsRequired()
+                .HasColumnType("int");
+
+            this.Property(x => x.Bestand)
+                .HasColumnName(@"fBestand")
+                .IsOptional()
+                .HasColumnType("decimal")
+                .HasPrecision(38, 13);
+
+            this.Property(x => x.BestandGesperrtFuerVerfuegbar)
+                .HasColumnName(@"fBestandGesperrtFuerVerfuegbar")
+                .IsOptional()
+                .HasColumnType("decimal")
+                .HasPrecision(38, 13);
+
+            this.Property(x => x.BestandGesperrtFuerAuslieferung)
+                .HasColumnName(@"fBestandGesperrtFuerAuslieferung")
+                .IsOptional()
+                .HasColumnType("decimal")
+                .HasPrecision(38, 13);
+        }
+    }
+
+    /// <summary>
+    /// Maps the view of stock for simple variations, one row per item.
+    /// </summary>
+    public class Bestand_BestandEinfacheVariationViewConfiguration : System.Data.Entity.ModelConfiguration.EntityTypeConfiguration<Bestand_BestandEinfacheVariationView> {
+
+        public Bestand_BestandEinfacheVariationViewConfiguration() : this("Bestand") {
+        }
+
+        public Bestand_BestandEinfacheVariationViewConfiguration(string schema) {
+            this.ToTable($"{schema}.vBestandEinfacheVariation");
+            this.HasKey(x => x.ArtikelId);
+
+            this.Property(x => x.ArtikelId)
+                .HasColumnName(@"kArtikel")
+                .IsRequired()
+                .HasColumnType("int");
+
+            // This quantity is mapped with precision 25 rather than the 38 used in the other stock
+            // views, so it holds at most 12 integer digits before the 13 decimal places.
+            this.Property(x => x.Bestand)
+                .HasColumnName(@"fBestand")
+                .IsOptional()
+                .HasColumnType("decimal")
+                .HasPrecision(25, 13);
+        }
+    }
+
+    /// <summary>
+    /// Maps the view of stock held by suppliers, one row per item.
+    /// </summary>
+    public class Bestand_BestandLieferantenViewConfiguration : System.Data.Entity.ModelConfiguration.EntityTypeConfiguration<Bestand_BestandLieferantenView> {
+
+        public Bestand_BestandLieferantenViewConfiguration() : this("Bestand") {
+        }
+
+        public Bestand_BestandLieferantenViewConfiguration(string schema) {
+            this.ToTable($"{schema}.vBestandLieferanten");
+            this.HasKey(x => x.ArtikelId);
+
+            this.Property(x => x.ArtikelId)
+                .HasColumnName(@"kArtikel")
+                .IsRequired()
+                .HasColumnType("int");
+
+            this.Property(x => x.Bestand)
+                .HasColumnName(@"fBestand")
+                .IsOptional()
+                .HasColumnType("decimal")
+                .HasPrecision(38, 13);
+        }
+    }
+
+    /// <summary>
+    /// Maps the view listing items kept in stock; only the item key is read.
+    /// </summary>
+    public class Bestand_BestandsartikelViewConfiguration : System.Data.Entity.ModelConfiguration.EntityTypeConfiguration<Bestand_BestandsartikelView> {
+
+        public Bestand_BestandsartikelViewConfiguration() : this("Bestand") {
+        }
+
+        public Bestand_BestandsartikelViewConfiguration(string schema) {
+            this.ToTable($"{schema}.vBestandsartikel");
+            this.HasKey(x => x.ArtikelId);
+
+            // The column is marked as generated by the database, so EF never writes it and expects
+            // the value back from the database; this matters only if the set is ever saved, since
+            // it maps a view.
+            this.Property(x => x.ArtikelId)
+                .HasColumnName(@"kArtikel")
+                .IsRequired()
+                .HasColumnType("int")
+                .HasDatabaseGeneratedOption(DatabaseGeneratedOption.Identity);
+        }
+    }
+
+    /// <summary>
+    /// Maps the view of stock figures for bills of materials.
+    /// </summary>
+    public class Bestand_BestandStuecklisteViewConfiguration : System.Data.Entity.ModelConfiguration.EntityTypeConfiguration<Bestand_BestandStuecklisteView> {
+
+        public Bestand_BestandStuecklisteViewConfiguration() : this("Bestand") {
+        }
+
+        public Bestand_BestandStuecklisteViewConfiguration(string schema) {
+            this.ToTable($"{schema}.vBestandStueckliste");
+            // A bill of materials row is only unique by item, item number and list together, so
+            // all three form the key; leaving one out would let EF collapse different rows into
+            // one tracked entity and return repeated or wrong figures.
+            this.HasKey(x => new { x.ArtikelId, x.ArtNr, x.StuecklisteId });
+
+            this.Property(x => x.ArtikelId)
+                .HasColumnName(@"kArtikel")
+                .IsRequired()
+                .HasColumnType("int");
+
+            // Part of the key, so it is required and limited to 100 characters like the column.
+            this.Property(x => x.ArtNr)
+                .HasColumnName(@"cArtNr")
+                .IsRequired()
+                .HasColumnType("nvarchar")
+                .HasMaxLength(100);
+
+            this.Property(x => x.StuecklisteId)
+                .HasColumnName(@"kStueckliste")
+                .IsRequired()
+                .HasColumnType("int");
+
+            this.Property(x => x.Bestand)
+                .HasColumnName(@"fBestand")
+                .IsOptional()
+                .HasColumnType("numeric")
+                .HasPrecision(38, 13);
+
+            this.Property(x => x.BestandEigen)
+                .HasColumnName(@"fBestandEigen")
+                .IsOptional()
+                .HasColumnType("numeric")
+                .HasPrecision(38, 13);
+
+            this.Property(x => x.BestandGesperrtVerfuegbar)
+                .HasColumnName(@"fBestandGesperrtVerfuegbar")
+                .IsOptional()
+                .HasColumnType("numeric")
+                .HasPrecision(38, 13);
+
+            this.Property(x => x.BestandGesperrtAuslieferung)
+                .HasColumnName(@"fBestandGesperrtAuslieferung")
+                .IsOptional()
+                .HasColumnType("numeric")
+                .HasPrecision(38, 13);
+
+            // Unlike the other quantities in this view, the available figure is mapped with 12
+            // decimal places rather than 13, so a value carried over from the other columns can
+            // lose its last digit.
+            this.Property(x => x.Verfuegbar)
+                .HasColumnName(@"fVerfuegbar")
+                .IsOptional()
+                .HasColumnType("numeric")
+                .HasPrecision(38, 12);
+
+            this.Property(x => x.Zulauf)
+                .HasColumnName(@"fZulauf")
+                .IsOptional()
+                .HasColumnType("numeric")
+                .HasPrecision(38, 13);
+
+            // The delivery date is nullable and uses datetime without an offset, unlike the status
+            // transition times.
+            this.Property(x => x.Lieferdatum)
+                .HasColumnName(@"dLieferdatum")
+                .IsOptional()
+                .HasColumnType("datetime");
+
+            this.Property(x => x.AufEinkaufsliste)
+                .HasColumnName(@"fAufEinkaufsliste")
+                .IsOptional()
+                .HasColumnType("decimal")
+                .HasPrecision(38, 13);
+        }
+    }
+
+    /// <summary>
+    /// Maps the view of stock figures for variation parent items, including quantities in orders,
+    /// incoming stock and shopping list amounts.
+    /// </summary>
+    public class Bestand_BestandVarkombivaterViewConfiguration : System.Data.Entity.ModelConfiguration.EntityTypeConfiguration<Bestand_BestandVarkombivaterView> {
+
+        public Bestand_BestandVarkombivaterViewConfiguration() : this("Bestand") {
+        }
+
+        public Bestand_BestandVarkombivaterViewConfiguration(string schema) {
+            this.ToTable($"{schema}.vBestandVarkombivater");
+            this.HasKey(x => x.ArtikelId);
+
+            this.Property(x => x.ArtikelId)
+                .HasColumnName(@"kArtikel")
+                .IsRequired()
+                .HasColumnType("int");
+
+            this.Property(x => x.Bestand)
+                .HasColumnName(@"fBestand")
+                .IsOptional()
+                .HasColumnType("decimal")
+                .HasPrecision(38, 13);
+
+            this.Property(x => x.BestandEigen)
+                .HasColumnName(@"fBestandEigen")
+                .IsOptional()
+                .HasColumnType("decimal")
+                .HasPrecision(38, 13);
+
+            this.Property(x => x.BestandGesperrtFuerVerfuegbar)
+                .HasColumnName(@"fBestandGesperrtFuerVerfuegbar")
+                .IsOptional()
+                .HasColumnType("decimal")
+                .HasPrecision(38, 13);
+
+            this.Property(x => x.BestandGesperrtFuerAuslieferung)
+                .HasColumnName(@"fBestandGesperrtFuerAuslieferung")
+                .IsOptional()
+                .HasColumnType("decimal")
+                .HasPrecision(38, 13);
+
+            this.Property(x => x.InAuftraegen)
+                .HasColumnName(@"fInAuftraegen")
+                .IsOptional()
+                .HasColumnType("decimal")
+                .HasPrecision(38, 13);
+
+            this.Property(x => x.Verfuegbar)
+                .HasColumnName(@"fVerfuegbar")
+                .IsOptional()
+                .HasColumnType("decimal")
+                .HasPrecision(38, 13);
+
+            this.Property(x => x.Zulauf)
+                .HasColumnName(@"fZulauf")
+                .IsOptional()
+                .HasColumnType("decimal")
+                .HasPrecision(38, 13);
+
+            this.Property(x => x.Lieferdatum)
+                .HasColumnName(@"dLieferdatum")
+                .IsOptional()
+                .HasColumnType("datetime");
+
+            this.Property(x => x.AufEinkaufsliste)
+                .HasColumnName(@"fAufEinkaufsliste")
+                .IsOptional()
+                .HasColumnType("decimal")
+                .HasPrecision(38, 13);
+        }
+    }
+}

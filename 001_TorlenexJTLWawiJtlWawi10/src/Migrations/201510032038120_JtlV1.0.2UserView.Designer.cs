@@ -1,0 +1,36 @@
+using System.CodeDom.Compiler;
+using System.Data.Entity.Migrations;
+using System.Data.Entity.Migrations.Infrastructure;
+using System.Resources;
+
+namespace Torlenex.JTLWawi.JtlWawi1_0.Migrations
+{
+    [GeneratedCode("EntityFramework.Migrations", "6.1.3-40302")]
+    public sealed class JtlV102UserView : DbMigration, IMigrationMetadata
+    {
+        public override void Up()
+        {
+        }
+        
+        public override void Down()
+        {
+        }
+
+        string IMigrationMetadata.Id
+        {
+            get { return "201510032038120_JtlV1.0.2UserView"; }
+        }
+
+        string IMigrationMetadata.Source
+        {
+            get { return null; }
+        }
+
+        string IMigrationMetadata.Target
+        {
+            get { return Resources.GetString("Target"); }
+        }
+
+        private readonly ResourceManager Resources = new ResourceManager(typeof(JtlV102UserView));
+    }
+}

@@ -1,0 +1,192 @@
+using System;
+using System.Collections.Concurrent;
+using System.Data.Common;
+using System.Globalization;
+using System.Linq;
+using Catel;
+using DelegateDecompiler;
+using Torlenex.JTLWawi.BaseServices;
+using Torlenex.JTLWawi.Features;
+using Torlenex.JTLWawi.JtlWawi1_0.Entities;
+using Torlenex.JTLWawi.JtlWawi1_0.Storage;
+using Torlenex.JTLWawi.Models.Parameters;
+using Torlenex.JTLWawi.Models.Values;
+using Torlenex.JTLWawi.Models.ValueTypes;
+using Torlenex.JTLWawi.Modell;
+
+// ReSharper disable once CheckNamespace
+namespace Torlenex.JTLWawi.JtlWawi1_0
+{
+    internal partial class ProductService : EfBaseProductService<JtlWawiDbContext, ProductService>, IProductServiceAsync, IProductServiceV1, IProductService, IKategorieBilderServiceFeature, IUnlimitedBulkPrices, IChangeListenerFeature, IProductQueryableService, ISupplierProductServiceAsync
+    {
+        public override void RemoveKategorie(int id)
+        {
+            // An unknown id is ignored. The category is deactivated, not deleted, so rows
+            // referencing it stay valid.
+            var kat = Context.Categories.Where(k => k.KategorieId == id).FirstOrDefault();
+            if (kat == null)
+            {
+                return;
+            }
+            kat.Aktiv = false;
+            // Saving is retried through ExceptionService on failure.
+            ExceptionService.ProcessWithRetry(() => Context.SaveChanges());
+        }
+
+        public override bool RemoveSpecialPrice(int articleId, int? customerGroupId = null, int? shopId = null)
+        {
+            var articleSpecialPrices = Context.ArticleSpecialPrices.Where(x => x.ArtikelId == articleId);
+            var specilaPrices = Context.SpecialPrices
+                .Join(Context.ArticleSpecialPrices, t => t.ArtikelSonderpreisId,
+                    a => a.ArtikelSonderpreisId,
+                    (t, a) => new { t, a }).Where(h => h.a.ArtikelId == articleId).Select(h => h.t);
+
+            var query = specilaPrices;
+            if (customerGroupId.HasValue)
+            {
+                query = query.Where(x => x.KundenGruppenId == customerGroupId.Value);
+            }
+
+            if (shopId.HasValue)
+            {
+                query = query.Where(x => x.ShopId == shopId.Value);
+            }
+            // With neither customerGroupId nor shopId given, every special price of the article is
+            // removed.
+            Context.SpecialPrices.RemoveRange(query);
+            // Evaluated after the filters, against the unfiltered join: if any special price
+            // exists for the article, all its article links are removed, not just those tied to
+            // the selected customer group or shop.
+            if (specilaPrices.Any())
+            {
+                Context.ArticleSpecialPrices.RemoveRange(articleSpecialPrices);
+            }
+
+            // Returns false when nothing matched, since no rows were changed.
+            return Context.SaveChanges() != 0;
+        }
+
+        public override bool RemoveSpecialPrices(int articleId)
+        {
+            var articleSpecialPrices = Context.ArticleSpecialPrices.Where(x => x.ArtikelId == articleId);
+            var specilaPrices = Context.SpecialPrices
+                .Join(Context.ArticleSpecialPrices, t => t.ArtikelSonderpreisId,
+                    a => a.ArtikelSonderpreisId,
+                    (t, a) => new { t, a }).Where(h => h.a.ArtikelId == articleId).Select(h => h.t);
+
+            Context.SpecialPrices.RemoveRange(specilaPrices);
+            Context.ArticleSpecialPrices.RemoveRange(articleSpecialPrices);
+            return Context.SaveChanges() != 0;
+        }
+
+        public override IQueryable<IArtikel> SearchArtikel(string pattern)
+        {
+            return ((IProductServiceV1)this).SearchArtikel(pattern);
+        }
+
+        public override void SetFunctionAttribute(IArtikel article, string name, string value = "1")
+        {
+            Argument.IsNotNull(() => article);
+
+            SetFunctionAttribute(article.ArtikelId, name, value);
+            // The cached article data is invalidated after the attribute is written so later reads
+            // see the new value.
+            article.InvalidateCache();
+        }
+
+        /// <inheritdoc />
+        public override void SetLieferantLagerbestand(int articleId, decimal quantity)
+        {
+            // These overloads only change tracked entities; the new stock is written on the next
+            // SaveChanges of this context.
+            var supplierProducts = Context.SupplierProducts.Decompile().Where(x => x.ArtikelId == articleId);
+            foreach (var sup in supplierProducts)
+            {
+                sup.Lagerbestand = quantity;
+            }
+        }
+
+        /// <inheritdoc />
+        public override void SetLieferantLagerbestand(int articleId, int supplierId, decimal quantity)
+        {
+            var supplierProducts = Context.SupplierProducts.Decompile().Where(x => x.ArtikelId == articleId).Where(x => x.LieferantId == supplierId);
+            foreach (var sup in supplierProducts)
+            {
+                sup.Lagerbestand = quantity;
+            }
+        }
+
+        /// <inheritdoc />
+        public override void SetLieferantLagerbestand(int supplierId, string supplierArticleNumber, decimal quantity)
+        {
+            // Matches by supplier article number, so every article row of that supplier with this
+            // number is updated.
+            var supplierProducts = Context.SupplierProducts.Decompile().Where(x => x.LiefArtNr == supplierArticleNumber).Where(x => x.LieferantId == supplierId);
+            foreach (var sup in supplierProducts)
+            {
+                sup.Lagerbestand = quantity;
+            }
+        }
+
+        public override void SetMerkmalToArtikel(int articleId, int merkmalId, int merkmalWertId)
+        {
+            CheckDisposed();
+            var key = string.Format(CultureInfo.CurrentCulture, "{0}-{1}-{2}", articleId, merkmalId, merkmalWertId);
+            // Early exit before taking the lock; the mapping is keyed on article and value only,
+            // so a differing merkmalId never adds a second row for the same value.
+            if (Context.ProductCharacteristics.Where(t => t.ArtikelId == articleId).Where(t => t.MerkmalWertId == merkmalWertId).Any())
+            {
+                return;
+            }
+            // Per-key lock: the same article, characteristic and value share one key, so
+            // concurrent callers with an identical mapping run the insert one at a time.
+            var im = characteristic_mapping_lock.GetOrAdd(key, new Catel.Threading.SynchronizationContext());
+            im.Acquire();
+            using (DbTransaction transaction = BeginTransaction())
+            {
+                try
+                {
+                    // Rechecked under the lock and transaction, because another caller may have
+                    // inserted the row between the first check and Acquire.
+                    if (Context.ProductCharacteristics.Where(t => t.ArtikelId == articleId).Where(t => t.MerkmalWertId == merkmalWertId).Any())
+                    {
+                        return;
+                    }
+                    Context.ProductCharacteristics.Add(new ProductCharacteristic()
+                    {
+                        ArtikelId = articleId,
+                        MerkmalId = merkmalId,
+                        MerkmalWertId = merkmalWertId
+                    });
+                    Context.SaveChanges();
+                    transaction.Commit();
+                }
+                catch (Exception ex)
+                {
+                    // Rollback discards the pending insert before the exception is rethrown to the
+                    // caller.
+                    transaction.Rollback();
+                    logger.WarnFormat("Fehler beim Setztn des Merkmal Artikel Constraints, {0}", ex, ex.Flatten());
+                    throw;
+                }
+                finally
+                {
+                    // Runs on every path, including the early return inside the try, so the lock
+                    // is always released and its key dropped from the dictionary.
+                    im.Release();
+                    // Removal can fail when another caller already removed the same key; that is
+                    // only traced, not treated as an error.
+                    if (!characteristic_mapping_lock.TryRemove(key, out Catel.Threading.SynchronizationContext _))
+                    {
+                        logger.TraceFormat("Cant Remove Merkmal Lock Object");
+                    }
+                }
+            }
+        }
+
+        public override void SetMerkmalToArtikel(IArtikel artikel, IMerkmal merkmal, IMerkmalWert merkmalWert)
+        {
+            SetMerkmalToArtikel(artikel.ArtikelId, merkmal.MerkmalId, merkmalWert.MerkmalWertId);
+        }
+    }
+}

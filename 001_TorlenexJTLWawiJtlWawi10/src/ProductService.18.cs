@@ -1,0 +1,140 @@
+using AutoMapper;
+using Catel;
+using Catel.IoC;
+using Catel.Logging;
+using JetBrains.Annotations;
+using Resources;
+using System;
+using System.Collections.Generic;
+using System.Data.Entity;
+using System.Diagnostics.CodeAnalysis;
+using System.Linq;
+using System.Linq.Expressions;
+using System.Threading;
+using System.Threading.Tasks;
+using Torlenex.JTLWawi;
+using Torlenex.JTLWawi.BaseServices;
+using Torlenex.JTLWawi.EventArgs;
+using Torlenex.JTLWawi.Features;
+using Torlenex.JTLWawi.JtlWawi1_0.Entities;
+using Torlenex.JTLWawi.JtlWawi1_0.Storage;
+using Torlenex.JTLWawi.Modell;
+using Torlenex.JTLWawi.Modell.DTO;
+using Torlenex.JTLWawi.Modell.ProductManagement;
+using Torlenex.JTLWawi.Modell.V100000;
+using Torlenex.JTLWawi.Modell.V100115;
+using Torlenex.JTLWawi.Modell.V100400;
+using Torlenex.JTLWawi.Modell.V1100401;
+using Torlenex.JTLWawi.OdataConnector.Dependency;
+using Torlenex.JTLWawi.OdataConnector.EntityModels;
+using Torlenex.Modell;
+using Torlenex.Utils;
+using Torlenex.Utils.Model.FilterProcessor;
+namespace Torlenex.JTLWawi.JtlWawi1_0
+{
+  internal partial class ProductService : EfBaseProductService<JtlWawiDbContext, ProductService>, IProductService, IBaseService, ISupportFeatures<IBaseService>, IDisposable, IKategorieBilderServiceFeature, IUnlimitedBulkPrices, IChangeListenerFeature, IProductQueryableService, ISupplierProductServiceAsync, IProductServiceAsync, IProductServiceV1
+  {
+    public async Task<IStateLanguage> InsertStateLanguageAsync([NotNull] IStateLanguage value)
+    {
+      ProductService productService = this;
+      // Every public method checks disposal first so no work starts on a released context.
+      productService.CheckDisposed();
+      Argument.IsNotNull<IStateLanguage>((Expression<Func<IStateLanguage>>) (() => value));
+      // The cast below requires the concrete entity type; other implementations of the interface
+      // are rejected here rather than failing inside Entity Framework.
+      Argument.IsOfType<IStateLanguage>((Expression<Func<IStateLanguage>>) (() => value), typeof (StateLanguage));
+      StateLanguage stateLanguage = (StateLanguage) value;
+      // Helper.Update matches an existing row by the composite key of state and language, so one
+      // state holds at most one translation per language from this path.
+      Helper.Update<StateLanguage>(productService.Context.StateLanguages, (Expression<Func<StateLanguage, bool>>) (k => k.ZustandId == value.ZustandId && k.SpracheId == value.SpracheId), stateLanguage);
+      // The save is retried on transient errors; the bool result only adapts the untyped
+      // SaveChangesAsync to the generic retry helper and is discarded.
+      bool num = await productService.ExceptionService.ProcessWithRetryAsync<bool>((Func<Task<bool>>) (async () =>
+      {
+        await ((EntityFrameworkBaseService<JtlWawiDbContext, ProductService>) productService).Context.SaveChangesAsync();
+        return true;
+      }));
+      // The returned object is the same instance the caller passed in, after the save has
+      // completed.
+      return (IStateLanguage) stateLanguage;
+    }
+
+    public async Task<IStateTradingGroup> InsertStateTradingGroupAsync([NotNull] IStateTradingGroup value)
+    {
+      ProductService productService = this;
+      productService.CheckDisposed();
+      Argument.IsNotNull<IStateTradingGroup>((Expression<Func<IStateTradingGroup>>) (() => value));
+      Argument.IsOfType<IStateTradingGroup>((Expression<Func<IStateTradingGroup>>) (() => value), typeof (StateTradingGroup));
+      StateTradingGroup stateTradingGroup = (StateTradingGroup) value;
+      // Only ZustandWarengruppeId is used as the match key, unlike the state language path which
+      // matches on two columns.
+      Helper.Update<StateTradingGroup>(productService.Context.StateTradingGroups, (Expression<Func<StateTradingGroup, bool>>) (k => k.ZustandWarengruppeId == value.ZustandWarengruppeId), stateTradingGroup);
+      bool num = await productService.ExceptionService.ProcessWithRetryAsync<bool>((Func<Task<bool>>) (async () =>
+      {
+        await ((EntityFrameworkBaseService<JtlWawiDbContext, ProductService>) productService).Context.SaveChangesAsync();
+        return true;
+      }));
+      return (IStateTradingGroup) stateTradingGroup;
+    }
+
+    public async Task SaveChangesSupplierProductAsync([NotNull] ILieferArtikel100000 item, CancellationToken cancellationToken)
+    {
+      ProductService productService = this;
+      productService.CheckDisposed();
+      if (item == null)
+        throw new ArgumentNullException("item");
+      Argument.IsOfType<ILieferArtikel100000>((Expression<Func<ILieferArtikel100000>>) (() => item), typeof (SupplierProduct));
+      SupplierProduct supplierProduct = (SupplierProduct) item;
+      // The match on LiefArtikelId decides which existing supplier product row receives the values
+      // of the given item.
+      Helper.Update<SupplierProduct>(productService.Context.SupplierProducts, (Expression<Func<SupplierProduct, bool>>) (t => t.LiefArtikelId == item.LiefArtikelId), supplierProduct);
+      // The cancellation token reaches SaveChangesAsync, so cancelling stops the save; the
+      // affected row count is not used.
+      int num = await productService.ExceptionService.ProcessWithRetryAsync<int>((Func<Task<int>>) (() => ((EntityFrameworkBaseService<JtlWawiDbContext, ProductService>) productService).Context.SaveChangesAsync(cancellationToken)));
+    }
+
+    public async Task SaveChangesCustomerPriceAsync([NotNull] ILieferantArtikelPreis item, CancellationToken cancellationToken)
+    {
+      ProductService productService = this;
+      productService.CheckDisposed();
+      if (item == null)
+        throw new ArgumentNullException("item");
+      Argument.IsOfType<ILieferantArtikelPreis>((Expression<Func<ILieferantArtikelPreis>>) (() => item), typeof (SupplierProductPrice));
+      SupplierProductPrice supplierProductPrice = (SupplierProductPrice) item;
+      // The match is on LiefArtikelPreisId, so a single price row is written, not every price of
+      // the supplier product.
+      Helper.Update<SupplierProductPrice>(productService.Context.SupplierProductPrices, (Expression<Func<SupplierProductPrice, bool>>) (t => t.LiefArtikelPreisId == item.LiefArtikelPreisId), supplierProductPrice);
+      int num = await productService.ExceptionService.ProcessWithRetryAsync<int>((Func<Task<int>>) (() => ((EntityFrameworkBaseService<JtlWawiDbContext, ProductService>) productService).Context.SaveChangesAsync(cancellationToken)));
+    }
+
+    public async Task DeleteSupplierProductPricesAsync(int supplierProductId, CancellationToken cancellationToken)
+    {
+      ProductService productService = this;
+      productService.CheckDisposed();
+      // All prices of the supplier product are loaded first because RemoveRange works on tracked
+      // entities; an empty result leaves nothing to delete and the save changes no rows.
+      SupplierProductPrice[] array = await ((EntityFrameworkBaseService<JtlWawiDbContext, ProductService>) productService).Context.SupplierProductPrices.Where<SupplierProductPrice>((Expression<Func<SupplierProductPrice, bool>>) (x => x.LiefArtikelId == supplierProductId)).ToArrayAsync<SupplierProductPrice>(cancellationToken);
+      ((EntityFrameworkBaseService<JtlWawiDbContext, ProductService>) productService).Context.SupplierProductPrices.RemoveRange((IEnumerable<SupplierProductPrice>) array);
+      // The load is not inside the retry, so only the save step is repeated on transient errors.
+      int num = await productService.ExceptionService.ProcessWithRetryAsync<int>((Func<Task<int>>) (() => ((EntityFrameworkBaseService<JtlWawiDbContext, ProductService>) productService).Context.SaveChangesAsync(cancellationToken)));
+    }
+
+    public async Task DeleteStateAsync(int stateId)
+    {
+      ProductService productService = this;
+      productService.CheckDisposed();
+      // SingleOrDefaultAsync throws if more than one state shares the id.
+      State state = await ((EntityFrameworkBaseService<JtlWawiDbContext, ProductService>) productService).Context.States.SingleOrDefaultAsync<State>((Expression<Func<State, bool>>) (x => x.ZustandId == stateId));
+      // A missing state is not an error; the method returns without saving.
+      if (state == null)
+        return;
+      ((EntityFrameworkBaseService<JtlWawiDbContext, ProductService>) productService).Context.States.Remove(state);
+      // This save takes no cancellation token, unlike the supplier methods.
+      bool num = await productService.ExceptionService.ProcessWithRetryAsync<bool>((Func<Task<bool>>) (async () =>
+      {
+        await ((EntityFrameworkBaseService<JtlWawiDbContext, ProductService>) productService).Context.SaveChangesAsync();
+        return true;
+      }));
+    }
+  }
+}

@@ -1,0 +1,20 @@
+using SharedJtlWawiDb1_0.Repository;
+using System.Data.Entity;
+using Torlenex.JTLWawi.JtlWawi1_0.Repositories;
+using Torlenex.JTLWawi.Modell.ReturnManagement;
+using Torlenex.JTLWawi.Repositories.ReturnsManagement;
+
+namespace Torlenex.JTLWawi.JtlWawi1_0.Repositories
+{
+    /// <summary>
+    /// Maps return reasons onto their entity. The key is an int, and every operation comes from the
+    /// shared base.
+    /// </summary>
+    public class ReturnsReasonRepository : EntityRepositoryBase<IReturnsReason, Entities.ReturnsReason, int>,
+        IReturnsReasonRepository
+    {
+        public ReturnsReasonRepository(DbContext context) : base(context)
+        {
+        }
+    }
+}

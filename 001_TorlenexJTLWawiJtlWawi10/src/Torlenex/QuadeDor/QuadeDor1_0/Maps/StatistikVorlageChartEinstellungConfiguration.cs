@@ -1,0 +1,38 @@
+using System;
+using System.ComponentModel.DataAnnotations.Schema;
+using System.Data.Entity.Infrastructure.Annotations;
+using System.Data.Entity.ModelConfiguration;
+using System.Linq.Expressions;
+using Torlenex.QuadeDor.QuadeDor1_0.Entities;
+// ReSharper disable InconsistentNaming
+// ReSharper disable RedundantUsingDirective
+
+namespace Torlenex.QuadeDor.QuadeDor1_0.Maps {
+    // tStatistikVorlageChartEinstellung
+    public class StatistikVorlageChartEinstellungConfiguration : EntityTypeConfiguration<StatistikVorlageChartEinstellung> {
+        public StatistikVorlageChartEinstellungConfiguration() : this("dbo") { }
+
+        /// <summary>
+        /// Chart settings for a statistics template, several rows per template ordered by the sort
+        /// column.
+        /// </summary>
+        public StatistikVorlageChartEinstellungConfiguration(string schema) {
+            ToTable(schema + ".tStatistikVorlageChartEinstellung");
+            // The entity key pairs the template id with the database-computed row version, so rows
+            // of one template are told apart by their stamp.
+            HasKey(x => new { x.StatistikVorlageId, x.Rowversion });
+
+            Property(x => x.StatistikVorlageId).HasColumnName("kStatistikVorlage").IsRequired().HasColumnType("int");
+            Property(x => x.Name).HasColumnName("cName").IsOptional().HasColumnType("nvarchar").HasMaxLength(255);
+            Property(x => x.Value).HasColumnName("cValue").IsOptional().HasColumnType("nvarchar").HasMaxLength(255);
+            Property(x => x.Sort).HasColumnName("nSort").IsOptional().HasColumnType("int");
+            
+            // Being computed and part of the key, this value is read back after insert and changes
+            // on every update.
+            Property(x => x.Rowversion).HasColumnName("bRowversion").IsRequired().IsFixedLength().HasColumnType("timestamp").HasMaxLength(8)
+                .IsRowVersion().HasDatabaseGeneratedOption(DatabaseGeneratedOption.Computed);        // timestamp
+        }
+    }
+
+
+}

@@ -1,0 +1,17 @@
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+
+
+namespace Torlenex.JTLWawi.JtlWawi1_0.UserDefinedTypes
+{
+    /// <summary>
+    /// One required category key per row; an unset key is sent as zero.
+    /// </summary>
+    [Table("TYPE_spGetKategorienRabattById", Schema = "dbo")]
+    public class TypeSpGetKategorienRabattById
+    {
+        [Required]
+        [Column("kKategorien", TypeName = "int")]
+        public int KategorienId { get; set; }
+    }
+}

@@ -1,0 +1,16 @@
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+
+
+namespace Torlenex.JTLWawi.JtlWawi1_0.UserDefinedTypes
+{
+    /// <summary>
+    /// One nullable article key per row.
+    /// </summary>
+    [Table("TYPE_tvfGetSubsetStock", Schema = "subset")]
+    public class subset_TypeTvfGetSubsetStock
+    {
+        [Column("kArtikel", TypeName = "int")]
+        public int? ArtikelId { get; set; }
+    }
+}

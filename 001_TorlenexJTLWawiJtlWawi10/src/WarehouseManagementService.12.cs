@@ -1,0 +1,34 @@
+using System.Data.Entity;
+using System.Data.SqlClient;
+using System.Linq;
+using JetBrains.Annotations;
+using Torlenex.JTLWawi.BaseServices;
+using Torlenex.JTLWawi.Features;
+using Torlenex.JTLWawi.JtlWawi1_0.Configurations;
+using Torlenex.JTLWawi.JtlWawi1_0.Entities;
+using Torlenex.JTLWawi.JtlWawi1_0.Interface;
+using Torlenex.JTLWawi.JtlWawi1_0.Storage;
+using Torlenex.JTLWawi.JtlWawi1_0.Storage.Extensions;
+using Torlenex.JTLWawi.JtlWawi1_0.Storage.Extensions.Models;
+using Torlenex.JTLWawi.JtlWawi1_0.WmsPackRules;
+
+namespace Torlenex.JTLWawi.JtlWawi1_0
+{
+    /// <seealso cref="EfBaseWareHouseManagementService&lt;Storage.JtlWawiDbContext&gt;" />
+    /// <seealso cref="IWareHouseManagementService" />
+    /// <seealso cref="IWareHouseManagementRearrangementService" />
+    internal partial class WarehouseManagementService : EfBaseWareHouseManagementService<Storage.JtlWawiDbContext, WarehouseManagementService>, IWareHouseManagementRearrangementService, IWareHouseManagementAsyncService
+    {
+        #region Overrides of EfBaseWareHouseManagementService<JtlWawiDbContext>
+
+        /// <inheritdoc />
+        protected override bool IsValidShopOrderId(int orderId)
+        {
+            // Orders without a shop order id never match; the HasValue check keeps the null
+            // comparison out of the generated SQL.
+            return Context.OrderWaWis.Any(x => x.ShopOrderId.HasValue && x.ShopOrderId == orderId);
+        }
+
+        #endregion
+    }
+}

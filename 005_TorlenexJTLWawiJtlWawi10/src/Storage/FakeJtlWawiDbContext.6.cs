@@ -1,0 +1,826 @@
+namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
+{
+    using System;
+    using System.ComponentModel.DataAnnotations.Schema;
+    using System.Data.Entity;
+    using System.Diagnostics.CodeAnalysis;
+
+    using Torlenex.JTLWawi.JtlWawi1_0.Entities;
+
+    public partial class FakeJtlWawiDbContext : IJtlWawiDbContext, IDisposable
+    {
+        /// <summary>
+        /// The seed is DateTime.Now.Millisecond, which is always in the range 0 to 999, so there
+        /// are only 1000 distinct seeds. Two instances created within the same millisecond get
+        /// identical random sequences, and any run may repeat the sequence of an earlier run. If a
+        /// test needs repeatable values, pass a fixed seed instead of relying on this one.
+        /// </summary>
+        private readonly Random _random = new Random(DateTime.Now.Millisecond);
+
+        /// <summary>
+        /// Builds one new, empty fake set for every table and view the interface exposes, so each
+        /// context instance starts with no rows and shares no set with any other instance. Each
+        /// assignment creates its own object and reads nothing set earlier in the constructor, so
+        /// the order of the lines carries no meaning and a line can move without effect. A property
+        /// left out here stays null on the instance, so a new table or view added to the interface
+        /// needs its own line.
+        /// </summary>
+        public FakeJtlWawiDbContext()
+        {
+            // The string arguments name the fields that make up the key for that set, in the order
+            // given. They are plain strings, so the compiler does not check them against the
+            // entity; renaming an entity property leaves these strings unchanged and they must be
+            // edited by hand. A set may be given one name or many.
+            Abgleich_NaechsterZulaufLagerartikelViews = new FakeDbSet<Abgleich_NaechsterZulaufLagerartikelView>("ArtikelId","AnzahlFehlbestand");
+            Abgleich_OffeneBestellpositionenViews = new FakeDbSet<Abgleich_OffeneBestellpositionenView>("ArtikelId");
+            Abgleich_ZulaufLagerartikelViews = new FakeDbSet<Abgleich_ZulaufLagerartikelView>("ArtikelId","AnzahlFehlbestand");
+            // A single name means the key is one field. Here it is the row's own identifier, which
+            // is the common case for tables.
+            Addresses = new FakeDbSet<Address>("AdressId");
+            // Some sets are keyed only by Rowversion, not by an identifier field. Any keying based
+            // on these names then depends on Rowversion alone, so rows that share a Rowversion
+            // value share that key.
+            AdressExportFelders = new FakeDbSet<AdressExportFelder>("Rowversion");
+            AdressExportFelderErweiterts = new FakeDbSet<AdressExportFelderErweitert>("Rowversion");
+            AdressExportVorlages = new FakeDbSet<AdressExportVorlage>("AdressExportVorlageId");
+            Amazon_AmazonabgleichLogsitzungs = new FakeDbSet<Amazon_AmazonabgleichLogsitzung>("AmazonabgleichLogsitzungId");
+            // Several names form a composite key. A row is then identified by the combination of
+            // all listed values: MessageId, AmazonBestellungPosId and Typ together, not any one of
+            // them alone.
+            Amazon_AmazonbestellpositionVcsZuordnungs = new FakeDbSet<Amazon_AmazonbestellpositionVcsZuordnung>("MessageId","AmazonBestellungPosId","Typ");
+            Amazon_FbaBestandViews = new FakeDbSet<Amazon_FbaBestandView>("UserId","ArtikelId");
+            // Views often list many columns, or nearly all of them, as the key. Two rows then
+            // share a key only when every listed column matches, so a change to any listed value
+            // gives a different key.
+            Amazon_RetourenpositionViews = new FakeDbSet<Amazon_RetourenpositionView>("BestellPosId","Anzahl","Menge","RetourMenge","OffeneMenge","MengeGutgeschrieben","BestellungId","ArtikelId","MwSt","Platform");
+            Amazon_RetourenViews = new FakeDbSet<Amazon_RetourenView>("BestellungId","ArtikelId","RechnungId","AmazonRetourPosId","UserId","Menge","GutschriftStatus","AuftragsWert","IsVcs");
+            Amazon_RetourPosGutschriftMappings = new FakeDbSet<Amazon_RetourPosGutschriftMapping>("AmazonRetourPosId","GutschriftId");
+            Amazon_VcsSelfInvoices = new FakeDbSet<Amazon_VcsSelfInvoice>("VcsDataId");
+            Amazon_VcsSelfInvoiceHistories = new FakeDbSet<Amazon_VcsSelfInvoiceHistory>("VcsDataId");
+            Amazon_VcsSelfInvoiceLogeintrags = new FakeDbSet<Amazon_VcsSelfInvoiceLogeintrag>("VcsSelfInvoiceLogeintragId");
+            Amazon_VcsSelfInvoicePosMappings = new FakeDbSet<Amazon_VcsSelfInvoicePosMapping>("AmazonBestellungPosId","BestellPosId","VcsDataId");
+            Amazon_VcsUploadDatas = new FakeDbSet<Amazon_VcsUploadData>("VcsUploadDataId");
+            Amazon_VcsUploadDataQueues = new FakeDbSet<Amazon_VcsUploadDataQueue>("VcsUploadDataQueueId");
+            AmazonShippingDruckereinstellungens = new FakeDbSet<AmazonShippingDruckereinstellungen>("AmazonShippingDruckereinstellungenId");
+            AmazonVersandschnittstellenkonfigurations = new FakeDbSet<AmazonVersandschnittstellenkonfiguration>("AmazonVersandschnittstellenkonfigurationId");
+            // This view lists dozens of columns as its key. The same long list appears, with small
+            // differences, on the other article views further down, so a change meant for all of
+            // them has to be made on each line separately.
+            AmeiseStandardArtikelViews = new FakeDbSet<AmeiseStandardArtikelView>("ArtikelId","ArtNr","VkNetto","Uvp","Preisliste","Aktiv","Lagerbestand","Mindestbestellmaenge","VkHaendlerBrutto","VkHaendlerNetto","Inet","Gewicht","Neu","LagerAktiv","LagerKleinerNull","Midestbestand","EkNetto","EbayPreis","LagerVariation","Packeinheit","VpeWert","SteuerklasseId","ArtGewicht","EigenschaftKombiId","VaterArtikelId","IstVater","Abnahmeintervall","StuecklisteId","WarengruppeId","Mhd","Charge","AmazonVk","Puffer","ProzentualePreisStaffelAktiv","SeriennummernVerfolgung","MassMenge","GrundpreisMenge","Breite","Hoehe","Laenge","LetzterEk1","ZulaufVerfuegbarMenge","EbayAbgleich","ZustandId");
+            AnfangsNrs = new FakeDbSet<AnfangsNr>("Rowversion");
+            // This key mixes an identifier with Rowversion, so both values together identify a
+            // row.
+            Angebotnrs = new FakeDbSet<Angebotnr>("AngebotNrId","Rowversion");
+            ArticleSpecialPrices = new FakeDbSet<ArticleSpecialPrice>("ArtikelSonderpreisId");
+            ArtikelAbnahmes = new FakeDbSet<ArtikelAbnahme>("ArtikelId","KundengruppenId");
+            ArtikelAttributSprachePlattformViews = new FakeDbSet<ArtikelAttributSprachePlattformView>("AttributId","ArtikelId","ShopId");
+            Artikeldownloads = new FakeDbSet<Artikeldownload>("ArtikelId","DownloadId");
+            ArtikelEpids = new FakeDbSet<ArtikelEpid>("ArtikelEpidId");
+            ArtikelHistories = new FakeDbSet<ArtikelHistory>("ArtikelHistoryId");
+            ArtikelHistoryViews = new FakeDbSet<ArtikelHistoryView>("ArtikelHistoryId","ArtikelId","Anzahl","Gebucht","BenutzerId","EkNetto","LagerBestandGesamt","Verfuegbar","Reserviert","LagerBestand","Rowversion");
+            Artikelkonfiggruppes = new FakeDbSet<Artikelkonfiggruppe>("ArtikelkonfiggruppeId");
+            ArtikelLagerOrts = new FakeDbSet<ArtikelLagerOrt>("ArtikelLagerOrtId");
+            ArtikelMerkmalWertKombinationViews = new FakeDbSet<ArtikelMerkmalWertKombinationView>("ArtikelId","MerkmalId","Verwendungszweck","MerkmalWertId","SpracheId","Standard","PlattformId");
+            ArtikelRankingGlobals = new FakeDbSet<ArtikelRankingGlobal>("ArtikelId","Type","ShopId","Plattform");
+            ArtikelRankingZeitraums = new FakeDbSet<ArtikelRankingZeitraum>("ArtikelId","Zeitraum","Von","Type","ShopId","Plattform");
+            ArtikelSichtbarkeits = new FakeDbSet<ArtikelSichtbarkeit>("ArtikelId","KundenGruppeId","ShopId");
+            ArtikelSpeichers = new FakeDbSet<ArtikelSpeicher>("ArtikelId","Nummer","Id");
+            ArtikelSperres = new FakeDbSet<ArtikelSperre>("Rowversion");
+            ArtikelUploads = new FakeDbSet<ArtikelUpload>("ArtikelUploadId");
+            ArtikelUploadSpraches = new FakeDbSet<ArtikelUploadSprache>("ArtikelUploadId","SpracheId");
+            // This list and the one on the next line are near copies; the next one adds
+            // VaterStuecklisteId and Anzahl in front. Keep them in step when the shared columns
+            // change.
+            ArtikelVerwaltung_ArtikellisteViews = new FakeDbSet<ArtikelVerwaltung_ArtikellisteView>("ArtikelId","StuecklisteId","VaterArtikelId","ArtikelForKategorieArtikelId","Artikelnummer","Sortiernummer","Breite","Hoehe","Laenge","EinkaufspreisDurchschnittNetto","EinkaufspreisLetzerEinkauf","VerkaufspreisNetto","Uvp","Zustand","ZustandName","PreisAmazon","PreisEbay","Sonderpreis","Versandgewicht","Gewicht","BestandGesamt","BestandEigen","BestandImZulauf","BestandAufEinkaufsliste","BestandInAuftraegen","BestandVerfuegbar","Bestandspuffer","MindestAbnahmemenge","Abnahmeintervall","BestandInAmazonAngeboten","VerkaufspreisBrutto","ZustandSprache","ReserviertGesamt","Puffer","SpracheId");
+            ArtikelVerwaltung_ArtikelStuecklistenKomponentenViews = new FakeDbSet<ArtikelVerwaltung_ArtikelStuecklistenKomponentenView>("VaterStuecklisteId","Anzahl","ArtikelId","StuecklisteId","VaterArtikelId","ArtikelForKategorieArtikelId","Artikelnummer","Sortiernummer","Breite","Hoehe","Laenge","EinkaufspreisDurchschnittNetto","EinkaufspreisLetzerEinkauf","VerkaufspreisNetto","Uvp","Zustand","ZustandName","PreisAmazon","PreisEbay","Sonderpreis","Versandgewicht","Gewicht","BestandGesamt","BestandEigen","BestandImZulauf","BestandAufEinkaufsliste","BestandInAuftraegen","BestandVerfuegbar","Bestandspuffer","MindestAbnahmemenge","Abnahmeintervall","BestandInAmazonAngeboten","VerkaufspreisBrutto","ZustandSprache","ReserviertGesamt","Puffer","SpracheId");
+            ArtikelVerwaltung_EbayVorlagenViews = new FakeDbSet<ArtikelVerwaltung_EbayVorlagenView>("ArtikelId");
+            ArtikelZustandMitStandardZustandViews = new FakeDbSet<ArtikelZustandMitStandardZustandView>("HauptartikelId","ZustandArtikelId");
+            Attributs = new FakeDbSet<Attribut>("AttributId");
+            AttributLanguages = new FakeDbSet<AttributLanguage>("AttributId","SprachId");
+            AttributShops = new FakeDbSet<AttributShop>("AttributId","ShopId");
+            AttributWarengruppes = new FakeDbSet<AttributWarengruppe>("AttributWarengruppeId");
+            Auftrag_ProzentGeliefertViews = new FakeDbSet<Auftrag_ProzentGeliefertView>("BestellungId");
+            Auslieferung_BestandViews = new FakeDbSet<Auslieferung_BestandView>("BestellPosId","BestellungId","WarenLagerId","LieferantId");
+            Auslieferung_BestellPosViews = new FakeDbSet<Auslieferung_BestellPosView>("BestellPosId","BestellungId","BestellungTyp","ArtikelId","Anzahl","VkNetto","VkPreis","MwSt","Rabatt","BestellStuecklisteId","EkNetto","Sort","IstChargenartikel","IstMhdArtikel","IstSeriennummernartikel","IstLagerfuehrend","Versandgewicht","SplitMoeglichStatus","SperrungStatus","WarnungStatus","IstUmlagerung");
+            Auslieferung_BestellungViews = new FakeDbSet<Auslieferung_BestellungView>("BestellungId","BenutzerId","TextId","KundeId","VersandBruttoPreis","Rabatt","Faktor","FirmaId","Platform","SpracheId","Gutschein","Skonto","ZusatzGewicht","KomplettAusgeliefert","SplitMoeglichStatus");
+            Auslieferung_LagerartikelViews = new FakeDbSet<Auslieferung_LagerartikelView>("LagerartikelId","LieferscheinId","PicklistePosId");
+            Auslieferung_LieferscheinPosDetailViews = new FakeDbSet<Auslieferung_LieferscheinPosDetailView>("LieferscheinId","LieferscheinPosId","Anzahl","WarenlagerId","WarenlagerName");
+            Auslieferung_LieferscheinPosViews = new FakeDbSet<Auslieferung_LieferscheinPosView>("LieferscheinPosId","LieferscheinId","BestellPosId","BestellungId","ArtikelId","Anzahl","VkNetto","VkPreis","MwSt","Rabatt","BestellStuecklisteId","EkNetto","Sort","AnzahlBestellung");
+            Auslieferung_LieferscheinViews = new FakeDbSet<Auslieferung_LieferscheinView>("LieferscheinId","BestellungId","BenutzerId","FirmaId","KundeId","SpracheId","FirmaLandIso","IstVersendet","KomplettAusgeliefert");
+            Auslieferung_WarenlagerEingangViews = new FakeDbSet<Auslieferung_WarenlagerEingangView>("BestellPosId","WarenlagerId","WarenlagerEingangId");
+            B2BNetzwerk_MappedProductKeysViews = new FakeDbSet<B2BNetzwerk_MappedProductKeysView>("ArtikelId","Aktion");
+            B2BNetzwerk_ProductAttrAndValuesViews = new FakeDbSet<B2BNetzwerk_ProductAttrAndValuesView>("AttributId","IstFreifeld","IstMehrsprachig","ArtikelId","Name");
+            B2BNetzwerk_ProductViews = new FakeDbSet<B2BNetzwerk_ProductView>("ArtikelId","ArtNr","VkNetto","Uvp","Mindestbestellmaenge","Gewicht","LagerAktiv","LagerKleinerNull","Midestbestand","LagerVariation","VpeWert","ArtGewicht","VaterArtikelId","IstVater","Abnahmeintervall","WarengruppeId","Mhd","Charge","MassMenge","GrundpreisMenge","Breite","Hoehe","Laenge","ZulaufVerfuegbarMenge","Aktion");
+            B2BProduct = new FakeDbSet<B2BProduct>("B2BArtikelId");
+            Backups = new FakeDbSet<Backup>("Rowversion");
+            Bemerkungens = new FakeDbSet<Bemerkungen>("BemerkungenId");
+            Benutzers = new FakeDbSet<Benutzer>("BenutzerId");
+            BenutzerAktivs = new FakeDbSet<BenutzerAktiv>("BenutzerAktivId");
+            BenutzerFirmas = new FakeDbSet<BenutzerFirma>("BenutzerId","FirmaId","MandantId");
+            BenutzerLogs = new FakeDbSet<BenutzerLog>("BenutzerLogId");
+            Benutzerrechtes = new FakeDbSet<Benutzerrechte>("Rowversion");
+            BenutzerSuchfilters = new FakeDbSet<BenutzerSuchfilter>("BenutzerSuchfilterId");
+            Bestellnrs = new FakeDbSet<Bestellnr>("Rowversion");
+            BestellungAlts = new FakeDbSet<BestellungAlt>("BestellungAltId","BestellungNeuId","Gutschein","Rowversion");
+            BestellungAttributeKeys = new FakeDbSet<BestellungAttributeKey>("BestellungAttributeKeyId");
+            BestellungColors = new FakeDbSet<BestellungColor>("ColorId");
+            BestellungEckdatenViews = new FakeDbSet<BestellungEckdatenView>("BestellungId","Wert","Zahlung","Gutschrift","Gutschein","Faktor","WertNetto","Rowversion","ExistiertLieferschein");
+            BestellungGebuehrs = new FakeDbSet<BestellungGebuehr>("BestellungGebuehrId");
+            BestellungPicklisteLocks = new FakeDbSet<BestellungPicklisteLock>("BestellungId");
+            BestellungSperres = new FakeDbSet<BestellungSperre>("Rowversion");
+            BlockingReasons = new FakeDbSet<BlockingReason>("RueckhalteGrundId");
+            BrokenCls = new FakeDbSet<BrokenCls>("Rowversion");
+            BuchungsArts = new FakeDbSet<BuchungsArt>("BuchungsArtId");
+            BundeslandCls = new FakeDbSet<BundeslandCls>("IsoLand","Bundesland");
+            CashTuningAccounts = new FakeDbSet<CashTuningAccount>("ZahlungsabgleichKontoId");
+            CashTuningOutgoingsQueues = new FakeDbSet<CashTuningOutgoingsQueue>("ZahlungsabgleichAusgangId");
+            CashTuningSales = new FakeDbSet<CashTuningSales>("ZahlungsabgleichUmsatzId");
+            Categories = new FakeDbSet<Category>("KategorieId");
+            CategoryAttributs = new FakeDbSet<CategoryAttribut>("KategorieAttributId");
+            CategoryAttributLanguages = new FakeDbSet<CategoryAttributLanguage>("KategorieAttributId","SprachId");
+            CategoryDiscounts = new FakeDbSet<CategoryDiscount>("KategorieId","KundenGruppenId","ShopId");
+            CategoryLanguages = new FakeDbSet<CategoryLanguage>("KategorieId","SprachId","PlatformId","ShopId");
+            CategoryMappings = new FakeDbSet<CategoryMapping>("KategorieMappingId");
+            CategoryPlattformImages = new FakeDbSet<CategoryPlattformImage>("KategoriebildPlattformId");
+            CategoryProducts = new FakeDbSet<CategoryProduct>("KategorieArtikelId");
+            CategoryShops = new FakeDbSet<CategoryShop>("KategorieId","ShopId");
+            CategoryVisibilities = new FakeDbSet<CategoryVisibility>("KategorieId","KundenGruppeId","ShopId");
+            Characteristics = new FakeDbSet<Characteristic>("MerkmalId");
+            CharacteristicLanguages = new FakeDbSet<CharacteristicLanguage>("MerkmalId","SprachId");
+            CharacteristicValues = new FakeDbSet<CharacteristicValue>("MerkmalWertId");
+            CharacteristicValueLanguages = new FakeDbSet<CharacteristicValueLanguage>("MerkmalWertId","SprachId");
+            ChararisticGroups = new FakeDbSet<ChararisticGroup>("MerkmalGruppeId");
+            ChararisticImages = new FakeDbSet<ChararisticImage>("MerkmalBildPlattformId");
+            ChararisticValueImages = new FakeDbSet<ChararisticValueImage>("MerkmalwertBildPlattformId");
+            CommodityGroups = new FakeDbSet<CommodityGroup>("WarengruppeId");
+            ConnectorKategorieTemps = new FakeDbSet<ConnectorKategorieTemp>("Rowversion");
+            ConnectorStuecklisteTemps = new FakeDbSet<ConnectorStuecklisteTemp>("Rowversion");
+            Contacts = new FakeDbSet<Contact>("AnsprechpartnerId");
+            CountryRateOfTaxes = new FakeDbSet<CountryRateOfTax>("CountryCode","KurzelBundesland");
+            CreditNotes = new FakeDbSet<CreditNote>("GutschriftId");
+            CreditNotePositions = new FakeDbSet<CreditNotePosition>("GutschriftPosId");
+            CryptoSlots = new FakeDbSet<CryptoSlot>("CryptoSlotId");
+            CryptoVaults = new FakeDbSet<CryptoVault>("CryptoVaultId");
+            // The key here is a field named Key, passed as a string like every other name.
+            CsvSettings = new FakeDbSet<CsvSetting>("Key");
+            Currencies = new FakeDbSet<Currency>("Id");
+            Customers = new FakeDbSet<Customer>("KundeId");
+            CustomerCategories = new FakeDbSet<CustomerCategory>("KundenKategorieId");
+            CustomerGroupAttributes = new FakeDbSet<CustomerGroupAttribute>("KundenGruppenAttributeId");
+            CustomerGroupLanguages = new FakeDbSet<CustomerGroupLanguage>("KundenGruppenId","SprachId");
+            // This composite key includes Erstellt and Rowversion next to the identifiers, so rows
+            // with the same KundeId and VorgangId still differ when either of those values
+            // differs.
+            CustomerHistories = new FakeDbSet<CustomerHistory>("KundeId","VorgangId","Erstellt","Rowversion");
+            CustomerLabels = new FakeDbSet<CustomerLabel>("KundeId","LabelId");
+            CustomerNotices = new FakeDbSet<CustomerNotice>("NotizId");
+            CustomerOwnFields = new FakeDbSet<CustomerOwnField>("KundeEigenesFeldId");
+            CustomerPrintTexts = new FakeDbSet<CustomerPrintText>("KundenDrucktextId");
+            CustomerPrintTextLanguages = new FakeDbSet<CustomerPrintTextLanguage>("KundenDrucktextId","SprachId");
+            CustomerQueries = new FakeDbSet<CustomerQuery>("CustomerQueryId");
+            CustomerQueryColumns = new FakeDbSet<CustomerQueryColumn>("CustomerQueryColumnId");
+            CustomerQueryOverviews = new FakeDbSet<CustomerQueryOverview>("CustomerQueryOverviewId");
+            CustomerQueryOverviewColumns = new FakeDbSet<CustomerQueryOverviewColumn>("CustomerQueryOverviewId","UserId","SqlIndex");
+            CustomerQueryOverviewRechts = new FakeDbSet<CustomerQueryOverviewRecht>("CustomerQueryOverviewId","RechtBenutzerGruppeId");
+            CustomerQueryRechts = new FakeDbSet<CustomerQueryRecht>("CustomerQueryId","RechtBenutzerGruppeId");
+            CustomerQueryUsers = new FakeDbSet<CustomerQueryUser>("CustomerQueryUserId");
+            DateitypCls = new FakeDbSet<DateitypCls>("Dateityp");
+            DatevConfigs = new FakeDbSet<DatevConfig>("FirmaId");
+            DatevLogs = new FakeDbSet<DatevLog>("DatevLogId");
+            DeliveryAddresses = new FakeDbSet<DeliveryAddress>("AdressId");
+            DeliverySlips = new FakeDbSet<DeliverySlip>("LieferscheinId");
+            DeliverySlipPositions = new FakeDbSet<DeliverySlipPosition>("LieferscheinPosID");
+            DeliveryStates = new FakeDbSet<DeliveryState>("LieferStatusId","SprachId");
+            DEPRECATED_KundenAttributeViews = new FakeDbSet<DEPRECATED_KundenAttributeView>("KundeId","Name");
+            DEPRECATED_KundeViews = new FakeDbSet<DEPRECATED_KundeView>("KundeId","Anmerkung","Aktiv","Rabatt","Status","Mahnstopp","Mahnrhythmus","FirmaId","Vertreter","Skonto","SkontoInTagen");
+            Downloads = new FakeDbSet<Download>("DownloadId");
+            DownloadShops = new FakeDbSet<DownloadShop>("DownloadId","ShopId");
+            Downloadspraches = new FakeDbSet<Downloadsprache>("DownloadId","SpracheId");
+            DropShippingPos = new FakeDbSet<DropShippingPos>("BestellPosId","LieferantenBEstellungPosId","Rowversion");
+            DruckEinstellungs = new FakeDbSet<DruckEinstellung>("DruckEinstellungId");
+            DruckQueues = new FakeDbSet<DruckQueue>("DruckQueueId");
+            Druckvorlages = new FakeDbSet<Druckvorlage>("DruckvorlageId");
+            Dtaus = new FakeDbSet<Dtau>("Rowversion");
+            Dunnings = new FakeDbSet<Dunning>("Id");
+            DunningLevels = new FakeDbSet<DunningLevel>("Id");
+            EanCls = new FakeDbSet<EanCls>("Ean");
+            EazyShippingVerpackQueues = new FakeDbSet<EazyShippingVerpackQueue>("Rowversion");
+            Ebay_EbayAbgleichLogeintrags = new FakeDbSet<Ebay_EbayAbgleichLogeintrag>("EbayAbgleichLogeintragId");
+            Ebay_EbayAbgleichLogsitzungs = new FakeDbSet<Ebay_EbayAbgleichLogsitzung>("EbayAbgleichLogsitzungId");
+            EfCompanies = new FakeDbSet<EfCompany>("FirmaId");
+            EfCompanyUStIdNrs = new FakeDbSet<EfCompanyUStIdNr>("CompanyUStIdNrId");
+            EfCountries = new FakeDbSet<EfCountry>("ISO");
+            EfCustomerGroups = new FakeDbSet<EfCustomerGroup>("KundenGruppenId");
+            // The key name SprachIdUsed is passed exactly as written and must keep matching the
+            // entity's field name.
+            EfLanguages = new FakeDbSet<EfLanguage>("SprachIdUsed");
+            EfPlatforms = new FakeDbSet<EfPlatform>("PlattformId");
+            EfShops = new FakeDbSet<EfShop>("ShopId");
+            EfShopLanguages = new FakeDbSet<EfShopLanguage>("ShopId","LanguageId");
+            EigenschaftSichtbarkeits = new FakeDbSet<EigenschaftSichtbarkeit>("EigenschaftId","KundenGruppeId","ShopId");
+            EigenschaftWertAbhaengigkeits = new FakeDbSet<EigenschaftWertAbhaengigkeit>("EigenschaftWertAbhaengigkeitId");
+            EigenschaftWertAufpreis = new FakeDbSet<EigenschaftWertAufprei>("EigenschaftWertId","KundenGruppeId","ShopId");
+            EigenschaftWertPicts = new FakeDbSet<EigenschaftWertPict>("EigenschaftWertPictId");
+            EigenschaftWertSichtbarkeits = new FakeDbSet<EigenschaftWertSichtbarkeit>("EigenschaftWertId","KundenGruppeId","ShopId");
+            Einkauf_BestellvorschlagPlugins = new FakeDbSet<Einkauf_BestellvorschlagPlugin>("BestellvorschlagPluginId");
+            EinstellungenViews = new FakeDbSet<EinstellungenView>("EinstellungenId","MwSt","Zahlungsziel","Lagerbestand","LootSize","LagerKleinerNull","Rechnung2X","Runden","Log","Lieferschein2X","LagerAnzahl","Beschreibung","SnAbfragen");
+            Eklieferantpreises = new FakeDbSet<Eklieferantpreise>("EkLieferantPreiseId");
+            EMailEinstellungs = new FakeDbSet<EMailEinstellung>("EMailEinstellungenId");
+            Erloeskontens = new FakeDbSet<Erloeskonten>("ErloeskontenId");
+            Errorlogs = new FakeDbSet<Errorlog>("ErrorlogId");
+            Etiketts = new FakeDbSet<Etikett>("EtikettId");
+            Features = new FakeDbSet<Feature>("EigenschaftId");
+            FeatureCombis = new FakeDbSet<FeatureCombi>("EigenschaftKombiID","EigenschaftID");
+            FeatureLanguages = new FakeDbSet<FeatureLanguage>("EigenschaftId","SprachId");
+            FeatureValues = new FakeDbSet<FeatureValue>("EigenschaftWertId");
+            FeatureValueLanguages = new FakeDbSet<FeatureValueLanguage>("EigenschaftWertId","SprachId");
+            Fehlers = new FakeDbSet<Fehler>("FehlerId");
+            FieldTypes = new FakeDbSet<FieldType>("FeldTypId");
+            Files = new FakeDbSet<File>("FileId");
+            Formulars = new FakeDbSet<Formular>("FormularId");
+            FormularAttachmentDatas = new FakeDbSet<FormularAttachmentData>("FormularAnhangDatenId");
+            FormularFaxSettings = new FakeDbSet<FormularFaxSettings>("FormularFaxEinstellungId");
+            FormularMailSettings = new FakeDbSet<FormularMailSettings>("FormularEMailEinstellungId");
+            FormularMailTemplateAttachments = new FakeDbSet<FormularMailTemplateAttachment>("FormularEMailVorlageAnhangId");
+            FormularPrintSettings = new FakeDbSet<FormularPrintSettings>("FormularDruckEinstellungId");
+            FormularTemplates = new FakeDbSet<FormularTemplate>("FormularVorlageId");
+            FormularTemplateDatas = new FakeDbSet<FormularTemplateData>("FormularLlVorlageDatenId");
+            FulfillmentAuftrags = new FakeDbSet<FulfillmentAuftrag>("FulfillmentAuftragId");
+            FulfillmentAuftragPos = new FakeDbSet<FulfillmentAuftragPos>("FulfillmentAuftragPosId");
+            FulfillmentNetwork_Abrechnungs = new FakeDbSet<FulfillmentNetwork_Abrechnung>("AbrechnungId");
+            FulfillmentNetwork_AbrechnungEinzelnachweis = new FakeDbSet<FulfillmentNetwork_AbrechnungEinzelnachwei>("AbrechnungEinzelnachweisId");
+            FulfillmentNetwork_AbrechnungLagerplatzs = new FakeDbSet<FulfillmentNetwork_AbrechnungLagerplatz>("AbrechnungLagerplatzId","LieferantId","WarenLagerPlatzId","WarenLagerPlatzTypId","WmsLagerBereichId","WarenlagerId","Modus","LagerkostenBerechnung","ArtikelId","BenutzerId");
+            FulfillmentNetwork_AbrechnungLagerplatzPreviews = new FakeDbSet<FulfillmentNetwork_AbrechnungLagerplatzPreview>("AbrechnungLagerplatzId");
+            FulfillmentNetwork_AbrechnungPos = new FakeDbSet<FulfillmentNetwork_AbrechnungPos>("AbrechnungPosId");
+            FulfillmentNetwork_AbrechnungViews = new FakeDbSet<FulfillmentNetwork_AbrechnungView>("AbrechnungId","BenutzerId","KundeId","FirmaId","FulfillmentLieferantId","AbrechnungsNummer","AbrechnungVon");
+            FulfillmentNetwork_AmazonSfpOrderdataViews = new FakeDbSet<FulfillmentNetwork_AmazonSfpOrderdataView>("BestellungId");
+            FulfillmentNetwork_AmazonSfpShippingdataViews = new FakeDbSet<FulfillmentNetwork_AmazonSfpShippingdataView>("VersandId","PackageWeight","ShippingMethod46AutoCalcWeight","ShippingMethod46Weight","ShippingMethod46Height","ShippingMethod46Length","ShippingMethod46Width","ShippingMethod46MinWeight","ShippingMethod46CarrierWillPickUp","ShippingMethod46UseInsurance");
+            FulfillmentNetwork_AuftragPosViews = new FakeDbSet<FulfillmentNetwork_AuftragPosView>("FulfillmentAuftragPosId","ArtikelId","Anzahl","ArtNr","MwSt","StuecklistenVater","StuecklistenVaterPosId");
+            FulfillmentNetwork_AuftragViews = new FakeDbSet<FulfillmentNetwork_AuftragView>("BestellungId","FirmaId","FulfillmentAuftragId","KundeId","Premium","Platform","PlattformName","WarenLagerId","VersandartIsAmazonPrime");
+            FulfillmentNetwork_CategoryRefs = new FakeDbSet<FulfillmentNetwork_CategoryRef>("CategoryRefId");
+            FulfillmentNetwork_DeliveryQueues = new FakeDbSet<FulfillmentNetwork_DeliveryQueue>("DeliveryQueueId","FulfillmentAuftragId");
+            FulfillmentNetwork_FulfillerEinstellungens = new FakeDbSet<FulfillmentNetwork_FulfillerEinstellungen>("FulfillerEinstellungenId");
+            FulfillmentNetwork_FulfillerLieferscheinPosViews = new FakeDbSet<FulfillmentNetwork_FulfillerLieferscheinPosView>("BestellungId","LieferscheinId","LieferscheinPosId","Quantity","WarenLagerId");
+            FulfillmentNetwork_FulfillerLieferscheinRefs = new FakeDbSet<FulfillmentNetwork_FulfillerLieferscheinRef>("FulfillerLieferscheinRefId");
+            FulfillmentNetwork_FulfillerLieferscheinWarehouseInfoViews = new FakeDbSet<FulfillmentNetwork_FulfillerLieferscheinWarehouseInfoView>("BestellungId","LieferscheinId","LieferscheinPosId","WarenLagerId","LagerplatzVerwaltung");
+            FulfillmentNetwork_FulfillerOutboundInfoViews = new FakeDbSet<FulfillmentNetwork_FulfillerOutboundInfoView>("BestellungId","CreatedAt");
+            FulfillmentNetwork_FulfillerPackagesViews = new FakeDbSet<FulfillmentNetwork_FulfillerPackagesView>("VersandId","LieferscheinId","Weight");
+            FulfillmentNetwork_FulfillerPendingLieferscheineViews = new FakeDbSet<FulfillmentNetwork_FulfillerPendingLieferscheineView>("BestellungId","KundeId","LieferscheinId");
+            FulfillmentNetwork_FulfillerProductPictureViews = new FakeDbSet<FulfillmentNetwork_FulfillerProductPictureView>("ArtikelbildPlattformId","ArtikelId","PlattformId","Nr","ShopId","BildId","BildRowVersion","Bild");
+            FulfillmentNetwork_FulfillmentKundeViews = new FakeDbSet<FulfillmentNetwork_FulfillmentKundeView>("KundeId","LieferantId","StandardFirma","FulfillerEinstellungenId","AbrechnungsZeitraum","AbrechnungId","AbrechnungInitial","AbrechnungStart","AbrechnungEnde","KundeFirmaId");
+            FulfillmentNetwork_FulfillmentLogs = new FakeDbSet<FulfillmentNetwork_FulfillmentLog>("FulfillmentLogId");
+            FulfillmentNetwork_InboundRefs = new FakeDbSet<FulfillmentNetwork_InboundRef>("InboundRefId");
+            FulfillmentNetwork_LieferantWarenlagers = new FakeDbSet<FulfillmentNetwork_LieferantWarenlager>("LieferantWarenlagerId");
+            FulfillmentNetwork_Logins = new FakeDbSet<FulfillmentNetwork_Login>("LoginId");
+            FulfillmentNetwork_MerchantFailureInboundViews = new FakeDbSet<FulfillmentNetwork_MerchantFailureInboundView>("LieferantenBestellungId","Rowversion");
+            FulfillmentNetwork_MerchantInboundItemViews = new FakeDbSet<FulfillmentNetwork_MerchantInboundItemView>("LieferantenBestellungPosId","LieferantenBestellungId","Quantity","ArtikelId");
+            FulfillmentNetwork_MerchantInboundShippingNotificationRefs = new FakeDbSet<FulfillmentNetwork_MerchantInboundShippingNotificationRef>("MerchantInboundShippingNotificationRefId");
+            FulfillmentNetwork_MerchantInboundViews = new FakeDbSet<FulfillmentNetwork_MerchantInboundView>("LieferantenBestellungId","Rowversion");
+            FulfillmentNetwork_MerchantPendingInboundShippingNotificationViews = new FakeDbSet<FulfillmentNetwork_MerchantPendingInboundShippingNotificationView>("LieferantenBestellungId");
+            FulfillmentNetwork_MerchantPendingInboundViews = new FakeDbSet<FulfillmentNetwork_MerchantPendingInboundView>("LieferantenBestellungId","Rowversion");
+            FulfillmentNetwork_MerchantPendingStockChangesViews = new FakeDbSet<FulfillmentNetwork_MerchantPendingStockChangesView>("Pk","StockChangeId46WarehouseId","StockChangeId46Jfsku","StockChangeId46StockVersion","ProcessingState","Timestamp","ChangeType","Quantity46Shippable","Quantity46Blocked","Quantity46Reserved","Quantity46Announced","Level46Shippable","Level46Blocked","Level46Reserved","Level46Announced","WawiProduct46ArtikelKey","WawiProduct46MerchantSku","WawiProduct46NetRetailPrice","WawiStockLevel46StockLevel","WawiStockLevel46WarenlagerKey","WawiStockLevel46WarenlagerPlatzKey");
+            FulfillmentNetwork_MerchantProductPictureViews = new FakeDbSet<FulfillmentNetwork_MerchantProductPictureView>("ArtikelbildPlattformId","ArtikelId","PlattformId","Nr","BildId","Bild","BildRowVersion");
+            FulfillmentNetwork_MerchantStockChanges = new FakeDbSet<FulfillmentNetwork_MerchantStockChange>("MerchantStockChangeId");
+            FulfillmentNetwork_MerchantStockChangeRefs = new FakeDbSet<FulfillmentNetwork_MerchantStockChangeRef>("MerchantStockChangeRefId");
+            FulfillmentNetwork_MerchantVersandRefs = new FakeDbSet<FulfillmentNetwork_MerchantVersandRef>("MerchantVersandRefId");
+            FulfillmentNetwork_OutboundItemRefs = new FakeDbSet<FulfillmentNetwork_OutboundItemRef>("OutboundItemRefId");
+            FulfillmentNetwork_OutboundRefs = new FakeDbSet<FulfillmentNetwork_OutboundRef>("OutboundRefId");
+            FulfillmentNetwork_PendingStocksViews = new FakeDbSet<FulfillmentNetwork_PendingStocksView>("Pk","Jfsku","WarenlagerId","Quantity","FulfillerTimestamp","FulfillerStockChangeId","ArtikelId","BenutzerId","BuchungsartId","WarenLagerPlatzId","ChangeState");
+            FulfillmentNetwork_ProductBundlesViews = new FakeDbSet<FulfillmentNetwork_ProductBundlesView>("ArtikelId","Quantity");
+            FulfillmentNetwork_ProductPictureRefs = new FakeDbSet<FulfillmentNetwork_ProductPictureRef>("ProductPictureRefId");
+            FulfillmentNetwork_ProductRefs = new FakeDbSet<FulfillmentNetwork_ProductRef>("ProductRefId");
+            FulfillmentNetwork_ProductViews = new FakeDbSet<FulfillmentNetwork_ProductView>("Pk","WawiProductNumber","Weight","NetWeight","Specifications46IsVariationCombination","Dimensions46Width","Dimensions46Length","Dimensions46Height","NetRetailPrice46Amount","NetRetailPrice46Currency");
+            FulfillmentNetwork_Queues = new FakeDbSet<FulfillmentNetwork_Queue>("QueueId");
+            FulfillmentNetwork_RetoureEtikettViews = new FakeDbSet<FulfillmentNetwork_RetoureEtikettView>("RmRetourenEtikettId","RmRetoureId");
+            FulfillmentNetwork_RetoureInfoViews = new FakeDbSet<FulfillmentNetwork_RetoureInfoView>("IsFulfillmentWareHouse","RmRetoureId","StatusTyp","IsMerchant");
+            FulfillmentNetwork_RetoureViews = new FakeDbSet<FulfillmentNetwork_RetoureView>("RmRetoureId","RmStatusId","RetoureNr","Erstellt","Herkunft","StatusTyp","Fulfillment");
+            FulfillmentNetwork_ScopeTypes = new FakeDbSet<FulfillmentNetwork_ScopeType>("ScopeTypeId");
+            FulfillmentNetwork_Settings = new FakeDbSet<FulfillmentNetwork_Setting>("Key");
+            FulfillmentNetwork_ShippingMethodMappings = new FakeDbSet<FulfillmentNetwork_ShippingMethodMapping>("ShippingMethodMappingId");
+            FulfillmentNetwork_StockRefs = new FakeDbSet<FulfillmentNetwork_StockRef>("StockRefId");
+            FulfillmentNetwork_UserTypes = new FakeDbSet<FulfillmentNetwork_UserType>("UserTypeId");
+            FulfillmentNetwork_Vorgangs = new FakeDbSet<FulfillmentNetwork_Vorgang>("VorgangId");
+            FulfillmentNetwork_VorgangFulfillmentLogs = new FakeDbSet<FulfillmentNetwork_VorgangFulfillmentLog>("VorgangFulfillmentLogId");
+            FulfillmentNetwork_VorgangQueues = new FakeDbSet<FulfillmentNetwork_VorgangQueue>("VorgangQueueId");
+            FulfillmentNetwork_VorgangTypes = new FakeDbSet<FulfillmentNetwork_VorgangType>("VorgangTypeId");
+            FulfillmentNetwork_VorgangViews = new FakeDbSet<FulfillmentNetwork_VorgangView>("VorgangId","VorgangTypeId1");
+            FulfillmentNetwork_WarehouseMerchantViews = new FakeDbSet<FulfillmentNetwork_WarehouseMerchantView>("Pk","WarehouseKey","MerchantKey");
+            FulfillmentNetwork_WarehouseViews = new FakeDbSet<FulfillmentNetwork_WarehouseView>("Pk","Active","FulfillmentType");
+            FulfillmentWorkers = new FakeDbSet<FulfillmentWorker>("FulfillmentWorkerId");
+            Gebindes = new FakeDbSet<Gebinde>("GebindeId");
+            Gebuehrtyps = new FakeDbSet<Gebuehrtyp>("GebuehrtypId");
+            GlobaleTexteViews = new FakeDbSet<GlobaleTexteView>("AttributId");
+            GlobalsQueues = new FakeDbSet<GlobalsQueue>("Rowversion");
+            Gutscheins = new FakeDbSet<Gutschein>("GutscheinId");
+            Gutschrifteigenschafts = new FakeDbSet<Gutschrifteigenschaft>("GutschriftEigenschaftId");
+            GutschriftSperres = new FakeDbSet<GutschriftSperre>("Rowversion");
+            // This key combines KeinZahlungsabgleich with Rowversion rather than using an
+            // identifier field.
+            HintergrundDiensts = new FakeDbSet<HintergrundDienst>("KeinZahlungsabgleich","Rowversion");
+            IncomingInvoices = new FakeDbSet<IncomingInvoice>("EingangsrechnungId");
+            IncomingInvoiceAdditionalCosts = new FakeDbSet<IncomingInvoiceAdditionalCosts>("Id");
+            IncomingInvoicePositions = new FakeDbSet<IncomingInvoicePosition>("EingangsrechnungPosId");
+            IncomingInvoicePositionAdditionalCosts = new FakeDbSet<IncomingInvoicePositionAdditionalCosts>("AdditionalCostsId","PositionId");
+            Inetadresses = new FakeDbSet<Inetadress>("InetAdressId","ShopId");
+            InetAdresseShops = new FakeDbSet<InetAdresseShop>("InetAdresseId","ShopId");
+            Inetbestellpos = new FakeDbSet<Inetbestellpos>("InetBestellPosId","ShopId");
+            Inetbestellposeigenschafts = new FakeDbSet<Inetbestellposeigenschaft>("InetBestellPosEigenschaftId","ShopId");
+            Inetbestellungs = new FakeDbSet<Inetbestellung>("InetBestellungId","ShopId");
+            InetBestellungAttributes = new FakeDbSet<InetBestellungAttribute>("InetBestellungAttributeId");
+            Inetkundes = new FakeDbSet<Inetkunde>("InetKundeId","ShopId");
+            InetKundenAttributes = new FakeDbSet<InetKundenAttribute>("InetKundeId","ShopId","Rowversion");
+            InetKundeShops = new FakeDbSet<InetKundeShop>("InetKundeId","ShopId");
+            InetShopZahlungs = new FakeDbSet<InetShopZahlung>("ZahlungseingangId","ShopId");
+            Inetzahlungsinfoes = new FakeDbSet<Inetzahlungsinfo>("InetZahlungsInfoId","ShopId","Rowversion");
+            InkassoUsers = new FakeDbSet<InkassoUser>("InkassoUserId");
+            // This four-part key uses the names Key1, Operation, Unique and Rowversion exactly as
+            // written.
+            InteropQueues = new FakeDbSet<InteropQueue>("Key1","Operation","Unique","Rowversion");
+            Intervalls = new FakeDbSet<Intervall>("IntervallId");
+            Intervallauftrags = new FakeDbSet<Intervallauftrag>("Rowversion");
+            Intervallpos = new FakeDbSet<Intervallpos>("IntervallPosId");
+            Intervallposeigenschafts = new FakeDbSet<Intervallposeigenschaft>("IntervallPosId","Rowversion");
+            IntervallZahlungsInfoes = new FakeDbSet<IntervallZahlungsInfo>("IntervallId","Rowversion");
+            Inventurs = new FakeDbSet<Inventur>("InventurId");
+            InventurViews = new FakeDbSet<InventurView>("ArtikelId","WarenlagerId");
+            Invoices = new FakeDbSet<Invoice>("RechnungsId");
+            InvoiceAddresses = new FakeDbSet<InvoiceAddress>("AdressId");
+            InvoiceLabels = new FakeDbSet<InvoiceLabel>("RechnungId","LabelId");
+            IssuerColors = new FakeDbSet<IssuerColor>("VorgangsfarbeId");
+            JtlConfigurations = new FakeDbSet<JtlConfiguration>("ConfigId");
+            KategorieSperres = new FakeDbSet<KategorieSperre>("Rowversion");
+            Konfiggruppes = new FakeDbSet<Konfiggruppe>("KonfiggruppeId");
+            Konfiggruppespraches = new FakeDbSet<Konfiggruppesprache>("KonfiggruppeId","SpracheId");
+            Konfigitems = new FakeDbSet<Konfigitem>("KonfigitemId");
+            Konfigitempreis = new FakeDbSet<Konfigitemprei>("KonfigitemId","KundengruppeId","ShopId");
+            Konfigitemspraches = new FakeDbSet<Konfigitemsprache>("KonfigitemId","SpracheId");
+            Konfigshops = new FakeDbSet<Konfigshop>("KkonfiggruppeId","ShopId");
+            Kontodatens = new FakeDbSet<Kontodaten>("KontoDatenId");
+            Kunde_360GradSichtView = new FakeDbSet<Kunde_360GradSichtView>("KundeId","AvgWarenkorb","AnzahlBestellungen","AnzahlStorno","AnzahlOffen","AnzahlMahnungen","OffeneRechnungen","RabattKunde","AnzahlRetouren","Kundenguthaben","MitCoupon","Gewinn","SummeBestellungOffen","SummeRechnungOffen");
+            Kunde_KundenGruppeShopVerfuegbarViews = new FakeDbSet<Kunde_KundenGruppeShopVerfuegbarView>("KundenGruppeId","Rabatt","Rowversion","WebShopId");
+            Kunde_KundenGruppeShopViews = new FakeDbSet<Kunde_KundenGruppeShopView>("KundenGruppeId","InetKundeId","ShopId");
+            Kunde_UmsatzSteuerPruefungs = new FakeDbSet<Kunde_UmsatzSteuerPruefung>("KundeId","Ustid");
+            KundenRankingGlobals = new FakeDbSet<KundenRankingGlobal>("KundeId","Type","ShopId","Plattform");
+            KundenRankingZeitraums = new FakeDbSet<KundenRankingZeitraum>("KundeId","Zeitraum","Von","Type","ShopId","Plattform");
+            KundenSperres = new FakeDbSet<KundenSperre>("Rowversion");
+            KundeSuches = new FakeDbSet<KundeSuche>("KundeId","Id","Rowversion");
+            Labels = new FakeDbSet<Label>("LabelId");
+            Lagers = new FakeDbSet<Lager>("LagerId");
+            LagerbestandBackups = new FakeDbSet<LagerbestandBackup>("ArtikelId");
+            LagerbestandExViews = new FakeDbSet<LagerbestandExView>("ArtikelId","Lagerbestand","Verfuegbar","Reserviert","VerfuegbarGesperrt","Zulauf","AufEinkaufsliste","InAuftraegen");
+            LagerbestandFbaViews = new FakeDbSet<LagerbestandFbaView>("ArtikelId","Lagerbestand","AnzahlFba");
+            LagerBestandProLagerAlleViews = new FakeDbSet<LagerBestandProLagerAlleView>("ArtikelId","WarenlagerId");
+            LagerbestandProLagerViews = new FakeDbSet<LagerbestandProLagerView>("ArtikelId","WarenlagerId");
+            LagerbestandStuecklisteProLagerViews = new FakeDbSet<LagerbestandStuecklisteProLagerView>("ArtikelId","ArtNr","StuecklisteId","WarenlagerId");
+            LagerbestandStuecklisteViews = new FakeDbSet<LagerbestandStuecklisteView>("ArtikelId","ArtNr","StuecklisteId");
+            Lagerorts = new FakeDbSet<Lagerort>("LagerOrtId");
+            LfdnrKundes = new FakeDbSet<LfdnrKunde>("Rowversion");
+            Lhms = new FakeDbSet<Lhm>("LhmId");
+            LhmAttributs = new FakeDbSet<LhmAttribut>("LhmAttributId");
+            LhmStatus = new FakeDbSet<LhmStatus>("LhmStatusId");
+            LhmTyps = new FakeDbSet<LhmTyp>("LhmTypId");
+            LieferantenRankingGlobals = new FakeDbSet<LieferantenRankingGlobal>("LieferantId","Type");
+            LieferantenRankingZeitraums = new FakeDbSet<LieferantenRankingZeitraum>("LieferantId","Zeitraum","Von","Type");
+            LieferantErlaubteLieferlaenders = new FakeDbSet<LieferantErlaubteLieferlaender>("LieferantId","Iso");
+            LieferantRabattStaffels = new FakeDbSet<LieferantRabattStaffel>("LieferantStaffelPreisId");
+            LieferantSperres = new FakeDbSet<LieferantSperre>("Rowversion");
+            LieferInfoVersands = new FakeDbSet<LieferInfoVersand>("BestellungId");
+            ListViewExColors = new FakeDbSet<ListViewExColor>("ListViewExColorId");
+            ListViewExDateTimeFilters = new FakeDbSet<ListViewExDateTimeFilter>("ListViewId");
+            ListViewExHeaders = new FakeDbSet<ListViewExHeader>("ListViewExHeaderId");
+            ListViewExSummaries = new FakeDbSet<ListViewExSummary>("ListViewExSummaryId");
+            ListViewSpaltens = new FakeDbSet<ListViewSpalten>("Rowversion");
+            Lizenzs = new FakeDbSet<Lizenz>("AuthId","Rowversion");
+            LizenzInfoes = new FakeDbSet<LizenzInfo>("ApplicationId","LastUsed","LicenseId");
+            Lizenzlogs = new FakeDbSet<Lizenzlog>("LizenzlogId");
+            LlVorlages = new FakeDbSet<LlVorlage>("LlVorlageId");
+            Logistiks = new FakeDbSet<Logistik>("LogistikId");
+            LogsitzungViews = new FakeDbSet<LogsitzungView>("Typ","Rechnername","Status","StatusMeldung");
+            Mahnungs = new FakeDbSet<Mahnung>("MahnungId");
+            Mahnungstexts = new FakeDbSet<Mahnungstext>("MahnungsTextId");
+            MailVorlages = new FakeDbSet<MailVorlage>("MailVorlageId","SpracheId","PlattformId");
+            Maintenance_BestandViews = new FakeDbSet<Maintenance_BestandView>("Artikelnummer","ArtikelId");
+            Maintenance_LagerbestandProLagerViews = new FakeDbSet<Maintenance_LagerbestandProLagerView>("ArtNr","WarenLagerId","ArtikelId");
+            Maintenance_StuecklistenViews = new FakeDbSet<Maintenance_StuecklistenView>("ArtNr","ArtikelId");
+            MaintenanceIntern_LagerbestandNormaleArtikelViews = new FakeDbSet<MaintenanceIntern_LagerbestandNormaleArtikelView>("ArtikelId","BestandEigen","VerfuegbarGesperrt","InAuftraegen","Zulauf","LagerAktiv","Artikeltyp","Teilbar","LagerKleinerNull");
+            MaintenanceIntern_LagerbestandStuecklistenViews = new FakeDbSet<MaintenanceIntern_LagerbestandStuecklistenView>("ArtikelId","InAuftraegen","LagerAktiv","Artikeltyp","Teilbar","LagerKleinerNull");
+            MaintenanceIntern_LagerbestandVariationenViews = new FakeDbSet<MaintenanceIntern_LagerbestandVariationenView>("ArtikelId","Verfuegbar","VerfuegbarGesperrt","InAuftraegen","Zulauf","LagerAktiv","Artikeltyp","Teilbar","LagerKleinerNull");
+            MaintenanceIntern_LagerbestandVarkombinationViews = new FakeDbSet<MaintenanceIntern_LagerbestandVarkombinationView>("ArtikelId","LagerAktiv","Artikeltyp","Teilbar","LagerKleinerNull");
+            MaintenanceIntern_LagerbestandViews = new FakeDbSet<MaintenanceIntern_LagerbestandView>("ArtikelId","LagerAktiv","Artikeltyp","Teilbar","LagerKleinerNull");
+            Mandants = new FakeDbSet<Mandant>("MandantId");
+            Manufactors = new FakeDbSet<Manufactor>("HerstellerId");
+            ManufactorImagePlatforms = new FakeDbSet<ManufactorImagePlatform>("HerstellerBildPlattformId");
+            ManufactorLanguages = new FakeDbSet<ManufactorLanguage>("HerstellerId","SprachId");
+            MdeLogs = new FakeDbSet<MdeLog>("MdeLogId");
+            MeasureUnits = new FakeDbSet<MeasureUnit>("MassEinheitId");
+            MeasureUnitLanguages = new FakeDbSet<MeasureUnitLanguage>("MassEinheitId","SprachId");
+            MediaFiles = new FakeDbSet<MediaFile>("MedienDateiId");
+            MediaFileAttributes = new FakeDbSet<MediaFileAttribute>("MediendateiAttributId");
+            MediaFileLanguages = new FakeDbSet<MediaFileLanguage>("MedienDateiId","SpracheId");
+            MediaFileShops = new FakeDbSet<MediaFileShop>("MedienDateiId","ShopId");
+            MediaServerDirectories = new FakeDbSet<MediaServerDirectory>("MedienDirId");
+            MediaServerFiles = new FakeDbSet<MediaServerFile>("MedienFileId");
+            MerkmalGruppeMerkmals = new FakeDbSet<MerkmalGruppeMerkmal>("MerkmalGruppeId","MerkmalId");
+            Messages = new FakeDbSet<Message>("MessagesId");
+            News = new FakeDbSet<News>("Rowversion");
+            NumberCicles = new FakeDbSet<NumberCicle>("LaufendeNummerId");
+            Nummerns = new FakeDbSet<Nummern>("Rowversion");
+            NutzungsDatens = new FakeDbSet<NutzungsDaten>("NutzungsDatenId");
+            OauthConfigs = new FakeDbSet<OauthConfig>("Id");
+            OauthTokens = new FakeDbSet<OauthToken>("OauthTokenId");
+            ObjectBrowserArtikelViews = new FakeDbSet<ObjectBrowserArtikelView>("KategorieArtikelId","KategorieId","ArtikelId","ArtNr","Suchnummer");
+            OptionsItems = new FakeDbSet<OptionsItem>("Key");
+            Orders = new FakeDbSet<Order>("BestellungsId");
+            OrderAttributes = new FakeDbSet<OrderAttribute>("BestellAttributeId");
+            OrderCampagnes = new FakeDbSet<OrderCampagne>("BestellungId");
+            OrderComments = new FakeDbSet<OrderComment>("OrderCommentId");
+            OrderDocuments = new FakeDbSet<OrderDocument>("BestellungDokumentId");
+            OrderInformations = new FakeDbSet<OrderInformation>("BestellungId");
+            OrderLabels = new FakeDbSet<OrderLabel>("AuftragId","LabelId");
+            OrderPositions = new FakeDbSet<OrderPosition>("BestellPosId");
+            OrderPositionProperties = new FakeDbSet<OrderPositionProperty>("BestellEigenschaftId");
+            OrderReleaseInformations = new FakeDbSet<OrderReleaseInformation>("Id");
+            Payments = new FakeDbSet<Payment>("ZahlungsId");
+            PaymentMethods = new FakeDbSet<PaymentMethod>("ZahlungsArtId");
+            PaymentMethodLanguages = new FakeDbSet<PaymentMethodLanguage>("ZahlungsArtId","SprachId");
+            PickLists = new FakeDbSet<PickList>("PicklisteId");
+            PicklistenVorschauSyncs = new FakeDbSet<PicklistenVorschauSync>("PicklisteVorlageId");
+            PicklisteVorlageArtikelZustands = new FakeDbSet<PicklisteVorlageArtikelZustand>("PicklisteVorlageId","ZustandId");
+            PicklisteVorlageBoxens = new FakeDbSet<PicklisteVorlageBoxen>("PicklisteVorlageBoxenId");
+            PicklisteVorlageEigeneFelders = new FakeDbSet<PicklisteVorlageEigeneFelder>("PicklisteVorlageId","AttributId");
+            PickListPositions = new FakeDbSet<PickListPosition>("PicklistePosId");
+            PickListPositionStates = new FakeDbSet<PickListPositionState>("PicklistePosStatusId");
+            PickListStates = new FakeDbSet<PickListState>("PicklisteStatusId");
+            PicklistTemplates = new FakeDbSet<PicklistTemplate>("PicklisteVorlageId");
+            PicVersands = new FakeDbSet<PicVersand>("Rowversion");
+            // The key for this set is the Name field.
+            Pks = new FakeDbSet<Pk>("Name");
+            PlzCls = new FakeDbSet<PlzCls>("Rowversion");
+            Pos_AuftragMappings = new FakeDbSet<Pos_AuftragMapping>("AuftragId","PosAuftragId","ShopSubShopId");
+            Pos_AuftragPositionMappings = new FakeDbSet<Pos_AuftragPositionMapping>("AuftragPositionId","PosAuftragPositionId","ShopSubShopId");
+            Pos_CategoryViews = new FakeDbSet<Pos_CategoryView>("CategoryId","LastChanged","ShopId");
+            Pos_ConfigurationGroupViews = new FakeDbSet<Pos_ConfigurationGroupView>("ConfigurationGroupId","Type","Status","LastChanged","ShopId");
+            Pos_ConfigurationItemViews = new FakeDbSet<Pos_ConfigurationItemView>("ConfigurationItemId","Price","Type","Status","InternalUse","SteuerklasseId","LastChanged","ShopId");
+            Pos_CustomerGroupViews = new FakeDbSet<Pos_CustomerGroupView>("CustomerGroupId","DiscountPercent","LastChanged","ShopId");
+            Pos_CustomerViews = new FakeDbSet<Pos_CustomerView>("Id","FirstName","LastName","Title","Company","Address","AddressSupplement","City","PostalCode","State","Country","Phone","EmailAddress","Salutation","DateOfBirth","Discount","FederalTaxId");
+            Pos_DeletedEntityViews = new FakeDbSet<Pos_DeletedEntityView>("EntityId","EntityType","LastChanged","ShopId");
+            Pos_DeliveryMethodViews = new FakeDbSet<Pos_DeliveryMethodView>("DeliveryMethodId","Price","MwSt","VkFreiAb","OrderText");
+            Pos_OrderBillingAddressViews = new FakeDbSet<Pos_OrderBillingAddressView>("OrderId");
+            Pos_OrderItemViews = new FakeDbSet<Pos_OrderItemView>("OrderId","OrderPosId","ProductId","PriceNet","PriceGross","Vat","Quantity","Discount","PurchasePriceNet");
+            Pos_OrderLotNumberBestBeforeDateViews = new FakeDbSet<Pos_OrderLotNumberBestBeforeDateView>("OrderId","OrderPosId","Quantity");
+            Pos_OrderPaymentViews = new FakeDbSet<Pos_OrderPaymentView>("PaymentId","Amount");
+            Pos_OrderSerialNumberViews = new FakeDbSet<Pos_OrderSerialNumberView>("OrderId","OrderPosId");
+            Pos_OrderShippingAddressViews = new FakeDbSet<Pos_OrderShippingAddressView>("OrderId");
+            Pos_OrderViews = new FakeDbSet<Pos_OrderView>("OrderId","ShipToAddressId");
+            Pos_ProductAttributeViews = new FakeDbSet<Pos_ProductAttributeView>("ProductId","AttributeName","Price","Sort","TypeId");
+            Pos_ProductCompositeViews = new FakeDbSet<Pos_ProductCompositeView>("ProductId","ProductIdComponentId","Quantity","LastChanged","ShopId");
+            Pos_ProductOptionViews = new FakeDbSet<Pos_ProductOptionView>("ProductId");
+            Pos_ProductPosAttributeViews = new FakeDbSet<Pos_ProductPosAttributeView>("ProductId","Name");
+            Pos_ProductVariantViews = new FakeDbSet<Pos_ProductVariantView>("ProductId");
+            Pos_ProductViews = new FakeDbSet<Pos_ProductView>("ProductId","Price","PurchasingPrice","Discount","TaxRate","TaxRate2","Sku","UseStock","IsParent","ParentId","Variants","SteuerklasseId","Status","HasBestBeforeDate","HasLotNumber","LastChanged","ShopId");
+            // This key is made from connection-style fields: IpAddress, Port and two certificate
+            // values. No separate identifier is used.
+            Pos_ServerConfigs = new FakeDbSet<Pos_ServerConfig>("IpAddress","Port","CertificateFingerprint","CertificateSerialNumber");
+            PreischeckArtikelIds = new FakeDbSet<PreischeckArtikelId>("PreischeckArtikelIdsId");
+            PreischeckPlattforms = new FakeDbSet<PreischeckPlattform>("PreischeckPlattformId");
+            PreischeckUserPatterns = new FakeDbSet<PreischeckUserPattern>("PreischeckUserPatternsId");
+            PreisExportVorlages = new FakeDbSet<PreisExportVorlage>("PreisExportVorlageId");
+            PreisImportVorlages = new FakeDbSet<PreisImportVorlage>("PreisImportVorlageId");
+            Preiskalkulations = new FakeDbSet<Preiskalkulation>("Name","Ab","Plattform");
+            PreiskalkulationLogbuches = new FakeDbSet<PreiskalkulationLogbuch>("LogbuchId");
+            PreiskalkulationLogbuchDetails = new FakeDbSet<PreiskalkulationLogbuchDetail>("LogbuchDetailsId");
+            PreiskalkulationSettings = new FakeDbSet<PreiskalkulationSetting>("PreiskalkulationSettingId","NameSetting");
+            Preisliste_IndividuellePreiseViews = new FakeDbSet<Preisliste_IndividuellePreiseView>("ArtikelId","KundenGruppeId","KundeId","ShopId","AnzahlAb","NettoPreis","Prozent");
+            Preisliste_PreislisteNettoViews = new FakeDbSet<Preisliste_PreislisteNettoView>("ArtikelId","KundenGruppeId","ShopId","AnzahlAb","NettoPreis");
+            Prices = new FakeDbSet<Price>("PreisId");
+            PriceChecks = new FakeDbSet<PriceCheck>("PreischeckId");
+            PriceCheckCurrencies = new FakeDbSet<PriceCheckCurrency>("PreischeckWaehrungId");
+            PriceCheckShipments = new FakeDbSet<PriceCheckShipment>("ArtikelId","PlattformTyp","Plattform","PreisId");
+            PriceDetails = new FakeDbSet<PriceDetail>("PreisId","AnzahlAb");
+            // This key is eleven layout fields plus Rowversion, so a row is identified by the full
+            // set of those values together.
+            Printforms = new FakeDbSet<Printform>("KaLinks","KaOben","FdLinks","FdOben","GLinks","GRechts","Funten","Fmitte","Foben","Fbreite","Rowversion");
+            Products = new FakeDbSet<Product>("ArtikelId");
+            ProductAttributs = new FakeDbSet<ProductAttribut>("ArtikelAttributId");
+            ProductAttributLanguages = new FakeDbSet<ProductAttributLanguage>("ArtikelAttributId","SprachId");
+            ProductCharacteristics = new FakeDbSet<ProductCharacteristic>("MerkmalWertId","ArtikelId");
+            ProductDescriptions = new FakeDbSet<ProductDescription>("ArtikelId","SprachId","PlatformId","ShopId");
+            ProductImagePlattformSeos = new FakeDbSet<ProductImagePlattformSeo>("ArtikelbildPlattformSeoId");
+            ProductLabels = new FakeDbSet<ProductLabel>("ArtikelId","LabelId");
+            ProductPlattformImages = new FakeDbSet<ProductPlattformImage>("ArtikelBildPlattformId");
+            ProductShops = new FakeDbSet<ProductShop>("ArtikelId","ShopId");
+            ProductShoppingItems = new FakeDbSet<ProductShoppingItem>("ArtikelId");
+            ProductStates = new FakeDbSet<ProductState>("ArtikelZustandId");
+            // This key is InBearbeitung plus Rowversion.
+            Queues = new FakeDbSet<Queue>("InBearbeitung","Rowversion");
+            RateOfTaxes = new FakeDbSet<RateOfTax>("SteuersatzId");
+            RateOfTaxKeys = new FakeDbSet<RateOfTaxKey>("RateOfTaxId","TradingGroupId","ShipmentMethodId","PositionTyp");
+            Rearrangements = new FakeDbSet<Rearrangement>("Id");
+            RechnungBackups = new FakeDbSet<RechnungBackup>("RechnungId");
+            Rechnungnrs = new FakeDbSet<Rechnungnr>("RechnungNrId","Rowversion");
+            Rechts = new FakeDbSet<Recht>("RechtId");
+            RechtBenutzerGruppes = new FakeDbSet<RechtBenutzerGruppe>("RechtBenutzerGruppeId");
+            RechtBenutzerGruppenZuordnungs = new FakeDbSet<RechtBenutzerGruppenZuordnung>("RechtBenutzerGruppeId","BenutzerId");
+            Rechtes = new FakeDbSet<Rechte>("RechteId");
+            Reports = new FakeDbSet<Report>("ReportsId");
+            Report_Vorlages = new FakeDbSet<Report_Vorlage>("VorlageId");
+            Report_Vorlagensets = new FakeDbSet<Report_Vorlagenset>("VorlagensetId");
+            Report_VorlagensetEinstellungs = new FakeDbSet<Report_VorlagensetEinstellung>("VorlagensetEinstellungId");
+            ReportsDataSets = new FakeDbSet<ReportsDataSet>("Rowversion");
+            Repricer_Abverkaufs = new FakeDbSet<Repricer_Abverkauf>("AbverkaufId");
+            Repricer_AmazonBuyBoxStrategies = new FakeDbSet<Repricer_AmazonBuyBoxStrategy>("AmazonBuyBoxStrategyId");
+            Repricer_AmazonCompetitors = new FakeDbSet<Repricer_AmazonCompetitor>("AmazonCompetitorId");
+            Repricer_AmazonCompetitorAsinStrategies = new FakeDbSet<Repricer_AmazonCompetitorAsinStrategy>("AmazonCompetitorAsinStrategyId");
+            Repricer_AmazonTasks = new FakeDbSet<Repricer_AmazonTask>("AmazonTaskId");
+            Repricer_Margensteigerungs = new FakeDbSet<Repricer_Margensteigerung>("MargensteigerungId");
+            Repricer_Marktplatzs = new FakeDbSet<Repricer_Marktplatz>("MarktplatzId");
+            Repricer_Vorlages = new FakeDbSet<Repricer_Vorlage>("VorlageId");
+            RepricerProcesses = new FakeDbSet<RepricerProcess>("Id","Mandant","Updated","Rowversion");
+            Reservations = new FakeDbSet<Reservation>("ArtikelId","KeyId","PlattformId");
+            Returns = new FakeDbSet<Returns>("RmRetoureId");
+            ReturnsLabels = new FakeDbSet<ReturnsLabel>("RmRetourenEtikettId");
+            ReturnsPickupAddresses = new FakeDbSet<ReturnsPickupAddress>("RmRetoureAbholAdresseId");
+            ReturnsPositions = new FakeDbSet<ReturnsPosition>("RmRetourePosId");
+            ReturnsProductChanges = new FakeDbSet<ReturnsProductChange>("RmRetoureAustauschArtikelId");
+            ReturnsReasons = new FakeDbSet<ReturnsReason>("RmGrundId");
+            ReturnsReasonCategories = new FakeDbSet<ReturnsReasonCategory>("RmGrundKategorieId");
+            ReturnsReasonLanguages = new FakeDbSet<ReturnsReasonLanguage>("RmGrundId","SpracheId");
+            ReturnsReasonTradingGroups = new FakeDbSet<ReturnsReasonTradingGroup>("RmGrundWarengruppeId");
+            ReturnsStatus = new FakeDbSet<ReturnsStatus>("RmStatusId");
+            ReturnsStatusAuthorizations = new FakeDbSet<ReturnsStatusAuthorization>("RmStatusId","RechtBenutzerGruppeId");
+            ReturnsStatusHistories = new FakeDbSet<ReturnsStatusHistory>("RmStatusVerlaufId");
+            ReturnsStatusLanguages = new FakeDbSet<ReturnsStatusLanguage>("RmStatusId","SpracheId");
+            ReturnsStatusWorkflows = new FakeDbSet<ReturnsStatusWorkflow>("RmStatusWorkflowId");
+            RightsViews = new FakeDbSet<RightsView>("RechteId","RechtId","RechtBenutzerGruppeId");
+            RightUserGroups = new FakeDbSet<RightUserGroup>("UserGroupId");
+            RightViews = new FakeDbSet<RightView>("RechtId");
+            RM_RetoureBestellungViews = new FakeDbSet<RM_RetoureBestellungView>("RmRetoureId","BestellungId");
+            RM_RetourePositionenExportDataViews = new FakeDbSet<RM_RetourePositionenExportDataView>("RmRetoureId","Anzahl");
+            Sessions = new FakeDbSet<Session>("SessionId");
+            ShipmentClasses = new FakeDbSet<ShipmentClass>("VersandklasseId");
+            ShipmentMethods = new FakeDbSet<ShipmentMethod>("ShipmentId");
+            ShipmentMethodLanguages = new FakeDbSet<ShipmentMethodLanguage>("ShipmentMethodId","SprachId");
+            ShipmentPackages = new FakeDbSet<ShipmentPackage>("VersandId");
+            ShipmentPos = new FakeDbSet<ShipmentPos>("ShipmentId","DeliverySlipPosId");
+            ShipperAccounts = new FakeDbSet<ShipperAccount>("Id");
+            Shipping_Dhlekps = new FakeDbSet<Shipping_Dhlekp>("DhlekpId");
+            Shipping_Messages = new FakeDbSet<Shipping_Message>("MessageId");
+            Shipping_Packages = new FakeDbSet<Shipping_Package>("PackageId");
+            Shipping_PrintDocumentTypes = new FakeDbSet<Shipping_PrintDocumentType>("PrintDocumentTypeId");
+            Shipping_ShippingDocuments = new FakeDbSet<Shipping_ShippingDocument>("ShippingDocumentId");
+            Shipping_ShippingMessages = new FakeDbSet<Shipping_ShippingMessage>("ShippingMessageId");
+            Shipping_ShippingPrinterConfigurations = new FakeDbSet<Shipping_ShippingPrinterConfiguration>("ShippingDruckDetaileinstellungId");
+            Shipping_ShippingServiceProviders = new FakeDbSet<Shipping_ShippingServiceProvider>("ShippingServiceProviderId");
+            Shipping_States = new FakeDbSet<Shipping_State>("StateId");
+            Shipping_SubscriptionInformations = new FakeDbSet<Shipping_SubscriptionInformation>("ShippingProduct");
+            Shipping_TrackAndTraceConfigurations = new FakeDbSet<Shipping_TrackAndTraceConfiguration>("VersandartId");
+            Shipping_TrackAndTraceConfigurationsViews = new FakeDbSet<Shipping_TrackAndTraceConfigurationsView>("VersandArtId");
+            Shipping_TrackingLogs = new FakeDbSet<Shipping_TrackingLog>("TrackingLogId");
+            ShopConnectorFunktions = new FakeDbSet<ShopConnectorFunktion>("ShopId");
+            ShopConnectorSynchronisierungs = new FakeDbSet<ShopConnectorSynchronisierung>("ShopId","Entity");
+            ShopCurrencies = new FakeDbSet<ShopCurrency>("ShopId","CurrencyId");
+            ShopCustomerGroups = new FakeDbSet<ShopCustomerGroup>("ShopId","CustomerGroupId");
+            ShopKonfigurations = new FakeDbSet<ShopKonfiguration>("ShopId");
+            ShopMappingKundengruppes = new FakeDbSet<ShopMappingKundengruppe>("KundengruppeId","ShopId");
+            ShopSubshops = new FakeDbSet<ShopSubshop>("ShopSubshopId");
+            SpecialPrices = new FakeDbSet<SpecialPrice>("ArtikelSonderpreisId","KundenGruppenId","ShopId");
+            Sprachens = new FakeDbSet<Sprachen>("SpracheId");
+            SqlErrors = new FakeDbSet<SqlError>("SqlErrorId");
+            SqlErrorMessages = new FakeDbSet<SqlErrorMessage>("ErrorMessageId");
+            Stampits = new FakeDbSet<Stampit>("Rowversion");
+            // This list matches the one on the article view near the top of the constructor up to
+            // Laenge and stops there; the other list goes on with further columns. Treat the two
+            // as separate lists when editing.
+            StandardArtikelViews = new FakeDbSet<StandardArtikelView>("ArtikelId","ArtNr","VkNetto","Uvp","Preisliste","Aktiv","Lagerbestand","Mindestbestellmaenge","VkHaendlerBrutto","VkHaendlerNetto","Inet","Gewicht","Neu","LagerAktiv","LagerKleinerNull","Midestbestand","EkNetto","EbayPreis","LagerVariation","Packeinheit","VpeWert","SteuerklasseId","ArtGewicht","EigenschaftKombiId","VaterArtikelId","IstVater","Abnahmeintervall","StuecklisteId","WarengruppeId","Mhd","Charge","AmazonVk","Puffer","ProzentualePreisStaffelAktiv","SeriennummernVerfolgung","MassMenge","GrundpreisMenge","Breite","Hoehe","Laenge");
+            StandardKategorieViews = new FakeDbSet<StandardKategorieView>("KategorieId");
+            StandardMerkmalViews = new FakeDbSet<StandardMerkmalView>("MerkmalId","Verwendungszweck");
+            States = new FakeDbSet<State>("ZustandId");
+            StateCategories = new FakeDbSet<StateCategory>("ZustandKategorieId");
+            StateLanguages = new FakeDbSet<StateLanguage>("ZustandId","SpracheId");
+            StateTradingGroups = new FakeDbSet<StateTradingGroup>("ZustandWarengruppeId");
+            Statistik_AuftragsfarbenViews = new FakeDbSet<Statistik_AuftragsfarbenView>("FarbeId");
+            StatistikAuswertungstyps = new FakeDbSet<StatistikAuswertungstyp>("StatistikAuswertungstypId");
+            StatistikBenutzerordners = new FakeDbSet<StatistikBenutzerordner>("StatistikBenutzerordnerId");
+            StatistikSteuerelements = new FakeDbSet<StatistikSteuerelement>("StatistikVorlageId","Name");
+            StatistikVorlages = new FakeDbSet<StatistikVorlage>("StatistikVorlageId");
+            StatistikVorlageChartEinstellungs = new FakeDbSet<StatistikVorlageChartEinstellung>("StatistikVorlageId","Rowversion");
+            StatistikvorlagenOrdnerzuordnungs = new FakeDbSet<StatistikvorlagenOrdnerzuordnung>("StatistikBenutzerordnerId","StatistikvorlagenserialisierungId");
+            Statistikvorlagenserialisierungs = new FakeDbSet<Statistikvorlagenserialisierung>("StatistikvorlagenserialisierungId");
+            StatistikVorlageOrdners = new FakeDbSet<StatistikVorlageOrdner>("StatistikVorlageOrdnerId");
+            Steuercaches = new FakeDbSet<Steuercache>("SteuerklasseId","Steuersatz","Rowversion");
+            SteuercacheViews = new FakeDbSet<SteuercacheView>("FirmaId","Steuersatz","SteuerZoneId");
+            SteuerSammelkontens = new FakeDbSet<SteuerSammelkonten>("SteuerSammelkontenId");
+            StoragePlaces = new FakeDbSet<StoragePlace>("WarenLagerPlatzId");
+            StoragePlaceArticles = new FakeDbSet<StoragePlaceArticle>("WarenLagerPlatzId","ArtikelId");
+            Stuecklistes = new FakeDbSet<Stueckliste>("StuecklisteId","ArtikelId");
+            StuecklisteGutschriftPosViews = new FakeDbSet<StuecklisteGutschriftPosView>("GutschriftPosId");
+            StuecklisteInBestellungViews = new FakeDbSet<StuecklisteInBestellungView>("Stueckliste","ArtikelKArtikel");
+            SubStatistikZustands = new FakeDbSet<SubStatistikZustand>("BenutzerId","SubStatistikId");
+            Suppliers = new FakeDbSet<Supplier>("LieferantId");
+            SupplierOrders = new FakeDbSet<SupplierOrder>("LieferantenBestellungId");
+            SupplierOrderDeliveryAddresses = new FakeDbSet<SupplierOrderDeliveryAddress>("AdressId");
+            SupplierOrderInvoiceAddresses = new FakeDbSet<SupplierOrderInvoiceAddress>("AdressId");
+            SupplierOrderLocks = new FakeDbSet<SupplierOrderLock>("LieferantenBestellungId","BenutzerId","SperreDurch");
+            SupplierOrderPositions = new FakeDbSet<SupplierOrderPosition>("LieferantenBestellungPosId");
+            SupplierOrderReminders = new FakeDbSet<SupplierOrderReminder>("LieferantenBestellungErinnerungId");
+            SupplierOrderReminderPositions = new FakeDbSet<SupplierOrderReminderPosition>("LieferantenBestellungErinnerungId","LieferantenBestellungId","LieferantenBestellungPosId");
+            SupplierOrderSuppliers = new FakeDbSet<SupplierOrderSupplier>("AdressId");
+            SupplierProducts = new FakeDbSet<SupplierProduct>("LiefArtikelId");
+            SupplierProductPrices = new FakeDbSet<SupplierProductPrice>("LiefArtikelPreisId");
+            Sync_AuthCodes = new FakeDbSet<Sync_AuthCode>("AuthCodeId");
+            Sync_DbeSLogeintrags = new FakeDbSet<Sync_DbeSLogeintrag>("DbeSLogeintragId");
+            Sync_EntityPlatforms = new FakeDbSet<Sync_EntityPlatform>("EntityId","EntityType","ShopId");
+            Sync_EntityTrackings = new FakeDbSet<Sync_EntityTracking>("EntityId","EntityType","SyncType");
+            Sync_PosLogeintrags = new FakeDbSet<Sync_PosLogeintrag>("PosLogeintragId");
+            Sync_SyncLogsitzungs = new FakeDbSet<Sync_SyncLogsitzung>("SyncLogsitzungId");
+            Sync_SyncTypes = new FakeDbSet<Sync_SyncType>("SyncTypeId");
+            Synches = new FakeDbSet<Synch>("Rowversion");
+            TaxClasses = new FakeDbSet<TaxClass>("SteuerklasseId");
+            TaxKeys = new FakeDbSet<TaxKey>("SteuerschluesselId");
+            TaxZones = new FakeDbSet<TaxZone>("SteuerzoneId");
+            TaxZoneCountries = new FakeDbSet<TaxZoneCountry>("TaxZoneId","CountryCode","CountryStateCode");
+            Tenants = new FakeDbSet<Tenant>("MandantID");
+            TextCls = new FakeDbSet<TextCls>("TextId");
+            TextFiltersSplitStreetExceptions = new FakeDbSet<TextFiltersSplitStreetException>("Iso","Exception");
+            TextFiltersSplitStreetExpressions = new FakeDbSet<TextFiltersSplitStreetExpressions>("Iso");
+            Ticketsystem_AgentAngeseheneTickets = new FakeDbSet<Ticketsystem_AgentAngeseheneTicket>("AgentAngeseheneTicketsId");
+            Ticketsystem_AgentLiestTickets = new FakeDbSet<Ticketsystem_AgentLiestTicket>("AgentLiestTicketId");
+            Ticketsystem_AktiverAbgleiches = new FakeDbSet<Ticketsystem_AktiverAbgleich>("AktiverEmailAbgleichId");
+            Ticketsystem_Antwortkanals = new FakeDbSet<Ticketsystem_Antwortkanal>("AntwortkanalId");
+            Ticketsystem_AusgangskanalEmails = new FakeDbSet<Ticketsystem_AusgangskanalEmail>("AusgangskanalEmailId");
+            Ticketsystem_AusgangskanalEmailBenutzerSignaturs = new FakeDbSet<Ticketsystem_AusgangskanalEmailBenutzerSignatur>("AusgangskanalEmailBenutzerSignaturId");
+            Ticketsystem_EingangskanalEmails = new FakeDbSet<Ticketsystem_EingangskanalEmail>("EingangskanalEmailId");
+            Ticketsystem_EingangskanalEmailLabels = new FakeDbSet<Ticketsystem_EingangskanalEmailLabel>("EingangskanalEmailLabelId");
+            Ticketsystem_ErlaubterDateityps = new FakeDbSet<Ticketsystem_ErlaubterDateityp>("ErlaubterDateitypId");
+            Ticketsystem_Erreichbarkeits = new FakeDbSet<Ticketsystem_Erreichbarkeit>("EreichbarkeitId");
+            Ticketsystem_GeleseneEmails = new FakeDbSet<Ticketsystem_GeleseneEmail>("GeleseneEmailId");
+            Ticketsystem_LabelBenutzergruppeRechtes = new FakeDbSet<Ticketsystem_LabelBenutzergruppeRechte>("LabelBenutzergruppeRechteId");
+            Ticketsystem_Nachrichts = new FakeDbSet<Ticketsystem_Nachricht>("NachrichtId");
+            Ticketsystem_NachrichtAngebots = new FakeDbSet<Ticketsystem_NachrichtAngebot>("NachrichtAngebotId");
+            Ticketsystem_NachrichtArtikels = new FakeDbSet<Ticketsystem_NachrichtArtikel>("NachrichtArtikelId");
+            Ticketsystem_NachrichtAuftrags = new FakeDbSet<Ticketsystem_NachrichtAuftrag>("NachrichtAuftragId");
+            Ticketsystem_NachrichtBenutzerOptionens = new FakeDbSet<Ticketsystem_NachrichtBenutzerOptionen>("NachrichtBenutzerOptionenId");
+            Ticketsystem_NachrichtEingangsrechnungs = new FakeDbSet<Ticketsystem_NachrichtEingangsrechnung>("NachrichtEingangsrechnungId");
+            Ticketsystem_Nachrichtenanhangs = new FakeDbSet<Ticketsystem_Nachrichtenanhang>("NachrichtenanhangId");
+            Ticketsystem_NachrichtEntwurfs = new FakeDbSet<Ticketsystem_NachrichtEntwurf>("NachrichtEntwurfId");
+            Ticketsystem_NachrichtEntwurfAnhangs = new FakeDbSet<Ticketsystem_NachrichtEntwurfAnhang>("NachrichtEntwurfAnhangId");
+            Ticketsystem_NachrichtEntwurfTyps = new FakeDbSet<Ticketsystem_NachrichtEntwurfTyp>("NachrichtEntwurfTypId");
+            Ticketsystem_NachrichtLieferantenbestellungs = new FakeDbSet<Ticketsystem_NachrichtLieferantenbestellung>("NachrichtLieferantenbestellungId");
+            Ticketsystem_NachrichtPreisanfrages = new FakeDbSet<Ticketsystem_NachrichtPreisanfrage>("NachrichtPreisanfrageId");
+            Ticketsystem_NachrichtRechnungs = new FakeDbSet<Ticketsystem_NachrichtRechnung>("NachrichtRechnungId");
+            Ticketsystem_NachrichtRechnungskorrekturs = new FakeDbSet<Ticketsystem_NachrichtRechnungskorrektur>("NachrichtRechnungskorrekturId");
+            Ticketsystem_NachrichtRetoures = new FakeDbSet<Ticketsystem_NachrichtRetoure>("NachrichtRetoureId");
+            Ticketsystem_NachrichtTyps = new FakeDbSet<Ticketsystem_NachrichtTyp>("NachrichtTypId");
+            Ticketsystem_Notizs = new FakeDbSet<Ticketsystem_Notiz>("NotizId");
+            Ticketsystem_NotizAnhangs = new FakeDbSet<Ticketsystem_NotizAnhang>("NotizAnhangId");
+            Ticketsystem_NotizEntwurfs = new FakeDbSet<Ticketsystem_NotizEntwurf>("NotizEntwurfId");
+            Ticketsystem_NotizEntwurfAnhangs = new FakeDbSet<Ticketsystem_NotizEntwurfAnhang>("NotizEntwurfAnhangId");
+            Ticketsystem_Settings = new FakeDbSet<Ticketsystem_Setting>("SettingId");
+            Ticketsystem_Status = new FakeDbSet<Ticketsystem_Status>("StatusId");
+            Ticketsystem_Telefonats = new FakeDbSet<Ticketsystem_Telefonat>("TelefonatId");
+            Ticketsystem_TelefonatAnhangs = new FakeDbSet<Ticketsystem_TelefonatAnhang>("TelefonatAnhangId");
+            Ticketsystem_TelefonatEntwurfs = new FakeDbSet<Ticketsystem_TelefonatEntwurf>("TelefonatEntwurfId");
+            Ticketsystem_TelefonatEntwurfAnhangs = new FakeDbSet<Ticketsystem_TelefonatEntwurfAnhang>("TelefonatEntwurfAnhangId");
+            Ticketsystem_Tickets = new FakeDbSet<Ticketsystem_Ticket>("TicketId");
+            Ticketsystem_TicketBeobachters = new FakeDbSet<Ticketsystem_TicketBeobachter>("TicketBeobachterId");
+            Ticketsystem_TicketEckdatens = new FakeDbSet<Ticketsystem_TicketEckdaten>("TicketId","AnzahlNachrichten","AnzahlAnhaenge","InhaltErsteNachricht","RichtungLetzteNachricht","EmpfangLetzteNachricht");
+            Ticketsystem_TicketLabels = new FakeDbSet<Ticketsystem_TicketLabel>("TicketLabelId");
+            Ticketsystem_TicketLabelsViews = new FakeDbSet<Ticketsystem_TicketLabelsView>("TicketLabelKey","TicketKey","LabelKey","Displayname");
+            Ticketsystem_TicketlisteViews = new FakeDbSet<Ticketsystem_TicketlisteView>("TicketKey","CustomerKey","LieferantKey","TicketId","CreationDate","TicketPriority","TicketStatus","NachrichtGelesenNutzer","HasAttachments","HasUnseenChanges");
+            Ticketsystem_TicketRelations = new FakeDbSet<Ticketsystem_TicketRelation>("TicketRelationId");
+            Ticketsystem_VaterLabelLabels = new FakeDbSet<Ticketsystem_VaterLabelLabel>("VaterLabelLabelId");
+            Ticketsystem_VertrauenswuerdigerAbsenders = new FakeDbSet<Ticketsystem_VertrauenswuerdigerAbsender>("VertrauenswuerdigerAbsenderId");
+            Ticketsystem_VordefinierteAntworts = new FakeDbSet<Ticketsystem_VordefinierteAntwort>("VordefinierteAntwortId");
+            UmsatzzuordnungLogs = new FakeDbSet<UmsatzzuordnungLog>("UmsatzzuordnungLogId");
+            UniqueSessions = new FakeDbSet<UniqueSession>("SessionId");
+            Units = new FakeDbSet<Unit>("EinheitId");
+            UnitLanguages = new FakeDbSet<UnitLanguage>("EinheitId","SprachId");
+            UpdateInfoes = new FakeDbSet<UpdateInfo>("UpdateInfoId");
+            UpdateLogs = new FakeDbSet<UpdateLog>("UpdateLogId");
+            // This key pairs BenutzerId with Salt, so the same BenutzerId with a different Salt
+            // forms a different key.
+            Users = new FakeDbSet<User>("BenutzerId","Salt");
+            UserCompanies = new FakeDbSet<UserCompany>("BenutzerId","FirmaId","MandantId");
+            UserControlSettings = new FakeDbSet<UserControlSetting>("BenutzerId","Name","NameTopLevelControl");
+            UserLayouts = new FakeDbSet<UserLayout>("UserLayoutId");
+            UserSettings = new FakeDbSet<UserSetting>("UserSettingId");
+            VerfuegbarkeitsAnfrages = new FakeDbSet<VerfuegbarkeitsAnfrage>("VerfuegbarkeitsanfrageId");
+            Verkauf_AuftragPositionAttributs = new FakeDbSet<Verkauf_AuftragPositionAttribut>("AuftragPositionId","Typ","Archiv","Rowversion");
+            Verkauf_StandardadresseViews = new FakeDbSet<Verkauf_StandardadresseView>("KundeId");
+            // This line and the next carry the same column list for the cached and the uncached
+            // view. Edit both when the shared columns change.
+            Verkauf_StandardBestellungCacheViews = new FakeDbSet<Verkauf_StandardBestellungCacheView>("BestellungId","BenutzerId","TextId","KundeId","FirmaId","Plattform","PlattformTyp","SpracheId","KomplettAusgeliefert","Waehrungsfaktor","Kundenguthaben","RueckhalteGrundId","VersandlandIso","VersandlandWaehrung","VersandlandWaehrungFaktor","Inet","InnergemeinschaftlicheLieferung","Umsatzsteuerfrei","Zusatzgewicht","IstExterneRechnung","IstReadOnly","AuftragswertBrutto","AuftragswertNetto","GutgeschriebenerWert","BereitsgezahltWert","ExistiertLieferschein","IstBezahlt");
+            Verkauf_StandardBestellungViews = new FakeDbSet<Verkauf_StandardBestellungView>("BestellungId","BenutzerId","TextId","KundeId","FirmaId","Plattform","PlattformTyp","SpracheId","KomplettAusgeliefert","Waehrungsfaktor","Kundenguthaben","RueckhalteGrundId","VersandlandIso","VersandlandWaehrung","VersandlandWaehrungFaktor","Inet","InnergemeinschaftlicheLieferung","Umsatzsteuerfrei","Zusatzgewicht","IstExterneRechnung","IstReadOnly","AuftragswertBrutto","AuftragswertNetto","GutgeschriebenerWert","BereitsgezahltWert","ExistiertLieferschein","IstBezahlt");
+            Verkauf_Vorgangsstatus = new FakeDbSet<Verkauf_Vorgangsstatu>("VorgangsstatusId");
+            Versand_BestellPosLieferInfoProLagerViews = new FakeDbSet<Versand_BestellPosLieferInfoProLagerView>("BestellPosId","ArtikelId","AnzahlOffen");
+            Versand_BestellPosLieferInfoProLagerVirtuellViews = new FakeDbSet<Versand_BestellPosLieferInfoProLagerVirtuellView>("BestellungId","BestellPosId","ArtikelId");
+            Versand_BestellPosLieferInfoViews = new FakeDbSet<Versand_BestellPosLieferInfoView>("BestellPosId","ArtikelId","AnzahlOffen");
+            Versand_BestellPosOffenViews = new FakeDbSet<Versand_BestellPosOffenView>("BestellPosId","ArtikelId","ArtikelTyp","AnzahlOffen");
+            Versand_LagerbestandViews = new FakeDbSet<Versand_LagerbestandView>("ArtikelId","WarenlagerId","BestandAuslieferungGesperrt");
+            Versand_LieferantenbestandViews = new FakeDbSet<Versand_LieferantenbestandView>("ArtikelId");
+            Versand_Versandlagers = new FakeDbSet<Versand_Versandlager>("Rowversion");
+            VersanddatenExportVorlages = new FakeDbSet<VersanddatenExportVorlage>("VersanddatenExportVorlageId");
+            VersanddatenImportVorlages = new FakeDbSet<VersanddatenImportVorlage>("VersanddatenImportVorlageId");
+            VersandInfoes = new FakeDbSet<VersandInfo>("BestellungId");
+            // A few property names here end in View rather than Views, unlike their neighbours.
+            // They are used exactly as the interface names them.
+            VersandIntern_BestellPosLieferInfoFifo2012View = new FakeDbSet<VersandIntern_BestellPosLieferInfoFifo2012View>("BestellPosId","ArtikelId","AnzahlOffen");
+            VersandIntern_BestellPosLieferInfoNonFifoViews = new FakeDbSet<VersandIntern_BestellPosLieferInfoNonFifoView>("BestellPosId","ArtikelId","AnzahlOffen");
+            VersandIntern_BestellPosLieferInfoProLagerFifo2012View = new FakeDbSet<VersandIntern_BestellPosLieferInfoProLagerFifo2012View>("BestellPosId","ArtikelTyp","ArtikelId","AnzahlOffen");
+            VersandIntern_BestellPosLieferInfoProLagerNonFifoViews = new FakeDbSet<VersandIntern_BestellPosLieferInfoProLagerNonFifoView>("BestellPosId","ArtikelTyp","ArtikelId","AnzahlOffen");
+            VersandIntern_BestellPosOffenFifo2012View = new FakeDbSet<VersandIntern_BestellPosOffenFifo2012View>("BestellPosId","ArtikelId","ArtikelTyp","AnzahlOffen","IsUmlagerung");
+            VersandIntern_BestellPosOffenNonFifoViews = new FakeDbSet<VersandIntern_BestellPosOffenNonFifoView>("BestellPosId","ArtikelId","ArtikelTyp","AnzahlOffen","IsUmlagerung");
+            VersandIntern_VersandlagerViews = new FakeDbSet<VersandIntern_VersandlagerView>("WarenlagerId");
+            VersandKonfigurations = new FakeDbSet<VersandKonfiguration>("VersandKonfigurationId");
+            VersandKonfigurationArtikelZustands = new FakeDbSet<VersandKonfigurationArtikelZustand>("VersandKonfigurationId","ZustandId");
+            VersandKonfigurationEigeneFelders = new FakeDbSet<VersandKonfigurationEigeneFelder>("VersandKonfigurationId","AttributId");
+            VersandschnittstellenKonfigurations = new FakeDbSet<VersandschnittstellenKonfiguration>("VersandArtId","Key");
+            VersandtoolDruckEinstellungs = new FakeDbSet<VersandtoolDruckEinstellung>("VersandtoolDruckEinstellungId");
+            VersandVorlages = new FakeDbSet<VersandVorlage>("VersandVorlageId");
+            VersionCls = new FakeDbSet<VersionCls>("Rowversion");
+            WaehrungAlts = new FakeDbSet<WaehrungAlt>("WaehrungId","FaktorAlt","FaktorNeu","Rowversion");
+            WaehrungIsoes = new FakeDbSet<WaehrungIso>("Rowversion");
+            Warehouses = new FakeDbSet<Warehouse>("WarenLagerId");
+            WarehouseAreas = new FakeDbSet<WarehouseArea>("WmsLagerBereichId");
+            WarehouseAreaPlaces = new FakeDbSet<WarehouseAreaPlace>("WmsLagerBereichPlatzId");
+            WarehouseArticles = new FakeDbSet<WarehouseArticle>("LagerArtikelId");
+            WarehouseIncommings = new FakeDbSet<WarehouseIncomming>("WarenLagerEingangId");
+            WarehouseOptions = new FakeDbSet<WarehouseOptions>("WarenLagerOptionenId");
+            WarehouseOutgoings = new FakeDbSet<WarehouseOutgoing>("WarenLagerAusgangId");
+            WarehousePackedSerialnumbers = new FakeDbSet<WarehousePackedSerialnumber>("WmsBoxenPackVerpackteSerNosId");
+            WarehouseStocks = new FakeDbSet<WarehouseStock>("ArticleId");
+            WarehouseStockOfWareHouses = new FakeDbSet<WarehouseStockOfWareHouse>("WarenlagerId","ArtikelId");
+            WareneingangsarchivViews = new FakeDbSet<WareneingangsarchivView>("WarenLagerEingangId","Anzahl","EkEinzel");
+            WarenlagerArtikelOptionens = new FakeDbSet<WarenlagerArtikelOptionen>("ArtikelId","WarenlagerId");
+            WarenLagerDimensionTyps = new FakeDbSet<WarenLagerDimensionTyp>("WarenLagerDimensionTypId");
+            WarenLagerEingangHistories = new FakeDbSet<WarenLagerEingangHistorie>("WarenLagerEingangHistorieId");
+            WarenLagerFulFillmentDienstleisters = new FakeDbSet<WarenLagerFulFillmentDienstleister>("WarenLagerId");
+            WarenlagerOptionenArtikelbilds = new FakeDbSet<WarenlagerOptionenArtikelbild>("WarenlagerOptionenArtikelbildId");
+            WarenlagerOptionenAuftragDetails = new FakeDbSet<WarenlagerOptionenAuftragDetail>("WarenlagerOptionenAuftragDetailsId");
+            WarenlagerPlatzArtikelViews = new FakeDbSet<WarenlagerPlatzArtikelView>("WarenLagerPlatzId","ArtikelId");
+            WarenLagerPlatzDefaults = new FakeDbSet<WarenLagerPlatzDefault>("WarenLagerId","WarenLagerGroesseId");
+            WarenLagerPrioGlobals = new FakeDbSet<WarenLagerPrioGlobal>("WarenLagerId","VertriebswegId");
+            WawiAttributs = new FakeDbSet<WawiAttribut>("WawiAttributId");
+            WawiAttributLanguages = new FakeDbSet<WawiAttributLanguage>("WawiAttributId","SpracheId");
+            WawiImages = new FakeDbSet<WawiImage>("BildId");
+            WebshopModules = new FakeDbSet<WebshopModule>("ApiKey","Lizenzkey");
+            Webversands = new FakeDbSet<Webversand>("Rowversion");
+            Widgets = new FakeDbSet<Widget>("WidgetId");
+            WidgetBenutzers = new FakeDbSet<WidgetBenutzer>("WidgetBenutzerId");
+            WidgetLayouts = new FakeDbSet<WidgetLayout>("WidgetLayoutId");
+            WidgetSettings = new FakeDbSet<WidgetSetting>("WidgetSettingsId");
+            WidgetTemplates = new FakeDbSet<WidgetTemplate>("WidgetTemplateId");
+            WidgetTemplateSettings = new FakeDbSet<WidgetTemplateSetting>("WidgetTemplateSettingsId");
+            WMS_StatistikEazyShippings = new FakeDbSet<WMS_StatistikEazyShipping>("Rowversion");
+            WMS_StatistikPicklistens = new FakeDbSet<WMS_StatistikPicklisten>("Rowversion");
+            WMS_TexteMitValues = new FakeDbSet<WMS_TexteMitValue>("Rowversion");
+            // The three Wms article views share most of their key columns but not all of them.
+            // This one has no VkHaendlerBrutto; the next one adds MassMenge, GrundpreisMenge and
+            // the dimension columns. Compare the three lists line by line before making a shared
+            // change.
+            WmsArtikelSimpleViews = new FakeDbSet<WmsArtikelSimpleView>("ArtikelId","ArtNr","VkNetto","Uvp","Preisliste","Aktiv","Lagerbestand","Mindestbestellmaenge","VkHaendlerNetto","Inet","Gewicht","Neu","LagerAktiv","LagerKleinerNull","Midestbestand","EkNetto","EbayPreis","LagerVariation","Packeinheit","VpeWert","SteuerklasseId","ArtGewicht","EigenschaftKombiId","VaterArtikelId","IstVater","Abnahmeintervall","StuecklisteId","WarengruppeId","Mhd","Charge","AmazonVk","Puffer","ProzentualePreisStaffelAktiv","SeriennummernVerfolgung","LetzterEk","ZustandId");
+            WmsArtikelViews = new FakeDbSet<WmsArtikelView>("ArtikelId","ArtNr","VkNetto","Uvp","Preisliste","Aktiv","Lagerbestand","Mindestbestellmaenge","VkHaendlerBrutto","VkHaendlerNetto","Inet","Gewicht","Neu","LagerAktiv","LagerKleinerNull","Midestbestand","EkNetto","EbayPreis","LagerVariation","Packeinheit","VpeWert","SteuerklasseId","ArtGewicht","EigenschaftKombiId","VaterArtikelId","IstVater","Abnahmeintervall","StuecklisteId","WarengruppeId","Mhd","Charge","AmazonVk","Puffer","ProzentualePreisStaffelAktiv","SeriennummernVerfolgung","MassMenge","GrundpreisMenge","Breite","Hoehe","Laenge","LetzterEk","ZustandId");
+            WmsArtikelWeViews = new FakeDbSet<WmsArtikelWeView>("ArtikelId","ArtNr","VkNetto","Uvp","Preisliste","Aktiv","Lagerbestand","Mindestbestellmaenge","VkHaendlerBrutto","VkHaendlerNetto","Inet","Gewicht","Neu","LagerAktiv","LagerKleinerNull","Midestbestand","EkNetto","EbayPreis","LagerVariation","Packeinheit","VpeWert","SteuerklasseId","ArtGewicht","EigenschaftKombiId","VaterArtikelId","IstVater","Abnahmeintervall","StuecklisteId","WarengruppeId","Mhd","Charge","AmazonVk","Puffer","ProzentualePreisStaffelAktiv","SeriennummernVerfolgung","LetzterEk","ZustandId");
+            WmsBoxArtikelViews = new FakeDbSet<WmsBoxArtikelView>("ArtikelId","LhmId","ArtNr","AnzahlGes","Sperre");
+            WmsByLights = new FakeDbSet<WmsByLight>("WmsByLightId");
+            WmsInventurs = new FakeDbSet<WmsInventur>("WmsInventurId");
+            WmsInventurlogs = new FakeDbSet<WmsInventurlog>("WmsInventurlogId");
+            WmsOptionens = new FakeDbSet<WmsOptionen>("Rowversion");
+            WmsPackItems = new FakeDbSet<WmsPackItem>("WmsPackItemId");
+            WmsPackItemDatas = new FakeDbSet<WmsPackItemData>("WmsPackItemDataId");
+            WmsVersandLocks = new FakeDbSet<WmsVersandLock>("WmsVersandLockId");
+            WorkerInfoes = new FakeDbSet<WorkerInfo>("Rowversion");
+            Workflows = new FakeDbSet<Workflow>("Id");
+            WorkflowActions = new FakeDbSet<WorkflowAction>("Id");
+            WorkflowConditions = new FakeDbSet<WorkflowCondition>("Id");
+            WorkflowEvents = new FakeDbSet<WorkflowEvent>("WorkflowEventId");
+            WorkflowLogs = new FakeDbSet<WorkflowLog>("Id");
+            WorkflowProperties = new FakeDbSet<WorkflowProperty>("Id");
+            WorkflowQueues = new FakeDbSet<WorkflowQueue>("Id");
+            Worklogs = new FakeDbSet<Worklog>("WorkerlogId");
+            XmlBestellImports = new FakeDbSet<XmlBestellImport>("XmlBestellImportId");
+            XmlGutschriftImports = new FakeDbSet<XmlGutschriftImport>("XmlGutschriftImportId");
+            XmlImportvorlages = new FakeDbSet<XmlImportvorlage>("XmlImportvorlageId");
+            XSells = new FakeDbSet<XSell>("XSellId");
+            XSellGruppes = new FakeDbSet<XSellGruppe>("XSellGruppeId","SpracheId");
+            XSellGruppeArtikels = new FakeDbSet<XSellGruppeArtikel>("XSellGruppeArtikelId");
+            Zahlens = new FakeDbSet<Zahlen>("ZahlId");
+            Zahlungsabgleich_OffenerPostenEbayViews = new FakeDbSet<Zahlungsabgleich_OffenerPostenEbayView>("EbayTransactionId","Wert");
+            Zahlungsabgleich_OffenerPostenEingangsrechnungViews = new FakeDbSet<Zahlungsabgleich_OffenerPostenEingangsrechnungView>("EingangsrechnungId","StandardWaehrungIso");
+            Zahlungsabgleich_OffenerPostenEingangsrechnungZahlungViews = new FakeDbSet<Zahlungsabgleich_OffenerPostenEingangsrechnungZahlungView>("ZahlungId","Betrag","EingangsrechnungId","StandardWaehrungIso","MatchingOptionen");
+            Zahlungsabgleich_OffenerPostenViews = new FakeDbSet<Zahlungsabgleich_OffenerPostenView>("BestellungId","Wert","Zahlung","Mahngebuehr");
+            Zahlungsabgleich_OffenerPostenZahlungViews = new FakeDbSet<Zahlungsabgleich_OffenerPostenZahlungView>("ZahlungId","Betrag","BestellungId","MatchingOptionen","Mahngebuehr");
+            Zahlungsabgleich_OffenerUmsatzViews = new FakeDbSet<Zahlungsabgleich_OffenerUmsatzView>("ZahlungsabgleichUmsatzId","ZahlungsabgleichModulId","KontoIdentifikation","TransaktionId","Buchungsdatum","Betrag","WaehrungIso","Name","Konto","Kontozusatz","Verwendungszweck","InternerKommentar","Abgleichszeitpunkt","BenutzerId","Sichtbar","Buchungstyp");
+            ZahlungsabgleichAmaPayReportRequests = new FakeDbSet<ZahlungsabgleichAmaPayReportRequest>("ZahlungsabgleichAmaPayReportRequestsId");
+            ZahlungsabgleichFilters = new FakeDbSet<ZahlungsabgleichFilter>("ZahlungsabgleichFilterId");
+            ZahlungsabgleichLogeintrags = new FakeDbSet<ZahlungsabgleichLogeintrag>("ZahlungsabgleichLogeintragId");
+            ZahlungsabgleichLogsitzungs = new FakeDbSet<ZahlungsabgleichLogsitzung>("ZahlungsabgleichLogsitzungId");
+            ZahlungsausgangLogeintrags = new FakeDbSet<ZahlungsausgangLogeintrag>("ZahlungsausgangLogeintragId");
+            ZaVorlages = new FakeDbSet<ZaVorlage>("ZaVorlageId");
+            // This list starts with AusgangsArtikel and ends with Rowversion, around a near copy
+            // of the standard article columns. It is the last set created, and nothing else
+            // happens in the constructor after it.
+            ZustandsartikelViews = new FakeDbSet<ZustandsartikelView>("AusgangsArtikel","ArtikelId","ArtNr","VkNetto","Uvp","Preisliste","Aktiv","Lagerbestand","Mindestbestellmaenge","Inet","Gewicht","Neu","LagerAktiv","LagerKleinerNull","Midestbestand","EkNetto","EbayPreis","LagerVariation","Packeinheit","VpeWert","SteuerklasseId","ArtGewicht","EigenschaftKombiId","VaterArtikelId","IstVater","Abnahmeintervall","StuecklisteId","WarengruppeId","Mhd","Charge","AmazonVk","Puffer","ProzentualePreisStaffelAktiv","SeriennummernVerfolgung","MassMenge","GrundpreisMenge","Breite","Hoehe","Laenge","LetzterEk1","ZulaufVerfuegbarMenge","EbayAbgleich","ZustandId","Rowversion");
+        }
+    }
+}

@@ -1,0 +1,28 @@
+namespace Torlenex.Projects.ScUnkownProductResetter.Migrations
+{
+    using System.CodeDom.Compiler;
+    using System.Data.Entity.Migrations;
+    using System.Data.Entity.Migrations.Infrastructure;
+    using System.Resources;
+    
+    [GeneratedCode("EntityFramework.Migrations", "6.1.0-alpha1")]
+    public sealed partial class Initial : IMigrationMetadata
+    {
+        private readonly ResourceManager Resources = new ResourceManager(typeof(Initial));
+        
+        string IMigrationMetadata.Id
+        {
+            get { return "201609230728467_Initial"; }
+        }
+        
+        string IMigrationMetadata.Source
+        {
+            get { return null; }
+        }
+        
+        string IMigrationMetadata.Target
+        {
+            get { return Resources.GetString("Target"); }
+        }
+    }
+}

@@ -1,0 +1,19 @@
+using Catel.IoC;
+
+using Torlenex.WawiConnection.Services;
+using Torlenex.WawiConnection.Services.Operations.Requests;
+
+namespace Torlenex.Connector.JtlWawi
+{
+    internal class QuareZoRegisterProxyOperation : BaseConnectorOperation<QuareZoIdentityProxyModel>
+    {
+        public override Method Method => Method.POST;
+
+        public override object Process(QuareZoIdentityProxyModel request)
+        {
+            ((IQuareZoProxyService)this.GetDependencyResolver().Resolve(typeof(IQuareZoProxyService), (object)null))
+              .Register(request.EndpointAddress);
+            return (object)null;
+        }
+    }
+}

@@ -1,0 +1,149 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics.SymbolStore;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.InteropServices;
+
+namespace Torlenex.Connector.JtlWawi
+{
+    [ClassInterface(ClassInterfaceType.AutoDual)]
+    internal class WawiProxy : MarshalByRefObject, IWawiProxy
+    {
+        private const string JtlWawiComId = "{b1fd54b9-6d29-4dd9-9b04-3f4d00d523fc}";
+        private const string JtlWawiFile = "JTLwawiExtern.dll";
+        private object _cJtlWawiInstance;
+        private Type _cJtlWawiType;
+        private string _wawiFolder;
+
+        public WawiProxy(string localFolder, string wawiFolder)
+        {
+            this.LocalFolder = localFolder;
+
+            System.Diagnostics.Trace.WriteLine(
+                                   $"Proxy für WawiFolder {wawiFolder} geladen");
+        }
+
+        public bool WawiFounded { get; private set; }
+
+        public string LocalFolder { get; set; }
+
+        public string WawiFolder
+        {
+            get => _wawiFolder;
+            set
+            {
+                _wawiFolder = value;
+                this.Init();
+            }
+        }
+
+        public void Execute(string method, object[] arguments, out object result)
+        {
+            object[] array = arguments.Select(Selector).ToArray();
+
+            try
+            {
+                var methodInfo = this.GetMethodInfo(method);
+                var returnType = methodInfo.ReturnType;
+
+                var currentDirectory = System.IO.Directory.GetCurrentDirectory();
+                try
+                {
+                    System.IO.Directory.SetCurrentDirectory(this.WawiFolder);
+
+                    if (methodInfo.ReturnType == typeof(void))
+                    {
+                        methodInfo.Invoke(this._cJtlWawiInstance, arguments);
+                        System.Diagnostics.Trace.WriteLine(
+                            $"Execute Method: {method}, with Arguments: {string.Join("^", (object[]) array)}");
+                        result = null;
+                    }
+                    else
+                        result = methodInfo.Invoke(this._cJtlWawiInstance, arguments);
+                }
+                finally
+                {
+                    System.IO.Directory.SetCurrentDirectory(currentDirectory);
+                }
+
+                if (returnType != typeof(void))
+                    if (returnType.IsClass)
+                        // JTLwawiExtern.VersanddatenImporter -> ShipmentProxy
+                        switch (returnType.Name)
+                        {
+                            case "VersanddatenImporter":
+                                result = new ShipmentProxy(result);
+                                break;
+                        }
+            }
+            catch (Exception ex)
+            {
+                result = ex;
+                System.Diagnostics.Trace.WriteLine(
+                    $"Method Execution Failed: {method}, with Arguments: {string.Join("^", (object[]) array)}, Error Message: {ex.Message}");
+            }
+        }
+
+        public bool ExistsMethod(string method) => this.GetMethodInfo(method) != (MethodInfo)null;
+
+        public ParameterData[] GetParameters(string method) => this.GetMethodInfo(method).GetParameters()
+            .Select<ParameterInfo, ParameterData>((Func<ParameterInfo, ParameterData>)(x => new ParameterData()
+            {
+                IsOut = x.IsOut,
+                Name = x.Name
+            })).ToArray<ParameterData>();
+
+        public Version GetVersion()
+        {
+            return this._cJtlWawiType.Assembly.GetName().Version;
+        }
+
+        private object Selector(object arg1, int arg2)
+        {
+            if (arg2 == 3)
+            {
+                var type = arg1?.GetType();
+                if (type == typeof(string))
+                    return (object) new string(Enumerable.ToArray<char>((IEnumerable<char>) Enumerable.Repeat<char>('*', arg1.ToString().Length)));
+            }
+            return arg1;
+        }
+
+        private MethodInfo GetMethodInfo(string method)
+        {
+            MethodInfo methodInfo = this._cJtlWawiType.GetMethod("JTL_" + method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+            if (methodInfo == (MethodInfo)null)
+                methodInfo = this._cJtlWawiType.GetMethod(method ?? "", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+            return methodInfo;
+        }
+
+        public override object InitializeLifetimeService() => (object)null;
+
+        private void Init()
+        {
+            AppDomain.CurrentDomain.AssemblyResolve += new ResolveEventHandler(this.CurrentDomainAssemblyResolve);
+            this._cJtlWawiInstance = (object)null;
+            if (!string.IsNullOrEmpty(this.WawiFolder))
+            {
+                // JTLwawiExtern.dll Lesen
+                Assembly assembly = Assembly.LoadFile(System.IO.Path.Combine(this.WawiFolder, "JTLwawiExtern.dll"));
+                // Klasse JTLwawiExtern.CJTLwawiExtern holen
+                this._cJtlWawiType = assembly.GetType("JTLwawiExtern.CJTLwawiExtern");
+            }
+            if (this._cJtlWawiType != (Type)null)
+                // COM Objekt instanzieiren
+                this._cJtlWawiInstance = Activator.CreateInstance(this._cJtlWawiType);
+            if (this._cJtlWawiInstance == null)
+                return;
+            this.WawiFounded = true;
+        }
+
+        private Assembly CurrentDomainAssemblyResolve(object sender, ResolveEventArgs args) => FindJtlWawiHelper.LoadWawiAssemblies(this.WawiFolder, this.LocalFolder, sender, args);
+
+        public Type GetBaseType()
+        {
+            return this._cJtlWawiType;
+        }
+    }
+}

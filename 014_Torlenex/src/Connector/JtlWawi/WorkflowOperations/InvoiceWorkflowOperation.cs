@@ -1,0 +1,48 @@
+using Common.Logging;
+using System.Threading;
+using Torlenex.Utils.Extensions;
+using Torlenex.WawiConnection.Services;
+using Torlenex.WawiConnection.Services.Operations;
+using Torlenex.WawiConnection.Services.Operations.Requests;
+
+namespace Torlenex.Connector.JtlWawi.WorkflowOperations
+{
+    /// <summary>
+    /// Handles the invoice workflow event and forwards it to WorkflowRechnung on the service passed
+    /// in.
+    /// </summary>
+    internal class InvoiceWorkflowOperation : WawiWorkflowBaseConnectorOperation<InvoiceWorkflowRequest>
+    {
+        private static readonly ILog logger = LogManager.GetLogger(typeof(InvoiceWorkflowOperation));
+        public override string OperationName => "WorkflowInvoice";
+        public override Method Method => Method.Connector;
+        protected override void Process(
+            object service,
+            string dataSource,
+            string dbn,
+            string userName,
+            string password,
+            InvoiceWorkflowRequest request)
+        {
+            if (request.ProfileData != null)
+            {
+                // The password is written as a literal mask and is not passed as an argument.
+                // Placeholder numbers follow argument order, so {5} is the endpoint and {6} the
+                // user name.
+                logger.DebugFormat("Request: {5}, Db DataSource: {0}, Db UserName {6}, Db Password ******, auf Mandant: {1}, für UserId: {2}, ObjectId: {3}, EventId: {4}", dataSource, dbn, request.UserId, request.ObjectId, request.Event, RemoteEndpointAddress, userName);
+            }
+            else
+            {
+                // Without ProfileData, only the profile name is logged and no database details
+                // appear.
+                logger.DebugFormat("Request: {5}, Profile: {0}, auf Mandant: {1}, für UserId: {2}, ObjectId: {3}, EventId: {4}", request.ProfileName, dbn, request.UserId, request.ObjectId, request.Event, RemoteEndpointAddress);
+            }
+
+            // Process returns before the call runs. The method name is bound at runtime, so a
+            // rename on the service is not caught at compile time.
+            ThreadPool.QueueUserWorkItem(state => 
+                ((dynamic)service).WorkflowRechnung(dataSource, dbn, userName, password, request.UserId, request.ObjectId, request.Event)
+            );
+        }
+    }
+}

@@ -1,0 +1,21 @@
+using Torlenex.JTLWawi;
+using Torlenex.Projects.NetStock.Core.Services;
+using Torlenex.Projects.NetStock.Core.Services.Fetcher;
+
+namespace Torlenex.Projects.NetStock.Provider.SalesFetcher
+{
+    /// <summary>
+    /// History run of the detailed outbound sales export.
+    /// </summary>
+    internal class DetailedOutboundSalesHistoryFetcher : DetailedOutboundSalesFetcherBase
+    {
+        public DetailedOutboundSalesHistoryFetcher(INetStockCsvFileWriterService csvFileWriterService, IJtlWawiDatabaseService jtlWawiDatabaseService, ISalesFetcherConfiguration fetcherConfiguration) : base(csvFileWriterService, jtlWawiDatabaseService, fetcherConfiguration)
+        {
+        }
+
+        /// <summary>
+        /// True selects HistoryDays as the export window in DetailedSalesFetcherBase.
+        /// </summary>
+        public override bool? IsHistory => true;
+    }
+}

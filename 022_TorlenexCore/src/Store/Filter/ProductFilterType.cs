@@ -1,0 +1,13 @@
+namespace Torlenex.Core.Store.Filter
+{
+    public enum ProductFilterType
+    {
+        String,
+
+        Enumarable,
+
+        Numeric,
+
+        Bool
+    }
+}

@@ -1,0 +1,16 @@
+namespace Torlenex.Core.Store.Model
+{
+    /// <summary>
+    /// AutoDetect leaves the choice of attribute kind open.
+    /// </summary>
+    public enum AttributeType
+    {
+        AutoDetect,
+
+        FunctionAttribute,
+
+        LocalizableAttribute,
+
+        FreeField
+    }
+}

@@ -1,0 +1,14 @@
+namespace Torlenex.Core.Store.Model
+{
+    /// <summary>
+    /// Handling of end of life.
+    /// </summary>
+    public enum EoLMode
+    {
+        None,
+
+        DisableOnEoL,
+
+        InheritLatestEoLDate
+    }
+}

@@ -1,0 +1,25 @@
+#region Using Directives
+
+using System.ComponentModel.DataAnnotations;
+using Torlenex.Core.Properties;
+
+#endregion
+
+namespace Torlenex.Core.Store
+{
+    /// <summary>Defines how processed products are created/updated</summary>
+    public enum ProductCreationMode : byte
+    {
+        /// <summary>Creates and updates products</summary>
+        [Display(ResourceType = typeof(Resources), Name = nameof(Resources.ProductCreationMode_CreateAndUpdate_Name), Description = nameof(Resources.ProductCreationMode_CreateAndUpdate_Description))]
+        CreateAndUpdate = 0,
+
+        /// <summary>Create only new products</summary>
+        [Display(ResourceType = typeof(Resources), Name = nameof(Resources.ProductCreationMode_CreateOnlyNewProducts_Name), Description = nameof(Resources.ProductCreationMode_CreateOnlyNewProducts_Description))]
+        CreateOnlyNewProducts = 1,
+
+        /// <summary>Update only existing products</summary>
+        [Display(ResourceType = typeof(Resources), Name = nameof(Resources.ProductCreationMode_UpdateOnlyExistingProducts_Name), Description = nameof(Resources.ProductCreationMode_UpdateOnlyExistingProducts_Description))]
+        UpdateOnlyExistingProducts = 2
+    }
+}

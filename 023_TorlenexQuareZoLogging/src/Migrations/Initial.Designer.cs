@@ -1,0 +1,28 @@
+namespace Torlenex.QuareZo.Logging.Migrations
+{
+    using System.CodeDom.Compiler;
+    using System.Data.Entity.Migrations;
+    using System.Data.Entity.Migrations.Infrastructure;
+    using System.Resources;
+    
+    [GeneratedCode("EntityFramework.Migrations", "6.1.3-40302")]
+    public sealed partial class Initial : IMigrationMetadata
+    {
+        private readonly ResourceManager Resources = new ResourceManager("Torlenex.QuareZo.Logging.Migrations.201702270949038_Initial", typeof(Initial).Assembly);
+        
+        string IMigrationMetadata.Id
+        {
+            get { return "201702270949038_Initial"; }
+        }
+        
+        string IMigrationMetadata.Source
+        {
+            get { return null; }
+        }
+        
+        string IMigrationMetadata.Target
+        {
+            get { return Resources.GetString("Target"); }
+        }
+    }
+}

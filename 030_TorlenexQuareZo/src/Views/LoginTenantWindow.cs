@@ -1,0 +1,22 @@
+using Torlenex.Controls;
+using Catel.Windows;
+
+namespace Torlenex.QuareZo.Views
+{
+    public partial class LoginTenantWindow
+    {
+        #region Constructors
+        /// <summary>
+        /// Initializes a new instance of the <see cref="LoginTenantWindow" /> class.
+        /// </summary>
+        public LoginTenantWindow()
+           : base(DataWindowMode.OkCancel, null, DataWindowDefaultButton.OK, true, InfoBarMessageControlGenerationMode.Inline)
+        {
+            // The base call sets up OK/Cancel buttons with OK as the default, and shows validation
+            // messages inline in the window.
+            InitializeComponent();
+        }
+
+        #endregion
+    }
+}

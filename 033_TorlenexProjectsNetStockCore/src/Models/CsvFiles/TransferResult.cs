@@ -1,0 +1,35 @@
+namespace Torlenex.Projects.NetStock.Core.Models.CsvFiles
+{
+    using System;
+
+    /// <summary>
+    /// Transfer line read back from the planning service; it names a supplying warehouse in place
+    /// of a supplier.
+    /// </summary>
+    public class TransferResult : INetStockEntity
+    {
+        public string OrderId { get; set; }
+
+        public int SupplyingWarehouse { get; set; }
+
+        public int Location { get; set; }
+
+        public DateTime CreationDate { get; set; }
+
+        public string User { get; set; }
+
+        public string Email { get; set; }
+
+        public string ItemCode { get; set; }
+
+        public string UnitOfMeasure { get; set; }
+
+        public int Quantity { get; set; }
+
+        public decimal Cost { get; set; }
+
+        public DateTime? DueDate { get; set; }
+
+        public string Comment { get; set; }
+    }
+}

@@ -1,0 +1,24 @@
+namespace Torlenex.Projects.NetStock.Core.Properties
+{
+    using Catel;
+    using Catel.Services;
+    using Catel.IoC;
+    using System.Windows;
+    using Torlenex.Core;
+
+    internal class DesignTimeLanguageService : DesignTimeInitializer
+    {
+        /// <summary>
+        /// Runs only in the designer so localized resource strings resolve while editing views.
+        /// </summary>
+        protected override void Initialize()
+        {
+            var vs = this.GetDependencyResolver().Resolve<ILanguageService>();
+            // Caching is turned off so edited resource values show up without a restart.
+            vs.CacheResults = false;
+
+            var lrt = new LanguageResourceTypeSource<NetStockResources>();
+            vs.RegisterLanguageSource(lrt);
+        }
+    }
+}

@@ -1,0 +1,18 @@
+using System.Threading.Tasks;
+using Torlenex.JTLWawi.Repositories.Warehouse;
+
+namespace Torlenex.JTLWawi.Features
+{
+	/// <summary>
+	/// Adds rearrangement between two order warehouses.
+	/// </summary>
+	public interface IWareHouseManagementRearrangementService : IWareHouseManagementAsyncService
+	{
+		/// <summary>
+		/// Gibt die Id des Streckenlagers zurück.
+		/// </summary>
+		/// <param name="sourceWarehouseId">Die Quell- Auftragslagerid.</param>
+		/// <param name="targetWarehouseId">Die Ziel- Auftragslagerid.</param>
+		Task<int> CreateStretchStockIfNeededAsync(int sourceWarehouseId, int targetWarehouseId);
+	}
+}

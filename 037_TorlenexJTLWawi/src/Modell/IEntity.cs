@@ -1,0 +1,12 @@
+namespace Torlenex.JTLWawi.Modell
+{
+	using Attributtes;
+
+	public interface IEntity : ISupportFeatures<IEntity>
+	{
+        /// <summary>
+        /// Drops cached data so the next read loads fresh values.
+        /// </summary>
+        void InvalidateCache();
+	}
+}

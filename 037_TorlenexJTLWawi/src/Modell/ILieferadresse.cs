@@ -1,0 +1,14 @@
+namespace Torlenex.JTLWawi.Modell
+{
+	// Interface für Modell_LieferAdresse
+	public interface ILieferadresse : ICustomerBaseAdress, ICreateableEntity
+	{
+        /// <summary>
+        /// Creates a customer address from this delivery address.
+        /// </summary>
+        IAdresse CreateCustomerAddress();
+
+    }
+
+
+}

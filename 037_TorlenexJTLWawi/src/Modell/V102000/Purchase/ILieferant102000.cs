@@ -1,0 +1,26 @@
+namespace Torlenex.JTLWawi.Modell.V102000.Purchase
+{
+	using Common;
+	using Common.Builder;
+	using Common.Exceptions;
+	using Common.FileBackup;
+	using Common.Mapper;
+	using Common.Reflection;
+	using Common.Rfc;
+	using Common.Serialization;
+	using JTLWawi.Common.DataModel;
+	using Modell.Purchase;
+	using V100000;
+
+	/// <summary>
+	/// Supplier contract that adds the fulfillment-center flag described below.
+	/// </summary>
+	[SuppliedVersion("1.2.0.0")]
+	public interface ILieferant102000 : ILieferant100000
+	{
+		/// <summary>
+		/// TRUE, wenn dieser Lieferant ein FulfillmentCenter für den JTL-Fulfillmentservice ist
+		/// </summary>
+		bool JtlFulfillment { get; set; }
+	}
+}

@@ -1,0 +1,16 @@
+namespace Torlenex.JTLWawi.Modell.V104000.ReturnManagement
+{
+    using JTLWawi.Common;
+    using JTLWawi.Common.Mapper;
+    using JTLWawi.Common.Rfc;
+    using Modell.ReturnManagement;
+
+    [SuppliedVersion("1.4.0.0")]
+    public interface IReturnsReason104000 : IReturnsReason
+    {
+        /// <summary>
+        /// Plain int code, not validated here.
+        /// </summary>
+        int FFNCode { get; set; }
+    }
+}

@@ -1,0 +1,47 @@
+using System;
+using System.ComponentModel.DataAnnotations;
+
+namespace Torlenex.JTLWawi.Modell.Workflow
+{
+    /// <summary>
+    /// Enum für Ereignisse von Artikel
+    /// </summary>
+    public enum NWorkflowProductEvent
+    {
+        /// <summary>
+        /// Artikel angelegt
+        /// </summary>
+        [Display(
+            ResourceType = typeof(Properties.Resources),
+            Name = "NWorkflowEvent_Created_Name",
+            Description = "NWorkflowEvent_Created_Description")]
+        Created = 1,
+
+        /// <summary>
+        /// Artikel gelöscht
+        /// </summary>
+        [Display(
+            ResourceType = typeof(Properties.Resources),
+            Name = "NWorkflowEvent_Deleted_Name",
+            Description = "NWorkflowEvent_Deleted_Description")]
+        Deleted = 3,
+
+        /// <summary>
+        /// Artikel geändert
+        /// </summary>
+        [Display(
+            ResourceType = typeof(Properties.Resources),
+            Name = "NWorkflowEvent_Changed_Name",
+            Description = "NWorkflowEvent_Changed_Description")]
+        Changed = 2,
+
+        /// <summary>
+        /// Artikel manuel gestartet
+        /// </summary>
+        [Display(
+            ResourceType = typeof(Properties.Resources),
+            Name = "NWorkflowEvent_Manuel_Name",
+            Description = "NWorkflowEvent_Manuel_Description")]
+        Manuel = 100
+    }
+}

@@ -1,0 +1,15 @@
+using System;
+
+namespace Torlenex.Projects.InterCompanyExchange.Exceptions
+{
+    [Serializable]
+    internal class NoOrderFoundException : InterCompanyExchangerException
+    {
+        /// <summary>
+        /// Carries only the default message, with no details of the order looked up.
+        /// </summary>
+        public NoOrderFoundException()
+        {
+        }
+    }
+}

@@ -1,0 +1,27 @@
+namespace Torlenex.Projects.InterCompanyExchange.Migrations
+{
+    using System.CodeDom.Compiler;
+    using System.Data.Entity.Migrations.Infrastructure;
+    using System.Resources;
+    
+    [GeneratedCode("EntityFramework.Migrations", "6.1.3-40302")]
+    public sealed partial class PriceSyncBoolean : IMigrationMetadata
+    {
+        private readonly ResourceManager Resources = new ResourceManager(typeof(PriceSyncBoolean));
+        
+        string IMigrationMetadata.Id
+        {
+            get { return "201510091747264_PriceSyncBoolean"; }
+        }
+        
+        string IMigrationMetadata.Source
+        {
+            get { return null; }
+        }
+        
+        string IMigrationMetadata.Target
+        {
+            get { return Resources.GetString("Target"); }
+        }
+    }
+}

@@ -1,0 +1,152 @@
+#pragma warning disable 1591
+
+namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
+{
+    using System.CodeDom.Compiler;
+    using System.Data.Entity;
+
+    // Dbctx (Friendly name: "FakeJtlWawiDbContext")
+    [GeneratedCode("EF.Reverse.POCO.Generator", "2.18.1.0")]
+    public partial class FakeJtlWawiDbContext : IJtlWawiDbContext, System.IDisposable
+    {
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Abgleich_NaechsterZulaufLagerartikelView> Abgleich_NaechsterZulaufLagerartikelViews { get; set; } // Abgleich_NaechsterZulaufLagerartikelView
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Abgleich_OffeneBestellpositionenView> Abgleich_OffeneBestellpositionenViews { get; set; } // Abgleich_OffeneBestellpositionenView
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Abgleich_ZulaufLagerartikelView> Abgleich_ZulaufLagerartikelViews { get; set; } // Abgleich_ZulaufLagerartikelView
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Address> Addresses { get; set; } // Address
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.AdressExportFelder> AdressExportFelders { get; set; } // AdressExportFelder
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.AdressExportFelderErweitert> AdressExportFelderErweiterts { get; set; } // AdressExportFelderErweitert
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.AdressExportVorlage> AdressExportVorlages { get; set; } // AdressExportVorlage
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Amazon_AbgleichBerichtDownloadQueueView> Amazon_AbgleichBerichtDownloadQueueViews { get; set; } // Amazon_AbgleichBerichtDownloadQueueView
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Amazon_AbgleichBerichtsanfrageMarktplatzView> Amazon_AbgleichBerichtsanfrageMarktplatzViews { get; set; } // Amazon_AbgleichBerichtsanfrageMarktplatzView
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Amazon_AbgleichBerichtsanfrageView> Amazon_AbgleichBerichtsanfrageViews { get; set; } // Amazon_AbgleichBerichtsanfrageView
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Amazon_AbgleichBestandHistory> Amazon_AbgleichBestandHistories { get; set; } // Amazon_AbgleichBestandHistory
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Amazon_AbgleichBestandLoggingView> Amazon_AbgleichBestandLoggingViews { get; set; } // Amazon_AbgleichBestandLoggingView
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Amazon_AbgleichBestandView> Amazon_AbgleichBestandViews { get; set; } // Amazon_AbgleichBestandView
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Amazon_AbgleichEventQueue> Amazon_AbgleichEventQueues { get; set; } // Amazon_AbgleichEventQueue
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Amazon_AmazonabgleichLogsitzung> Amazon_AmazonabgleichLogsitzungs { get; set; } // Amazon_AmazonabgleichLogsitzung
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Amazon_AmazonAngebotFehler> Amazon_AmazonAngebotFehlers { get; set; } // Amazon_AmazonAngebotFehler
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Amazon_AmazonbestellpositionVcsZuordnung> Amazon_AmazonbestellpositionVcsZuordnungs { get; set; } // Amazon_AmazonbestellpositionVcsZuordnung
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Amazon_AmazonRegion> Amazon_AmazonRegions { get; set; } // Amazon_AmazonRegion
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Amazon_AngebotsdetailsLetzteVerkaeufeView> Amazon_AngebotsdetailsLetzteVerkaeufeViews { get; set; } // Amazon_AngebotsdetailsLetzteVerkaeufeView
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Amazon_AngebotsdetailsView> Amazon_AngebotsdetailsViews { get; set; } // Amazon_AngebotsdetailsView
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Amazon_BerichtDownloadQueue> Amazon_BerichtDownloadQueues { get; set; } // Amazon_BerichtDownloadQueue
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Amazon_Berichtsanfrage> Amazon_Berichtsanfrages { get; set; } // Amazon_Berichtsanfrage
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Amazon_BerichtsanfrageMarktplatz> Amazon_BerichtsanfrageMarktplatzs { get; set; } // Amazon_BerichtsanfrageMarktplatz
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Amazon_BestelldatumLand> Amazon_BestelldatumLands { get; set; } // Amazon_BestelldatumLand
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Amazon_BuchhaltungsuebersichtAuftragPositionView> Amazon_BuchhaltungsuebersichtAuftragPositionViews { get; set; } // Amazon_BuchhaltungsuebersichtAuftragPositionView
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Amazon_BuchhaltungsuebersichtAuftragView> Amazon_BuchhaltungsuebersichtAuftragViews { get; set; } // Amazon_BuchhaltungsuebersichtAuftragView
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Amazon_BuchhaltungsuebersichtExternerBelegPositionView> Amazon_BuchhaltungsuebersichtExternerBelegPositionViews { get; set; } // Amazon_BuchhaltungsuebersichtExternerBelegPositionView
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Amazon_BuchhaltungsuebersichtExternerBelegTransaktionView> Amazon_BuchhaltungsuebersichtExternerBelegTransaktionViews { get; set; } // Amazon_BuchhaltungsuebersichtExternerBelegTransaktionView
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Amazon_BuchhaltungsuebersichtExternerBelegView> Amazon_BuchhaltungsuebersichtExternerBelegViews { get; set; } // Amazon_BuchhaltungsuebersichtExternerBelegView
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Amazon_BuchhaltungsuebersichtGutschriftPositionView> Amazon_BuchhaltungsuebersichtGutschriftPositionViews { get; set; } // Amazon_BuchhaltungsuebersichtGutschriftPositionView
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Amazon_BuchhaltungsuebersichtGutschriftView> Amazon_BuchhaltungsuebersichtGutschriftViews { get; set; } // Amazon_BuchhaltungsuebersichtGutschriftView
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Amazon_BuchungsdatenWizardStornoGutschriftView> Amazon_BuchungsdatenWizardStornoGutschriftViews { get; set; } // Amazon_BuchungsdatenWizardStornoGutschriftView
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Amazon_BuchungsdatenWizardStornoRechnungView> Amazon_BuchungsdatenWizardStornoRechnungViews { get; set; } // Amazon_BuchungsdatenWizardStornoRechnungView
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Amazon_FbaBestandView> Amazon_FbaBestandViews { get; set; } // Amazon_FbaBestandView
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Amazon_FbaCartonDimension> Amazon_FbaCartonDimensions { get; set; } // Amazon_FbaCartonDimension
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Amazon_FbaConfiguration> Amazon_FbaConfigurations { get; set; } // Amazon_FbaConfiguration
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Amazon_FbaConfigurationLanguage> Amazon_FbaConfigurationLanguages { get; set; } // Amazon_FbaConfigurationLanguage
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Amazon_FbaConfigurationWithLanguageView> Amazon_FbaConfigurationWithLanguageViews { get; set; } // Amazon_FbaConfigurationWithLanguageView
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Amazon_FbaConfirmShipmentDeliveryWindowView> Amazon_FbaConfirmShipmentDeliveryWindowViews { get; set; } // Amazon_FbaConfirmShipmentDeliveryWindowView
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Amazon_FbaConfirmShipmentPlacementOptionView> Amazon_FbaConfirmShipmentPlacementOptionViews { get; set; } // Amazon_FbaConfirmShipmentPlacementOptionView
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Amazon_FbaConfirmShipmentShipmentView> Amazon_FbaConfirmShipmentShipmentViews { get; set; } // Amazon_FbaConfirmShipmentShipmentView
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Amazon_FbaConfirmShipmentTransportationOptionView> Amazon_FbaConfirmShipmentTransportationOptionViews { get; set; } // Amazon_FbaConfirmShipmentTransportationOptionView
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Amazon_FbaInbound> Amazon_FbaInbounds { get; set; } // Amazon_FbaInbound
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Amazon_FbaInboundAddressDataView> Amazon_FbaInboundAddressDataViews { get; set; } // Amazon_FbaInboundAddressDataView
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Amazon_FbaInboundDataView> Amazon_FbaInboundDataViews { get; set; } // Amazon_FbaInboundDataView
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Amazon_FbaInboundPosition> Amazon_FbaInboundPositions { get; set; } // Amazon_FbaInboundPosition
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Amazon_FbaInboundPositionDataView> Amazon_FbaInboundPositionDataViews { get; set; } // Amazon_FbaInboundPositionDataView
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Amazon_FbaInboundProductBillOfMaterialsView> Amazon_FbaInboundProductBillOfMaterialsViews { get; set; } // Amazon_FbaInboundProductBillOfMaterialsView
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Amazon_FbaInboundProductDetailView> Amazon_FbaInboundProductDetailViews { get; set; } // Amazon_FbaInboundProductDetailView
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Amazon_FbaInboundProductSearchView> Amazon_FbaInboundProductSearchViews { get; set; } // Amazon_FbaInboundProductSearchView
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Amazon_FbaInboundProductView> Amazon_FbaInboundProductViews { get; set; } // Amazon_FbaInboundProductView
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Amazon_FbaInboundSkuFnskuMappingView> Amazon_FbaInboundSkuFnskuMappingViews { get; set; } // Amazon_FbaInboundSkuFnskuMappingView
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Amazon_FbaInboundStockPerWarehouseView> Amazon_FbaInboundStockPerWarehouseViews { get; set; } // Amazon_FbaInboundStockPerWarehouseView
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Amazon_FbaInboundWarehouseView> Amazon_FbaInboundWarehouseViews { get; set; } // Amazon_FbaInboundWarehouseView
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Amazon_FbaPackagingDetail> Amazon_FbaPackagingDetails { get; set; } // Amazon_FbaPackagingDetail
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Amazon_FbaPackingCarton> Amazon_FbaPackingCartons { get; set; } // Amazon_FbaPackingCarton
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Amazon_FbaPackingCartonItem> Amazon_FbaPackingCartonItems { get; set; } // Amazon_FbaPackingCartonItem
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Amazon_FbaPackingGroupItemView> Amazon_FbaPackingGroupItemViews { get; set; } // Amazon_FbaPackingGroupItemView
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Amazon_FbaPackingGroupView> Amazon_FbaPackingGroupViews { get; set; } // Amazon_FbaPackingGroupView
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Amazon_FbaPackingOption> Amazon_FbaPackingOptions { get; set; } // Amazon_FbaPackingOption
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Amazon_FbaPackingOptionDiscount> Amazon_FbaPackingOptionDiscounts { get; set; } // Amazon_FbaPackingOptionDiscount
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Amazon_FbaPackingOptionFee> Amazon_FbaPackingOptionFees { get; set; } // Amazon_FbaPackingOptionFee
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Amazon_FbaPackingOptionGroupItemForOrderSplitView> Amazon_FbaPackingOptionGroupItemForOrderSplitViews { get; set; } // Amazon_FbaPackingOptionGroupItemForOrderSplitView
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Amazon_FbaPackingOptionPackingGroup> Amazon_FbaPackingOptionPackingGroups { get; set; } // Amazon_FbaPackingOptionPackingGroup
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Amazon_FbaPackingOptionPackingGroupItem> Amazon_FbaPackingOptionPackingGroupItems { get; set; } // Amazon_FbaPackingOptionPackingGroupItem
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Amazon_FbaPackingOptionPrepFee> Amazon_FbaPackingOptionPrepFees { get; set; } // Amazon_FbaPackingOptionPrepFee
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Amazon_FbaPackingOptionPrepInstruction> Amazon_FbaPackingOptionPrepInstructions { get; set; } // Amazon_FbaPackingOptionPrepInstruction
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Amazon_FbaPackingOptionSummaryView> Amazon_FbaPackingOptionSummaryViews { get; set; } // Amazon_FbaPackingOptionSummaryView
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Amazon_FbaPlacementOption> Amazon_FbaPlacementOptions { get; set; } // Amazon_FbaPlacementOption
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Amazon_FbaPlacementOptionDiscount> Amazon_FbaPlacementOptionDiscounts { get; set; } // Amazon_FbaPlacementOptionDiscount
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Amazon_FbaPlacementOptionFee> Amazon_FbaPlacementOptionFees { get; set; } // Amazon_FbaPlacementOptionFee
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Amazon_FbaPlacementShipment> Amazon_FbaPlacementShipments { get; set; } // Amazon_FbaPlacementShipment
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Amazon_FbaPlacementShipmentPackage> Amazon_FbaPlacementShipmentPackages { get; set; } // Amazon_FbaPlacementShipmentPackage
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Amazon_FbaPlacementShipmentPackageBoxContent> Amazon_FbaPlacementShipmentPackageBoxContents { get; set; } // Amazon_FbaPlacementShipmentPackageBoxContent
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Amazon_FbaPlacementShipmentPackageBoxContentPrepInstruction> Amazon_FbaPlacementShipmentPackageBoxContentPrepInstructions { get; set; } // Amazon_FbaPlacementShipmentPackageBoxContentPrepInstruction
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Amazon_FbaPlacementShipmentPackageBoxContentPrepInstructionFee> Amazon_FbaPlacementShipmentPackageBoxContentPrepInstructionFees { get; set; } // Amazon_FbaPlacementShipmentPackageBoxContentPrepInstructionFee
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Amazon_FbaShipmentDeliveryWindow> Amazon_FbaShipmentDeliveryWindows { get; set; } // Amazon_FbaShipmentDeliveryWindow
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Amazon_FbaShipmentsForOrderSplitView> Amazon_FbaShipmentsForOrderSplitViews { get; set; } // Amazon_FbaShipmentsForOrderSplitView
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Amazon_FbaShipmentTransportationsOption> Amazon_FbaShipmentTransportationsOptions { get; set; } // Amazon_FbaShipmentTransportationsOption
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Amazon_FbaVerpackungsdetailsSkuInfosView> Amazon_FbaVerpackungsdetailsSkuInfosViews { get; set; } // Amazon_FbaVerpackungsdetailsSkuInfosView
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Amazon_IduUploadQueue> Amazon_IduUploadQueues { get; set; } // Amazon_IduUploadQueue
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Amazon_IduUploadView> Amazon_IduUploadViews { get; set; } // Amazon_IduUploadView
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Amazon_PlattformView> Amazon_PlattformViews { get; set; } // Amazon_PlattformView
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Amazon_Preiskonfiguration> Amazon_Preiskonfigurations { get; set; } // Amazon_Preiskonfiguration
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Amazon_ReportType> Amazon_ReportTypes { get; set; } // Amazon_ReportType
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Amazon_RetourenpositionView> Amazon_RetourenpositionViews { get; set; } // Amazon_RetourenpositionView
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Amazon_RetourenView> Amazon_RetourenViews { get; set; } // Amazon_RetourenView
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Amazon_RetourPosGutschriftMapping> Amazon_RetourPosGutschriftMappings { get; set; } // Amazon_RetourPosGutschriftMapping
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Amazon_SettlementPosKostentypen> Amazon_SettlementPosKostentypens { get; set; } // Amazon_SettlementPosKostentypen
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Amazon_SfpVersand> Amazon_SfpVersands { get; set; } // Amazon_SfpVersand
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Amazon_TransaktionType> Amazon_TransaktionTypes { get; set; } // Amazon_TransaktionType
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Amazon_UmlagerungVersandView> Amazon_UmlagerungVersandViews { get; set; } // Amazon_UmlagerungVersandView
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Amazon_Vc> Amazon_Vcs { get; set; } // Amazon_Vc
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Amazon_VcsBestelldatumLandView> Amazon_VcsBestelldatumLandViews { get; set; } // Amazon_VcsBestelldatumLandView
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Amazon_VcsGutschriftOffenerBelegView> Amazon_VcsGutschriftOffenerBelegViews { get; set; } // Amazon_VcsGutschriftOffenerBelegView
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Amazon_VcsGutschriftOffenerManuellerBelegView> Amazon_VcsGutschriftOffenerManuellerBelegViews { get; set; } // Amazon_VcsGutschriftOffenerManuellerBelegView
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Amazon_VcsHistory> Amazon_VcsHistories { get; set; } // Amazon_VcsHistory
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Amazon_VcsLite> Amazon_VcsLites { get; set; } // Amazon_VcsLite
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Amazon_VcsLiteGutschriftErneuterUploadView> Amazon_VcsLiteGutschriftErneuterUploadViews { get; set; } // Amazon_VcsLiteGutschriftErneuterUploadView
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Amazon_VcsLiteGutschriftInvoiceByAmazonOffenerBelegView> Amazon_VcsLiteGutschriftInvoiceByAmazonOffenerBelegViews { get; set; } // Amazon_VcsLiteGutschriftInvoiceByAmazonOffenerBelegView
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Amazon_VcsLiteGutschriftOffenerBelegView> Amazon_VcsLiteGutschriftOffenerBelegViews { get; set; } // Amazon_VcsLiteGutschriftOffenerBelegView
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Amazon_VcsLiteGutschriftOffenerManuellerBelegView> Amazon_VcsLiteGutschriftOffenerManuellerBelegViews { get; set; } // Amazon_VcsLiteGutschriftOffenerManuellerBelegView
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Amazon_VcsLiteHistory> Amazon_VcsLiteHistories { get; set; } // Amazon_VcsLiteHistory
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Amazon_VcsLiteRechnungErneuterUploadView> Amazon_VcsLiteRechnungErneuterUploadViews { get; set; } // Amazon_VcsLiteRechnungErneuterUploadView
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Amazon_VcsLiteRechnungInvoiceByAmazonOffenerBelegView> Amazon_VcsLiteRechnungInvoiceByAmazonOffenerBelegViews { get; set; } // Amazon_VcsLiteRechnungInvoiceByAmazonOffenerBelegView
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Amazon_VcsLiteRechnungOffenerBelegView> Amazon_VcsLiteRechnungOffenerBelegViews { get; set; } // Amazon_VcsLiteRechnungOffenerBelegView
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Amazon_VcsLiteRechnungOffenerManuellerBelegView> Amazon_VcsLiteRechnungOffenerManuellerBelegViews { get; set; } // Amazon_VcsLiteRechnungOffenerManuellerBelegView
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Amazon_VcsLiteUploadQueue> Amazon_VcsLiteUploadQueues { get; set; } // Amazon_VcsLiteUploadQueue
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Amazon_VcsLiteUploadView> Amazon_VcsLiteUploadViews { get; set; } // Amazon_VcsLiteUploadView
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Amazon_VcsRechnungOffenerBelegView> Amazon_VcsRechnungOffenerBelegViews { get; set; } // Amazon_VcsRechnungOffenerBelegView
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Amazon_VcsRechnungOffenerManuellerBelegView> Amazon_VcsRechnungOffenerManuellerBelegViews { get; set; } // Amazon_VcsRechnungOffenerManuellerBelegView
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Amazon_VcsRechnungsherkunft> Amazon_VcsRechnungsherkunfts { get; set; } // Amazon_VcsRechnungsherkunft
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Amazon_VcsRechnungskorrekturherkunft> Amazon_VcsRechnungskorrekturherkunfts { get; set; } // Amazon_VcsRechnungskorrekturherkunft
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Amazon_VcsSelfInvoice> Amazon_VcsSelfInvoices { get; set; } // Amazon_VcsSelfInvoice
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Amazon_VcsSelfInvoiceHistory> Amazon_VcsSelfInvoiceHistories { get; set; } // Amazon_VcsSelfInvoiceHistory
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Amazon_VcsSelfInvoiceLogeintrag> Amazon_VcsSelfInvoiceLogeintrags { get; set; } // Amazon_VcsSelfInvoiceLogeintrag
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Amazon_VcsSelfInvoicePosMapping> Amazon_VcsSelfInvoicePosMappings { get; set; } // Amazon_VcsSelfInvoicePosMapping
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Amazon_VcsUploadData> Amazon_VcsUploadDatas { get; set; } // Amazon_VcsUploadData
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Amazon_VcsUploadDataQueue> Amazon_VcsUploadDataQueues { get; set; } // Amazon_VcsUploadDataQueue
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Amazon_VcsVernichtungsbelegOffenerBelegView> Amazon_VcsVernichtungsbelegOffenerBelegViews { get; set; } // Amazon_VcsVernichtungsbelegOffenerBelegView
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Amazon_VerkaufskanalBerichtsanfrageMarktplatzView> Amazon_VerkaufskanalBerichtsanfrageMarktplatzViews { get; set; } // Amazon_VerkaufskanalBerichtsanfrageMarktplatzView
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Amazon_WarenlagerMarktplatzMappingView> Amazon_WarenlagerMarktplatzMappingViews { get; set; } // Amazon_WarenlagerMarktplatzMappingView
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.AmazonShippingDruckereinstellungen> AmazonShippingDruckereinstellungens { get; set; } // AmazonShippingDruckereinstellungen
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.AmazonVersandschnittstellenkonfiguration> AmazonVersandschnittstellenkonfigurations { get; set; } // AmazonVersandschnittstellenkonfiguration
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.AmeiseStandardArtikelView> AmeiseStandardArtikelViews { get; set; } // AmeiseStandardArtikelView
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.AnfangsNr> AnfangsNrs { get; set; } // AnfangsNr
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Angebotnr> Angebotnrs { get; set; } // Angebotnr
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.ArticleSpecialPrice> ArticleSpecialPrices { get; set; } // ArticleSpecialPrice
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Artikel_ArtikelAsin> Artikel_ArtikelAsins { get; set; } // Artikel_ArtikelAsin
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Artikel_ArtikelComplianceContact> Artikel_ArtikelComplianceContacts { get; set; } // Artikel_ArtikelComplianceContact
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Artikel_ArtikelDimension> Artikel_ArtikelDimensions { get; set; } // Artikel_ArtikelDimension
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Artikel_Artikelkosten> Artikel_Artikelkostens { get; set; } // Artikel_Artikelkosten
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Artikel_ArtikelMehrzweckGutschein> Artikel_ArtikelMehrzweckGutscheins { get; set; } // Artikel_ArtikelMehrzweckGutschein
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Artikel_ArtikelMindestLagerbestandProLager> Artikel_ArtikelMindestLagerbestandProLagers { get; set; } // Artikel_ArtikelMindestLagerbestandProLager
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Artikel_ArtikelStateNotification> Artikel_ArtikelStateNotifications { get; set; } // Artikel_ArtikelStateNotification
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Artikel_ArtikelTeilmengen> Artikel_ArtikelTeilmengens { get; set; } // Artikel_ArtikelTeilmengen
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Artikel_ArtikelType> Artikel_ArtikelTypes { get; set; } // Artikel_ArtikelType
+        public DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Artikel_GpsrAttributesView> Artikel_GpsrAttributesViews { get; set; } // Artikel_GpsrAttributesView
+    }
+}
+#pragma warning restore 1591

@@ -1,0 +1,16 @@
+using Catel.Windows.Controls;
+
+namespace Torlenex.Projects.JobLog.JobLogEntries.Views
+{
+	public partial class JobLogErrorEntryView : UserControl
+	{
+		/// <summary>
+		/// Catel user control; the matching view model is resolved by Catel from the view name, so
+		/// renaming this class breaks the binding.
+		/// </summary>
+		public JobLogErrorEntryView()
+		{
+			InitializeComponent();
+		}
+	}
+}

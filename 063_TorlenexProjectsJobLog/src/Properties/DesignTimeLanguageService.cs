@@ -1,0 +1,20 @@
+using Catel;
+using Catel.IoC;
+using Catel.Services;
+using Torlenex.Core;
+
+namespace Torlenex.Projects.JobLog.Properties {
+  /// <summary>
+  /// Registers the project's resource strings with the language service at design time; result
+  /// caching is turned off so edited resources show up.
+  /// </summary>
+  internal class DesignTimeLanguageService : DesignTimeInitializer {
+    protected override void Initialize() {
+      var ls = this.GetDependencyResolver().Resolve<ILanguageService>();
+      ls.CacheResults = false;
+
+      var languageSource = new LanguageResourceTypeSource<global::Torlenex.Projects.JobLog.Properties.Resources>();
+      ls.RegisterLanguageSource(languageSource);
+    }
+  }
+}

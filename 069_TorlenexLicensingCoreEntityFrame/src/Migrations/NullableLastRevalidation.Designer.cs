@@ -1,0 +1,28 @@
+namespace Torlenex.Licensing.Core.EntityFramework6.Migrations
+{
+    using System.CodeDom.Compiler;
+    using System.Data.Entity.Migrations;
+    using System.Data.Entity.Migrations.Infrastructure;
+    using System.Resources;
+
+    [GeneratedCode("EntityFramework.Migrations", "6.1.3-40302")]
+    public sealed partial class NullableLastRevalidation : IMigrationMetadata
+    {
+        private readonly ResourceManager Resources = new ResourceManager(typeof(NullableLastRevalidation).Namespace + ".201604041710585_NullableLastRevalidation", typeof(NullableLastRevalidation).Assembly);
+
+        string IMigrationMetadata.Id
+        {
+            get { return "201604041710585_NullableLastRevalidation"; }
+        }
+
+        string IMigrationMetadata.Source
+        {
+            get { return null; }
+        }
+
+        string IMigrationMetadata.Target
+        {
+            get { return Resources.GetString("Target"); }
+        }
+    }
+}

@@ -1,0 +1,117 @@
+using System;
+using System.AddIn.Pipeline;
+using System.IO;
+using System.Runtime.Serialization.Formatters.Binary;
+
+using Quartz;
+using Quartz.Util;
+
+using Torlenex.QuareZo3.Contract;
+using Torlenex.QuareZo3.HostView;
+
+namespace Torlenex.QuareZo3.HostSideAdapter
+{
+    [QualificationData("singleton", "false")]
+    [HostAdapter]
+    public class WorkflowJobContractToViewHostAdapter : WorkflowJobHostView
+    {
+        private readonly ContractHandle _contractHandle;
+
+        public WorkflowJobContractToViewHostAdapter(IWorkflowJobContract contract)
+        {
+            _contractHandle = new ContractHandle(contract);
+        }
+
+        private IWorkflowJobContract Contract
+        {
+            get { return (IWorkflowJobContract) _contractHandle.Contract; }
+        }
+
+        public override bool Enabled
+        {
+            get { return Contract.Enabled; }
+        }
+
+        public override string JobName
+        {
+            get { return Contract.JobName; }
+        }
+
+        public override string JobGroup
+        {
+            get { return Contract.JobGroup; }
+        }
+
+        public override void Reload()
+        {
+            Contract.Reload();
+        }
+
+        public override bool CanBeExecuted(IJobExecutionContext context, string message,
+            WorkflowMessageFormat messageFormat)
+        {
+            if (context == null)
+                throw new ArgumentNullException("context");
+
+            context.CleanUp();
+
+            context.MergedJobDataMap.ClearDirtyFlag();
+
+            byte[] bytes;
+            using (var ms = new MemoryStream())
+            {
+                var bf = new BinaryFormatter();
+                bf.Serialize(ms, context);
+                bytes = ms.GetBuffer();
+            }
+
+            byte[] bytes2;
+            var result = Contract.CanBeExecuted(bytes, out bytes2, message, (byte) messageFormat);
+            IJobExecutionContext ctx;
+            using (var ms2 = new MemoryStream(bytes2))
+            {
+                var bf = new BinaryFormatter();
+                ctx = (IJobExecutionContext) bf.Deserialize(ms2);
+            }
+
+            // Sync (from AppDomain to AppDomain)
+            Helper.SyncContext(context, ctx);
+            return result;
+        }
+
+        public override void Execute(IJobExecutionContext context, string message, WorkflowMessageFormat messageFormat)
+        {
+            if (context == null)
+                throw new ArgumentNullException("context");
+
+            context.CleanUp();
+
+            context.MergedJobDataMap.ClearDirtyFlag();
+
+            byte[] bytes;
+            using (var ms = new MemoryStream())
+            {
+                var bf = new BinaryFormatter();
+                bf.Serialize(ms, context);
+                bytes = ms.GetBuffer();
+            }
+
+            var result = Contract.Execute(bytes, message, (byte) messageFormat);
+
+            IJobExecutionContext ctx;
+            using (var ms2 = new MemoryStream(result))
+            {
+                var bf = new BinaryFormatter();
+                ctx = (IJobExecutionContext) bf.Deserialize(ms2);
+            }
+
+            // Sync (from AppDomain to AppDomain)
+            Helper.SyncContext(context, ctx);
+        }
+
+        public override void Dispose()
+        {
+            _contractHandle.Dispose();
+        }
+    }
+}

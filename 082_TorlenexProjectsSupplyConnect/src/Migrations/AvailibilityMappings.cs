@@ -1,0 +1,35 @@
+namespace Torlenex.Projects.SupplyConnect.Migrations
+{
+    using System.Data.Entity.Migrations;
+    
+    public partial class AvailibilityMappings : DbMigration
+    {
+        public override void Up()
+        {
+            // With no cascade delete, a vendor that still has rows here cannot be deleted. Each
+            // availability value, stored to two decimal places, maps only once per vendor. A null
+            // DestinationMapping leaves a value without a target.
+            CreateTable(
+                "Torlenex.VcAvailibilities",
+                c => new
+                    {
+                        Id = c.Guid(nullable: false, identity: true),
+                        DestinationMapping = c.Guid(),
+                        VendorId = c.Guid(nullable: false),
+                        AvailiblityMapping = c.Decimal(nullable: false, precision: 18, scale: 2),
+                    })
+                .PrimaryKey(t => t.Id)
+                .ForeignKey("Torlenex.VcVendors", t => t.VendorId)
+                .Index(t => new { t.VendorId, t.AvailiblityMapping }, unique: true, name: "IX_Availibility");
+            
+        }
+        
+        public override void Down()
+        {
+            // This undoes Up in reverse order, dropping the constraints before the table.
+            DropForeignKey("Torlenex.VcAvailibilities", "VendorId", "Torlenex.VcVendors");
+            DropIndex("Torlenex.VcAvailibilities", "IX_Availibility");
+            DropTable("Torlenex.VcAvailibilities");
+        }
+    }
+}

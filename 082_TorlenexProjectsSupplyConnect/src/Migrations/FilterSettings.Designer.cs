@@ -1,0 +1,28 @@
+namespace Torlenex.Projects.SupplyConnect.Migrations
+{
+    using System.CodeDom.Compiler;
+    using System.Data.Entity.Migrations;
+    using System.Data.Entity.Migrations.Infrastructure;
+    using System.Resources;
+    
+    [GeneratedCode("EntityFramework.Migrations", "6.1.0-alpha1")]
+    public sealed partial class FilterSettings : IMigrationMetadata
+    {
+        private readonly ResourceManager Resources = new ResourceManager(typeof(FilterSettings));
+        
+        string IMigrationMetadata.Id
+        {
+            get { return "201608081740382_FilterSettings"; }
+        }
+        
+        string IMigrationMetadata.Source
+        {
+            get { return null; }
+        }
+        
+        string IMigrationMetadata.Target
+        {
+            get { return Resources.GetString("Target"); }
+        }
+    }
+}

@@ -1,0 +1,27 @@
+using System.CodeDom.Compiler;
+using System.Data.Entity.Migrations.Infrastructure;
+using System.Resources;
+
+namespace Torlenex.Projects.SupplyConnect.Migrations
+{
+    [GeneratedCode("EntityFramework.Migrations", "6.1.0-alpha1")]
+    public sealed partial class MainScheduler : IMigrationMetadata
+    {
+        private readonly ResourceManager Resources = new ResourceManager(typeof(MainScheduler));
+
+        string IMigrationMetadata.Id
+        {
+            get { return "201606201624320_MainScheduler"; }
+        }
+
+        string IMigrationMetadata.Source
+        {
+            get { return null; }
+        }
+
+        string IMigrationMetadata.Target
+        {
+            get { return Resources.GetString("Target"); }
+        }
+    }
+}

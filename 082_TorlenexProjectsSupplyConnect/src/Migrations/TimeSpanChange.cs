@@ -1,0 +1,41 @@
+namespace Torlenex.Projects.SupplyConnect.Migrations
+{
+    using System;
+    using System.Data.Entity.Migrations;
+
+    public partial class TimeSpanChange : DbMigration
+    {
+        public override void Up()
+        {
+            // Existing rows get the default for a non-nullable bigint until the UPDATE below
+            // overwrites them.
+            AddColumn("Torlenex.ScSuppliers", "MaxWaitTimeForPluginTicks", c => c.Long(nullable: false));
+            // DATEDIFF from base 0 turns the time value into milliseconds, then into ticks; 1.5
+            // seconds gives 1500 * 10000 = 15000000. Precision below a millisecond is lost.
+            Sql("UPDATE Torlenex.ScSuppliers SET MaxWaitTimeForPluginTicks = CAST(DATEDIFF(MILLISECOND, 0, [MaxWaitTimeForPlugins]) as bigint) * " + TimeSpan.TicksPerMillisecond);
+            // The old column can only be dropped after its value has been copied across.
+            DropColumn("Torlenex.ScSuppliers", "MaxWaitTimeForPlugins");
+
+            AddColumn("Torlenex.ScSuppliers", "MainIntervalTicks", c => c.Long());
+            // NULL intervals are left as NULL in the new nullable column.
+            Sql("UPDATE Torlenex.ScSuppliers SET MainIntervalTicks = CAST(DATEDIFF(MILLISECOND, 0, [MainInterval]) as bigint) * " + TimeSpan.TicksPerMillisecond + " WHERE MainInterval IS NOT NULL");
+            DropColumn("Torlenex.ScSuppliers", "MainInterval");
+
+            AddColumn("Torlenex.ScSuppliers", "QuickSyncIntervalTicks", c => c.Long());
+            Sql("UPDATE Torlenex.ScSuppliers SET QuickSyncIntervalTicks = CAST(DATEDIFF(MILLISECOND, 0, [SupplierInterval]) as bigint) * " + TimeSpan.TicksPerMillisecond + " WHERE SupplierInterval IS NOT NULL");
+            DropColumn("Torlenex.ScSuppliers", "SupplierInterval");
+        }
+
+        public override void Down()
+        {
+            // Down keeps the tick columns and only changes their type, so the stored values are
+            // not converted back from ticks.
+            AlterColumn("Torlenex.ScSuppliers", "QuickSyncIntervalTicks", c => c.Time(precision: 7));
+            AlterColumn("Torlenex.ScSuppliers", "MainIntervalTicks", c => c.Time(precision: 7));
+            AlterColumn("Torlenex.ScSuppliers", "MaxWaitTimeForPluginTicks", c => c.Time(nullable: false, precision: 7));
+            RenameColumn("Torlenex.ScSuppliers", "QuickSyncIntervalTicks", "SupplierInterval");
+            RenameColumn("Torlenex.ScSuppliers", "MainIntervalTicks", "MainInterval");
+            RenameColumn("Torlenex.ScSuppliers", "MaxWaitTimeForPluginTicks", "MaxWaitTimeForPlugins");
+        }
+    }
+}

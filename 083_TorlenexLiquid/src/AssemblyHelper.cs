@@ -1,0 +1,36 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+
+namespace Torlenex.Liquid
+{
+    /// <summary>
+    /// Reflection helpers that find the types of one assembly that can be assigned to a given type.
+    /// </summary>
+    public static class AssemblyHelper
+    {
+        public static IEnumerable<Type> GetAllImplementationsOf<T>(this Assembly assembly)
+        {
+            // The type itself is excluded, but abstract types and interfaces are kept, so the
+            // results may not be creatable.
+            return assembly.GetTypes().Where(obj => typeof(T) != obj && typeof(T).IsAssignableFrom(obj));
+        }
+
+        public static IEnumerable<T> InstanciateAllImplementationsOf<T>(this Assembly assembly, Func<Type, T> activator)
+        {
+            return assembly.GetAllImplementationsOf<T>().Select(activator);
+        }
+
+        /// <summary>
+        /// Only concrete, non-generic types are created; passing true lets Activator use non-public
+        /// parameterless constructors.
+        /// </summary>
+        public static IEnumerable<T> InstanciateAllImplementationsOf<T>(this Assembly assembly)
+        {
+            return assembly.GetTypes()
+                .Where(obj => !obj.IsAbstract && !obj.IsInterface && !obj.IsGenericType && typeof(T).IsAssignableFrom(obj))
+                .Select((Type obj) => (T)Activator.CreateInstance(obj, true));
+        }
+    }
+}

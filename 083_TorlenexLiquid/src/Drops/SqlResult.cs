@@ -1,0 +1,126 @@
+using System;
+using System.Collections.Generic;
+using System.Data.Common;
+using System.Text.RegularExpressions;
+using Catel.IoC;
+using DotLiquid;
+
+namespace Torlenex.Liquid.Drops
+{
+    internal class SqlResult
+    {
+        private const string QueryCheckRegex = @"\b(EXECUTE|EXEC|UPDATE|INSERT|DELETE|ALTER|DROP|TRUNCATE|TABLE|COLUMN|CREATE|INTO|Result)\b";
+
+        public SqlResult(string sqlQueryString)
+        {
+            if (sqlQueryString == null) { throw new ArgumentNullException(nameof(sqlQueryString)); }
+            Daten = new List<IDictionary<string, object>>();
+            Query = sqlQueryString;
+            Init();
+        }
+
+        public bool Fehlerhaft => !string.IsNullOrEmpty(Fehler);
+
+        public string Fehler { get; private set; }
+
+        public string Query { get; }
+
+        /// <summary>
+        ///     Keyname zu Datensatz
+        /// </summary>
+        public IList<IDictionary<string, object>> Daten { get; }
+
+        public static bool CheckQuery(string query)
+        {
+            return !string.IsNullOrEmpty(query) && !Regex.IsMatch(query, QueryCheckRegex, RegexOptions.IgnoreCase);
+        }
+
+        private void Init()
+        {
+            Daten.Clear();
+            Fehler = string.Empty;
+            if (this.GetDependencyResolver().CanResolve<ILiquidDbConnectionFactory>() == false)
+            {
+                Fehler = "Kein ILiquidDbConnectionFactory Registriert";
+                return;
+            }
+
+            if (!CheckQuery(Query))
+            {
+                Fehler = "Query geblockt";
+                return;
+            }
+            try
+            {
+                DbConnection con = null;
+                DbCommand cmd = null;
+                DbDataReader dr = null;
+                try
+                {
+                    try
+                    {
+                        con = this.GetDependencyResolver().Resolve<ILiquidDbConnectionFactory>().GetConnection();
+                        con.Open();
+                    }
+                    catch (Exception ex)
+                    {
+                        Fehler = $"Fehler bei Verbindungsaufbau, {ex.Message}";
+                        return;
+                    }
+
+                    try
+                    {
+                        cmd = con.CreateCommand();
+                        cmd.CommandText = Query;
+                        dr = cmd.ExecuteReader();
+                    }
+                    catch (Exception ex)
+                    {
+                        Fehler = $"Fehler Beim Datenabruf, {ex.Message}";
+                        return;
+                    }
+
+                    try
+                    {
+                        string[] colNames = null;
+                        while (true)
+                        {
+                            if (!dr.Read()) { break; }
+                            if (colNames == null)
+                            {
+                                colNames = new string[dr.FieldCount];
+                                for (var x = 0; x < dr.FieldCount; x++)
+                                {
+                                    colNames[x] = dr.GetName(x);
+                                }
+                            }
+                            var dic = new Dictionary<string, object>(StringComparer.CurrentCultureIgnoreCase);
+                            var vals = new object[dr.FieldCount];
+                            var cnt = dr.GetValues(vals);
+                            for (var x = 0; x < cnt; x++)
+                            {
+                                dic.Add(colNames[x], vals[x] == DBNull.Value ? null : vals[x]);
+                            }
+
+                            Daten.Add(dic);
+                        }
+                    }
+                    catch (Exception ex)
+                    {
+                        Fehler = $"Fehler beim lesen der Daten {ex.Message}";
+                    }
+                }
+                finally
+                {
+                    dr?.Dispose();
+                    cmd?.Dispose();
+                    con?.Dispose();
+                }
+            }
+            catch (Exception ex)
+            {
+                Fehler = $"Unbekannter Fehler, {ex.Message}";
+            }
+        }
+    }
+}

@@ -1,0 +1,9 @@
+using System.Data.Common;
+
+namespace Torlenex.Liquid
+{
+    public interface ILiquidDbConnectionFactory
+    {
+        DbConnection GetConnection();
+    }
+}
