@@ -39,10 +39,11 @@ namespace Torlenex.QuareZo3.HostSideAdapter
         internal static void SyncContext(IJobExecutionContext context, IJobExecutionContext ctx)
         {
             var t = context.GetType();
-            var fieldInfoData = t.GetField("data");
-            var fieldInfoMap = t.GetField("jobDataMap");
+            var fieldInfoData = t.GetField("data", BindingFlags.NonPublic | BindingFlags.Instance);
+            var fieldInfoMap = t.GetField("jobDataMap", BindingFlags.NonPublic | BindingFlags.Instance);
 
-            if (fieldInfoData != null)
+            // Quartz 3 does not serialize "data": a context that crossed the contract has none to copy.
+            if (fieldInfoData != null && fieldInfoData.GetValue(ctx) != null)
             {
                 var vars = (IDictionary<object, object>) fieldInfoData.GetValue(ctx);
                 var vars2 = (IDictionary<object, object>) fieldInfoData.GetValue(context);

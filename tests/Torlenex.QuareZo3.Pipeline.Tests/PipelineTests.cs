@@ -1,0 +1,146 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Runtime.Serialization.Formatters.Binary;
+using System.Threading;
+using System.Threading.Tasks;
+using Quartz;
+using Quartz.Impl;
+using Quartz.Impl.Triggers;
+using Quartz.Spi;
+using Torlenex.QuareZo3.AddInView;
+using Torlenex.QuareZo3.HostSideAdapter;
+using Xunit;
+using HostJobIdentity = Torlenex.QuareZo3.HostView.JobIdentity;
+using HostJobType = Torlenex.QuareZo3.HostView.JobType;
+
+namespace Torlenex.QuareZo3.Pipeline.Tests
+{
+    // The adapters derive from System.AddIn.Pipeline.ContractBase, and the contracts from
+    // System.AddIn.Contract.IContract; Mono ships neither assembly, so these tests follow each job's
+    // data across the boundary the way the adapters hand it on, without the adapter classes.
+    public class PipelineTests
+    {
+        [Theory]
+        [InlineData("Torlenex.QuareZo3.Contract")]
+        [InlineData("Torlenex.QuareZo3.HostView")]
+        [InlineData("Torlenex.QuareZo3.AddInView")]
+        [InlineData("Torlenex.QuareZo3.AddInSideAdapter")]
+        [InlineData("Torlenex.QuareZo3.HostSideAdapter")]
+        public void ModuleInitializer_RunsWhenTheAssemblyLoads(string assemblyName)
+        {
+            var type = Assembly.Load(assemblyName).GetType("ModuleInitializer", true);
+            var initialized = type.GetField("_initAppDomain", BindingFlags.NonPublic | BindingFlags.Static);
+
+            Assert.True((bool) initialized.GetValue(null));
+        }
+
+        [Fact]
+        public void InitJob_JobIdentityCrossesAsXmlToTheHostView()
+        {
+            // InitJobViewToContractAdapter sends XmlData, InitJobContractToViewHostAdapter parses it.
+            var xml = new JobIdentity("Export", "export-key", "exports", null, JobType.Scheduler).XmlData;
+
+            var host = new HostJobIdentity(xml);
+
+            Assert.Equal("Export", host.Name);
+            Assert.Equal("export-key", host.JobKey);
+            Assert.Equal("exports", host.JobGroup);
+            Assert.Equal("", host.Description);
+            Assert.Equal(HostJobType.Scheduler, host.Type);
+            Assert.Equal(HostJobType.Quartz, new HostJobIdentity("<JobIdentity />").Type);
+        }
+
+        [Fact]
+        public void QuartzJob_ContextCrossesTheContractAndTheAddInsChangesComeBack()
+        {
+            var detail = new JobDetailImpl("job", "group", typeof(NoopJob));
+            detail.JobDataMap["count"] = 1;
+            var trigger = new SimpleTriggerImpl("trigger", "group");
+            var bundle = new TriggerFiredBundle(detail, trigger, null, false, DateTimeOffset.UtcNow, null, null, null);
+            IJobExecutionContext context = new JobExecutionContextImpl(null, bundle, new NoopJob());
+
+            // Host side (QuartzJobContractToViewHostAdapter.Execute)
+            context.CleanUp();
+            context.MergedJobDataMap.ClearDirtyFlag();
+            var bytes = Serialize(context);
+
+            // Add-in side (QuartzJobViewToContractAdapter.Execute)
+            var addInContext = Deserialize(bytes);
+            new CountingJob().Execute(addInContext);
+            var result = Serialize(addInContext);
+
+            Helper.SyncContext(context, Deserialize(result));
+
+            Assert.Equal("done", context.Result);
+            Assert.Equal(2, context.MergedJobDataMap.GetInt("count"));
+            Assert.Equal("job", Deserialize(result).JobDetail.Key.Name);
+        }
+
+        [Fact]
+        public void StaticService_StartRunsReloadsOnItsIntervalUntilStop()
+        {
+            var service = new Service();
+
+            Assert.True(service.Start());
+            Assert.Equal(1, Volatile.Read(ref service.Reloads));
+            Assert.True(service.IsAlive);
+
+            Thread.Sleep(800);
+            Assert.True(Volatile.Read(ref service.Reloads) >= 2);
+
+            Assert.True(service.Stop());
+            Assert.False(service.IsAlive);
+        }
+
+        private static byte[] Serialize(IJobExecutionContext context)
+        {
+            using (var ms = new MemoryStream())
+            {
+                new BinaryFormatter().Serialize(ms, context);
+                return ms.GetBuffer();
+            }
+        }
+
+        private static IJobExecutionContext Deserialize(byte[] bytes)
+        {
+            using (var ms = new MemoryStream(bytes))
+            {
+                return (IJobExecutionContext) new BinaryFormatter().Deserialize(ms);
+            }
+        }
+
+        private class NoopJob : IJob
+        {
+            public Task Execute(IJobExecutionContext context) => Task.CompletedTask;
+        }
+
+        private class CountingJob : QuartzJobAddInView
+        {
+            public override bool IsRunning { get; set; }
+            public override bool Enabled => true;
+            public override string JobName => "job";
+            public override string JobGroup => "group";
+            public override void Reload() { }
+
+            public override void Execute(IJobExecutionContext context)
+            {
+                context.MergedJobDataMap["count"] = context.MergedJobDataMap.GetInt("count") + 1;
+                context.Result = "done";
+            }
+        }
+
+        private class Service : StaticServiceAddInView
+        {
+            public int Reloads;
+            public override Guid Identity => Guid.Empty;
+            public override string Name => "service";
+            public override string Publisher => "test";
+            public override string Version => "1.0";
+            protected override TimeSpan? ReloadInterval => TimeSpan.FromMilliseconds(200);
+            public override bool Setup() => true;
+            public override DateTimeOffset Ping() => DateTimeOffset.UtcNow;
+            public override void Reload() => Interlocked.Increment(ref Reloads);
+        }
+    }
+}
