@@ -154,7 +154,10 @@ namespace QuareZo.CrossEvent.Endpoint.Core
         ///     The cancellation token.
         /// </param>
         /// <returns>True wenn es den Listener gibt; ansonsten false</returns>
-        public abstract Task<bool> ExistsListener(Guid listenerId, CancellationToken cancellationToken);
+        public virtual Task<bool> ExistsListener(Guid listenerId, CancellationToken cancellationToken)
+        {
+            return this.ExistsListenerAsync(listenerId, cancellationToken);
+        }
 
         /// <summary>
         ///     Ob der Listener existiert

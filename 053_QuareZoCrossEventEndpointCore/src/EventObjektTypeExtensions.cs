@@ -83,12 +83,13 @@ namespace QuareZo.CrossEvent.Endpoint.Core
             // Accepts a numeric event in two cases: it is defined in TEnum, or it is 100 or more.
             // For OrderEvent, "4" and "250" pass while "8" fails. Because && binds tighter than
             // ||, the name check below also runs for any text that is not a number.
-            if (!int.TryParse(@event, out eventNum) || !Enum.IsDefined(typeof(TEnum), eventNum) && eventNum < 100)
+            var isNumber = int.TryParse(@event, out eventNum);
+            if (!isNumber || !Enum.IsDefined(typeof(TEnum), eventNum) && eventNum < 100)
             {
                 TEnum parsedEvent;
                 // Accepts a member name in any letter case, such as "created" for Created. Text
                 // that is neither a valid number nor a name is reported as an error.
-                if (!Enum.TryParse(@event, true, out parsedEvent))
+                if (isNumber || !Enum.TryParse(@event, true, out parsedEvent))
                 {
                     ReportError(type, @event, isWeb);
                 }

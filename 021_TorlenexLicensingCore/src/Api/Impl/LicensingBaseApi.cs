@@ -80,7 +80,7 @@ namespace Torlenex.Licensing.Core.Api.Impl
                     stringContent = GetRequest(input);
 
                 // Perform call
-                using (var response = await httpClient.PutAsync(requestUri, stringContent, cancellationToken).ConfigureAwait(false))
+                using (var response = await httpClient.PostAsync(requestUri, stringContent, cancellationToken).ConfigureAwait(false))
                 {
                     // A failure status becomes HttpRequestException; any response body is ignored.
                     response.EnsureSuccessStatusCode();
@@ -106,7 +106,7 @@ namespace Torlenex.Licensing.Core.Api.Impl
                     stringContent = GetRequest(input);
 
                 // Perform call
-                using (var response = await httpClient.PutAsync(requestUri, stringContent, cancellationToken).ConfigureAwait(false))
+                using (var response = await httpClient.PostAsync(requestUri, stringContent, cancellationToken).ConfigureAwait(false))
                 {
                     // A success status with an empty body makes deserialization throw.
                     return await ProcessResponseAsync<T>(response).ConfigureAwait(false);

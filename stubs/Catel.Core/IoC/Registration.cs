@@ -1,0 +1,138 @@
+// Small working replacement for Catel.Core, written from the callers: registration data and IoC events.
+using System;
+
+namespace Catel.IoC
+{
+    public enum RegistrationType
+    {
+        Singleton,
+        Transient
+    }
+
+    /// <summary>One registration in a <see cref="ServiceLocator"/>: by type, by instance or by factory.</summary>
+    public class ServiceLocatorRegistration
+    {
+        public ServiceLocatorRegistration(Type declaringType, Type implementingType, object tag, RegistrationType registrationType,
+            Func<ServiceLocatorRegistration, object> createServiceFunc)
+        {
+            DeclaringType = declaringType;
+            ImplementingType = implementingType;
+            Tag = tag;
+            RegistrationType = registrationType;
+            CreateServiceFunc = createServiceFunc;
+        }
+
+        public Type DeclaringType { get; }
+
+        public Type ImplementingType { get; }
+
+        public object Tag { get; }
+
+        public RegistrationType RegistrationType { get; }
+
+        public Func<ServiceLocatorRegistration, object> CreateServiceFunc { get; }
+    }
+
+    /// <summary>What a locator tells about one registration.</summary>
+    public class RegistrationInfo
+    {
+        public RegistrationInfo(Type declaringType, Type implementingType, RegistrationType registrationType, bool isTypeInstantiatedForSingleton = false)
+        {
+            DeclaringType = declaringType;
+            ImplementingType = implementingType;
+            RegistrationType = registrationType;
+            IsTypeInstantiatedForSingleton = isTypeInstantiatedForSingleton;
+        }
+
+        public Type DeclaringType { get; }
+
+        public Type ImplementingType { get; }
+
+        public RegistrationType RegistrationType { get; }
+
+        public bool IsTypeInstantiatedForSingleton { get; }
+    }
+
+    public class MissingTypeEventArgs : EventArgs
+    {
+        public MissingTypeEventArgs(Type interfaceType, object tag = null)
+        {
+            InterfaceType = interfaceType;
+            Tag = tag;
+            RegistrationType = RegistrationType.Singleton;
+        }
+
+        public Type InterfaceType { get; }
+
+        public object Tag { get; set; }
+
+        public object ImplementingInstance { get; set; }
+
+        public Type ImplementingType { get; set; }
+
+        public RegistrationType RegistrationType { get; set; }
+    }
+
+    public class TypeRegisteredEventArgs : EventArgs
+    {
+        public TypeRegisteredEventArgs(Type serviceType, Type serviceImplementationType, object tag, RegistrationType registrationType)
+        {
+            ServiceType = serviceType;
+            ServiceImplementationType = serviceImplementationType;
+            Tag = tag;
+            RegistrationType = registrationType;
+        }
+
+        public Type ServiceType { get; }
+
+        public Type ServiceImplementationType { get; }
+
+        public object Tag { get; }
+
+        public RegistrationType RegistrationType { get; }
+    }
+
+    public class TypeInstantiatedEventArgs : EventArgs
+    {
+        public TypeInstantiatedEventArgs(Type serviceType, Type serviceImplementationType, object tag, RegistrationType registrationType, object instance = null)
+        {
+            ServiceType = serviceType;
+            ServiceImplementationType = serviceImplementationType;
+            Tag = tag;
+            RegistrationType = registrationType;
+            Instance = instance;
+        }
+
+        public Type ServiceType { get; }
+
+        public Type ServiceImplementationType { get; }
+
+        public object Tag { get; }
+
+        public RegistrationType RegistrationType { get; }
+
+        public object Instance { get; }
+    }
+
+    public class TypeNotRegisteredException : Exception
+    {
+        public TypeNotRegisteredException(Type requestedType, string message)
+            : base(message)
+        {
+            RequestedType = requestedType;
+        }
+
+        public Type RequestedType { get; }
+    }
+
+    public class CircularDependencyException : Exception
+    {
+        public CircularDependencyException(Type type, string message)
+            : base(message)
+        {
+            Type = type;
+        }
+
+        public Type Type { get; }
+    }
+}
