@@ -19,6 +19,7 @@ namespace Torlenex.Liquid
             Add(typeof (CsvFilters));
             Add(typeof (ListFilters));
             Add(typeof (SerializerFilters));
+            Add(typeof (RendererFilters));
         }
     }
 }

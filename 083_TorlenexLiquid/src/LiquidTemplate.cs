@@ -73,7 +73,7 @@ namespace Torlenex.Liquid
                     // Must run inside the try block so that Release in finally always pairs with
                     // this Acquire.
                     _synchronizationContext.Acquire();
-                    cRenderedText = _tpl.Render(new RenderParameters
+                    cRenderedText = _tpl.Render(new RenderParameters(Thread.CurrentThread.CurrentCulture)
                     {
                         Filters = renderData.Filters,
                         LocalVariables = renderData.Variables.Hash,

@@ -19,5 +19,14 @@ namespace Torlenex.Liquid
         {
             return name;
         }
+
+        /// <summary>
+        /// Operators such as startsWith are matched with the same case-insensitive comparer as
+        /// member names.
+        /// </summary>
+        public bool OperatorEquals(string testedOperator, string referenceOperator)
+        {
+            return StringComparer.Equals(testedOperator, referenceOperator);
+        }
     }
 }

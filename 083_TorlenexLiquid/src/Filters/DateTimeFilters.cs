@@ -22,7 +22,7 @@ namespace Torlenex.Liquid.Filters
             {
                 dateFormat = SetDefaultTag.Get(SetDefaultTag.Names.DatumFormat, context) ?? string.Empty;
             }
-            return dateFormat.Replace("", "");
+            return dateFormat;
         }
 
         /// <summary>
@@ -37,7 +37,7 @@ namespace Torlenex.Liquid.Filters
             {
                 culture = (SetDefaultTag.Get(SetDefaultTag.Names.DatumLocale, context) ?? "de-DE");
             }
-            var cultureName = culture.Replace("", "");
+            var cultureName = culture;
             if (!string.IsNullOrEmpty(cultureName))
                 return CultureInfo.GetCultureInfo(cultureName);
             return Thread.CurrentThread.CurrentCulture;

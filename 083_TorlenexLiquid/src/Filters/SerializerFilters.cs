@@ -52,7 +52,8 @@ namespace Torlenex.Liquid.Filters
             var serializer = JsonSerializer.CreateDefault(GetSettings());
             using (var ms = new MemoryStream())
             {
-                using (var streamwriter = new StreamWriter(ms, Encoding.UTF8))
+                // The writer leaves the stream open for the read below and writes no byte order mark.
+                using (var streamwriter = new StreamWriter(ms, new UTF8Encoding(false), 1024, true))
                 {
                     serializer.Serialize(streamwriter, item);
                     streamwriter.Flush();
@@ -89,7 +90,7 @@ namespace Torlenex.Liquid.Filters
         {
             public override void WriteJson(JsonWriter writer, object value, JsonSerializer serializer)
             {
-                throw new NotSupportedException();
+                serializer.Serialize(writer, ((Dropifier)value).DropifiedObject);
             }
             public override object ReadJson(JsonReader reader, Type objectType, object existingValue, JsonSerializer serializer)
             {
@@ -97,8 +98,8 @@ namespace Torlenex.Liquid.Filters
             }
 
             /// <summary>
-            /// Claims only Dropifier instances; both read and write then throw
-            /// NotSupportedException.
+            /// Claims only Dropifier instances: writing serializes the wrapped object, reading
+            /// throws NotSupportedException.
             /// </summary>
             public override bool CanConvert(Type objectType)
             {

@@ -49,9 +49,9 @@ namespace Torlenex.Liquid.Filters
         [PredefinedFilter(Name = "Live")]
         [Description("Schreibt den ersten Buchstaben eines Wortes groß")]
         [PredefinedFilter(Name = "foo", InputExample = "'foo'")]
-        public static string Capitalize(string input)
+        public static string Capitalize(DotLiquid.Context context, string input)
         {
-            return DotLiquid.StandardFilters.Capitalize(input);
+            return DotLiquid.StandardFilters.Capitalize(context, input);
         }
         [DisplayName("HTML codieren")]
         [Description("Konvertiert den Eingabetext in eine HTML-codierte Zeichenfolge.")]
@@ -140,17 +140,17 @@ namespace Torlenex.Liquid.Filters
         [DisplayName("Einträge sortieren")]
         [Description("Sortiert die Einträge/Elemente eines Arrays")]
         [PredefinedFilter(Name = "Live")]
-        public static IEnumerable Sort(IEnumerable input, string property = null)
+        public static IEnumerable Sort(DotLiquid.Context context, IEnumerable input, string property = null)
         {
-            return DotLiquid.StandardFilters.Sort(input, property);
+            return DotLiquid.StandardFilters.Sort(context, input, property);
         }
 
         [DisplayName("Zeichen sortieren")]
         [Description("Sortiert die Zeichen des Eingabetextes alphabetisch")]
         [PredefinedFilter(Name = "Live")]
-        public static IEnumerable Sort(string input)
+        public static IEnumerable Sort(DotLiquid.Context context, string input)
         {
-            return DotLiquid.StandardFilters.Sort(input, null);
+            return DotLiquid.StandardFilters.Sort(context, input, null);
         }
 
 
@@ -194,18 +194,18 @@ namespace Torlenex.Liquid.Filters
         [Description("Ersetzt eine Zeichenfolge A durch eine neue Zeichenfolge B")]
         [PredefinedFilter(Name = "Live", Code = "' ','_'", Description = "Ersetzt alle Leerzeichen durch einen Unterstrich")]
         [PredefinedFilter(Name = "foofoo -> barbar", InputExample = "'foofoo'", Code = "'foo','bar'", Description = "Ersetzt die Zeichenfolge 'foo' durch 'bar'")]
-        public static string Replace(string input, string @string, string replacement = "")
+        public static string Replace(DotLiquid.Context context, string input, string @string, string replacement = "")
         {
-            return DotLiquid.StandardFilters.Replace(input, @string, replacement);
+            return DotLiquid.StandardFilters.Replace(context, input, @string, replacement);
         }
 
         [DisplayName("Erstes Vorkommen ersetzen")]
         [Description("Ersetzt das erste Vorkommen einer Zeichenfolge A durch eine neue Zeichenfolge B")]
         [PredefinedFilter(Name = "Live", Code = "' ','_'", Description = "Ersetzt das als erstes vorkommende Leerzeichen durch einen Unterstrich")]
         [PredefinedFilter(Name = "barbar -> foobar", InputExample = "'barbar'", Code = "'bar','foo'", Description = "Ersetzt die Zeichenfolge 'bar' durch 'foo'")]
-        public static string ReplaceFirst(string input, string @string, string replacement = "")
+        public static string ReplaceFirst(DotLiquid.Context context, string input, string @string, string replacement = "")
         {
-            return DotLiquid.StandardFilters.ReplaceFirst(input, @string, replacement);
+            return DotLiquid.StandardFilters.ReplaceFirst(context, input, @string, replacement);
         }
 
      
@@ -224,9 +224,9 @@ namespace Torlenex.Liquid.Filters
         [Description("Entfernt erste Vorkommen einer Zeichenfolge A aus dem Eingabetext")]
         [PredefinedFilter(Name = "Live", Code = "' '", Description = "Entfernt das erste vorkommende Leerzeichen aus dem Eingabetext")]
         [PredefinedFilter(Name = "foobarbar -> foobar", InputExample = "'foobarbar'", Code = "'bar'", Description = "Entfernt das erste Vorkommen der Zeichenfolge 'bar'")]
-        public static string RemoveFirst(string input, string @string)
+        public static string RemoveFirst(DotLiquid.Context context, string input, string @string)
         {
-            return DotLiquid.StandardFilters.RemoveFirst(input, @string);
+            return DotLiquid.StandardFilters.RemoveFirst(context, input, @string);
         }
         
         [DisplayName("Zeichenfolge anfügen")]
@@ -280,33 +280,33 @@ namespace Torlenex.Liquid.Filters
         [Description("Addiert zwei Werte")]
         [PredefinedFilter(Name = "Zeichen addieren", InputExample = "'1'", Code = "'1'")]
         [PredefinedFilter(Name = "Zahlen addieren", InputExample = "1", Code = "1")]
-        public static object Plus(object input, object operand)
+        public static object Plus(DotLiquid.Context context, object input, object operand)
         {
-            return DotLiquid.StandardFilters.Plus(input, operand);
+            return DotLiquid.StandardFilters.Plus(context, input, operand);
         }
 
         [DisplayName("Addieren")]
         [Description("Subtrahiert zwei Werte")]
         [PredefinedFilter(Name = "Zahlen subtrahiren", InputExample = "2", Code = "1")]
-        public static object Minus(object input, object operand)
+        public static object Minus(DotLiquid.Context context, object input, object operand)
         {
-            return DotLiquid.StandardFilters.Minus(input, operand);
+            return DotLiquid.StandardFilters.Minus(context, input, operand);
         }
 
         [DisplayName("Mutiplizieren")]
         [Description("Mutipliziert zwei Werte")]
         [PredefinedFilter(Name = "Zahlen mutiplizieren", InputExample = "4", Code = "5")]
-        public static object Times(object input, object operand)
+        public static object Times(DotLiquid.Context context, object input, object operand)
         {
-            return DotLiquid.StandardFilters.Times(input, operand);
+            return DotLiquid.StandardFilters.Times(context, input, operand);
         }
 
         [DisplayName("Dividieren")]
         [Description("Dividiert zwei Werte")]
         [PredefinedFilter(Name = "Zahlen dividieren", InputExample = "4", Code = "5")]
-        public static object DividedBy(object input, object operand)
+        public static object DividedBy(DotLiquid.Context context, object input, object operand)
         {
-            return DotLiquid.StandardFilters.DividedBy(input, operand);
+            return DotLiquid.StandardFilters.DividedBy(context, input, operand);
         }
 
         /// <summary>
@@ -315,9 +315,9 @@ namespace Torlenex.Liquid.Filters
         [DisplayName("Dividieren mit Rest")]
         [Description("Dividiert zwei Werte und gibt die nicht teilbare Menge aus")]
         [PredefinedFilter(Name = "Zahlen dividieren mit Rest", InputExample = "7", Code = "3")]
-        public static object Modulo(object input, object operand)
+        public static object Modulo(DotLiquid.Context context, object input, object operand)
         {
-            return DotLiquid.StandardFilters.Modulo(input, operand);
+            return DotLiquid.StandardFilters.Modulo(context, input, operand);
         }
     }
 }

@@ -297,6 +297,69 @@ namespace Torlenex.Liquid.Filters
 
         #endregion StringFunctions
         #region IsFilled
+        // DotLiquid calls the first overload whose parameter count fits, so this dispatcher
+        // stands first and hands each value to the overload for its runtime type.
+        public static bool IsFilled(object value)
+        {
+            var liquidizable = value as ILiquidizable;
+            if (liquidizable != null)
+                value = liquidizable.ToLiquid();
+
+            if (value is string)
+            {
+                var cString = (string)value;
+                return IsFilled(cString);
+            }
+
+            if (value is int)
+            {
+                var i = (int)value;
+                return IsFilled(i);
+            }
+
+            if (value is bool)
+            {
+                return (bool)value;
+            }
+
+            if (value is double)
+            {
+                var d = (double)value;
+                return IsFilled(d);
+            }
+
+            if (value is decimal)
+            {
+                var d = (decimal)value;
+                return IsFilled(d);
+            }
+
+            if (value is DateTime)
+            {
+                var d = (DateTime)value;
+                return IsFilled(d);
+            }
+
+            if (value is short)
+            {
+                var d = (short)value;
+                return IsFilled(d);
+            }
+
+            if (value is long)
+            {
+                var d = (long)value;
+                return IsFilled(d);
+            }
+
+            if (value is System.Collections.IList)
+            {
+                return ListFilters.IsListFilled(value as System.Collections.IList);
+            }
+
+            return value != null;
+        }
+
 
         [Description("Prüft, ob die Zahl ungleich 0 ist.")]
         [DisplayName("Zahl ungleich 0")]
@@ -382,67 +445,6 @@ namespace Torlenex.Liquid.Filters
 
         public static bool IsFilled(decimal? value)
         {
-            return value != null;
-        }
-
-        public static bool IsFilled(object value)
-        {
-            var liquidizable = value as ILiquidizable;
-            if (liquidizable != null)
-                value = liquidizable.ToLiquid();
-
-            if (value is string)
-            {
-                var cString = (string)value;
-                return IsFilled(cString);
-            }
-
-            if (value is int)
-            {
-                var i = (int)value;
-                return IsFilled(i);
-            }
-
-            if (value is bool)
-            {
-                return (bool)value;
-            }
-
-            if (value is double)
-            {
-                var d = (double)value;
-                return IsFilled(d);
-            }
-
-            if (value is decimal)
-            {
-                var d = (decimal)value;
-                return IsFilled(d);
-            }
-
-            if (value is DateTime)
-            {
-                var d = (DateTime)value;
-                return IsFilled(d);
-            }
-
-            if (value is short)
-            {
-                var d = (short)value;
-                return IsFilled(d);
-            }
-
-            if (value is long)
-            {
-                var d = (long)value;
-                return IsFilled(d);
-            }
-
-            if (value is System.Collections.IList)
-            {
-                return ListFilters.IsListFilled(value as System.Collections.IList);
-            }
-
             return value != null;
         }
         #endregion IsFilled

@@ -30,12 +30,11 @@ namespace Torlenex.Liquid.Tags
 
         #region Enums
         /// <summary>
-        /// The accepted name in templates is the description, not the member name, so "set
-        /// DatumFormat = ..." is valid here and "Charset" is not.
+        /// The accepted name in templates is the description, e.g. "set Charset = 'utf-8'".
         /// </summary>
         public enum Names
         {
-            [EnumDescription("DatumFormat")]
+            [EnumDescription("Charset")]
             Charset
         }
 
