@@ -91,7 +91,7 @@ public sealed class VeloConnectContext
 		);
 		// The query string already begins with "?", giving URLs like "server/?RequestName=...".
 		var request = HttpWebRequest.CreateHttp($"{uri}/{query}");
-		var result = request.GetResponse();
+		using var result = request.GetResponse();
 		if (result.GetResponseStream() == null) {
 			return null;
 		}
@@ -120,7 +120,7 @@ public sealed class VeloConnectContext
 		using (Stream buffer = request.GetRequestStream()) {
 			data.Save(buffer);
 		}
-		WebResponse response = request.GetResponse();
+		using WebResponse response = request.GetResponse();
 		if (response.GetResponseStream() != null) {
 			return XDocument.Load(response.GetResponseStream()!);
 		}
@@ -226,13 +226,13 @@ public sealed class VeloConnectContext
 		XDocument? response = null;
 		switch (binding) {
 			case BindingType.Url:
-			case BindingType.Link:
+			case BindingType.UrlSecured:
 				// Url and Link share the GET path; XmlPost and HttpsPost share the POST path; any
 				// other binding gives a null response.
 				response = FixIfNeededXML(QueryGet(session, operation.GetUrlArgs(), alternativeUri));
 				break;
 			case BindingType.XmlPost:
-			case BindingType.HttpsPost:
+			case BindingType.XmlPostSecured:
 				response = FixIfNeededXML(QueryPost(session, operation.GetXml(), alternativeUri));
 				break;
 		}

@@ -8,7 +8,6 @@ using System.Xml.Serialization;
 using Torlenex.Veloconnect.Exceptions;
 using Torlenex.UniversalBusinessLanguage.Common.CommonAggregateComponents;
 using Torlenex.UniversalBusinessLanguage.Common.UnspecializedDatatypes;
-using cac1_0 = Torlenex.Veloconnect.Model.CommonAggregate1_0;
 using ord = Torlenex.Veloconnect.Model.Order1_1;
 using prof = Torlenex.Veloconnect.Model.Profile1_1;
 using cat = Torlenex.Veloconnect.Model.Catalog1_1;
@@ -88,6 +87,13 @@ namespace Torlenex.Veloconnect
         public IOrderContext CreateOrder(string sellersItemIdentification, decimal quantity, string buyersItemIdentification = null, DateTime? deliverDate = null, bool? backlogIndicator = null)
         {
             return CreateOrder(new OrderLine() { BacklogIndicator = backlogIndicator, BuyersItemIdentification = buyersItemIdentification, DeliverDate = deliverDate, Quantity = quantity, SellersItemIdentification = sellersItemIdentification });
+        }
+
+        public IOrderContext CreateOrder(params OrderLine[] lines)
+        {
+            LoadBindings();
+            var response = new Operations.CreateOrderOperation(this, lines).Execute();
+            return new OrderContext(this, response);
         }
 
         public IProductSearchContext FindProducts(string searchPattern)

@@ -4,7 +4,6 @@ using Torlenex.Veloconnect.Exceptions;
 using Torlenex.UniversalBusinessLanguage.Common.CommonAggregateComponents;
 using Torlenex.UniversalBusinessLanguage.Common.CoreComponentTypes;
 using System.Xml.Serialization;
-using cac1_0 = Torlenex.Veloconnect.Model.CommonAggregate1_0;
 using ord = Torlenex.Veloconnect.Model.Order1_1;
 using cat = Torlenex.Veloconnect.Model.Catalog1_1;
 using prof = Torlenex.Veloconnect.Model.Profile1_1;

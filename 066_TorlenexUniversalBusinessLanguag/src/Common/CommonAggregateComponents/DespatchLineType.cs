@@ -1,5 +1,6 @@
 using Torlenex.UniversalBusinessLanguage.Common.CommonBasicComponents;
 using Torlenex.UniversalBusinessLanguage.Common.UnspecializedDatatypes;
+using QuantityType = Torlenex.UniversalBusinessLanguage.Common.CommonBasicComponents.QuantityType;
 using Torlenex.UniversalBusinessLanguage.CodeList.LineStatusCode;
 
 namespace Torlenex.UniversalBusinessLanguage.Common.CommonAggregateComponents

@@ -1,4 +1,5 @@
 using Torlenex.UniversalBusinessLanguage.Common.UnspecializedDatatypes;
+using MeasureType = Torlenex.UniversalBusinessLanguage.Common.CommonBasicComponents.MeasureType;
 using Torlenex.UniversalBusinessLanguage.Common.CommonBasicComponents;
 
 namespace Torlenex.UniversalBusinessLanguage.Common.CommonAggregateComponents

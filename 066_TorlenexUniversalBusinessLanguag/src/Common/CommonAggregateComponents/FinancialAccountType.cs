@@ -1,5 +1,6 @@
 using Torlenex.UniversalBusinessLanguage.Common.CommonBasicComponents;
 using Torlenex.UniversalBusinessLanguage.Common.UnspecializedDatatypes;
+using NameType = Torlenex.UniversalBusinessLanguage.Common.CommonBasicComponents.NameType;
 using Torlenex.UniversalBusinessLanguage.CodeList.CurrencyCode;
 
 namespace Torlenex.UniversalBusinessLanguage.Common.CommonAggregateComponents

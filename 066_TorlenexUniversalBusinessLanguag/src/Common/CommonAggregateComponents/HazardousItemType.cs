@@ -1,4 +1,5 @@
 using Torlenex.UniversalBusinessLanguage.Common.UnspecializedDatatypes;
+using NameType = Torlenex.UniversalBusinessLanguage.Common.CommonBasicComponents.NameType;
 using Torlenex.UniversalBusinessLanguage.Common.CommonBasicComponents;
 using System.Collections.Generic;
 

@@ -1,5 +1,6 @@
 using Torlenex.UniversalBusinessLanguage.Common.CommonBasicComponents;
 using Torlenex.UniversalBusinessLanguage.Common.UnspecializedDatatypes;
+using NameType = Torlenex.UniversalBusinessLanguage.Common.CommonBasicComponents.NameType;
 
 namespace Torlenex.UniversalBusinessLanguage.Common.CommonAggregateComponents
 {

@@ -2,6 +2,7 @@ using System;
 using System.Xml.Serialization;
 using Torlenex.UniversalBusinessLanguage.Common.CommonBasicComponents;
 using Torlenex.UniversalBusinessLanguage.Common.UnspecializedDatatypes;
+using QuantityType = Torlenex.UniversalBusinessLanguage.Common.CommonBasicComponents.QuantityType;
 
 namespace Torlenex.UniversalBusinessLanguage.Common.CommonAggregateComponents
 {

@@ -2,6 +2,7 @@ using System;
 using System.Xml.Serialization;
 using Torlenex.UniversalBusinessLanguage.Common.CommonBasicComponents;
 using Torlenex.UniversalBusinessLanguage.Common.UnspecializedDatatypes;
+using AmountType = Torlenex.UniversalBusinessLanguage.Common.CommonBasicComponents.AmountType;
 
 namespace Torlenex.UniversalBusinessLanguage.Common.CommonAggregateComponents
 {

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Xml.Serialization;
 using Torlenex.UniversalBusinessLanguage.Common.CommonBasicComponents;
 using Torlenex.UniversalBusinessLanguage.Common.UnspecializedDatatypes;
+using QuantityType = Torlenex.UniversalBusinessLanguage.Common.CommonBasicComponents.QuantityType;
 using Torlenex.UniversalBusinessLanguage.CodeList.LineStatusCode;
 
 namespace Torlenex.UniversalBusinessLanguage.Common.CommonAggregateComponents

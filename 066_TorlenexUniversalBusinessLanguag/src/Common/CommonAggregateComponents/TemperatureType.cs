@@ -1,6 +1,7 @@
 using System.Xml.Serialization;
 using Torlenex.UniversalBusinessLanguage.Common.CommonBasicComponents;
 using Torlenex.UniversalBusinessLanguage.Common.UnspecializedDatatypes;
+using MeasureType = Torlenex.UniversalBusinessLanguage.Common.CommonBasicComponents.MeasureType;
 
 namespace Torlenex.UniversalBusinessLanguage.Common.CommonAggregateComponents
 {
