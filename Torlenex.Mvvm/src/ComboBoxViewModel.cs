@@ -1,0 +1,28 @@
+namespace Torlenex.Mvvm
+{
+    /// <summary>
+    /// One entry of a combo box: the text shown (<see cref="Title"/>) and the value it stands for.
+    /// </summary>
+    public class ComboBoxViewModel<T>
+    {
+        private readonly T _value;
+
+        public ComboBoxViewModel(string title, T value)
+        {
+            Title = title;
+            _value = value;
+        }
+
+        public string Title { get; }
+
+        /// <summary>True for the placeholder entry made by <see cref="CreateEmpty"/>.</summary>
+        public bool IsEmpty { get; private set; }
+
+        public T GetValue() => _value;
+
+        /// <summary>A placeholder entry ("nothing selected") whose value is the default of T.</summary>
+        public static ComboBoxViewModel<T> CreateEmpty(string title) => new ComboBoxViewModel<T>(title, default(T)) { IsEmpty = true };
+
+        public override string ToString() => Title;
+    }
+}
