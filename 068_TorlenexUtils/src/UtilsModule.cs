@@ -71,6 +71,7 @@ namespace Torlenex.Utils
 				x.RegisterInstance<ILogConfiguratorService>(instance);
 
 				x.RegisterTypeIfNotYetRegistered<IPriceBeautifierService, PriceBeautifierService>();
+				x.RegisterTypeIfNotYetRegistered<PrecisionMath.IPrecisionCalcService, PrecisionMath.PrecisionCalcService>();
 
 				x.RegisterTypeIfNotYetRegistered<IVersionableSqlScriptService, VersionableSqlScriptService>();
 

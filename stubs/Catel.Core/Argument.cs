@@ -119,6 +119,15 @@ namespace Catel
             }
         }
 
+        public static void IsOfType(string paramName, object instance, Type requiredType)
+        {
+            var actualType = instance as Type ?? instance?.GetType();
+            if (actualType == null || !requiredType.IsAssignableFrom(actualType))
+            {
+                throw new ArgumentException($"Argument must be of type '{requiredType}'", paramName);
+            }
+        }
+
         public static void ImplementsInterface<T>(Expression<Func<T>> expression, Type interfaceType)
         {
             IsOfType(expression, interfaceType);

@@ -19,7 +19,7 @@ namespace Torlenex.Utils.Logging
 		{
 			// All overloads end in the last one. Those without a format provider use the invariant
 			// culture.
-			return ErrorAndCreateException<TException>( log, null, messageFormat, args );
+			return ErrorAndCreateException<TException>( log, (Exception) null, messageFormat, args );
 		}
 
 		/// <summary>

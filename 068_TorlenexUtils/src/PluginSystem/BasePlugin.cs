@@ -248,7 +248,7 @@ namespace Torlenex.Utils.PluginSystem
         /// <summary>
         /// Shutdown the plugin.
         /// </summary>
-        [Obsolete("Use `ShutdownAsync` instead. Will be removed in version 4.0.0.", true)]
+        [Obsolete("Use `ShutdownAsync` instead. Will be removed in version 4.0.0.", false)]
         [EditorBrowsable(EditorBrowsableState.Advanced)]
         public virtual async Task Shutdown()
         {

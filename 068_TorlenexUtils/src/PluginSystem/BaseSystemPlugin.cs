@@ -69,7 +69,7 @@ namespace Torlenex.Utils.PluginSystem
         /// <param name="serviceLocator">The service locator.</param>
         /// <param name="pluginContainer">The plugin container.</param>
         /// <param name="cancellationToken">The cancellation token.</param>
-        [Obsolete("Use `InitializePluginInternalAsync` instead. Will be removed in version 3.0.0.", true)]
+        [Obsolete("Use `InitializePluginInternalAsync` instead. Will be removed in version 3.0.0.", false)]
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
         protected virtual async Task InitializePluginInternal(IServiceLocator serviceLocator, IPluginContainer pluginContainer, CancellationToken cancellationToken)
         {

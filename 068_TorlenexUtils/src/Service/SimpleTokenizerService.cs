@@ -20,8 +20,8 @@ public class SimpleTokenizerService : TokenizerServiceBase
     /// <returns>IEnumerable&lt;Token&gt;.</returns>
     public override IEnumerable<Token> Tokenize(string toTokenize)
     {
-        // Splits text into alternating content and tokens. For "a{b}c" the result is Content "a",
-        // Token "{b}" with value "b", then Content "c". An empty string yields nothing.
+        // Splits text into alternating content and tokens. For "a{b}c" the result is Literal "a",
+        // Token "{b}" with value "b", then Literal "c". An empty string yields nothing.
         var sbToken = new StringBuilder();
         var isToken = false;
         for (var i = 0; i < toTokenize.Length; i++)
@@ -39,7 +39,7 @@ public class SimpleTokenizerService : TokenizerServiceBase
                         var token = sbToken.ToString();
                         yield return new Token(token,
                             token.Trim('{', '[', '<', '$', ')', '(', ']', '}'), isToken ? TokenizerType.Token
-                            : TokenizerType.Content);
+                            : TokenizerType.Literal);
                         sbToken.Clear();
                     }
                     isToken = true;
@@ -54,7 +54,7 @@ public class SimpleTokenizerService : TokenizerServiceBase
                             var token = sbToken.ToString();
                             yield return new Token(token,
                                 token.Trim('{', '[', '<', '$', ')', '(', ']', '}'),
-                                isToken ? TokenizerType.Token : TokenizerType.Content);
+                                isToken ? TokenizerType.Token : TokenizerType.Literal);
                             sbToken.Clear();
                         }
                         isToken = true;
@@ -92,7 +92,7 @@ public class SimpleTokenizerService : TokenizerServiceBase
             var token = sbToken.ToString();
             yield return new Token(token,
                 token.Trim('{', '[', '<', '$', ')', '(', ']', '}'),
-                isToken ? TokenizerType.Token : TokenizerType.Content);
+                isToken ? TokenizerType.Token : TokenizerType.Literal);
         }
     }
 }

@@ -52,6 +52,9 @@ namespace Catel.Data
 
         public bool IncludeInBackup { get; }
 
+        /// <summary>Registered properties hold their own value; none is calculated from others.</summary>
+        public bool IsCalculatedProperty => false;
+
         public EventHandler<AdvancedPropertyChangedEventArgs> PropertyChangedEventHandler { get; }
 
         public object GetDefaultValue()
@@ -302,7 +305,7 @@ namespace Catel.Data
     }
 
     [Serializable]
-    public abstract class SavableModelBase<T> : ModelBase
+    public abstract partial class SavableModelBase<T> : ModelBase
         where T : class
     {
         protected SavableModelBase()

@@ -5,6 +5,7 @@ using System.Globalization;
 using System.Linq;
 using System.Reflection;
 using System.Resources;
+using Catel.Services.Models;
 
 namespace Catel.Services
 {
@@ -21,29 +22,6 @@ namespace Catel.Services
     public interface ILanguageSource
     {
         string GetSource();
-    }
-
-    /// <summary>A resource file named by assembly, namespace and resource file name.</summary>
-    public class LanguageResourceSource : ILanguageSource
-    {
-        public LanguageResourceSource(string assemblyName, string namespaceName, string resourceFileName)
-        {
-            Argument.IsNotNullOrWhitespace("assemblyName", assemblyName);
-            Argument.IsNotNullOrWhitespace("namespaceName", namespaceName);
-            Argument.IsNotNullOrWhitespace("resourceFileName", resourceFileName);
-
-            AssemblyName = assemblyName;
-            NamespaceName = namespaceName;
-            ResourceFileName = resourceFileName;
-        }
-
-        public string AssemblyName { get; }
-
-        public string NamespaceName { get; }
-
-        public string ResourceFileName { get; }
-
-        public string GetSource() => $"{NamespaceName}.{ResourceFileName}, {AssemblyName}";
     }
 
     public interface ILanguageService
@@ -205,5 +183,31 @@ namespace Catel.Services
                 return manager;
             }
         }
+    }
+}
+
+namespace Catel.Services.Models
+{
+    /// <summary>A resource file named by assembly, namespace and resource file name.</summary>
+    public class LanguageResourceSource : ILanguageSource
+    {
+        public LanguageResourceSource(string assemblyName, string namespaceName, string resourceFileName)
+        {
+            Argument.IsNotNullOrWhitespace("assemblyName", assemblyName);
+            Argument.IsNotNullOrWhitespace("namespaceName", namespaceName);
+            Argument.IsNotNullOrWhitespace("resourceFileName", resourceFileName);
+
+            AssemblyName = assemblyName;
+            NamespaceName = namespaceName;
+            ResourceFileName = resourceFileName;
+        }
+
+        public string AssemblyName { get; }
+
+        public string NamespaceName { get; }
+
+        public string ResourceFileName { get; }
+
+        public string GetSource() => $"{NamespaceName}.{ResourceFileName}, {AssemblyName}";
     }
 }

@@ -34,7 +34,7 @@ namespace Torlenex.Utils.PluginSystem.Impl
 
 		private PluginResolverTuple _proxyContext;
 
-		private readonly SynchronizationContext _synchronizationContext = new SynchronizationContext();
+		private readonly Catel.Threading.SynchronizationContext _synchronizationContext = new Catel.Threading.SynchronizationContext();
 
 		private static ILog Logger
 		{
@@ -89,7 +89,7 @@ namespace Torlenex.Utils.PluginSystem.Impl
 				// file and would fail to load from a path, so only entries with a non-empty
 				// location pass.
 				var loadedAssemblies = new List<string>();
-				var value = from assembly in AssemblyHelper.GetLoadedAssemblies(AppDomain.CurrentDomain).Cast<Assembly>()
+				var value = from assembly in Catel.Reflection.AssemblyHelper.GetLoadedAssemblies(AppDomain.CurrentDomain).Cast<Assembly>()
 					where !assembly.IsDynamic
 					where !(assembly is AssemblyBuilder) && assembly.GetType().FullName != "System.Reflection.Emit.InternalAssemblyBuilder" && !string.IsNullOrEmpty(assembly.Location)
 					select assembly.Location;

@@ -112,7 +112,7 @@ public abstract class BaseErrorReportingService : ServiceBase, IErrorReportingSe
     /// <param name="tags">The tags.</param>
     /// <param name="userCustomData">Optional user defined data.</param>
     /// <returns>The task.</returns>
-    [Obsolete("Use `ProcessErrorInternalAsync` instead. Will be removed in version 4.0.0.", true)]
+    [Obsolete("Use `ProcessErrorInternalAsync` instead. Will be removed in version 4.0.0.", false)]
     [EditorBrowsable(EditorBrowsableState.Advanced)]
     protected virtual async Task ProcessErrorInternal(Exception exception, IEnumerable<string> tags, IDictionary userCustomData)
     {

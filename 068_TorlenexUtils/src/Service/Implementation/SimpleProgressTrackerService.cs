@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.CompilerServices;
-using Torlenex.Utils.Annotations;
 
 namespace Torlenex.Utils.Service.Implementation
 {

@@ -575,7 +575,7 @@ namespace Torlenex.Utils.Service.Implementation
         {
             switch (WorkingMode)
             {
-                case ThreadPoolWorkingMode.BreadthFirstSearch:
+                case QueueWorkingMode.BreadthFirstSearch:
                 {
                     while (action.TryDequeue(out var sub))
                     {
@@ -584,7 +584,7 @@ namespace Torlenex.Utils.Service.Implementation
 
                     break;
                 }
-                case ThreadPoolWorkingMode.DepthFirstSearch:
+                case QueueWorkingMode.DepthFirstSearch:
                 default:
                 {
                     while (action.TryDequeue(out var sub))

@@ -1,0 +1,9 @@
+using Catel.IoC;
+
+namespace Torlenex.Utils.PluginSystem
+{
+    public interface ICoreComponentBasePlugin : ISystemBasePlugin
+    {
+
+    }
+}

@@ -1,0 +1,9 @@
+
+
+namespace Torlenex.Utils.PluginSystem
+{
+    public interface IShellPlugin : ISystemBasePlugin
+    {
+        IShell CreateShell();
+    }
+}

@@ -1,0 +1,11 @@
+
+
+namespace Torlenex.Utils.Service
+{
+    public interface IProvider
+    {
+        string Name { get; }
+
+        bool Enabled { get; }
+    }
+}
