@@ -11,6 +11,7 @@ namespace Torlenex.DbTool
     public void Initialize(IServiceLocator serviceLocator)
     {
       serviceLocator.RegisterType<IObjectMaterializedInterceptionService, ObjectMaterializedInterceptionServiceImpl>();
+      serviceLocator.RegisterType<DbMigration.IDatabaseUpdateService, DbMigration.DatabaseUpdateService>();
     }
   }
 }

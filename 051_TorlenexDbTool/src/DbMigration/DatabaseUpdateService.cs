@@ -202,6 +202,10 @@ namespace Torlenex.DbTool.DbMigration
         private void UpdateStatus(decimal percent, string module, Version currentVersion, int scriptsExecuted,
                                   int scriptsToExecute)
         {
+            _percentUpdateAction?.Invoke(percent);
+            _moduleNameUpdateAction?.Invoke(module);
+            _versionUpdateAction?.Invoke(currentVersion);
+            _scriptExecutedUpdateAction?.Invoke(scriptsExecuted, scriptsToExecute);
         }
 
         #endregion
