@@ -36,6 +36,7 @@ namespace Torlenex.AddinManager
 
 		protected AddInContext()
 		{
+			AddInItem.Attach(Create, Destroy, FetchProcessInformation);
 		}
 
 		#endregion
@@ -495,6 +496,7 @@ namespace Torlenex.AddinManager
 				host.Description.Behaviors.Add(host1);
 			}
 			host1.IncludeExceptionDetailInFaults = true;
+			host.Open();
 		}
 
 		/// <summary>
