@@ -49,9 +49,9 @@ namespace Torlenex.WawiConnection.Services
                     return retVal;
                 }
 
-                // retVal is not rewound, so its position is at the end after the copy; readers
-                // must seek back to zero.
+                // retVal is rewound after the copy, so readers get the answer from its start.
                 responseStream.CopyTo(retVal);
+                retVal.Position = 0;
             }
 
             return retVal;
@@ -83,6 +83,7 @@ namespace Torlenex.WawiConnection.Services
                 }
 
                 responseStream.CopyTo(retVal);
+                retVal.Position = 0;
             }
 
             return retVal;
@@ -112,6 +113,7 @@ namespace Torlenex.WawiConnection.Services
                 }
 
                 responseStream.CopyTo(retVal);
+                retVal.Position = 0;
             }
 
             return retVal;

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using Torlenex.JTLWawi.Features;
-using Torlenex.JTLWawi.Features.Category;
 using Torlenex.JTLWawi.Modell;
 using Torlenex.JTLWawi.Modell.ProductManagement;
 using Torlenex.JTLWawi.Modell.V100000;

@@ -7,7 +7,7 @@ namespace Torlenex.JTLWawi
     /// Indicates from which version this feature is or has been supplied.
     /// The attribute is not meant for programmers, but for UI builders.
     /// </summary>
-    [AttributeUsage(AttributeTargets.Enum | AttributeTargets.Field | AttributeTargets.Interface)]
+    [AttributeUsage(AttributeTargets.Enum | AttributeTargets.Field | AttributeTargets.Interface | AttributeTargets.Property)]
     public class SuppliedVersionAttribute : Attribute
     {
         private readonly string _versionFrom;

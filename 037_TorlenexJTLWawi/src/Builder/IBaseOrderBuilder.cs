@@ -2,7 +2,6 @@ using Microsoft.Win32;
 using System;
 using Torlenex.JTLWawi.Context;
 using Torlenex.JTLWawi.Modell;
-using Torlenex.JTLWawi.Modell.Output;
 
 namespace Torlenex.JTLWawi.Builder
 {

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 
 using Torlenex.JTLWawi.Modell;
-using Torlenex.JTLWawi.Repositories.OrderManagement;
 
 namespace Torlenex.JTLWawi.Features
 {

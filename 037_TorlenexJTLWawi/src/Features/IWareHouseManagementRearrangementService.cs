@@ -1,5 +1,4 @@
 using System.Threading.Tasks;
-using Torlenex.JTLWawi.Repositories.Warehouse;
 
 namespace Torlenex.JTLWawi.Features
 {

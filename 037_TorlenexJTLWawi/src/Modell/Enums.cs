@@ -1,5 +1,4 @@
 using System;
-using Torlenex.JTLWawi.Tools;
 
 namespace Torlenex.JTLWawi.Modell
 {

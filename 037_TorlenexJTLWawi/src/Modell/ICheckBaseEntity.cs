@@ -4,7 +4,6 @@ using System.Linq.Expressions;
 namespace Torlenex.JTLWawi.Modell
 {
     using System.Data.Linq;
-    using Torlenex.JTLWawi.Attributtes;
 
     /// <summary>
     /// Gives an entity access to its database context and checks whether fields are unchanged.

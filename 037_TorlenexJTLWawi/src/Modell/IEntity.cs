@@ -1,6 +1,5 @@
 namespace Torlenex.JTLWawi.Modell
 {
-	using Attributtes;
 
 	public interface IEntity : ISupportFeatures<IEntity>
 	{

@@ -1,7 +1,6 @@
 namespace Torlenex.JTLWawi.Modell
 {
     using System.ComponentModel.DataAnnotations;
-    using Attributtes;
 	// Interface für Modell_KundenAttribut
 	[SuppliedVersion("1.0.0", "1.4.0")]
 	public interface IKundenAttribute : IEntity

@@ -4,6 +4,7 @@ namespace Torlenex.JTLWawi.Services
 
     using Torlenex.Utils.Versioning;
     using Torlenex.WawiConnection.Services;
+    using WawiEnums = Torlenex.WawiConnection.Services.WawiEnums;
 
     /// <summary>
     /// Connection to WAWI via WCF

@@ -2,7 +2,7 @@ using System.Data.SqlClient;
 using Torlenex.JTLWawi.Connector;
 using Torlenex.WawiConnection.Services;
 using Torlenex.WawiConnection.Services.Operations.Response;
-using static Torlenex.WawiConnection.Services.WawiEnums;
+using Torlenex.WawiConnection.Services.WawiEnums;
 
 namespace Torlenex.JTLWawi.Services
 {

@@ -3,7 +3,6 @@ namespace Torlenex.JTLWawi.Modell.ProductManagement {
   using System.Collections.Generic;
   using System.Drawing;
   using System.Diagnostics.CodeAnalysis;
-  using Torlenex.ConnectorService;
 
   /// <summary>
   /// Article condition. It carries the marketplace codes used when exporting to Google, eBay and

@@ -1,8 +1,6 @@
 namespace Torlenex.JTLWawi.Modell.Purchase
 {
   using System;
-  using Torlenex.ConnectorService;
-  using Torlenex.JTLWawi.Modell.V100000.Backend;
   using Torlenex.Utils;
 
   

@@ -1,8 +1,6 @@
 namespace Torlenex.JTLWawi.Modell.Purchase
 {
-  using Torlenex.ConnectorService;
   using Torlenex.JTLWawi.Modell.V100000;
-  using Torlenex.JTLWawi.Modell.Voucher;
   using Torlenex.Utils;
 
   

@@ -1,9 +1,7 @@
 namespace Torlenex.JTLWawi.Modell.ReturnManagement {
   using System;
   using System.Diagnostics.CodeAnalysis;
-  using Torlenex.ConnectorService;
   using Torlenex.JTLWawi.Modell.V100000;
-  using Torlenex.JTLWawi.Modell.V100000.Mail;
   using Torlenex.JTLWawi.Modell.V100000.Warehouse;
   using Torlenex.JTLWawi.Modell.V100110;
   using Torlenex.JTLWawi.Modell.V101000.OrderManagement;

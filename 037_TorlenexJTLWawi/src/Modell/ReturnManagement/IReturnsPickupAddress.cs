@@ -1,6 +1,5 @@
 namespace Torlenex.JTLWawi.Modell.ReturnManagement {
   using System.Diagnostics.CodeAnalysis;
-  using Torlenex.ConnectorService;
 
   /// <summary>
   /// Pickup address used by returns. The ID is read-only because the database assigns it, and every

@@ -3,7 +3,6 @@ namespace Torlenex.JTLWawi.Modell.ReturnManagement {
   using System.Collections.Generic;
   using System.Diagnostics.CodeAnalysis;
   using System.Drawing;
-  using Torlenex.ConnectorService;
 
   /// <summary>
   /// Return reason. Einschraenkung here is a flags enum, so 3 means both trading group and

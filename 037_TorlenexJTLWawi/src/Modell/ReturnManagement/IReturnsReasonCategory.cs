@@ -1,6 +1,5 @@
 namespace Torlenex.JTLWawi.Modell.ReturnManagement {
   using System.Diagnostics.CodeAnalysis;
-  using Torlenex.ConnectorService;
 
   /// <summary>
   /// Assigns one category to a return reason. It applies when the Category flag is set on the

@@ -1,7 +1,6 @@
 namespace Torlenex.JTLWawi.Modell.ReturnManagement {
   using System.Collections.Generic;
   using System.Diagnostics.CodeAnalysis;
-  using Torlenex.ConnectorService;
 
   /// <summary>
   /// Return status. Statuses form a tree through RmStatusParentId and are ordered for display by

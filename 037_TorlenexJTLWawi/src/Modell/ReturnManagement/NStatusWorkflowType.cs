@@ -1,7 +1,6 @@
 namespace Torlenex.JTLWawi.Modell.ReturnManagement {
   using System.ComponentModel.DataAnnotations;
   using System.Diagnostics.CodeAnalysis;
-  using Torlenex.ConnectorService;
   using Torlenex.JTLWawi.Properties;
 
   /// <summary>

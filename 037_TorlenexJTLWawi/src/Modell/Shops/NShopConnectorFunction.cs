@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
-using Torlenex.Utils.Attributes;
 
 namespace Torlenex.JTLWawi.Modell.Shops
 {

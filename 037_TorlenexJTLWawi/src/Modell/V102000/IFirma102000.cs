@@ -1,10 +1,5 @@
 #region
 
-using Torlenex.JTLWawi.Common;
-using Torlenex.JTLWawi.Common.Mapper;
-using Torlenex.JTLWawi.Common.Reflection;
-using Torlenex.JTLWawi.Common.Rfc;
-using Torlenex.JTLWawi.Common.Serialization;
 using Torlenex.JTLWawi.Modell.Shipment;
 using Torlenex.JTLWawi.Modell.V100010;
 

@@ -1,5 +1,4 @@
 using System.Xml.Serialization;
-using Torlenex.ConnectorService;
 
 namespace Torlenex.JTLWawi.Modell.Warehouse
 {

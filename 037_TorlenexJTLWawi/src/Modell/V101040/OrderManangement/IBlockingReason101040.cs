@@ -1,13 +1,5 @@
 using Catel.Collections;
-using Torlenex.JTLWawi.Common;
-using Torlenex.JTLWawi.Common.Mapper;
-using Torlenex.JTLWawi.Common.Reflection;
-using Torlenex.JTLWawi.Common.Rfc;
-using Torlenex.JTLWawi.Common.Serialization;
 using Torlenex.JTLWawi.Modell.CashTuning;
-using Torlenex.JTLWawi.Modell.V100130.OrderManagement;
-using Torlenex.JTLWawi.Modell.V101040.OrderManagement;
-using Torlenex.JTLWawi.Modell.V101050.OrderManagement;
 using Torlenex.JTLWawi.Modell.V102000.OrderManagement;
 using Torlenex.JTLWawi.Modell.V103000.OrderManagement;
 

@@ -1,8 +1,3 @@
-using Torlenex.JTLWawi.Common;
-using Torlenex.JTLWawi.Common.Exceptions;
-using Torlenex.JTLWawi.Common.FileBackup;
-using Torlenex.JTLWawi.Common.Mapper;
-using Torlenex.JTLWawi.Common.Rfc;
 using Torlenex.JTLWawi.Modell.V100000;
 
 namespace Torlenex.JTLWawi.Modell.V102000.AttributeUsage

@@ -1,10 +1,5 @@
 namespace Torlenex.JTLWawi.Modell.V102000.CashTuning
 {
-    using Common;
-    using Common.Mapper;
-    using Common.Reflection;
-    using Common.Rfc;
-    using Common.Serialization;
     using Modell.CashTuning;
     using V100000;
 

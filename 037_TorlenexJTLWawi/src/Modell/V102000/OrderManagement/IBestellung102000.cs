@@ -1,11 +1,6 @@
 namespace Torlenex.JTLWawi.Modell.V102000.OrderManagement
 {
     using System.ComponentModel.DataAnnotations;
-    using Common;
-    using Common.Mapper;
-    using Common.Reflection;
-    using Common.Rfc;
-    using Common.Serialization;
     using Features;
     using V100000;
     using V100010;

@@ -1,8 +1,5 @@
 namespace Torlenex.JTLWawi.Modell.V102000.OrderManagement
 {
-    using Common;
-    using Common.Mapper;
-    using Common.Rfc;
     using V101040.OrderManangement;
 
     [SuppliedVersion("1.2.0.0")]

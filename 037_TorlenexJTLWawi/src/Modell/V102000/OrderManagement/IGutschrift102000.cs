@@ -2,11 +2,6 @@ namespace Torlenex.JTLWawi.Modell.V102000.OrderManagement
 {
     using System;
     using Features;
-    using Common;
-    using Common.Mapper;
-    using Common.Reflection;
-    using Common.Rfc;
-    using Common.Serialization;
     using Modell.OrderManagement;
     using V100110;
 

@@ -1,11 +1,5 @@
 namespace Torlenex.JTLWawi.Modell.V102000.ProductManager
 {
-    using Common;
-    using Common.Attributes;
-    using Common.Mapper;
-    using Common.Reflection;
-    using Common.Rfc;
-    using Common.Serialization;
     using Features;
     using V100000;
     using V100080;

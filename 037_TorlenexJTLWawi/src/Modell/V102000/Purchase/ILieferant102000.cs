@@ -1,14 +1,5 @@
 namespace Torlenex.JTLWawi.Modell.V102000.Purchase
 {
-	using Common;
-	using Common.Builder;
-	using Common.Exceptions;
-	using Common.FileBackup;
-	using Common.Mapper;
-	using Common.Reflection;
-	using Common.Rfc;
-	using Common.Serialization;
-	using JTLWawi.Common.DataModel;
 	using Modell.Purchase;
 	using V100000;
 

@@ -1,13 +1,6 @@
 namespace Torlenex.JTLWawi.Modell.V102000.Purchase
 {
-	using Common;
-	using Common.FileBackup;
-	using Common.Mapper;
-	using Common.Rfc;
-	using JTLWawi.Common.DataModel;
-	using JTLWawi.ConnectorModell.JFA;
 	using Modell.Purchase;
-	using Storage;
 	using V100000;
 
 	/// <summary>

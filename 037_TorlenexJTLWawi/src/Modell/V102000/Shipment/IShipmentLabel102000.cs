@@ -2,11 +2,6 @@ namespace Torlenex.JTLWawi.Modell.V102000.Shipment
 {
     using Features;
 
-    using Torlenex.JTLWawi.Common;
-    using Torlenex.JTLWawi.Common.FileBackup;
-    using Torlenex.JTLWawi.Common.Mapper;
-    using Torlenex.JTLWawi.Common.Rfc;
-    using Torlenex.JTLWawi.Common.Serialization;
     using Torlenex.JTLWawi.Modell.Shipment;
     using Torlenex.JTLWawi.Modell.V101000.Shipment;
 

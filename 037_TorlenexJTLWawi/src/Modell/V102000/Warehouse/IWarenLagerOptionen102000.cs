@@ -1,11 +1,6 @@
 namespace Torlenex.JTLWawi.Modell.V102000.Warehouse
 {
     using Modell.Warehouse;
-    using Common;
-    using Common.Mapper;
-    using Common.Reflection;
-    using Common.Rfc;
-    using Common.Serialization;
     using V100040;
     using V101000.Warehouse;
 

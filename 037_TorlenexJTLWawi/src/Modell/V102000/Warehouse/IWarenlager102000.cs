@@ -1,8 +1,5 @@
 namespace Torlenex.JTLWawi.Modell.V102000.Warehouse
 {
-    using Common;
-    using Common.Mapper;
-    using Common.Rfc;
     using V100000.Warehouse;
 
     /// <summary>

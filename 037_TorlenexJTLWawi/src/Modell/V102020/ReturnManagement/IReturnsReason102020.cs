@@ -1,8 +1,5 @@
 namespace Torlenex.JTLWawi.Modell.V102020.ReturnManagement
 {
-    using Common;
-    using Common.Mapper;
-    using Common.Rfc;
 
     using Modell.ReturnManagement;
 

@@ -1,13 +1,5 @@
 #region
 
-using Torlenex.JTLWawi.Common;
-using Torlenex.JTLWawi.Common.Builder;
-using Torlenex.JTLWawi.Common.Exceptions;
-using Torlenex.JTLWawi.Common.FileBackup;
-using Torlenex.JTLWawi.Common.Mapper;
-using Torlenex.JTLWawi.Common.Reflection;
-using Torlenex.JTLWawi.Common.Rfc;
-using Torlenex.JTLWawi.Common.Serialization;
 using Torlenex.JTLWawi.Modell.CashTuning;
 using Torlenex.JTLWawi.Modell.V100000;
 using Torlenex.JTLWawi.Modell.V101000;

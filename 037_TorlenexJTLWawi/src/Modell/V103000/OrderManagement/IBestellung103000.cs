@@ -1,11 +1,5 @@
 namespace Torlenex.JTLWawi.Modell.V103000.OrderManagement
 {
-    using Common;
-    using Common.Attributes;
-    using Common.Mapper;
-    using Common.Reflection;
-    using Common.Rfc;
-    using Common.Serialization;
     using Torlenex.JTLWawi.Features;
     using V100000;
     using V100010;

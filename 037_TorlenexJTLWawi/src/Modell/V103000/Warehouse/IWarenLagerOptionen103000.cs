@@ -2,11 +2,6 @@ namespace Torlenex.JTLWawi.Modell.V103000.Warehouse
 {
     using System.ComponentModel;
     using Modell.Warehouse;
-    using Common;
-    using Common.Mapper;
-    using Common.Reflection;
-    using Common.Rfc;
-    using Common.Serialization;
     using V100040;
     using V100000.Warehouse;
     using V101000.Warehouse;

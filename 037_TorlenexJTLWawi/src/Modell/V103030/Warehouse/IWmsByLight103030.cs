@@ -2,12 +2,6 @@ namespace Torlenex.JTLWawi.Modell.V103030.Warehouse
 {
     using Features;
 
-    using Torlenex.JTLWawi.Common;
-    using Torlenex.JTLWawi.Common.FileBackup;
-    using Torlenex.JTLWawi.Common.Mapper;
-    using Torlenex.JTLWawi.Common.Reflection;
-    using Torlenex.JTLWawi.Common.Rfc;
-    using Torlenex.JTLWawi.Common.Serialization;
     using Torlenex.JTLWawi.Modell.V103020.Warehouse;
 
     /// <summary>

@@ -1,10 +1,4 @@
 using System;
-using Torlenex.JTLWawi.Common;
-using Torlenex.JTLWawi.Common.Mapper;
-using Torlenex.JTLWawi.Common.Reflection;
-using Torlenex.JTLWawi.Common.Rfc;
-using Torlenex.JTLWawi.Common.Serialization;
-using Torlenex.JTLWawi.JtlWawi.Common.Mapper;
 using Torlenex.JTLWawi.Modell.V100000;
 
 namespace Torlenex.JTLWawi.Modell.V104000.CustomerManagement

@@ -1,8 +1,3 @@
-using Torlenex.JTLWawi.Common;
-using Torlenex.JTLWawi.Common.Mapper;
-using Torlenex.JTLWawi.Common.Reflection;
-using Torlenex.JTLWawi.Common.Rfc;
-using Torlenex.JTLWawi.Modell.V101000.Login;
 using Torlenex.JTLWawi.Modell.V102000;
 
 namespace Torlenex.JTLWawi.Modell.V104000.Main

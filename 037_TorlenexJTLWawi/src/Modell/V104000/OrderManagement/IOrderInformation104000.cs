@@ -1,5 +1,3 @@
-using Torlenex.JTLWawi.Common.Mapper;
-using Torlenex.JTLWawi.Common.Rfc;
 
 namespace Torlenex.JTLWawi.Modell.V104000.OrderManagement
 {

@@ -1,9 +1,6 @@
 namespace Torlenex.JTLWawi.Modell.V104000.ProductManagement
 {
-    using Common;
 
-    using Common.Mapper;
-    using Common.Rfc;
 
     using Modell.ProductManagement;
 

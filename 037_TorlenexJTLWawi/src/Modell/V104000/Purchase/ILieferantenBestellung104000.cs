@@ -1,8 +1,3 @@
-using Torlenex.JTLWawi.Common;
-using Torlenex.JTLWawi.Common.Mapper;
-using Torlenex.JTLWawi.Common.Reflection;
-using Torlenex.JTLWawi.Common.Rfc;
-using Torlenex.JTLWawi.Common.Serialization;
 using Torlenex.JTLWawi.Features;
 using Torlenex.JTLWawi.Modell.V100000;
 

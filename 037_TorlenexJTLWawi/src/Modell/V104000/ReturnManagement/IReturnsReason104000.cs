@@ -1,8 +1,5 @@
 namespace Torlenex.JTLWawi.Modell.V104000.ReturnManagement
 {
-    using JTLWawi.Common;
-    using JTLWawi.Common.Mapper;
-    using JTLWawi.Common.Rfc;
     using Modell.ReturnManagement;
 
     [SuppliedVersion("1.4.0.0")]

@@ -1,12 +1,5 @@
 namespace Torlenex.JTLWawi.Modell.V104000.Shipment
 {
-    using Common;
-    using Common.Builder;
-    using Common.Exceptions;
-    using Common.FileBackup;
-    using Common.Mapper;
-    using Common.Rfc;
-    using Common.Serialization;
     using Modell.Shipment;
     using V100000;
     using V100040;

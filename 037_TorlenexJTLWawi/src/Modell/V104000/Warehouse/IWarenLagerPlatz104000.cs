@@ -1,10 +1,5 @@
 namespace Torlenex.JTLWawi.Modell.V104000.Warehouse
 {
-    using Torlenex.JTLWawi.Common;
-    using Torlenex.JTLWawi.Common.Mapper;
-    using Torlenex.JTLWawi.Common.Reflection;
-    using Torlenex.JTLWawi.Common.Rfc;
-    using Torlenex.JTLWawi.Common.Serialization;
     using Torlenex.JTLWawi.Modell.V102000.Warehouse;
     using Torlenex.JTLWawi.Modell.Warehouse;
     using V101000.Warehouse;

@@ -1,8 +1,5 @@
 namespace Torlenex.JTLWawi.Modell.V104000.Workflows
 {
-    using JTLWawi.Common;
-    using JTLWawi.Common.Mapper;
-    using JTLWawi.Common.Rfc;
     using Modell.Workflow;
     using System;
 
