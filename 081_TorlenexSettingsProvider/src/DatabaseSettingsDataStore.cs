@@ -43,6 +43,11 @@ namespace Torlenex.SettingsProvider
         }
 
         /// <summary>
+        /// The values live in the database, so there is no folder.
+        /// </summary>
+        public string FolderPath => null;
+
+        /// <summary>
         /// Completes at once without touching any stored values.
         /// </summary>
         public Task ClearAsync()
