@@ -1,6 +1,5 @@
 using Catel;
 using DelegateDecompiler;
-using DelegateDecompiler.EntityFramework;
 using System;
 using System.Data;
 using System.Data.Entity;

@@ -35,7 +35,7 @@ using Torlenex.JTLWawi.Settings;
 
 namespace Torlenex.JTLWawi.JtlWawi1_0
 {
-    class OrderService : EfBaseOrderService<JtlWawiDbContext, OrderService>, IOrderService
+    partial class OrderService : EfBaseOrderService<JtlWawiDbContext, OrderService>, IOrderService
     {
         private static readonly ILog logger = LogManager.GetLogger(typeof(OrderService));
 

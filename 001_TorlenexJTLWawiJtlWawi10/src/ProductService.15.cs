@@ -19,7 +19,6 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
     using Torlenex.JTLWawi.Features;
     using Torlenex.JTLWawi.JtlWawi1_0.Entities;
     using Torlenex.JTLWawi.JtlWawi1_0.Storage;
-    using Torlenex.JTLWawi.JtlWawi1_0.Storage.EntityFramework.Extensions;
     using Torlenex.JTLWawi.Modell;
     using Torlenex.JTLWawi.Modell.ProductManagement;
     using Torlenex.JTLWawi.Modell.V100000;

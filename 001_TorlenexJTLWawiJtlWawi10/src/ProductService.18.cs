@@ -119,22 +119,5 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
       int num = await productService.ExceptionService.ProcessWithRetryAsync<int>((Func<Task<int>>) (() => ((EntityFrameworkBaseService<JtlWawiDbContext, ProductService>) productService).Context.SaveChangesAsync(cancellationToken)));
     }
 
-    public async Task DeleteStateAsync(int stateId)
-    {
-      ProductService productService = this;
-      productService.CheckDisposed();
-      // SingleOrDefaultAsync throws if more than one state shares the id.
-      State state = await ((EntityFrameworkBaseService<JtlWawiDbContext, ProductService>) productService).Context.States.SingleOrDefaultAsync<State>((Expression<Func<State, bool>>) (x => x.ZustandId == stateId));
-      // A missing state is not an error; the method returns without saving.
-      if (state == null)
-        return;
-      ((EntityFrameworkBaseService<JtlWawiDbContext, ProductService>) productService).Context.States.Remove(state);
-      // This save takes no cancellation token, unlike the supplier methods.
-      bool num = await productService.ExceptionService.ProcessWithRetryAsync<bool>((Func<Task<bool>>) (async () =>
-      {
-        await ((EntityFrameworkBaseService<JtlWawiDbContext, ProductService>) productService).Context.SaveChangesAsync();
-        return true;
-      }));
-    }
   }
 }

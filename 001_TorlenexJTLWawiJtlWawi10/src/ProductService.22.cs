@@ -40,20 +40,6 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
             // Returns an empty collection, not null, when the article has no volume prices.
             return (await Context.SupplierProductPrices.Where(x => x.LiefArtikelId == supplierProductId).ToListAsync(cancellationToken)).AsReadOnly();
         }
-        public async Task DeleteSupplierProductPricesAsync(int supplierProductId, CancellationToken cancellationToken = default)
-        {
-            CheckDisposed();
-            // SingleOrDefaultAsync throws if more than one supplier article has this id, so the id
-            // is expected to be unique in SupplierProducts. Despite the method name, this removes
-            // the supplier article, not its prices.
-            var price = await Context.SupplierProducts.SingleOrDefaultAsync(x => x.LiefArtikelId == supplierProductId , cancellationToken);
-            if (price is not null)
-                Context.SupplierProducts.Remove(price);
-            // The save runs even when nothing was found, so other pending changes in this context
-            // are written too. The retry reuses the same token, and a cancelled save is not
-            // retried past cancellation.
-            await ExceptionService.ProcessWithRetryAsync(async () => await Context.SaveChangesAsync(cancellationToken));
-        }
         public async Task<IReadOnlyCollection<ILieferArtikel100000>> GetLiefArtikelAsync(Expression<Func<ILieferArtikel100000, bool>> predicte = null, CancellationToken cancellationToken = default)
         {
             CheckDisposed();

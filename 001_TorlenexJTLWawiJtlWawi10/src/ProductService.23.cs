@@ -16,7 +16,7 @@ using Torlenex.JTLWawi.Modell.V100001;
 using Torlenex.JTLWawi.Modell.V100003;
 using Torlenex.JTLWawi.Modell.V100004;
 using Torlenex.JTLWawi.Modell.V100005;
-using Torlenex.Utils.Extensions;
+using static Torlenex.Utils.Extensions;
 using Catel;
 
 namespace Torlenex.JTLWawi.JtlWawi1_0

@@ -23,7 +23,6 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
     using Common.Logging;
 
     using DelegateDecompiler;
-    using DbExtensions;
 
     using Torlenex.JTLWawi;
     using Torlenex.JTLWawi.BaseServices;

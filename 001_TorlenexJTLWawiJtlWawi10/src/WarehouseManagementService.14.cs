@@ -22,7 +22,7 @@ using Torlenex.JTLWawi.JtlWawi1_0.Entities;
 using Torlenex.JTLWawi.JtlWawi1_0.Entities.Common;
 using Torlenex.JTLWawi.JtlWawi1_0.Entities.Representation;
 using Torlenex.JTLWawi.JtlWawi1_0.Storage;
-using Torlenex.Utils.Extensions;
+using static Torlenex.Utils.Extensions;
 using EntityState = System.Data.Entity.EntityState;
 
 namespace Torlenex.JTLWawi.JtlWawi1_0

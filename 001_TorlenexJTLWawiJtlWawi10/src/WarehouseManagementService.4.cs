@@ -243,8 +243,6 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
 
     public override IQueryable<IPickListState> PickListStates => this.Context.PickListStates;
 
-    public override IQueryable<IPickList> PickLists => this.Context.PickLists;
-
     public override IQueryable<IPicklistTemplate100000> PickListTemplates => this.Context.PicklistTemplates;
 
     public override IQueryable<IPicklistTemplate100000> GetPickListTemplates(int pickListTemplateId)

@@ -27,7 +27,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
     [Export("1.10.4-6", typeof(IWareHouseManagementService))]
     [Export("1.10.7", typeof(IWareHouseManagementService))]
     [PartCreationPolicy(CreationPolicy.NonShared)]
-    internal class WarehouseManagementService : BaseServices.EfBaseWareHouseManagementService<JtlWawiDbContext, WarehouseManagementService>
+    internal partial class WarehouseManagementService : BaseServices.EfBaseWareHouseManagementService<JtlWawiDbContext, WarehouseManagementService>
     {
         #region Public Methods
         #pragma warning disable CS1998

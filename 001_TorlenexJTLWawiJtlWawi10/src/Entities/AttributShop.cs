@@ -2,7 +2,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
 {
     using System.ComponentModel.DataAnnotations.Schema;
     using Torlenex.JTLWawi.JtlWawi1_0.Ef;
-    using Utils.Extensions;
+    using static Torlenex.Utils.Extensions;
     using Model = Torlenex.JTLWawi.Modell;
     using ModelAttribut = Torlenex.JTLWawi.Modell.AttributeUsage.IAttribut;
     // AttributShop

@@ -40,10 +40,16 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
         }
     }
 
-    internal class PriceCheckCurrency
+    public class PriceCheckCurrency
     {
         public PriceCheckCurrency()
         {
         }
+
+        public int PreischeckWaehrungId { get; set; }
+        public string Iso3 { get; set; }
+        public decimal? Faktor { get; set; }
+        public System.DateTime? Erstellt { get; set; }
+        public byte[] Rowversion { get; set; }
     }
 }

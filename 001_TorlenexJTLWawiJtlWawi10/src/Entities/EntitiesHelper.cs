@@ -150,14 +150,4 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
         public string Name => _attLanguage.Name;
     }
 
-
-    class OrderComment
-    {
-        public OrderComment()
-        {
-
-        }
-
-
-    }
 }

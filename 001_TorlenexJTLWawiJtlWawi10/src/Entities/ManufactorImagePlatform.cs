@@ -5,7 +5,6 @@ using Torlenex.Core.Data;
 using System.ComponentModel.DataAnnotations.Schema;
 using Torlenex.JTLWawi.Modell;
 using DelegateDecompiler;
-using DelegateDecompiler.EntityFramework;
 
 namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
 {

@@ -6,7 +6,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
     /// Result row of a stored procedure; the unnamed single column arrives as Column1 and may be
     /// null.
     /// </summary>
-    public class SpGetAndUpdatePkReturnModel
+    public partial class SpGetAndUpdatePkReturnModel
     {
         public System.Nullable<int> Column1 { get; set; }
     }

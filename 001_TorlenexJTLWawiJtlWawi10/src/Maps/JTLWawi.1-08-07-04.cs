@@ -3,7 +3,6 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Maps {
     using System.ComponentModel.DataAnnotations.Schema;
     using System.Data.SqlTypes;
     using System.Diagnostics.CodeAnalysis;
-    using DbExtensions;
     using Torlenex.JTLWawi.JtlWawi1_0.Entities;
     /// <summary>
     /// Maps each recorded status change of a stock demand, keeping the status before and after, who

@@ -1,4 +1,3 @@
-using EntityFramework.DbExtensions;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Data.Entity.ModelConfiguration;

@@ -3,7 +3,6 @@ using System.Data.Entity;
 using System.Linq;
 using System.Linq.Expressions;
 using System.Threading.Tasks;
-using DbExtensions;
 using Torlenex.JTLWawi.BaseServices;
 using Torlenex.JTLWawi.JtlWawi1_0.Entities;
 using Torlenex.JTLWawi.JtlWawi1_0.Storage;
@@ -65,58 +64,5 @@ namespace SharedJtlWawiDb1_0
             return charTypeValue;
         }
 
-        public async Task DeleteChararistic(int chararisticId)
-        {
-            CheckDisposed();
-            // Nothing is deleted and SaveChanges is not called when no characteristic has this id,
-            // so an unknown id is a silent no-op.
-            if(await Context.Characteristics.AnyAsync(x => x.MerkmalId == chararisticId))
-            {
-                Context.CharacteristicLanguages.RemoveRange(Context.CharacteristicLanguages.Where(x => x.MerkmalId == chararisticId));
-                Context.ChararisticImages.RemoveRange(Context.ChararisticImages.Where(x => x.MerkmalId == chararisticId));
-
-
-                // The values are loaded into memory because their ids are needed to find their
-                // languages and images; they are removed only after those dependents.
-                var charTypeValues = await Context.CharacteristicValues.Where(x => x.MerkmalId == chararisticId).ToArrayAsync();
-                foreach (var characteristicValue in charTypeValues)
-                {
-                    Context.CharacteristicValueLanguages.RemoveRange(Context.CharacteristicValueLanguages.Where(x => x.MerkmalWertId == characteristicValue.MerkmalWertId));
-                    Context.ChararisticValueImages.RemoveRange(Context.ChararisticValueImages.Where(x => x.MerkmalwertId == characteristicValue.MerkmalWertId));
-                }
-                Context.CharacteristicValues.RemoveRange(charTypeValues);
-
-
-                Context.MerkmalGruppeMerkmals.RemoveRange(Context.MerkmalGruppeMerkmals.Where(x => x.MerkmalId == chararisticId));
-
-                Context.Characteristics.RemoveRange(Context.Characteristics.Where(x => x.MerkmalId == chararisticId));
-
-                // Everything queued above is committed in one SaveChanges, so the languages,
-                // images, values, group links and the characteristic go in together or not at all.
-                await ExceptionService.ProcessWithRetryAsync(() => Context.SaveChangesAsync());
-            }
-        }
-
-        public async Task DeleteChararisticGroup(int chararisticGroupId)
-        {
-            if (await Context.CharacteristicGroups.AnyAsync(x => x.MerkmalGruppeId == chararisticGroupId))
-            {
-
-                var characteristics = await Context.Characteristics.Where(x => x.MerkmalGruppeId == chararisticGroupId).ToArrayAsync();
-                foreach (var characteristic in characteristics)
-                {
-                    // Each call saves on its own, so if a later step fails, the characteristics
-                    // already removed stay deleted.
-                    await this.DeleteChararistic(characteristic.MerkmalId);
-                }
-
-                // The group's languages are removed before the group row itself in the same save.
-                Context.MerkmalGruppeSprachs.RemoveRange(Context.MerkmalGruppeSprachs.Where(x => x.MerkmalGruppeId == chararisticGroupId));
-
-                Context.CharacteristicGroups.RemoveRange(Context.CharacteristicGroups.Where(x => x.MerkmalGruppeId == chararisticGroupId));
-
-                await ExceptionService.ProcessWithRetryAsync(Context.SaveChangesAsync);
-            }
-        }
     }
 }

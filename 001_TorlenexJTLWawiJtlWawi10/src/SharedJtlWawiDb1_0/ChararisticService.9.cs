@@ -15,7 +15,7 @@ using Torlenex.JTLWawi.Modell.WarenGruppen;
 
 namespace SharedJtlWawiDb1_0
 {
-    internal class ChararisticService : EfBaseChararisticService<JtlWawiDbContext, ChararisticService>
+    internal partial class ChararisticService : EfBaseChararisticService<JtlWawiDbContext, ChararisticService>
     {
         public override async Task<KeyValuePair<IMerkmal, IMerkmalWert>> CreateChararisticAndValueAsync(string chararistic, int langaugeId, string chararisticValue)
         {

@@ -1,4 +1,3 @@
-using EntityFramework.CodeFirstStoreFunctions;
 using System;
 using System.Data.Entity;
 using System.Data.Entity.Infrastructure;

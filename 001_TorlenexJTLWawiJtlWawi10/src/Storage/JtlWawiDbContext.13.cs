@@ -7,7 +7,6 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
     using System.Data.Entity.Infrastructure;
     using System.Linq;
 
-    using DbExtensions;
 
     public partial class JtlWawiDbContext : DbContext, IJtlWawiDbContext
     {

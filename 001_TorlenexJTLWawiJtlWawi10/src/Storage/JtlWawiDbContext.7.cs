@@ -43,7 +43,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
         public DbSet<ShopVersandarten> ShopVersandartens { get; set; }
         public DbSet<SpecialPrice> SpecialPrices { get; set; }
         public DbSet<Sprachen> Sprachens { get; set; }
-        public DbSet<SqlError> SqlErrors { get; set; }
+        public DbSet<Entities.SqlError> SqlErrors { get; set; }
         public DbSet<SqlErrorMessage> SqlErrorMessages { get; set; }
         public DbSet<Stampit> Stampits { get; set; }
         /// <summary>

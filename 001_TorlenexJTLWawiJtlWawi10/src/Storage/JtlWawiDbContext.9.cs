@@ -150,6 +150,8 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
         {
             InitializePartial();
         }
+
+        partial void InitializePartial();
         
         /// <summary>
         /// This only forwards to the base class. Anything added here must still call base.Dispose

@@ -1,6 +1,5 @@
 using System;
 using System.Data.Entity.ModelConfiguration;
-using DbExtensions;
 using Torlenex.QuadeDor.QuadeDor1_0.Entities;
 using System.Linq.Expressions;
 using DelegateDecompiler;

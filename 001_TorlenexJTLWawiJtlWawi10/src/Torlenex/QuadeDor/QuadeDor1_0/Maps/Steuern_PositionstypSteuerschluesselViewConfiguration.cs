@@ -1,5 +1,4 @@
 using System.Data.Entity.ModelConfiguration;
-using DbExtensions;
 using Torlenex.QuadeDor.QuadeDor1_0.Entities;
 using System.Linq.Expressions;
 using DelegateDecompiler;
