@@ -70,7 +70,7 @@ namespace Torlenex.Service {
             Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
 
             // QuareZo builded Net 4.8 So the Min Version is net4.8 4.7.2 is 461808
-            if ( !Helper.CheckInstalledDotNetVersionHigherOrEqual(FrameworkVersion.Net472) ) {
+            if ( !Helper.CheckInstalledDotNetVersionHigherOrEqual(FrameworkVersion.V472) ) {
                 // Exit code -5 marks a framework older than 4.7.2 and is returned before Topshelf
                 // is invoked.
                 Logger.FatalFormat("Die Installierte .Net Version ist kleiner als die Version 4.7.2");

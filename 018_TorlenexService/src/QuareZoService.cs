@@ -13,7 +13,6 @@ using Torlenex.Core;
 using Torlenex.Utils;
 using Common.Logging;
 using Catel.Data;
-using Catel.Scoping;
 using Topshelf;
 using Topshelf.Runtime;
 using Torlenex.SettingsProvider;
@@ -22,6 +21,7 @@ namespace Torlenex.Service {
     using Torlenex.SettingHelper;
 
     using Torlenex.Utils.Service;
+    using Torlenex.Utils.Linq;
 
 #pragma warning disable RCS1139 // Add summary element to documentation comment.
     /// <summary>
@@ -139,7 +139,7 @@ namespace Torlenex.Service {
             catch (AggregateException e) {
                 // Only an already-running instance stops the service; other plugin failures are
                 // swallowed and start still returns true.
-                if (e.GetAllInnerExceptions().OfType<Torlenex.Core.Services.ApplicationAlwaysRunningException>().Any()) {
+                if (e.FlattenInnerExceptions().OfType<Torlenex.Core.Services.ApplicationAlwaysRunningException>().Any()) {
                     control.Stop(hostControl);
                     return false;
                 }
