@@ -10,7 +10,7 @@ namespace Torlenex.Connector.JtlWawi
     {
         private static readonly ILog logger = LogManager.GetLogger(typeof(QuareZoProxyOperation));
 
-        public override Method Method => Method.Create;
+        public override Method Method => Method.Post;
 
         public override bool IsDynamic => true;
 

@@ -128,7 +128,7 @@ namespace Torlenex.Connector.JtlWawi
             IList<string> parts = new List<string>();
             foreach (var token in tokens)
             {
-                if (token.TokenType == TokenizerType.Text)
+                if (token.TokenType == TokenizerType.Literal)
                 {
                     parts.Add(token.Value);
                     continue;

@@ -7,7 +7,7 @@ namespace Torlenex.Connector.JtlWawi
 {
     internal class QuareZoUnRegisterProxyOperation : BaseConnectorOperation<QuareZoIdentityProxyModel>
     {
-        public override Method Method => Method.POST;
+        public override Method Method => Method.Post;
 
         public override object Process(QuareZoIdentityProxyModel request)
         {

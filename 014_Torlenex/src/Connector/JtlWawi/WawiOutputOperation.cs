@@ -14,7 +14,7 @@ namespace Torlenex.Connector.JtlWawi
     {
         private static readonly ILog logger = LogManager.GetLogger(typeof(WawiOutputOperation));
 
-        public override Method Method => Method.POST;
+        public override Method Method => Method.Post;
 
         public override string OperationName => "OutputDocuments";
 

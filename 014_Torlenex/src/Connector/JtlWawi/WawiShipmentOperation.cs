@@ -12,7 +12,7 @@ namespace Torlenex.Connector.JtlWawi
     {
         private static readonly ILog logger = LogManager.GetLogger<WawiShipmentOperation>();
 
-        public override Method Method => Method.PUT;
+        public override Method Method => Method.Put;
 
         public override string OperationName => "Shipment";
 

@@ -12,7 +12,7 @@ namespace Torlenex.Connector.JtlWawi.WorkflowOperations
         private static readonly ILog logger = LogManager.GetLogger<CustomerWorkflowOperation>();
 
         public override string OperationName => "WorkflowCustomer";
-        public override Method Method => Method.POST;
+        public override Method Method => Method.Post;
         protected override string FromVersion => "1.3.5.0";
 
         protected override void Process(dynamic service, string dataSource, string dbn, string userName, string password, CustomerWorkflowRequest request)

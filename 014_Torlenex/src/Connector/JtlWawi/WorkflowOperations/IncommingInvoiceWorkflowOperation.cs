@@ -10,7 +10,7 @@ namespace Torlenex.Connector.JtlWawi.WorkflowOperations
         private static readonly ILog logger = LogManager.GetLogger<IncommingInvoiceWorkflowOperation>();
 
         public override string OperationName => "WorkflowIncommingInvoice";
-        public override Method Method => Method.POST;
+        public override Method Method => Method.Post;
 
         protected override void Process(dynamic service, string dataSource, string dbn, string userName, string password, IncommingInvoiceWorkflowRequest request)
         {

@@ -1,6 +1,5 @@
 using Common.Logging;
 using System.Threading;
-using Torlenex.Utils.Extensions;
 using Torlenex.WawiConnection.Services;
 using Torlenex.WawiConnection.Services.Operations;
 using Torlenex.WawiConnection.Services.Operations.Requests;
@@ -15,7 +14,7 @@ namespace Torlenex.Connector.JtlWawi.WorkflowOperations
     {
         private static readonly ILog logger = LogManager.GetLogger(typeof(OutgoingStockWorkflowOperation));
         public override string OperationName => "WorkflowOutgoingStock";
-        public override Method Method => Method.Connector;
+        public override Method Method => Method.Post;
         protected override void Process(
             object service,
             string dataSource,
