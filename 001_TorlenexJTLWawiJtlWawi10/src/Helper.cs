@@ -13,7 +13,6 @@ using System.Linq.Expressions;
 using System.Reflection;
 using System.Threading;
 using System.Threading.Tasks;
-using Torlenex.JtlWawiDb;
 using Torlenex.JTLWawi.BaseServices;
 using Torlenex.JTLWawi.Extensions;
 using Torlenex.JTLWawi.JtlWawi1_0.Storage;

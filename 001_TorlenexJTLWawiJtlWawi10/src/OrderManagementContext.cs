@@ -29,7 +29,6 @@ using Torlenex.JTLWawi.Modell.Shipment;
 using Torlenex.JTLWawi.Modell.V100000;
 using Torlenex.JTLWawi.Settings;
 using Torlenex.JTLWawi.Settings.Builder;
-using Torlenex.JTLWawi.Utils;
 using Torlenex.Utils;
 using Torlenex.Utils.Value;
 using Article = Torlenex.JTLWawi.JtlWawi1_0.Entities.Product;

@@ -13,24 +13,17 @@ using Torlenex.JTLWawi.Exceptions;
 using Torlenex.JTLWawi.Features;
 using Torlenex.JTLWawi.JtlWawi1_0.Entities;
 using Torlenex.JTLWawi.JtlWawi1_0.Storage;
-using Torlenex.JTLWawi.Misc;
 using Torlenex.JTLWawi.Modell;
 using Torlenex.JTLWawi.Modell.OrderManagement;
-using Torlenex.JTLWawi.Modell.Priority;
 using Torlenex.JTLWawi.Modell.Shipment;
-using Torlenex.JTLWawi.Modell.Translator;
 using Torlenex.JTLWawi.Modell.V100000;
 using Torlenex.JTLWawi.Modell.V100010;
 using Torlenex.JTLWawi.Modell.V100070;
 using Torlenex.JTLWawi.Modell.V100110;
 using Torlenex.JTLWawi.Modell.V101000.OrderManagement;
-using Torlenex.JTLWawi.Modell.V101030.OrderManagement;
 using Torlenex.JTLWawi.Modell.V101040.OrderManangement;
 using Torlenex.JTLWawi.Modell.Warehouse;
-using Torlenex.JTLWawi.Misc.Cache;
-using Torlenex.JTLWawi.Features.Versioning;
 using Torlenex.JTLWawi.Modell.ProductManagement;
-using Torlenex.JTLWawi.BaseServices.AddOrUpdate.Deprecated;
 using Torlenex.JTLWawi.Settings;
 
 namespace Torlenex.JTLWawi.JtlWawi1_0

@@ -1,19 +1,10 @@
 using System.Data;
 using Torlenex.JTLWawi.JtlWawi1_0.Storage;
-using Torlenex.JTLModel.JtlWawi1_08_07_04;
-using Torlenex.JTLWawi.Core;
 
-using Torlenex.JTLWawi.BaseServices.Storages;
 using Torlenex.JTLWawi.BaseServices;
 
-using Torlenex.JTLWawi.BaseServices.Models.ProductAssets;
-using Torlenex.JTLWawi.BaseServices.Models.Products;
-using Torlenex.JTLWawi.BaseServices.Models.Base;
-using Torlenex.JTLWawi.BaseServices.Mappers;
 
 using System.Data.Entity;
-using IxroZo.Entities.Wawi.Base;
-using IxroZo.Entities.Wawi.Assets;
 
 namespace Torlenex.JTLWawi.JtlWawi1_0
 {

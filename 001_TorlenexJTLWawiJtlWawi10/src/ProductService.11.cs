@@ -9,9 +9,6 @@ using Torlenex.JTLWawi.BaseServices;
 using Torlenex.JTLWawi.Features;
 using Torlenex.JTLWawi.JtlWawi1_0.Entities;
 using Torlenex.JTLWawi.JtlWawi1_0.Storage;
-using Torlenex.JTLWawi.Models.Parameters;
-using Torlenex.JTLWawi.Models.Values;
-using Torlenex.JTLWawi.Models.ValueTypes;
 using Torlenex.JTLWawi.Modell;
 
 // ReSharper disable once CheckNamespace

@@ -12,13 +12,11 @@ using DelegateDecompiler;
 using Torlenex.JTLWawi.BaseServices;
 using Torlenex.JTLWawi.Features;
 using Torlenex.JTLWawi.JtlWawi1_0.Entities;
-using Torlenex.JTLWawi.JtlWawi1_0.Enums;
 using Torlenex.JTLWawi.JtlWawi1_0.Storage;
 using Torlenex.JTLWawi.Modell;
 using Torlenex.JTLWawi.Modell.V100000;
 using Torlenex.JTLWawi.Modell.V100100;
 using Torlenex.JTLWawi.Modell.Warehouse;
-using Torlenex.Utils.EF6;
 
 namespace Torlenex.JTLWawi.JtlWawi1_0
 

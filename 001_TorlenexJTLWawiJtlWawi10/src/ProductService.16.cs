@@ -8,7 +8,6 @@ using Catel;
 using Catel.Threading;
 using Common.Logging;
 using Torlenex.JTLWawi.BaseServices;
-using Torlenex.JTLWawi.Helpers;
 using Torlenex.JTLWawi.JtlWawi1_0.Entities;
 using Torlenex.JTLWawi.JtlWawi1_0.Storage;
 using Torlenex.JTLWawi.Modell.ProductManagement;

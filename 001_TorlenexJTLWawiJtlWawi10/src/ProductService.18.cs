@@ -3,7 +3,6 @@ using Catel;
 using Catel.IoC;
 using Catel.Logging;
 using JetBrains.Annotations;
-using Resources;
 using System;
 using System.Collections.Generic;
 using System.Data.Entity;
@@ -14,22 +13,13 @@ using System.Threading;
 using System.Threading.Tasks;
 using Torlenex.JTLWawi;
 using Torlenex.JTLWawi.BaseServices;
-using Torlenex.JTLWawi.EventArgs;
 using Torlenex.JTLWawi.Features;
 using Torlenex.JTLWawi.JtlWawi1_0.Entities;
 using Torlenex.JTLWawi.JtlWawi1_0.Storage;
 using Torlenex.JTLWawi.Modell;
-using Torlenex.JTLWawi.Modell.DTO;
 using Torlenex.JTLWawi.Modell.ProductManagement;
 using Torlenex.JTLWawi.Modell.V100000;
-using Torlenex.JTLWawi.Modell.V100115;
-using Torlenex.JTLWawi.Modell.V100400;
-using Torlenex.JTLWawi.Modell.V1100401;
-using Torlenex.JTLWawi.OdataConnector.Dependency;
-using Torlenex.JTLWawi.OdataConnector.EntityModels;
-using Torlenex.Modell;
 using Torlenex.Utils;
-using Torlenex.Utils.Model.FilterProcessor;
 namespace Torlenex.JTLWawi.JtlWawi1_0
 {
   internal partial class ProductService : EfBaseProductService<JtlWawiDbContext, ProductService>, IProductService, IBaseService, ISupportFeatures<IBaseService>, IDisposable, IKategorieBilderServiceFeature, IUnlimitedBulkPrices, IChangeListenerFeature, IProductQueryableService, ISupplierProductServiceAsync, IProductServiceAsync, IProductServiceV1

@@ -10,12 +10,9 @@ using Torlenex.JTLWawi.BaseServices;
 using Torlenex.JTLWawi.Features;
 using Torlenex.JTLWawi.JtlWawi1_0.Entities;
 using Torlenex.JTLWawi.JtlWawi1_0.Storage;
-using Torlenex.JTLWawi.Model;
 using Torlenex.JTLWawi.Modell;
-using Torlenex.JTLWawi.Modell.ImageProcessing;
 using Torlenex.JTLWawi.Modell.ProductManagement;
 using Torlenex.JTLWawi.Settings;
-using Torlenex.JtlWawi.Efcs.DbChangeNotify;
 using Torlenex.Utils;
 using LogManager = Torlenex.JTLWawi.BaseServices.LogManager;
 

@@ -16,11 +16,7 @@ using System.Threading.Tasks;
 using Torlenex.JTLWawi.Modell.V100000;
 using Common.Logging;
 using System.Data;
-using Torlenex.JTLWawi.SharedKernel;
 using Catel.IoC;
-using Torlenex.JTLWawi.Modell.V110300;
-using Torlenex.JTLWawi.Environment;
-using Torlenex.JTLWawi.Application.Environment;
 using AutoMapper.Internal;
 
 namespace Torlenex.JTLWawi.JtlWawi1_0

@@ -8,14 +8,8 @@ using AutoMapper;
 using Torlenex.JTLWawi.BaseServices;
 using Torlenex.JTLWawi.Features;
 using Torlenex.JTLWawi.JtlWawi1_0.Entities;
-using Torlenex.JTLWawi.JtlWawi1_0.Extensions;
 using Torlenex.JTLWawi.JtlWawi1_0.Storage;
 using Torlenex.JTLWawi.Modell;
-using Torlenex.JTLWawi.Modell.Logistik;
-using Torlenex.JTLWawi.Modell.V100001;
-using Torlenex.JTLWawi.Modell.V100003;
-using Torlenex.JTLWawi.Modell.V100004;
-using Torlenex.JTLWawi.Modell.V100005;
 using static Torlenex.Utils.Extensions;
 using Catel;
 

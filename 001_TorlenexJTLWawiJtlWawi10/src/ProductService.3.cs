@@ -14,13 +14,8 @@ using Torlenex.JTLWawi.Exceptions;
 using Torlenex.JTLWawi.Features;
 using Torlenex.JTLWawi.JtlWawi1_0.Entities;
 using Torlenex.JTLWawi.JtlWawi1_0.Features;
-using Torlenex.JTLWawi.JtlWawi1_0.Features.BulkPrices;
-using Torlenex.JTLWawi.JtlWawi1_0.Features.Database;
-using Torlenex.JTLWawi.JtlWawi1_0.Features.ProductAttributes;
 using Torlenex.JTLWawi.JtlWawi1_0.Storage;
-using Torlenex.JTLWawi.KWeb.Manager;
 using Torlenex.JTLWawi.Modell;
-using Torlenex.JTLWawi.Naming;
 
 using Category = Torlenex.JTLWawi.JtlWawi1_0.Entities.Category;
 using CategoryLanguage = Torlenex.JTLWawi.JtlWawi1_0.Entities.CategoryLanguage;

@@ -8,24 +8,13 @@ using System.Linq;
 using System.Linq.Expressions;
 using Common.Logging;
 using DelegateDecompiler;
-using JTLWawi.Modell;
-using JTLWawi.Models;
-using Torlenex.ConnectorService.Configuration;
-using Torlenex.DbTool.StoredProcedures;
 using Torlenex.JTLWawi.BaseServices;
-using Torlenex.JTLWawi.Batches;
-using Torlenex.JTLWawi.Definitions;
 using Torlenex.JTLWawi.Exceptions;
 using Torlenex.JTLWawi.Extensions;
 using Torlenex.JTLWawi.Features;
-using Torlenex.JTLWawi.Filters;
-using Torlenex.JTLWawi.Filters.ProductQuery;
 using Torlenex.JTLWawi.JtlWawi1_0.Entities;
 using Torlenex.JTLWawi.JtlWawi1_0.Storage;
-using Torlenex.Jtlwawidb.DTOs;
 using Torlenex.JTLWawi.Modell;
-using Torlenex.ConnectorService.Exceptions;
-using Torlenex.JTLWawi.Functions;
 
 namespace Torlenex.JTLWawi.JtlWawi1_0
 {

@@ -9,7 +9,6 @@ using System.Linq;
 using System.Linq.Expressions;
 
 using Torlenex.JTLWawi.BaseServices;
-using Torlenex.JTLWawi.Connectors;
 using Torlenex.JTLWawi.Features;
 using Torlenex.JTLWawi.JtlWawi1_0.Storage;
 using Torlenex.JTLWawi.Modell;

@@ -6,7 +6,6 @@ using System.Linq;
 using Torlenex.JTLWawi.BaseServices;
 using Torlenex.JTLWawi.Features;
 using Torlenex.JTLWawi.JtlWawi1_0.Entities;
-using Torlenex.JTLWawi.JtlWawi1_0.Extensions;
 using Torlenex.JTLWawi.JtlWawi1_0.Storage;
 using Torlenex.JTLWawi.Modell;
 

@@ -26,22 +26,15 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
 
     using Torlenex.JTLWawi;
     using Torlenex.JTLWawi.BaseServices;
-    using Torlenex.JTLWawi.CategoryImportService;
     using Torlenex.JTLWawi.Features;
     using Torlenex.JTLWawi.Helper;
     using Torlenex.JTLWawi.JtlWawi1_0.Entities;
     using Torlenex.JTLWawi.JtlWawi1_0.Storage;
-    using Torlenex.JTLWawi.Model.AttributeDefinition;
     using Torlenex.JTLWawi.Settings;
-    using Torlenex.JTLWawi.Model;
-    using Torlenex.JTLWawi.Model.Shop;
     using Torlenex.JTLWawi.Modell;
     using Torlenex.JTLWawi.Modell.ProductManagement;
     using Torlenex.JTLWawi.Modell.V100000;
     using Torlenex.JTLWawi.Modell.Warehouse;
-    using Torlenex.JTLWawi.Query;
-    using Torlenex.JTLWawi.Shop.Model.Measurment;
-    using Torlenex.Utils.Converter;
     using Torlenex.Utils.Service;
 
     using Telerik.Windows.Data;

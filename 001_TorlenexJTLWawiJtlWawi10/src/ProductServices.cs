@@ -8,19 +8,12 @@ using AutoMapper;
 using Catel;
 using Catel.Collections;
 using DelegateDecompiler;
-using JtlWawi.Lib;
 using Torlenex.JTLWawi.BaseServices;
-using Torlenex.JTLWawi.ConnectorServices.Attributes;
 using Torlenex.JTLWawi.Exceptions;
 using Torlenex.JTLWawi.Features;
-using Torlenex.JTLWawi.JtlWawi1_0.ConfigurationProvider;
 using Torlenex.JTLWawi.JtlWawi1_0.Entities;
 using Torlenex.JTLWawi.JtlWawi1_0.Storage;
-using Torlenex.JTLWawi.ListRepositoryServices;
-using Torlenex.JTLWawi.ListRepositoryServices.Product;
 using Torlenex.JTLWawi.Modell;
-using Torlenex.JTLWawi.OutputConfiguratonProvider;
-using Torlenex.JTLWawi.TimedProvider;
 using API = Torlenex.JTLWawi.Modell.API;
 
 namespace Torlenex.JTLWawi.JtlWawi1_0

@@ -1,18 +1,13 @@
 using System.Linq;
 using System.Windows.Media.Converters;
 using Torlenex.JTLWawi.BaseServices;
-using Torlenex.JTLWawi.JtlWawi1_0.Services;
 using Torlenex.JTLWawi.JtlWawi1_0.Storage;
 using System.Data.Entity;
 using Catel.Services;
 using Torlenex.JTLWawi.JtlWawi1_0.Entities;
-using Torlenex.JTLWawi.JtlWawi1_0.Export;
-using Torlenex.JTLWawi.JtlWawi1_0.Services.Modell;
 using Torlenex.JTLWawi.Repositories;
-using Torlenex.JTLWawi.Repositories.Engine;
 using Torlenex.Utils;
 using Catel.IoC;
-using Torlenex.JTLWawi.Modell.ReturnManagement.Custom;
 using Torlenex.JTLWawi.Modell.ReturnManagement.ViewsOnly;
 using System.Data;
 

@@ -11,11 +11,7 @@ using Torlenex.JTLWawi.Features;
 using Telerik.Windows.Data;
 using System;
 using Catel;
-using Torlenex.JTLWawi.Backup;
 using System.ComponentModel;
-using Torlenex.JTLWawi.DbChangeNotify;
-using Torlenex.JTLWawi.DbChangedNotify.JtlWawi;
-using Torlenex.Utilities;
 using System.Data;
 using Torlenex.JTLWawi.Modell.V100000;
 

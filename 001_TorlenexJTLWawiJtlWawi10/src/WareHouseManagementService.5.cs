@@ -9,18 +9,14 @@ using System.Threading;
 using System.Threading.Tasks;
 using AutoMapper;
 using Torlenex.JTLWawi.BaseServices;
-using Torlenex.JTLWawi.Constants;
-using Torlenex.JTLWawi.Entities;
 using Torlenex.JTLWawi.JtlWawi1_0.Entities;
 using Torlenex.JTLWawi.JtlWawi1_0.Storage;
 using Torlenex.JTLWawi.Modell;
-using Torlenex.JTLWawi.Modell.Primitives;
 using Torlenex.JTLWawi.Modell.Warehouse;
 using Torlenex.JTLWawi.Settings.Builder;
 
 namespace Torlenex.JTLWawi.JtlWawi1_0
 {
-    using Constants;
     using Common.Logging;
     using Entities;
     using static Utils.Localization;

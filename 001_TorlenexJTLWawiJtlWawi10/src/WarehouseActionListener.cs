@@ -3,10 +3,8 @@ using System.Linq;
 using Common.Logging;
 using Catel;
 using Torlenex.JTLWawi.JtlWawi1_0.Entities;
-using Torlenex.JTLWawi.JtlWawi1_0.Second.Extensions;
 using Torlenex.JTLWawi.JtlWawi1_0.Storage;
 using Torlenex.JTLWawi.Modell.Warehouse;
-using Torlenex.Utils.Interfaces;
 
 namespace Torlenex.JTLWawi.JtlWawi1_0
 {

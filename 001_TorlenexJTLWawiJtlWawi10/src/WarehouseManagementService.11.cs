@@ -11,12 +11,9 @@ using AutoMapper;
 
 using SharedJtlWawiDb1_0;
 
-using Torlenex.JTLWawi.Activities.Modells;
 using Torlenex.JTLWawi.BaseServices;
 using Torlenex.JTLWawi.Features;
 using Torlenex.JTLWawi.JtlWawi1_0.Entities;
-using Torlenex.JTLWawi.JtlWawi1_0.Modells;
-using Torlenex.JTLWawi.JtlWawi1_0.Shared;
 using Torlenex.JTLWawi.JtlWawi1_0.Storage;
 using Torlenex.JTLWawi.Modell;
 using Torlenex.JTLWawi.Modell.Warehouse;

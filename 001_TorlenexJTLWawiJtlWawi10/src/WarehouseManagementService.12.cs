@@ -4,13 +4,8 @@ using System.Linq;
 using JetBrains.Annotations;
 using Torlenex.JTLWawi.BaseServices;
 using Torlenex.JTLWawi.Features;
-using Torlenex.JTLWawi.JtlWawi1_0.Configurations;
 using Torlenex.JTLWawi.JtlWawi1_0.Entities;
-using Torlenex.JTLWawi.JtlWawi1_0.Interface;
 using Torlenex.JTLWawi.JtlWawi1_0.Storage;
-using Torlenex.JTLWawi.JtlWawi1_0.Storage.Extensions;
-using Torlenex.JTLWawi.JtlWawi1_0.Storage.Extensions.Models;
-using Torlenex.JTLWawi.JtlWawi1_0.WmsPackRules;
 
 namespace Torlenex.JTLWawi.JtlWawi1_0
 {

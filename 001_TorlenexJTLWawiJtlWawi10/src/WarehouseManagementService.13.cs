@@ -15,7 +15,6 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
     using Catel;
     using Catel.IoC;
     using Core.Services;
-    using Logging;
 
     using Modell;
 

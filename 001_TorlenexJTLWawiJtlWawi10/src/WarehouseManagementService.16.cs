@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data.Entity;
 using System.Linq;
 using System.Threading.Tasks;
-using ConnectorService.Services;
 
 using Torlenex.JTLWawi.BaseServices;
 using Torlenex.JTLWawi.Features;
@@ -11,7 +10,6 @@ using Torlenex.JTLWawi.JtlWawi1_0.Entities;
 using Torlenex.JTLWawi.JtlWawi1_0.Storage;
 using Torlenex.JTLWawi.Modell.Warehouse;
 
-using Torlenex.JTLWawi.JtlWawi1_0.Models;
 
 using EntityState = Torlenex.JTLWawi.Modell.EntityState;
 

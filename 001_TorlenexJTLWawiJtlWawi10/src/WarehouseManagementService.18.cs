@@ -14,8 +14,6 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
   using Torlenex.JTLWawi.JtlWawi1_0.Storage;
   using Torlenex.JTLWawi.Services;
   using Torlenex.JTLWawi.Settings.Builder;
-  using Torlenex.JTLWawi.Storage;
-  using Torlenex.Utils.Exceptions;
 
   internal partial class WarehouseManagementService : EfBaseWareHouseManagementService<JtlWawiDbContext, WarehouseManagementService>, IWareHouseManagementRearrangementService
   {

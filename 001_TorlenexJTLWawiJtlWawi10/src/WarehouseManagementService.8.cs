@@ -10,9 +10,7 @@ using Torlenex.JTLWawi.BaseServices;
 using Torlenex.JTLWawi.Features;
 using Torlenex.JTLWawi.JtlWawi1_0.Entities;
 using Torlenex.JTLWawi.JtlWawi1_0.Storage;
-using Torlenex.JTLWawi.Serialization;
 using Torlenex.JTLWawi.Settings;
-using Torlenex.JTLWawi.Utils;
 using Gebinde = Torlenex.JTLWawi.JtlWawi1_0.Entities.Gebinde;
 
 namespace Torlenex.JTLWawi.JtlWawi1_0

@@ -11,10 +11,6 @@ using JetBrains.Annotations;
 using Torlenex.JTLWawi.BaseServices;
 using Torlenex.JTLWawi.Features;
 using Torlenex.JTLWawi.JtlWawi1_0.Entities;
-using Torlenex.JTLWawi.JtlWawi1_0.Statistics;
-using Torlenex.JTLWawi.JtlWawi1_0.WmsPackRules;
-using Torlenex.JTLWawi.JtlWawi1_0.WmsPackRules.Container;
-using Torlenex.JTLWawi.Modell.WmsPackRules;
 using Torlenex.JTLWawi.Settings.Builder;
 
 namespace Torlenex.JTLWawi.JtlWawi1_0

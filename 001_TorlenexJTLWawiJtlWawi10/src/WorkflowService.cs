@@ -8,7 +8,6 @@ using Catel.IoC;
 using Catel.Services;
 using Torlenex.JTLWawi.BaseServices;
 using Torlenex.JTLWawi.JtlWawi1_0.Entities;
-using Torlenex.JTLWawi.JtlWawi1_0.Services;
 using Torlenex.JTLWawi.JtlWawi1_0.Storage;
 using Torlenex.JTLWawi.Modell.Workflow;
 using Torlenex.Utils;

@@ -12,13 +12,9 @@ using JetBrains.Annotations;
 using Torlenex.JTLWawi.BaseServices;
 using Torlenex.JTLWawi.Exceptions;
 using Torlenex.JTLWawi.Features;
-using Torlenex.JTLWawi.Interfaces;
 using Torlenex.JTLWawi.JtlWawi1_0.Entities;
-using Torlenex.JTLWawi.JtlWawi1_0.EntityFrameworkExtensions;
-using Torlenex.JTLWawi.JtlWawi1_0.Helpers;
 using Torlenex.JTLWawi.JtlWawi1_0.Storage;
 using Torlenex.JTLWawi.Modell;
-using Torlenex.JTLWawi.QueryModels;
 
 using Enumerable = System.Linq.Enumerable;
 using V101040 = Torlenex.JTLWawi.Modell.V101040;

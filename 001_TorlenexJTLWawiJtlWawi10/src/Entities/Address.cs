@@ -3,7 +3,6 @@ using System.ComponentModel.DataAnnotations.Schema;
 using DelegateDecompiler;
 using Torlenex.JTLWawi.JtlWawi1_0.Ef;
 using Torlenex.JTLWawi.Modell;
-using Torlenex.JTLWawi.Modell.CountryManagement;
 using Torlenex.JTLWawi.Modell.CustomerManagement;
 using Torlenex.JTLWawi.Modell.V100000;
 using Torlenex.JTLWawi.Modell.V104000.CustomerManagement;

@@ -5,7 +5,6 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
     using System.ComponentModel.DataAnnotations;
     using System.ComponentModel.DataAnnotations.Schema;
     using Torlenex.JTLWawi.JtlWawi1_0.Ef;
-    using Torlenex.JTLWawi.Core.AttributeUsage;
     using ModelAttribut = Torlenex.JTLWawi.Modell.AttributeUsage.IAttribut;
     using Model = Torlenex.JTLWawi.Modell;
     using Torlenex.JTLWawi.Modell;

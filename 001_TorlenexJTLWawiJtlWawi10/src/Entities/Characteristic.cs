@@ -5,7 +5,6 @@ using Torlenex.JTLWawi.Modell;
 using Torlenex.JTLWawi.Modell.V100000;
 using System.Linq;
 using Torlenex.JTLWawi.Features;
-using Torlenex.JTLWawi.Util;
 
 namespace Torlenex.JTLWawi.JtlWawi1_0.Entities {
     /// <summary>

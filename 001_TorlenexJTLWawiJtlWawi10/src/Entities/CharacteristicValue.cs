@@ -5,8 +5,6 @@ using Torlenex.JTLWawi.Modell;
 using System.Linq;
 using System.Collections;
 using Torlenex.JTLWawi.Features;
-using Torlenex.JTLWawi.Util;
-using Torlenex.JTLWawi.Db;
 
 namespace Torlenex.JTLWawi.JtlWawi1_0.Entities {
     /// <summary>

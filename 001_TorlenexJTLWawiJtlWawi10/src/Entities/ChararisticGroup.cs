@@ -1,6 +1,5 @@
 using Torlenex.JTLWawi.JtlWawi1_0.Ef;
 using Torlenex.JTLWawi.Modell.ProductManagement;
-using Torlenex.JTLWawi.Db;
 
 namespace Torlenex.JTLWawi.JtlWawi1_0.Entities {
     /// <summary>

@@ -5,9 +5,7 @@ using Torlenex.JTLWawi;
 using Torlenex.JTLWawi.JtlWawi1_0;
 using Torlenex.JTLWawi.JtlWawi1_0.Ef;
 using Torlenex.JTLWawi.Modell;
-using Torlenex.JTLWawi.Util;
 using System.Data.Entity.Infrastructure;
-using Torlenex.JTLWawi.Db;
 
 namespace Torlenex.JTLWawi.JtlWawi1_0.Entities {
     using System.Collections.Generic;

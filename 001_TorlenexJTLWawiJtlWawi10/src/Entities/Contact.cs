@@ -5,8 +5,6 @@ using Torlenex.JTLWawi.JtlWawi1_0.Ef;
 using Torlenex.JTLWawi.Modell;
 using Torlenex.JTLWawi.Modell.ProductManagement;
 using Torlenex.Utils;
-using Torlenex.JTLWawi.Util;
-using Torlenex.JTLWawi.Db;
 
 namespace Torlenex.JTLWawi.JtlWawi1_0.Entities {
     /// <summary>

@@ -62,6 +62,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
 
 		public virtual System.Collections.Generic.ICollection<ShopUeberverkaeufeMoeglich> ShopUeberverkaeufeMoegliches { get; set; } // ShopUeberverkaeufeMoeglich.FK_ShopUeberverkaeufeMoeglich_tShop
 		public virtual System.Collections.Generic.ICollection<ShopVersandarten> ShopVersandartens { get; set; } // ShopVersandarten.FK_ShopVersandarten_tShop
+		public virtual System.Collections.Generic.ICollection<SCX_BelegUploadQueue> SCX_BelegUploadQueues { get; set; } // used by SCX_BelegUploadQueueConfiguration
 
 		private System.Collections.Generic.ICollection<IShopLanguage> _wrapperLanguages;
 		private System.Collections.Generic.ICollection<IShopCurrency> _wrapperShopCurrencies;

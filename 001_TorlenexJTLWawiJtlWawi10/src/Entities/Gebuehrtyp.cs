@@ -1,6 +1,5 @@
 using Torlenex.JTLWawi.JtlWawi1_0.Ef;
 using Torlenex.JTLWawi.Modell;
-using Torlenex.JTLWawi.Modell.Accounting;
 
 namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
 {

@@ -1,7 +1,6 @@
 using System;
 using Torlenex.JTLWawi.JtlWawi1_0.Ef;
 using Torlenex.JTLWawi.Modell;
-using Torlenex.JTLWawi.Modell.Customers;
 
 namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
 {

@@ -2,7 +2,6 @@ using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 
 using Torlenex.JTLWawi.JtlWawi1_0.Ef;
-using Torlenex.JTLWawi.JtlWawi1_0.Entities.Main;
 using Torlenex.JTLWawi.Modell;
 using Torlenex.JTLWawi.Modell.Main;
 

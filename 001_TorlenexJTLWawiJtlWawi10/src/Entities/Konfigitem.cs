@@ -1,5 +1,4 @@
 using Torlenex.JTLWawi.JtlWawi1_0.Ef;
-using Torlenex.JTLWawi.JtlWawi1_0.Entities.Main;
 using Torlenex.JTLWawi.Modell;
 using Torlenex.JTLWawi.Modell.Main;
 using System.CodeDom.Compiler;

@@ -1,6 +1,5 @@
 using System;
 
-using Torlenex.JTLWawi.Ef.WawiConnector;
 using Torlenex.JTLWawi.JtlWawi1_0.Ef;
 
 using System.ComponentModel.DataAnnotations.Schema;

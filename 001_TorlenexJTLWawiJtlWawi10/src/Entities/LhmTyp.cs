@@ -1,4 +1,3 @@
-using Torlenex.JTLWawi.Ef.WawiConnector;
 using Torlenex.JTLWawi.JtlWawi1_0.Ef;
 
 using System.ComponentModel.DataAnnotations.Schema;

@@ -1,5 +1,4 @@
 using Torlenex.JTLWawi.JtlWawi1_0.Ef;
-using Torlenex.Core.EntityFramework;
 
 namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
 {

@@ -1,6 +1,5 @@
 using System;
 using Torlenex.JTLWawi.JtlWawi1_0.Ef;
-using Torlenex.Core.EntityFramework;
 
 namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
 {

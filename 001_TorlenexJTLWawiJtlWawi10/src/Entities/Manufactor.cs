@@ -1,10 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using Torlenex.JTLWawi.JtlWawi1_0.Ef;
-using Torlenex.Core.EntityFramework;
-using Torlenex.Core.Data;
 using Torlenex.JTLWawi.Features;
-using Torlenex.JTLWawi.Localization;
 using Torlenex.JTLWawi.Modell;
 using System.ComponentModel.DataAnnotations.Schema;
 using Torlenex.JTLWawi.Modell.V100000;

@@ -1,7 +1,5 @@
 using System.Data.Entity;
 using Torlenex.JTLWawi.JtlWawi1_0.Ef;
-using Torlenex.Core.EntityFramework;
-using Torlenex.Core.Data;
 using System.ComponentModel.DataAnnotations.Schema;
 using Torlenex.JTLWawi.Modell;
 using DelegateDecompiler;

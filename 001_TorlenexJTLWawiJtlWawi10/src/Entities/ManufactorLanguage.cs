@@ -1,9 +1,6 @@
 using System.Data.Entity;
 using Torlenex.JTLWawi.JtlWawi1_0.Ef;
-using Torlenex.Core.EntityFramework;
-using Torlenex.Core.Data;
 using Torlenex.JTLWawi.Features;
-using Torlenex.JTLWawi.Localization;
 using System.ComponentModel.DataAnnotations.Schema;
 using Torlenex.JTLWawi.Modell;
 using Torlenex.JTLWawi.Modell.V100000;

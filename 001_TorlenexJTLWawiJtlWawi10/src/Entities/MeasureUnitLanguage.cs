@@ -1,5 +1,4 @@
 using Torlenex.JTLWawi.JtlWawi1_0.Ef;
-using Torlenex.Core.EntityFramework;
 using Torlenex.JTLWawi.Features;
 using System.ComponentModel.DataAnnotations.Schema;
 using Torlenex.JTLWawi.Modell;

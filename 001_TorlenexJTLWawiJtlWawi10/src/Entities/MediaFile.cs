@@ -1,6 +1,4 @@
 using Torlenex.JTLWawi.JtlWawi1_0.Ef;
-using Torlenex.Core.EntityFramework;
-using Torlenex.Core.Data;
 using Torlenex.JTLWawi.Modell.ProductAssets;
 
 namespace Torlenex.JTLWawi.JtlWawi1_0.Entities

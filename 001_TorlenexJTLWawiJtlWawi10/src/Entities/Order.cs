@@ -12,7 +12,6 @@ using Torlenex.JTLWawi.Modell.V100090;
 using Torlenex.JTLWawi.Modell.V100010;
 using Torlenex.JTLWawi.Modell.V100110;
 using System.ComponentModel.DataAnnotations;
-using Torlenex.JTLWawi.JtlWawi1_0.Utility;
 
 #pragma warning disable 1591
 

@@ -1048,6 +1048,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
 
         [AutoMapper.IgnoreMap()]
         public virtual State State { get; set; }
+        public virtual System.Collections.Generic.ICollection<ProductLabel> ProductLabels { get; set; } // tArtikelLabel (used by ProductLabelConfiguration)
 
         [NotMapped]
         [AutoMapper.IgnoreMapAttribute]

@@ -6,7 +6,6 @@ using Torlenex.JTLWawi.Features;
 using Torlenex.JTLWawi.JtlWawi1_0.Ef;
 using Torlenex.JTLWawi.Modell;
 using Torlenex.JTLWawi.Modell.ProductManagement;
-using Torlenex.JTLWawi.Modell.V100000.ProductManagement;
 using System.Linq.Expressions;
 using AutoMapper;
 

@@ -5,16 +5,13 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
     using Torlenex;
     using Torlenex.JTLWawi.Features;
     using Torlenex.JTLWawi.JtlWawi1_0.Ef;
-    using Torlenex.JTLWawi.Models.Files;
     using Torlenex.JTLWawi.Modell;
     using Torlenex.JTLWawi.Modell.V100000;
     using Torlenex.JTLWawi.Modell.V102000;
-    using Torlenex.JTLWawi.Modell.V102004.Purchase;
     using System;
     using System.Collections.Generic;
     using System.ComponentModel.DataAnnotations.Schema;
     using System.Data.Entity;
-    using Torlenex.JTLWawi.Models.Purchase;
 
     /// <summary>
     /// Stellt Meta-Informationen zu einer Bestellung beim Lieferanten dar.

@@ -3,18 +3,12 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
     using AutoMapper.Internal;
     using Torlenex;
     using Torlenex.JTLWawi.JtlWawi1_0.Ef;
-    using Torlenex.JTLWawi.Models.Files;
     using Torlenex.JTLWawi.Modell;
     using Torlenex.JTLWawi.Modell.V100000;
-    using Torlenex.JTLWawi.Modell.V100011;
-    using Torlenex.JTLWawi.Models.Products;
-    using Torlenex.JTLWawi.Models.Purchase;
     using System;
     using System.ComponentModel.DataAnnotations.Schema;
     using System.Data.Entity;
     using Torlenex.JTLWawi.Modell.V102000.Purchase;
-    using Torlenex.JTLWawi.Models.Customers;
-    using Torlenex.JTLWawi.Modell.V100010.Deliveries;
 
     /// <summary>
     /// Stellt einen Artikel dar, der in einer Bestellung beim Lieferanten enthalten ist.

@@ -1,7 +1,5 @@
 using System.ComponentModel.DataAnnotations.Schema;
 using DelegateDecompiler;
-using Torlenex.JTLWawi.Ef.EfModell;
-using Torlenex.JTLWawi.Ef.EfModell.Country;
 using Torlenex.JTLWawi.JtlWawi1_0.Ef;
 using Torlenex.JTLWawi.Modell;
 

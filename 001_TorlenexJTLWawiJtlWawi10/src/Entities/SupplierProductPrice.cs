@@ -1,6 +1,5 @@
 using System.ComponentModel.DataAnnotations.Schema;
 using AutoMapper;
-using Torlenex.JTLWawi.Ef.EfModell;
 using Torlenex.JTLWawi.JtlWawi1_0.Ef;
 using Torlenex.JTLWawi.Modell;
 

@@ -4,8 +4,6 @@ using System.Data.Linq;
 using System.Linq;
 using System.Linq.Expressions;
 using AutoMapper;
-using Torlenex.JTLWawi.Ef.EfModell;
-using Torlenex.JTLWawi.Ef.EfModell.Country;
 using Torlenex.JTLWawi.JtlWawi1_0.Ef;
 using Torlenex.JTLWawi.Modell;
 using Torlenex.JTLWawi.Modell.V100000;

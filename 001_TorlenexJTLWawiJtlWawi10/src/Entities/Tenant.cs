@@ -1,4 +1,3 @@
-using Torlenex.JTLWawi.Ef.EfModell;
 using Torlenex.JTLWawi.JtlWawi1_0.Ef;
 using Torlenex.JTLWawi.Modell;
 

@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
-using Torlenex.JTLWawi.Ef.EfModell;
 using Torlenex.JTLWawi.JtlWawi1_0.Ef;
 
 namespace Torlenex.JTLWawi.JtlWawi1_0.Entities

@@ -1,5 +1,4 @@
 using System.ComponentModel.DataAnnotations.Schema;
-using Torlenex.JTLWawi.Ef.EfModell;
 using Torlenex.JTLWawi.JtlWawi1_0.Ef;
 using Torlenex.JTLWawi.Modell;
 

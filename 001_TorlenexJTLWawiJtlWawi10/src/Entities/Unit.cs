@@ -22,15 +22,11 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
     using Catel.Linq;
     using Catel.Runtime.Serialization;
     using Catel.Text;
-    using Caching.Service;
     using DelegateDecompiler;
     using Modell;
     using Modell.V100000;
-    using Metadata;
-    using Metadata.Model;
     using Torlenex.JTLWawi.Features;
     using Torlenex.JTLWawi.JtlWawi1_0.Ef;
-    using Torlenex.Utils.Interfaces;
 
     public class Unit : EfBaseEntity, IEinheit100000
     {

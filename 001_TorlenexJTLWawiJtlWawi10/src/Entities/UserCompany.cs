@@ -9,7 +9,6 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
     using JtlWawi1_0.Ef;
     using Modell;
     using Torlenex.Utils;
-    using Torlenex.Utils.Interfaces;
 
     public class UserCompany : EfBaseEntity, IBenutzerFirma
     {

@@ -190,5 +190,8 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
         /// Parent FirmaHistory pointed by [Verkauf_Auftrag].([FirmaHistoryId])
         /// </summary>
         public virtual FirmaHistory FirmaHistory { get; set; } // FK_Verkauf_Auftrag_FirmaHistory
+        public virtual System.Collections.Generic.ICollection<SCX_BelegUploadQueue> SCX_BelegUploadQueues { get; set; } // used by SCX_BelegUploadQueueConfiguration
+        public virtual System.Collections.Generic.ICollection<Verkauf_AuftragAmazon> Verkauf_AuftragAmazons { get; set; } // used by Verkauf_AuftragAmazonConfiguration
+        public virtual Verkauf_AuftragFeature Verkauf_AuftragFeature { get; set; } // used by Verkauf_AuftragFeatureConfiguration
     }
 }

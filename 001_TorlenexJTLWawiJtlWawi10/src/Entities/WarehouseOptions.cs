@@ -7,7 +7,6 @@
 
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
-using Torlenex.JTLWawi.JtlWawi1_0.Db;
 using Torlenex.JTLWawi.JtlWawi1_0.Ef;
 using Torlenex.JTLWawi.Modell;
 using Torlenex.JTLWawi.Modell.V100000.Warehouse;
@@ -15,7 +14,6 @@ using Torlenex.JTLWawi.Modell.V100040;
 using Torlenex.JTLWawi.Modell.V101000.Warehouse;
 using Torlenex.JTLWawi.Modell.V102000.Warehouse;
 using Torlenex.JTLWawi.Modell.Warehouse;
-using Torlenex.JTLWawi.Tools.EfExtensions;
 
 namespace Torlenex.JTLWawi.JtlWawi1_0.Entities {
 	/// <summary>

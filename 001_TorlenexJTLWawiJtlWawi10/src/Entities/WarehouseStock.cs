@@ -7,12 +7,10 @@
 
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
-using Torlenex.JTLWawi.JtlWawi1_0.Db;
 using Torlenex.JTLWawi.JtlWawi1_0.Ef;
 using Torlenex.JTLWawi.Modell;
 using Torlenex.JTLWawi.Modell.V100000.Warehouse;
 using Torlenex.JTLWawi.Modell.Warehouse;
-using Torlenex.JTLWawi.Tools.EfExtensions;
 
 namespace Torlenex.JTLWawi.JtlWawi1_0.Entities {
 	/// <summary>

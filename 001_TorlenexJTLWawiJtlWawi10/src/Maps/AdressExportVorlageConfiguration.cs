@@ -1,6 +1,4 @@
-using Torlenex.JTLWawi.JtlWawi1_0.Interfaces;
 using Torlenex.JTLWawi.JtlWawi1_0.Entities;
-using Torlenex.JTLWawi.JtlWawi1_0.Context;
 using System.Data.Entity.ModelConfiguration;
 using System.ComponentModel.DataAnnotations.Schema;
 

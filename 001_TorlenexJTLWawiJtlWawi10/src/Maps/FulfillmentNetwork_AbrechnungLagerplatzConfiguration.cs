@@ -4,8 +4,6 @@ using System.Data.Entity.Spatial;
 using System.Data.Linq;
 using System.Diagnostics.CodeAnalysis;
 using System.Linq.Expressions;
-using Torlenex.DbChangeNotify;
-using Torlenex.Utils.MigrationUtils;
 using Torlenex.JTLWawi.JtlWawi1_0.Entities;
 
 namespace Torlenex.JTLWawi.JtlWawi1_0.Maps

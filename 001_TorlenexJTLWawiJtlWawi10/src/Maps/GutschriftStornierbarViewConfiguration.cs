@@ -1,7 +1,6 @@
 namespace Torlenex.JTLWawi.JtlWawi1_0.Maps
 {
 	using Torlenex.JTLWawi.JtlWawi1_0.Entities;
-	using Torlenex.JTLWawi.JtlWawi1_0.Mapping;
 	using System.ComponentModel.DataAnnotations.Schema;
 	using System.Data.Entity;
 	using System.Data.Entity.ModelConfiguration;

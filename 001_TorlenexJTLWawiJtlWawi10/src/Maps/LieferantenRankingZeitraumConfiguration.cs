@@ -4,14 +4,7 @@ using System.Data.Entity;
 using System.Data.Entity.ModelConfiguration;
 using Torlenex.JTLWawi.JtlWawi1_0.Entities;
 using Torlenex.JTLWawi.Modell;
-using Torlenex.JTLWawi.Modell.Bestellung;
-using Torlenex.JTLWawi.Modell.Marketplace;
-using Torlenex.JTLWawi.Modell.Statistiken;
-using Torlenex.JTLWawi.Modell.Versand;
 using Torlenex.JTLWawi.Modell.Warehouse;
-using Torlenex.JTLWawi.Modell.Wings;
-using Torlenex.Core.Util.Helper.Views;
-using Torlenex.JTLWawi.JtlWawi1_0.VCore.Entities;
 #pragma warning disable 1591
 
 // ReSharper disable once CheckNamespace

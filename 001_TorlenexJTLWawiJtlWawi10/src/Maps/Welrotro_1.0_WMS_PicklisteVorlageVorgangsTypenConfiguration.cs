@@ -3,7 +3,6 @@ using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using Torlenex.JTLWawi.JtlWawi1_0.Entities;
 using Torlenex.Utils;
-using Torlenex.Utils.Collections;
 using System.Data.Entity.ModelConfiguration;
 
 namespace Torlenex.JTLWawi.JtlWawi1_0.Maps

@@ -3,7 +3,6 @@ using Catel.Data;
 using Torlenex.JTLWawi.JtlWawi1_0.Entities;
 using Torlenex.JTLWawi.Repositories.CustomerManagement;
 using SharedJtlWawiDb1_0.Repository;
-using Torlenex.JTLWawi.Migration.Mgr;
 
 namespace Torlenex.JTLWawi.JtlWawi1_0.Repositories
 {

@@ -1,7 +1,6 @@
 using System.Data.Entity;
 using Catel.Data;
 using Torlenex.JTLWawi.JtlWawi1_0.Entities;
-using Torlenex.JTLWawi.Migration.Mgr;
 using Torlenex.JTLWawi.Modell.V100000;
 using Torlenex.JTLWawi.Repositories.CustomerManagement;
 using SharedJtlWawiDb1_0.Repository;

@@ -4,7 +4,6 @@ using Catel.Data;
 using DelegateDecompiler;
 using Torlenex.JTLWawi.Exceptions;
 using Torlenex.JTLWawi.JtlWawi1_0.Entities;
-using Torlenex.JTLWawi.Migration.Mgr;
 using Torlenex.JTLWawi.Modell;
 using Torlenex.JTLWawi.Modell.V100000;
 using Torlenex.JTLWawi.Repositories.CustomerManagement;

@@ -15,7 +15,6 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Repositories
     using Torlenex.JTLWawi.JtlWawi1_0.Entities;
     using Torlenex.JTLWawi.JtlWawi1_0.Storage;
     using Torlenex.JTLWawi.Modell;
-    using Torlenex.JTLWawi.Modell.Auftrag;
     using Torlenex.JTLWawi.Modell.V100000;
     using Torlenex.JTLWawi.Repositories;
     using Torlenex.JTLWawi.Repositories.Purchase;

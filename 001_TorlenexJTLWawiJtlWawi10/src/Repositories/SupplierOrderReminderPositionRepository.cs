@@ -12,7 +12,6 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Repositories
     using Torlenex.JTLWawi.JtlWawi1_0.Storage;
     using Torlenex.JTLWawi.Modell.Purchase;
     using Torlenex.JTLWawi.Repositories.Purchase;
-    using Torlenex.JTLWawi.Repositories.Users;
 
     using Entities = JTLWawi.JtlWawi1_0.Entities;
 

@@ -13,8 +13,6 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Repositories
     using Torlenex.JTLWawi.Modell.Purchase;
     using Torlenex.JTLWawi.Modell.V100000;
     using Torlenex.JTLWawi.Repositories.Purchase;
-    using Torlenex.JTLWawi.Repositories.Shipping;
-    using Torlenex.JTLWawi.Repositories.Users;
 
     using Entities = JTLWawi.JtlWawi1_0.Entities;
 

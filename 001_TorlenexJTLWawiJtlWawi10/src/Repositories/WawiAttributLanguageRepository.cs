@@ -12,7 +12,6 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Repositories
     using Torlenex.JTLWawi.JtlWawi1_0.Storage;
     using Torlenex.JTLWawi.Modell;
     using Torlenex.JTLWawi.Modell.AttributeUsage;
-    using Torlenex.JTLWawi.Modell.Auftrag;
     using Torlenex.JTLWawi.Repositories;
     using Torlenex.JTLWawi.Repositories.WawiAttributs;
 

@@ -11,7 +11,6 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Repositories
     using Torlenex.JTLWawi.JtlWawi1_0.Entities;
     using Torlenex.JTLWawi.JtlWawi1_0.Storage;
     using Torlenex.JTLWawi.Modell;
-    using Torlenex.JTLWawi.Modell.Auftrag;
     using Torlenex.JTLWawi.Modell.Workflow;
     using Torlenex.JTLWawi.Repositories;
     using Torlenex.JTLWawi.Repositories.Workflows;

@@ -1,7 +1,6 @@
 using Catel;
 using Catel.Data;
 using Common.Logging;
-using JtlWawi.Connector;
 using System;
 using System.Globalization;
 using System.Linq;

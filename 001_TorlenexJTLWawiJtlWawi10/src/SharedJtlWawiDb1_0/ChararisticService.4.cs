@@ -5,17 +5,13 @@ using System.Data.Entity;
 using System.Threading.Tasks;
 using System.ComponentModel.DataAnnotations;
 using Torlenex.DbTool;
-using Torlenex.DbTool.Models;
-using Torlenex.ExceptionTool;
 using Torlenex.JTLWawi.Modell.ProductManagement;
 using System.Linq.Expressions;
 using Torlenex.JTLWawi.BaseServices;
 using Torlenex.JTLWawi.JtlWawi1_0;
 using Torlenex.JTLWawi.JtlWawi1_0.Storage;
 using Torlenex.JTLWawi.JtlWawi1_0.Entities;
-using Torlenex.JTLWawi.JtlWawi1_0.Interface;
 using Torlenex.JTLWawi.Modell;
-using Torlenex.JTLWawi.JtlWawi1_0.Mock;
 
 namespace SharedJtlWawiDb1_0
 {

@@ -7,7 +7,6 @@ using Torlenex.JTLWawi.BaseServices;
 using Torlenex.JTLWawi.JtlWawi1_0.Entities;
 using Torlenex.JTLWawi.JtlWawi1_0.Storage;
 using Torlenex.JTLWawi.Modell;
-using Torlenex.Utils.EfExtensions;
 
 namespace SharedJtlWawiDb1_0
 {

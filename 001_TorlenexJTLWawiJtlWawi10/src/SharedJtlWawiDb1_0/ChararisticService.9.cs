@@ -6,12 +6,9 @@ using System.Threading.Tasks;
 using Torlenex.JTLWawi.BaseServices;
 using Torlenex.JTLWawi.JtlWawi1_0.Entities;
 using Torlenex.JTLWawi.JtlWawi1_0.Storage;
-using Torlenex.JTLWawi.JtlWawi1_0.Storage.Extensions;
 
 using Torlenex.JTLWawi.Modell;
-using Torlenex.JTLWawi.Modell.Mapping;
 using Torlenex.JTLWawi.Modell.ProductManagement;
-using Torlenex.JTLWawi.Modell.WarenGruppen;
 
 namespace SharedJtlWawiDb1_0
 {

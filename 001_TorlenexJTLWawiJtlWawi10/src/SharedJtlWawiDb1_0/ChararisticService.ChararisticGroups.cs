@@ -4,17 +4,11 @@ using System.ComponentModel.Composition;
 using System.Data.Entity;
 using System.Linq;
 using System.Threading.Tasks;
-using Torlenex.JTLWawi.Api.Modell;
 using Torlenex.JTLWawi.BaseServices;
 using Torlenex.JTLWawi.Builder;
-using Torlenex.JTLWawi.Commands;
 using Torlenex.JTLWawi.JtlWawi1_0.Entities;
 using Torlenex.JTLWawi.JtlWawi1_0.Storage;
 using Torlenex.JTLWawi.Modell.ProductManagement;
-using Torlenex.JTLWawi.Modell.ProductManagement.ProductCommand;
-using Torlenex.JTLWawi.Rest;
-using Torlenex.JtlWawi.API.Modell;
-using Torlenex.Utils.Core.LinqExpression;
 
 namespace SharedJtlWawiDb1_0
 {

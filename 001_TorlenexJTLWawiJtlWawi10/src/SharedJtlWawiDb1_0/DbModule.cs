@@ -10,7 +10,6 @@ using Torlenex.JTLWawi.JtlWawi1_0.Entities;
 using Torlenex.JTLWawi.JtlWawi1_0.Repositories;
 using Torlenex.JTLWawi.JtlWawi1_0.Storage;
 using Torlenex.JTLWawi.Modell;
-using Torlenex.Utils.Repositories.Repositories.PropertyCache;
 using Torlenex.Utils.Service;
 using Torlenex.JTLWawi.Repositories.Purchase;
 using Torlenex.JTLWawi.Repositories.Workflows;

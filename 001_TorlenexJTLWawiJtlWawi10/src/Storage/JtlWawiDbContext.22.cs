@@ -1,7 +1,6 @@
 using System;
 using System.Data.Entity;
 using System.Data.Entity.Infrastructure;
-using Torlenex.JTLWawi.JtlWawi1_0.Plugin;
 
 namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
 {

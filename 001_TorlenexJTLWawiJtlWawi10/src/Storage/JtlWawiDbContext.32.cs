@@ -3,8 +3,6 @@
 namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
 {
 	using System;
-	using Torlenex.JTLWawi.Shared.JtlWawi1_0.Database;
-    using Torlenex.JTLWawi.JtlWawi1_0.Storage.Ef;
     using Torlenex.Core;
 	using System.Data.Entity;
 	using System.Data.Entity.Infrastructure;

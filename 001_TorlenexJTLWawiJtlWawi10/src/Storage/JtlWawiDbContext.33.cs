@@ -4,14 +4,10 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage {
     using System.Data.Entity;
     using System.Linq;
     using Catel.Data;
-    using Torlenex.JTLWawi.Storage;
     using Torlenex.JTLWawi.JtlWawi1_0.Entities;
-    using Torlenex.JTLWawi.JtlWawi1_0.Storage.Native;
 	using Torlenex.Utils;
 	using Catel.IoC;
-	using Torlenex.Core.Configuration;
     using System.Data.SqlClient;
-    using Torlenex.JTLWawi.JtlWawi1_0.Entities.Native;
     using System.Collections.Generic;
     using SharedJtlWawiDb1_0.Ef;
 

@@ -6,8 +6,6 @@ using System.Diagnostics.CodeAnalysis;
 using System.Threading;
 using System.Threading.Tasks;
 using Catel.Threading;
-using Torlenex.JTLWawi.Migration;
-using Torlenex.JTLWawi.Migration.Mgr;
 
 namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
 {

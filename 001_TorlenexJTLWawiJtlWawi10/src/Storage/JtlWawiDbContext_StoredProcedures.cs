@@ -522,7 +522,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
         }
         ///<Summary>Stored Procedure Maintenance_SpKundenDatenDelete-Import</Summary>
 
-        public int Maintenance_SpKundenDatenDelete( Ef.IUserDefinedTableType kunden)
+        public int Maintenance_SpKundenDatenDelete( SharedJtlWawiDb1_0.Ef.IUserDefinedTableType kunden)
         {
             var parameters = new List<SqlParameter>();
 

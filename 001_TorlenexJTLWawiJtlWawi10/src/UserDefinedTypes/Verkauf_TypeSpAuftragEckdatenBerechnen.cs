@@ -1,6 +1,5 @@
 using System.Data.Entity;
 using System.Data.Entity.Infrastructure;
-using Torlenex.JtlWawiDb;
 using Torlenex.Utils;
 
 namespace Torlenex.JTLWawi.JtlWawi1_0.UserDefinedTypes

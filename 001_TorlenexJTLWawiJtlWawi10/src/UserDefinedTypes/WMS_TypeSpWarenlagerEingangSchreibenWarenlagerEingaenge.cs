@@ -1,7 +1,6 @@
 using System;
 using System.Data.Entity;
 using System.Data.Entity.Infrastructure;
-using Torlenex.JtlWawiDb;
 using Torlenex.Utils;
 
 namespace Torlenex.JTLWawi.JtlWawi1_0.UserDefinedTypes

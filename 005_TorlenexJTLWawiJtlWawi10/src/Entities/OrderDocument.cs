@@ -5,7 +5,6 @@ using Torlenex.JTLWawi.Features;
 using Torlenex.JTLWawi.JtlWawi1_0;
 using Torlenex.JTLWawi.JtlWawi1_0.Ef;
 using Torlenex.JTLWawi.JtlWawi1_0.Storage;
-using Torlenex.JTLWawi.Mocks;
 using Torlenex.JTLWawi.Modell;
 using Torlenex.JTLWawi.Modell.OrderManagement;
 using Torlenex.JTLWawi.Modell.V100000;

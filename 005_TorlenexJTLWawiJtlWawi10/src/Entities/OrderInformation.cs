@@ -3,11 +3,8 @@ using System.ComponentModel.DataAnnotations.Schema;
 using Torlenex.JTLWawi.JtlWawi1_0.Ef;
 using Torlenex.JTLWawi.JtlWawi1_0.Storage;
 using Torlenex.JTLWawi.Modell;
-using Torlenex.JTLWawi.Modell.Management;
 using Torlenex.JTLWawi.Modell.OrderManagement;
-using Torlenex.JTLWawi.Modell.V100070.OrderManagement;
 using Torlenex.JTLWawi.Modell.V104000.OrderManagement;
-using Torlenex.JTLWawi.Modell.V105000.Management;
 using Torlenex.JTLWawi.Modell.Warehouse;
 
 namespace Torlenex.JTLWawi.JtlWawi1_0.Entities

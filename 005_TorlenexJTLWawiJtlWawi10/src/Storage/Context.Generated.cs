@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Data.Entity;
-using Torlenex.JTLWawi.JtlWawi1_0.Domain;
 
 namespace Torlenex.JTLWawi.JtlWawi1_0.Storage {
   using System;

@@ -4,8 +4,6 @@ using System.CodeDom.Compiler;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations.Schema;
 using Torlenex.JTLWawi.JtlWawi1_0.Ef;
-using Torlenex.JTLWawi.JtlWawi1_0.Wrapper.V100000;
-using Torlenex.JTLWawi.JtlWawi1_10;
 using Torlenex.JTLWawi.Modell;
 using Torlenex.JTLWawi.Modell.V100000;
 

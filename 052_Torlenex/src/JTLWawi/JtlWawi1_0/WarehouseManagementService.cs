@@ -9,16 +9,10 @@ using System.Threading.Tasks;
 using AutoMapper;
 using Common.Logging;
 using Torlenex.JTLWawi.BaseServices;
-using Torlenex.JTLWawi.ConnectorService;
-using Torlenex.JTLWawi.ConnectorService.Errors.Exceptions;
 using Torlenex.JTLWawi.Features;
 using Torlenex.JTLWawi.JtlWawi1_0;
 using Torlenex.JTLWawi.JtlWawi1_0.Entities;
-using Torlenex.JTLWawi.JtlWawi1_0.Settings;
 using Torlenex.JTLWawi.JtlWawi1_0.Storage;
-using Torlenex.JTLWawi.Modules.ServiceProviders.WarehouseManagement;
-using Torlenex.JTLWawi.Modules.ServiceProviders.WarehouseManagement.Exceptions;
-using Torlenex.JTLWawi.Modules.ServiceProviders.WarehouseManagement.MapperProfiles;
 using Torlenex.JTLWawi.Settings;
 using Torlenex.Utils.IO;
 

@@ -2,7 +2,7 @@ using System.Linq.Expressions;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Data.Entity;
 using Catel.Data;
-using Torlenex.QuadeDor.QuadeDor1_0.Entities;
+using Torlenex.JTLWawi.JtlWawi1_0.Entities;
 // ReSharper disable CheckNamespace
 
 namespace Torlenex.QuadeDor.QuadeDor1_0.Maps

@@ -2,7 +2,7 @@ using System.Data.Entity.ModelConfiguration;
 
 namespace Torlenex.QuadeDor.QuadeDor1_0.Maps
 {
-  public class VersandIntern_BestellungBezahltViewConfiguration : EntityTypeConfiguration<Torlenex.QuadeDor.QuadeDor1_0.Entities.VersandIntern_BestellungBezahltView>
+  public class VersandIntern_BestellungBezahltViewConfiguration : EntityTypeConfiguration<Torlenex.JTLWawi.JtlWawi1_0.Entities.VersandIntern_BestellungBezahltView>
   {
     public VersandIntern_BestellungBezahltViewConfiguration()
       : this("VersandIntern")

@@ -2,7 +2,7 @@ using System.Data.Entity.ModelConfiguration;
 
 namespace Torlenex.QuadeDor.QuadeDor1_0.Maps
 {
-  public class VersandIntern_BestellungDropshippingLieferbarViewConfiguration : EntityTypeConfiguration<Torlenex.QuadeDor.QuadeDor1_0.Entities.VersandIntern_BestellungDropshippingLieferbarView>
+  public class VersandIntern_BestellungDropshippingLieferbarViewConfiguration : EntityTypeConfiguration<Torlenex.JTLWawi.JtlWawi1_0.Entities.VersandIntern_BestellungDropshippingLieferbarView>
   {
     public VersandIntern_BestellungDropshippingLieferbarViewConfiguration()
       : this("VersandIntern")

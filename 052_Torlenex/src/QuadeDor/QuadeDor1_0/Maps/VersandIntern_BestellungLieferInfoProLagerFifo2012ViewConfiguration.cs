@@ -2,7 +2,7 @@ using System.Data.Entity.ModelConfiguration;
 
 namespace Torlenex.QuadeDor.QuadeDor1_0.Maps
 {
-  public class VersandIntern_BestellungLieferInfoProLagerFifo2012ViewConfiguration : EntityTypeConfiguration<Torlenex.QuadeDor.QuadeDor1_0.Entities.VersandIntern_BestellungLieferInfoProLagerFifo2012View>
+  public class VersandIntern_BestellungLieferInfoProLagerFifo2012ViewConfiguration : EntityTypeConfiguration<Torlenex.JTLWawi.JtlWawi1_0.Entities.VersandIntern_BestellungLieferInfoProLagerFifo2012View>
   {
     public VersandIntern_BestellungLieferInfoProLagerFifo2012ViewConfiguration()
       : this("VersandIntern")

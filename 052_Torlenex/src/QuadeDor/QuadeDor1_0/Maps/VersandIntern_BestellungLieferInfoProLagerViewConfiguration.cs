@@ -2,7 +2,7 @@ using System.Data.Entity.ModelConfiguration;
 
 namespace Torlenex.QuadeDor.QuadeDor1_0.Maps
 {
-  public class VersandIntern_BestellungLieferInfoProLagerViewConfiguration : EntityTypeConfiguration<Torlenex.QuadeDor.QuadeDor1_0.Entities.VersandIntern_BestellungLieferInfoProLagerView>
+  public class VersandIntern_BestellungLieferInfoProLagerViewConfiguration : EntityTypeConfiguration<Torlenex.JTLWawi.JtlWawi1_0.Entities.VersandIntern_BestellungLieferInfoProLagerView>
   {
     public VersandIntern_BestellungLieferInfoProLagerViewConfiguration()
       : this("VersandIntern")

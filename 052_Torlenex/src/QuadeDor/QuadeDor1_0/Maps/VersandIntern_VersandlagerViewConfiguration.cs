@@ -2,7 +2,7 @@ using System.Data.Entity.ModelConfiguration;
 
 namespace Torlenex.QuadeDor.QuadeDor1_0.Maps
 {
-  public class VersandIntern_VersandlagerViewConfiguration : EntityTypeConfiguration<Torlenex.QuadeDor.QuadeDor1_0.Entities.VersandIntern_VersandlagerView>
+  public class VersandIntern_VersandlagerViewConfiguration : EntityTypeConfiguration<Torlenex.JTLWawi.JtlWawi1_0.Entities.VersandIntern_VersandlagerView>
   {
     public VersandIntern_VersandlagerViewConfiguration()
       : this("VersandIntern")

@@ -3,7 +3,7 @@ using System.Data.Entity.ModelConfiguration;
 
 namespace Torlenex.QuadeDor.QuadeDor1_0.Maps
 {
-  public class VersandKonfigurationArtikelZustandConfiguration : EntityTypeConfiguration<Torlenex.QuadeDor.QuadeDor1_0.Entities.VersandKonfigurationArtikelZustand>
+  public class VersandKonfigurationArtikelZustandConfiguration : EntityTypeConfiguration<Torlenex.JTLWawi.JtlWawi1_0.Entities.VersandKonfigurationArtikelZustand>
   {
     /// <summary>
     /// This table sits in dbo, unlike the views above, which default to VersandIntern.

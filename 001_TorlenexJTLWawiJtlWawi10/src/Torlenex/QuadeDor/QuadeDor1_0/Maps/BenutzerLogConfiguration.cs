@@ -1,6 +1,6 @@
 namespace Torlenex.QuadeDor.QuadeDor1_0.Maps
 {
-    using Torlenex.QuadeDor.QuadeDor1_0.Entities;
+    using Torlenex.JTLWawi.JtlWawi1_0.Entities;
     using System.ComponentModel.DataAnnotations.Schema;
     using System.Data.Entity.ModelConfiguration;
 

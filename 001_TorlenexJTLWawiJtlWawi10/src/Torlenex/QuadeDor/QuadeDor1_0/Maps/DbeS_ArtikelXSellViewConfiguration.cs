@@ -1,5 +1,5 @@
 using System.ComponentModel.DataAnnotations.Schema;
-using Torlenex.QuadeDor.QuadeDor1_0.Entities;
+using Torlenex.JTLWawi.JtlWawi1_0.Entities;
 namespace Torlenex.QuadeDor.QuadeDor1_0.Maps
 {
 	#pragma warning disable 1591

@@ -3,7 +3,7 @@ namespace Torlenex.QuadeDor.QuadeDor1_0.Maps
     using System.Data.Entity.ModelConfiguration;
     using System.ComponentModel.DataAnnotations;
     using System.ComponentModel.DataAnnotations.Schema;
-    using Torlenex.QuadeDor.QuadeDor1_0.Entities;
+    using Torlenex.JTLWawi.JtlWawi1_0.Entities;
     
     // EbayAbgleichLogeintrag
     public class Ebay_EbayAbgleichLogeintragConfiguration : EntityTypeConfiguration<Ebay_EbayAbgleichLogeintrag>

@@ -6,7 +6,7 @@ namespace Torlenex.QuadeDor.QuadeDor1_0.Maps
     /// Maps the outbound info view to its entity; the view has no key of its own, so Entity
     /// Framework is given a composite one.
     /// </summary>
-    public class FulfillmentNetwork_FulfillerOutboundInfoViewConfiguration : EntityTypeConfiguration<Entities.FulfillmentNetwork_FulfillerOutboundInfoView>
+    public class FulfillmentNetwork_FulfillerOutboundInfoViewConfiguration : EntityTypeConfiguration<Torlenex.JTLWawi.JtlWawi1_0.Entities.FulfillmentNetwork_FulfillerOutboundInfoView>
     {
         /// <summary>
         /// Defaults to the FulfillmentNetwork schema; the other constructor lets the same mapping

@@ -6,7 +6,7 @@ namespace Torlenex.QuadeDor.QuadeDor1_0.Maps
     /// Maps the packages view; Weight is part of the key, so it must never be null and is marked
     /// required.
     /// </summary>
-    public class FulfillmentNetwork_FulfillerPackagesViewConfiguration : EntityTypeConfiguration<Entities.FulfillmentNetwork_FulfillerPackagesView>
+    public class FulfillmentNetwork_FulfillerPackagesViewConfiguration : EntityTypeConfiguration<Torlenex.JTLWawi.JtlWawi1_0.Entities.FulfillmentNetwork_FulfillerPackagesView>
     {
         public FulfillmentNetwork_FulfillerPackagesViewConfiguration() : this("FulfillmentNetwork")
         {

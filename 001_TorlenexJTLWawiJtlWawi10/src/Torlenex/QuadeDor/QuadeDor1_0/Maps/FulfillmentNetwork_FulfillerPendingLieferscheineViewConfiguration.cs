@@ -6,7 +6,7 @@ namespace Torlenex.QuadeDor.QuadeDor1_0.Maps
     /// Maps the view of delivery notes still pending for a fulfiller, keyed by order and delivery
     /// note.
     /// </summary>
-    public class FulfillmentNetwork_FulfillerPendingLieferscheineViewConfiguration : EntityTypeConfiguration<Entities.FulfillmentNetwork_FulfillerPendingLieferscheineView>
+    public class FulfillmentNetwork_FulfillerPendingLieferscheineViewConfiguration : EntityTypeConfiguration<Torlenex.JTLWawi.JtlWawi1_0.Entities.FulfillmentNetwork_FulfillerPendingLieferscheineView>
     {
         public FulfillmentNetwork_FulfillerPendingLieferscheineViewConfiguration() : this("FulfillmentNetwork")
         {

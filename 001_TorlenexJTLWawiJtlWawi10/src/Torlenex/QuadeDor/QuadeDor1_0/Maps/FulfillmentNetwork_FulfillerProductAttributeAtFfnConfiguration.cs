@@ -6,7 +6,7 @@ namespace Torlenex.QuadeDor.QuadeDor1_0.Maps
     /// Maps the only table here, so inserts and updates go through this configuration and need its
     /// concurrency and identity settings.
     /// </summary>
-    public class FulfillmentNetwork_FulfillerProductAttributeAtFfnConfiguration : EntityTypeConfiguration<Entities.FulfillmentNetwork_FulfillerProductAttributeAtFfn>
+    public class FulfillmentNetwork_FulfillerProductAttributeAtFfnConfiguration : EntityTypeConfiguration<Torlenex.JTLWawi.JtlWawi1_0.Entities.FulfillmentNetwork_FulfillerProductAttributeAtFfn>
     {
         public FulfillmentNetwork_FulfillerProductAttributeAtFfnConfiguration() : this("FulfillmentNetwork")
         {

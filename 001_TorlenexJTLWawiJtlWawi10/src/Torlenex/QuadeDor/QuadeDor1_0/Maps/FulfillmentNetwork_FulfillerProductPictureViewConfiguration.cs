@@ -6,7 +6,7 @@ namespace Torlenex.QuadeDor.QuadeDor1_0.Maps
     /// Maps the product picture view; every column is in the key because the view offers no single
     /// unique one.
     /// </summary>
-    public class FulfillmentNetwork_FulfillerProductPictureViewConfiguration : EntityTypeConfiguration<Entities.FulfillmentNetwork_FulfillerProductPictureView>
+    public class FulfillmentNetwork_FulfillerProductPictureViewConfiguration : EntityTypeConfiguration<Torlenex.JTLWawi.JtlWawi1_0.Entities.FulfillmentNetwork_FulfillerProductPictureView>
     {
         public FulfillmentNetwork_FulfillerProductPictureViewConfiguration() : this("FulfillmentNetwork")
         {

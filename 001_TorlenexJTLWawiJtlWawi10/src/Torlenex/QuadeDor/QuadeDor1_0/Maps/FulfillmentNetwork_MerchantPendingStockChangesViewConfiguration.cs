@@ -1,7 +1,6 @@
 using System.Data.Entity.ModelConfiguration;
 using System.Linq.Expressions;
-using Torlenex.QuadeDor.QuadeDor1_0.Entities;
-using Torlenex.Utils.TelerikEfUtils;
+using Torlenex.JTLWawi.JtlWawi1_0.Entities;
 
 namespace Torlenex.QuadeDor.QuadeDor1_0.Maps
 {

@@ -6,7 +6,7 @@ namespace Torlenex.QuadeDor.QuadeDor1_0.Maps {
     /// Maps the vMerchantReturnItem view as read data; the view has no single key column, so EF
     /// needs the composite key below.
     /// </summary>
-    public class FulfillmentNetwork_MerchantReturnItemViewConfiguration : EntityTypeConfiguration<Torlenex.QuadeDor.QuadeDor1_0.Entities.FulfillmentNetwork_MerchantReturnItemView>
+    public class FulfillmentNetwork_MerchantReturnItemViewConfiguration : EntityTypeConfiguration<Torlenex.JTLWawi.JtlWawi1_0.Entities.FulfillmentNetwork_MerchantReturnItemView>
     {
         public FulfillmentNetwork_MerchantReturnItemViewConfiguration()
             : this("FulfillmentNetwork")

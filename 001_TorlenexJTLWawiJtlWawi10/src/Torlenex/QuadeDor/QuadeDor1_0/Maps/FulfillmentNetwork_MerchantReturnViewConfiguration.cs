@@ -6,7 +6,7 @@ namespace Torlenex.QuadeDor.QuadeDor1_0.Maps {
     /// Maps the vMerchantReturn view; like the item view it has no key of its own, so the key here
     /// is composite.
     /// </summary>
-    public class FulfillmentNetwork_MerchantReturnViewConfiguration : EntityTypeConfiguration<Torlenex.QuadeDor.QuadeDor1_0.Entities.FulfillmentNetwork_MerchantReturnView>
+    public class FulfillmentNetwork_MerchantReturnViewConfiguration : EntityTypeConfiguration<Torlenex.JTLWawi.JtlWawi1_0.Entities.FulfillmentNetwork_MerchantReturnView>
     {
         public FulfillmentNetwork_MerchantReturnViewConfiguration()
             : this("FulfillmentNetwork")

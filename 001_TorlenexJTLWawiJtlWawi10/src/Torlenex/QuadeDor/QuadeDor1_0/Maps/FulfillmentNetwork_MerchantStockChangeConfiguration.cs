@@ -5,7 +5,7 @@ namespace Torlenex.QuadeDor.QuadeDor1_0.Maps {
     /// <summary>
     /// Maps tMerchantStockChange, the table of stock changes for one Jfsku in one warehouse.
     /// </summary>
-    public class FulfillmentNetwork_MerchantStockChangeConfiguration : EntityTypeConfiguration<Torlenex.QuadeDor.QuadeDor1_0.Entities.FulfillmentNetwork_MerchantStockChange>
+    public class FulfillmentNetwork_MerchantStockChangeConfiguration : EntityTypeConfiguration<Torlenex.JTLWawi.JtlWawi1_0.Entities.FulfillmentNetwork_MerchantStockChange>
     {
         public FulfillmentNetwork_MerchantStockChangeConfiguration()
             : this("FulfillmentNetwork")

@@ -6,7 +6,7 @@ namespace Torlenex.QuadeDor.QuadeDor1_0.Maps {
     /// Maps tMerchantStockChangeRef, which links one stock change to a goods receipt or a goods
     /// issue.
     /// </summary>
-    public class FulfillmentNetwork_MerchantStockChangeRefConfiguration : EntityTypeConfiguration<Torlenex.QuadeDor.QuadeDor1_0.Entities.FulfillmentNetwork_MerchantStockChangeRef>
+    public class FulfillmentNetwork_MerchantStockChangeRefConfiguration : EntityTypeConfiguration<Torlenex.JTLWawi.JtlWawi1_0.Entities.FulfillmentNetwork_MerchantStockChangeRef>
     {
         public FulfillmentNetwork_MerchantStockChangeRefConfiguration()
             : this("FulfillmentNetwork")

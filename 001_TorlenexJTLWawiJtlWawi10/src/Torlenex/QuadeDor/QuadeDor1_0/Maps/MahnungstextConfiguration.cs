@@ -1,4 +1,4 @@
-using Torlenex.QuadeDor.QuadeDor1_0.Entities;
+using Torlenex.JTLWawi.JtlWawi1_0.Entities;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Data.Entity.ModelConfiguration;
 

@@ -1,4 +1,4 @@
-using Torlenex.QuadeDor.QuadeDor1_0.Entities;
+using Torlenex.JTLWawi.JtlWawi1_0.Entities;
 using System.Data.Entity.ModelConfiguration;
 
 namespace Torlenex.QuadeDor.QuadeDor1_0.Maps

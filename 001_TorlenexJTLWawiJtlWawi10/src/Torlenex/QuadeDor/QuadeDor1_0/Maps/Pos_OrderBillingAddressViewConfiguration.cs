@@ -2,7 +2,7 @@ using System.Data.Entity.ModelConfiguration;
 
 namespace Torlenex.QuadeDor.QuadeDor1_0.Maps
 {
-	using Torlenex.QuadeDor.QuadeDor1_0.Entities;
+	using Torlenex.JTLWawi.JtlWawi1_0.Entities;
 
 	/// <summary>
 	/// Maps the billing address view to an entity with one row per order, so the view must never

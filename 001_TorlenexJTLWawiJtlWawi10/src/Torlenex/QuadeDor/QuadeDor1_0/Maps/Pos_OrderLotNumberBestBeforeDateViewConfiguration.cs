@@ -2,7 +2,7 @@ using System.Data.Entity.ModelConfiguration;
 
 namespace Torlenex.QuadeDor.QuadeDor1_0.Maps
 {
-	using Torlenex.QuadeDor.QuadeDor1_0.Entities;
+	using Torlenex.JTLWawi.JtlWawi1_0.Entities;
 
 	/// <summary>
 	/// Maps lot numbers and best-before dates per order item to an entity.

@@ -2,7 +2,7 @@ using System.Data.Entity.ModelConfiguration;
 
 namespace Torlenex.QuadeDor.QuadeDor1_0.Maps
 {
-	using Torlenex.QuadeDor.QuadeDor1_0.Entities;
+	using Torlenex.JTLWawi.JtlWawi1_0.Entities;
 
 	/// <summary>
 	/// Maps payments per order to an entity.

@@ -1,6 +1,6 @@
 namespace Torlenex.QuadeDor.QuadeDor1_0.Maps {
     using System.Data.Entity.ModelConfiguration;
-    using Torlenex.QuadeDor.QuadeDor1_0.Entities;
+    using Torlenex.JTLWawi.JtlWawi1_0.Entities;
     /// <summary>
     /// Maps holidays of a time model to the "tTimeModelHoliday" table; each row needs both a time
     /// model and a time model type to exist.

@@ -1,6 +1,6 @@
 namespace Torlenex.QuadeDor.QuadeDor1_0.Maps {
     using System.Data.Entity.ModelConfiguration;
-    using Torlenex.QuadeDor.QuadeDor1_0.Entities;
+    using Torlenex.JTLWawi.JtlWawi1_0.Entities;
     /// <summary>
     /// Maps replacements between two time models to "tTimeModelReplacement"; both foreign keys
     /// point at the same time model table.

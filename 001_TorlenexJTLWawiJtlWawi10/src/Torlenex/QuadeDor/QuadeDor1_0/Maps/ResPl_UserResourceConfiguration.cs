@@ -1,6 +1,6 @@
 namespace Torlenex.QuadeDor.QuadeDor1_0.Maps {
     using System.Data.Entity.ModelConfiguration;
-    using Torlenex.QuadeDor.QuadeDor1_0.Entities;
+    using Torlenex.JTLWawi.JtlWawi1_0.Entities;
     /// <summary>
     /// Links a resource to a user; kBenutzer is optional, so a resource row may exist without an
     /// assigned user.

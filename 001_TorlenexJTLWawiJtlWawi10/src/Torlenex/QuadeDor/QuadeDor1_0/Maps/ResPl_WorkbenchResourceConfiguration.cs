@@ -1,6 +1,6 @@
 namespace Torlenex.QuadeDor.QuadeDor1_0.Maps {
     using System.Data.Entity.ModelConfiguration;
-    using Torlenex.QuadeDor.QuadeDor1_0.Entities;
+    using Torlenex.JTLWawi.JtlWawi1_0.Entities;
     /// <summary>
     /// Maps a workbench bound to a resource, with an optional warehouse and connection data of the
     /// host currently using it.

@@ -1,6 +1,6 @@
 namespace Torlenex.QuadeDor.QuadeDor1_0.Maps {
     using System.Data.Entity.ModelConfiguration;
-    using Torlenex.QuadeDor.QuadeDor1_0.Entities;
+    using Torlenex.JTLWawi.JtlWawi1_0.Entities;
     /// <summary>
     /// Maps registration requests of apps for the REST interface; unlike the other maps its default
     /// schema is "dbo".

@@ -1,6 +1,6 @@
 using System;
 using System.Data.Entity.ModelConfiguration;
-using Torlenex.QuadeDor.QuadeDor1_0.Entities;
+using Torlenex.JTLWawi.JtlWawi1_0.Entities;
 using System.Linq.Expressions;
 using DelegateDecompiler;
 

@@ -2,7 +2,7 @@ using System;
 using System.Data.Entity.ModelConfiguration;
 using System.ComponentModel.DataAnnotations.Schema;
 
-using Torlenex.QuadeDor.QuadeDor1_0.Entities;
+using Torlenex.JTLWawi.JtlWawi1_0.Entities;
 
 namespace Torlenex.QuadeDor.QuadeDor1_0.Maps
 {

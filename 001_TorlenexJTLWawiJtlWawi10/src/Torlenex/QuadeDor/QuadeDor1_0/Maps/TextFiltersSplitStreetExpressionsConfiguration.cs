@@ -1,7 +1,7 @@
 using System.Data.Entity.ModelConfiguration;
 using System.ComponentModel.DataAnnotations.Schema;
 
-using Torlenex.QuadeDor.QuadeDor1_0.Entities;
+using Torlenex.JTLWawi.JtlWawi1_0.Entities;
 
 namespace Torlenex.QuadeDor.QuadeDor1_0.Maps
 {

@@ -1,7 +1,7 @@
 using System.Data.Entity;
 using System.Data.Entity.ModelConfiguration;
 using System.Data.Entity.ModelConfiguration.Configuration;
-using Torlenex.QuadeDor.QuadeDor1_0.Entities;
+using Torlenex.JTLWawi.JtlWawi1_0.Entities;
 using System.ComponentModel.DataAnnotations.Schema;
 
 

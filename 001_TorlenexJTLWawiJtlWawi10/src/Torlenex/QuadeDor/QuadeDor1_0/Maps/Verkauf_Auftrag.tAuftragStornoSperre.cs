@@ -6,7 +6,7 @@ namespace Torlenex.QuadeDor.QuadeDor1_0.Maps
     /// <summary>
     /// Maps cancellation locks; one order may hold several, since the order id is not the key.
     /// </summary>
-    public class Verkauf_AuftragStornoSperreConfiguration : System.Data.Entity.ModelConfiguration.EntityTypeConfiguration<Torlenex.QuadeDor.QuadeDor1_0.Entities.Verkauf_AuftragStornoSperre>
+    public class Verkauf_AuftragStornoSperreConfiguration : System.Data.Entity.ModelConfiguration.EntityTypeConfiguration<Torlenex.JTLWawi.JtlWawi1_0.Entities.Verkauf_AuftragStornoSperre>
     {
         public Verkauf_AuftragStornoSperreConfiguration() : this("Verkauf") { }
 

@@ -7,7 +7,7 @@ namespace Torlenex.QuadeDor.QuadeDor1_0.Maps
     /// Maps the cancellation-reason lookup table. Every column is required, so an insert with a
     /// null reason text or Scx mapping fails validation before reaching the database.
     /// </summary>
-    public class Verkauf_AuftragStornogrundConfiguration : System.Data.Entity.ModelConfiguration.EntityTypeConfiguration<Torlenex.QuadeDor.QuadeDor1_0.Entities.Verkauf_AuftragStornogrund>
+    public class Verkauf_AuftragStornogrundConfiguration : System.Data.Entity.ModelConfiguration.EntityTypeConfiguration<Torlenex.JTLWawi.JtlWawi1_0.Entities.Verkauf_AuftragStornogrund>
     {
         public Verkauf_AuftragStornogrundConfiguration() : this("Verkauf") { }
 

@@ -7,7 +7,7 @@ namespace Torlenex.QuadeDor.QuadeDor1_0.Maps
 	/// Maps the view of the same texts; it has no rowversion, so edits here get no concurrency
 	/// check.
 	/// </summary>
-	public class Verkauf_AuftragTextViewConfiguration : System.Data.Entity.ModelConfiguration.EntityTypeConfiguration<Torlenex.QuadeDor.QuadeDor1_0.Entities.Verkauf_AuftragTextView>
+	public class Verkauf_AuftragTextViewConfiguration : System.Data.Entity.ModelConfiguration.EntityTypeConfiguration<Torlenex.JTLWawi.JtlWawi1_0.Entities.Verkauf_AuftragTextView>
     {
         public Verkauf_AuftragTextViewConfiguration() : this("Verkauf") { }
 

@@ -6,7 +6,7 @@ namespace Torlenex.QuadeDor.QuadeDor1_0.Maps
 	/// <summary>
 	/// Maps the writable order text table, one row per order, keyed by the order id itself.
 	/// </summary>
-	public class Verkauf_AuftragTextConfiguration : System.Data.Entity.ModelConfiguration.EntityTypeConfiguration<Torlenex.QuadeDor.QuadeDor1_0.Entities.Verkauf_AuftragText>
+	public class Verkauf_AuftragTextConfiguration : System.Data.Entity.ModelConfiguration.EntityTypeConfiguration<Torlenex.JTLWawi.JtlWawi1_0.Entities.Verkauf_AuftragText>
     {
         public Verkauf_AuftragTextConfiguration() : this("Verkauf") { }
 

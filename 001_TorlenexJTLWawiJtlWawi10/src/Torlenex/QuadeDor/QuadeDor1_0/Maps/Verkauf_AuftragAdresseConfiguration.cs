@@ -13,7 +13,7 @@ namespace Torlenex.QuadeDor.QuadeDor1_0.Maps
     using System.Data.Entity;
     using System.ComponentModel.DataAnnotations;
     using System.ComponentModel.DataAnnotations.Schema;
-    using Torlenex.QuadeDor.QuadeDor1_0.Entities;
+    using Torlenex.JTLWawi.JtlWawi1_0.Entities;
         
     /// <summary>
     /// Konfigurationsklasse für Datenbanktabelle tAuftragAdresse(Verkauf_AuftragAdresse)

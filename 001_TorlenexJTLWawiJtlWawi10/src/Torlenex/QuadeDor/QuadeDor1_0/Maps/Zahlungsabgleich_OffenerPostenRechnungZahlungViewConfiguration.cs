@@ -1,5 +1,5 @@
 using System.Data.Entity.ModelConfiguration;
-using Torlenex.QuadeDor.QuadeDor1_0.Entities;
+using Torlenex.JTLWawi.JtlWawi1_0.Entities;
 
 namespace Torlenex.QuadeDor.QuadeDor1_0.Maps
 {

@@ -1,7 +1,7 @@
 namespace Torlenex.QuadeDor.QuadeDor1_0.Maps
 {
     // tWorkProcess
-    public class pps_WorkProcessConfiguration : System.Data.Entity.ModelConfiguration.EntityTypeConfiguration<Torlenex.QuadeDor.QuadeDor1_0.Entities.pps_WorkProcess>
+    public class pps_WorkProcessConfiguration : System.Data.Entity.ModelConfiguration.EntityTypeConfiguration<Torlenex.JTLWawi.JtlWawi1_0.Entities.pps_WorkProcess>
     {
         /// <summary>
         /// Defaults to the "pps" schema; the overload below lets the same mapping target a table

@@ -1,7 +1,7 @@
 namespace Torlenex.QuadeDor.QuadeDor1_0.Maps
 {
     // tWorkProcessIteration
-    public class pps_WorkProcessIterationConfiguration : System.Data.Entity.ModelConfiguration.EntityTypeConfiguration<Torlenex.QuadeDor.QuadeDor1_0.Entities.pps_WorkProcessIteration>
+    public class pps_WorkProcessIterationConfiguration : System.Data.Entity.ModelConfiguration.EntityTypeConfiguration<Torlenex.JTLWawi.JtlWawi1_0.Entities.pps_WorkProcessIteration>
     {
         public pps_WorkProcessIterationConfiguration()
             : this("pps")

@@ -1,7 +1,7 @@
 namespace Torlenex.QuadeDor.QuadeDor1_0.Maps
 {
     // tWorkProcessReplenishment
-    public class pps_WorkProcessReplenishmentConfiguration : System.Data.Entity.ModelConfiguration.EntityTypeConfiguration<Torlenex.QuadeDor.QuadeDor1_0.Entities.pps_WorkProcessReplenishment>
+    public class pps_WorkProcessReplenishmentConfiguration : System.Data.Entity.ModelConfiguration.EntityTypeConfiguration<Torlenex.JTLWawi.JtlWawi1_0.Entities.pps_WorkProcessReplenishment>
     {
         public pps_WorkProcessReplenishmentConfiguration()
             : this("pps")

@@ -1,0 +1,16 @@
+// Written from its caller (WarehouseManagementService's rearrangement guard): the first commit lacks this class.
+namespace Torlenex.JTLWawi.JtlWawi1_0
+{
+    using System.Threading;
+    using System.Threading.Tasks;
+
+    /// <summary>A non-waiting lock: TryEnter succeeds only when nobody holds it.</summary>
+    public class AsyncVoidLock
+    {
+        private readonly SemaphoreSlim _semaphore = new SemaphoreSlim(1, 1);
+
+        public Task<bool> TryEnter() => _semaphore.WaitAsync(0);
+
+        public void Exit() => _semaphore.Release();
+    }
+}

@@ -1,0 +1,107 @@
+// Written from its map(s) (Amazon_VcsLiteConfiguration): the first commit lacks this class.
+using System.Collections.Generic;
+
+using Torlenex.JTLWawi.JtlWawi1_0.Ef;
+
+namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
+{
+    public class Amazon_VcsLite : EfBaseEntity
+    {
+        public int VcsLiteId { get; set; } // kVcsLite (Primary key)
+        public int UserId { get; set; } // kUser
+        public string OrderId { get; set; } // OrderID (length: 50)
+        public string OrderItemId { get; set; } // OrderItemID (length: 50)
+        public string Sku { get; set; } // SKU (length: 100)
+        public string ProductName { get; set; } // ProductName (length: 255)
+        public string Asin { get; set; } // ASIN (length: 10)
+        public decimal? QuantityPurchased { get; set; } // QuantityPurchased
+        public string ShippingId { get; set; } // ShippingID (length: 50)
+        public string TransactionId { get; set; } // TransactionID (length: 50)
+        public string TransactionType { get; set; } // TransactionType (length: 50)
+        public System.DateTime? OrderDate { get; set; } // OrderDate
+        public System.DateTime? ShippingDate { get; set; } // ShippingDate
+        public string Currency { get; set; } // Currency (length: 10)
+        public decimal? ItemVatInclAmount { get; set; } // ItemVatInclAmount
+        public decimal? ItemVatAmount { get; set; } // ItemVatAmount
+        public decimal? ItemVatExclAmount { get; set; } // ItemVatExclAmount
+        public decimal? ItemVatRate { get; set; } // ItemVatRate
+        public decimal? ItemPromoVatInclAmount { get; set; } // ItemPromoVatInclAmount
+        public decimal? ItemPromoVatAmount { get; set; } // ItemPromoVatAmount
+        public decimal? ItemPromoVatExclAmount { get; set; } // ItemPromoVatExclAmount
+        public decimal? ItemPromoVatRate { get; set; } // ItemPromoVatRate
+        public decimal? ShippingVatInclAmount { get; set; } // ShippingVatInclAmount
+        public decimal? ShippingVatAmount { get; set; } // ShippingVatAmount
+        public decimal? ShippingVatExclAmount { get; set; } // ShippingVatExclAmount
+        public decimal? ShippingVatRate { get; set; } // ShippingVatRate
+        public decimal? ShippingPromoVatInclAmount { get; set; } // ShippingPromoVatInclAmount
+        public decimal? ShippingPromoVatAmount { get; set; } // ShippingPromoVatAmount
+        public decimal? ShippingPromoVatExclAmount { get; set; } // ShippingPromoVatExclAmount
+        public decimal? ShippingPromoVatRate { get; set; } // ShippingPromoVatRate
+        public decimal? GiftWrapVatInclAmount { get; set; } // GiftWrapVatInclAmount
+        public decimal? GiftWrapVatAmount { get; set; } // GiftWrapVatAmount
+        public decimal? GiftWrapVatExclAmount { get; set; } // GiftWrapVatExclAmount
+        public decimal? GiftWrapVatRate { get; set; } // GiftWrapVatRate
+        public decimal? GiftPromoVatInclAmount { get; set; } // GiftPromoVatInclAmount
+        public decimal? GiftPromoVatExclAmount { get; set; } // GiftPromoVatExclAmount
+        public decimal? GiftPromoVatAmount { get; set; } // GiftPromoVatAmount
+        public decimal? GiftPromoVatRate { get; set; } // GiftPromoVatRate
+        public string ItemPromotionId { get; set; } // ItemPromotionID (length: 50)
+        public string ShipPromotionId { get; set; } // ShipPromotionID (length: 50)
+        public string GiftPromotionId { get; set; } // GiftPromotionID (length: 50)
+        public string BuyerVatNumber { get; set; } // BuyerVatNumber (length: 30)
+        public string SellerVatNumber { get; set; } // SellerVatNumber (length: 30)
+        public string IsBusinessOrder { get; set; } // IsBusinessOrder (length: 5)
+        public string PriceDesignation { get; set; } // PriceDesignation (length: 5)
+        public string MarketplaceId { get; set; } // MarketplaceID (length: 20)
+        public string PurchaseOrderNumber { get; set; } // PurchaseOrderNumber (length: 255)
+        public string RecipientName { get; set; } // RecipientName (length: 255)
+        public string BuyerName { get; set; } // BuyerName (length: 255)
+        public string BuyerCompanyName { get; set; } // BuyerCompanyName (length: 255)
+        public string ShipServiceLevel { get; set; } // ShipServiceLevel (length: 30)
+        public string ShipAddress1 { get; set; } // ShipAddress1 (length: 255)
+        public string ShipAddress2 { get; set; } // ShipAddress2 (length: 255)
+        public string ShipAddress3 { get; set; } // ShipAddress3 (length: 255)
+        public string ShipCity { get; set; } // ShipCity (length: 100)
+        public string ShipState { get; set; } // ShipState (length: 100)
+        public string ShipPostalCode { get; set; } // ShipPostalCode (length: 20)
+        public string ShipCountry { get; set; } // ShipCountry (length: 5)
+        public string ShipPhoneNumber { get; set; } // ShipPhoneNumber (length: 100)
+        public string BillingName { get; set; } // BillingName (length: 255)
+        public string BillAddress1 { get; set; } // BillAddress1 (length: 255)
+        public string BillAddress2 { get; set; } // BillAddress2 (length: 255)
+        public string BillAddress3 { get; set; } // BillAddress3 (length: 255)
+        public string BillCity { get; set; } // BillCity (length: 100)
+        public string BillState { get; set; } // BillState (length: 100)
+        public string BillPostalCode { get; set; } // BillPostalCode (length: 20)
+        public string BillCountry { get; set; } // BillCountry (length: 5)
+        public string BillingPhoneNumber { get; set; } // BillingPhoneNumber (length: 100)
+        public string ShipFromCity { get; set; } // ShipFromCity (length: 100)
+        public string ShipFromState { get; set; } // ShipFromState (length: 100)
+        public string ShipFromCountry { get; set; } // ShipFromCountry (length: 5)
+        public string ShipFromPostalCode { get; set; } // ShipFromPostalCode (length: 20)
+        public string FulfilledBy { get; set; } // FulfilledBy (length: 30)
+        public string InvoiceNumber { get; set; } // InvoiceNumber (length: 100)
+        public string InvoiceStatus { get; set; } // InvoiceStatus (length: 100)
+        public string InvoiceStatusDescription { get; set; } // InvoiceStatusDescription (length: 255)
+        public string LegacyCustomerOrderItemId { get; set; } // LegacyCustomerOrderItemId (length: 255)
+        public string RecommendedInvoiceFormat { get; set; } // RecommendedInvoiceFormat (length: 50)
+        public bool IsInvoiceCorrected { get; set; } // IsInvoiceCorrected
+        public string OriginalVatInvoiceNumber { get; set; } // OriginalVatInvoiceNumber (length: 100)
+        public string InvoiceCorrectionDetails { get; set; } // InvoiceCorrectionDetails
+        public string BuyerTaxRegistrationType { get; set; } // BuyerTaxRegistrationType (length: 30)
+        public string BuyerEInvoiceAccountId { get; set; } // BuyerEInvoiceAccountId (length: 30)
+        public bool IsBuyerPhysicallyPresent { get; set; } // IsBuyerPhysicallyPresent
+        public bool IsSellerPhysicallyPresent { get; set; } // IsSellerPhysicallyPresent
+        public string CitationEs { get; set; } // CitationEs
+        public string CitationIt { get; set; } // CitationIt
+        public string CitationFr { get; set; } // CitationFr
+        public string CitationDe { get; set; } // CitationDe
+        public string CitationEn { get; set; } // CitationEn
+        public bool? ExportOutsideEu { get; set; } // ExportOutsideEu
+        public bool IsAmazonInvoiced { get; set; } // IsAmazonInvoiced
+        public System.DateTime ErstelltUtc { get; set; } // dErstelltUtc
+        public System.DateTime AktualisiertUtc { get; set; } // dAktualisiertUtc
+        public System.DateTime? StatusAktualisiertUtc { get; set; } // dStatusAktualisiertUtc
+        public System.DateTime? VerarbeitetUtc { get; set; } // dVerarbeitetUtc
+    }
+}

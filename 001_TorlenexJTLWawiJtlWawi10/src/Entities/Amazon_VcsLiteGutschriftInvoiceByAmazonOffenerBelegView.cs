@@ -1,0 +1,15 @@
+// Written from its map(s) (Amazon_VcsLiteGutschriftInvoiceByAmazonOffenerBelegViewConfiguration): the first commit lacks this class.
+using System.Collections.Generic;
+
+using Torlenex.JTLWawi.JtlWawi1_0.Ef;
+
+namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
+{
+    public class Amazon_VcsLiteGutschriftInvoiceByAmazonOffenerBelegView : EfBaseEntity
+    {
+        public string InvoiceNumber { get; set; } // InvoiceNumber (length: 100)
+        public int UserId { get; set; } // kUser (Primary key)
+        public System.DateTime? VerarbeitetUtc { get; set; } // dVerarbeitetUtc
+        public System.DateTime? AktualisiertUtc { get; set; } // dAktualisiertUtc
+    }
+}

@@ -1,0 +1,14 @@
+// Written from its map(s) (BestellungAttributeKeyConfiguration): the first commit lacks this class.
+using System.Collections.Generic;
+
+using Torlenex.JTLWawi.JtlWawi1_0.Ef;
+
+namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
+{
+    public class BestellungAttributeKey : EfBaseEntity
+    {
+        public int BestellungAttributeKeyId { get; set; } // kBestellungAttributeKey (Primary key)
+        public string Name { get; set; } // cName (length: 255)
+        public byte[] Rowversion { get; set; } // bRowversion (length: 8)
+    }
+}

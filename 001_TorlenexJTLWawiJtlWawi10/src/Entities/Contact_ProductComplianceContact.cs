@@ -1,0 +1,14 @@
+// Written from its map(s) (Contact_ProductComplianceContactConfiguration): the first commit lacks this class.
+using System.Collections.Generic;
+
+using Torlenex.JTLWawi.JtlWawi1_0.Ef;
+
+namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
+{
+    public class Contact_ProductComplianceContact : EfBaseEntity
+    {
+        public int ProductComplianceContactId { get; set; } // kProductComplianceContact (Primary key)
+        public int ContactId { get; set; } // kContact
+        public byte[] Rowversion { get; set; } // bRowversion (length: 8)
+    }
+}

@@ -1,0 +1,17 @@
+// Written from its map(s) (PriceConfiguration): the first commit lacks this class.
+using System.Collections.Generic;
+
+using Torlenex.JTLWawi.JtlWawi1_0.Ef;
+
+namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
+{
+    public class Price : EfBaseEntity
+    {
+        public int PreisId { get; set; } // kPreis (Primary key)
+        public int ArtikelId { get; set; } // kArtikel
+        public int KundenGruppeId { get; set; } // kKundenGruppe
+        public int ShopId { get; set; } // kShop
+        public int KundeId { get; set; } // kKunde
+        public byte[] Rowversion { get; set; } // bRowversion (length: 8)
+    }
+}

@@ -1,0 +1,15 @@
+// Written from its map(s) (SCX_PictureShopMappingConfiguration): the first commit lacks this class.
+using System.Collections.Generic;
+
+using Torlenex.JTLWawi.JtlWawi1_0.Ef;
+
+namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
+{
+    public class SCX_PictureShopMapping : EfBaseEntity
+    {
+        public int PictureId { get; set; } // kPicture (Primary key)
+        public int ShopId { get; set; } // kShop (Primary key)
+        public string ComputedHash { get; set; } // cComputedHash (length: 45)
+        public string Hash { get; set; } // cHash (Primary key) (length: 200)
+    }
+}

@@ -1,0 +1,20 @@
+// Written from its map(s) (VersandIntern_BestellPosLieferInfoNonFifoViewConfiguration): the first commit lacks this class.
+using System.Collections.Generic;
+
+using Torlenex.JTLWawi.JtlWawi1_0.Ef;
+
+namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
+{
+    public class VersandIntern_BestellPosLieferInfoNonFifoView : EfBaseEntity
+    {
+        public int BestellPosId { get; set; } // kBestellPos (Primary key)
+        public int? BestellungId { get; set; } // kBestellung
+        public int ArtikelId { get; set; } // kArtikel (Primary key)
+        public decimal AnzahlOffen { get; set; } // fAnzahlOffen (Primary key)
+        public decimal? AnzahlZuPicken { get; set; } // fAnzahlZuPicken
+        public decimal? AnzahlReserviertEigen { get; set; } // fAnzahlReserviertEigen
+        public decimal? AnzahlReserviert { get; set; } // fAnzahlReserviert
+        public decimal? AnzahlFehlbestandEigen { get; set; } // fAnzahlFehlbestandEigen
+        public decimal? AnzahlFehlbestand { get; set; } // fAnzahlFehlbestand
+    }
+}

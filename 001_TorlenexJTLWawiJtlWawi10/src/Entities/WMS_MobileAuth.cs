@@ -1,0 +1,13 @@
+// Written from its map(s) (WMS_MobileAuthConfiguration): the first commit lacks this class.
+using System.Collections.Generic;
+
+using Torlenex.JTLWawi.JtlWawi1_0.Ef;
+
+namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
+{
+    public class WMS_MobileAuth : EfBaseEntity
+    {
+        public int AuthCodeId { get; set; } // kAuthCode (Primary key)
+        public int? MandantId { get; set; } // kMandant
+    }
+}

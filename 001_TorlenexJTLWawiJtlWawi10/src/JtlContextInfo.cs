@@ -1,0 +1,10 @@
+// Written from its callers (JtlWawiDbContext.SetContextInfo, ProductService): the first commit lacks this enum.
+// The value is sent as the session's CONTEXT_INFO so database triggers can tell who writes.
+namespace Torlenex.JTLWawi.JtlWawi1_0
+{
+    public enum JtlContextInfo
+    {
+        None = 0,
+        WarehouseIncomming = 1
+    }
+}

@@ -1,0 +1,16 @@
+// Written from its caller (WarehouseManagementService.TransferArticleToStockAreaAsync): the first commit lacks these types.
+namespace Torlenex.JTLWawi.JtlWawi1_0
+{
+    /// <summary>Direction of a transfer between a stock area place and the warehouse.</summary>
+    public enum StorageTransferType
+    {
+        Push,
+        Pop
+    }
+
+    /// <summary>Result of a transfer: the product that was moved.</summary>
+    public class StorageTransferResponse
+    {
+        public int ProductId { get; set; }
+    }
+}
