@@ -2,6 +2,7 @@ namespace Torlenex.Core
 {
     using System;
     using System.Net;
+    using JetBrains.Annotations;
 
     using Torlenex.Utils;
 

@@ -1,5 +1,6 @@
 using System;
 using Torlenex.Utils;
+using Torlenex.Utils.Service;
 
 namespace Torlenex.Core
 {

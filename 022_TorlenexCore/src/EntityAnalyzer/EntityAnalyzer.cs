@@ -6,7 +6,6 @@ using System.Reflection;
 using Catel.Services;
 
 using Torlenex.Core.Attributes;
-using Torlenex.Mvvm.Attributes;
 using Torlenex.Mvvm.ComponentModel;
 using Torlenex.Mvvm.Services;
 

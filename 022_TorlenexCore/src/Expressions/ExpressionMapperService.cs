@@ -13,7 +13,6 @@ using System.Reflection;
 
 using Torlenex.Core.Expressions.Fluent;
 using Torlenex.Core.Store.Protocol;
-using Torlenex.Utils.Loging;
 using Torlenex.Utils.Value;
 
 namespace Torlenex.Core.Expressions

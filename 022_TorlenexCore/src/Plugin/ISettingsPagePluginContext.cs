@@ -1,8 +1,6 @@
 using System;
 using Torlenex.Mvvm;
 using Catel.MVVM;
-using Torlenex.Mvvm.Dependency;
-using SettingsProvider;
 
 
 namespace Torlenex.Core.Plugin

@@ -1,5 +1,4 @@
 using System.Threading.Tasks;
-using Catel.Configuration;
 using Catel.IoC;
 using Catel.Logging;
 using Catel.Services;
@@ -7,7 +6,6 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Torlenex.Core.Services.Model;
 using Torlenex.Core.Store.Model;
-using Torlenex.Utils.Extensions;
 
 namespace Torlenex.Core.Services
 {

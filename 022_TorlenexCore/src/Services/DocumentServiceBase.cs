@@ -25,6 +25,9 @@ namespace Torlenex.Core.Services
         public abstract IViewModel CreateConfigurationViewModel(string tenant, Guid documentTypeConfigurationId,
             int documentTypeCode, string tooltip = null);
 
+        /// <inheritdoc />
+        public abstract List<Model.IPlaceholder> GetSupportedPlaceholders(string tenant, DocumentType documentType);
+
         /// <summary>
         /// Asynchronously generates byte content of the documents that should be send to a target as mail attachment or printed. If any Id cannot be resolved, a <see cref="DocumentNotFoundException"/> will be raised.
         /// </summary>

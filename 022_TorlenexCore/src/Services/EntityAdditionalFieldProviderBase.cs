@@ -4,7 +4,6 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using Catel;
-using Catel.Configuration;
 using Catel.Logging;
 using Catel.Services;
 using Catel.Threading;

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Threading;
 using System.Threading.Tasks;
 using Catel;
-using Catel.Configuration;
 using Catel.IoC;
 using Catel.Logging;
 using Catel.Services;
@@ -90,6 +89,10 @@ namespace Torlenex.Core.Services
         /// <returns>The localized value of a field as any object to allow binary content for further precessing.</returns>
         public abstract Task<string> GetValueAsync(object tenantIdentifier, object entity, IEntityAdditionalField field,
             string languageCode, CancellationToken cancellationToken = default);
+
+        /// <inheritdoc />
+        public abstract Task<IDictionary<string, string>> GetForeignValuesAsync(object tenantIdentifier, object entity, IEntityAdditionalField field,
+            string cultureName, CancellationToken cancellationToken = default);
 
 
         /// <summary>

@@ -16,5 +16,20 @@ namespace Torlenex.Core.Services
         {
             return true;
         }
+
+        /// <summary>
+        /// Wraps the raw code as a GS1-128 scan; the count of AI 37 (or else 30) becomes its quantity.
+        /// </summary>
+        public override IBarcodeScan Interpret(string rawCode)
+        {
+            var scan = new Gs1_128BarcodeScan { RawValue = rawCode, Kind = BarcodeKind.Ean128 };
+            var quantity = scan["37"] ?? scan["30"];
+            if (quantity != null && decimal.TryParse(quantity, System.Globalization.NumberStyles.Integer, System.Globalization.CultureInfo.InvariantCulture, out var value))
+            {
+                scan.Quantity = value;
+            }
+
+            return scan;
+        }
     }
 }

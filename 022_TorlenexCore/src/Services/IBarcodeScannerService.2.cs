@@ -7,10 +7,9 @@ namespace Torlenex.Core.Services
     /// <summary>
     /// RegisterProvider takes a Type rather than an instance, so the provider is created elsewhere.
     /// </summary>
-    public interface IBarcodeScannerService : IService
+    public partial interface IBarcodeScannerService : IService
     {
         IViewModel CreateBarcodeInputViewModel(IBarcodeScannerInputViewModel owner);
 
-        void RegisterProvider(Type scannerProviderType);
     }
 }

@@ -7,7 +7,7 @@ namespace Torlenex.Core.Services
     /// <summary>
     /// Service used to manage multiple barcode providers
     /// </summary>
-    public interface IBarcodeScannerService : IService
+    public partial interface IBarcodeScannerService : IService
     {
         /// <summary>
         /// Registers a barcode interpreter provider

@@ -10,10 +10,8 @@ namespace Torlenex.Core.Services
     /// <summary>
     /// All document operations take the tenant, the user id and a document-type configuration Guid.
     /// </summary>
-    public interface IDocumentService : IService
+    public partial interface IDocumentService : IService
     {
-        IViewModel CreateConfigurationViewModel(string tenant, Guid documentTypeConfigurationId, int documentTypeCode, string tooltip = null);
-
         /// <summary>
         /// documentIds is a params array after the token. Passing several ids prints them in one
         /// call; passing none leaves nothing to process.

@@ -1,13 +1,12 @@
 using System;
 using System.Collections.Generic;
-using Torlenex.JtlWawiDb;
 using Torlenex.Utils.Service.Extensions;
 using Catel.MVVM;
 using Torlenex.Core.Services.Model;
 
 namespace Torlenex.Core.Services
 {
-    public interface IDocumentService
+    public partial interface IDocumentService
     {
         /// <summary>
         /// Gets all supported placeholders regarding to given document type

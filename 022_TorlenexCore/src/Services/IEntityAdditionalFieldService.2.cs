@@ -11,7 +11,7 @@ namespace Torlenex.Core.Services
     /// The service is tenant-aware and dispatches to registered IEntityAdditionalFieldProvider
     /// types.
     /// </summary>
-    public interface IEntityAdditionalFieldService: IService
+    public partial interface IEntityAdditionalFieldService: IService
     {
         /// <summary>
         /// The non-generic overload takes any Type. Only the generic overload constrains it to a
@@ -43,8 +43,6 @@ namespace Torlenex.Core.Services
         /// This check is synchronous, unlike the value accessors.
         /// </summary>
         bool IsEntitySupported(object tenantIdentifier, object entity, IEntityAdditionalField field);
-        Task<string> GetValueAsync(object tenantIdentifier, object entity, IEntityAdditionalField field, string languageCode,
-            CancellationToken cancellationToken = default);
 
         /// <summary>
         /// The values are a params array after the token.
@@ -55,7 +53,5 @@ namespace Torlenex.Core.Services
             CancellationToken cancellationToken = default);
         Task SetValueAsync(object tenantIdentifier, object entity, IEntityAdditionalField field, object value,
             CancellationToken cancellationToken = default);
-        Task SetValueAsync(object tenantIdentifier, object entity, IEntityAdditionalField field,
-            string languageCode, string value, CancellationToken cancellationToken = default);
     }
 }

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Threading;
 using System.Threading.Tasks;
-using Torlenex.JtlWawiDb;
 using Torlenex.Core.Services.Model;
 
 namespace Torlenex.Core.Services
@@ -11,7 +10,7 @@ namespace Torlenex.Core.Services
     /// <summary>
     /// Additional field service used to register additional fields of JTL entities
     /// </summary>
-    public interface IEntityAdditionalFieldService
+    public partial interface IEntityAdditionalFieldService
     {
         /// <summary>
         /// Gets the value of the specified additional field.

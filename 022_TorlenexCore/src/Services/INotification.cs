@@ -6,7 +6,7 @@ namespace Torlenex.Core.Services
     /// <summary>
     /// Provides information about created <see cref="INotification" />.
     /// </summary>
-    public interface INotification
+    public partial interface INotification
     {
         /// <summary>
         /// The error code to identify any errors. Might be `null`.

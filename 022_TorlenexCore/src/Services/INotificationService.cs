@@ -1,6 +1,7 @@
 using System;
 using System.Threading;
 using System.Threading.Tasks;
+using Catel.Services;
 using Torlenex.Core.Services.Model;
 
 namespace Torlenex.Core.Services
@@ -9,7 +10,7 @@ namespace Torlenex.Core.Services
     /// Sends notifications through registered providers; the provider is registered by type, not by
     /// instance.
     /// </summary>
-    public interface INotificationService
+    public interface INotificationService : IService
     {
         Task NotifyAsync(object tenantIdentifier, INotification notification, CancellationToken cancellationToken = default(CancellationToken));
 

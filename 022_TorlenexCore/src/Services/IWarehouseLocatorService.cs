@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Threading;
 using System.Threading.Tasks;
+using Catel.Services;
 using Torlenex.Core.Store.Model;
 
 namespace Torlenex.Core.Services
@@ -9,7 +10,7 @@ namespace Torlenex.Core.Services
     /// <summary>
     /// Warehouse lookups, all scoped by a tenant identifier.
     /// </summary>
-    public interface IWarehouseLocatorService
+    public interface IWarehouseLocatorService : IService
     {
         /// <summary>
         /// Active warehouses only by default; the type filter is given as a params array at the

@@ -8,7 +8,7 @@ namespace Torlenex.Core.Services
     /// Marker interface; providers check the concrete notification type to decide whether they can
     /// send it.
     /// </summary>
-    public interface INotification
+    public partial interface INotification
     {
     }
 }

@@ -3,7 +3,6 @@ using System.Collections.Specialized;
 using System.Security.Permissions;
 using Catel.IoC;
 using Torlenex.SettingHelper;
-using Torlenex.Utils.Extensions;
 
 namespace Torlenex.Core.SettingsProvider
 {

@@ -1,5 +1,4 @@
 using Catel;
-using Catel.Configuration;
 using Catel.IoC;
 using Catel.Services;
 using System;

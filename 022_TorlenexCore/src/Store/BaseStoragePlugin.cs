@@ -7,7 +7,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using Catel;
 using Catel.IoC;
-using Catel.Log;
 using Catel.Reflection;
 using Torlenex.Utils.PluginSystem;
 

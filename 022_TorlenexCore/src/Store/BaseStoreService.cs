@@ -1,5 +1,4 @@
 using Catel;
-using Catel.Configuration;
 using Catel.IoC;
 using Catel.Services;
 using System;
@@ -7,10 +6,10 @@ using System.Collections.Generic;
 using System.Threading;
 using System.Threading.Tasks;
 using Torlenex.Core.Expressions;
+using Torlenex.Core.Saver;
 using Torlenex.Core.Store.Impl;
 using Torlenex.JTLWawi.Modell;
 using Torlenex.JTLWawi.Query;
-using Torlenex.JtlWawiDb.EntityFramwork.Model;
 using Torlenex.Licensing;
 using Torlenex.Mvvm;
 using Torlenex.SettingHelper;
@@ -222,7 +221,7 @@ namespace Torlenex.Core.Store
 
         public bool IgnoreProperty(System.Linq.Expressions.MemberExpression expression) => Mapper.IgnoreProperty(expression);
 
-        public event AsyncEventHandler<ProgressChangedEventArgs> ProgressChanged;
+        public event Torlenex.Utils.Service.AsyncEventHandler<ProgressChangedEventArgs> ProgressChanged;
 
         #endregion
 

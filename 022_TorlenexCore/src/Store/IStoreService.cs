@@ -55,7 +55,7 @@ namespace Torlenex.Core.Store
         /// </summary>
         void SetJobLogSession(IStorageLogSession session);
 
-        event AsyncEventHandler<ProgressChangedEventArgs> ProgressChanged;
+        event Torlenex.Utils.Service.AsyncEventHandler<ProgressChangedEventArgs> ProgressChanged;
 
         /// <summary>
         /// Excludes a property from processing; the returned bool reports the result.

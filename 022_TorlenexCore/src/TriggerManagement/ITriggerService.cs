@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 
-using Catel.Scheduling;
 using Catel.Services;
 
 using Quartz;

@@ -5,7 +5,6 @@ using System.Net;
 using System.Threading.Tasks;
 using Catel.Collections;
 using Catel.Messaging;
-using Catel.Security;
 using Catel.Services;
 using Common.Logging;
 using Torlenex.Core.Plugin;

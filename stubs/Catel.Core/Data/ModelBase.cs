@@ -71,9 +71,11 @@ namespace Catel.Data
         public override string ToString() => Name;
     }
 
-    public abstract class ObservableObject : INotifyPropertyChanged
+    public abstract class ObservableObject : INotifyPropertyChanged, INotifyPropertyChanging
     {
         public event PropertyChangedEventHandler PropertyChanged;
+
+        public event PropertyChangingEventHandler PropertyChanging;
 
         protected void RaisePropertyChanged(string propertyName)
         {
@@ -102,7 +104,7 @@ namespace Catel.Data
     }
 
     [Serializable]
-    public abstract class ModelBase : ObservableObject, ISerializable
+    public abstract partial class ModelBase : ObservableObject, ISerializable, IModel
     {
         private static readonly Dictionary<Type, Dictionary<string, PropertyData>> _propertiesByType = new Dictionary<Type, Dictionary<string, PropertyData>>();
 

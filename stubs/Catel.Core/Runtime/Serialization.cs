@@ -43,9 +43,10 @@ namespace Catel.Data
     {
         public void Save(Stream stream, SerializationMode mode = SerializationMode.Binary, ISerializationConfiguration configuration = null)
         {
-            if (mode != SerializationMode.Binary)
+            if (mode == SerializationMode.Xml)
             {
-                throw new NotSupportedException($"Serialization mode '{mode}' is not supported");
+                SaveXml(stream, configuration);
+                return;
             }
 
             new BinaryFormatter().Serialize(stream, this);
@@ -53,9 +54,9 @@ namespace Catel.Data
 
         public static T Load(Stream stream, SerializationMode mode = SerializationMode.Binary, ISerializationConfiguration configuration = null)
         {
-            if (mode != SerializationMode.Binary)
+            if (mode == SerializationMode.Xml)
             {
-                throw new NotSupportedException($"Serialization mode '{mode}' is not supported");
+                return (T)(object)Load<ModelBase>(stream, mode, configuration);
             }
 
             return (T)new BinaryFormatter().Deserialize(stream);

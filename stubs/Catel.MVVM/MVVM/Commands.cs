@@ -83,7 +83,7 @@ namespace Catel.MVVM
     }
 
     /// <summary>Runs an asynchronous delegate; CanExecute is false while it runs. CancelCommand cancels the token.</summary>
-    public class TaskCommand<TParameter> : CommandBase<TParameter>
+    public class TaskCommand<TParameter> : CommandBase<TParameter>, ICatelTaskCommand<ITaskProgressReport>
     {
         private readonly Func<TParameter, CancellationToken, Task> _execute;
         private CancellationTokenSource _cancellation;

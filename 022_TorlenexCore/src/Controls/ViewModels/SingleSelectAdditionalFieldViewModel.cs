@@ -14,7 +14,6 @@ using Catel.MVVM;
 using Catel.Threading;
 using Torlenex.Core.Services;
 using Torlenex.Core.Services.Model;
-using Torlenex.Core.Services.Queries;
 using Torlenex.JTLWawi.Services;
 using Torlenex.Mvvm;
 

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows;
 using Catel.Data;
 using Catel.Logging;
-using Catel.MVVM.Providers;
 using Catel.MVVM.Views;
 using Catel.Windows.Controls;
 using Torlenex.Core.Controls.ViewModels;

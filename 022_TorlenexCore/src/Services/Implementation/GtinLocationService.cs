@@ -2,7 +2,6 @@ using Catel.Data;
 using System.Data.Entity;
 using System.Runtime.CompilerServices;
 using Torlenex.Core.Model;
-using Torlenex.Core.Model.Extensions;
 using Torlenex.Core.Properties;
 
 // ReSharper disable once CheckNamespace ; for visual item control

@@ -7,7 +7,6 @@ using Catel;
 using Catel.Runtime.Serialization;
 using Newtonsoft.Json;
 using Torlenex.Core.Store.Model;
-using Torlenex.Utils.Compare;
 
 namespace Torlenex.Core.Store.Model
 {

@@ -5,7 +5,6 @@ using System.ComponentModel.DataAnnotations;
 using System.Diagnostics;
 using System.Linq;
 using Catel;
-using Torlenex.Utils.Compare;
 using Torlenex.Core.Model;
 using Torlenex.Utils.Value;
 

@@ -3,7 +3,6 @@ using System.ComponentModel.DataAnnotations;
 using System.Diagnostics;
 using Newtonsoft.Json;
 using Catel;
-using Torlenex.Utils.Compare;
 using Torlenex.Core.Model;
 using Torlenex.Utils.Value;
 

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Serialization;
 using Torlenex.Utils.Value;
-using Torlenex.Utils.Extensions;
 
 namespace Torlenex.Core.Store.Model
 {

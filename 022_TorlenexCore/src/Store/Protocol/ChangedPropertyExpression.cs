@@ -1,6 +1,5 @@
 using Catel.IoC;
 using Torlenex.Core.Expressions;
-using Torlenex.Core.Protocol;
 using Newtonsoft.Json;
 using System;
 using System.Linq.Expressions;

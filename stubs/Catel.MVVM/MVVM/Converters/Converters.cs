@@ -38,6 +38,11 @@ namespace Catel.MVVM.Converters
     {
     }
 
+}
+
+// The view-model-to-model converters stand in namespace Catel.MVVM, where their callers look for them.
+namespace Catel.MVVM
+{
     public interface IViewModelToModelConverter
     {
         string[] PropertyNames { get; }

@@ -44,10 +44,23 @@ namespace Catel.Windows.Controls
             {
                 await viewModel.InitializeViewModelAsync();
             }
+
+            OnLoaded(EventArgs.Empty);
+        }
+
+        /// <summary>Called once the control has loaded and its view model is initialized.</summary>
+        protected virtual void OnLoaded(EventArgs e)
+        {
+        }
+
+        /// <summary>Called when the control unloads, before its view model is closed.</summary>
+        protected virtual void OnUnloaded(EventArgs e)
+        {
         }
 
         private async void OnUnloaded(object sender, RoutedEventArgs e)
         {
+            OnUnloaded(EventArgs.Empty);
             var viewModel = ViewModel;
             if (CloseViewModelOnUnloaded && viewModel != null && !viewModel.IsClosed)
             {

@@ -7,7 +7,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using Torlenex.Core.Services.Model;
 using Torlenex.Mvvm;
-using Torlenex.Utils.Resources;
 
 namespace Torlenex.Core.Services.NumberCircle.ViewModels
 {

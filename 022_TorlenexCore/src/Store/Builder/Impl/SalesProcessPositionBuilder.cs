@@ -14,7 +14,7 @@ namespace Torlenex.Core.Store.Builder.Impl
     /// as the read-only entry view, so every setter exists twice, once per builder interface, and
     /// both sets write the same fields.
     /// </summary>
-    internal class SalesProcessPositionBuilder : ISalesProcessPositionBuilder, ISalesProcessPositionEntry
+    internal class SalesProcessPositionBuilder : ISalesProcessPositionBuilder, ISalesProcessPositionEntry, ISalesProcessSubPositionBuilder, ISalesProcessSubPositionEntry
     {
         /// <summary>
         /// Fresh per instance, so two builders over the same position still have distinct ids.

@@ -1,0 +1,80 @@
+// Small working replacement for Prism (not served here), written from its callers in 030_TorlenexQuareZo
+// (QuareZoBootstrapper overrides these steps and reads Logger, ModuleCatalog and Shell through its base).
+using System;
+using System.Linq;
+using System.Windows;
+using Prism.Logging;
+using Prism.Modularity;
+
+namespace Prism
+{
+    /// <summary>Starts an application in fixed steps that a derived class overrides.</summary>
+    public abstract class Bootstrapper
+    {
+        protected ILoggerFacade Logger { get; set; }
+
+        protected IModuleCatalog ModuleCatalog { get; set; }
+
+        protected DependencyObject Shell { get; set; }
+
+        protected virtual ILoggerFacade CreateLogger()
+        {
+            return new TraceLogger();
+        }
+
+        protected virtual IModuleCatalog CreateModuleCatalog()
+        {
+            return new ModuleCatalog();
+        }
+
+        /// <summary>Adds modules to <see cref="ModuleCatalog"/>; nothing by default.</summary>
+        protected virtual void ConfigureModuleCatalog()
+        {
+        }
+
+        protected abstract DependencyObject CreateShell();
+
+        /// <summary>Prepares the created <see cref="Shell"/>; nothing by default.</summary>
+        protected virtual void InitializeShell()
+        {
+        }
+
+        /// <summary>Creates and initializes each module of the catalog, in catalog order.</summary>
+        protected virtual void InitializeModules()
+        {
+            if (ModuleCatalog == null)
+            {
+                return;
+            }
+
+            ModuleCatalog.Initialize();
+            foreach (var moduleInfo in ModuleCatalog.Modules.ToArray())
+            {
+                var type = Type.GetType(moduleInfo.ModuleType, true);
+                var module = (IModule)Activator.CreateInstance(type);
+                module.Initialize();
+                Logger?.Log($"Module '{moduleInfo.ModuleName}' initialized", Category.Debug, Priority.Low);
+            }
+        }
+
+        public void Run()
+        {
+            Run(true);
+        }
+
+        /// <summary>Runs the steps in order: logger, module catalog, shell, modules.</summary>
+        public virtual void Run(bool runWithDefaultConfiguration)
+        {
+            Logger = CreateLogger();
+            ModuleCatalog = CreateModuleCatalog();
+            ConfigureModuleCatalog();
+            Shell = CreateShell();
+            if (Shell != null)
+            {
+                InitializeShell();
+            }
+
+            InitializeModules();
+        }
+    }
+}
