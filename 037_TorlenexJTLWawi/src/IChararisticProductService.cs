@@ -3,7 +3,6 @@ using System.Data.Entity;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
-using Torlenex.JTLWawi.Common;
 using Torlenex.JTLWawi.Features;
 using Torlenex.JTLWawi.Modell;
 using Torlenex.JTLWawi.Modell.ProductManagement;

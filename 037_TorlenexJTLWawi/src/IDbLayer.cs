@@ -3,7 +3,6 @@ using System;
 using Torlenex.JTLWawi.Features;
 using Torlenex.JTLWawi.Modell;
 using Torlenex.SettingHelper;
-using Torlenex.Utils.Debug;
 using Torlenex.Utils.Versioning;
 using Torlenex.Utils.PluginSystem;
 

@@ -9,8 +9,6 @@ using Torlenex.JTLWawi.Context;
 using Torlenex.JTLWawi.Modell;
 using Torlenex.JTLWawi.Modell.Shipment;
 using Torlenex.JTLWawi.Services;
-using Torlenex.JTLWawi.Validation;
-using Torlenex.JTLWawi.Xml;
 using Torlenex.WawiConnection.Services.Operations.Response;
 using Torlenex.Utils.Versioning;
 

@@ -3,7 +3,6 @@ using System.Data.Entity.ModelConfiguration.Configuration;
 using System.Data.Entity.Infrastructure;
 using System.Linq;
 using System.Data.Linq;
-using Torlenex.JTLWawi.JtlWawiDb.Tools;
 using Torlenex.JTLWawi.Migrations;
 
 namespace Torlenex.JTLWawi

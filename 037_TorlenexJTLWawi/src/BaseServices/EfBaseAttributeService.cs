@@ -7,7 +7,7 @@ namespace Torlenex.JTLWawi.BaseServices
 	/// Base for attribute services; each repository property below resolves its repository through
 	/// the base class's lazy lookup on first access.
 	/// </summary>
-	public abstract class EfBaseAttributeService<TContext, TService> : EntityFrameworkBaseService<TContext, TService>, IAttributeService, Repositories.WawiAttributs.IAttributManagementRepositories
+	public abstract partial class EfBaseAttributeService<TContext, TService> : EntityFrameworkBaseService<TContext, TService>, IAttributeService, Repositories.WawiAttributs.IAttributManagementRepositories
 		where TContext : DbContext
 		where TService : EntityFrameworkBaseService<TContext, TService>
 	{

@@ -7,7 +7,7 @@ namespace Torlenex.JTLWawi.BaseServices
 	/// Adds no members of its own; it marks workflow services as IBomArticleContext and forwards
 	/// every constructor.
 	/// </summary>
-	public abstract class EfBaseBomArticleContext<TContext, TService> : EfBaseWorkflowService<TContext, TService>, IBomArticleContext
+	public abstract partial class EfBaseBomArticleContext<TContext, TService> : EfBaseWorkflowService<TContext, TService>, IBomArticleContext
 		where TContext : DbContext
 		where TService : EntityFrameworkBaseService<TContext, TService>
 	{

@@ -7,7 +7,7 @@ namespace Torlenex.JTLWawi.BaseServices
 	/// Adds no members; it ties ICategoryService to the Entity Framework base service and forwards
 	/// every constructor.
 	/// </summary>
-	public abstract class EfBaseCategoryService<TContext, TService> : EntityFrameworkBaseService<TContext, TService>, ICategoryService
+	public abstract partial class EfBaseCategoryService<TContext, TService> : EntityFrameworkBaseService<TContext, TService>, ICategoryService
 		where TContext : DbContext
 		where TService : EntityFrameworkBaseService<TContext, TService>
 	{

@@ -7,7 +7,7 @@ namespace Torlenex.JTLWawi.BaseServices
 	/// Adds no members; it ties IChararisticProductService to the Entity Framework base service and
 	/// forwards every constructor.
 	/// </summary>
-	public abstract class EfBaseChararisticProductService<TContext, TService> : EntityFrameworkBaseService<TContext, TService>, IChararisticProductService
+	public abstract partial class EfBaseChararisticProductService<TContext, TService> : EntityFrameworkBaseService<TContext, TService>, IChararisticProductService
 		where TContext : DbContext
 		where TService : EntityFrameworkBaseService<TContext, TService>
 	{

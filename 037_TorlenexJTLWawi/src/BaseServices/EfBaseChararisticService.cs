@@ -7,7 +7,7 @@ namespace Torlenex.JTLWawi.BaseServices
 	/// Adds no members; it ties IChararisticService to the Entity Framework base service and
 	/// forwards every constructor.
 	/// </summary>
-	public abstract class EfBaseChararisticService<TContext, TService> : EntityFrameworkBaseService<TContext, TService>, IChararisticService
+	public abstract partial class EfBaseChararisticService<TContext, TService> : EntityFrameworkBaseService<TContext, TService>, IChararisticService
 		where TContext : DbContext
 		where TService : EntityFrameworkBaseService<TContext, TService>
 	{

@@ -7,7 +7,7 @@ namespace Torlenex.JTLWawi.BaseServices
 	/// Adds no members; it ties ICurrencyManagementService to the Entity Framework base service and
 	/// forwards every constructor.
 	/// </summary>
-	public abstract class EfBaseCurrencyManagementService<TContext, TService> : EntityFrameworkBaseService<TContext, TService>, ICurrencyManagementService
+	public abstract partial class EfBaseCurrencyManagementService<TContext, TService> : EntityFrameworkBaseService<TContext, TService>, ICurrencyManagementService
 		where TContext : DbContext
 		where TService : EntityFrameworkBaseService<TContext, TService>
 	{

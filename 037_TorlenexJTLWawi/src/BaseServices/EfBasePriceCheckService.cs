@@ -1,12 +1,9 @@
 using System;
 using System.Data;
 using System.Data.Entity;
-using Torlenex.JTLWawi.BaseDbLib;
 using Torlenex.JTLWawi.Exceptions;
 using Torlenex.JTLWawi.Extensions;
-using Torlenex.JTLWawi.JtlDbAttributes;
 using Torlenex.JTLWawi.Modell;
-using Torlenex.JTLWawi.Resources;
 using Torlenex.JTLWawi.Services;
 
 namespace Torlenex.JTLWawi.BaseServices

@@ -3,12 +3,8 @@ using System.Data.Entity.Core.Objects;
 using System.Data.Entity.Infrastructure;
 using System.Linq.Expressions;
 using Torlenex.Utils;
-using Torlenex.JTLWawi.BaseData;
 using Torlenex.JTLWawi.Context;
-using Torlenex.JTLWawi.Model.tProduct;
-using Torlenex.JTLWawi.P2akt;
 using Torlenex.JTLWawi.Repositories;
-using Torlenex.JTLWawi.Service;
 using Torlenex.JTLWawi.Repositories.ProductAssets;
 using System.Data.Entity;
 

@@ -4,10 +4,8 @@ using System.Data;
 using System.Diagnostics.CodeAnalysis;
 using System.Linq;
 using Torlenex.JTLWawi.Features.V100000;
-using Torlenex.JTLWawi.Repositories.Tax;
 using Torlenex.JTLWawi.Repositories;
 using System.Data.SqlClient;
-using Torlenex.JTLWawi.Repositories.CountryManagement;
 using Torlenex.JTLWawi.Modell;
 using Torlenex.JTLWawi.Modell.TaxAdministration;
 

@@ -1,4 +1,3 @@
-using Torlenex.Utils.Interfaces;
 using Torlenex.JTLWawi.Modell;
 using System;
 

@@ -4,6 +4,7 @@ using System.Linq;
 using Torlenex.JTLWawi.Modell;
 using Torlenex.JTLWawi.Features;
 using Torlenex.JTLWawi.Modell.AttributeUsage;
+using IAttribut = Torlenex.JTLWawi.Modell.AttributeUsage.IAttribut;
 
 namespace Torlenex.JTLWawi.Extensions
 {

@@ -3,7 +3,6 @@ using System.Linq;
 using Catel;
 using Torlenex.JTLWawi.Features;
 using Torlenex.JTLWawi.Features.V100000;
-using Torlenex.JTLWawi.Features.V100100;
 using Torlenex.JTLWawi.Modell;
 using Torlenex.JTLWawi.Modell.V100000;
 

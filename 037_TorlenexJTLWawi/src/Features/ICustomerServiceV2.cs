@@ -10,7 +10,6 @@ using Torlenex.JTLWawi.Modell.CustomerManagement;
 using Torlenex.JTLWawi.Modell.V100000;
 using Torlenex.JTLWawi.Repositories;
 using Torlenex.JTLWawi.Repositories.CustomerManagement;
-using Torlenex.JTLWawi.Repositories.Query;
 using Torlenex.JTLWawi.Services;
 
 namespace Torlenex.JTLWawi.Features

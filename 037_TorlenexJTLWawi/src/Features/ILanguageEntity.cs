@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Torlenex.JTLWawi.Modell;
-using Torlenex.JTLWawi.Modell.Interfaces;
 using Torlenex.JTLWawi.Settings;
 
 namespace Torlenex.JTLWawi.Features

@@ -5,9 +5,7 @@ namespace Torlenex.JTLWawi.Modell
     using System.Data.Linq;
     using System.Data. Linq.Mapping;
     using Torlenex.JTLWawi.Features;
-    using Torlenex.JTLWawi.Util;
 
-    using Utils.Interfaces;
 
 	// Interface für Modell_Bestellung
 	public interface IBestellung : ILanguageEntity, IEntity, ICreateableEntity

@@ -5,7 +5,6 @@ namespace Torlenex.JTLWawi.Modell
 	using System.Collections.Generic;
     using System.ComponentModel;
     using Torlenex.JTLWawi.Features;
-    using Attributtes;
 
     // Interface für Modell_Gutschrift
     public interface IGutschrift : ILanguageEntity, IEntity, ICreateableEntity

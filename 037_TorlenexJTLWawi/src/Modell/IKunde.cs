@@ -3,7 +3,6 @@ namespace Torlenex.JTLWawi.Modell
     using System;
 	using System.Collections.Generic;
     using System.ComponentModel;
-    using Torlenex.JTLWawi.Attributtes;
 
     // Interface für Modell_Kunde
     public interface IKunde : IEntity, ICreateableEntity

@@ -19,7 +19,6 @@ using Torlenex.JTLWawi.Database;
 using Torlenex.JTLWawi.Exceptions;
 using Torlenex.JTLWawi.Modell;
 using Torlenex.JTLWawi.Properties;
-using Torlenex.Utils.MEF;
 using Torlenex.Utils.Service;
 using Torlenex.Utils.Versioning;
 using Torlenex.WawiConnection.Services;
@@ -134,6 +133,10 @@ namespace Torlenex.JTLWawi.Services
         public bool ThrowExceptionOnValidationError { get; set; } = false;
 
         public IEnumerable<IDbLayer> Layers { get; }
+
+        public IDbLayer DefaultDbLayer { get; set; }
+
+        public IEnumerable<IDbLayer> LayersForVersion(XSemVersion version) => Layers == null ? Enumerable.Empty<IDbLayer>() : _dbLayerCache.GetFromCacheOrFetch(version, () => GetQuery(version).ToArray());
 
         public IDbProviderConfiguration ProviderConfiguration => this.GetDependencyResolver().TryResolve<IDbProviderConfiguration>();
 

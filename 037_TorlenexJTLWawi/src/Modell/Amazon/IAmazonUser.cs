@@ -1,5 +1,4 @@
 using Torlenex.JTLWawi.Modell;
-using Torlenex.JTLWawi.Tools.DataBind;
 
 namespace Torlenex.JTLWawi.Modell.Amazon
 {

@@ -1,6 +1,5 @@
 namespace Torlenex.JTLWawi.Modell.ProductManagement {
   using System.Diagnostics.CodeAnalysis;
-  using Torlenex.ConnectorService;
 
   /// <summary>
   /// Composite key of ZustandId and SpracheId: one name for each condition and language. ZustandId

@@ -1,6 +1,5 @@
 namespace Torlenex.JTLWawi.Modell.ProductManagement {
   using System.Diagnostics.CodeAnalysis;
-  using Torlenex.ConnectorService;
   using Torlenex.Utils;
   using Torlenex.JTLWawi.Modell.ProductManagement;
 

@@ -2,10 +2,7 @@ namespace Torlenex.JTLWawi.Modell.Purchase
 {
   using System;
   using System.Collections.Generic;
-  using Torlenex.ConnectorService;
   using Torlenex.JTLWawi.Modell.V100000;
-  using Torlenex.JTLWawi.Modell.V100000.Backend;
-  using Torlenex.JTLWawi.Modell.V100000.VSTManagement;
   using Torlenex.JTLWawi.Modell.V101000.OrderManagement;
   using Torlenex.Utils;
 

@@ -1,6 +1,5 @@
 namespace Torlenex.JTLWawi.Modell.Purchase
 {
-  using Torlenex.ConnectorService;
   using Torlenex.Utils;
   
   /// <summary>

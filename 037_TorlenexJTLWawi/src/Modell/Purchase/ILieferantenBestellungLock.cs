@@ -1,10 +1,8 @@
 namespace Torlenex.JTLWawi.Modell.Purchase {
   using System;
   using System.Diagnostics.CodeAnalysis;
-  using Torlenex.ConnectorService;
   using Torlenex.Utils;
   using Torlenex.JTLWawi.Modell.V100000;
-  using Torlenex.JTLWawi.Modell.V100000.Backend;
 
   /// <summary>
   /// Edit lock on a supplier order, keyed by order and user, so one user holds at most one lock for

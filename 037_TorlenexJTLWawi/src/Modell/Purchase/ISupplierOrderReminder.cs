@@ -2,10 +2,8 @@ namespace Torlenex.JTLWawi.Modell.Purchase
 {
   using System;
   using System.Diagnostics.CodeAnalysis;
-  using Torlenex.ConnectorService;
   using Torlenex.Utils;
   using Torlenex.JTLWawi.Modell.V100000;
-  using Torlenex.JTLWawi.Modell.V100000.Backend;
   
   /// <summary>
   /// Reminder header for a supplier order. Its positions refer back to it through

@@ -1,10 +1,8 @@
 namespace Torlenex.JTLWawi.Modell.Purchase
 {
   using System.Diagnostics.CodeAnalysis;
-  using Torlenex.ConnectorService;
   using Torlenex.Utils;
   using Torlenex.JTLWawi.Modell.V100000;
-  using Torlenex.JTLWawi.Modell.V100000.Backend;
   
   /// <summary>
   /// Reminded quantity for one supplier order position. The three-part key allows one row for each

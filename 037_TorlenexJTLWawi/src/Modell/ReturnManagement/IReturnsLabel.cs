@@ -1,7 +1,6 @@
 namespace Torlenex.JTLWawi.Modell.ReturnManagement {
   using System;
   using System.Diagnostics.CodeAnalysis;
-  using Torlenex.ConnectorService;
 
   /// <summary>
   /// Return label. The label image is kept as raw bytes next to an optional hash and shipping

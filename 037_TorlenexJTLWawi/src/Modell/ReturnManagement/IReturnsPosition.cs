@@ -1,8 +1,6 @@
 namespace Torlenex.JTLWawi.Modell.ReturnManagement {
   using System.Diagnostics.CodeAnalysis;
-  using Torlenex.ConnectorService;
   using Torlenex.JTLWawi.Modell.ProductManagement;
-  using Torlenex.JTLWawi.Modell.WarehouseManagement;
 
   /// <summary>
   /// One returned item. It carries the required reason, status history entry and delivery note

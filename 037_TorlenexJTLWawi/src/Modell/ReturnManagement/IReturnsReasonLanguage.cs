@@ -1,6 +1,5 @@
 namespace Torlenex.JTLWawi.Modell.ReturnManagement {
   using System.Diagnostics.CodeAnalysis;
-  using Torlenex.ConnectorService;
 
   /// <summary>
   /// Composite key of RmGrundId and SpracheId: one name and optional description for each reason

@@ -1,6 +1,5 @@
 namespace Torlenex.JTLWawi.Modell.ReturnManagement {
   using System.Diagnostics.CodeAnalysis;
-  using Torlenex.ConnectorService;
   using Torlenex.Utils;
 
   /// <summary>

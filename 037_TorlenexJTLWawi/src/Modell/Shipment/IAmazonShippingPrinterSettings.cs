@@ -1,4 +1,3 @@
-using Torlenex.Utils.Attributes;
 
 namespace Torlenex.JTLWawi.Modell.Shipment
 {

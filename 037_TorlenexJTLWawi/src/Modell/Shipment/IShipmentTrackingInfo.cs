@@ -1,5 +1,4 @@
 using System;
-using Torlenex.Utils.Attributes;
 
 namespace Torlenex.JTLWawi.Modell.Shipment
 {

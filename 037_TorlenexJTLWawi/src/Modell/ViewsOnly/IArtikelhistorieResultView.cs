@@ -1,8 +1,5 @@
 using System;
 using Catel.Data;
-using Torlenex.JTLWawi.Common.Attribute;
-using Torlenex.JTLWawi.Common.Reflection;
-using Torlenex.JTLWawi.Common.Rfc;
 using Torlenex.JTLWawi.Modell.V100000;
 using Torlenex.JTLWawi.Modell.Warehouse;
 

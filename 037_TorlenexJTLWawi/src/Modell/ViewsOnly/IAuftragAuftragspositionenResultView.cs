@@ -1,5 +1,4 @@
 using Catel.Data;
-using Torlenex.JTLWawi.Common;
 
 namespace Torlenex.JTLWawi.Modell.ViewsOnly
 {

@@ -1,6 +1,4 @@
 using Catel.Data;
-using Torlenex.JTLWawi.Common;
-using Torlenex.JTLWawi.Common.Reflection;
 
 namespace Torlenex.JTLWawi.Modell.ViewsOnly
 {

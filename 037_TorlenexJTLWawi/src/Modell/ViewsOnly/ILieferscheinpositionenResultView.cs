@@ -1,10 +1,5 @@
 using Catel.Data;
-using Torlenex.JTLWawi.Common;
-using Torlenex.JTLWawi.Common.Attribute;
-using Torlenex.JTLWawi.Common.Reflection;
-using Torlenex.JTLWawi.Common.Rfc;
 using Torlenex.JTLWawi.Modell.V100000;
-using Torlenex.JTLWawi.Modell.V103000.Main;
 
 namespace Torlenex.JTLWawi.Modell.ViewsOnly
 {

@@ -1,9 +1,5 @@
 using System;
 using Catel.Data;
-using Torlenex.JTLWawi.Common;
-using Torlenex.JTLWawi.Common.Attribute;
-using Torlenex.JTLWawi.Common.Reflection;
-using Torlenex.JTLWawi.Common.Rfc;
 
 namespace Torlenex.JTLWawi.Modell.ViewsOnly
 {

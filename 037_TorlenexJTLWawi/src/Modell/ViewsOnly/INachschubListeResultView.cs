@@ -1,11 +1,7 @@
 using Catel.Data;
-using Torlenex.JTLWawi.Common;
-using Torlenex.JTLWawi.Common.Attribute;
-using Torlenex.JTLWawi.Common.Mapper;
-using Torlenex.JTLWawi.Common.Reflection;
-using Torlenex.JTLWawi.Common.Rfc;
 using Torlenex.JTLWawi.Modell.V100000;
 using Torlenex.JTLWawi.Modell.V104000.Warehouse;
+using Torlenex.JTLWawi.Modell.Warehouse;
 
 namespace Torlenex.JTLWawi.Modell.ViewsOnly
 {

@@ -1,8 +1,4 @@
 using Catel.Data;
-using Torlenex.JTLWawi.Common;
-using Torlenex.JTLWawi.Common.Attribute;
-using Torlenex.JTLWawi.Common.Reflection;
-using Torlenex.JTLWawi.Common.Rfc;
 
 namespace Torlenex.JTLWawi.Modell.ViewsOnly
 {

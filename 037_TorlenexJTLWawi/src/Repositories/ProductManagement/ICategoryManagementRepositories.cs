@@ -1,4 +1,3 @@
-using Torlenex.JTLWawi.ProductManagement;
 
 namespace Torlenex.JTLWawi.Repositories.ProductManagement
 {

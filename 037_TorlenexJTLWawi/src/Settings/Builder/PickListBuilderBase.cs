@@ -2,7 +2,6 @@ using Catel;
 using Catel.Data;
 using Catel.IoC;
 using Torlenex.Utils.Value;
-using Torlenex.JTLWawi.Db;
 using Torlenex.JTLWawi.Exceptions;
 using Torlenex.JTLWawi.Modell.Warehouse;
 using Torlenex.JTLWawi.Settings;

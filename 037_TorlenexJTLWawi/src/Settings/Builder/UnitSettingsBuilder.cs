@@ -6,7 +6,6 @@ using Catel.IoC;
 using Torlenex.Utils;
 using Torlenex.Utils.Linq;
 using Torlenex.Utils.Value;
-using Torlenex.JTLWawi.Db;
 
 namespace Torlenex.JTLWawi.Settings.Builder
 {

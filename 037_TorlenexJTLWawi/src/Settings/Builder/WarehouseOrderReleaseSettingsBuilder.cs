@@ -2,7 +2,6 @@ using System;
 using System.Threading.Tasks;
 using Catel;
 using Catel.IoC;
-using Torlenex.JTLWawi.Db;
 using Torlenex.Utils.Value;
 
 namespace Torlenex.JTLWawi.Settings.Builder

@@ -1,6 +1,5 @@
 namespace Torlenex.JTLWawi.Modell.ReturnManagement.ViewsOnly {
   using System.Diagnostics.CodeAnalysis;
-  using Torlenex.ConnectorService;
   using Torlenex.JTLWawi.Modell.ViewsOnly;
   using Torlenex.Utils;
 

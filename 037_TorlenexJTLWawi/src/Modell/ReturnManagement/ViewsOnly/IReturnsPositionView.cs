@@ -1,7 +1,6 @@
 namespace Torlenex.JTLWawi.Modell.ReturnManagement.ViewsOnly {
   using System; 
   using System.Diagnostics.CodeAnalysis; 
-  using Torlenex.ConnectorService;
   using Torlenex.Utils;
   using Torlenex.JTLWawi.Modell.ViewsOnly;
 

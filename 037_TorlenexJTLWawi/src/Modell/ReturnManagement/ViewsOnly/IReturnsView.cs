@@ -1,6 +1,5 @@
 using System;
 using Torlenex.JTLWawi.Modell.ViewsOnly;
-using Torlenex.Utils.Attributes;
 
 namespace Torlenex.JTLWawi.Modell.ReturnManagement.ViewsOnly
 {

@@ -1,5 +1,4 @@
 using Torlenex.JTLWawi.Modell.ViewsOnly;
-using Torlenex.Utils.Attributes;
 
 namespace Torlenex.JTLWawi.Modell.ReturnManagement.ViewsOnly
 {

@@ -1,11 +1,6 @@
 namespace Torlenex.JTLWawi.Modell.V102000.ProductManager
 {
     using Common;
-    using Common.Mapper;
-    using Common.Reflection;
-    using Common.Rfc;
-    using Common.Serialization;
-    using DataModel.Common;
     using Features;
     using V100000;
 

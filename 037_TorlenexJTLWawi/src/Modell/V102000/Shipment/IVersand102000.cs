@@ -1,10 +1,5 @@
-using Torlenex.JTLWawi.Common;
-using Torlenex.JTLWawi.Common.Builder;
-using Torlenex.JTLWawi.Common.FileBackup;
-using Torlenex.JTLWawi.Common.Mapper;
-using Torlenex.JTLWawi.Common.Rfc;
-using Torlenex.JTLWawi.Common.Serialization;
 using Torlenex.JTLWawi.Modell.Shipment;
+using Torlenex.JTLWawi.Modell.V100000;
 using Torlenex.JTLWawi.Modell.V100040;
 using Torlenex.JTLWawi.Modell.V100090;
 

@@ -1,11 +1,5 @@
 namespace Torlenex.JTLWawi.Modell.V102003.Purchase
 {
-    using Torlenex.JTLWawi.Common;
-    using Torlenex.JTLWawi.Common.Builder;
-    using Torlenex.JTLWawi.Common.Mapper;
-    using Torlenex.JTLWawi.Common.Reflection;
-    using Torlenex.JTLWawi.Common.Rfc;
-    using Torlenex.JTLWawi.Common.Serialization;
     using Torlenex.JTLWawi.Modell.Warehouse;
     using Torlenex.JTLWawi.Modell.V102000.Purchase;
 
@@ -27,6 +21,6 @@ namespace Torlenex.JTLWawi.Modell.V102003.Purchase
         /// </summary>
         IWarenLager StandardLager { get; }
 
-        Main.IFirma StandardFirma { get; }
+        IFirma StandardFirma { get; }
     }
 }

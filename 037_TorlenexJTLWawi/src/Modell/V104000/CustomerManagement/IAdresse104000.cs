@@ -2,10 +2,6 @@ namespace Torlenex.JTLWawi.Modell.V104000.CustomerManagement
 {
     using Modell.CustomerManagement;
     using Common;
-    using Common.Mapper;
-    using Common.Reflection;
-    using Common.Rfc;
-    using Common.Serialization;
     using V100000;
 
     /// <summary>

@@ -1,6 +1,5 @@
 namespace Torlenex.JTLWawi.Modell.V104000.Main
 {
-    using JTLWawi.Common.DataModel;
 
     /// <summary>
     /// Adds a platform type.

@@ -1,0 +1,9 @@
+namespace Torlenex.JTLWawi.Features
+{
+    /// <summary>
+    /// Kennzeichnet einen Artikeldienst, der die asynchronen Artikelfunktionen unterstützt.
+    /// </summary>
+    public interface IProductServiceAsync : IProductService
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Torlenex.JTLWawi
+{
+    /// <summary>
+    /// Dienst des Mahnwesens.
+    /// </summary>
+    public interface IDunningService : IBaseService
+    {
+    }
+}

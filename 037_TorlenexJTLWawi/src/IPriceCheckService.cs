@@ -1,0 +1,9 @@
+namespace Torlenex.JTLWawi
+{
+    /// <summary>
+    /// Dienst der Preisprüfung.
+    /// </summary>
+    public interface IPriceCheckService : IBaseService
+    {
+    }
+}

@@ -1,0 +1,13 @@
+using Torlenex.JTLWawi.Features;
+
+namespace Torlenex.JTLWawi.Modell
+{
+    /// <summary>
+    /// Schnittstelle der Entität MerkmalSprache.
+    /// </summary>
+    public interface IMerkmalSprache : ILanguageEntity
+    {
+        IMerkmal Merkmal { get; set; }
+        int MerkmalId { get; set; }
+    }
+}

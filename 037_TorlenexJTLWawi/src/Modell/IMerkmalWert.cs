@@ -1,0 +1,13 @@
+namespace Torlenex.JTLWawi.Modell
+{
+    /// <summary>
+    /// Schnittstelle der Entität MerkmalWert.
+    /// </summary>
+    public interface IMerkmalWert : IEntity
+    {
+        IMerkmal Merkmal { get; set; }
+        int? MerkmalId { get; set; }
+        int MerkmalWertId { get; set; }
+        string Wert { get; }
+    }
+}

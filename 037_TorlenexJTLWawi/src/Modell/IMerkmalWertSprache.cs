@@ -1,0 +1,13 @@
+using Torlenex.JTLWawi.Features;
+
+namespace Torlenex.JTLWawi.Modell
+{
+    /// <summary>
+    /// Schnittstelle der Entität MerkmalWertSprache.
+    /// </summary>
+    public interface IMerkmalWertSprache : ILanguageEntity
+    {
+        int? MerkmalId { get; set; }
+        int MerkmalWertId { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace Torlenex.JTLWawi.Modell
+{
+    /// <summary>
+    /// Schnittstelle der Entität Preis.
+    /// </summary>
+    public interface IPreis : IEntity
+    {
+    }
+}

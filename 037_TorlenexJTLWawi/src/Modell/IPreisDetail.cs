@@ -1,0 +1,9 @@
+namespace Torlenex.JTLWawi.Modell
+{
+    /// <summary>
+    /// Schnittstelle der Entität PreisDetail.
+    /// </summary>
+    public interface IPreisDetail : IEntity
+    {
+    }
+}

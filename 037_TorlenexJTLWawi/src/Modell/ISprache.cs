@@ -1,0 +1,9 @@
+namespace Torlenex.JTLWawi.Modell
+{
+    /// <summary>
+    /// Schnittstelle der Entität Sprache.
+    /// </summary>
+    public interface ISprache : IEntity
+    {
+    }
+}

@@ -1,0 +1,10 @@
+namespace Torlenex.JTLWawi.Modell
+{
+    /// <summary>
+    /// Schnittstelle der Entität SteuerSchluessel.
+    /// </summary>
+    public interface ISteuerSchluessel : IEntity
+    {
+        int SteuerschluesselId { get; set; }
+    }
+}
