@@ -646,11 +646,11 @@ namespace Torlenex.JTLWawi
         #region JTL Wawi Wms v2.x Shipment
 
         /// <summary>
-        /// This orderId-based overload is a compile error through the Obsolete error flag. Use
+        /// This orderId-based overload is obsolete (a warning). Use
         /// SetWmsOrderReleaseAsync, which takes its options from a settings builder instead of
         /// three booleans.
         /// </summary>
-        [Obsolete("Use `SetWmsOrderReleaseAsync` instead. Will be removed in version 2.30.0.", true)]
+        [Obsolete("Use `SetWmsOrderReleaseAsync` instead. Will be removed in version 2.30.0.", false)]
         [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Advanced)]
         IOrderReleaseInformation SetWmsOrderRelease(int orderId, int userId, bool partDeliveryAllowed = false, bool prePickingEnabled = false, bool wmsDeliveryLocked = false);
 

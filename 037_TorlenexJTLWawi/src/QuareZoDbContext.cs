@@ -16,7 +16,7 @@ namespace Torlenex.JTLWawi
         static QuareZoDbContext()
         {
             // Set the database initializer to use the MigrateDatabaseToLatestVersion<T> initializer
-            Database.SetInitializer(new MigrateDatabaseToLatestVersion<QuareZoDbContext, Configuration>());
+            System.Data.Entity.Database.SetInitializer(new MigrateDatabaseToLatestVersion<QuareZoDbContext, Configuration>());
         }
 
         public QuareZoDbContext()

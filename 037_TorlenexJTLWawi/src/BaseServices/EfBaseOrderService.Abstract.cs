@@ -189,5 +189,11 @@ namespace Torlenex.JTLWawi.BaseServices
         public abstract IQueryable<Modell.Warehouse.IRearrangement> Rearrangements { get; }
 
         public abstract IQueryable<IBestellung101000> UnspecifiedOrders { get; }
+
+        /// <summary>Opens an order context with settings built by the public overload.</summary>
+        protected abstract IOrderManagementContext CreateOrderManagementContext(IOrderManagerSettings settings);
+
+        /// <summary>Writes the release of an order with settings built by the public overload.</summary>
+        protected abstract Task<IOrderReleaseInformation> SetWmsOrderReleaseAsync(int orderId, int userId, IWarehouseOrderReleaseSettings settings, CancellationToken cancellationToken);
     }
 }

@@ -101,7 +101,7 @@ namespace Torlenex.JTLWawi.Extensions
 
 			// The named argument skips any customer, so only the shop and customer group filter
 			// the result.
-			return @this.GetArticleStockInformation(shop.ShopId, customerGroup: customerGroup.KundenGruppenId);
+			return @this.GetArticleStockInformation(shop.ShopId, customerGroupId: customerGroup.KundenGruppenId);
 		}
 
 		/// <summary>
@@ -187,7 +187,7 @@ namespace Torlenex.JTLWawi.Extensions
 
 			// Customer is omitted through the named argument, so only the shop and customer group
 			// apply.
-			return @this.GetArticlePriceInformation(shop.ShopId, customerGroup: customerGroup.KundenGruppenId);
+			return @this.GetArticlePriceInformation(shop.ShopId, customerGroupId: customerGroup.KundenGruppenId);
 		}
 
 		/// <summary>

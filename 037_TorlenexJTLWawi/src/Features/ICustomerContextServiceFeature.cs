@@ -10,7 +10,7 @@ namespace Torlenex.JTLWawi.Features
     /// A Feature supporting to create a customer context for a existing
     /// or a yet-to-create customer
     /// </summary>
-    [Obsolete("Will be removed in version 3.0.0.", true)]
+    [Obsolete("Will be removed in version 3.0.0.", false)]
     [EditorBrowsable((EditorBrowsableState.Advanced))]
     public interface ICustomerContextServiceFeature : ICustomerService, ISupportFeatures<IBaseService>
     {

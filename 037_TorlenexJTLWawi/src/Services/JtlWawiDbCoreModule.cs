@@ -1,4 +1,5 @@
 using System;
+using Catel;
 using Catel.IoC;
 using Catel.Data;
 using Catel.Logging;

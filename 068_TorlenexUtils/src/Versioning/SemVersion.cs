@@ -223,5 +223,22 @@ namespace Torlenex.Utils.Versioning
 		public static explicit operator XSemVersion(string version) => version == null ? null : Parse(version);
 
 		public static explicit operator XSemVersion(Version version) => version == null ? null : new XSemVersion(version);
+
+		// A System.Version compares as the XSemVersion of its four numbers (no prerelease label).
+		public static bool operator ==(XSemVersion left, Version right) => VersionComparer.Default.Equals(left, (XSemVersion)right);
+
+		public static bool operator !=(XSemVersion left, Version right) => !(left == right);
+
+		public static bool operator <(XSemVersion left, Version right) => VersionComparer.Default.Compare(left, (XSemVersion)right) < 0;
+
+		public static bool operator >(XSemVersion left, Version right) => VersionComparer.Default.Compare(left, (XSemVersion)right) > 0;
+
+		public static bool operator <=(XSemVersion left, Version right) => VersionComparer.Default.Compare(left, (XSemVersion)right) <= 0;
+
+		public static bool operator >=(XSemVersion left, Version right) => VersionComparer.Default.Compare(left, (XSemVersion)right) >= 0;
+
+		public override bool Equals(object obj) => base.Equals(obj);
+
+		public override int GetHashCode() => base.GetHashCode();
 	}
 }

@@ -25,9 +25,18 @@ namespace Torlenex.Utils.Versioning
 
 		private readonly VersionComparison _mode;
 
+		private readonly bool _compareRevision;
+
 		public VersionComparer(VersionComparison versionComparison = VersionComparison.Default)
+			: this(versionComparison, true)
+		{
+		}
+
+		/// <param name="compareRevision">Whether the fourth number (revision) takes part in the comparison.</param>
+		public VersionComparer(VersionComparison versionComparison, bool compareRevision)
 		{
 			_mode = versionComparison;
+			_compareRevision = compareRevision;
 		}
 
 		public bool Equals(SemVersion x, SemVersion y)
@@ -52,7 +61,7 @@ namespace Torlenex.Utils.Versioning
 				return 0;
 			}
 
-			var hash = (obj.Major * 397) ^ (obj.Minor * 31) ^ (obj.Patch * 7) ^ obj.Revision4;
+			var hash = (obj.Major * 397) ^ (obj.Minor * 31) ^ (obj.Patch * 7) ^ (_compareRevision ? obj.Revision4 : 0);
 			if (_mode != VersionComparison.Version)
 			{
 				hash ^= StringComparer.OrdinalIgnoreCase.GetHashCode(obj.Prerelease);
@@ -86,7 +95,7 @@ namespace Torlenex.Utils.Versioning
 			var result = x.Major.CompareTo(y.Major);
 			if (result == 0) result = x.Minor.CompareTo(y.Minor);
 			if (result == 0) result = x.Patch.CompareTo(y.Patch);
-			if (result == 0) result = x.Revision4.CompareTo(y.Revision4);
+			if (result == 0 && _compareRevision) result = x.Revision4.CompareTo(y.Revision4);
 			if (result != 0 || _mode == VersionComparison.Version)
 			{
 				return result;

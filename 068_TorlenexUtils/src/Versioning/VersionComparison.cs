@@ -14,6 +14,10 @@ namespace Torlenex.Utils.Versioning
 		/// </summary>
 		Version,
 		/// <summary>
+		/// Another name for <see cref="Version"/>: the version numbers alone.
+		/// </summary>
+		VersionOnly = Version,
+		/// <summary>
 		/// "Ignores build metadata."
 		/// </summary>
 		VersionRelease,

@@ -284,7 +284,7 @@ namespace Catel.Caching.Policies
         {
         }
 
-        public static ExpirationPolicy Duration(TimeSpan duration) => new DurationExpirationPolicy(duration);
+        public static ExpirationPolicy Duration(TimeSpan duration, bool canReset = false) => new DurationExpirationPolicy(duration, canReset);
 
         public static ExpirationPolicy Absolute(DateTime absoluteExpirationDateTime) => new AbsoluteExpirationPolicy(absoluteExpirationDateTime);
 

@@ -87,6 +87,16 @@ namespace Catel.Data
             RaisePropertyChanged(((MemberExpression)propertyExpression.Body).Member.Name);
         }
 
+        protected void RaisePropertyChanged<TProperty>(Expression<Func<TProperty>> propertyExpression, object oldValue, object newValue)
+        {
+            RaisePropertyChanged(((MemberExpression)propertyExpression.Body).Member.Name, oldValue, newValue);
+        }
+
+        protected void RaisePropertyChanging<TProperty>(Expression<Func<TProperty>> propertyExpression)
+        {
+            PropertyChanging?.Invoke(this, new PropertyChangingEventArgs(((MemberExpression)propertyExpression.Body).Member.Name));
+        }
+
         protected void RaisePropertyChanged(string propertyName, object oldValue, object newValue)
         {
             RaisePropertyChanged(this, new AdvancedPropertyChangedEventArgs(this, propertyName, oldValue, newValue));

@@ -1,22 +1,64 @@
 // Small working replacement for Catel.Core, written from the callers: the exception service runs an
-// action; an exception of it goes on to the caller, as no exception handlers are registered here.
+// action; an exception that no registered handler matches goes on to the caller. A matching handler
+// is called; with a retry policy the action runs again until its retries are spent, then the
+// exception goes on to the caller.
 using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading;
 
 namespace Catel.ExceptionHandling
 {
     public interface IExceptionService
     {
         void Process(Action action);
+
+        IExceptionHandler Register<TException>(Action<TException> handler, Func<TException, bool> filter = null) where TException : Exception;
     }
 
     public class ExceptionService : IExceptionService
     {
+        private readonly List<IExceptionHandler> _handlers = new List<IExceptionHandler>();
+
+        public IExceptionHandler Register<TException>(Action<TException> handler, Func<TException, bool> filter = null) where TException : Exception
+        {
+            var exceptionHandler = new ExceptionHandler<TException>(handler, filter);
+            // One handler per exception type: services register theirs each time they are built.
+            lock (_handlers)
+            {
+                _handlers.RemoveAll(x => x.ExceptionType == typeof(TException));
+                _handlers.Add(exceptionHandler);
+            }
+            return exceptionHandler;
+        }
+
         public void Process(Action action)
         {
             if (action == null)
                 throw new ArgumentNullException(nameof(action));
 
-            action();
+            for (var attempt = 0; ; attempt++)
+            {
+                try
+                {
+                    action();
+                    return;
+                }
+                catch (Exception exception)
+                {
+                    IExceptionHandler handler;
+                    lock (_handlers)
+                        handler = _handlers.FirstOrDefault(x => x.Matches(exception));
+                    if (handler == null)
+                        throw;
+
+                    handler.Handle(exception);
+                    if (handler.RetryPolicy == null || attempt >= handler.RetryPolicy.NumberOfTimes)
+                        throw;
+
+                    Thread.Sleep(handler.RetryPolicy.Interval);
+                }
+            }
         }
     }
 }

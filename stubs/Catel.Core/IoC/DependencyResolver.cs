@@ -177,6 +177,9 @@ namespace Catel.IoC
         public static TService TryResolveType<TService>(this IServiceLocator serviceLocator, object tag = null)
             => serviceLocator.IsTypeRegistered(typeof(TService), tag) ? (TService)serviceLocator.ResolveType(typeof(TService), tag) : default(TService);
 
+        public static TService TryResolve<TService>(this IServiceLocator serviceLocator, object tag = null)
+            => serviceLocator.TryResolveType<TService>(tag);
+
         public static System.Collections.Generic.IEnumerable<TService> ResolveTypes<TService>(this IServiceLocator serviceLocator)
             => serviceLocator.ResolveTypes(typeof(TService)).Cast<TService>();
 

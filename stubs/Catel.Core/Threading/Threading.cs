@@ -67,4 +67,9 @@ namespace Catel.Threading
     {
         public static readonly Task Completed = Task.FromResult(true);
     }
+
+    public static class TaskHelper<T>
+    {
+        public static Task<T> FromResult(T result) => Task.FromResult(result);
+    }
 }

@@ -1,9 +1,9 @@
 namespace Torlenex.JTLWawi.Features.Model
 {
     /// <summary>
-    /// Katalogdaten eines Artikels in einem Shop; nach der Verarbeitung wird er als erledigt markiert.
+    /// Katalogdaten eines Artikels in einem Shop (mit Preis, wie die Preisabfragen); nach der Verarbeitung wird er als erledigt markiert.
     /// </summary>
-    public interface IArticleCatalogInformation : IArticleBaseInformation
+    public interface IArticleCatalogInformation : IArticlePriceInformation
     {
         /// <summary>
         /// Markiert den Eintrag als verarbeitet (<see cref="IArticleBaseInformation.IsFinished"/>).

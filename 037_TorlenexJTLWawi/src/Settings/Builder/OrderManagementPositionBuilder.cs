@@ -184,7 +184,7 @@ namespace Torlenex.JTLWawi.Settings.Builder
         {
             // The three product overloads each keep exactly one way of identifying the article and
             // clear the other two, so the last call decides.
-            _model.PositionType = NPosType.Artikel;
+            _model.PositionType = NPosType.ArticlePosition;
             _model.ProductId = productId;
             _model.ProductNumber = May<string>.NoValue;
             _model.Product = May<IArtikel>.NoValue;
@@ -198,7 +198,7 @@ namespace Torlenex.JTLWawi.Settings.Builder
         /// <returns>Der IOrderManagementPositionBuilder um weitere aktionen an zu hängen.</returns>
         public IOrderManagementPositionBuilder AsProductPosition(string productNumberOrGtin)
         {
-            _model.PositionType = NPosType.Artikel;
+            _model.PositionType = NPosType.ArticlePosition;
             _model.ProductId = May<int>.NoValue;
             // A null string is still stored as a set value.
             _model.ProductNumber = productNumberOrGtin;
@@ -213,7 +213,7 @@ namespace Torlenex.JTLWawi.Settings.Builder
         /// <returns>Der IOrderManagementPositionBuilder um weitere aktionen an zu hängen.</returns>
         public IOrderManagementPositionBuilder AsProductPosition(IArtikel product)
         {
-            _model.PositionType = NPosType.Artikel;
+            _model.PositionType = NPosType.ArticlePosition;
             _model.ProductId = May<int>.NoValue;
             _model.ProductNumber = May<string>.NoValue;
             _model.Product = new May<IArtikel>(product);

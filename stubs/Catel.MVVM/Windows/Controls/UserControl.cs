@@ -19,6 +19,8 @@ namespace Catel.Windows.Controls
                 var newViewModel = e.NewValue as IViewModel;
                 if (!ReferenceEquals(oldViewModel, newViewModel))
                 {
+                    _disconnectViewProperties?.Invoke();
+                    _disconnectViewProperties = Catel.MVVM.Views.ViewToViewModelMappings.Connect(this, newViewModel);
                     ViewModelChanged?.Invoke(this, EventArgs.Empty);
                 }
             };
@@ -29,6 +31,8 @@ namespace Catel.Windows.Controls
         {
             DataContext = viewModel;
         }
+
+        private Action _disconnectViewProperties;
 
         public IViewModel ViewModel => DataContext as IViewModel;
 
