@@ -11,6 +11,7 @@ using Torlenex.JTLWawi.JtlWawi1_0.Entities;
 using Torlenex.JTLWawi.JtlWawi1_0.Storage;
 using Torlenex.JTLWawi.Modell;
 using Torlenex.JTLWawi.Modell.AttributeUsage;
+using IAttribut = Torlenex.JTLWawi.Modell.AttributeUsage.IAttribut;
 
 namespace Torlenex.JTLWawi.JtlWawi1_0
 {

@@ -21,7 +21,7 @@ using Torlenex.JTLWawi.JtlWawi1_0.Storage;
 using Torlenex.JTLWawi.Modell;
 using Torlenex.JTLWawi.Modell.V100000;
 using Torlenex.Utils.Service;
-using static Torlenex.JTLWawi.JtlWawi1_0.SharedJtlWawiDb1_0.AttributeHelper;
+using static SharedJtlWawiDb1_0.AttributeHelper;
 using SynchronizationContext = Catel.Threading.SynchronizationContext;
 
 namespace Torlenex.JTLWawi.JtlWawi1_0

@@ -14,7 +14,6 @@ using Torlenex.JTLWawi.Modell;
 using Torlenex.JTLWawi.Modell.ProductManagement;
 using Torlenex.JTLWawi.Settings;
 using Torlenex.Utils;
-using LogManager = Torlenex.JTLWawi.BaseServices.LogManager;
 
 namespace Torlenex.JTLWawi.JtlWawi1_0
 {

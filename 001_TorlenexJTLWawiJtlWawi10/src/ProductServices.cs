@@ -14,7 +14,6 @@ using Torlenex.JTLWawi.Features;
 using Torlenex.JTLWawi.JtlWawi1_0.Entities;
 using Torlenex.JTLWawi.JtlWawi1_0.Storage;
 using Torlenex.JTLWawi.Modell;
-using API = Torlenex.JTLWawi.Modell.API;
 
 namespace Torlenex.JTLWawi.JtlWawi1_0
 {

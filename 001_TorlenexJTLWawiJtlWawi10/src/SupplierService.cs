@@ -1,6 +1,5 @@
 using Torlenex.JTLWawi.BaseServices;
 using Torlenex.JTLWawi.JtlWawi1_0.Storage;
-using Catel.Diagnostics;
 using DelegateDecompiler;
 using System.Linq;
 using Torlenex.JTLWawi.Modell;
@@ -8,7 +7,6 @@ using Torlenex.JTLWawi.JtlWawi1_0.Entities;
 using System.Collections.Generic;
 using System.Data.Entity;
 using Torlenex.JTLWawi.Features;
-using Telerik.Windows.Data;
 using System;
 using Catel;
 using System.ComponentModel;

@@ -19,7 +19,6 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
 {
     using Common.Logging;
     using Entities;
-    using static Utils.Localization;
 
     internal partial class WarehouseManagementService :
         EfBaseWareHouseManagementService<JtlWawiDbContext, WarehouseManagementService>

@@ -19,7 +19,6 @@ using Torlenex.JTLWawi.Modell;
 using Torlenex.JTLWawi.Modell.Warehouse;
 using Torlenex.JTLWawi.Settings.Builder;
 
-using WarehouseStatus = Torlenex.JTLWawi.JtlWawi1_0.Shared.WarehouseStatus;
 
 namespace Torlenex.JTLWawi.JtlWawi1_0
 {

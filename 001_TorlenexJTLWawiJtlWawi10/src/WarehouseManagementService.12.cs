@@ -17,7 +17,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
         #region Overrides of EfBaseWareHouseManagementService<JtlWawiDbContext>
 
         /// <inheritdoc />
-        protected override bool IsValidShopOrderId(int orderId)
+        protected bool IsValidShopOrderId(int orderId)
         {
             // Orders without a shop order id never match; the HasValue check keeps the null
             // comparison out of the generated SQL.

@@ -23,10 +23,10 @@ using EntityState = System.Data.Entity.EntityState;
 namespace Torlenex.JTLWawi.JtlWawi1_0
 {
   partial class WarehouseManagementService : EfBaseWareHouseManagementService<JtlWawiDbContext, WarehouseManagementService>, IWareHouseManagementService
-    , Features.IWareHouseManagementRearrangementService
-    , Features.IWareHouseManagementAsyncService
+    , JTLWawi.Features.IWareHouseManagementRearrangementService
+    , JTLWawi.Features.IWareHouseManagementAsyncService
   {
-    async Task<IReadOnlyCollection<string>> Features.IWareHouseManagementAsyncService.GetLotsAsync(int productId, CancellationToken cancellationToken)
+    async Task<IReadOnlyCollection<string>> JTLWawi.Features.IWareHouseManagementAsyncService.GetLotsAsync(int productId, CancellationToken cancellationToken)
     {
       // Only lots with remaining stock count; rows with a null or empty lot number are dropped,
       // and Distinct removes repeats so a lot booked in several incoming rows appears once.

@@ -11,7 +11,6 @@ using Torlenex.JTLWawi.JtlWawi1_0.Storage;
 using Torlenex.JTLWawi.Modell.Warehouse;
 
 
-using EntityState = Torlenex.JTLWawi.Modell.EntityState;
 
 namespace Torlenex.JTLWawi.JtlWawi1_0
 {

@@ -10,7 +10,6 @@ using Torlenex.JTLWawi.JtlWawi1_0.Entities;
 using Torlenex.JTLWawi.JtlWawi1_0.Storage;
 using Torlenex.JTLWawi.Modell;
 using System.Data.Entity;
-using Catel.Extensions.EntityFramework6;
 
 namespace Torlenex.JTLWawi.JtlWawi1_0
 {
@@ -159,7 +158,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
         /// <summary>
         /// Only the disposal check runs here; this service has nothing to reload.
         /// </summary>
-        public override async Task RefreshDataAsync(bool force, CancellationToken cancellationToken)
+        public async Task RefreshDataAsync(bool force, CancellationToken cancellationToken)
         {
             CheckDisposed();
         }

@@ -16,8 +16,8 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
     /// <seealso cref="Torlenex.JTLWawi.Features.IWareHouseManagementRearrangementService" />
     internal partial class WarehouseManagementService : EfBaseWareHouseManagementService<JtlWawiDbContext, WarehouseManagementService>,
         IWareHouseManagementService,
-        Features.IWareHouseManagementRearrangementService,
-        Features.IWareHouseManagementAsyncService
+        JTLWawi.Features.IWareHouseManagementRearrangementService,
+        JTLWawi.Features.IWareHouseManagementAsyncService
     {
 
         /// <summary>

@@ -36,7 +36,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
         /// <summary>
         /// Wareneingang buchen
         /// </summary>
-        public override async Task BookStockInAsync(IStockInSettings configuration, CancellationToken cancellationToken)
+        public async Task BookStockInAsync(IStockInSettings configuration, CancellationToken cancellationToken)
         {
             var productId = configuration.ProductOrBundleId;
             decimal multiplier = 1;

@@ -19,6 +19,7 @@ namespace Torlenex.Core
     using Torlenex.Core.Saver.Differ;
     using Torlenex.Core.Services;
     using Torlenex.Core.Services.Implementation;
+    using Torlenex.Core.Services.NumberCircle;
     using Torlenex.Core.Store;
     using Torlenex.Core.Store.Filter;
     using Torlenex.Core.Store.Impl;
@@ -145,7 +146,7 @@ namespace Torlenex.Core
             serviceLocator.RegisterTypeIfNotYetRegistered<IPriceGeneratorService, PriceGeneratorServiceDefault>();
             serviceLocator.RegisterType<IObfuscateService, ObfuscateService>(RegistrationType.Singleton, true);
 
-            serviceLocator.RegisterTypeIfNotYetRegistered<IEntityAnalyzer, EntityAnalyzer>();
+            serviceLocator.RegisterTypeIfNotYetRegistered<IEntityAnalyzer, EntityAnalyzer.EntityAnalyzer>();
 
             serviceLocator.RegisterType<IPluginSorterService, PluginSorterServiceImpl>(RegistrationType.Transient, true);
             serviceLocator.RegisterTypeIfNotYetRegistered<ICorePluginInitializerService, CorePluginIntializerService>();

@@ -8,7 +8,7 @@ namespace Torlenex.Mvvm
     /// <summary>Registers the MVVM services (dialogs, messages, dispatcher, commands, themes) in a service locator.</summary>
     public static class MvvmModule
     {
-        public static void UseMvvm(IServiceLocator serviceLocator)
+        public static void UseMvvm(this IServiceLocator serviceLocator)
         {
             serviceLocator.RegisterType(typeof(IDispatcherService), typeof(DispatcherService), null, RegistrationType.Singleton, false);
             serviceLocator.RegisterType(typeof(IUIVisualizerService), typeof(UIVisualizerService), null, RegistrationType.Singleton, false);

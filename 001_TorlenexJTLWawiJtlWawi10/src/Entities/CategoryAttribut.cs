@@ -4,6 +4,7 @@ using System.ComponentModel.DataAnnotations.Schema;
 using Torlenex.JTLWawi.JtlWawi1_0.Ef;
 using Torlenex.JTLWawi.Modell;
 using Torlenex.JTLWawi.Modell.AttributeUsage;
+using IAttribut = Torlenex.JTLWawi.Modell.AttributeUsage.IAttribut;
 using Torlenex.JTLWawi.Modell.ProductManagement;
 
 namespace Torlenex.JTLWawi.JtlWawi1_0.Entities

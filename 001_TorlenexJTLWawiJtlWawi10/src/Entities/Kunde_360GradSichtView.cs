@@ -6,9 +6,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
   using System.Data.Entity;
   using AutoMapper;
   using Catel.Data;
-  using Catel.MVVM;
   using Catel.Runtime.Serialization;
-  using Catel.Runtime.Serialization.Json;
 
   
   public partial class Kunde_360GradSichtView

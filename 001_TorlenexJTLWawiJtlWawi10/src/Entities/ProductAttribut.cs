@@ -8,6 +8,7 @@ using Torlenex.JTLWawi.Features;
 using Torlenex.JTLWawi.JtlWawi1_0.Ef;
 using Torlenex.JTLWawi.Modell;
 using Torlenex.JTLWawi.Modell.AttributeUsage;
+using IAttribut = Torlenex.JTLWawi.Modell.AttributeUsage.IAttribut;
 using Torlenex.JTLWawi.Modell.ProductManagement;
 using System.Linq.Expressions;
 using AutoMapper;

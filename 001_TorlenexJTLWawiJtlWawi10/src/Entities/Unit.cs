@@ -19,9 +19,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
     using Catel;
     using Catel.Data;
     using Catel.Logging;
-    using Catel.Linq;
     using Catel.Runtime.Serialization;
-    using Catel.Text;
     using DelegateDecompiler;
     using Modell;
     using Modell.V100000;

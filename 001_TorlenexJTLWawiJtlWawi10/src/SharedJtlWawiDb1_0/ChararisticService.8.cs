@@ -9,7 +9,6 @@ using Torlenex.JTLWawi.Extensions;
 using Torlenex.JTLWawi.JtlWawi1_0.Entities;
 using Torlenex.JTLWawi.JtlWawi1_0.Storage;
 using Torlenex.JTLWawi.Modell;
-using CharacteristicType = Torlenex.JTLWawi.Modell.CharacteristicType;
 using IMerkmalWert = Torlenex.JTLWawi.Modell.IMerkmalWert;
 
 namespace SharedJtlWawiDb1_0

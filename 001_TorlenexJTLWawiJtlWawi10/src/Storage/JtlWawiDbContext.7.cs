@@ -8,7 +8,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
     using System.Data.SqlClient;
     using Torlenex.JTLWawi.JtlWawi1_0.Entities;
 
-    public partial class JtlWawiDbContext : DbContext, Torlenex.JTLWawi.JtlWawi1_0.IJtlWawiDbContext
+    public partial class JtlWawiDbContext : DbContext, Torlenex.JTLWawi.JtlWawi1_0.Storage.IJtlWawiDbContext
     {
         /// <summary>
         /// EF6 finds every public DbSet property on the context and assigns it when the context is

@@ -23,7 +23,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
         /// The key is generated through JtlPkGenerated for tBestellungAttribute, so leave it unset
         /// on insert.
         /// </summary>
-        [JtlPkGeneratedAttribute(tableName: @"tBestellungAttribute")]
+        [JtlPkGeneratedAttribute(name: @"tBestellungAttribute")]
         public int BestellAttributeId { get; set; }
         public int BestellungsId { get; set; }
         public string Name { get; set; }

@@ -22,7 +22,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
         /// <summary>
         /// The key is generated through JtlPkGenerated for tBestellHinweis.
         /// </summary>
-        [JtlPkGeneratedAttribute(tableName: @"tBestellHinweis")]
+        [JtlPkGeneratedAttribute(name: @"tBestellHinweis")]
         public int OrderCommentId { get; set; }
         public string Comment { get; set; }
         public byte[] Rowversion { get; set; }

@@ -366,32 +366,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
         /// Gets a database table contents,
         /// add, modify or delete entries.
         /// </summary>
-        System.Data.Entity.DbSet<Bestellnr> Bestellnrs { get; set; }
-        /// <summary>
-        /// Gets a database table contents,
-        /// add, modify or delete entries.
-        /// </summary>
-        System.Data.Entity.DbSet<BestellungAlt> BestellungAlts { get; set; }
-        /// <summary>
-        /// Gets a database table contents,
-        /// add, modify or delete entries.
-        /// </summary>
-        System.Data.Entity.DbSet<BestellungAttributeKey> BestellungAttributeKeys { get; set; }
-        /// <summary>
-        /// Gets a database table contents,
-        /// add, modify or delete entries.
-        /// </summary>
-        System.Data.Entity.DbSet<BestellungColor> BestellungColors { get; set; }
-        /// <summary>
-        /// Gets a database table contents,
-        /// add, modify or delete entries.
-        /// </summary>
         System.Data.Entity.DbSet<BestellungEckdatenView> BestellungEckdatenViews { get; set; }
-        /// <summary>
-        /// Gets a database table contents,
-        /// add, modify or delete entries.
-        /// </summary>
-        System.Data.Entity.DbSet<BestellungGebuehr> BestellungGebuehrs { get; set; }
         /// <summary>
         /// Gets a database table contents,
         /// add, modify or delete entries.
@@ -846,11 +821,6 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
         /// Gets a database table contents,
         /// add, modify or delete entries.
         /// </summary>
-        System.Data.Entity.DbSet<Einkauf_BestellvorschlagPlugin> Einkauf_BestellvorschlagPlugins { get; set; }
-        /// <summary>
-        /// Gets a database table contents,
-        /// add, modify or delete entries.
-        /// </summary>
         System.Data.Entity.DbSet<EinstellungenView> EinstellungenViews { get; set; }
         /// <summary>
         /// Gets a database table contents,
@@ -1196,16 +1166,6 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
         /// Gets a database table contents,
         /// add, modify or delete entries.
         /// </summary>
-        System.Data.Entity.DbSet<FulfillmentNetwork_RetoureInfoView> FulfillmentNetwork_RetoureInfoViews { get; set; }
-        /// <summary>
-        /// Gets a database table contents,
-        /// add, modify or delete entries.
-        /// </summary>
-        System.Data.Entity.DbSet<FulfillmentNetwork_RetoureView> FulfillmentNetwork_RetoureViews { get; set; }
-        /// <summary>
-        /// Gets a database table contents,
-        /// add, modify or delete entries.
-        /// </summary>
         System.Data.Entity.DbSet<FulfillmentNetwork_ScopeType> FulfillmentNetwork_ScopeTypes { get; set; }
         /// <summary>
         /// Gets a database table contents,
@@ -1301,11 +1261,6 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
         /// Gets a database table contents,
         /// add, modify or delete entries.
         /// </summary>
-        System.Data.Entity.DbSet<GutschriftSperre> GutschriftSperres { get; set; }
-        /// <summary>
-        /// Gets a database table contents,
-        /// add, modify or delete entries.
-        /// </summary>
         System.Data.Entity.DbSet<HintergrundDienst> HintergrundDiensts { get; set; }
         /// <summary>
         /// Gets a database table contents,
@@ -1392,31 +1347,6 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
         /// add, modify or delete entries.
         /// </summary>
         System.Data.Entity.DbSet<InteropQueue> InteropQueues { get; set; }
-        /// <summary>
-        /// Gets a database table contents,
-        /// add, modify or delete entries.
-        /// </summary>
-        System.Data.Entity.DbSet<Intervall> Intervalls { get; set; }
-        /// <summary>
-        /// Gets a database table contents,
-        /// add, modify or delete entries.
-        /// </summary>
-        System.Data.Entity.DbSet<Intervallauftrag> Intervallauftrags { get; set; }
-        /// <summary>
-        /// Gets a database table contents,
-        /// add, modify or delete entries.
-        /// </summary>
-        System.Data.Entity.DbSet<Intervallpos> Intervallpos { get; set; }
-        /// <summary>
-        /// Gets a database table contents,
-        /// add, modify or delete entries.
-        /// </summary>
-        System.Data.Entity.DbSet<Intervallposeigenschaft> Intervallposeigenschafts { get; set; }
-        /// <summary>
-        /// Gets a database table contents,
-        /// add, modify or delete entries.
-        /// </summary>
-        System.Data.Entity.DbSet<IntervallZahlungsInfo> IntervallZahlungsInfoes { get; set; }
         /// <summary>
         /// Gets a database table contents,
         /// add, modify or delete entries.
@@ -1552,11 +1482,6 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
         /// add, modify or delete entries.
         /// </summary>
         System.Data.Entity.DbSet<LagerbestandExView> LagerbestandExViews { get; set; }
-        /// <summary>
-        /// Gets a database table contents,
-        /// add, modify or delete entries.
-        /// </summary>
-        System.Data.Entity.DbSet<LagerbestandFbaView> LagerbestandFbaViews { get; set; }
         /// <summary>
         /// Gets a database table contents,
         /// add, modify or delete entries.
@@ -1841,11 +1766,6 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
         /// Gets a database table contents,
         /// add, modify or delete entries.
         /// </summary>
-        System.Data.Entity.DbSet<NutzungsDaten> NutzungsDatens { get; set; }
-        /// <summary>
-        /// Gets a database table contents,
-        /// add, modify or delete entries.
-        /// </summary>
         System.Data.Entity.DbSet<OauthConfig> OauthConfigs { get; set; }
         /// <summary>
         /// Gets a database table contents,
@@ -1876,37 +1796,12 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
         /// Gets a database table contents,
         /// add, modify or delete entries.
         /// </summary>
-        System.Data.Entity.DbSet<OrderCampagne> OrderCampagnes { get; set; }
-        /// <summary>
-        /// Gets a database table contents,
-        /// add, modify or delete entries.
-        /// </summary>
-        System.Data.Entity.DbSet<OrderComment> OrderComments { get; set; }
-        /// <summary>
-        /// Gets a database table contents,
-        /// add, modify or delete entries.
-        /// </summary>
-        System.Data.Entity.DbSet<OrderDocument> OrderDocuments { get; set; }
-        /// <summary>
-        /// Gets a database table contents,
-        /// add, modify or delete entries.
-        /// </summary>
         System.Data.Entity.DbSet<OrderInformation> OrderInformations { get; set; }
         /// <summary>
         /// Gets a database table contents,
         /// add, modify or delete entries.
         /// </summary>
-        System.Data.Entity.DbSet<OrderLabel> OrderLabels { get; set; }
-        /// <summary>
-        /// Gets a database table contents,
-        /// add, modify or delete entries.
-        /// </summary>
         System.Data.Entity.DbSet<OrderPosition> OrderPositions { get; set; }
-        /// <summary>
-        /// Gets a database table contents,
-        /// add, modify or delete entries.
-        /// </summary>
-        System.Data.Entity.DbSet<OrderPositionProperty> OrderPositionProperties { get; set; }
         /// <summary>
         /// Gets a database table contents,
         /// add, modify or delete entries.
@@ -1932,11 +1827,6 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
         /// add, modify or delete entries.
         /// </summary>
         System.Data.Entity.DbSet<PickList> PickLists { get; set; }
-        /// <summary>
-        /// Gets a database table contents,
-        /// add, modify or delete entries.
-        /// </summary>
-        System.Data.Entity.DbSet<PicklistenVorschauSync> PicklistenVorschauSyncs { get; set; }
         /// <summary>
         /// Gets a database table contents,
         /// add, modify or delete entries.
@@ -2106,21 +1996,6 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
         /// Gets a database table contents,
         /// add, modify or delete entries.
         /// </summary>
-        System.Data.Entity.DbSet<PreischeckArtikelId> PreischeckArtikelIds { get; set; }
-        /// <summary>
-        /// Gets a database table contents,
-        /// add, modify or delete entries.
-        /// </summary>
-        System.Data.Entity.DbSet<PreischeckPlattform> PreischeckPlattforms { get; set; }
-        /// <summary>
-        /// Gets a database table contents,
-        /// add, modify or delete entries.
-        /// </summary>
-        System.Data.Entity.DbSet<PreischeckUserPattern> PreischeckUserPatterns { get; set; }
-        /// <summary>
-        /// Gets a database table contents,
-        /// add, modify or delete entries.
-        /// </summary>
         System.Data.Entity.DbSet<PreisExportVorlage> PreisExportVorlages { get; set; }
         /// <summary>
         /// Gets a database table contents,
@@ -2166,21 +2041,6 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
         /// Gets a database table contents,
         /// add, modify or delete entries.
         /// </summary>
-        System.Data.Entity.DbSet<PriceCheck> PriceChecks { get; set; }
-        /// <summary>
-        /// Gets a database table contents,
-        /// add, modify or delete entries.
-        /// </summary>
-        System.Data.Entity.DbSet<PriceCheckCurrency> PriceCheckCurrencies { get; set; }
-        /// <summary>
-        /// Gets a database table contents,
-        /// add, modify or delete entries.
-        /// </summary>
-        System.Data.Entity.DbSet<PriceCheckShipment> PriceCheckShipments { get; set; }
-        /// <summary>
-        /// Gets a database table contents,
-        /// add, modify or delete entries.
-        /// </summary>
         System.Data.Entity.DbSet<PriceDetail> PriceDetails { get; set; }
         /// <summary>
         /// Gets a database table contents,
@@ -2217,11 +2077,6 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
         /// add, modify or delete entries.
         /// </summary>
         System.Data.Entity.DbSet<ProductImagePlattformSeo> ProductImagePlattformSeos { get; set; }
-        /// <summary>
-        /// Gets a database table contents,
-        /// add, modify or delete entries.
-        /// </summary>
-        System.Data.Entity.DbSet<ProductLabel> ProductLabels { get; set; }
         /// <summary>
         /// Gets a database table contents,
         /// add, modify or delete entries.
@@ -2362,11 +2217,6 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
         /// add, modify or delete entries.
         /// </summary>
         System.Data.Entity.DbSet<RepricerProcess> RepricerProcesses { get; set; }
-        /// <summary>
-        /// Gets a database table contents,
-        /// add, modify or delete entries.
-        /// </summary>
-        System.Data.Entity.DbSet<Reservation> Reservations { get; set; }
         /// <summary>
         /// Gets a database table contents,
         /// add, modify or delete entries.
@@ -2512,11 +2362,6 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
         /// add, modify or delete entries.
         /// </summary>
         System.Data.Entity.DbSet<Shipping_Package> Shipping_Packages { get; set; }
-        /// <summary>
-        /// Gets a database table contents,
-        /// add, modify or delete entries.
-        /// </summary>
-        System.Data.Entity.DbSet<Shipping_PrintDocumentType> Shipping_PrintDocumentTypes { get; set; }
         /// <summary>
         /// Gets a database table contents,
         /// add, modify or delete entries.
@@ -2936,11 +2781,6 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
         /// Gets a database table contents,
         /// add, modify or delete entries.
         /// </summary>
-        System.Data.Entity.DbSet<Ticketsystem_GeleseneEmail> Ticketsystem_GeleseneEmails { get; set; }
-        /// <summary>
-        /// Gets a database table contents,
-        /// add, modify or delete entries.
-        /// </summary>
         System.Data.Entity.DbSet<Ticketsystem_LabelBenutzergruppeRechte> Ticketsystem_LabelBenutzergruppeRechtes { get; set; }
         /// <summary>
         /// Gets a database table contents,
@@ -3186,37 +3026,12 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
         /// Gets a database table contents,
         /// add, modify or delete entries.
         /// </summary>
-        System.Data.Entity.DbSet<Verkauf_AuftragPositionAttribut> Verkauf_AuftragPositionAttributs { get; set; }
-        /// <summary>
-        /// Gets a database table contents,
-        /// add, modify or delete entries.
-        /// </summary>
-        System.Data.Entity.DbSet<Verkauf_StandardadresseView> Verkauf_StandardadresseViews { get; set; }
-        /// <summary>
-        /// Gets a database table contents,
-        /// add, modify or delete entries.
-        /// </summary>
-        System.Data.Entity.DbSet<Verkauf_StandardBestellungCacheView> Verkauf_StandardBestellungCacheViews { get; set; }
-        /// <summary>
-        /// Gets a database table contents,
-        /// add, modify or delete entries.
-        /// </summary>
-        System.Data.Entity.DbSet<Verkauf_StandardBestellungView> Verkauf_StandardBestellungViews { get; set; }
-        /// <summary>
-        /// Gets a database table contents,
-        /// add, modify or delete entries.
-        /// </summary>
         System.Data.Entity.DbSet<Verkauf_Vorgangsstatu> Verkauf_Vorgangsstatus { get; set; }
         /// <summary>
         /// Gets a database table contents,
         /// add, modify or delete entries.
         /// </summary>
         System.Data.Entity.DbSet<Versand_BestellPosLieferInfoProLagerView> Versand_BestellPosLieferInfoProLagerViews { get; set; }
-        /// <summary>
-        /// Gets a database table contents,
-        /// add, modify or delete entries.
-        /// </summary>
-        System.Data.Entity.DbSet<Versand_BestellPosLieferInfoProLagerVirtuellView> Versand_BestellPosLieferInfoProLagerVirtuellViews { get; set; }
         /// <summary>
         /// Gets a database table contents,
         /// add, modify or delete entries.
@@ -3257,26 +3072,6 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
         /// add, modify or delete entries.
         /// </summary>
         System.Data.Entity.DbSet<VersandInfo> VersandInfoes { get; set; }
-        /// <summary>
-        /// Gets a database table contents,
-        /// add, modify or delete entries.
-        /// </summary>
-        System.Data.Entity.DbSet<VersandIntern_BestellPosLieferInfoFifo2012View> VersandIntern_BestellPosLieferInfoFifo2012View { get; set; }
-        /// <summary>
-        /// Gets a database table contents,
-        /// add, modify or delete entries.
-        /// </summary>
-        System.Data.Entity.DbSet<VersandIntern_BestellPosLieferInfoNonFifoView> VersandIntern_BestellPosLieferInfoNonFifoViews { get; set; }
-        /// <summary>
-        /// Gets a database table contents,
-        /// add, modify or delete entries.
-        /// </summary>
-        System.Data.Entity.DbSet<VersandIntern_BestellPosLieferInfoProLagerFifo2012View> VersandIntern_BestellPosLieferInfoProLagerFifo2012View { get; set; }
-        /// <summary>
-        /// Gets a database table contents,
-        /// add, modify or delete entries.
-        /// </summary>
-        System.Data.Entity.DbSet<VersandIntern_BestellPosLieferInfoProLagerNonFifoView> VersandIntern_BestellPosLieferInfoProLagerNonFifoViews { get; set; }
         /// <summary>
         /// Gets a database table contents,
         /// add, modify or delete entries.
@@ -3661,16 +3456,6 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
         /// Gets a database table contents,
         /// add, modify or delete entries.
         /// </summary>
-        System.Data.Entity.DbSet<Zahlungsabgleich_OffenerPostenView> Zahlungsabgleich_OffenerPostenViews { get; set; }
-        /// <summary>
-        /// Gets a database table contents,
-        /// add, modify or delete entries.
-        /// </summary>
-        System.Data.Entity.DbSet<Zahlungsabgleich_OffenerPostenZahlungView> Zahlungsabgleich_OffenerPostenZahlungViews { get; set; }
-        /// <summary>
-        /// Gets a database table contents,
-        /// add, modify or delete entries.
-        /// </summary>
         System.Data.Entity.DbSet<Zahlungsabgleich_OffenerUmsatzView> Zahlungsabgleich_OffenerUmsatzViews { get; set; }
         /// <summary>
         /// Gets a database table contents,
@@ -3766,18 +3551,6 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
         /// </summary>
         int Abgleich_SpKategorieShopsichtbarkeitFuerKindartikelVererbenRekursiv(int? kShop, int? kKategorie, int? nLoeschen);
         /// <summary>
-        /// The arguments are positional and must match the procedure's parameter list in order and
-        /// type. Adding or reordering a parameter on the database side needs the same change here.
-        /// </summary>
-        int Amazon_SpAmazonPosAendern(int? kAmazonBestellungPos, int? kAmazonBestellung, string cArtNr, string cName, int? nQuantityPurchased, decimal? fItemPrice, decimal? fItemTax, decimal? fShippingPrice, decimal? fShippingTax, string cOrderItemId, int? nVersandt, string cCarrier, string cTrackingNumber, DateTime? dEstimatedArrivalDate, string cFulfillmentCenterId, string cFullfillmentChannel, string cMerchantOrderItemid, int? nErrorCode, string cErrorMessage, DateTime? dErrorErstellt, decimal? fGeschenkverpackungKosten, string cGeschenkverpackungTyp, string cGrusstext, byte? nGeschenk, int? kFulfillmentAuftragPos, string cCustomUrl, string cCustomJson);
-        /// <summary>
-        /// The new row's key comes back only through kAmazonBestellungPos. It is null when the
-        /// procedure does not assign it, so check it before use. The order of the custom arguments
-        /// here (nCustom, cCustomJson, cCustomUrl) differs from the change call above (cCustomUrl,
-        /// cCustomJson).
-        /// </summary>
-        int Amazon_SpAmazonPosAnlegen(int? kAmazonBestellung, string cArtNr, string cName, int? nQuantityPurchased, decimal? fItemPrice, decimal? fItemTax, decimal? fShippingPrice, decimal? fShippingTax, string cOrderItemId, int? nVersandt, string cCarrier, string cTrackingNumber, DateTime? dEstimatedArrivalDate, string cFulfillmentCenterId, string cFullfillmentChannel, string cMerchantOrderItemid, int? nErrorCode, string cErrorMessage, DateTime? dErrorErstellt, decimal? fGeschenkverpackungKosten, string cGeschenkverpackungTyp, string cGrusstext, byte? nGeschenk, int? kFulfillmentAuftragPos, bool? nCustom, string cCustomJson, string cCustomUrl, string cShipCountry, out int? kAmazonBestellungPos);
-        /// <summary>
         /// This takes only the key. The int result is the procedure's return value, not a row
         /// count.
         /// </summary>
@@ -3792,66 +3565,10 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
         /// </summary>
         int Amazon_SplitFulfillmentPositionen(int? kFulfillmentAuftrag, int? kLieferschein, int? nFulfillmentDienstleister);
         /// <summary>
-        /// The DataTable's columns must match the table type the procedure expects. A mismatch
-        /// fails at execution, not at compile time.
-        /// </summary>
-        int Artikel_SpAktualisiereVarkombivater(DataTable artikel, int? kArtikel);
-        /// <summary>
         /// The two article keys name a source and a destination. Passing them in the wrong order
         /// swaps the direction of the operation.
         /// </summary>
         int Artikel_SpWarenbestaendeUmbuchenNachLoeschenVonZustand(int? kBenutzer, int? kArtikelSource, int? kArtikelDestination, string kKommentarFuerLog);
-        /// <summary>
-        /// The keys go in one DataTable, so a whole set is handled in a single call. An empty table
-        /// sends an empty set.
-        /// </summary>
-        int ArtikelVerwaltung_SpDeleteArtikelFromKategorie(DataTable artikelKeys, int? targetKategorie);
-        /// <summary>
-        /// The result rows are materialised into a List, so the whole result set is read into
-        /// memory before returning.
-        /// </summary>
-        List<ArtikelVerwaltung_SpGetMultipleArtikelInfoReturnModel> ArtikelVerwaltung_SpGetMultipleArtikelInfo(DataTable artikelKeys);
-        /// <summary>
-        /// This is the same call as the one above, but it also hands back the procedure's return
-        /// code through procResult.
-        /// </summary>
-        List<ArtikelVerwaltung_SpGetMultipleArtikelInfoReturnModel> ArtikelVerwaltung_SpGetMultipleArtikelInfo(DataTable artikelKeys, out int procResult);
-        /// <summary>
-        /// The article keys go as a DataTable, with the same column rules as the other key-table
-        /// calls.
-        /// </summary>
-        int ArtikelVerwaltung_SpRemoveArtikelFromShop(DataTable artikelKeys);
-        /// <summary>
-        /// The rows the procedure selects are returned as a List. The procedure's return code is
-        /// dropped in this overload.
-        /// </summary>
-        List<Auftrag_SpBestellposStuecklisteLoeschenReturnModel> Auftrag_SpBestellposStuecklisteLoeschen(int? kBestellStueckliste);
-        /// <summary>
-        /// procResult carries the procedure's return code alongside the rows.
-        /// </summary>
-        List<Auftrag_SpBestellposStuecklisteLoeschenReturnModel> Auftrag_SpBestellposStuecklisteLoeschen(int? kBestellStueckliste, out int procResult);
-        /// <summary>
-        /// The string is passed as-is together with the single key. The procedure decides which of
-        /// the two it uses.
-        /// </summary>
-        int Auftrag_SpBestellungKomplettAusgeliefert(string xBestellungStorno, int? kBestellung, int? nKomplettAusgeliefert, DateTime? dVersendet);
-        /// <summary>
-        /// The nStorno flag is nullable. Its meaning when null is left to the procedure.
-        /// </summary>
-        int Auftrag_SpBestellungStorno(string xBestellungStorno, int? kBestellung, int? nStorno);
-        /// <summary>
-        /// Several positions go in one string argument. Its format is defined by the procedure, not
-        /// checked here.
-        /// </summary>
-        int Auftrag_SpSplitAuftrag(string xSplitBestellPositionen, int? kBenutzer);
-        /// <summary>
-        /// This takes the order key and the user key only.
-        /// </summary>
-        int Auftrag_SpSplitAuftragLieferschein(int? kBestellung, int? kBenutzer);
-        /// <summary>
-        /// The whole input is one string. No parsing happens on the client side.
-        /// </summary>
-        int Auftrag_SpSplitZahlung(string xZahlung);
         /// <summary>
         /// This takes a single key. The int result is the return value.
         /// </summary>
@@ -3861,10 +3578,6 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
         /// key.
         /// </summary>
         int Auslieferung_SpPicklisteBearbeiten(int? kPickliste, int? kBenutzer, int? kSessionId);
-        /// <summary>
-        /// This takes no arguments.
-        /// </summary>
-        int Auslieferung_SpPicklistenAufraeumen();
         /// <summary>
         /// The orders go as one string, with its format left to the procedure. The user and session
         /// keys go with it.
@@ -3893,11 +3606,6 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
         /// </summary>
         int Auslieferung_SpPicklistenAusliefernPaketeErzeugen(string pakete, int? nVersandSetzen, int? kBenutzer, int? kSessionId);
         /// <summary>
-        /// This returns a single model object instead of a List. The call is meant for one result
-        /// row.
-        /// </summary>
-        Auslieferung_SpPicklistenAusliefernUmlagerungenReturnModel Auslieferung_SpPicklistenAusliefernUmlagerungen(int? kBenutzer, int? kSessionId);
-        /// <summary>
         /// This passes the user and session keys only.
         /// </summary>
         int Auslieferung_SpPicklistenAusliefernWmsBoxenFreigeben(int? kBenutzer, int? kSessionId);
@@ -3905,10 +3613,6 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
         /// This passes the user and session keys only.
         /// </summary>
         int Auslieferung_SpPicklistenStuecklistenFix(int? kBenutzer, int? kSessionId);
-        /// <summary>
-        /// xResult is written by the procedure and read after the call completes.
-        /// </summary>
-        int Auslieferung_SpPicklistenUebernehmen(string bestellungen, int? kBenutzer, int? nSplitAuftrag, int? kSessionId, out string xResult);
         /// <summary>
         /// This passes the user and session keys only.
         /// </summary>
@@ -3954,18 +3658,6 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
         /// </summary>
         List<SpAddGlobalenTextReturnModel> SpAddGlobalenText(string cWertVarChar, string cName, string cGruppeName, string cBeschreibung, string cSprache, out int procResult);
         /// <summary>
-        /// The addresses go as a DataTable whose columns must fit the procedure's table type.
-        /// </summary>
-        int SpAdresseDelete(DataTable adresse);
-        /// <summary>
-        /// callerKundeInsert is a nullable bool passed with the address table.
-        /// </summary>
-        int SpAdresseInsert(DataTable adresse, bool? callerKundeInsert);
-        /// <summary>
-        /// The changed address data goes as a DataTable.
-        /// </summary>
-        int SpAdresseUpdate(DataTable datenAdresse);
-        /// <summary>
         /// This takes no input. All rows are read into a List.
         /// </summary>
         List<SpAktiveMandantenReturnModel> SpAktiveMandanten();
@@ -3974,10 +3666,6 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
         /// </summary>
         List<SpAktiveMandantenReturnModel> SpAktiveMandanten(out int procResult);
         /// <summary>
-        /// The articles go as a DataTable.
-        /// </summary>
-        int SpAktualisiereStueckliste(DataTable artikel);
-        /// <summary>
         /// The two byte flags choose independently what is processed below kRoot.
         /// </summary>
         int SpApplyVisibilityRebateToSubCategories(int? kRoot, byte? nProcessVisibility, byte? nProcessRebate);
@@ -3985,10 +3673,6 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
         /// nNurOhneLagerbesand is passed as a nullable int flag.
         /// </summary>
         int SpArtikelHistoryNachrechnen(int? kArtikel, int? nNurOhneLagerbesand);
-        /// <summary>
-        /// This takes no arguments. The int result is the return value.
-        /// </summary>
-        int SpBereinigenBilder();
         /// <summary>
         /// This takes no arguments.
         /// </summary>
@@ -4013,15 +3697,6 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
         /// This takes no arguments.
         /// </summary>
         int SpBereinigenVorlagenAngebote();
-        /// <summary>
-        /// This is a long positional list. Every argument must stay in the procedure's parameter
-        /// order, and cEinheit is last here.
-        /// </summary>
-        List<SpBestellposAendernReturnModel> SpBestellposAendern(string xBestellpos, int? kBestellpos, int? kArtikel, int? kBestellung, decimal? fVkPreis, decimal? fMwSt, decimal? nAnzahl, decimal? fRabatt, string cString, decimal? fVkNetto, string cArtNr, byte? nType, string cHinweis, int? nHatUpload, string cUnique, int? kKonfigitem, byte? nDropshipping, decimal? fEkNetto, string cOrderItemId, string cItemId, string cTransactionId, int? kAmazonBestellungPos, int? nSort, int? kBestellStueckliste, string cStringStandard, int? nEckDatenNichtAktualisieren, string cEinheit);
-        /// <summary>
-        /// This is the same call as the one above, plus procResult for the return code.
-        /// </summary>
-        List<SpBestellposAendernReturnModel> SpBestellposAendern(string xBestellpos, int? kBestellpos, int? kArtikel, int? kBestellung, decimal? fVkPreis, decimal? fMwSt, decimal? nAnzahl, decimal? fRabatt, string cString, decimal? fVkNetto, string cArtNr, byte? nType, string cHinweis, int? nHatUpload, string cUnique, int? kKonfigitem, byte? nDropshipping, decimal? fEkNetto, string cOrderItemId, string cItemId, string cTransactionId, int? kAmazonBestellungPos, int? nSort, int? kBestellStueckliste, string cStringStandard, int? nEckDatenNichtAktualisieren, string cEinheit, out int procResult);
         /// <summary>
         /// The new position key comes back only through kBestellpos. Here cEinheit comes before
         /// nEckDatenNichtAktualisieren, the opposite of the change call.
@@ -4050,38 +3725,9 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
         /// </summary>
         int SpBestellungAnlegen(int? kRechnung, int? kBenutzer, int? kAdresse, int? kText, int? kKunde, string cBestellNr, string cType, string cAnmerkung, DateTime? dErstellt, byte? nZahlungsziel, int? kVersandArt, decimal? fVersandBruttoPreis, decimal? fRabatt, int? kInetBestellung, string cVersandInfo, DateTime? dVersandt, string cIdentCode, string cBeschreibung, string cInet, DateTime? dLieferdatum, int? kBestellHinweis, string cErloeskonto, string cWaehrung, decimal? fFaktor, int? kShop, int? kFirma, int? kLogistik, int? nPlatform, int? kSprache, decimal? fGutschein, DateTime? dGedruckt, DateTime? dMailVersandt, string cInetBestellnr, int? kZahlungsArt, int? kLieferAdresse, int? kRechnungsAdresse, byte? nIgl, byte? nUStFrei, string cStatus, DateTime? dVersandMail, DateTime? dZahlungsMail, string cUserName, string cVerwendungszweck, decimal? fSkonto, int? kColor, byte? nStorno, string cModulId, int? nZahlungsTyp, int? nHatUpload, decimal? fZusatzGewicht, byte? nKomplettAusgeliefert, DateTime? dBezahlt, int? kSplitBestellung, string cPuiZahlungsdaten, int? nPrio, string cVersandlandIso, string cUstId, byte? nPremium, int? kRueckhalteGrund, string cOutboundId, int? kFulfillmentLieferant, string cKundenauftragsnummer, bool? nIstReadOnly, string cAmazonServiceLevel, bool? nIstExterneRechnung, string cKampagne, string cKampagneParam, string cKampagneName, string cUserAgent, string cReferrer, int? nMaxLiefertage, out int? kBestellung);
         /// <summary>
-        /// The copy's key comes back through kBestellungNewOrder's counterpart, kBestellungNew.
-        /// </summary>
-        int SpBestellungDuplizieren(int? kBestellungOld, int? kBenutzer, out int? kBestellungNew);
-        /// <summary>
-        /// Either the string or the key identifies the orders. The flag is nullable.
-        /// </summary>
-        int SpBestellungEckdatenAktualisieren(string xBestellungen, int? kBestellung, int? nKomplettAusgeliefertNichtBerechnen);
-        /// <summary>
         /// This takes no arguments.
         /// </summary>
         int SpBestellungenNichtBezahlteAufVorkommissionieren();
-        /// <summary>
-        /// The two order keys are positional. Swapping them may change which order is kept.
-        /// </summary>
-        int SpBestellungenZusammenfassen(int? kBestellung1, int? kBestellung2);
-        /// <summary>
-        /// Either the string or the key is used by the procedure.
-        /// </summary>
-        int SpBestellungLoeschen(string xBestellung, int? kBestellung);
-        /// <summary>
-        /// The orders go as a DataTable. The count of reserved orders comes back through
-        /// nAnzahlReservierteBestellung.
-        /// </summary>
-        int SpBestellungReservieren(int? kWarenlager, int? kPicklisteVorlage, int? kBenutzer, int? kSessionId, DataTable bestellungZuReservieren, byte? bestandReservieren, int? kPickliste, out int? nAnzahlReservierteBestellung);
-        /// <summary>
-        /// The images go as a DataTable.
-        /// </summary>
-        int SpBildLoeschenWennNichtVerwendet(DataTable bilder);
-        /// <summary>
-        /// kRet is written by the procedure.
-        /// </summary>
-        int SpBoxenAnBestellungZuseisen(int? kBestellung, int? kBenutzer, int? kLhm, out int? kRet);
         /// <summary>
         /// This takes the shop key only.
         /// </summary>
@@ -4108,17 +3754,9 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
         /// </summary>
         int SpDropColumnConstraints(string tableName, string columnName);
         /// <summary>
-        /// The invoices go as a DataTable.
-        /// </summary>
-        int SpEingangsrechnungStatusSetzen(DataTable xEingangsrechnungen);
-        /// <summary>
         /// The session id here is a string, unlike the int session keys used elsewhere.
         /// </summary>
         int SpFulfillmentStockUpdate(string xFulfillmentWarenlagerEingaenge, int? kBenutzer, string cSessionId);
-        /// <summary>
-        /// kId is filled by the procedure. The model holds any result row as well.
-        /// </summary>
-        SpGetAndUpdatePkReturnModel SpGetAndUpdatePk(string cName, out int? kId);
         /// <summary>
         /// Matching rows are read into a List.
         /// </summary>
@@ -4139,14 +3777,6 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
         /// This also returns procResult.
         /// </summary>
         List<SpGetKategorienRabattByArtikelKeyReturnModel> SpGetKategorienRabattByArtikelKey(int? kArtikel, out int procResult);
-        /// <summary>
-        /// The category keys go as a DataTable.
-        /// </summary>
-        List<SpGetKategorienRabattByIdReturnModel> SpGetKategorienRabattById(DataTable kategorieKeys);
-        /// <summary>
-        /// This also returns procResult.
-        /// </summary>
-        List<SpGetKategorienRabattByIdReturnModel> SpGetKategorienRabattById(DataTable kategorieKeys, out int procResult);
         /// <summary>
         /// Both keys are nullable. The procedure defines the behaviour for null.
         /// </summary>
@@ -4176,10 +3806,6 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
         /// </summary>
         List<SpGetNextKundenNrReturnModel> SpGetNextKundenNr(out int procResult);
         /// <summary>
-        /// cNeueNummer is the output number. kFirma is a long, and nNoUpdate is a byte flag.
-        /// </summary>
-        SpGetNextNummerReturnModel SpGetNextNummer(string cName, long? kFirma, byte? nNoUpdate, out string cNeueNummer);
-        /// <summary>
         /// The rows below kRoot come back as a List.
         /// </summary>
         List<SpGetSubCategoriesReturnModel> SpGetSubCategories(int? kRoot);
@@ -4192,25 +3818,9 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
         /// </summary>
         int SpGutschriftposVonGutschriftLoeschen(string xGutschrift, int? kGutschrift);
         /// <summary>
-        /// nRet is written by the procedure and should be read as its result code.
-        /// </summary>
-        int SpInventurBuchen(int? kWmsInventur, int? kBenutzer, int? kWarenlager, DateTime? dBuchungsDatum, out int? nRet);
-        /// <summary>
-        /// The candidates go as a DataTable, and the rows come back as a List.
-        /// </summary>
-        List<SpIsDescendantOfKategorieReturnModel> SpIsDescendantOfKategorie(DataTable potentialDescendant, int? kKategorie);
-        /// <summary>
-        /// This also returns procResult.
-        /// </summary>
-        List<SpIsDescendantOfKategorieReturnModel> SpIsDescendantOfKategorie(DataTable potentialDescendant, int? kKategorie, out int procResult);
-        /// <summary>
         /// The amount and percentage are decimals, and the two byte flags are independent.
         /// </summary>
         int SpKategorieDetailsArtikelAenderungen(int? kRoot, int? nVersandklasse, int? nWarengruppe, decimal? dProzent, decimal? dBetrag, byte? nRekursivVersandklasseWarengruppe, byte? nRekursivBruttoPreise, int? kSteuerzone);
-        /// <summary>
-        /// The child articles go as a DataTable.
-        /// </summary>
-        int SpKinderVonVaeternLoesen(DataTable kindArtikel);
         /// <summary>
         /// kBenutzer is a short here, not an int.
         /// </summary>
@@ -4220,69 +3830,9 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
         /// </summary>
         List<SpLagerMigrationReturnModel> SpLagerMigration(short? kBenutzer, out int procResult);
         /// <summary>
-        /// Many tuning numbers are passed. They are all nullable ints except the strings.
-        /// </summary>
-        int SpNachschubVorschlaegeBerechnen(int? kWarenlager, string cArtikel, int? nNurKommPlatz, int? nVerkaufsArtikel, int? nVerkaufsTage, string cWarengruppenAsList, int? nTageFuerVorschlagBerechnung, int? nPufferFuerVorschlagBerechnung, int? nLetzeTageFuerVorschlagBerechnung, int? nNurArtikelMitLagerbestandBetrachten);
-        /// <summary>
-        /// The articles go as a DataTable.
-        /// </summary>
-        int SpNextLieferdatum(DataTable typeArtikel);
-        /// <summary>
         /// This takes no arguments.
         /// </summary>
         int SpOptimieren();
-        /// <summary>
-        /// The rows come back as a List. nDebug is passed as a nullable int.
-        /// </summary>
-        List<SpPicklisteErstellenReturnModel> SpPicklisteErstellen(int? kWarenlager, int? kPicklisteVorlage, int? kBenutzer, int? kSessionId, int? nDebug, int? kRollendeKommissionierungWagen);
-        /// <summary>
-        /// This also returns procResult.
-        /// </summary>
-        List<SpPicklisteErstellenReturnModel> SpPicklisteErstellen(int? kWarenlager, int? kPicklisteVorlage, int? kBenutzer, int? kSessionId, int? nDebug, int? kRollendeKommissionierungWagen, out int procResult);
-        /// <summary>
-        /// kAnzahl is an output count filled by the procedure.
-        /// </summary>
-        List<SpPicklisteErstellenTestReturnModel> SpPicklisteErstellenTest(int? kWarenlager, int? kPicklisteVorlage, int? kBenutzer, int? kSessionId, out int? kAnzahl);
-        /// <summary>
-        /// This has both outputs, kAnzahl and procResult.
-        /// </summary>
-        List<SpPicklisteErstellenTestReturnModel> SpPicklisteErstellenTest(int? kWarenlager, int? kPicklisteVorlage, int? kBenutzer, int? kSessionId, out int? kAnzahl, out int procResult);
-        /// <summary>
-        /// nRet is the procedure's result code.
-        /// </summary>
-        int SpPicklisteInBox(int? kPickliste, int? kArtikel, string cMhd, string cCharge, decimal? nMenge, int? kBestellung, int? kBenutzer, int? kLhm, int? kWarenlagerPlatz, int? nPickPosStatus, int? kLieferschein, out int? nRet);
-        /// <summary>
-        /// nRet is the procedure's result code.
-        /// </summary>
-        int SpPicklisteposInBox(int? kPicklistePos, int? kLhm, int? kBenutzer, decimal? fPickMenge, DateTime? dTimestamp, string cMhd, string cCharge, int? nPickposStatus, out int? nRet);
-        /// <summary>
-        /// The rows come back as a List.
-        /// </summary>
-        List<SpPicklisteposPickenReturnModel> SpPicklisteposPicken(int? kPicklistePos, int? kLhm, int? kBenutzer, decimal? fPickMenge, DateTime? dTimestamp, int? nRestmengeLoeschen, int? nStatusNachPick);
-        /// <summary>
-        /// This also returns procResult.
-        /// </summary>
-        List<SpPicklisteposPickenReturnModel> SpPicklisteposPicken(int? kPicklistePos, int? kLhm, int? kBenutzer, decimal? fPickMenge, DateTime? dTimestamp, int? nRestmengeLoeschen, int? nStatusNachPick, out int procResult);
-        /// <summary>
-        /// The new position key and the result code come back through the two outputs.
-        /// </summary>
-        int SpPicklistePosSplitten(int? kPicklistePos, decimal? nMenge, out int? kNewPicklistePos, out int? nRet);
-        /// <summary>
-        /// The rows come back as a List.
-        /// </summary>
-        List<SpPicklisteposStatusAendernReturnModel> SpPicklisteposStatusAendern(int? kPicklistePos, int? nNewStatus, int? kBenutzer, DateTime? dTimestamp);
-        /// <summary>
-        /// This also returns procResult.
-        /// </summary>
-        List<SpPicklisteposStatusAendernReturnModel> SpPicklisteposStatusAendern(int? kPicklistePos, int? nNewStatus, int? kBenutzer, DateTime? dTimestamp, out int procResult);
-        /// <summary>
-        /// kPicklistePos is a long here. nRet is an output.
-        /// </summary>
-        SpPickposNeuReservierenReturnModel SpPickposNeuReservieren(long? kPicklistePos, int? kBenutzer, out int? nRet);
-        /// <summary>
-        /// The old and new place and carrier keys come in pairs, so keep them in matching order.
-        /// </summary>
-        int SpPlatzUmbuchen(int? kArtikel, decimal? fAnzahl, int? kWarenlagerPLatzNeu, int? kWarenlagerPlatzAlt, string cKommentar, int? kBuchungsart, int? kBenutzer, int? kLhmNeu, int? kLhmAlt, DateTime? dMhd, string cChargenNr);
         /// <summary>
         /// The new receipt key comes back through kWarenlagerEingangNeu.
         /// </summary>
@@ -4292,26 +3842,6 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
         /// </summary>
         int SpPlatzUmbuchenPickposition(int? kWarenlagerplatzNeu, int? kPicklistePos, int? kLhm, int? kBuchungsart, int? kBenutzer, decimal? fAnzahl, string cKommentar, out int? kPicklistePosNeu);
         /// <summary>
-        /// The start and target place come in that order.
-        /// </summary>
-        List<SpPlatzUmlagernReturnModel> SpPlatzUmlagern(int? kWarenLagerPlatzStart, int? kWarenLagerPlatzZiel, int? kBenutzer, string cKommentar);
-        /// <summary>
-        /// This also returns procResult.
-        /// </summary>
-        List<SpPlatzUmlagernReturnModel> SpPlatzUmlagern(int? kWarenLagerPlatzStart, int? kWarenLagerPlatzZiel, int? kBenutzer, string cKommentar, out int procResult);
-        /// <summary>
-        /// This has the same parameter shape as SpPlatzUmbuchen.
-        /// </summary>
-        int SpPlatzWarenlagerUmbuchen(int? kArtikel, decimal? fAnzahl, int? kWarenlagerPLatzNeu, int? kWarenlagerPlatzAlt, string cKommentar, int? kBuchungsart, int? kBenutzer, int? kLhmNeu, int? kLhmAlt, DateTime? dMhd, string cChargenNr);
-        /// <summary>
-        /// The start and target place come in that order.
-        /// </summary>
-        List<SpPlatzWarenlagerUmlagernReturnModel> SpPlatzWarenlagerUmlagern(int? kWarenLagerPlatzStart, int? kWarenLagerPlatzZiel, int? kBenutzer, string cKommentar);
-        /// <summary>
-        /// This also returns procResult.
-        /// </summary>
-        List<SpPlatzWarenlagerUmlagernReturnModel> SpPlatzWarenlagerUmlagern(int? kWarenLagerPlatzStart, int? kWarenLagerPlatzZiel, int? kBenutzer, string cKommentar, out int procResult);
-        /// <summary>
         /// The error number, the text and the rollback flag are passed as given.
         /// </summary>
         int SpRaiseError(int? errorNumber, string errorData, bool? withRollback);
@@ -4319,18 +3849,6 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
         /// This takes no arguments.
         /// </summary>
         int SpRefreshLaufendeNummern();
-        /// <summary>
-        /// This takes a single order key.
-        /// </summary>
-        int SpRefreshOrderSorting(int? kBestellung);
-        /// <summary>
-        /// firstCall is a nullable byte flag.
-        /// </summary>
-        int SpReservierungAktualisieren(string xPositionen, byte? firstCall);
-        /// <summary>
-        /// Both keys are nullable.
-        /// </summary>
-        int SpReservierungenInitialisieren(int? kBestellung, int? kArtikel);
         /// <summary>
         /// This takes no arguments.
         /// </summary>
@@ -4344,50 +3862,6 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
         /// </summary>
         int SpShopWurzelKategoriesetzenAlle();
         /// <summary>
-        /// The rows come back as a List.
-        /// </summary>
-        List<SpSplitAuftragByMengeReturnModel> SpSplitAuftragByMenge(int? kBestellung, int? kBenutzer, int? kLhm);
-        /// <summary>
-        /// This also returns procResult.
-        /// </summary>
-        List<SpSplitAuftragByMengeReturnModel> SpSplitAuftragByMenge(int? kBestellung, int? kBenutzer, int? kLhm, out int procResult);
-        /// <summary>
-        /// The rows come back as a List.
-        /// </summary>
-        List<SpSplitAuftragByPicklisteReturnModel> SpSplitAuftragByPickliste(int? kBestellung, int? kBenutzer, int? kPickliste);
-        /// <summary>
-        /// This also returns procResult.
-        /// </summary>
-        List<SpSplitAuftragByPicklisteReturnModel> SpSplitAuftragByPickliste(int? kBestellung, int? kBenutzer, int? kPickliste, out int procResult);
-        /// <summary>
-        /// nRetError is the output error code.
-        /// </summary>
-        int SpSplitAuftragByScannedArticles(int? kBestellung, int? kBenutzer, int? kPickliste, out int? nRetError);
-        /// <summary>
-        /// This takes four nullable keys.
-        /// </summary>
-        int SpSplitPicklisteByAuftrag(int? kBestellung, int? kBestellungNewOrder, int? kWarenlager, int? kPickliste);
-        /// <summary>
-        /// This takes the delivery note and the list key.
-        /// </summary>
-        int SpSplitPicklisteByLieferschein(int? kLieferschein, int? kPickliste);
-        /// <summary>
-        /// nRet is an output. The rows come back as a List.
-        /// </summary>
-        List<SpTauschePicklistePosUeberPlaetzeReturnModel> SpTauschePicklistePosUeberPlaetze(int? kPicklistePos, decimal? fPickMenge, string cMhd, string cCharge, int? kLhm, int? kBenutzer, int? nStatusNachPick, out int? nRet);
-        /// <summary>
-        /// This also returns procResult after nRet.
-        /// </summary>
-        List<SpTauschePicklistePosUeberPlaetzeReturnModel> SpTauschePicklistePosUeberPlaetze(int? kPicklistePos, decimal? fPickMenge, string cMhd, string cCharge, int? kLhm, int? kBenutzer, int? nStatusNachPick, out int? nRet, out int procResult);
-        /// <summary>
-        /// Here cCharge comes before cMhd, the reverse of the swap call above.
-        /// </summary>
-        List<SpTauscheUndPickeReturnModel> SpTauscheUndPicke(int? kPicklistePos, decimal? nMenge, string cCharge, string cMhd, int? kLhm, int? kBenutzer, int? nStatusNachPick, int? nRestmengeLoeschen, out int? nRet);
-        /// <summary>
-        /// This also returns procResult.
-        /// </summary>
-        List<SpTauscheUndPickeReturnModel> SpTauscheUndPicke(int? kPicklistePos, decimal? nMenge, string cCharge, string cMhd, int? kLhm, int? kBenutzer, int? nStatusNachPick, int? nRestmengeLoeschen, out int? nRet, out int procResult);
-        /// <summary>
         /// This takes a single nullable flag.
         /// </summary>
         int SptLiefArtikelStandardsValidieren(int? nFuerDropshippingAusfuehren);
@@ -4396,41 +3870,9 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
         /// </summary>
         int SpTurnSnapShotIsolation(byte? nAktiv, string cMandant, out int? nReturn);
         /// <summary>
-        /// This takes two nullable keys.
-        /// </summary>
-        int SpUmlagerungSplitt(int? kUmlagerung, int? kBestellungNeu);
-        /// <summary>
         /// This takes no arguments.
         /// </summary>
         int SpUpdateArtikelSpeicher();
-        /// <summary>
-        /// The articles go as a DataTable.
-        /// </summary>
-        int SpUpdateEbayBilderLaufendGeplant(DataTable artikel);
-        /// <summary>
-        /// The articles go as a DataTable.
-        /// </summary>
-        int SpUpdateLagerbestand(DataTable artikel);
-        /// <summary>
-        /// The articles go as a DataTable.
-        /// </summary>
-        int SpUpdateLagerbestandProLager(DataTable artikel);
-        /// <summary>
-        /// The parent keys go as a DataTable.
-        /// </summary>
-        int SpUpdateLieferantenBestellungPosToFreiPosForStuecklistenVaeter(DataTable stuecklistenVaterArtikelKeys);
-        /// <summary>
-        /// This takes the store key.
-        /// </summary>
-        int SpVersandBoxenPruefen(int? kWarenlager);
-        /// <summary>
-        /// This takes the order key.
-        /// </summary>
-        int SpVersandBoxenWarenlagerPruefen(int? kBestellung);
-        /// <summary>
-        /// This takes a carrier key and a flag.
-        /// </summary>
-        int SpVersandBoxPruefen(int? kLhm, int? nAusDemWe);
         /// <summary>
         /// The three byte flags are independent.
         /// </summary>
@@ -4457,10 +3899,6 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
         /// </summary>
         int SpWarenlagerAusgangPicklistePosAusbuchen(string xPicklistePos, int? kPicklistePos, string cKommentar, int? kBenutzer);
         /// <summary>
-        /// The new key comes back through kWarenlagerAusgang.
-        /// </summary>
-        int SpWarenlagerAusgangSchreiben(string xWarenlagerAusgaenge, int? kWarenLagerEingang, int? kLieferscheinPos, decimal? fAnzahl, string cKommentar, int? kBenutzer, int? kBuchungsart, int? nHistorieNichtSchreiben, out int? kWarenlagerAusgang);
-        /// <summary>
         /// nRet is the output result code.
         /// </summary>
         int SpWarenLagerEingangAusbuchen(int? kWarenlagereingang, decimal? fMenge, string cKommentar, int? nBuchungsArt, int? kWarenLager, int? kBenutzer, DateTime? dDatum, out int? nRet);
@@ -4476,38 +3914,6 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
         /// This also returns procResult.
         /// </summary>
         List<SpWarenLagerEingangSplittReturnModel> SpWarenLagerEingangSplitt(int? kWarenLagerEingang, decimal? nSplittMenge, out int? kOutWarenLagerEingang, out int procResult);
-        /// <summary>
-        /// The name contains a non-ASCII letter. Callers must use it exactly as declared.
-        /// </summary>
-        List<SpWarenLagerPlatzLöschenReturnModel> SpWarenLagerPlatzLöschen(int? kWarenlagerPlatz);
-        /// <summary>
-        /// This also returns procResult.
-        /// </summary>
-        List<SpWarenLagerPlatzLöschenReturnModel> SpWarenLagerPlatzLöschen(int? kWarenlagerPlatz, out int procResult);
-        /// <summary>
-        /// This takes many nullable keys plus a comment.
-        /// </summary>
-        int SpWmsBestandUndPicklisteBuchen(int? kBestellung, int? kPickliste, int? kPlattform, int? kBenutzer, string cKommentar, int? kBuchungsart, int? kLieferschein, int? nVerpackModus);
-        /// <summary>
-        /// The list key and the error code come back as outputs.
-        /// </summary>
-        int SpWmsPicklisteAnlegen(int? kBestellung, int? kWarenlager, int? kBenutzer, int? nTeilLiefErlaubt, out int? kPickliste, out int? nErrorCode);
-        /// <summary>
-        /// The new delivery note key comes back through kLieferschein.
-        /// </summary>
-        int SpWmsVerpackeBox(int? kBenutzer, int? kWarenlager, string cLhmId, string cLieferscheinNr, out int? kLieferschein);
-        /// <summary>
-        /// nRet is an output. The rows come back as a List.
-        /// </summary>
-        List<SpWmsVerpackeEazyshippingReturnModel> SpWmsVerpackeEazyshipping(int? kPickliste, int? kBenutzer, int? kBestellung, DateTime? dTimestamp, int? kWarenlager, string cLieferscheinNr, int? nVerpackModus, string cKommentar, out int? nRet);
-        /// <summary>
-        /// This also returns procResult.
-        /// </summary>
-        List<SpWmsVerpackeEazyshippingReturnModel> SpWmsVerpackeEazyshipping(int? kPickliste, int? kBenutzer, int? kBestellung, DateTime? dTimestamp, int? kWarenlager, string cLieferscheinNr, int? nVerpackModus, string cKommentar, out int? nRet, out int procResult);
-        /// <summary>
-        /// All values are nullable.
-        /// </summary>
-        int SpWmsWareneingangKorrigieren(int? kBenutzer, int? kWarenlager, int? kArtikel, int? kWarenlagerPlatz, decimal? fMenge, string cCharge, DateTime? dMhd, int? kSessionId, int? kRmRetourPos, int? kLieferantenBestellungInput);
         /// <summary>
         /// This takes a customer key.
         /// </summary>
@@ -4542,10 +3948,6 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
         /// </summary>
         int FulfillmentNetwork_SpAbrechnungLagerkostenBerechnen(int? kAbrechnung, int? kBenutzer);
         /// <summary>
-        /// The data goes as a DataTable. The session id is a string.
-        /// </summary>
-        int FulfillmentNetwork_SpAbrechnungLagerplatzErstellen(int? kLieferant, int? kWarenlager, int? kBenutzer, DataTable daten, byte? nPreview, string cSessionId);
-        /// <summary>
         /// This takes the session id string only.
         /// </summary>
         int FulfillmentNetwork_SpAbrechnungLagerplatzErstellenEndPreview(string cSessionId);
@@ -4566,17 +3968,9 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
         /// </summary>
         int FulfillmentNetwork_SpAbrechnungPositionLoeschen(int? kAbrechnungPos);
         /// <summary>
-        /// The update data goes as a DataTable.
-        /// </summary>
-        int FulfillmentNetwork_SpBestandsUpdate(DataTable bestandsUpdateDaten, int? kBenutzer, int? kVorgang, string cSessionId);
-        /// <summary>
         /// This takes a key, a place key and a comment.
         /// </summary>
         int FulfillmentNetwork_SpFulfillerLieferscheinLoeschen(int? kLieferschein, int? kBenutzer, int? kWarenlagerPlatz, string cKommentar);
-        /// <summary>
-        /// The log rows go as a DataTable.
-        /// </summary>
-        int FulfillmentNetwork_SpFulfillmentLogSchreiben(DataTable fulfillemntLogDaten, int? kVorgang);
         /// <summary>
         /// There are two outputs: the statement key and a byte flag.
         /// </summary>
@@ -4594,49 +3988,17 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
         /// </summary>
         int FulfillmentNetwork_SpIstWarenlagerAllenHaendlerVonArtikelnAufPlatzAuthorisiert(int? kWarenlagerPlatz, int? kWarenlagerZiel, out byte? ok);
         /// <summary>
-        /// The articles go as a DataTable, and ok is an output.
-        /// </summary>
-        int FulfillmentNetwork_SpIstWarenlagerAllenHaendlerVonArtikelnAuthorisiert(DataTable artikel, int? kWarenlagerZiel, out byte? ok);
-        /// <summary>
         /// This takes a single key.
         /// </summary>
         int FulfillmentNetwork_SpLieferscheinLoeschen(int? kLieferschein);
-        /// <summary>
-        /// The notifications go as a DataTable, and the rows come back as a List.
-        /// </summary>
-        List<FulfillmentNetwork_SpMerchantOutboundShippingNotificationUpdateReturnModel> FulfillmentNetwork_SpMerchantOutboundShippingNotificationUpdate(int? kLieferschein, DataTable outboundShippingNotifications, int? kBenutzer, int? kVorgang, string cSessionId);
-        /// <summary>
-        /// This also returns procResult.
-        /// </summary>
-        List<FulfillmentNetwork_SpMerchantOutboundShippingNotificationUpdateReturnModel> FulfillmentNetwork_SpMerchantOutboundShippingNotificationUpdate(int? kLieferschein, DataTable outboundShippingNotifications, int? kBenutzer, int? kVorgang, string cSessionId, out int procResult);
         /// <summary>
         /// There are many nullable inputs. The session id is a string.
         /// </summary>
         int FulfillmentNetwork_SpMinusbuchung(int? kArtikel, int? nSeriennummern, int? nCharge, int? nMhd, int? kWarenlagerPlatz, decimal? fAnzahlAuszubuchen, int? kBenutzer, string cKommentar, string cChargenNr, DateTime? dMhd, int? kUmlagerung, int? kMerchantStockChange, int? kVorgang, string cSeriennummer, string cSessionId, string cLogMeldung, int? kLieferscheinPos, int? kPickliste, int? nHistorieNichtSchreiben);
         /// <summary>
-        /// The new receipt key comes back through kWarenlagerEingang.
-        /// </summary>
-        int FulfillmentNetwork_SpPlusbuchung(int? kArtikel, int? nSeriennummern, int? nCharge, int? nMhd, int? kWarenLager, int? kWarenLagerPlatz, int? kLieferantenBestellungPos, int? kLieferantenBestellung, int? kBenutzer, decimal? fAnzahl, string cLieferscheinNr, string cChargenNr, DateTime? dMhd, decimal? fEkNetto, DateTime? dGeliefertAm, string cKommentar, int? kBuchungsart, int? kBestellPosUmlagerung, int? kMerchantStockChange, int? kVorgang, string cSeriennummer, string cSessionId, string cLogMeldung, int? nSpWarenlagerEingangHistorieNichtSchreiben, int? kBestellPos, int? kLieferscheinPos, out int? kWarenlagerEingang);
-        /// <summary>
-        /// The data goes as a DataTable.
-        /// </summary>
-        int FulfillmentNetwork_SpProductUpdate(DataTable daten, int? kBenutzer);
-        /// <summary>
-        /// The data goes as a DataTable.
-        /// </summary>
-        int FulfillmentNetwork_SpStockUpdate(DataTable daten);
-        /// <summary>
         /// The new store key comes back through kWarenlager.
         /// </summary>
         int FulfillmentNetwork_SpWarenlagerAnlegen(string cFfnName, string cFfnKuerzel, string cFfnStrasse, string cFfnplz, string cFfnOrt, string cFfnLand, string cFfnEmpfaengerFirma, string cFfnAnsprechpartnerAnrede, string cFfnAnsprechpartnerVorname, string cFfnAnsprechpartnerName, string cFfnAnsprechpartnerTel, string cFfnAnsprechpartnerFax, string cFfnAnsprechpartnerEMail, string cFfnAnsprechpartnerAbteilung, string cFfnBundesland, string cFfnWarehouseId, int? kFirma, out int? kWarenlager);
-        /// <summary>
-        /// Either the string or the key identifies the position.
-        /// </summary>
-        int Gutschrift_SpGutschriftposAendern(string xGutschriftPos, int? kGutschriftpos, int? kArtikel, int? kGutschrift, decimal? fVkPreis, decimal? fMwSt, decimal? nAnzahl, decimal? fRabatt, string cString, decimal? fVkNetto, string cArtNr, byte? nLager, int? kGutschriftStueckliste, int? kBestellpos);
-        /// <summary>
-        /// The new key comes back through kGutschriftpos.
-        /// </summary>
-        int Gutschrift_SpGutschriftposAnlegen(int? kArtikel, int? kGutschrift, decimal? fVkPreis, decimal? fMwSt, decimal? nAnzahl, decimal? fRabatt, string cString, decimal? fVkNetto, string cArtNr, byte? nLager, int? kBestellpos, int? kGutschriftStueckliste, out int? kGutschriftpos);
         /// <summary>
         /// Either the string or the key is used.
         /// </summary>
@@ -4650,29 +4012,9 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
         /// </summary>
         int Kunde_SpGetNextDebitorennr(out int? nextNumber);
         /// <summary>
-        /// The data goes as a DataTable.
-        /// </summary>
-        int Kunde_SpKundeInsert(DataTable daten);
-        /// <summary>
-        /// The field data goes as a DataTable.
-        /// </summary>
-        int Kunde_SpKundenEigenesFeldCreateOrUpdate(DataTable kundenEigenesFeldAnpassen, int? nFeldTyp);
-        /// <summary>
-        /// The field data goes as a DataTable.
-        /// </summary>
-        int Kunde_SpKundenEigenesFeldLoeschen(DataTable kundenEigenesFeldAnpassen);
-        /// <summary>
         /// The result comes back through ergebnis. Many fields are passed as strings.
         /// </summary>
         int Kunde_SpKundenZusammenfuehren(int? kBenutzer, int? idAlterKunde, int? idNeuerKunde, string titelNeuerKunde, string anredeNeuerKunde, string vornameNeuerKunde, string nachnameNeuerKunde, string strasseNeuerKunde, string ortNeuerKunde, string plzNeuerKunde, string bundeslandNeuerKunde, string landNeuerKunde, string telefonNeuerKunde, string faxNeuerKunde, string mobilNeuerKunde, string mailNeuerKunde, string adresszusatzNeuerKunde, string firmaNeuerKunde, string ustNeuerKunde, string firmenzusatzNeuerKunde, string geburtstagNeuerKunde, string herkunftNeuerKunde, string websiteNeuerKunde, string kundenNrNeuerKunde, out int? ergebnis);
-        /// <summary>
-        /// The data goes as a DataTable.
-        /// </summary>
-        int Kunde_SpKundeUpdate(DataTable daten, int? kBenutzer);
-        /// <summary>
-        /// The customers go as a DataTable.
-        /// </summary>
-        int Kunde_SpUpdateKundeSuche(DataTable kunden);
         /// <summary>
         /// This has many positional arguments.
         /// </summary>
@@ -4690,85 +4032,33 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
         /// </summary>
         int Lieferantenbestellung_SpLieferantenBestellungLoeschen(string xLieferantenbestellung, int? kLieferantenbestellung);
         /// <summary>
-        /// This has many positional arguments.
-        /// </summary>
-        int Lieferantenbestellung_SpLieferantenBestellungPosBearbeiten(string xLieferantenbestellungPos, int? kLieferantenbestellungPos, int? kLieferantenbestellung, int? kArtikel, string cArtNr, string cLieferantenArtNr, string cName, string cLieferantenBezeichnung, decimal? fUst, decimal? fMenge, string cHinweis, decimal? fEkNetto, int? nPosTyp, string cNameLieferant, int? nLiefertage, DateTime? dLieferdatum, int? nSort, int? kLieferscheinPos, decimal? fMengeGeliefert, string cVpeEinheit, int? nVpeMenge);
-        /// <summary>
-        /// The new position key comes back through kLieferantenbestellungPos.
-        /// </summary>
-        int Lieferantenbestellung_SpLieferantenBestellungPosErstellen(int? kLieferantenbestellung, string xLieferantenbestellungPos, int? nStatus, int? kArtikel, string cArtNr, string cLieferantenArtNr, string cName, string cLieferantenBezeichnung, decimal? fUst, decimal? fMenge, string cHinweis, decimal? fEkNetto, int? nPosTyp, string cNameLieferant, int? nLiefertage, DateTime? dLieferdatum, int? nSort, int? kLieferscheinPos, string cVpeEinheit, int? nVpeMenge, out int? kLieferantenbestellungPos);
-        /// <summary>
         /// Either the string or the key is used.
         /// </summary>
         int Lieferantenbestellung_SpLieferantenBestellungPosLoeschen(string xLieferantenbestellungPos, int? kLieferantenbestellungPos);
-        /// <summary>
-        /// The new key comes back through kLieferantenBestellungOut.
-        /// </summary>
-        int Lieferantenbestellung_SpLieferantenBestellungSplitten(DataTable typeLieferantenbestellung, out int? kLieferantenBestellungOut);
         /// <summary>
         /// This takes a key and a status.
         /// </summary>
         int Lieferantenbestellung_SpLieferantenBestellungStatusAendern(int? kLieferantenBestellung, int? nStatus);
         /// <summary>
-        /// This takes a key and a flag.
-        /// </summary>
-        int Lieferantenbestellung_SpLieferantenBestellungStatusUpdate(int? kLieferantenbestellung, int? nStatusAuchZuruecksetzten);
-        /// <summary>
         /// The key or the article number is passed.
         /// </summary>
         int Maintenance_SpBestandAktualisieren(int? kArtikel, string cArtNr);
-        /// <summary>
-        /// This takes no arguments.
-        /// </summary>
-        int Maintenance_SpDbDiff();
-        /// <summary>
-        /// The customers go as a DataTable.
-        /// </summary>
-        int Maintenance_SpKundenDatenDelete(DataTable kunden);
         /// <summary>
         /// The key or the article number is passed.
         /// </summary>
         int Maintenance_SpStuecklistenAktualisieren(int? kArtikel, string cArtNr);
         /// <summary>
-        /// This takes a nullable target.
-        /// </summary>
-        int MaintenanceIntern_SpObjectHash(int? target);
-        /// <summary>
-        /// This takes a nullable target.
-        /// </summary>
-        int MaintenanceIntern_SpTableHash(int? target);
-        /// <summary>
-        /// This takes a nullable target.
-        /// </summary>
-        int MaintenanceIntern_SpTableTypeHash(int? target);
-        /// <summary>
         /// This takes a shop key.
         /// </summary>
         int Pos_SpUpdateEntityTrackingArtikelSonderpreise(int? kShop);
-        /// <summary>
-        /// The credit note key comes back through kGutschrift.
-        /// </summary>
-        RM_SpGutschriftErstellenReturnModel RM_SpGutschriftErstellen(int? kBestellung, int? kBenutzer, int? kFirma, string cStatusText, out int? kGutschrift);
         /// <summary>
         /// The target and source positions come in that order.
         /// </summary>
         int RM_SpRetourePositionZusammenfassen(int? kBenutzer, int? kWarenlager, int? kRmRetourePositionZiel, int? kRmRetourePositionQuelle, decimal? fAnzahl);
         /// <summary>
-        /// The name contains ß. Use it exactly as declared.
-        /// </summary>
-        int Streckenlager_SpUmlagerungAbschließen(int? kUmlagerung, int? kBenutzer, string cKommentar);
-        /// <summary>
         /// nError is the output error code.
         /// </summary>
         int Streckenlager_SpUmlagerungOhneStreckenlagerBuchen(int? kUmlagerung, int? kBenutzer, string cKommentar, out int? nError);
-        /// <summary>
-        /// This has the same shape as SpBestellungenZusammenfassen.
-        /// </summary>
-        int Verkauf_SpBestellungenZusammenfassen(int? kBestellung1, int? kBestellung2);
-        /// <summary>
-        /// The old and new VAT rates are decimals, passed old first.
-        /// </summary>
-        int Verkauf_SpMehrwertsteuerUeberschreiben(int? auftragKey, decimal? mwStSatzAlt, decimal? mwStSatzNeu, int? bruttoNeuRechnen, bool? ignoreReadonly);
         /// <summary>
         /// The new delivery note key comes back through kLieferschein.
         /// </summary>
@@ -4781,10 +4071,6 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
         /// The new position key comes back through kLieferscheinPos.
         /// </summary>
         int Versand_SpLieferscheinPosErstellen(string xLieferscheinPos, int? kLieferschein, int? kBestellPos, decimal? fAnzahl, string cHinweis, byte? nLagerbestandNichtBerechnen, out int? kLieferscheinPos);
-        /// <summary>
-        /// The positions go as a DataTable.
-        /// </summary>
-        int Versand_SpLieferscheinPosLoeschen(DataTable xLieferscheinPos, int? kLieferscheinPos);
         /// <summary>
         /// This takes no arguments.
         /// </summary>
@@ -4810,18 +4096,10 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
         /// </summary>
         int WMS_SpRandomArtikelEinlagerer(int? kArtikel, int? fAnzahl, int? kWarenlager, int? anzahlVerschPlaetze, string cCharge, DateTime? dMhd);
         /// <summary>
-        /// The data goes as a DataTable.
-        /// </summary>
-        int Zahlungsabgleich_SpZahlungErstellen(DataTable type);
-        /// <summary>
         /// This returns an IQueryable, so the query runs only when it is enumerated and can be
         /// composed further.
         /// </summary>
         IQueryable<Amazon_IfUnsplitAmazonPositionenReturnModel> Amazon_IfUnsplitAmazonPositionen(string externeAuftragsnummer, int? kUser);
-        /// <summary>
-        /// The query is deferred until it is enumerated.
-        /// </summary>
-        IQueryable<Amazon_IfUnsplitAuftragspositionenReturnModel> Amazon_IfUnsplitAuftragspositionen(string externeAuftragsnummer, int? kUser);
         /// <summary>
         /// The query is deferred until it is enumerated.
         /// </summary>
@@ -4862,18 +4140,6 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
         /// The query is deferred until it is enumerated.
         /// </summary>
         IQueryable<IfKategoriebaumShopReturnModel> IfKategoriebaumShop(int? kShop);
-        /// <summary>
-        /// The query is deferred until it is enumerated.
-        /// </summary>
-        IQueryable<IfNachschubListeReturnModel> IfNachschubListe(int? kWarenLager);
-        /// <summary>
-        /// The query is deferred until it is enumerated.
-        /// </summary>
-        IQueryable<IfPicklistePickReturnModel> IfPicklistePick(int? kPicklistePosAuswahl);
-        /// <summary>
-        /// The query is deferred until it is enumerated.
-        /// </summary>
-        IQueryable<IfPickposToBoxReturnModel> IfPickposToBox(int? nWarenlager, int? kPickliste);
         /// <summary>
         /// The delimiter parameter name is kept as spelled.
         /// </summary>
@@ -4979,10 +4245,6 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
         /// </summary>
         IQueryable<Pos_IfGetConfigurationItemPriceReturnModel> Pos_IfGetConfigurationItemPrice(int? kShop);
         /// <summary>
-        /// The last-modified values are longs, not DateTime.
-        /// </summary>
-        IQueryable<Pos_IfGetInitResponseDataReturnModel> Pos_IfGetInitResponseData(long? dLastModifiedProduct, long? dLastModifiedCategory, long? dLastModifiedCustomer, long? dLastModifiedCustomerGroup, long? dLastModifiedCompositeProduct, long? dLastModifiedConfigurationGroup, long? dLastModifiedConfigurationItem, long? dLastModifiedDeletedEntities, int? kShop);
-        /// <summary>
         /// The query is deferred until it is enumerated.
         /// </summary>
         IQueryable<Pos_IfGetProductPriceDetailReturnModel> Pos_IfGetProductPriceDetail(int? kShop);
@@ -5007,10 +4269,6 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
         /// </summary>
         IQueryable<Report_IfPriceListReturnModel> Report_IfPriceList(int? taxZoneId, int? customergroupId, int? languageId, int? shopId);
         /// <summary>
-        /// The query is deferred until it is enumerated.
-        /// </summary>
-        IQueryable<Report_IfSplitbestellungReturnModel> Report_IfSplitbestellung(int? kBestellung);
-        /// <summary>
         /// The three search strings are passed unchanged.
         /// </summary>
         IQueryable<RM_IfGetAuftraegeFuerRetourenReturnModel> RM_IfGetAuftraegeFuerRetouren(string cSuche, string cArtikel, string cKunde);
@@ -5026,10 +4284,6 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
         /// The query is deferred until it is enumerated.
         /// </summary>
         IQueryable<Verkauf_LvRechnungspositionenReturnModel> Verkauf_LvRechnungspositionen(int? kRechnung);
-        /// <summary>
-        /// The query is deferred until it is enumerated.
-        /// </summary>
-        IQueryable<Verkauf_LvWiederkehrenderAuftragPositionenReturnModel> Verkauf_LvWiederkehrenderAuftragPositionen(int? kIntervall);
         /// <summary>
         /// fAnzahl is an int.
         /// </summary>

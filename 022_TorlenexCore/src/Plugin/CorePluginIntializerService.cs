@@ -50,25 +50,16 @@ namespace Torlenex.Core.Plugin
    IDictionary<ICorePlugin, IList<string>> errors,
    IApplicationContext applicationContext = null)
   {
-   // Only exports whose metadata version matches the loaded assembly version are kept; a mismatch
-   // is logged and skipped, so that plugin is never initialized.
-   IEnumerable<Lazy<ICorePlugin, IPluginIdentity, ICompatibility>> plugins =
-    serviceLocator.ResolveType<IMefModuleService>().GetExports<ICorePlugin, IPluginIdentity, ICompatibility>();
+   IEnumerable<Lazy<ICorePlugin>> plugins =
+    serviceLocator.ResolveType<IMefModuleService>().GetExports<ICorePlugin>();
    IList<ICorePlugin> resolvePlugins = new List<ICorePlugin>();
 
-   foreach (Lazy<ICorePlugin, IPluginIdentity, ICompatibility> lp in plugins)
+   foreach (Lazy<ICorePlugin> lp in plugins)
    {
     try
     {
      // Reading lp.Value creates the plugin here, so a failing constructor lands in the catch below
      // and only that plugin is dropped.
-     if (lp.Metadata.AssemblyVersion.CompareTo(Torlenex.Utils.AssemblyHelper.AssemblyVersion(lp.Value.GetType().Assembly)) != 0)
-     {
-      Logger.WarnFormat("Die Dateiversion eines Plugins '{0}' weicht von der im Plugin authentifizierten Version!",
-       lp.Value.Name == null ? lp.Value.GetType().Name : lp.Value.Name.ToString());
-      continue;
-     }
-
      resolvePlugins.Add(lp.Value);
     }
     catch (Exception ex)
@@ -113,18 +104,14 @@ namespace Torlenex.Core.Plugin
     var pluginStopwatch = new Stopwatch();
     pluginStopwatch.Start();
 
-    // The compatibility check is awaited synchronously through Result, which blocks the calling
-    // thread until it completes.
-    IPluginContainer container = new CorePluginContainer(applicationContext, !plugin.IsCompatibleAsync().Result);
-    // The second argument is the number of plugins still to start after this one, e.g. 3 for the
-    // first of 4.
-    CorePluginSystemInitializedEventArgs args = new CorePluginSystemInitializedEventArgs(container, total-current);
+    // A plugin whose compatible versions exclude this version is still started, told so by its container.
+    IPluginContainer container = new CorePluginContainer(applicationContext, !plugin.CompatiblityVersions.Satisfies((XSemVersion)AssemblyHelper.AssemblyInformationalVersion(typeof(ICorePlugin).Assembly, false)));
 
     try
     {
      // An exception from one plugin is only logged and startup goes on with the next, so later
      // plugins may run without a dependency that failed.
-     await plugin.InitializeAsync(serviceLocator, args, CancellationToken.None);
+     await plugin.InitializePluginAsync(serviceLocator, container, CancellationToken.None);
     }
     catch (Exception ex)
     {
@@ -136,35 +123,6 @@ namespace Torlenex.Core.Plugin
     Logger.InfoFormat("Plugin {0} initialisiert in {1}", plugin.Name, pluginStopwatch.Elapsed);
    }
 
-
-   // Einmalige Operationen der Formater
-   Formatter.Initialize(serviceLocator.ResolveType<IMefModuleService>());
-
-   // GetSetting returns a factory, which the trailing call invokes to get the current general
-   // settings object.
-   object generalSettingsInstance =
-    serviceLocator.ResolveType<Torlenex.SettingsProvider.ISettingProvider>().GetSetting("General")();
-   MemberInfo memberInfo = generalSettingsInstance.GetType().GetMemberFromExpression("Language");
-   Catel.Services.ILanguageService service = this.GetDependencyResolver().Resolve<Catel.Services.ILanguageService>();
-
-
-   // The handler is attached on every call to Initialize and is never removed in Shutdown.
-   serviceLocator.ResolveType<Torlenex.SettingsProvider.ISettingProvider>().PropertyChanged += generalSetting_PropertyChanged;
-
-   void generalSetting_PropertyChanged(object sender, PropertyChangedEventArgs args)
-   {
-    // Only a change of the general settings' Language member reapplies the language; every other
-    // property is ignored.
-    if (args.PropertyName != memberInfo.Name)
-    {
-     return;
-    }
-
-    if (!string.IsNullOrEmpty(service.CurrentLanguage))
-    {
-     service.SetLanguage(service.CurrentLanguage);
-    }
-   }
 
    // wird alles korrekt abgeschlossen, ist der Service initialisiert.
    _isInitialized = true;
@@ -209,7 +167,7 @@ namespace Torlenex.Core.Plugin
    }
 
    // Jedes Plugin in umgekehrter Reihenfolge beenden
-   foreach (ICorePlugin plugin in arrSortedPlugins.Reverse())
+   foreach (ICorePlugin plugin in arrSortedPlugins.AsEnumerable().Reverse())
    {
     try
     {
@@ -247,7 +205,7 @@ namespace Torlenex.Core.Plugin
   /// <summary>
   ///     Container für Core-Systems, Datenmanagement, etc.
   /// </summary>
-  private class CorePluginContainer : ICorePluginContainer
+  private class CorePluginContainer : ICorePluginContainer, IPluginContainer
   {
    /// <inheritdoc />
    public IEnumerable<IPluginToken> InitializedPlugins { get; } = Enumerable.Empty<IPluginToken>();
@@ -269,7 +227,7 @@ namespace Torlenex.Core.Plugin
    public Torlenex.Utils.PluginSystem.IApplicationContext ApplicationContext { get; }
 
    /// <inheritdoc />
-   public XSemVersion ApplicationVersion { get; } = AssemblyHelper.AssemblyInformationalVersion(typeof(CorePluginContainer).Assembly, false);
+   public XSemVersion ApplicationVersion { get; } = (XSemVersion)AssemblyHelper.AssemblyInformationalVersion(typeof(CorePluginContainer).Assembly, false);
 
    /// <inheritdoc />
    public FirstStartMode StartMode { get; }

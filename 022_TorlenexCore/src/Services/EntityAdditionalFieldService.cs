@@ -442,5 +442,37 @@ namespace Torlenex.Core.Services
 
             return false;
         }
+
+        /// <summary>
+        /// No field provider reads values in other languages (<see cref="IEntityAdditionalFieldProvider"/> has no such
+        /// member), so this reports the missing support after the usual checks.
+        /// </summary>
+        public override async Task<IDictionary<string, string>> GetForeignValuesAsync(object tenantIdentifier, object entity, IEntityAdditionalField field, string cultureName, CancellationToken cancellationToken = default(CancellationToken))
+        {
+            if (tenantIdentifier == null)
+            {
+                throw new ArgumentNullException(nameof(tenantIdentifier));
+            }
+
+            if (entity == null)
+            {
+                throw new ArgumentNullException(nameof(entity));
+            }
+
+            if (field == null)
+            {
+                throw new ArgumentNullException(nameof(field));
+            }
+
+            var provider = _taggedServiceResolver.TryResolve<IEntityAdditionalFieldProvider, EntityAdditionalFieldProviderIdentifier>(await ExtractTenantInformationAsync(tenantIdentifier, cancellationToken).ConfigureAwait(false),
+                                                                                                                                      field.EntityType,
+                                                                                                                                      true);
+            if (provider == null)
+            {
+                throw new EntityTypeNotSupportedException(string.Format(CultureInfo.CurrentCulture, "Für den \"{0}\" wurde kein Passender Provider Registriert", field.EntityType));
+            }
+
+            throw new NotSupportedException("Der Provider liefert keine fremdsprachigen Werte.");
+        }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Globalization;
+using Catel.IoC;
 
 namespace Torlenex.Core.Services
 {

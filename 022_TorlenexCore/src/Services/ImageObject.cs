@@ -65,9 +65,9 @@ namespace Torlenex.Core.Services
 
         public override bool IsValid => Exception == null && string.IsNullOrEmpty(ErrorMessage);
 
-        public override int Width => _image.Width;
+        public override int Width => (int)_image.Width;
 
-        public override int Height => _image.Height;
+        public override int Height => (int)_image.Height;
 
         #endregion
 
@@ -99,8 +99,8 @@ namespace Torlenex.Core.Services
         /// </summary>
         public override string GetHash()
         {
-            var width = _image.Width;
-            var height = _image.Height;
+            var width = (int)_image.Width;
+            var height = (int)_image.Height;
 
             var data = SaltImageData(BinaryData);
 
@@ -140,7 +140,7 @@ namespace Torlenex.Core.Services
         /// </summary>
         public override void Resize(int width, int height)
         {
-            _image.Resize(width, height);
+            _image.Resize((uint)width, (uint)height);
         }
 
         /// <summary>

@@ -10,7 +10,6 @@ using Torlenex.Core.Model;
 using Torlenex.Core.Saver;
 using Torlenex.Core.Store.Model;
 using Torlenex.JTLWawi.Modell;
-using Torlenex.JTLWawi.Query;
 using Torlenex.Licensing;
 using Torlenex.Mvvm;
 using Torlenex.Utils;

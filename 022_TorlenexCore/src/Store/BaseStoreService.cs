@@ -9,7 +9,6 @@ using Torlenex.Core.Expressions;
 using Torlenex.Core.Saver;
 using Torlenex.Core.Store.Impl;
 using Torlenex.JTLWawi.Modell;
-using Torlenex.JTLWawi.Query;
 using Torlenex.Licensing;
 using Torlenex.Mvvm;
 using Torlenex.SettingHelper;

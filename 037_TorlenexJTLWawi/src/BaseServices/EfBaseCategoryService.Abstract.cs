@@ -13,7 +13,7 @@ namespace Torlenex.JTLWawi.BaseServices
 {
     public abstract partial class EfBaseCategoryService<TContext, TService>
     {
-        public abstract void AddOrUpdateCategoryAttribute(int categoryId, string name, string value, int langId = 0, int shopId = 0);
+        public virtual void AddOrUpdateCategoryAttribute(int categoryId, string name, string value, int langId = 0, int shopId = 0) => throw new NotImplementedException();
 
         public abstract void AddOrUpdateCategoryText(int categoryId, params TextValueUpdateIdentifier[] values);
 
@@ -39,14 +39,14 @@ namespace Torlenex.JTLWawi.BaseServices
 
         public abstract IQueryable<IArtikel100000> GetProductsInCagetory(int categoryId, int shopId, bool recursive = false);
 
-        public abstract void RemoveAttributeValue( int categoryId, string attributeName, int langId = 0, int shopId = 0);
+        public virtual void RemoveAttributeValue( int categoryId, string attributeName, int langId = 0, int shopId = 0) => throw new NotImplementedException();
 
         public abstract void SetAttributeValue<T>(int categoryId, string attributeName, T value, int langId = 0, int shopId = 0) where T : IConvertible;
 
-        public abstract bool TryGetAttributeValue<T>(int categoryId, string attributeName, out T item, NAttributeArt attributeArt = NAttributeArt.Any, int langId = 0, int shopId = 0, IFormatProvider provider = default) where T : IConvertible;
+        public virtual bool TryGetAttributeValue<T>(int categoryId, string attributeName, out T item, NAttributeArt attributeArt = NAttributeArt.Any, int langId = 0, int shopId = 0, IFormatProvider provider = default) where T : IConvertible => throw new NotImplementedException();
 
         public abstract bool TrySetAttributeValue<T>(int categoryId, string attributeName, T value, int langId = 0, int shopId = 0) where T : IConvertible;
 
-        public abstract IEnumerable<IKategorie100000> GetCategoriesWithOutAttributeOrValue<T>( string attributeName, T value = default, NAttributeArt attributeArt = NAttributeArt.Any, Expression<Func<IKategorie100000, bool>> categoryFilter = null) where T : IConvertible;
+        public virtual IEnumerable<IKategorie100000> GetCategoriesWithOutAttributeOrValue<T>( string attributeName, T value = default, NAttributeArt attributeArt = NAttributeArt.Any, Expression<Func<IKategorie100000, bool>> categoryFilter = null) where T : IConvertible => throw new NotImplementedException();
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.Entity;
@@ -37,7 +38,7 @@ namespace Torlenex.JTLWawi.BaseServices
 
         public abstract IQueryable<IMerkmalWertSprache> ChararisticValueLanguages { get; }
 
-        public abstract IEnumerable<KeyValuePair<string, string>> ChararisticValuePairs { get; }
+        public virtual IEnumerable<KeyValuePair<string, string>> ChararisticValuePairs => throw new NotImplementedException();
 
         public abstract IQueryable<IMerkmalWert> ChararisticValues { get; }
 
@@ -61,12 +62,46 @@ namespace Torlenex.JTLWawi.BaseServices
 
         public abstract IQueryable<IMerkmal> GetChararisticsInGroup(int groupId);
 
-        public abstract Task<IEnumerable<IMerkmal>> GetChararisticsInGroupAsync(int groupId);
+        public virtual Task<IEnumerable<IMerkmal>> GetChararisticsInGroupAsync(int groupId) => throw new NotImplementedException();
 
         public abstract IQueryable<IChararisticGroup> GetGroupsFromChararistic(int chararisticId);
 
-        public abstract Task<IEnumerable<IChararisticGroup>> GetGroupsFromChararisticAsync(int chararisticId);
+        public virtual Task<IEnumerable<IChararisticGroup>> GetGroupsFromChararisticAsync(int chararisticId) => throw new NotImplementedException();
 
         public abstract Task RemoveChararisticFromGroup(int chararisticId, int groupId);
+
+        public abstract Task AssignChararisticToChararisticGroupsAsync(int chararisticId, int groupId);
+
+        public abstract Task<IMerkmal> CreateChararisticAsync(IMerkmal chararistic);
+
+        public abstract Task<IChararisticGroup> CreateChararisticGroupAsync(IChararisticGroup chararisticGroup);
+
+        public abstract Task<IChararisticImage> CreateChararisticImageAsync(IChararisticImage chararisticImage);
+
+        public abstract Task<IMerkmalWert> CreateChararisticValueAsync(IMerkmalWert chararisticValue);
+
+        public abstract Task<IChararisticValueImage> CreateChararisticValueImageAsync(IChararisticValueImage chararisticValueImage);
+
+        public abstract Task<IMerkmalWertSprache> CreateChararisticValueLanguageAsync(IMerkmalWertSprache chararisticValueLanguage);
+
+        public abstract Task<IMerkmalWertSprache> CreateOrUpdateCharacteristicValueLanguageAsync(int languageId, int chararisticValueId, string value);
+
+        public abstract Task CreateOrUpdateChararisticLanguageAsync(string chararistic, int langaugeId, string chararisticValue);
+
+        public abstract Task<IChararisticImage> UpdateOrCreateChararisticImageAsync(IChararisticImage chararisticImage);
+
+        public abstract Task<IMerkmalSprache> UpdateOrCreateChararisticLanguageAsync(IMerkmalSprache chararisticLanguage);
+
+        public abstract Task<IMerkmalWert> UpdateOrCreateChararisticValueAsync(IMerkmalWert chararisticValue);
+
+        public abstract Task<IChararisticValueImage> UpdateOrCreateChararisticValueImageAsync(IChararisticValueImage chararisticValueImage);
+
+        public abstract Task<IMerkmalWertSprache> UpdateOrCreateChararisticValueLanguageAsync(IMerkmalWertSprache chararisticValueLanguage);
+
+        public abstract Task<KeyValuePair<IMerkmal, IMerkmalWert>> CreateChararisticAndValueAsync(string chararistic, int langaugeId, string chararisticValue);
+
+        public abstract Task<IEnumerable<IMerkmal>> GetAllChararisticsFromGroupAsync(int groupId);
+
+        public abstract Task<IEnumerable<IChararisticGroup>> GetAllChararisticsFromChararistic(int chararisticId);
     }
 }

@@ -58,13 +58,13 @@ namespace Torlenex.JTLWawi.BaseServices
 
         public abstract IVersand AddPacket(int deliverySlipId, string trackingId, DateTime? sendDate, string hinweis, decimal gewicht);
 
-        public abstract Task<bool> CheckOrderCanDeliveryByPaymentAsync(int orderId, System.Threading.CancellationToken cancellationToken = default);
+        public virtual Task<bool> CheckOrderCanDeliveryByPaymentAsync(int orderId, System.Threading.CancellationToken cancellationToken = default) => throw new NotImplementedException();
 
         public abstract IEnumerable<ILieferadresse> DeliveryAddresses { get; }
 
-        public abstract IEnumerable<KeyValuePair<string, object>> GetAttributesFromOrderPosition(int orderPosId, params int[] attributeFieldId);
+        public virtual IEnumerable<KeyValuePair<string, object>> GetAttributesFromOrderPosition(int orderPosId, params int[] attributeFieldId) => throw new NotImplementedException();
 
-        public abstract IEnumerable<KeyValuePair<string, object>> GetAttributesFromOrderPosition(int orderPosId, params string[] attributeFieldName);
+        public virtual IEnumerable<KeyValuePair<string, object>> GetAttributesFromOrderPosition(int orderPosId, params string[] attributeFieldName) => throw new NotImplementedException();
 
         public abstract IEnumerable<IBestellPos> GetBestellPos(int bestellNummer);
 
@@ -96,13 +96,13 @@ namespace Torlenex.JTLWawi.BaseServices
 
         public abstract IEnumerable<IBestellPos> GetPosWithOutArtNR(NPosType type, params string[] includedArtNos);
 
-        public abstract IQueryable<Modell.V100000.IBestellPos100000> GetPositionsWithAttributes(int orderId, params int[] attributeIds);
+        public virtual IQueryable<Modell.V100000.IBestellPos100000> GetPositionsWithAttributes(int orderId, params int[] attributeIds) => throw new NotImplementedException();
 
-        public abstract IQueryable<Modell.V100000.IBestellPos100000> GetPositionsWithAttributes(int orderId, params string[] attributeNames);
+        public virtual IQueryable<Modell.V100000.IBestellPos100000> GetPositionsWithAttributes(int orderId, params string[] attributeNames) => throw new NotImplementedException();
 
-        public abstract IQueryable<Modell.V100000.IBestellPos100000> GetPositionsWithAttributesAndSupplier(int orderId, int[] producers, params int[] attributeIds);
+        public virtual IQueryable<Modell.V100000.IBestellPos100000> GetPositionsWithAttributesAndSupplier(int orderId, int[] producers, params int[] attributeIds) => throw new NotImplementedException();
 
-        public abstract IQueryable<Modell.V100000.IBestellPos100000> GetPositionsWithAttributesAndSupplier(int orderId, int[] producers, params string[] attributeNames);
+        public virtual IQueryable<Modell.V100000.IBestellPos100000> GetPositionsWithAttributesAndSupplier(int orderId, int[] producers, params string[] attributeNames) => throw new NotImplementedException();
 
         public abstract IRechnung GetRechnung(int rechnugnsId);
 
@@ -126,11 +126,11 @@ namespace Torlenex.JTLWawi.BaseServices
 
         public abstract Task<bool> IsOrderInValidationAsync(int orderId, System.Threading.CancellationToken cancellationToken = default);
 
-        public abstract IQueryable<IOrderComment> OrderComments { get; }
+        public virtual IQueryable<IOrderComment> OrderComments => throw new NotImplementedException();
 
         public abstract Task RemoveOrderAttributeAsync(int orderId, string name, System.Threading.CancellationToken cancellationToken = default);
 
-        public abstract Task SetOrderAttributeAsync(int orderId, string name, object value, System.Threading.CancellationToken cancellationToken = default);
+        public virtual Task SetOrderAttributeAsync(int orderId, string name, object value, System.Threading.CancellationToken cancellationToken = default) => throw new NotImplementedException();
 
         public abstract IOrderReleaseInformation SetWmsOrderRelease(int orderId, int userId, bool partDeliveryAllowed = false, bool prePickingEnabled = false, bool wmsDeliveryLocked = false);
 
@@ -138,7 +138,7 @@ namespace Torlenex.JTLWawi.BaseServices
 
         public abstract Task<JTLWawi.Modell.ProductManagement.IReservation> GetReservationFromPosAsync(int orderPositionId);
 
-        public abstract Task<IEnumerable<JTLWawi.Modell.ProductManagement.IReservation>> GetReservationsAsync(int orderId);
+        public virtual Task<IEnumerable<JTLWawi.Modell.ProductManagement.IReservation>> GetReservationsAsync(int orderId) => throw new NotImplementedException();
 
         public abstract Task<int> AddOrUpdatBlockingReasonsAsync(IBlockingReason101040 blockingReason);
 
@@ -150,7 +150,7 @@ namespace Torlenex.JTLWawi.BaseServices
 
         public abstract Task<int> AddOrUpdateOrderAsync(IBestellung order, int? companyId = null);
 
-        public abstract Task<int> AddOrUpdateOrderCommentsAsync(IOrderComment orderComment);
+        public virtual Task<int> AddOrUpdateOrderCommentsAsync(IOrderComment orderComment) => throw new NotImplementedException();
 
         public abstract Task<int> AddOrUpdateOrderPosAsync(IBestellPos position);
 
@@ -172,7 +172,7 @@ namespace Torlenex.JTLWawi.BaseServices
 
         public abstract IQueryable<IBestellAttribute> OrderAttributes { get; }
 
-        public abstract IQueryable<IBestellPosEigenschaft> OrderPositionVariations { get; }
+        public virtual IQueryable<IBestellPosEigenschaft> OrderPositionVariations => throw new NotImplementedException();
 
         public abstract IQueryable<IBestellPos100070> OrderPositions { get; }
 

@@ -23,6 +23,20 @@ namespace Torlenex.JTLWawi.Features
 		/// <summary>
 		/// Freifeld.
 		/// </summary>
-		FreeField = 3
+		FreeField = 3,
+
+		/// <summary>
+		/// Mehrsprachiges Attribut.
+		/// </summary>
+		MultiLanguage = 4,
+
+		// Names the JtlWawi1_0 services use for the same kinds.
+		Global = Any,
+		Alle = Any,
+		None = Any,
+		Funktionsattribut = FunctionAttribute,
+		FieldAttribute = Attribute,
+		Einfach = Attribute,
+		TextField = FreeField
 	}
 }

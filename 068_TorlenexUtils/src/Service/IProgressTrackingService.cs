@@ -4,7 +4,7 @@ using Catel.Services;
 
 namespace Torlenex.Utils.Service
 {
-    public interface IProgressTrackingService : IService
+    public interface IProgressTrackingService : IService, System.IDisposable
     {
         string Name { get; }
 

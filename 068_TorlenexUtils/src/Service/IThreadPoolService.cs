@@ -8,7 +8,7 @@ using Catel.IoC;
 
 namespace Torlenex.Utils.Service
 {
-    public interface IThreadPoolService : IService
+    public interface IThreadPoolService : IService, System.IDisposable
     {
         string Name { get; }
 

@@ -46,6 +46,7 @@ namespace Torlenex.Utils.Service
 	public enum ImageObjectOrigin
 	{
 		Base,
+		Base64,
 		Download,
 		File,
 		Ftp,

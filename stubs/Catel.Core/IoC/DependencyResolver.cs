@@ -98,6 +98,10 @@ namespace Catel.IoC
             return (resolver as DependencyResolver)?.TypeFactory ?? (ITypeFactory)resolver.Resolve(typeof(ITypeFactory));
         }
 
+        /// <summary>Creates a T through the type factory of the object's dependency resolver.</summary>
+        public static T CreateInstanceWithParametersAndAutoCompletion<T>(this object obj, params object[] parameters)
+            => obj.GetTypeFactory().CreateInstanceWithParametersAndAutoCompletion<T>(parameters);
+
         public static IServiceLocator GetServiceLocator(this object obj)
         {
             var resolver = obj.GetDependencyResolver();
@@ -139,6 +143,10 @@ namespace Catel.IoC
 
         public static void RegisterType<TService>(this IServiceLocator serviceLocator, Func<ServiceLocatorRegistration, TService> createServiceFunc, RegistrationType registrationType = RegistrationType.Singleton, bool registerIfAlreadyRegistered = true)
             => serviceLocator.RegisterType(typeof(TService), x => createServiceFunc(x), null, registrationType, registerIfAlreadyRegistered);
+
+        /// <summary>Registers the type as its own implementation.</summary>
+        public static void RegisterType<TService>(this IServiceLocator serviceLocator, RegistrationType registrationType = RegistrationType.Singleton, bool registerIfAlreadyRegistered = true)
+            => serviceLocator.RegisterType(typeof(TService), typeof(TService), null, registrationType, registerIfAlreadyRegistered);
 
         public static void RegisterTypeWithTag<TService, TServiceImplementation>(this IServiceLocator serviceLocator, object tag = null, RegistrationType registrationType = RegistrationType.Singleton, bool registerIfAlreadyRegistered = true)
             where TServiceImplementation : TService

@@ -48,7 +48,7 @@ namespace Catel.MVVM
             }
         }
 
-        public string Title
+        public virtual string Title
         {
             get => GetValue<string>(TitleProperty);
             set => SetValue(TitleProperty, value);

@@ -349,7 +349,7 @@ namespace Torlenex.Core.Expressions.Fluent
                     // Cleared before the update call, so the fallback is skipped even when the
                     // field already held this value.
                     useElseMapping = false;
-                    _expressionMapperService.CheckAndUpdateFieldInternal(_entity, _entityExpression,
+                    _expressionMapperService.CheckAndUpdateFieldInternal<TEntity, T1, TTransferEntity, T2>(_entity, _entityExpression,
                         _transferEntity, transferExpression.Main, dbValue, ref isModified);
                     // Only the first source with a value is applied.
                     break;
@@ -367,7 +367,7 @@ namespace Torlenex.Core.Expressions.Fluent
                     // Dummy<T2> and a selector over its NullValue fill the source object and
                     // selector arguments.
                     Expression<Func<Dummy<T2>, May<T2>>> dummyExpression = dummy1 => dummy1.NullValue;
-                    _expressionMapperService.CheckAndUpdateFieldInternal(_entity, _entityExpression, new Dummy<T2>(),
+                    _expressionMapperService.CheckAndUpdateFieldInternal<TEntity, T1, Dummy<T2>, T2>(_entity, _entityExpression, new Dummy<T2>(),
                         dummyExpression, elseValue, ref isModified);
                 }
             }
@@ -473,7 +473,7 @@ namespace Torlenex.Core.Expressions.Fluent
                 if (dbMappedValue.HasValue)
                 {
                     useElseMapping = false;
-                    _expressionMapperService.CheckAndUpdateFieldInternal(_entity, _entityExpression,
+                    _expressionMapperService.CheckAndUpdateFieldInternal<TEntity, T1, TTransferEntity, T2>(_entity, _entityExpression,
                         _transferEntity, transferExpression.Main, dbMappedValue, ref isModified);
                     break;
                 }
@@ -487,7 +487,7 @@ namespace Torlenex.Core.Expressions.Fluent
                 if (elseValue.HasValue)
                 {
                     Expression<Func<Dummy<T2>, May<T2>>> dummyExpression = dummy1 => dummy1.NullValue;
-                    _expressionMapperService.CheckAndUpdateFieldInternal(_entity, _entityExpression, new Dummy<T2>(),
+                    _expressionMapperService.CheckAndUpdateFieldInternal<TEntity, T1, Dummy<T2>, T2>(_entity, _entityExpression, new Dummy<T2>(),
                         dummyExpression, elseValue, ref isModified);
                 }
             }

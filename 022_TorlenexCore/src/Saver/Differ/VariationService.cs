@@ -4,7 +4,7 @@ using Catel.Services;
 
 namespace Torlenex.Core.Saver.Differ
 {
-    internal class VariationService : ServiceBase, IVariationService
+    internal partial class VariationService : ServiceBase, IVariationService
     {
         public bool SingleVariationDimension { get; set; } = true;
         public bool FirstBlockAsLcs { get; set; } = true;

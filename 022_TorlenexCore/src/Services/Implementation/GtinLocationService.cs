@@ -49,6 +49,15 @@ namespace Torlenex.Core.Services.Implementation
 
             /// <summary>Gibt die Steuer für das Gebiet an, mit dem solch eine GtinId verbunden ist.</summary>
             public decimal Tax { get; private set; }
+
+            public GtinCountry(string iso, bool isEu, string iso3, string name, string nameEng)
+            {
+                Iso = iso;
+                IsEu = isEu;
+                Iso3 = iso3;
+                Name = name;
+                NameEng = nameEng;
+            }
         }
 
         #region Implementation of IService

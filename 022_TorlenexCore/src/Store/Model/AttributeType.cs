@@ -11,6 +11,9 @@ namespace Torlenex.Core.Store.Model
 
         LocalizableAttribute,
 
-        FreeField
+        FreeField,
+
+        /// <summary>A standard attribute; like a localizable one it takes names and values per language.</summary>
+        DefaultAttribute
     }
 }

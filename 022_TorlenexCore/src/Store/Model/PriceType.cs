@@ -25,7 +25,7 @@ namespace Torlenex.Core.Store.Model
         /// Shares the Amazon id, so the two differ only by platform in equality and hashing.
         /// </summary>
         public static readonly PriceType DefaultEbaySalesPrice = new PriceType("BCCE283B-962F-47DD-B5F8-8040DDBA93DF", "eBay Verkaufspreis", SalesPlatform.Ebay, 500);
-        [EditorBrowsable(EditorBrowsableState.Advanced), Obsolete("Use `DefaultEbaySalesPrice` instead. Will be removed in version 4.5.0.", true)]
+        [EditorBrowsable(EditorBrowsableState.Advanced), Obsolete("Use `DefaultEbaySalesPrice` instead. Will be removed in version 4.5.0.", false)]
         public static readonly PriceType DefaulteBaySalesPrice = DefaultEbaySalesPrice;
         /// <summary>
         /// Default struct: empty Guid, null name, no platform, no count.

@@ -186,7 +186,7 @@ namespace Torlenex.Core.Store.Model
             }
 
             // The child and father product types are set only after every check has passed.
-            ProductIdentifier fatherIdentifier = _father.ProductIdentifier;
+            IProductIdentifier fatherIdentifier = _father.ProductIdentifier;
             item.Product.ProductParent = fatherIdentifier;
             item.Product.ProductType = ProductType.ChildProduct;
             _father.ProductType = ProductType.FatherProduct;

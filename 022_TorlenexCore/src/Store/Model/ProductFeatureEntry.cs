@@ -243,8 +243,8 @@ namespace Torlenex.Core.Store.Model
         {
             switch (this.Type.ElseDefault())
             {
-                case VariationType.RequiredFreeSelection:
-                case VariationType.FreeSelection:
+                case VariationType.FreeField:
+                case VariationType.DutyFreeField:
                     throw new InvalidOperationException("Bei (Pflicht)-Freifeld Variationen dürfen keine Werte gesetzt werden");
             }
         }

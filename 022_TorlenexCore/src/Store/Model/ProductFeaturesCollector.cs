@@ -109,7 +109,7 @@ namespace Torlenex.Core.Store.Model
             var productFeatureType = item.Type.ElseDefault();
             // Free and duty-free fields carry no defined values, so they never add a dimension;
             // while suspended, no dimension is added either, but the entry is still stored.
-            if (productFeatureType is not VariationType.FreeField and not VariationType.DutyFreeField and
+            if (productFeatureType is not VariationType.FreeField and not VariationType.DutyFreeField &&
                 _suspended == false)
             {
                 // The dimension is inserted before the entry is stored, so if the owner throws

@@ -52,7 +52,7 @@ namespace Torlenex.Core.Store.Model
         public IDictionary<string, IList<IProductIdentifier>> CrossSeller { get; } = new Dictionary<string, IList<IProductIdentifier>>();
 
         [Newtonsoft.Json.JsonIgnore]
-        [Obsolete("Todo entfernen wenn Stammartikel entfernt wird. Will be removed in version 4.5.0.", true)]
+        [Obsolete("Todo entfernen wenn Stammartikel entfernt wird. Will be removed in version 4.5.0.", false)]
         [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Advanced)]
         protected IDictionary<string, IList<string>> InternalProductChararistics { get; } = new Dictionary<string, IList<string>>();
 
@@ -226,7 +226,7 @@ namespace Torlenex.Core.Store.Model
 
         [System.ComponentModel.DataAnnotations.Display(Name = "Amazon ASIN")]   
         [Newtonsoft.Json.JsonIgnore]
-        [Obsolete("Use `Asin` instead. Will be removed in version 4.5.0.", true)]
+        [Obsolete("Use `Asin` instead. Will be removed in version 4.5.0.", false)]
         [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Advanced)]
         public virtual May<string> Asin
         {
@@ -256,7 +256,7 @@ namespace Torlenex.Core.Store.Model
 
         [System.ComponentModel.DataAnnotations.Display(Name = "Artikelnummer")]   
         [Newtonsoft.Json.JsonIgnore]
-        [Obsolete("Use `ProductNumber` instead. Will be removed in version 4.5.0.", true)]
+        [Obsolete("Use `ProductNumber` instead. Will be removed in version 4.5.0.", false)]
         [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Advanced)]
         public virtual May<string> Artikelnummer
         {
@@ -266,7 +266,7 @@ namespace Torlenex.Core.Store.Model
 
         [System.ComponentModel.DataAnnotations.Display(Name = "EAN / Barcode")]   
         [Newtonsoft.Json.JsonIgnore]
-        [Obsolete("Use `Ean` instead. Will be removed in version 4.5.0.", true)]
+        [Obsolete("Use `Ean` instead. Will be removed in version 4.5.0.", false)]
         [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Advanced)]
         public virtual May<string> Ean
         {
@@ -364,17 +364,17 @@ namespace Torlenex.Core.Store.Model
         public virtual May<string> TaricCode { get; set; }
 
         [Newtonsoft.Json.JsonIgnore]
-        [Obsolete("Use `GetTabPage` instead. Will be removed in version 4.5.0.", true)]
+        [Obsolete("Use `GetTabPage` instead. Will be removed in version 4.5.0.", false)]
         [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Advanced)]
         public ITabPageCollection TabPages { get; private set; }
 
         [Newtonsoft.Json.JsonIgnore]
-        [Obsolete("Todo entfernen wenn Stammartikel entfernt wird. Will be removed in version 4.5.0.", true)]
+        [Obsolete("Todo entfernen wenn Stammartikel entfernt wird. Will be removed in version 4.5.0.", false)]
         [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Advanced)]
         public IMeta Meta { get; private set; }
 
         [Newtonsoft.Json.JsonIgnore]
-        [Obsolete("Todo entfernen wenn Stammartikel entfernt wird. Will be removed in version 4.5.0.", true)]
+        [Obsolete("Todo entfernen wenn Stammartikel entfernt wird. Will be removed in version 4.5.0.", false)]
         [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Advanced)]
         public IAmpel Ampel { get; private set; }
 

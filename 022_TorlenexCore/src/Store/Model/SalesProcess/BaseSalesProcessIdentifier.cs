@@ -33,7 +33,7 @@ namespace Torlenex.Core.Store.Model.SalesProcess
 				// Identifier falls back in order: ObjectId, then DocumentNumber, then
 				// ExternalDocumentNumber, else the default (null) when none is set.
 				return this.ObjectId.Select(x => (object)x)
-					.Else(this.DocumentNumber.Select(y => y)
+					.Else((object)this.DocumentNumber.Select(y => y)
 					.Else(this.ExternalDocumentNumber.Select(z => z).ElseDefault()));
 			}
         }

@@ -8,7 +8,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
     {
         public DbSet<VersandIntern_BestellungDropshippingLieferbarView> VersandIntern_BestellungDropshippingLieferbarViews { get; set; } // VersandIntern_BestellungDropshippingLieferbarView
         public DbSet<VersandIntern_BestellungLieferInfoProLagerFifo2012View> VersandIntern_BestellungLieferInfoProLagerFifo2012View { get; set; } // VersandIntern_BestellungLieferInfoProLagerFifo2012View
-        public DbSet<VersandIntern_BestellungLieferInfoProLagerNonFiFoView> VersandIntern_BestellungLieferInfoProLagerNonFiFoViews { get; set; } // VersandIntern_BestellungLieferInfoProLagerNonFiFoView
+        public DbSet<VersandIntern_BestellungLieferInfoProLagerNonFifoView> VersandIntern_BestellungLieferInfoProLagerNonFiFoViews { get; set; } // VersandIntern_BestellungLieferInfoProLagerNonFiFoView
         public DbSet<VersandIntern_BestellungLieferInfoProLagerView> VersandIntern_BestellungLieferInfoProLagerViews { get; set; } // VersandIntern_BestellungLieferInfoProLagerView
         public DbSet<VersandIntern_VersandlagerView> VersandIntern_VersandlagerViews { get; set; } // VersandIntern_VersandlagerView
         public DbSet<VersandKonfiguration> VersandKonfigurations { get; set; } // VersandKonfiguration

@@ -2,7 +2,7 @@ using System.Data.Entity.ModelConfiguration;
 
 namespace Torlenex.QuadeDor.QuadeDor1_0.Maps
 {
-  public class VersandIntern_BestellungLieferInfoProLagerNonFiFoViewConfiguration : EntityTypeConfiguration<Torlenex.JTLWawi.JtlWawi1_0.Entities.VersandIntern_BestellungLieferInfoProLagerNonFiFoView>
+  public class VersandIntern_BestellungLieferInfoProLagerNonFiFoViewConfiguration : EntityTypeConfiguration<Torlenex.JTLWawi.JtlWawi1_0.Entities.VersandIntern_BestellungLieferInfoProLagerNonFifoView>
   {
     public VersandIntern_BestellungLieferInfoProLagerNonFiFoViewConfiguration()
       : this("VersandIntern")

@@ -1,0 +1,246 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
+using Catel.IoC;
+using Torlenex.Core.License;
+using Torlenex.Core.MarkupConverter;
+using Torlenex.Core.Saver.Differ;
+using Torlenex.Core.Services;
+using Torlenex.Core.Services.Implementation;
+using Torlenex.Core.Services.Model;
+using Torlenex.Core.Services.NumberCircle;
+using Torlenex.Core.Store.Model;
+using Xunit;
+
+namespace Torlenex.Core.Tests
+{
+    public class NumberCircleTests
+    {
+        [Fact]
+        public async Task Guid_numbers_come_from_the_registered_generator_of_a_stored_configuration()
+        {
+            var service = new NumberCircleGenerationService();
+            service.RegisterGenerator<GuidNumberCircleGenerator>();
+            var stored = service.SerializeString(new GuidNumberCircleConfiguration(1));
+
+            Assert.True(service.CanHandleConfiguration(stored));
+            var config = service.Deserialize(stored);
+            var first = await service.GenerateNumberAsync(config);
+            var second = await service.GenerateNumberAsync(config);
+
+            Assert.True(Guid.TryParse(first, out _));
+            Assert.Equal(first.ToLowerInvariant(), first);
+            Assert.NotEqual(first, second);
+            Assert.Equal(config.GeneratorIdentity, Assert.Single(service.GetAvailableGenerators()).Identity);
+        }
+
+        [Fact]
+        public async Task Unknown_generator_gives_no_number_and_empty_input_is_not_a_configuration()
+        {
+            var service = new NumberCircleGenerationService();
+            Assert.Null(await service.GenerateNumberAsync(new GuidNumberCircleConfiguration()));
+            Assert.False(service.CanHandleConfiguration(" "));
+            Assert.False(service.CanHandleConfiguration(new byte[0]));
+            Assert.Throws<InvalidOperationException>(() => service.Deserialize(42));
+        }
+    }
+
+    public class BarcodeTests
+    {
+        [Fact]
+        public void Gs1_128_scan_yields_its_application_identifiers_and_quantity()
+        {
+            var scan = (IGtin128BarcodeScan)new Gs1_128BarcodeScannerInterpreterProvider().Interpret("]C10104006381333931" + "10LOT7" + (char)29 + "3712");
+
+            Assert.Equal("04006381333931", scan["01"]);
+            Assert.Equal("LOT7", scan["10"]);
+            Assert.Equal(12m, ((Gs1_128BarcodeScan)scan).Quantity);
+        }
+
+        [Fact]
+        public void Gtin_and_upc_rules()
+        {
+            var ean = GtinUpc.Parse("400-6381 333931");
+            Assert.Equal(GtinUpc.NumberFormat.Gtin13, ean.Format);
+            var upc = GtinUpc.Parse("036000291452");
+            Assert.Equal(GtinUpc.NumberFormat.Upc12, upc.Format);
+            Assert.Equal("0036000291452", upc.GetNumberIn(GtinUpc.NumberFormat.Gtin13));
+            Assert.Equal(GtinUpc.NumberFormat.Gtin8, GtinUpc.Parse("96385074").Format);
+
+            Assert.False(GtinUpc.TryParse("40063813339X1", out _));
+            Assert.False(GtinUpc.TryParse("12345", out _));
+            Assert.Throws<FormatException>(() => GtinUpc.Parse("96385075"));
+            // Generated numbers carry their check digit and parse back.
+            Assert.All(GtinUpc.GenerateGtin13("400638133").Take(3), g => Assert.Equal(g.Number, GtinUpc.Parse(g.Number).Number));
+        }
+
+        [Fact]
+        public void Gtin_prefix_names_the_issuing_countries()
+        {
+            var service = new GtinLocationService();
+            var germany = Assert.Single(service.SearchForGtinCountries("4006381333931"));
+            Assert.Equal("DE", germany.Iso);
+            Assert.True(germany.IsEu);
+            Assert.Equal("US", Assert.Single(service.SearchForGtinCountries("036000291452")).Iso);
+            Assert.Equal(new[] { "BE", "LU" }, service.SearchForGtinCountries("5400000000003").Select(x => x.Iso));
+            Assert.Empty(service.SearchForGtinCountries("2000000000008"));
+            Assert.Empty(service.SearchForGtinCountries("12345"));
+        }
+    }
+
+    public class LicenceTests
+    {
+        [Fact]
+        public void Without_a_licence_of_the_customer_no_licence_is_found()
+        {
+            Assert.Null(LicenseHelper.FindLicense(Guid.NewGuid(), "MIGfMA0GCSqGSIb3DQEBAQUAA4GNADCBiQKBgQC"));
+        }
+    }
+
+    public class NotificationTests
+    {
+        private class FailingNotificationService : Catel.Services.ServiceBase, INotificationService
+        {
+            public Task NotifyAsync(object tenantIdentifier, INotification notification, CancellationToken cancellationToken = default(CancellationToken))
+                => Task.Run(() => throw new TimeoutException("provider"));
+
+            public void RegisterNotificationProvider(Type provider) { }
+        }
+
+        private class Note : INotification
+        {
+            public string ErrorCode => "E1";
+            public string Owner => "test";
+            public string Group => "g";
+            public Type Provider => null;
+            public string Title => "t";
+            public NotificationLevel Level => default(NotificationLevel);
+        }
+
+        [Fact]
+        public void Notify_waits_for_the_service_and_passes_its_own_exception_on()
+        {
+            INotificationService service = new FailingNotificationService();
+            Assert.Throws<TimeoutException>(() => service.Notify("tenant", new Note()));
+            Assert.Throws<ArgumentNullException>(() => service.Notify(null, new Note()));
+            Assert.Throws<ArgumentNullException>(() => service.Notify("tenant", null));
+        }
+    }
+
+    public class StoreModelTests
+    {
+        [Fact]
+        public void Only_default_and_localizable_attributes_take_names_per_language()
+        {
+            var localizable = new Torlenex.Core.Store.Model.Impl.Attribute("Farbe") { AttributeType = AttributeType.LocalizableAttribute };
+            localizable.AddName("de", "Farbe");
+            localizable.AddValue("de", null);
+            Assert.True(localizable.DoRemove);
+
+            var standard = new Torlenex.Core.Store.Model.Impl.Attribute("Farbe") { AttributeType = AttributeType.DefaultAttribute };
+            standard.AddName("en", "Colour");
+            Assert.Equal("Colour", standard.LocalizedNames["en"]);
+
+            var function = new Torlenex.Core.Store.Model.Impl.Attribute("Versand") { AttributeType = AttributeType.FunctionAttribute };
+            Assert.Throws<NotSupportedException>(() => function.AddName("de", "Versand"));
+        }
+
+        [Fact]
+        public void Free_field_variations_take_no_values()
+        {
+            var free = new ProductFeatureEntry { Name = "Gravur", Type = VariationType.FreeField };
+            Assert.Throws<InvalidOperationException>(() => free.Add("Text"));
+
+            var select = new ProductFeatureEntry { Name = "Farbe", Type = VariationType.SelectBox };
+            select.Add("rot");
+            var other = new ProductFeatureEntry { Name = "Größe", Type = VariationType.SelectBox };
+            Assert.Throws<InvalidOperationException>(() => other.Add(select.First()));
+        }
+
+        [Fact]
+        public void Identifier_written_as_json_is_read_back()
+        {
+            var identifier = new ProductIdentifier { ProductId = 42 };
+            var read = new GenericIdentifierResolver().ResolveFromJson<IProductIdentifier>(identifier.ToJson());
+
+            Assert.IsType<ProductIdentifier>(read);
+            Assert.Equal(identifier.TypeId, read.TypeId);
+            Assert.Equal(42, read.GetIdentifier<int>());
+            Assert.Throws<Newtonsoft.Json.JsonSerializationException>(() => new GenericIdentifierResolver().ResolveFromJson<IProductIdentifier>("{\"$type\":\"No.Such.Type, Nowhere\",\"Identifier\":1}"));
+        }
+    }
+
+    public class VariationTests
+    {
+        [Fact]
+        public void Similar_names_are_grouped_under_their_common_base_name()
+        {
+            ServiceLocator.Default.RegisterTypeIfNotYetRegistered<IVariationService, VariationService>(RegistrationType.Transient);
+            var names = new[] { "Shirt Classic rot XL", "Shirt Classic blau XL", "Shirt Classic gruen XL", "Hose" };
+
+            var groups = names.BuildVariations(x => x).ToList();
+
+            var shirts = groups.Single(g => g.Count() == 3);
+            Assert.Equal("Shirt Classic", shirts.Key);
+            Assert.Equal(new[] { "rot XL", "blau XL", "gruen XL" }, shirts.Select(x => Assert.Single(x.Variations)));
+            Assert.Single(shirts.Select(x => x.GroupId).Distinct());
+            Assert.Equal("Hose", Assert.Single(groups.Single(g => g.Count() == 1)).BaseName);
+        }
+
+        [Fact]
+        public void Variation_settings_split_dimensions_and_limit_the_base_name()
+        {
+            var service = new VariationService { FirstBlockAsLcs = false, SingleVariationDimension = false, SimilarityRatio = 0.3m };
+            var shirts = Assert.Single(service.ParseVariations(new[] { "Shirt rot XL", "Shirt blau L" }, x => x));
+            Assert.Equal("Shirt", shirts.Key);
+            Assert.Equal(new[] { "rot", "XL" }, shirts.First().Variations);
+
+            service.SimilarityMode = SimilarityMode.ByCharacters;
+            service.SimilarityRatio = 0.8m;
+            var byCharacters = service.ParseVariations(new[] { "Artikel 100", "Artikel 200", "Zubehoer" }, x => x).ToList();
+            Assert.Equal(2, byCharacters.Count);
+            Assert.Equal("Artikel 00", byCharacters[0].Key);
+            Assert.Equal(new[] { "1" }, byCharacters[0].First().Variations);
+            Assert.Throws<ArgumentOutOfRangeException>(() => service.SimilarityRatio = 1.5m);
+        }
+
+        [Fact]
+        public void Lcs_diff_keeps_common_elements_and_marks_the_rest()
+        {
+            var diff = new LcsDiffer<char>("ABCBDAB", "BDCABA").Diff().ToList();
+            Assert.Equal(4, diff.Where(b => b.BlockType == BlockType.Keep).Sum(b => b.Block.Count()));
+            Assert.Equal("ABCBDAB", string.Concat(diff.Where(b => b.BlockType != BlockType.Add).SelectMany(b => b.Block)));
+            Assert.Equal("BDCABA", string.Concat(diff.Where(b => b.BlockType != BlockType.Del).SelectMany(b => b.Block)));
+            Assert.Empty(new LcsDiffer<char>("", "").Diff());
+        }
+    }
+
+    public class MarkupConverterTests
+    {
+        [Fact]
+        public void Rtf_text_becomes_html_through_the_registered_converter()
+        {
+            IMarkupConverterService service = new RtfPipeMarkupConverterService();
+            var html = service.ConvertRtfToHtml(@"{\rtf1\ansi{\fonttbl\f0\fswiss Arial;}\f0\pard Hallo {\b Welt}\par}");
+            Assert.Contains("Hallo", html);
+            Assert.Contains("<strong>Welt</strong>", html);
+            Assert.Throws<NotSupportedException>(() => service.ConvertHtmlToRtf("<p>x</p>"));
+        }
+
+        [Fact]
+        public void Html_and_xaml_convert_into_each_other()
+        {
+            var xaml = HtmlToXamlConverter.ConvertHtmlToXaml("<html><head><title>x</title><script>y()</script></head><body><h1>Titel</h1><p>Ein <b>fetter</b> &amp; <a href='http://127.0.0.1/'>Link</a><br>Zeile</p><ul><li>eins<li>zwei</ul></body></html>", true);
+            Assert.StartsWith("<FlowDocument", xaml);
+            Assert.DoesNotContain("y()", xaml);
+            Assert.Contains("<ListItem><Paragraph><Run>eins</Run></Paragraph></ListItem><ListItem>", xaml);
+
+            var html = HtmlFromXamlConverter.ConvertXamlToHtml(xaml, false);
+            Assert.Contains("<b>fetter</b> &amp; <a href=\"http://127.0.0.1/\">Link</a><br />Zeile", html);
+            Assert.Contains("<ul><li><p>eins</p></li><li><p>zwei</p></li></ul>", html);
+            Assert.StartsWith("<html><body>", HtmlFromXamlConverter.ConvertXamlToHtml(xaml, true));
+        }
+    }
+}
