@@ -76,7 +76,7 @@ namespace Torlenex.Projects.JtlWorkflow.Connector
         public override async Task<bool> InstallWorkflowAsync(EventObjektType objektType, int @event, Guid? identifier = null, CancellationToken cancellationToken = new CancellationToken())
         {
             await Task.Yield();
-            // Registry key, e.g. "Artikel-5-" when identifier is null, or "Artikel-5-<guid>"
+            // Registry key, e.g. "Product-1-" when identifier is null, or "Product-1-<guid>"
             // otherwise. It must stay identical to the format used in IsWorkflowInstalledAsync and
             // RemoveWorkflowAsync, or entries will no longer be found.
             var key = string.Format(CultureInfo.InvariantCulture, "{0}-{1}-{2}", objektType, @event, identifier);
@@ -93,43 +93,43 @@ namespace Torlenex.Projects.JtlWorkflow.Connector
                 IWorkflow workflow;
                 switch (objektType)
                 {
-                    case EventObjektType.Artikel:
+                    case EventObjektType.Product:
                         workflow = workflowService.CreateInstance<IProductWorkflow>();
                         break;
-                    case EventObjektType.Warenausgang:
+                    case EventObjektType.WarehouseOutlet:
                         workflow = workflowService.CreateInstance<IWarehouseOutletWorkflow>();
                         break;
-                    case EventObjektType.Lieferantenbestellung:
+                    case EventObjektType.SupplierOrder:
                         workflow = workflowService.CreateInstance<ISupplierOrderWorkflow>();
                         break;
-                    case EventObjektType.Eingangsrechnung:
+                    case EventObjektType.IncomingInvoice:
                         workflow = workflowService.CreateInstance<IIncomingInvoiceWorkflow>();
                         break;
-                    case EventObjektType.Kunde:
+                    case EventObjektType.Customer:
                         workflow = workflowService.CreateInstance<ICustomerWorkflow>();
                         break;
-                    case EventObjektType.Kundenbestellung:
+                    case EventObjektType.Order:
                         workflow = workflowService.CreateInstance<IOrderWorkflow>();
                         break;
-                    case EventObjektType.Lieferschein:
+                    case EventObjektType.DeliverySlip:
                         workflow = workflowService.CreateInstance<IDeliverySlipWorkflow>();
                         break;
-                    case EventObjektType.Rechnung:
+                    case EventObjektType.Invoice:
                         workflow = workflowService.CreateInstance<IInvoiceWorkflow>();
                         break;
-                    case EventObjektType.Gutschrift:
+                    case EventObjektType.CreditNote:
                         workflow = workflowService.CreateInstance<ICreditNoteWorkflow>();
                         break;
-                    case EventObjektType.Pickliste:
+                    case EventObjektType.PickList:
                         workflow = workflowService.CreateInstance<IPickListWorkflow>();
                         break;
-                    case EventObjektType.Wareneingang:
+                    case EventObjektType.WarehouseReceipt:
                         workflow = workflowService.CreateInstance<IWarehouseReceiptWorkflow>();
                         break;
-                    case EventObjektType.Angebot:
+                    case EventObjektType.Offer:
                         workflow = workflowService.CreateInstance<IOfferWorkflow>();
                         break;
-                    case EventObjektType.Paket:
+                    case EventObjektType.Package:
                         workflow = workflowService.CreateInstance<IPackageWorkflow>();
                         break;
                     default:
@@ -141,7 +141,7 @@ namespace Torlenex.Projects.JtlWorkflow.Connector
                 workflow.EventNumber = @event;
                 var eventName = this._languageService.GetString(String.Format(CultureInfo.InvariantCulture, "WorkflowConnector_{0}_{1}_Label", objektType, @event));
                 // The name comes from a localized template filled with the event label, e.g.
-                // "WorkflowConnector_Artikel_5_Label". Trim removes padding when the label
+                // "WorkflowConnector_Product_1_Label". Trim removes padding when the label
                 // resolves empty.
                 workflow.Name = string.Format(CultureInfo.CurrentCulture, this._languageService.GetString("WorkflowConnector_WorkflowName"), eventName).Trim();
                 workflow.SchedulerMinute = 1;
@@ -149,7 +149,7 @@ namespace Torlenex.Projects.JtlWorkflow.Connector
                 workflow.SchedulerHour = 0;
                 workflow.SchedulerMonthValue = 0;
                 workflow.SchedulerOption = NWorkflowSchedulerOption.JedeMinute;
-                workflow.Typ = NWorkflowType.Ereignisgesteuert;
+                workflow.Typ = NWorkflowType.EventBased;
                 // The workflow is stored before the action is created, so workflow.Id is available
                 // for the action's WorkflowId.
                 workflowService.AddOrUpdateWorkflow(workflow);

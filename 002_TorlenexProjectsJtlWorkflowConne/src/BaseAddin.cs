@@ -82,7 +82,7 @@ namespace Torlenex.Projects.JtlWorkflow.Connector
                     Logger.ErrorFormat(CultureInfo.CurrentCulture,
                         "Fehler bei der Core Plugin Initialisierung. Message: {0}", e,e.Flatten());
                     var service = this.GetDependencyResolver().TryResolve<IErrorReportingService>();
-                    service?.ProcessError(e, new[] { "Ice", "PluginInitialisierung" });
+                    service?.ProcessErrorAsync(e, new[] { "Ice", "PluginInitialisierung" });
                 }
 
                 // Database initialization starts in the background. ExecuteInternal gets the task
@@ -95,7 +95,7 @@ namespace Torlenex.Projects.JtlWorkflow.Connector
             catch (Exception e)
             {
                 var service = this.GetDependencyResolver().TryResolve<IErrorReportingService>();
-                service?.ProcessError(e, new[] { "Ice", "ExecuteInternal" });
+                service?.ProcessErrorAsync(e, new[] { "Ice", "ExecuteInternal" });
             }
        
         }

@@ -90,7 +90,7 @@ namespace Torlenex.Projects.JtlWorkflow.Connector
                 ?.FatalFormat("Nicht abgefangenener Fehler: {0}", ex, ex?.Message);
 
             DependencyResolverManager.Default.DefaultDependencyResolver.TryResolve<IErrorReportingService>()
-                ?.ProcessError(ex, new List<string> {"Ice", "Unkown"});
+                ?.ProcessErrorAsync(ex, new List<string> {"Ice", "Unkown"});
         }
 
         private static void CurrentDomainDomainUnload(object sender, EventArgs e)

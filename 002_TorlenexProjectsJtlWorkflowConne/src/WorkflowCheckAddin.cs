@@ -1,8 +1,6 @@
 using System.Linq;
 using System.Threading.Tasks;
 using Catel.IoC;
-using JTLWawi.DB.Modell;
-using Torlenex.Core.ViewModelBinding.Parser;
 using Torlenex.JTLWawi;
 using Torlenex.Utils;
 using Torlenex.QuareZo3.AddInView;

@@ -83,35 +83,32 @@ namespace Torlenex.Projects.CrossEventEndpoint
 
         /// <summary>
         /// Returns the template text the workflow engine fills in with the object ID. Most types
-        /// read one field; ClientOrder looks the ID up by order number through a scalar query.
-        /// Offer, Return and IncomingInvoice get the literal "#OBJECTID#". Any other type throws.
+        /// read one field; Order looks the ID up by order number through a scalar query.
+        /// Offer and IncomingInvoice get the literal "#OBJECTID#". Any other type throws.
         /// </summary>
         private String DetectIdDotLiquid(EventObjektType objektType, Int32 @event)
         {
             switch (objektType)
             {
-                case EventObjektType.Article:
+                case EventObjektType.Product:
                     return "{{ Vorgang.Allgemein.Stammdaten.InterneArtikelnummer }}";
-                case EventObjektType.StockDelivery:
+                case EventObjektType.WarehouseOutlet:
                     return "{{ Vorgang.InterneWarenlagerausgangsnummer }}";
                 case EventObjektType.SupplierOrder:
                     return "{{ Vorgang.InterneLieferantenbestellungsnummer }}";
                 case EventObjektType.Customer:
                     return "{{ Vorgang.InterneKundennummer }}";
-                case EventObjektType.ClientOrder:
+                case EventObjektType.Order:
                     return "{% capture orderIdSql -%}\r\nSELECT TOP 1 kBestellung from dbo.tBestellung where cBestellNr = '{{ Vorgang.Stammdaten.Auftragsnummer }}'\r\n{% endcapture -%}\r\n{% assign orderId = orderIdSql | DirectQueryScalar -%}\r\n{{ orderId }}";
-                case EventObjektType.DeliveryNotice:
+                case EventObjektType.DeliverySlip:
                     return "{{ Vorgang.InterneLieferscheinnummer }}";
-                case EventObjektType.InvoiceNumber:
+                case EventObjektType.Invoice:
                     return "{{ Vorgang.InterneRechnungsnummer }}";
-                case EventObjektType.CreditNumber:
+                case EventObjektType.CreditNote:
                     return "{{ Vorgang.InterneRechnungskorrekturnummer }}";
-                case EventObjektType.PickingItem:
+                case EventObjektType.PickList:
                     return "{{ Vorgang.Pickliste }}";
-                case EventObjektType.CheckoutBasket:
-                    return "{{ Vorgang.InterneAuftragsnummer }}";
                 case EventObjektType.Offer:
-                case EventObjektType.Return:
                 case EventObjektType.IncomingInvoice:
                     return "#OBJECTID#";
                 default:

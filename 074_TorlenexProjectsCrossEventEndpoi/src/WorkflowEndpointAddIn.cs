@@ -22,7 +22,6 @@ namespace Torlenex.Projects.CrossEventEndpoint
 
     using Torlenex.Mvvm;
     using Torlenex.Utils;
-    using Torlenex.Utils.HostHelper;
     using Torlenex.Utils.Service.ErrorReporting;
     using Torlenex.QuareZo3.AddInView;
 
@@ -133,7 +132,7 @@ namespace Torlenex.Projects.CrossEventEndpoint
             {
                 Logger.ErrorFormat(CultureInfo.CurrentCulture, "Fehler bei der Core Plugin Initialisierung. Message: {0}", exception, exception.Flatten());
                 var resolver = this.GetDependencyResolver().TryResolve<IErrorReportingService>();
-                resolver?.ProcessError(exception, new[] { "WfEndpoint", "PluginInitialisierung" });
+                resolver?.ProcessErrorAsync(exception, new[] { "WfEndpoint", "PluginInitialisierung" });
             }
 
             return true;

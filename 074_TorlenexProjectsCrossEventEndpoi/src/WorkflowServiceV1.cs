@@ -287,7 +287,7 @@ namespace Torlenex.Projects.CrossEventEndpoint
                     data =>
                     {
                         data.Add("MessageFormat", format).Add("Message", doc).Add("Tenant", tenantName);
-                    }).Save();
+                    }).SaveAsync();
             }
             catch (Exception e)
             {

@@ -5,10 +5,7 @@ using Catel.Data;
 using Catel.IoC;
 using Catel.MVVM;
 using Catel.Services;
-using JTLWawi.DB.Modell;
 using Torlenex.Core;
-using Torlenex.Core.DatabaseModels;
-using Torlenex.Core.ModelBinding.QDataBinding;
 using Torlenex.Core.TriggerManagement;
 using Torlenex.JTLWawi;
 using Torlenex.JTLWawi.Services;
@@ -107,9 +104,9 @@ namespace Torlenex.Projects.JtlWorkflow.Connector.ViewModels
             // Turning the job off deletes the trigger instead of only pausing it; saving again
             // with Enabled recreates it.
             if (Enabled)
-                await t.Save();
+                await t.SaveAsync();
             else
-                await t.Delete();
+                await t.DeleteAsync();
 
             return await base.SaveAsync();
         }

@@ -9,11 +9,9 @@ using QuareZo.CrossEvent.Endpoint.Core.Enums;
 using Torlenex.Mvvm;
 using Torlenex.Core.ViewModels;
 using Torlenex.JTLWawi.Services;
-using JTLWawi.DB.Modell;
 
 namespace Torlenex.Projects.JtlWorkflow.Connector.ViewModels
 {
-    using Catel.MVVM.Providers;
     
     /// <summary>
     /// WorkflowDetailsView view model.

@@ -286,7 +286,7 @@ namespace Torlenex.Projects.JtlWorkflow.Connector.ViewModels
 
                 // The report carries the same key as the lookup, plus tags for the connector,
                 // object type and event, so missing resources can be traced.
-                errorReportingService?.ProcessError(
+                errorReportingService?.ProcessErrorAsync(
                     new KeyNotFoundException(
                         String.Format(
                             CultureInfo.CurrentCulture, 

@@ -3,8 +3,6 @@ using Catel.Windows.Controls;
 
 namespace Torlenex.Projects.JtlWorkflow.Connector.Views
 {
-    using Catel.Windows.Interactivity;
-    using Catel.Windows.Media;
  
     /// <summary>
     /// Interaction logic for WorkflowDetailsView.xaml

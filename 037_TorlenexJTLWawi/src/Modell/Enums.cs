@@ -162,7 +162,8 @@ namespace Torlenex.JTLWawi.Modell
         MobileApp = 4,
         Packtable = 8,
         Ameise = 16,  
-        External = 32
+        External = 32,
+        ExtendedConnector = 64
     }
 
     /// <summary>

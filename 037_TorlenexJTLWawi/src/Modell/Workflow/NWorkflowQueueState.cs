@@ -39,6 +39,10 @@ namespace Torlenex.JTLWawi.Modell.Workflow
         [Display(
             ResourceType = typeof (Resources),
             Name = "NWorkflowQueueState_Failed_Name")]
-        Failed = 3
+        Failed = 3,
+
+        Armed = 4,
+
+        Booked = 5
     }
 }

@@ -10,6 +10,7 @@ namespace Torlenex.JTLWawi.Modell.Workflow
     public enum NWorkflowSchedulerOption : long
     {
         None                    = 0x000000000,
+        JedeMinute              = 0x000000001,
         
         /// <summary>
         /// Bit 0x1 is unused, so the time flags start at 0x2.
