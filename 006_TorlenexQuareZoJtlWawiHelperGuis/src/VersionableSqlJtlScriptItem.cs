@@ -14,7 +14,6 @@ using Catel.Services;
 using Common.Logging;
 using Torlenex.Core.Services;
 using Torlenex.Utils.Assets;
-using Torlenex.Utils.Extensions;
 using Torlenex.Utils.VersionedSql;
 using Torlenex.Utils.VersionedSql.Dto;
 using Torlenex.Utils.Versioning;

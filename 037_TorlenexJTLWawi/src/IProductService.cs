@@ -1194,6 +1194,8 @@ namespace Torlenex.JTLWawi
         /// <returns>The newly created product id</returns>
         Task<int> DuplicateProductForProductStateAsync(int productId, int productStateId, Func<IDuplicationSettingsBuilder, IFluentBuilder<IDuplicationSettings>> settings, CancellationToken cancellationToken = default);
 
+        Task<int> DuplicateProductAsync(int productId, IDuplicationSettings settings, CancellationToken cancellationToken = default);
+
         /// <summary>
         /// Sets the Article base price, its quantity and mass unit 
         /// </summary>

@@ -48,7 +48,7 @@ namespace Torlenex.Store
 
                 // When the kit is being deleted its parts are not checked; only the owner must
                 // still exist.
-                if (components.CreationMode != ActionCreationMode.Deletion)
+                if (components.CreationMode != ActionCreationMode.Clear)
                 {
                     foreach (BillOfMaterialEntry entry in components)
                     {

@@ -139,7 +139,7 @@ namespace Torlenex.Store
         /// </summary>
         private void CreateCategory(KategoryItem current, bool system, ISeoConfiguration configuration, bool overwriteExistingCategoryData)
         {
-            current.State = CategoryState.Included;
+            current.State = CategoryState.ExistingUnModified;
 
             using (var artService = _jtlWawiDatabaseService.GetElementByTenant(Tenant))
             {
@@ -168,7 +168,7 @@ namespace Torlenex.Store
                 {
                     if (current.State != CategoryState.New)
                     {
-                        current.State = CategoryState.Changed;
+                        current.State = CategoryState.ExistingModified;
                     }
 
                     UploadImage(artService, iItem, current);

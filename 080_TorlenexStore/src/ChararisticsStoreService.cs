@@ -7,7 +7,6 @@ using System.Threading.Tasks;
 
 using Torlenex.Core.Database;
 using Torlenex.Core.Store;
-using Torlenex.Core.Store.Extension;
 using Torlenex.Core.Store.Model;
 using Torlenex.JTLWawi;
 using Torlenex.Utils.Service;

@@ -4,7 +4,6 @@ using System.Linq;
 
 using Torlenex.Core.Database;
 using Torlenex.Core.Store;
-using Torlenex.Core.Store.Extension;
 using Torlenex.Core.Store.Model;
 using Torlenex.JTLWawi;
 using Torlenex.JTLWawi.Exceptions;
@@ -51,7 +50,7 @@ namespace Torlenex.Store
                         case ActionCreationMode.Clear:
                             bomArticleContext.ClearComponents();
                             break;
-                        case ActionCreationMode.Updating:
+                        case ActionCreationMode.Sync:
                             // Snapshot of the existing components taken before any clearing, so
                             // Add and Substract can read the old quantity.
                             var currentArticles = bomArticleContext.Components.ToList();
@@ -78,7 +77,7 @@ namespace Torlenex.Store
                                                 case ItemActionMode.Add:
                                                     target = el.Value + entry.Quantity;
                                                     break;
-                                                case ItemActionMode.Substract:
+                                                case ItemActionMode.Remove:
                                                     target = el.Value - entry.Quantity;
                                                     break;
                                             }

@@ -377,7 +377,7 @@ namespace Torlenex.Store
 
 			// Skip turns fuzzy matching off completely. Unmatched features then reach the
 			// unknown-feature handling as they are.
-			if (configuration.CompareDefaultAndSystemLanguageModeForMatching == CompareLanguageModes.Skip)
+			if (configuration.CompareDefaultAndSystemLanguageModeForMatching == CompareLanguageModes.NoMatching)
 			{
 				logger.DebugFormat("Es wird kein Matching durchgeführt, daher abbruch");
 				return;
@@ -539,21 +539,21 @@ namespace Torlenex.Store
 			{
 				switch (configuration.CompareDefaultAndSystemLanguageModeForMatching)
 				{
-					case CompareLanguageModes.OnlyDefaultLanguage:
+					case CompareLanguageModes.DefaultLanguage:
 						if (CheckDefaultLanguage(feature, featureEntry, comparer))
 							return true;
 						break;
-					case CompareLanguageModes.OnlySystemLanguage:
+					case CompareLanguageModes.SystemLanguage:
 						if (CheckSystemLanguage(feature, featureEntry, comparer))
 							return true;
 						break;
-					case CompareLanguageModes.BothIndividualLookAtSystemLanguage:
+					case CompareLanguageModes.DefaultThenSystemLanguage:
 						if (CheckDefaultLanguage(feature, featureEntry, comparer))
 							return true;
 						if (CheckSystemLanguage(feature, featureEntry, comparer))
 							return true;
 						break;
-					case CompareLanguageModes.Skip:
+					case CompareLanguageModes.NoMatching:
 						return false;
 					default:
 						if (CheckSystemLanguage(feature, featureEntry, comparer))
@@ -592,21 +592,21 @@ namespace Torlenex.Store
 			{
 				switch (configuration.CompareDefaultAndSystemLanguageModeForMatching)
 				{
-					case CompareLanguageModes.OnlyDefaultLanguage:
+					case CompareLanguageModes.DefaultLanguage:
 						if (CheckDefaultLanguage(value, entryValue, comparer))
 							return true;
 						break;
-					case CompareLanguageModes.OnlySystemLanguage:
+					case CompareLanguageModes.SystemLanguage:
 						if (CheckSystemLanguage(value, entryValue, comparer))
 							return true;
 						break;
-					case CompareLanguageModes.BothIndividualLookAtSystemLanguage:
+					case CompareLanguageModes.DefaultThenSystemLanguage:
 						if (CheckDefaultLanguage(value, entryValue, comparer))
 							return true;
 						if (CheckSystemLanguage(value, entryValue, comparer))
 							return true;
 						break;
-					case CompareLanguageModes.Skip:
+					case CompareLanguageModes.NoMatching:
 						return false;
 					default:
 						if (CheckSystemLanguage(value, entryValue, comparer))

@@ -92,7 +92,7 @@ namespace Torlenex.Store
                 return artikel != null;
             }
 
-            if (final) throw new ProductIdentifierNotSetException(IdentityToFind.ProductId);
+            if (final) throw new ProductIdentifierNotSetException(IdentityToFind.Id);
             artikel = null;
             return false;
         }
@@ -109,7 +109,7 @@ namespace Torlenex.Store
                 return artikel != null;
             }
 
-            if (final) throw new ProductIdentifierNotSetException(IdentityToFind.ArticleNumber);
+            if (final) throw new ProductIdentifierNotSetException(IdentityToFind.Artikelnummer);
             artikel = null;
             return false;
         }
@@ -127,7 +127,7 @@ namespace Torlenex.Store
                 return artikel != null;
             }
 
-            if (final) throw new ProductIdentifierNotSetException(IdentityToFind.SupplierArticleNumber);
+            if (final) throw new ProductIdentifierNotSetException(IdentityToFind.Lan);
             artikel = null;
             return false;
         }
@@ -153,7 +153,7 @@ namespace Torlenex.Store
                 return artikels.Any();
             }
 
-            if (final) throw new ProductIdentifierNotSetException(IdentityToFind.ProductName);
+            if (final) throw new ProductIdentifierNotSetException(IdentityToFind.Artikelname);
 
             return false;
         }
@@ -242,7 +242,7 @@ namespace Torlenex.Store
                 return artikel != null;
             }
 
-            if (final) throw new ProductIdentifierNotSetException(IdentityToFind.ManufactorProductNumber);
+            if (final) throw new ProductIdentifierNotSetException(IdentityToFind.Han);
             artikel = null;
             return false;
         }
@@ -297,7 +297,7 @@ namespace Torlenex.Store
                     {
                         switch (toFind)
                         {
-                            case IdentityToFind.ArticleNumber:
+                            case IdentityToFind.Artikelnummer:
                                 if (FindProductByArticleNumber(identifier.ProductNumber, productService, out product,
                                     false)) return true;
                                 break;
@@ -307,7 +307,7 @@ namespace Torlenex.Store
                                 )) return true;
                                 break;
 
-                            case IdentityToFind.ManufactorProductNumber:
+                            case IdentityToFind.Han:
                                 // This search is skipped without a resolved manufacturer id,
                                 // because a manufacturer number alone is not unique.
                                 if (manufactorId.HasValue &&
@@ -315,7 +315,7 @@ namespace Torlenex.Store
                                         productService, out product, false)) return true;
                                 break;
 
-                            case IdentityToFind.SupplierArticleNumber:
+                            case IdentityToFind.Lan:
                                 // This search is skipped without a resolved supplier id, for the
                                 // same reason.
                                 if (supplierId.HasValue &&
@@ -323,12 +323,12 @@ namespace Torlenex.Store
                                         supplierId.Value, out product, false)) return true;
                                 break;
 
-                            case IdentityToFind.ProductId:
+                            case IdentityToFind.Id:
                                 if (FindProductById(identifier.ProductId, productService, out product, false))
                                     return true;
                                 break;
 
-                            case IdentityToFind.ProductName:
+                            case IdentityToFind.Artikelname:
                                 // The article name is only logged as a warning and never searched,
                                 // so this entry on its own never finds anything.
                                 logger.Warn("Suche beim Artikelnamen nicht implementiert");
@@ -349,7 +349,7 @@ namespace Torlenex.Store
                                     return true;
                                 break;
 
-                            case IdentityToFind.EbayProductId:
+                            case IdentityToFind.Epid:
                                 if (FindProductByArticleEpid(identifier.EbayProductId, productService, out product,
                                     false)) return true;
                                 break;
@@ -357,12 +357,12 @@ namespace Torlenex.Store
                             
                             // For Gtin, the UPC is tried first and then the GTIN value through the
                             // EAN search.
-                            case IdentityToFind.Gtin:
+                            case IdentityToFind.UpcOrEan:
                                 if (FindProductByArticleUpc(identifier.Upc, productService, out product, false)) return true;
                                 if (FindProductByArticleEan(identifier.Gtin, productService, out product, false)) return true;
                                 break;
 
-                            case IdentityToFind.AdditionalFieldIdentifier:
+                            case IdentityToFind.AdditionalIdentifier:
                                 // Additional fields are only searched when at least one was
                                 // supplied, which saves the feature lookups.
                                 if (identifier.AdditionalFieldIdentifier.Any() &&
@@ -470,7 +470,7 @@ namespace Torlenex.Store
                     {
                         switch (toFind)
                         {
-                            case IdentityToFind.ArticleNumber:
+                            case IdentityToFind.Artikelnummer:
                                 if (FindProductByArticleNumber(identifier.ProductNumber, productService, supplierId,
                                     out artikel, toFind == last)) return true;
                                 break;
@@ -479,17 +479,17 @@ namespace Torlenex.Store
                                 if (FindProductByArticleEan(identifier.Ean, productService, supplierId, out artikel, toFind == last)) return true;
                                 break;
 
-                            case IdentityToFind.ManufactorProductNumber:
+                            case IdentityToFind.Han:
                                 if (FindProductByArticleHan(identifier.ManufactorProductNumber, identifier.Manufactor, productService, supplierId,
                                     out artikel, toFind == last)) return true;
                                 break;
 
-                            case IdentityToFind.SupplierArticleNumber:
+                            case IdentityToFind.Lan:
                                 if (FindProductBySupplierArticleNumber(identifier.SupplierProductNumber, productService,
                                     supplierId, out artikel, toFind == last)) return true;
                                 break;
 
-                            case IdentityToFind.ProductId:
+                            case IdentityToFind.Id:
                                 if (FindProductById(identifier.ProductId, productService, supplierId, out artikel, toFind == last)) return true;
                                 break;
 
@@ -533,7 +533,7 @@ namespace Torlenex.Store
                 return artikel != null;
             }
 
-            if (final) throw new ProductIdentifierNotSetException(IdentityToFind.ProductId);
+            if (final) throw new ProductIdentifierNotSetException(IdentityToFind.Id);
             artikel = null;
             return false;
         }
@@ -547,7 +547,7 @@ namespace Torlenex.Store
                 return artikel != null;
             }
 
-            if (final) throw new ProductIdentifierNotSetException(IdentityToFind.ArticleNumber);
+            if (final) throw new ProductIdentifierNotSetException(IdentityToFind.Artikelnummer);
             artikel = null;
             return false;
         }
@@ -569,7 +569,7 @@ namespace Torlenex.Store
                 return artikel != null;
             }
 
-            if (final) throw new ProductIdentifierNotSetException(IdentityToFind.SupplierArticleNumber);
+            if (final) throw new ProductIdentifierNotSetException(IdentityToFind.Lan);
             artikel = null;
             return false;
         }
@@ -602,7 +602,7 @@ namespace Torlenex.Store
                 return artikel != null;
             }
 
-            if (final) throw new ProductIdentifierNotSetException(IdentityToFind.ManufactorProductNumber);
+            if (final) throw new ProductIdentifierNotSetException(IdentityToFind.Han);
             artikel = null;
             return false;
         }

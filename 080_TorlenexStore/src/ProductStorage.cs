@@ -261,14 +261,14 @@ namespace Torlenex.Store
                     {
                         switch (identifierField)
                         {
-                            case IdentityToFind.ProductNumber:
-                                if (FindProductByArticleNumber(product.ProductIdentifier.ProductNumber, productService, out artikel, identifierField == lastField && Configuration.CreationMode == ProductCreationMode.InsertOrUpdate))
+                            case IdentityToFind.Artikelnummer:
+                                if (FindProductByArticleNumber(product.ProductIdentifier.ProductNumber, productService, out artikel, identifierField == lastField && Configuration.CreationMode == ProductCreationMode.CreateAndUpdate))
                                 {
                                     return true;
                                 }
                                 break;
                             case IdentityToFind.Ean:
-                                if (FindProductByArticleEan(product.ProductIdentifier.Ean, productService, out artikel, identifierField == lastField && Configuration.CreationMode == ProductCreationMode.InsertOrUpdate))
+                                if (FindProductByArticleEan(product.ProductIdentifier.Ean, productService, out artikel, identifierField == lastField && Configuration.CreationMode == ProductCreationMode.CreateAndUpdate))
                                 {
                                     return true;
                                 }
@@ -276,20 +276,20 @@ namespace Torlenex.Store
                             case IdentityToFind.Han:
                                 // A manufacturer that cannot be resolved becomes id 0, and the
                                 // lookup by manufacturer number is then skipped.
-                                if (FindProductByArticleHan(product.ProductIdentifier.ManufactorProductNumber, hersteller?.HerstellerId ?? 0, productService, out artikel, identifierField == lastField && Configuration.CreationMode == ProductCreationMode.InsertOrUpdate))
+                                if (FindProductByArticleHan(product.ProductIdentifier.ManufactorProductNumber, hersteller?.HerstellerId ?? 0, productService, out artikel, identifierField == lastField && Configuration.CreationMode == ProductCreationMode.CreateAndUpdate))
                                 {
                                     return true;
                                 }
                                 break;
-                            case IdentityToFind.SupplierProductNumber:
+                            case IdentityToFind.Lan:
                                 // An unresolved supplier is passed as id 0; unlike the
                                 // manufacturer case, the lookup still runs with that id.
-                                if (FindProductBySupplierArticleNumber(product.ProductIdentifier.SupplierProductNumber, productService, lieferant?.LieferantId ?? 0, out artikel, identifierField == lastField && Configuration.CreationMode == ProductCreationMode.InsertOrUpdate))
+                                if (FindProductBySupplierArticleNumber(product.ProductIdentifier.SupplierProductNumber, productService, lieferant?.LieferantId ?? 0, out artikel, identifierField == lastField && Configuration.CreationMode == ProductCreationMode.CreateAndUpdate))
                                 {
                                     return true;
                                 }
                                 break;
-                            case IdentityToFind.Name:
+                            case IdentityToFind.Artikelname:
                                 logger.Warn("Suche beim Artikelnamen nicht implementiert");
                                 break;
                             case IdentityToFind.Asin:
@@ -302,7 +302,7 @@ namespace Torlenex.Store
                                 logger.Warn("Suche bei der Upc nicht implementiert");
                                 break;
                             case IdentityToFind.Id:
-                                if (FindProductById(product.ProductIdentifier.ProductId, productService, out artikel, identifierField == lastField && Configuration.CreationMode == ProductCreationMode.InsertOrUpdate))
+                                if (FindProductById(product.ProductIdentifier.ProductId, productService, out artikel, identifierField == lastField && Configuration.CreationMode == ProductCreationMode.CreateAndUpdate))
                                 {
                                     return true;
                                 }
@@ -468,7 +468,7 @@ namespace Torlenex.Store
             }
             if (final)
             {
-                throw new ProductIdentifierNotSetException(IdentityToFind.ProductNumber);
+                throw new ProductIdentifierNotSetException(IdentityToFind.Artikelnummer);
             }
 
             artikel = null;
@@ -486,7 +486,7 @@ namespace Torlenex.Store
             }
             if (final)
             {
-                throw new ProductIdentifierNotSetException(IdentityToFind.SupplierProductNumber);
+                throw new ProductIdentifierNotSetException(IdentityToFind.Lan);
             }
 
             artikel = null;

@@ -32,12 +32,9 @@ using Torlenex.JTLWawi.Exceptions;
 using Torlenex.JTLWawi.Extensions;
 using Torlenex.JTLWawi.Features;
 using Torlenex.JTLWawi.Modell;
-using Torlenex.JTLWawi.Modell.Helper;
 using Torlenex.JTLWawi.Modell.V100000;
 using Torlenex.JTLWawi.Modell.V100000.Warehouse;
 using Torlenex.JTLWawi.Services;
-using Torlenex.JTLWawi.Workflow.Event.Model;
-using Torlenex.JtlWawiDb;
 using Torlenex.Utils;
 using Torlenex.Utils.Service;
 using Torlenex.Utils.Value;
@@ -120,7 +117,7 @@ namespace Torlenex.Store
 
             _priceHelper = this.GetDependencyResolver().Resolve<IPriceGeneratorService>();
 
-            CompareDefaultAndSystemLanguageModeForMatching = CompareLanguageModes.SystemLanguageMode;
+            CompareDefaultAndSystemLanguageModeForMatching = CompareLanguageModes.SystemLanguage;
             UseSystemLanguage = true;
         }
 
@@ -479,7 +476,7 @@ namespace Torlenex.Store
                         {
                             ev = ArticleWorkflowEvent.Created;
                         }
-                        else if (item.State == ProductState.ToStore && ExecuteProductChangedWorkflow)
+                        else if (item.State == ProductState.ExistingModified && ExecuteProductChangedWorkflow)
                         {
                             ev = ArticleWorkflowEvent.Changed;
                         }
@@ -578,17 +575,17 @@ namespace Torlenex.Store
         {
             switch (item.FatherPriceRecalculationMode)
             {
-                case FatherPriceRecalculationProductMode.UseGlobal:
-                    if (FatherPriceRecalculationMode == FatherPriceRecalculationMode.Cheapest ||
-                        FatherPriceRecalculationMode == FatherPriceRecalculationMode.Expensivst)
+                case FatherPriceRecalculationProductMode.Inherit:
+                    if (FatherPriceRecalculationMode == FatherPriceRecalculationMode.CheapestPricesToFather ||
+                        FatherPriceRecalculationMode == FatherPriceRecalculationMode.ExpensivesPricesToFather)
                     {
                         return true;
                     }
 
                     break;
-                case FatherPriceRecalculationProductMode.Expensivst:
+                case FatherPriceRecalculationProductMode.ExpensivesPricesToFather:
                     return true;
-                case FatherPriceRecalculationProductMode.Cheapest:
+                case FatherPriceRecalculationProductMode.CheapestPricesToFather:
                     return true;
             }
 
@@ -714,16 +711,16 @@ namespace Torlenex.Store
         {
             switch (item.FatherPriceRecalculationMode)
             {
-                case FatherPriceRecalculationProductMode.UseGlobal:
-                    if (FatherPriceRecalculationMode == FatherPriceRecalculationMode.Cheapest)
+                case FatherPriceRecalculationProductMode.Inherit:
+                    if (FatherPriceRecalculationMode == FatherPriceRecalculationMode.CheapestPricesToFather)
                     {
                         return true;
                     }
 
                     break;
-                case FatherPriceRecalculationProductMode.Cheapest:
+                case FatherPriceRecalculationProductMode.CheapestPricesToFather:
                     return true;
-                case FatherPriceRecalculationProductMode.Expensivst:
+                case FatherPriceRecalculationProductMode.ExpensivesPricesToFather:
                     return false;
             }
 
@@ -734,16 +731,16 @@ namespace Torlenex.Store
         {
             switch (item.FatherPriceRecalculationMode)
             {
-                case FatherPriceRecalculationProductMode.UseGlobal:
-                    if (FatherPriceRecalculationMode == FatherPriceRecalculationMode.Expensivst)
+                case FatherPriceRecalculationProductMode.Inherit:
+                    if (FatherPriceRecalculationMode == FatherPriceRecalculationMode.ExpensivesPricesToFather)
                     {
                         return true;
                     }
 
                     break;
-                case FatherPriceRecalculationProductMode.Expensivst:
+                case FatherPriceRecalculationProductMode.ExpensivesPricesToFather:
                     return true;
-                case FatherPriceRecalculationProductMode.Cheapest:
+                case FatherPriceRecalculationProductMode.CheapestPricesToFather:
                     return false;
             }
 
@@ -901,7 +898,7 @@ namespace Torlenex.Store
                     {
                         var ap = item.Attributs.Add(field.Key.Name);
                         ap.Value = field.Value;
-                        ap.AttributeType = AttributeType.Default;
+                        ap.AttributeType = AttributeType.DefaultAttribute;
                     }
                 }
             }
@@ -969,16 +966,16 @@ namespace Torlenex.Store
 
                     // A default attribute that has localized values is promoted to localized. This
                     // changes the attribute object of the import.
-                    if (attribute.Value.AttributeType == AttributeType.Default && attribute.Value.LocalizedValues.Any())
+                    if (attribute.Value.AttributeType == AttributeType.DefaultAttribute && attribute.Value.LocalizedValues.Any())
                     {
-                        attribute.Value.AttributeType = AttributeType.Localized;
+                        attribute.Value.AttributeType = AttributeType.LocalizableAttribute;
                     }
 
                     try
                     {
                         var type = attribute.Value.GetType();
 
-                        if (attribute.Value.AttributeType == AttributeType.Localized)
+                        if (attribute.Value.AttributeType == AttributeType.LocalizableAttribute)
                         {
                             string val = attribute.Value.Value?.ToString();
 
@@ -1098,14 +1095,14 @@ namespace Torlenex.Store
         {
             IProductStateManager manager = product;
 
-            if (manager.State == ProductState.UpToDate && isChanged)
+            if (manager.State == ProductState.ExistingUnModified && isChanged)
             {
-                LogSession?.LogC(product, ProductState.ToStore, changedFields.ToArray());
-                manager.State = ProductState.ToStore;
+                LogSession?.LogC(product, ProductState.ExistingModified, changedFields.ToArray());
+                manager.State = ProductState.ExistingModified;
             }
             else
             {
-                LogSession?.Log(product, ProductState.UpToDate);
+                LogSession?.Log(product, ProductState.ExistingUnModified);
             }
         }
 
@@ -1170,12 +1167,12 @@ namespace Torlenex.Store
                     {
                         var type = attribute.Value.GetType();
 
-                        if (attribute.Value.AttributeType == AttributeType.Default && attribute.Value.LocalizedValues.Any())
+                        if (attribute.Value.AttributeType == AttributeType.DefaultAttribute && attribute.Value.LocalizedValues.Any())
                         {
-                            attribute.Value.AttributeType = AttributeType.Localized;
+                            attribute.Value.AttributeType = AttributeType.LocalizableAttribute;
                         }
 
-                        if (attribute.Value.AttributeType == AttributeType.Localized)
+                        if (attribute.Value.AttributeType == AttributeType.LocalizableAttribute)
                         {
                             // This takes ToString of the attribute object itself, not of its
                             // Value, unlike the V1 path.
@@ -1439,11 +1436,11 @@ namespace Torlenex.Store
                                 // The platform number is added as a text id. Shops also get a shop
                                 // id, either given directly or looked up by name; a name with no
                                 // match adds nothing.
-                                ids.Add(IdentityQualifer.Create(NAdditionalTextIdentifier.None, (int)plattformIdentifier.SpecialPlattform.ForceGetValue()));
+                                ids.Add(IdentityQualifer.Create(NAdditionalTextIdentifier.PlattformId, (int)plattformIdentifier.SpecialPlattform.ForceGetValue()));
 
                                 switch (plattformIdentifier.SpecialPlattform.ForceGetValue())
                                 {
-                                    case SpecialPlattform.Shop:
+                                    case SpecialPlattform.WebShop:
 
                                         if (plattformIdentifier.ShopId.HasValue)
                                         {

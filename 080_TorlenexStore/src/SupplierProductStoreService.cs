@@ -11,21 +11,15 @@ using Common.Logging;
 using Torlenex.Core.Database;
 using Torlenex.Core.Expressions;
 using Torlenex.Core.Extensions;
-using Torlenex.Core.Logging;
 using Torlenex.Core.Model;
-using Torlenex.Core.Model.Attributes;
-using Torlenex.Core.Model.Enumeration;
 using Torlenex.Core.Store;
 using Torlenex.Core.Store.Model;
 using Torlenex.Core.Store.Protocol;
 using Torlenex.JTLWawi;
-using Torlenex.JTLWawi.Database.Messages;
-using Torlenex.JTLWawi.DataModel;
 using Torlenex.JTLWawi.Features;
 using Torlenex.JTLWawi.Modell;
 using Torlenex.Utils.Service;
 using Torlenex.Utils.Value;
-using CategoryService = Torlenex.JTLWawi.Database.CategoryService;
 using IBaseService = Torlenex.JTLWawi.IBaseService;
 
 namespace Torlenex.Store
@@ -100,7 +94,7 @@ namespace Torlenex.Store
 
                     preis2.Ab = pair.Key.CountFrom;
                     // The price is stored as a net amount, converted with the product's tax rate.
-                    preis2.PreisNetto = pair.Value.ForceGetValue().GetValueIn(PricePurity.Net2, taxRate);
+                    preis2.PreisNetto = pair.Value.ForceGetValue().GetValueIn(PricePurity.Net, taxRate);
                     preis2.LiefArtikelId = dbSupplierProduct.LiefArtikelId;
                     preise.Add(preis2);
                 }

@@ -93,7 +93,7 @@ namespace Torlenex.Store
                 {
                     switch (StoreFormat)
                     {
-                        case BomStoreFormat.CustomDelimitedText:
+                        case BomStoreFormat.StringEncoded:
                             var componentEntries = bomTextBlob
                                .Split(new[] { ComponentsSeperator }, StringSplitOptions.RemoveEmptyEntries);
 
@@ -113,7 +113,7 @@ namespace Torlenex.Store
                             }
                             break;
 
-                        case BomStoreFormat.XmlSimple:
+                        case BomStoreFormat.Xml:
                             var serializer = new XmlSerializer(typeof(BomList), new[] { typeof(BomTag) });
                             using (var strReader = new StringReader(bomTextBlob))
                             {
@@ -400,7 +400,7 @@ namespace Torlenex.Store
                 string blob;
                 switch (StoreFormat)
                 {
-                    case BomStoreFormat.CustomDelimitedText:
+                    case BomStoreFormat.StringEncoded:
                         // Each token becomes "quantity;number", joined by the components
                         // separator, for example "2;A100|1.5;B7". The quantity is formatted with
                         // the current culture. A null list yields an empty string.
@@ -408,7 +408,7 @@ namespace Torlenex.Store
                             bomList?.Components.Select(x => $"{x.Quantity}{ProductQuantitySeperator}{x.ProductNumber}") ?? Enumerable.Empty<string>());
                         break;
 
-                    case BomStoreFormat.XmlSimple:
+                    case BomStoreFormat.Xml:
                         var serizalizer = new XmlSerializer(typeof(BomList), new[] { typeof(BomTag) });
                         if (bomList == null)
                         {

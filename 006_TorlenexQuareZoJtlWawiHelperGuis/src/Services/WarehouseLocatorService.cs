@@ -5,6 +5,7 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using Torlenex.Core.Database;
+using Torlenex.Core.Services;
 using Torlenex.Core.Store.Model;
 using Torlenex.JTLWawi;
 using Torlenex.JTLWawi.Modell;

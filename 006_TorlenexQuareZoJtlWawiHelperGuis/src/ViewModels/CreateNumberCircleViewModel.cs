@@ -11,6 +11,7 @@ using Catel.Services;
 using Catel.Threading;
 using Torlenex.Core.Database;
 using Torlenex.Core.ViewModels;
+using Torlenex.Mvvm;
 using Torlenex.JTLWawi;
 using Torlenex.JTLWawi.Modell;
 using Torlenex.JTLWawi.Services;

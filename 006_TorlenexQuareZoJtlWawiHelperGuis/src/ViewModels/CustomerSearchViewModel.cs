@@ -23,9 +23,6 @@ using Torlenex.Core.ViewModels;
 using Torlenex.JTLWawi;
 using Torlenex.JTLWawi.Modell;
 using Torlenex.Mvvm;
-using Torlenex.Utils.Logger;
-using Torlenex.QuareZo.JtlWawiHelper.DAL.Modell;
-using Torlenex.QuareZo.JtlWawiHelperGuis.BusinessLogic;
 using Torlenex.QuareZo.JtlWawiHelperGuis.Properties;
 
 namespace Torlenex.QuareZo.JtlWawiHelperGuis.ViewModels

@@ -10,9 +10,6 @@ using Torlenex.Core.Database;
 using Torlenex.JTLWawi;
 using Torlenex.JTLWawi.Modell.Formular;
 using Torlenex.Mvvm;
-using Torlenex.Utils.Logger;
-using Torlenex.QuareZo.JtlWawiHelper.DAL.Modell;
-using Torlenex.QuareZo.JtlWawiHelperGuis.BusinessLogic;
 
 namespace Torlenex.QuareZo.JtlWawiHelperGuis.ViewModels
 {

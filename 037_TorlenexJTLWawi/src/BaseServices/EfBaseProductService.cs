@@ -955,6 +955,40 @@ namespace Torlenex.JTLWawi.BaseServices
         }
 
         /// <summary>
+        /// Duplicates a product with settings already built.
+        /// </summary>
+        public virtual Task<int> DuplicateProductAsync(int productId, IDuplicationSettings settings, System.Threading.CancellationToken cancellationToken = default)
+        {
+            return DuplicateProductInternalAsync(productId, settings, cancellationToken);
+        }
+
+        /// <summary>
+        /// Duplicates a product with settings already built and gives the copy the product state.
+        /// </summary>
+        public virtual Task<int> DuplicateProductAsync(int productId, IDuplicationSettings settings, System.Threading.CancellationToken cancellationToken, int productStateId)
+        {
+            return DuplicateProductForProductStateInternalAsync(productId, productStateId, settings, cancellationToken);
+        }
+
+        /// <summary>
+        /// The product states linked to a category.
+        /// </summary>
+        public virtual Task<IReadOnlyCollection<IState>> ListCategoryStatesAsync(int categoryId)
+        {
+            var stateIds = StateCategories.Where(x => x.KategorieId == categoryId).Select(x => x.ZustandId).ToArray();
+            return Task.FromResult<IReadOnlyCollection<IState>>(States.Where(x => stateIds.Contains(x.ZustandId)).ToArray());
+        }
+
+        /// <summary>
+        /// The product states linked to a commodity group.
+        /// </summary>
+        public virtual Task<IReadOnlyCollection<IState>> ListCommodityGroupStatesAsync(int commodityGroupId)
+        {
+            var stateIds = StateCommodityGroups.Where(x => x.WarengruppeId == commodityGroupId).Select(x => x.ZustandId).ToArray();
+            return Task.FromResult<IReadOnlyCollection<IState>>(States.Where(x => stateIds.Contains(x.ZustandId)).ToArray());
+        }
+
+        /// <summary>
         /// Duplicate a product for a product state.
         /// </summary>
         /// <param name="productId">The product's identifier that should be duplicated.</param>

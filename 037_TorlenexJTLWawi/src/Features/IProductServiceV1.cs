@@ -221,5 +221,11 @@ namespace Torlenex.JTLWawi.Features
 		/// <param name="categoryId"></param>
 		/// <returns></returns>
 		ICollectionView CreateProductCollectionView(int categoryId);
+
+		Task<int> DuplicateProductAsync(int productId, Settings.IDuplicationSettings settings, System.Threading.CancellationToken cancellationToken, int productStateId);
+
+		Task<IReadOnlyCollection<IState>> ListCategoryStatesAsync(int categoryId);
+
+		Task<IReadOnlyCollection<IState>> ListCommodityGroupStatesAsync(int commodityGroupId);
 	}
 }

@@ -84,5 +84,9 @@ namespace Torlenex.JTLWawi.Features
 		/// <param name="cancellationToken"></param>
 		/// <returns></returns>
 		Task AddOrUpdateSupplierProductVolumePurchasePriceAsync(ILieferantArtikelPreis price, CancellationToken cancellationToken = default);
+
+		Task<int> DuplicateSupplierProductAsync(int productId, Settings.IDuplicationSettings settings, CancellationToken cancellationToken = default);
+
+		Task<IReadOnlyCollection<ILieferantArtikelPreis>> ListAsync(int supplierProductId, CancellationToken cancellationToken = default);
 	}
 }

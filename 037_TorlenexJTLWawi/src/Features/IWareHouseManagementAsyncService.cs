@@ -132,5 +132,23 @@ namespace Torlenex.JTLWawi.Features
 		/// <param name="warehouseId">Lager Id</param>
 		/// <returns>WMS Lager</returns>
 		Task<TWarehouseType> GetWarehouseManagerAsync<TWarehouseType>(int warehouseId) where TWarehouseType : IWarehouseManager;
+
+		Task<IReadOnlyCollection<string>> GetLotsAsync(int productId, System.Threading.CancellationToken cancellationToken = default);
+
+		Task<IReadOnlyCollection<IWarehouseArea>> GetWarehouseAreasByWarehouseIdAsync(int warehouseId, NWarehouseAreaType? areaType = null, System.Threading.CancellationToken cancellationToken = default);
+
+		Task<IReadOnlyCollection<IWarenLagerPlatz>> GetStoragePlacesByWarehouseAreaIdAsync(int warehouseAreaId, System.Threading.CancellationToken cancellationToken = default);
+
+		Task<IReadOnlyCollection<IWarenLagerPlatz>> GetStockedStoragePlacesByWarehouseIdAsync(int wareHouseId, int articleId, System.Threading.CancellationToken cancellationToken = default);
+
+		Task StockOutAsync(Settings.IStockOutSettings configuration, System.Threading.CancellationToken cancellationToken = default);
+
+		Task<int> CreatePicklistTemplateAsync(Action<Settings.Builder.IPickListBuilderStart> pickListBuilderAction, System.Threading.CancellationToken cancellationToken = default);
+
+		Task<int> CreateStreckenlagerAsync(int sourceWarehouseId, int targetWarehouseId, System.Threading.CancellationToken cancellationToken = default);
+
+		Task<string> DeliverPickListAsync(int pickListId, int orderId, Action<Settings.Builder.IDeliverPickListBuilder> deliverPickListBuilderAction, System.Threading.CancellationToken cancellationToken = default);
+
+		Task<IWarehouseManager> CreateDefaultManagerAsync(System.Threading.CancellationToken cancellationToken = default);
 	}
 }

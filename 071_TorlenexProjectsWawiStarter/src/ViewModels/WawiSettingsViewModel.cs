@@ -17,7 +17,6 @@ using Torlenex.Mvvm;
 using Torlenex.Utils.Service;
 using Torlenex.WawiConnection.Services.Operations.Response;
 
-using ISaveFileService = Catel.Services.ISaveFileService;
 using Task = System.Threading.Tasks.Task;
 
 namespace Torlenex.Projects.WawiStarter.ViewModels

@@ -6,6 +6,7 @@ using Torlenex.Core.Services;
 using Torlenex.Core.Services.Model;
 using Torlenex.JTLWawi.Modell;
 using Torlenex.JTLWawi.Modell.AttributeUsage;
+using IAttribut = Torlenex.JTLWawi.Modell.AttributeUsage.IAttribut;
 using Torlenex.Mvvm;
 
 namespace Torlenex.QuareZo.JtlWawiHelperGuis.AdditionalField.Providers
