@@ -315,7 +315,7 @@ namespace Torlenex.Projects.TriggerSystem
                                              .StoreDurably()
                                              .RequestRecovery()
                                              .Build()))
-                            _scheduler.AddJob(jobDetail, true, true);
+                            _scheduler.AddJob(jobDetail, true, true).GetAwaiter().GetResult();
 
                         foreach (var jobDetail in addinView.SchedulerJobIdentities
                                      .Where(x => x.Type == JobType.Scheduler).Select(
@@ -325,7 +325,7 @@ namespace Torlenex.Projects.TriggerSystem
                                              .StoreDurably()
                                              .RequestRecovery()
                                              .Build()))
-                            _scheduler.AddJob(jobDetail, true, true);
+                            _scheduler.AddJob(jobDetail, true, true).GetAwaiter().GetResult();
 
                         foreach (var jobDetail in addinView.WorkflowJobIdentities.Select(
                                      identity => JobBuilder.Create<Jobs.QuareZoWorkflowAddInJob>()
@@ -334,7 +334,7 @@ namespace Torlenex.Projects.TriggerSystem
                                          .StoreDurably()
                                          .RequestRecovery()
                                          .Build()))
-                            _scheduler.AddJob(jobDetail, true, true);
+                            _scheduler.AddJob(jobDetail, true, true).GetAwaiter().GetResult();
                     }
 
                     // Destroy is reached only when no exception occurs; after an exception the
@@ -501,7 +501,7 @@ namespace Torlenex.Projects.TriggerSystem
             try
             {
                 if (!_scheduler.IsStarted)
-                    _scheduler.StartDelayed(TimeSpan.FromSeconds(20));
+                    _scheduler.StartDelayed(TimeSpan.FromSeconds(20)).GetAwaiter().GetResult();
 
                 Logger.Info("Scheduler started successfully");
             }
@@ -556,7 +556,7 @@ namespace Torlenex.Projects.TriggerSystem
             if (_scheduler == null)
                 return;
 
-            var scheduleMetadata = _scheduler.GetMetaData();
+            var scheduleMetadata = _scheduler.GetMetaData().GetAwaiter().GetResult();
             Logger.Info("Executed " + scheduleMetadata.NumberOfJobsExecuted + " jobs.");
 
             var service = this.GetDependencyResolver().Resolve<IQuartzSchedulingService>();

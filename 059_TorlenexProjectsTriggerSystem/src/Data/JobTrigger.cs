@@ -104,17 +104,17 @@ namespace Torlenex.Projects.TriggerSystem.Data
         public override TriggerState GetState()
         {
             var scheduler = this.GetDependencyResolver().Resolve<IQuartzSchedulingService>().GetScheduler();
-            if (!scheduler.CheckExists(_baseTrigger.Key))
+            if (!scheduler.CheckExists(_baseTrigger.Key).GetAwaiter().GetResult())
             {
                 return TriggerState.None;
             }
 
-            switch (scheduler.GetTriggerState(_baseTrigger.Key))
+            switch (scheduler.GetTriggerState(_baseTrigger.Key).GetAwaiter().GetResult())
             {
                 case global::Quartz.TriggerState.Blocked:
                     return TriggerState.Blocked;
                 case global::Quartz.TriggerState.Complete:
-                    return TriggerState.Completed;
+                    return TriggerState.Complete;
                 case global::Quartz.TriggerState.Error:
                     return TriggerState.Error;
                 case global::Quartz.TriggerState.Normal:
@@ -186,10 +186,10 @@ namespace Torlenex.Projects.TriggerSystem.Data
                 .Build();
             // An existing job of the wrong class, or a plugin job for another module type, is
             // deleted so it can be recreated below with the right class.
-            if (scheduler.CheckExists(_baseTrigger.JobKey))
+            if (scheduler.CheckExists(_baseTrigger.JobKey).GetAwaiter().GetResult())
             {
                 var doDelete = false;
-                var job = scheduler.GetJobDetail(_baseTrigger.JobKey);
+                var job = scheduler.GetJobDetail(_baseTrigger.JobKey).GetAwaiter().GetResult();
                 if (_moduleType == null)
                 {
                     switch (_jobIdentity.TriggerType)
@@ -216,12 +216,12 @@ namespace Torlenex.Projects.TriggerSystem.Data
 
                 if (doDelete)
                 {
-                    scheduler.DeleteJob(_baseTrigger.JobKey);
+                    scheduler.DeleteJob(_baseTrigger.JobKey).GetAwaiter().GetResult();
                 }
             }
 
             JobBuilder jobBuilder;
-            if (!scheduler.CheckExists(_baseTrigger.JobKey))
+            if (!scheduler.CheckExists(_baseTrigger.JobKey).GetAwaiter().GetResult())
             {
                 if (_jobIdentity == null)
                 {
@@ -259,7 +259,7 @@ namespace Torlenex.Projects.TriggerSystem.Data
             }
             else
             {
-                var job = scheduler.GetJobDetail(_baseTrigger.JobKey);
+                var job = scheduler.GetJobDetail(_baseTrigger.JobKey).GetAwaiter().GetResult();
                 jobBuilder = job.GetJobBuilder();
             }
 
@@ -270,7 +270,7 @@ namespace Torlenex.Projects.TriggerSystem.Data
             {
                 var job = jobBuilder.Build();
                 // Passing true replaces an existing job with the same key.
-                scheduler.AddJob(job, true, true);
+                scheduler.AddJob(job, true, true).GetAwaiter().GetResult();
             }, cancellationToken);
             // The old trigger with this key is unscheduled before it is scheduled again, so a
             // saved change replaces it instead of clashing with it.
@@ -300,9 +300,9 @@ namespace Torlenex.Projects.TriggerSystem.Data
 
         private Task DeleteAsync(IScheduler scheduler, CancellationToken cancellationToken) => Task.Run(() =>
             {
-                if (scheduler.CheckExists(_baseTrigger.Key))
+                if (scheduler.CheckExists(_baseTrigger.Key).GetAwaiter().GetResult())
                 {
-                    scheduler.UnscheduleJob(_baseTrigger.Key);
+                    scheduler.UnscheduleJob(_baseTrigger.Key).GetAwaiter().GetResult();
                 }
             }, cancellationToken);
 

@@ -18,7 +18,7 @@ namespace Torlenex.Projects.TriggerSystem.Jobs
         /// <summary>
         /// Only records that a run happened; no add-in work is started from here.
         /// </summary>
-        public void Execute(IJobExecutionContext context)
+        public async Task Execute(IJobExecutionContext context)
         {
             Logger.InfoFormat("Job Execute {0}", GetType());
         }
@@ -36,7 +36,7 @@ namespace Torlenex.Projects.TriggerSystem.Jobs
             }
 
             var jobKey = new JobKey(Properties.Settings.Default.AddInSchedulerName, Properties.Settings.Default.AddInSchedulerGroup);
-            var exists = scheduler.CheckExists(jobKey);
+            var exists = scheduler.CheckExists(jobKey).GetAwaiter().GetResult();
 
             if (Properties.Settings.Default.AddInSchedulerActive && !exists)
             {
@@ -49,7 +49,7 @@ namespace Torlenex.Projects.TriggerSystem.Jobs
                 if (Properties.Settings.Default.AddInSchedulerExpressions == null || !Properties.Settings.Default.AddInSchedulerExpressions.Cast<string>().Any())
                 {
                     // no triggers, just store job in scheduler
-                    scheduler.AddJob(job, true);
+                    scheduler.AddJob(job, true).GetAwaiter().GetResult();
                     return;
                 }
 
@@ -63,12 +63,12 @@ namespace Torlenex.Projects.TriggerSystem.Jobs
                                                                                                   // ScheduleJob(trigger) needs the job to be stored
                                                                                                   // already, which holds only when the job key is
                                                                                                   // known to the job store.
-                                                                                                  scheduler.ScheduleJob(x);
+                                                                                                  scheduler.ScheduleJob(x).GetAwaiter().GetResult();
                                                                                               });
             }
             else if (!Properties.Settings.Default.AddInSchedulerActive && exists)
             {
-                scheduler.DeleteJob(jobKey);
+                scheduler.DeleteJob(jobKey).GetAwaiter().GetResult();
             }
         }
     }

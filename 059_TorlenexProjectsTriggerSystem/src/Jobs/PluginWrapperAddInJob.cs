@@ -22,7 +22,7 @@ namespace Torlenex.Projects.TriggerSystem.Jobs
 	/// </summary>
 	[PersistJobDataAfterExecution]
 	[DisallowConcurrentExecution]
-	public class PluginWrapperAddInJob : IJob, IInterruptableJob
+	public class PluginWrapperAddInJob : IJob
 	{
 		#region Variables
 
@@ -56,11 +56,11 @@ namespace Torlenex.Projects.TriggerSystem.Jobs
 
 		#region IJob Members
 
-		public void Execute(IJobExecutionContext context)
+		public Task Execute(IJobExecutionContext context)
 		{
-			// Quartz calls Execute synchronously, so the async work is blocked on here until it
-			// finishes.
-			ProcessAsync(context).ConfigureAwait(false).GetAwaiter().GetResult();
+			// Quartz signals an interrupt through the context's token; the returned task is awaited.
+			context.CancellationToken.Register(Interrupt);
+			return ProcessAsync(context);
 		}
 
 		private async Task ProcessAsync(IJobExecutionContext context)

@@ -50,7 +50,7 @@ namespace Torlenex.Projects.TriggerSystem.Jobs
 		/// This method is async void, so exceptions thrown after the first await do not return to
 		/// the scheduler as a normal failure.
 		/// </summary>
-		public async void Execute(IJobExecutionContext context)
+		public async Task Execute(IJobExecutionContext context)
 		{
 			var addinTag = $"{context.Trigger.Key.Group}.{context.Trigger.Key.Name}";
 			Tuple<AddInItem, QuartzJobHostView> addinAndJobDataId = null;

@@ -6,6 +6,7 @@ using System.Threading.Tasks;
 using Catel;
 using Catel.IoC;
 using Catel.Threading;
+using SynchronizationContext = Catel.Threading.SynchronizationContext;
 using Common.Logging;
 using Quartz;
 using Torlenex.AddinManager;
@@ -45,11 +46,10 @@ namespace Torlenex.Projects.TriggerSystem.Jobs
         /// execution.
         /// </remarks>
         /// <param name="context">The execution context.</param>
-        public void Execute(IJobExecutionContext context)
+        public Task Execute(IJobExecutionContext context)
         {
-            // IJob.Execute is synchronous here, so the async work is blocked on. Exceptions
-            // surface unwrapped through GetResult rather than as an AggregateException.
-            ProcessAsync(context).GetAwaiter().GetResult();
+            // Quartz awaits the returned task; exceptions surface unwrapped from it.
+            return ProcessAsync(context);
         }
 
         private async Task ProcessAsync(IJobExecutionContext context)

@@ -21,7 +21,7 @@ namespace Torlenex.Projects.TriggerSystem.Jobs
     {
         private static ILog logger => LogManager.GetLogger(typeof(QuareZoWorkflowAddInJob));
 
-        public async void Execute(IJobExecutionContext context)
+        public async Task Execute(IJobExecutionContext context)
         {
             Tuple<AddInItem, WorkflowJobHostView> item;
             // The shared logger instance serves as the lock, so add-in discovery and host creation

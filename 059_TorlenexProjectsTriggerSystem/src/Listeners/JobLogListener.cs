@@ -19,13 +19,13 @@ namespace Torlenex.Projects.TriggerSystem.Listeners
 
         #region IJobListener
 
-        public override void JobExecutionVetoed(IJobExecutionContext context)
+        public override async Task JobExecutionVetoed(IJobExecutionContext context, CancellationToken cancellationToken = default)
         {
             Logger.TraceFormat(CultureInfo.CurrentCulture, @"JobExecutionVetoed. Trigger Name: {0}, Trigger Group: {1}, Job Name: {2}, Job Group: {3}",
                 context.Trigger.Key.Name, context.Trigger.Key.Group, context.JobDetail.Key.Name, context.JobDetail.Key.Group);
         }
 
-        public override void JobToBeExecuted(IJobExecutionContext context)
+        public override async Task JobToBeExecuted(IJobExecutionContext context, CancellationToken cancellationToken = default)
         {
             Logger.TraceFormat(CultureInfo.CurrentCulture, @"JobToBeExecuted. Trigger Name: {0}, Trigger Group: {1}, Job Name: {2}, Job Group: {3}",
                 context.Trigger.Key.Name, context.Trigger.Key.Group, context.JobDetail.Key.Name, context.JobDetail.Key.Group);
@@ -35,7 +35,7 @@ namespace Torlenex.Projects.TriggerSystem.Listeners
         /// The jobException argument is not logged, so a failed run produces the same entry as a
         /// successful one.
         /// </summary>
-        public override void JobWasExecuted(IJobExecutionContext context, JobExecutionException jobException)
+        public override async Task JobWasExecuted(IJobExecutionContext context, JobExecutionException jobException, CancellationToken cancellationToken = default)
         {
             Logger.TraceFormat(CultureInfo.CurrentCulture, @"JobWasExecuted. Trigger Name: {0}, Trigger Group: {1}, Job Name: {2}, Job Group: {3}",
                 context.Trigger.Key.Name, context.Trigger.Key.Group, context.JobDetail.Key.Name, context.JobDetail.Key.Group);

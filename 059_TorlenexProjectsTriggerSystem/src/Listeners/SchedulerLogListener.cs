@@ -24,7 +24,7 @@ namespace Torlenex.Projects.TriggerSystem.Listeners
         /// <summary>
         /// Called by Quartz when a job is stored, including durable jobs added without any trigger.
         /// </summary>
-        public override void JobAdded(IJobDetail jobDetail)
+        public override async Task JobAdded(IJobDetail jobDetail, CancellationToken cancellationToken = default)
         {
             Logger.TraceFormat(
                                 CultureInfo.CurrentCulture,
@@ -33,7 +33,7 @@ namespace Torlenex.Projects.TriggerSystem.Listeners
                                 jobDetail.Key.Group);
         }
                 
-        public override void JobDeleted(JobKey jobKey)
+        public override async Task JobDeleted(JobKey jobKey, CancellationToken cancellationToken = default)
         {
             Logger.TraceFormat(
                                 CultureInfo.CurrentCulture,
@@ -42,7 +42,7 @@ namespace Torlenex.Projects.TriggerSystem.Listeners
                                 jobKey.Group);
         }
                 
-        public override void JobPaused(JobKey jobKey)
+        public override async Task JobPaused(JobKey jobKey, CancellationToken cancellationToken = default)
         {
             Logger.TraceFormat(
                                 CultureInfo.CurrentCulture,
@@ -51,7 +51,7 @@ namespace Torlenex.Projects.TriggerSystem.Listeners
                                 jobKey.Group);
         }
                 
-        public override void JobResumed(JobKey jobKey)
+        public override async Task JobResumed(JobKey jobKey, CancellationToken cancellationToken = default)
         {
             Logger.TraceFormat(
                                 CultureInfo.CurrentCulture,
@@ -64,7 +64,7 @@ namespace Torlenex.Projects.TriggerSystem.Listeners
         /// Fires once per trigger, so a job with several cron expressions produces several entries
         /// for the same job key.
         /// </summary>
-        public override void JobScheduled(ITrigger trigger)
+        public override async Task JobScheduled(ITrigger trigger, CancellationToken cancellationToken = default)
         {
             Logger.TraceFormat(
                                 CultureInfo.CurrentCulture,
@@ -79,17 +79,17 @@ namespace Torlenex.Projects.TriggerSystem.Listeners
         /// The group name is passed through unchanged and may be null when Quartz reports a pause
         /// across all groups.
         /// </summary>
-        public override void JobsPaused(string jobGroup)
+        public override async Task JobsPaused(string jobGroup, CancellationToken cancellationToken = default)
         {
             Logger.TraceFormat(CultureInfo.CurrentCulture, "JobsPaused Group: {0}", jobGroup);
         }
 
-        public override void JobsResumed(string jobGroup)
+        public override async Task JobsResumed(string jobGroup, CancellationToken cancellationToken = default)
         {
             Logger.TraceFormat(CultureInfo.CurrentCulture, "JobsResumed Group: {0}", jobGroup);
         }
        
-        public override void JobUnscheduled(TriggerKey triggerKey)
+        public override async Task JobUnscheduled(TriggerKey triggerKey, CancellationToken cancellationToken = default)
         {
             Logger.TraceFormat(
                                 CultureInfo.CurrentCulture,
@@ -102,7 +102,7 @@ namespace Torlenex.Projects.TriggerSystem.Listeners
         /// Cause may be null; the null-conditional keeps a failure inside the logging path from
         /// reaching the scheduler thread that raised the error.
         /// </summary>
-        public override void SchedulerError(string msg, SchedulerException cause)
+        public override async Task SchedulerError(string msg, SchedulerException cause, CancellationToken cancellationToken = default)
         {
             Logger.ErrorFormat(
                                 CultureInfo.CurrentCulture,
@@ -115,27 +115,27 @@ namespace Torlenex.Projects.TriggerSystem.Listeners
         /// The no-argument formats contain no placeholders, so the culture argument has no effect
         /// on the output.
         /// </summary>
-        public override void SchedulerInStandbyMode()
+        public override async Task SchedulerInStandbyMode(CancellationToken cancellationToken = default)
         {
             Logger.TraceFormat(CultureInfo.CurrentCulture, "SchedulerInStandbyMode");
         }
 
-        public override void SchedulerShutdown()
+        public override async Task SchedulerShutdown(CancellationToken cancellationToken = default)
         {
             Logger.TraceFormat(CultureInfo.CurrentCulture, "SchedulerShutdown");
         }
 
-        public override void SchedulerShuttingdown()
+        public override async Task SchedulerShuttingdown(CancellationToken cancellationToken = default)
         {
             Logger.TraceFormat(CultureInfo.CurrentCulture, "SchedulerShuttingdown");
         }
 
-        public override void SchedulerStarted()
+        public override async Task SchedulerStarted(CancellationToken cancellationToken = default)
         {
             Logger.TraceFormat(CultureInfo.CurrentCulture, "SchedulerStarted");
         }
 
-        public override void SchedulingDataCleared()
+        public override async Task SchedulingDataCleared(CancellationToken cancellationToken = default)
         {
             Logger.TraceFormat(CultureInfo.CurrentCulture, "SchedulingDataCleared");
         }
@@ -144,7 +144,7 @@ namespace Torlenex.Projects.TriggerSystem.Listeners
         /// Reported when a trigger will never fire again, for example after its end time has
         /// passed.
         /// </summary>
-        public override void TriggerFinalized(ITrigger trigger)
+        public override async Task TriggerFinalized(ITrigger trigger, CancellationToken cancellationToken = default)
         {
             Logger.TraceFormat(
                                 CultureInfo.CurrentCulture,
@@ -155,7 +155,7 @@ namespace Torlenex.Projects.TriggerSystem.Listeners
                                 trigger.JobKey.Group);
         }
 
-        public override void TriggerPaused(TriggerKey triggerKey)
+        public override async Task TriggerPaused(TriggerKey triggerKey, CancellationToken cancellationToken = default)
         {
             Logger.TraceFormat(
                                 CultureInfo.CurrentCulture,
@@ -164,7 +164,7 @@ namespace Torlenex.Projects.TriggerSystem.Listeners
                                 triggerKey.Group);
         }
 
-        public override void TriggerResumed(TriggerKey triggerKey)
+        public override async Task TriggerResumed(TriggerKey triggerKey, CancellationToken cancellationToken = default)
         {
             Logger.TraceFormat(
                     CultureInfo.CurrentCulture,
@@ -173,12 +173,12 @@ namespace Torlenex.Projects.TriggerSystem.Listeners
                     triggerKey.Group);
         }
                 
-        public override void TriggersPaused(string triggerGroup)
+        public override async Task TriggersPaused(string triggerGroup, CancellationToken cancellationToken = default)
         {
             Logger.TraceFormat(CultureInfo.CurrentCulture, "TriggersPaused Group: {0}", triggerGroup);
         }
                 
-        public override void TriggersResumed(string triggerGroup)
+        public override async Task TriggersResumed(string triggerGroup, CancellationToken cancellationToken = default)
         {
             Logger.TraceFormat(CultureInfo.CurrentCulture, "TriggersResumed Group: {0}", triggerGroup);
         }

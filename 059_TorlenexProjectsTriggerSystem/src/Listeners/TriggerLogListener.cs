@@ -24,7 +24,7 @@ namespace Torlenex.Projects.TriggerSystem.Listeners
         /// StartTimeUtc and EndTimeUtc are the trigger's configured bounds, not the times this run
         /// started or ended; EndTimeUtc is null for open-ended cron triggers.
         /// </summary>
-        public override void TriggerComplete(ITrigger trigger, IJobExecutionContext context, SchedulerInstruction triggerInstructionCode)
+        public override async Task TriggerComplete(ITrigger trigger, IJobExecutionContext context, SchedulerInstruction triggerInstructionCode, CancellationToken cancellationToken = default)
         {
             Logger.TraceFormat(
                                     CultureInfo.CurrentCulture,
@@ -39,7 +39,7 @@ namespace Torlenex.Projects.TriggerSystem.Listeners
                                     triggerInstructionCode);
         }
                 
-        public override void TriggerFired(ITrigger trigger, IJobExecutionContext context)
+        public override async Task TriggerFired(ITrigger trigger, IJobExecutionContext context, CancellationToken cancellationToken = default)
         {
             Logger.TraceFormat(
                                     CultureInfo.CurrentCulture,
@@ -57,7 +57,7 @@ namespace Torlenex.Projects.TriggerSystem.Listeners
         /// A misfire means the scheduled fire time passed without the trigger firing; only the
         /// trigger is available here, with no execution context.
         /// </summary>
-        public override void TriggerMisfired(ITrigger trigger)
+        public override async Task TriggerMisfired(ITrigger trigger, CancellationToken cancellationToken = default)
         {
             Logger.TraceFormat(
                                     CultureInfo.CurrentCulture,
@@ -74,7 +74,7 @@ namespace Torlenex.Projects.TriggerSystem.Listeners
         /// <summary>
         /// Quartz runs this just before the job; the log entry marks the check, not an actual veto.
         /// </summary>
-        public override bool VetoJobExecution(ITrigger trigger, IJobExecutionContext context)
+        public override Task<bool> VetoJobExecution(ITrigger trigger, IJobExecutionContext context, CancellationToken cancellationToken = default)
         {
             Logger.TraceFormat(
                                     CultureInfo.CurrentCulture,
@@ -87,7 +87,7 @@ namespace Torlenex.Projects.TriggerSystem.Listeners
                                     trigger.StartTimeUtc,
                                     trigger.EndTimeUtc);
             // The base implementation returns false, so the job always runs.
-            return base.VetoJobExecution(trigger, context);
+            return base.VetoJobExecution(trigger, context, cancellationToken);
         }
     }
 }

@@ -17,6 +17,7 @@ namespace Torlenex.Projects.TriggerSystem.ServiceImpl
     using Torlenex.Core;
     using Core.Database;
     using Core.TriggerManagement;
+    using ITrigger = Torlenex.Core.TriggerManagement.ITrigger;
 
     using Projects.TriggerSystem.Data;
     using Projects.TriggerSystem.ViewModels;
@@ -375,12 +376,12 @@ namespace Torlenex.Projects.TriggerSystem.ServiceImpl
 
             // Checking existence first means a missing trigger returns null instead of wrapping a
             // null trigger.
-            if (!sched.CheckExists(identity))
+            if (!sched.CheckExists(identity).GetAwaiter().GetResult())
             {
                 return null;
             }
 
-            var trigger = sched.GetTrigger(identity);
+            var trigger = sched.GetTrigger(identity).GetAwaiter().GetResult();
 
             return new JobTrigger(trigger);
         }
@@ -390,7 +391,7 @@ namespace Torlenex.Projects.TriggerSystem.ServiceImpl
         {
             var sched = _quartzSchedulerService.GetScheduler();
 
-            sched.PauseAll();
+            sched.PauseAll().GetAwaiter().GetResult();
 
             return Task.CompletedTask;
         }
@@ -408,12 +409,12 @@ namespace Torlenex.Projects.TriggerSystem.ServiceImpl
 
             // Returns false when nothing was scheduled under the key. Only an existing trigger is
             // unscheduled.
-            if (!sched.CheckExists(triggerKey))
+            if (!sched.CheckExists(triggerKey).GetAwaiter().GetResult())
             {
                 return false;
             }
 
-            sched.UnscheduleJob(triggerKey);
+            sched.UnscheduleJob(triggerKey).GetAwaiter().GetResult();
             return true;
         }
 
@@ -422,7 +423,7 @@ namespace Torlenex.Projects.TriggerSystem.ServiceImpl
         {
             var sched = _quartzSchedulerService.GetScheduler();
 
-            sched.ResumeAll();
+            sched.ResumeAll().GetAwaiter().GetResult();
             return Task.CompletedTask;
         }
 

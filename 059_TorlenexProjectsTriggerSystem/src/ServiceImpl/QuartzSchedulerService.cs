@@ -23,7 +23,7 @@ namespace Torlenex.Projects.TriggerSystem.ServiceImpl
     /// Sets up Quartz schedulers backed by SQL Server tables with the "vmQrtz_" prefix and runs the
     /// one-time schema upgrades that those schedulers depend on.
     /// </summary>
-    internal class QuartzSchedulerService : ServiceBase, IQuartzSchedulerService
+    internal class QuartzSchedulerService : ServiceBase, IQuartzSchedulerService, IQuartzSchedulingService
     {
         private static ILog logger => LogManager.GetLogger(typeof(QuartzSchedulerService));
 
@@ -138,13 +138,13 @@ namespace Torlenex.Projects.TriggerSystem.ServiceImpl
         /// </summary>
         public void Shutdown(bool waitForJobFinished = false)
         {
-            var schedulers = Quartz.Impl.SchedulerRepository.Instance.LookupAll().ToArray();
+            var schedulers = Quartz.Impl.SchedulerRepository.Instance.LookupAll().GetAwaiter().GetResult().ToArray();
 
             foreach (var scheduler in schedulers)
             {
                 try
                 {
-                    scheduler.Shutdown(waitForJobFinished);
+                    scheduler.Shutdown(waitForJobFinished).GetAwaiter().GetResult();
                 }
                 catch (Exception)
                 {
@@ -166,13 +166,13 @@ namespace Torlenex.Projects.TriggerSystem.ServiceImpl
         {
             // Schedulers are shut down one after another, and each shutdown is awaited before the
             // next one starts.
-            var schedulers = Quartz.Impl.SchedulerRepository.Instance.LookupAll().ToArray();
+            var schedulers = Quartz.Impl.SchedulerRepository.Instance.LookupAll().GetAwaiter().GetResult().ToArray();
 
             foreach (var scheduler in schedulers)
             {
                 try
                 {
-                    await Task.Run(() => { scheduler.Shutdown(waitForJobFinished); }, cancellationToken).ConfigureAwait(false);
+                    await Task.Run(() => { scheduler.Shutdown(waitForJobFinished).GetAwaiter().GetResult(); }, cancellationToken).ConfigureAwait(false);
                 }
                 catch (Exception)
                 {
@@ -276,7 +276,8 @@ namespace Torlenex.Projects.TriggerSystem.ServiceImpl
                 { "quartz.jobStore.tablePrefix", "vmQrtz_" },
                 { "quartz.jobStore.dataSource", "myDS" },
                 { "quartz.dataSource.myDS.connectionString", connectionProvider.ConnectionString },
-                { "quartz.dataSource.myDS.provider", "SqlServer-20" },
+                { "quartz.dataSource.myDS.provider", "SqlServer" },
+                { "quartz.serializer.type", "binary" },
                 // JobDatamap batched access (https://www.quartz-scheduler.net/documentation/best-practices.html#quartz-net)
                 { "quartz.jobStore.useProperties", "true" },
 
@@ -285,7 +286,7 @@ namespace Torlenex.Projects.TriggerSystem.ServiceImpl
                 { "quartz.scheduler.instanceId",  AppSettings.Default.InstanceId.ToString() },
                 { "quartz.scheduler.instanceName", string.Format(CultureInfo.CurrentCulture, "SystemScheduler.{0}", AssemblyHelper.AssemblyProduct(Assembly.GetEntryAssembly())) },
 
-                { "quartz.threadPool.type", $"{typeof(Quartz.Simpl.SimpleThreadPool).FullName}, Quartz" },
+                { "quartz.threadPool.type", $"{typeof(Quartz.Simpl.DefaultThreadPool).FullName}, Quartz" },
                 { "quartz.threadPool.threadCount", Settings.Default.QuartThreadPoolSize.ToString() },
                 { "quartz.threadPool.threadPriority", Properties.Settings.Default.QuartzThreadPriority.ToString() }
             };
@@ -306,7 +307,8 @@ namespace Torlenex.Projects.TriggerSystem.ServiceImpl
                 { "quartz.jobStore.tablePrefix", "vmQrtz_" },
                 { "quartz.jobStore.dataSource", "myDS" },
                 { "quartz.dataSource.myDS.connectionString", connectionProvider.GetTenantBasedConnectionString("eazybusiness") },
-                { "quartz.dataSource.myDS.provider", "SqlServer-20" },
+                { "quartz.dataSource.myDS.provider", "SqlServer" },
+                { "quartz.serializer.type", "binary" },
                 // JobDatamap batched access (https://www.quartz-scheduler.net/documentation/best-practices.html#quartz-net)
                 { "quartz.jobStore.useProperties", "true" },
 
@@ -314,7 +316,7 @@ namespace Torlenex.Projects.TriggerSystem.ServiceImpl
                 // hack to create a new scheduler on the next startup and do not have the scheduler instanceids in the database
                 { "quartz.scheduler.instanceId",  AppSettings.Default.InstanceId.ToString() },
                 { "quartz.scheduler.instanceName", string.Format(CultureInfo.CurrentCulture, "SystemScheduler.{0}", AssemblyHelper.AssemblyProduct(Assembly.GetEntryAssembly() ?? Assembly.GetExecutingAssembly()) ?? "QuareZo") },
-                { "quartz.threadPool.type", $"{typeof(Quartz.Simpl.SimpleThreadPool).FullName}, Quartz" },
+                { "quartz.threadPool.type", $"{typeof(Quartz.Simpl.DefaultThreadPool).FullName}, Quartz" },
                 { "quartz.threadPool.threadCount", Properties.Settings.Default.QuartThreadPoolSize.ToString() },
                 { "quartz.threadPool.threadPriority", Properties.Settings.Default.QuartzThreadPriority.ToString() }
             };
@@ -342,7 +344,7 @@ namespace Torlenex.Projects.TriggerSystem.ServiceImpl
 
                 // The factory can return an already registered scheduler that has the same
                 // instance name. In that case another log listener is attached to it.
-                var scheduler = schedulerFactory.GetScheduler();
+                var scheduler = schedulerFactory.GetScheduler().GetAwaiter().GetResult();
 
                 scheduler.ListenerManager.AddSchedulerListener(new SchedulerLogListener());
 

@@ -9,7 +9,6 @@ using Quartz.Impl;
 using Quartz.Impl.Triggers;
 using Torlenex.Core.TriggerManagement;
 using Torlenex.Projects.TriggerSystem.Data;
-using Torlenex.Projects.TriggerSystem.Logging;
 using Torlenex.Projects.TriggerSystem.ServiceImpl;
 
 namespace Torlenex.Projects.TriggerSystem.ViewModels;
@@ -56,7 +55,7 @@ internal class FullTriggerConfigViewModel : BaseTriggerConfigurableViewModel<Tri
     public FullTriggerConfigViewModel(ITriggerService triggerService, TriggerModel config, ITriggerIdentity triggerIdentity, IJobIdentity jobIdentity, Action<ITriggerData> triggerDatAction, bool withManuelDirect, Type? moduleType, TenantIdentifier tenantIdentifier)
         : base(triggerService, config, triggerIdentity, jobIdentity, triggerDatAction, moduleType, tenantIdentifier.Identifier)
     {
-        Arg.NotNull(triggerService, nameof(triggerService));
+        Argument.IsNotNull(nameof(triggerService), triggerService);
 
         AllowManuelDirectStart = withManuelDirect;
 
@@ -69,7 +68,7 @@ internal class FullTriggerConfigViewModel : BaseTriggerConfigurableViewModel<Tri
     public FullTriggerConfigViewModel(ITriggerService triggerService, TriggerModel config, ITriggerIdentity triggerIdentity, IJobIdentity jobIdentity, Action<ITriggerData> triggerDatAction, bool withManuelDirect, Type? moduleType, TenantIdentifier tenantIdentifier, ILanguageService languageService, IProcessService processService)
         : base(triggerService, config, triggerIdentity, jobIdentity, triggerDatAction, moduleType, tenantIdentifier.Identifier)
     {
-        Arg.NotNull(triggerService, nameof(triggerService));
+        Argument.IsNotNull(nameof(triggerService), triggerService);
 
         AllowManuelDirectStart = withManuelDirect;
 
@@ -157,7 +156,7 @@ internal class FullTriggerConfigViewModel : BaseTriggerConfigurableViewModel<Tri
         // A trigger that cannot be found counts as None, so the first manual start is always
         // allowed.
         var triggerState = trigger?.GetState() ?? TriggerState.None;
-        if (triggerState == TriggerState.Idle || triggerState == TriggerState.None)
+        if (triggerState == TriggerState.Complete || triggerState == TriggerState.None)
         {            
             return true;
         }

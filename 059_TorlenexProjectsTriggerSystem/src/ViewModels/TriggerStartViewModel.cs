@@ -15,7 +15,7 @@ namespace Torlenex.Projects.TriggerSystem.ViewModels;
 internal class TriggerStartViewModel : SimpleBaseTriggerViewModel
 {
     public TriggerStartViewModel(ITriggerService triggerService, ITriggerIdentity triggerIdentity, IJobIdentity jobIdentity, Action<ITriggerData> triggerDatAction)
-        : base(triggerService, triggerIdentity, jobIdentity, triggerDatAction)
+        : base(triggerService, triggerIdentity, jobIdentity, triggerDatAction, null, null)
     {
     }
 
@@ -34,7 +34,7 @@ internal class TriggerStartViewModel : SimpleBaseTriggerViewModel
     private bool OnStartProcessingCommandCanExecute()
     {
         var triggerState = TriggerService.GetTrigger(TriggerIdentity)?.GetState() ?? TriggerState.None;
-        if (triggerState == TriggerState.Idle || triggerState == TriggerState.None)
+        if (triggerState == TriggerState.Complete || triggerState == TriggerState.None)
         {
             return true;
         }

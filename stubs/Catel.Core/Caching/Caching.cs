@@ -30,6 +30,8 @@ namespace Catel.Caching
 
         Task<TValue> GetFromCacheOrFetchAsync(TKey key, Func<Task<TValue>> code, bool @override = false, TimeSpan expiration = default(TimeSpan));
 
+        Task<TValue> GetFromCacheOrFetchAsync(TKey key, Func<TValue> code, bool @override = false, TimeSpan expiration = default(TimeSpan));
+
         void Add(TKey key, TValue value, bool @override = false, TimeSpan expiration = default(TimeSpan));
 
         void Add(TKey key, TValue value, ExpirationPolicy expirationPolicy, bool @override = false);
@@ -141,6 +143,10 @@ namespace Catel.Caching
 
         public Task<TValue> GetFromCacheOrFetchAsync(TKey key, Func<Task<TValue>> code, bool @override = false, TimeSpan expiration = default(TimeSpan))
             => GetFromCacheOrFetchAsync(key, code, PolicyFor(expiration), @override);
+
+        /// <summary>Runs a synchronous fetch on the thread pool when the key is missing (063 job log storages).</summary>
+        public Task<TValue> GetFromCacheOrFetchAsync(TKey key, Func<TValue> code, bool @override = false, TimeSpan expiration = default(TimeSpan))
+            => GetFromCacheOrFetchAsync(key, () => Task.Run(code), PolicyFor(expiration), @override);
 
         public void Add(TKey key, TValue value, bool @override = false, TimeSpan expiration = default(TimeSpan))
             => Add(key, value, PolicyFor(expiration), @override);

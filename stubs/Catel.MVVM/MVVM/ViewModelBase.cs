@@ -60,6 +60,20 @@ namespace Catel.MVVM
 
         public IViewModel ParentViewModel { get; protected set; }
 
+        private readonly List<IViewModel> _childViewModels = new List<IViewModel>();
+
+        /// <summary>Makes <paramref name="parentViewModel"/> the parent of this view model.</summary>
+        public void SetParentViewModel(IViewModel parentViewModel) => ParentViewModel = parentViewModel;
+
+        /// <summary>A registered child is saved with this view model: its save runs first and a failed child save fails this one.</summary>
+        public void RegisterChildViewModel(IViewModel childViewModel)
+        {
+            if (childViewModel != null && !_childViewModels.Contains(childViewModel))
+            {
+                _childViewModels.Add(childViewModel);
+            }
+        }
+
         public bool HasErrors => _fieldValidationResults.Any(x => x.ValidationResultType == ValidationResultType.Error);
 
         /// <summary>Property changes are raised on the UI thread.</summary>
@@ -109,6 +123,14 @@ namespace Catel.MVVM
             if (!ValidateViewModel(true))
             {
                 return false;
+            }
+
+            foreach (var child in _childViewModels.Where(x => !x.IsClosed).ToList())
+            {
+                if (!await child.SaveViewModelAsync())
+                {
+                    return false;
+                }
             }
 
             UpdateExplicitViewModelToModelMappings();
