@@ -253,6 +253,17 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
             }
         }
 
+        public override IEnumerable<IVersand> ShipmentPackages
+        {
+            get
+            {
+                return from l in this._context.DeliverySlips.AsNoTracking()
+                       join p in this._context.ShipmentPackages on l.LieferscheinId equals p.LieferscheinId
+                       where l.BestellungId == this.Order.BestellungsId
+                       select p;
+            }
+        }
+
         public override bool IsReadOnly { get; }
 
         #endregion

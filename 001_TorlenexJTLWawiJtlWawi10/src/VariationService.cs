@@ -16,7 +16,7 @@ using Torlenex.Utils.Linq;
 
 namespace Torlenex.JTLWawi.JtlWawi1_0
 {
-    public class VariationService : EfBaseVariationCombinationService<JtlWawiDbContext, VariationService>
+    public partial class VariationService : EfBaseVariationCombinationService<JtlWawiDbContext, VariationService>
     {
         #region Methoden
 

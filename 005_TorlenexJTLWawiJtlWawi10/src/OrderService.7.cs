@@ -12,8 +12,6 @@ using Torlenex.JTLWawi.JtlWawi1_0.Entities;
 using Torlenex.JTLWawi.JtlWawi1_0.Storage;
 using Torlenex.JTLWawi.Modell.Shipment;
 using Torlenex.JTLWawi.Settings;
-using StoragePickProcessStatus = Torlenex.JTLWawi.JtlWawi1_0.Entities.StoragePickProcessStatus;
-using StorageReplenishmentProcessStatus = Torlenex.JTLWawi.JtlWawi1_0.Entities.StorageReplenishmentProcessStatus;
 
 namespace Torlenex.JTLWawi.JtlWawi1_0
 {

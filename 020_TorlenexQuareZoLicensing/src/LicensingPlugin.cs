@@ -51,7 +51,7 @@ namespace Torlenex.QuareZo.Licensing
         {
             // Order 99999 places the licensing entry after other settings entries with lower
             // order.
-            this.GetDependencyResolver().Resolve<IMenuController>().RegisterMenuNodeAsync(MenuPosition.Settings, _languageService.GetString("LicensingModule_Lizensierung_MainMenu_Title"), OpenLicensing, order: 99999);
+            this.GetDependencyResolver().Resolve<IMenuController>().RegisterMenuNodeAsync(MenuPosition.SettingsNode, _languageService.GetString("LicensingModule_Lizensierung_MainMenu_Title"), OpenLicensing, sort: 99999);
 
             #region AutoStart
             // Register Autostart Plugin

@@ -22,7 +22,7 @@ namespace Torlenex.QuareZo.SqlScriptAssetLoader
         /// </summary>
         public override Task Initialize(IMenuControllerContext menuController, ISettingsPagePluginContext settingsPageController)
         {
-            menuController.RegisterMenuNodeAsync(PluginMenuPosition.Tools, "Sql Script Asset Test", async () =>
+            menuController.RegisterMenuNodeAsync(PluginMenuPosition.ExtensionNode, "Sql Script Asset Test", async () =>
             {
                 // Prompts to attach a debugger each time the entry is clicked.
                 Debugger.Launch();

@@ -21,7 +21,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
     #region Entities
 
     [GeneratedCodeAttribute("EF.Reverse.POCO.Generator", "2.18.1.0")]
-    public class Customer : EfBaseEntity, IKunde100000, IKunde104000 
+    public partial class Customer : EfBaseEntity, IKunde100000, IKunde104000 
     {
         #region Fields
         private readonly static ILog logger = LogManager.GetLogger(typeof(Customer));

@@ -12,7 +12,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
 { 
 	// KundenGruppe
 	[System.CodeDom.Compiler.GeneratedCodeAttribute("EF.Reverse.POCO.Generator", "2.18.1.0")]
-	public class EfCustomerGroup : EfBaseEntity, IKundenGruppe100000
+	public partial class EfCustomerGroup : EfBaseEntity, IKundenGruppe100000
 	{
 		public EfCustomerGroup()
 		{

@@ -3,16 +3,15 @@ namespace Torlenex.JTLWawi.Modell
     /// <summary>
     /// Lieferantenadresse einer Lieferantenbestellung.
     /// </summary>
-    public interface ILieferantenBestellungsLieferant : IEntity, ICreateableEntity
+    public interface ILieferantenBestellungsLieferant : IBaseAdresse, IEntity, ICreateableEntity
     {
         int AdressId { get; set; }
         string AdressZusatz { get; set; }
         string Anrede { get; set; }
         string Bundesland { get; set; }
-        string CountryIso { get; set; }
-        string CountryName { get; set; }
         string Fax { get; set; }
         string Firma { get; set; }
+        ILieferant Lieferant { get; }
         int LieferantId { get; set; }
         string Mail { get; set; }
         string Mobil { get; set; }

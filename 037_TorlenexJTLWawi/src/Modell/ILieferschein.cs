@@ -18,5 +18,6 @@ namespace Torlenex.JTLWawi.Modell
         DateTime? Erstellt { get; set; }
         string Hinweis { get; set; }
         int LieferscheinId { get; set; }
+        string LieferscheinNr { get; set; }
     }
 }

@@ -7,7 +7,7 @@ namespace Torlenex.JTLWawi.Modell
     /// </summary>
     public interface IMerkmalSprache : ILanguageEntity
     {
-        IMerkmal Merkmal { get; set; }
+        IMerkmal Merkmal { get; }
         int MerkmalId { get; set; }
     }
 }

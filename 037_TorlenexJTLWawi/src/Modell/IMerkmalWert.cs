@@ -5,7 +5,7 @@ namespace Torlenex.JTLWawi.Modell
     /// </summary>
     public interface IMerkmalWert : IEntity
     {
-        IMerkmal Merkmal { get; set; }
+        IMerkmal Merkmal { get; }
         int? MerkmalId { get; set; }
         int MerkmalWertId { get; set; }
         string Wert { get; }

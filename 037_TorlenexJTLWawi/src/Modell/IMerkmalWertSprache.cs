@@ -7,7 +7,6 @@ namespace Torlenex.JTLWawi.Modell
     /// </summary>
     public interface IMerkmalWertSprache : ILanguageEntity
     {
-        int? MerkmalId { get; set; }
         int MerkmalWertId { get; set; }
     }
 }

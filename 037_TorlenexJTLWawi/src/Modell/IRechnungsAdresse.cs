@@ -3,7 +3,7 @@ namespace Torlenex.JTLWawi.Modell
     /// <summary>
     /// Schnittstelle der Entität RechnungsAdresse.
     /// </summary>
-    public interface IRechnungsAdresse : IEntity
+    public interface IRechnungsAdresse : ICustomerBaseAdress, IEntity
     {
         int AdressId { get; set; }
         string AdressZusatz { get; set; }

@@ -11,5 +11,6 @@ namespace Torlenex.JTLWawi.Modell
         IEnumerable<IRecht> Children { get; }
         int RechtId { get; set; }
         int? RechtVaterId { get; set; }
+        IEnumerable<IRechte> Groups { get; }
     }
 }

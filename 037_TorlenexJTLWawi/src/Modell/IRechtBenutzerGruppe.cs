@@ -11,5 +11,6 @@ namespace Torlenex.JTLWawi.Modell
         bool IsAdmin { get; }
         string Name { get; }
         int UserGroupId { get; }
+        IEnumerable<IRechte> Rechte { get; }
     }
 }

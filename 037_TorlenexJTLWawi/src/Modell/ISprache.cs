@@ -5,5 +5,6 @@ namespace Torlenex.JTLWawi.Modell
     /// </summary>
     public interface ISprache : IEntity
     {
+        string Iso { get; }
     }
 }

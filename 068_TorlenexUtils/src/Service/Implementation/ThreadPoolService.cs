@@ -12,6 +12,7 @@ using Common.Logging;
 using Torlenex.Utils.Linq;
 using Torlenex.Utils.Service.Exceptions;
 using SynchronizationContext = Catel.Threading.SynchronizationContext;
+using Timer = System.Threading.Timer;
 
 namespace Torlenex.Utils.Service.Implementation
 {

@@ -1,0 +1,42 @@
+using System;
+using Torlenex.JTLWawi.Modell;
+
+namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
+{
+    /// <summary>
+    /// Attribute access by key is not offered on this entity (as on Order); the attributes are read
+    /// through the Attribute collection.
+    /// </summary>
+    public partial class Customer
+    {
+        bool IKunde.ExistAttribute(string key)
+        {
+            throw new NotSupportedException();
+        }
+
+        string IKunde.GetAttribute(string name)
+        {
+            throw new NotSupportedException();
+        }
+
+        T? IKunde.GetAttribute<T>(string name, IFormatProvider provider)
+        {
+            throw new NotSupportedException();
+        }
+
+        bool IKunde.RemoveAttribute(string key)
+        {
+            throw new NotSupportedException();
+        }
+
+        void IKunde.SetAttribute(string key, string value)
+        {
+            throw new NotSupportedException();
+        }
+
+        void IKunde.SetAttribute<T>(string key, T? value, IFormatProvider provider)
+        {
+            throw new NotSupportedException();
+        }
+    }
+}
