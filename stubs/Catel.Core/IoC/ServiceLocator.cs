@@ -81,6 +81,18 @@ namespace Catel.IoC
                 }
             }
 
+            // The module of the type may not have run its initializer yet (Mono runs a module
+            // initializer only when a class of the module is first used, not for an interface):
+            // run it, as the .NET Framework does on first access, and look again.
+            System.Runtime.CompilerServices.RuntimeHelpers.RunModuleConstructor(serviceType.Module.ModuleHandle);
+            lock (_lock)
+            {
+                if (_registrations.ContainsKey(new ServiceKey(serviceType, tag)))
+                {
+                    return true;
+                }
+            }
+
             // Late registration: a handler of MissingType may name an instance or a type.
             var handler = MissingType;
             if (handler == null)
