@@ -39,6 +39,9 @@ namespace Torlenex.Projects.TriggerSystem.Tests
             // the SQL job store setup is skipped, the scheduler is kept in memory.
             var locator = ServiceLocator.Default;
             Torlenex.Utils.UtilsModule.UseUtils(locator);
+            // The profile file goes to a folder of the test's own, not to the machine's program data.
+            var programData = System.IO.Directory.CreateDirectory(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "TriggerTests_" + Guid.NewGuid().ToString("N"))).FullName;
+            locator.RegisterInstance<Torlenex.Utils.Service.IPathService>(new TempPathService(programData));
             new SettingsProfile();
             System.Runtime.CompilerServices.RuntimeHelpers.RunModuleConstructor(typeof(Torlenex.SettingsProvider.ISettingStore).Module.ModuleHandle);
             locator.ResolveType<IDatabaseSettingsService>().LastProfile = new SettingsProfile { ProfileName = "Test", DataSource = "127.0.0.1,1", User = "sa", DecryptedPassword = "pw" };
@@ -71,6 +74,19 @@ namespace Torlenex.Projects.TriggerSystem.Tests
             {
                 await quartz.ShutdownAsync();
             }
+        }
+
+        private sealed class TempPathService : Torlenex.Utils.Service.PathServiceBase
+        {
+            public TempPathService(string folder) => ProgramDataPath = folder;
+            public override string LogPath => ProgramDataPath;
+            public override string BaseProgramPath => AppDomain.CurrentDomain.BaseDirectory;
+            public override string ProgramDataPath { get; }
+            public override string LicensePath => ProgramDataPath;
+            public override string GetDropboxFolder() => throw new NotSupportedException();
+            public override string GetOneDriveFolder() => throw new NotSupportedException();
+            public override IDisposable WithTempDirectory(out System.IO.DirectoryInfo path, string localAppDirectory = null) => throw new NotSupportedException();
+            public override IDisposable WithTempFile(out System.IO.FileInfo path, string localAppDirectory = null) => throw new NotSupportedException();
         }
     }
 }
