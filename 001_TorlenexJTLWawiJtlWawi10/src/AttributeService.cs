@@ -56,7 +56,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
             var attributeE = (Attribut)attribut;
             // Matches on AttributId, so an entity with an id that is not yet stored goes through
             // Helper.Update's insert path. The id is read back after the save.
-            Storage.Helper.Update(Context.Attributs, k => k.AttributId == attribut.AttributId, attributeE);
+            Helper.Update(Context.Attributs, k => k.AttributId == attribut.AttributId, attributeE);
 
             // The save is retried through ExceptionService. The returned id is only meaningful
             // after it succeeds.
@@ -73,7 +73,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
             var attributeE = (AttributLanguage)attribut;
             // Keyed on both attribute and language, so each language has its own row per
             // attribute.
-            Storage.Helper.Update(Context.AttributLanguages, k => k.AttributId == attribut.AttributId && k.SprachId == attribut.SprachId, attributeE);
+            Helper.Update(Context.AttributLanguages, k => k.AttributId == attribut.AttributId && k.SprachId == attribut.SprachId, attributeE);
 
             ExceptionService.ProcessWithRetry(() => { Context.SaveChanges(); return true; });
             // Returns the attribute id, not a key of the language row.

@@ -132,6 +132,25 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
 			}
 		}
 
+		/// <summary>
+		/// The first row that matches; null when none does.
+		/// </summary>
+		public static TEntity First<TEntity>(IQueryable<TEntity> set, Expression<Func<TEntity, bool>> expression) where TEntity : class
+		{
+			return set.FirstOrDefault(expression);
+		}
+
+		/// <summary>
+		/// Marks every row that matches for removal; nothing is deleted before the next save.
+		/// </summary>
+		public static void Remove<TEntity>(this IDbSet<TEntity> set, Expression<Func<TEntity, bool>> expression) where TEntity : class
+		{
+			foreach (var entity in set.Where(expression).ToList())
+			{
+				set.Remove(entity);
+			}
+		}
+
 		public static async Task UpdateAsync<TEntity>(this IDbSet<TEntity> set,
 		Expression<Func<TEntity, bool>> expression,
 		TEntity entity,

@@ -65,9 +65,9 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
 
         public override bool IsValid => Exception == null && string.IsNullOrEmpty(ErrorMessage);
 
-        public override int Width => _image.Width;
+        public override int Width => (int)_image.Width;
 
-        public override int Height => _image.Height;
+        public override int Height => (int)_image.Height;
 
         /// <summary>
         /// Lets the AccessViolationException from native disposal be caught here instead of
@@ -92,8 +92,8 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
 
         public override string GetHash()
         {
-            var width = _image.Width;
-            var height = _image.Height;
+            var width = (int)_image.Width;
+            var height = (int)_image.Height;
 
             // The hashes are taken over the image bytes with a fixed marker appended, not over the
             // image bytes alone.
@@ -139,7 +139,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
 
         public override void Resize(int width, int height)
         {
-            _image.Resize(width, height);
+            _image.Resize((uint)width, (uint)height);
         }
 
         public override byte[] CreateThumbnail()

@@ -1222,6 +1222,14 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
             }
         }
 
+        /// <summary>
+        /// The invoice of this order; null while the order has none.
+        /// </summary>
+        public override IInvoiceContext GetInvoice()
+        {
+            return this._order.RechnungsId.HasValue ? new InvoiceContext(this._connectionString, this._order.RechnungsId.Value) : null;
+        }
+
         public override void SetColor(int? colorValue)
         {
             this._order.Color = colorValue;

@@ -64,28 +64,28 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
             var articles = searchConfig.Type switch
                            {
                                SearchProductBuilder.SearchMode.Exact => Context.ArtikelSpeichers.Decompile()
-                                                                                                             .Where(t => t.Nummer is not null &&
+                                                                                                             .Where(t => t.Nummer != null &&
                                                                                                                          t.Nummer.ToLower()
                                                                                                                           .Equals(searchPattern))
                                                                                                              .Where(t => t.Aktiv == 1)
                                                                                                              .GroupBy(t => t.ArtikelId)
                                                                                                              .Select(grp => grp.Key),
                                SearchProductBuilder.SearchMode.StartsWith => Context.ArtikelSpeichers.Decompile()
-                                                                                                    .Where(t => t.Nummer is not null &&
+                                                                                                    .Where(t => t.Nummer != null &&
                                                                                                                 t.Nummer.ToLower()
                                                                                                                  .StartsWith(searchPattern))
                                                                                                     .Where(t => t.Aktiv == 1)
                                                                                                     .GroupBy(t => t.ArtikelId)
                                                                                                     .Select(grp => grp.Key),
                                SearchProductBuilder.SearchMode.Contains => Context.ArtikelSpeichers.Decompile()
-                                                                                                   .Where(t => t.Nummer is not null &&
+                                                                                                   .Where(t => t.Nummer != null &&
                                                                                                                t.Nummer.ToLower()
                                                                                                                 .Contains(searchPattern))
                                                                                                    .Where(t => t.Aktiv == 1)
                                                                                                    .GroupBy(t => t.ArtikelId)
                                                                                                    .Select(grp => grp.Key),
                                SearchProductBuilder.SearchMode.EndsWith => Context.ArtikelSpeichers.Decompile()
-                                                                                                  .Where(t => t.Nummer is not null &&
+                                                                                                  .Where(t => t.Nummer != null &&
                                                                                                               t.Nummer.ToLower()
                                                                                                                .EndsWith(searchPattern))
                                                                                                   .Where(t => t.Aktiv == 1)

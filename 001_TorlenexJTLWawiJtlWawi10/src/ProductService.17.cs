@@ -211,7 +211,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
             return languages;
         }
 
-        public ITradingGroup GetTradingGroupOfProduct(int productId)
+        public Modell.IWarengruppe GetTradingGroupOfProduct(int productId)
         {
             CheckDisposed();
 
@@ -221,7 +221,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
             // returned without a query.
             if (productState.ArtikelHandelsgruppe != 0)
             {
-                var tradingGroup = Helper.First(Context.TradingGroups, k => k.HandelsgruppeId == ((IArtikel100000)productState).ArtikelHandelsgruppe);
+                var tradingGroup = Helper.First(Context.CommodityGroups, k => k.WarengruppeId == ((IArtikel100000)productState).ArtikelHandelsgruppe);
                 return tradingGroup;
             }
 
@@ -302,7 +302,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
             }
             catch (Exception)
             {
-                Log.Error("Failed to add product to category");
+                logger.Error("Failed to add product to category");
 
                 return false;
             }
@@ -359,7 +359,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
             }
             catch (Exception)
             {
-                Log.Error("Failed to update product categories product");
+                logger.Error("Failed to update product categories product");
 
                 return false;
             }

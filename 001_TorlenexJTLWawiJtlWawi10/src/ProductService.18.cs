@@ -41,7 +41,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
       // SaveChangesAsync to the generic retry helper and is discarded.
       bool num = await productService.ExceptionService.ProcessWithRetryAsync<bool>((Func<Task<bool>>) (async () =>
       {
-        await ((EntityFrameworkBaseService<JtlWawiDbContext, ProductService>) productService).Context.SaveChangesAsync();
+        await productService.Context.SaveChangesAsync();
         return true;
       }));
       // The returned object is the same instance the caller passed in, after the save has
@@ -61,7 +61,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
       Helper.Update<StateTradingGroup>(productService.Context.StateTradingGroups, (Expression<Func<StateTradingGroup, bool>>) (k => k.ZustandWarengruppeId == value.ZustandWarengruppeId), stateTradingGroup);
       bool num = await productService.ExceptionService.ProcessWithRetryAsync<bool>((Func<Task<bool>>) (async () =>
       {
-        await ((EntityFrameworkBaseService<JtlWawiDbContext, ProductService>) productService).Context.SaveChangesAsync();
+        await productService.Context.SaveChangesAsync();
         return true;
       }));
       return (IStateTradingGroup) stateTradingGroup;
@@ -80,7 +80,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
       Helper.Update<SupplierProduct>(productService.Context.SupplierProducts, (Expression<Func<SupplierProduct, bool>>) (t => t.LiefArtikelId == item.LiefArtikelId), supplierProduct);
       // The cancellation token reaches SaveChangesAsync, so cancelling stops the save; the
       // affected row count is not used.
-      int num = await productService.ExceptionService.ProcessWithRetryAsync<int>((Func<Task<int>>) (() => ((EntityFrameworkBaseService<JtlWawiDbContext, ProductService>) productService).Context.SaveChangesAsync(cancellationToken)));
+      int num = await productService.ExceptionService.ProcessWithRetryAsync<int>((Func<Task<int>>) (() => productService.Context.SaveChangesAsync(cancellationToken)));
     }
 
     public async Task SaveChangesCustomerPriceAsync([NotNull] ILieferantArtikelPreis item, CancellationToken cancellationToken)
@@ -94,7 +94,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
       // The match is on LiefArtikelPreisId, so a single price row is written, not every price of
       // the supplier product.
       Helper.Update<SupplierProductPrice>(productService.Context.SupplierProductPrices, (Expression<Func<SupplierProductPrice, bool>>) (t => t.LiefArtikelPreisId == item.LiefArtikelPreisId), supplierProductPrice);
-      int num = await productService.ExceptionService.ProcessWithRetryAsync<int>((Func<Task<int>>) (() => ((EntityFrameworkBaseService<JtlWawiDbContext, ProductService>) productService).Context.SaveChangesAsync(cancellationToken)));
+      int num = await productService.ExceptionService.ProcessWithRetryAsync<int>((Func<Task<int>>) (() => productService.Context.SaveChangesAsync(cancellationToken)));
     }
 
     public async Task DeleteSupplierProductPricesAsync(int supplierProductId, CancellationToken cancellationToken)
@@ -103,10 +103,10 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
       productService.CheckDisposed();
       // All prices of the supplier product are loaded first because RemoveRange works on tracked
       // entities; an empty result leaves nothing to delete and the save changes no rows.
-      SupplierProductPrice[] array = await ((EntityFrameworkBaseService<JtlWawiDbContext, ProductService>) productService).Context.SupplierProductPrices.Where<SupplierProductPrice>((Expression<Func<SupplierProductPrice, bool>>) (x => x.LiefArtikelId == supplierProductId)).ToArrayAsync<SupplierProductPrice>(cancellationToken);
-      ((EntityFrameworkBaseService<JtlWawiDbContext, ProductService>) productService).Context.SupplierProductPrices.RemoveRange((IEnumerable<SupplierProductPrice>) array);
+      SupplierProductPrice[] array = await productService.Context.SupplierProductPrices.Where<SupplierProductPrice>((Expression<Func<SupplierProductPrice, bool>>) (x => x.LiefArtikelId == supplierProductId)).ToArrayAsync<SupplierProductPrice>(cancellationToken);
+      productService.Context.SupplierProductPrices.RemoveRange((IEnumerable<SupplierProductPrice>) array);
       // The load is not inside the retry, so only the save step is repeated on transient errors.
-      int num = await productService.ExceptionService.ProcessWithRetryAsync<int>((Func<Task<int>>) (() => ((EntityFrameworkBaseService<JtlWawiDbContext, ProductService>) productService).Context.SaveChangesAsync(cancellationToken)));
+      int num = await productService.ExceptionService.ProcessWithRetryAsync<int>((Func<Task<int>>) (() => productService.Context.SaveChangesAsync(cancellationToken)));
     }
 
   }

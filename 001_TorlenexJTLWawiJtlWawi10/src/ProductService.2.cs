@@ -15,6 +15,7 @@ using System.Data.Common;
 using System.Globalization;
 using Catel;
 using System.Linq.Expressions;
+using DelegateDecompiler;
 
 namespace Torlenex.JTLWawi.JtlWawi1_0
 {

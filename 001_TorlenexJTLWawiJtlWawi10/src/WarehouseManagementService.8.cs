@@ -19,6 +19,8 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
         IWareHouseManagementService, IWareHouseManagementRearrangementService,
         IWareHouseManagementAsyncService
     {
+        private static readonly ILogger Log = new CommonLoggingLogger(typeof(WarehouseManagementService));
+
         /// <summary>
         /// Books the stock-out in two phases: first the ERP tables, then the warehouse system. It
         /// returns false if either phase throws, and a failure in the first phase means the second

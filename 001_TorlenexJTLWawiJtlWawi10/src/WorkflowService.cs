@@ -22,6 +22,11 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
     /// </summary>
     class WorkflowService : EfBaseWorkflowService<JtlWawiDbContext,WorkflowService>,IWorkflowService
     {
+        private static class Logger
+        {
+            public static readonly Common.Logging.ILog Log = Common.Logging.LogManager.GetLogger(typeof(WorkflowService));
+        }
+
         /// <summary>
         /// Neuer context.
         /// </summary>

@@ -21,17 +21,17 @@ namespace Torlenex.QuareZo.JtlWawiHelperGuis
         {
             // The returned tasks are not awaited, so menu registration does not hold up
             // initialization.
-            menuController.RegisterMenuNodeAsync(PluginMenuPosition.PluginMenu,
+            menuController.RegisterMenuNodeAsync(PluginMenuPosition.ExtensionNode,
                 "Öffne Kunden Suche", () => this.GetDependencyResolver().Resolve<ICustomerSearchService>().DetermineAsync());
 
-            menuController.RegisterMenuNodeAsync(PluginMenuPosition.PluginMenu,
+            menuController.RegisterMenuNodeAsync(PluginMenuPosition.ExtensionNode,
                 "Öffne Lieferanten Suche", () => this.GetDependencyResolver().Resolve<ISupplierSearchService>().DetermineAsync());
 
-            menuController.RegisterMenuNodeAsync(PluginMenuPosition.PluginMenu,
+            menuController.RegisterMenuNodeAsync(PluginMenuPosition.ExtensionNode,
                 "Öffne Kategorie Suche", () => this.GetDependencyResolver().Resolve<ICategorySelectService>().DetermineAsync());
 
 
-            menuController.RegisterMenuNodeAsync(PluginMenuPosition.PluginMenu,
+            menuController.RegisterMenuNodeAsync(PluginMenuPosition.ExtensionNode,
                 "Exceptions Auslösen", ExecuteExceptionSpam);
             return base.Initialize(menuController, settingsPageController);
         }

@@ -59,6 +59,7 @@ namespace Torlenex.QuareZo.JtlWawiHelperGuis
             serviceLocator.RegisterTypeIfNotYetRegistered<ISupplierSearchService, SupplierSearchService>(RegistrationType.Transient);
 
             serviceLocator.RegisterTypeIfNotYetRegistered<ICustomerSearchService, CustomerSearchService>(RegistrationType.Transient);
+            serviceLocator.RegisterTypeIfNotYetRegistered<IDocumentService, JtlDocumentService>(RegistrationType.Transient);
 
             // The short delay provides the Task the override must return and honours cancellation.
             return Task.Delay(20, cancellationToken);

@@ -47,7 +47,7 @@ namespace Torlenex.QuareZo.Database
 
             // The menu title is resolved once, at initialization, so a later language switch does
             // not update it.
-            this.GetDependencyResolver().Resolve<IMenuController>().RegisterMenuNodeAsync(MenuPosition.Home, languageService.GetString("DatabaseConfigurator_MenuNode_Title"), OpenDatabase);
+            this.GetDependencyResolver().Resolve<IMenuController>().RegisterMenuNodeAsync(MenuPosition.FileNode, languageService.GetString("DatabaseConfigurator_MenuNode_Title"), OpenDatabase);
             return base.Initialize(menuController, settingsPageController);
         }
 

@@ -47,7 +47,7 @@ namespace Torlenex.QuareZo.SettingsController
             var langService = this.GetDependencyResolver().Resolve<ILanguageService>();
             // If the language service returns null for the key, the text falls back to the
             // compiled resource string. Ctrl+K is bound to the same open and can-open delegates.
-            this.GetDependencyResolver().Resolve<IMenuController>().RegisterMenuNodeAsync(MenuPosition.User,
+            this.GetDependencyResolver().Resolve<IMenuController>().RegisterMenuNodeAsync(MenuPosition.SettingsNode,
                     langService.GetString("DesktopMainWindowsViewModel_DesktopMainWindowsViewModel_Plugin_Einstellungen")
                     ?? Properties.Resources.DesktopMainWindowsViewModel_DesktopMainWindowsViewModel_Plugin_Einstellungen,
                     OpenSettings,

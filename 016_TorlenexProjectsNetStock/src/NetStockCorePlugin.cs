@@ -51,34 +51,34 @@ namespace Torlenex.Projects.NetStock
             var providerResolver = serviceLocator.ResolveType<IProviderResolverService>();
             // Every registration overwrites an existing one of the same type, so running
             // initialisation again does not fail on duplicates.
-            providerResolver.RegisterProviderType<IDataFetcher, ProductMasterFetcher>(overwriteExistingRegistration: true);
-            providerResolver.RegisterProviderType<IDataFetcher, SupplierFetcher>(overwriteExistingRegistration: true);
-            providerResolver.RegisterProviderType<IDataFetcher, CustomerOrderFetcher>(overwriteExistingRegistration: true);
-            providerResolver.RegisterProviderType<IDataFetcher,LocationFetcher>(overwriteExistingRegistration: true);
-            providerResolver.RegisterProviderType<IDataFetcher, CategoryGroupFetcher>(overwriteExistingRegistration: true);
-            providerResolver.RegisterProviderType<IDataFetcher, CommodityGroupFetcher>(overwriteExistingRegistration: true);
-            providerResolver.RegisterProviderType<IDataFetcher, ManufactureGroupFetcher>(overwriteExistingRegistration: true);
-            providerResolver.RegisterProviderType<IDataFetcher, ManufactureNumberGroupFetcher>(overwriteExistingRegistration: true);
-            providerResolver.RegisterProviderType<IDataFetcher, StockFetcher>(overwriteExistingRegistration: true);
-            providerResolver.RegisterProviderType<IDataFetcher, TransferFetcher>(overwriteExistingRegistration: true);
-            providerResolver.RegisterProviderType<IDataFetcher, SupersessionFetcher>(overwriteExistingRegistration: true);
-            providerResolver.RegisterProviderType<IDataFetcher, Provider.SalesFetcher.DetailedOutboundSalesFetcher>(overwriteExistingRegistration: true);
-            providerResolver.RegisterProviderType<IDataFetcher, Provider.SalesFetcher.DetailedReturnsInboundSalesFetcher>(overwriteExistingRegistration: true);
-            providerResolver.RegisterProviderType<IDataFetcher, Provider.SalesFetcher.DetailedCreditNoteInboundSalesFetcher>(overwriteExistingRegistration: true);
-            providerResolver.RegisterProviderType<IDataFetcher, Provider.SalesFetcher.DetailedOutboundSalesHistoryFetcher>(overwriteExistingRegistration: true);
-            providerResolver.RegisterProviderType<IDataFetcher, Provider.SalesFetcher.DetailedReturnsInboundSalesHistoryFetcher>(overwriteExistingRegistration: true);
-            providerResolver.RegisterProviderType<IDataFetcher, Provider.SalesFetcher.DetailedCreditNoteInboundSalesHistoryFetcher>(overwriteExistingRegistration: true);
-            providerResolver.RegisterProviderType<IDataFetcher, Provider.SalesFetcher.MonthlySalesFetcher>(overwriteExistingRegistration: true);
-            providerResolver.RegisterProviderType<IDataFetcher, Provider.SalesFetcher.MonthlySalesHistoryFetcher>(overwriteExistingRegistration: true);
-            providerResolver.RegisterProviderType<IDataFetcher, PurchaseOrderHistoryFetcher>(overwriteExistingRegistration: true);
-            providerResolver.RegisterProviderType<IDataFetcher, PurchaseOrderFetcher>(overwriteExistingRegistration: true);
-            providerResolver.RegisterProviderType<IDataFetcher, QuareZoPpsBillOfMaterialFetcher>(overwriteExistingRegistration: true);
+            providerResolver.RegisterProviderType<IDataFetcher, ProductMasterFetcher>(registerIfAlreadyRegistered: true);
+            providerResolver.RegisterProviderType<IDataFetcher, SupplierFetcher>(registerIfAlreadyRegistered: true);
+            providerResolver.RegisterProviderType<IDataFetcher, CustomerOrderFetcher>(registerIfAlreadyRegistered: true);
+            providerResolver.RegisterProviderType<IDataFetcher,LocationFetcher>(registerIfAlreadyRegistered: true);
+            providerResolver.RegisterProviderType<IDataFetcher, CategoryGroupFetcher>(registerIfAlreadyRegistered: true);
+            providerResolver.RegisterProviderType<IDataFetcher, CommodityGroupFetcher>(registerIfAlreadyRegistered: true);
+            providerResolver.RegisterProviderType<IDataFetcher, ManufactureGroupFetcher>(registerIfAlreadyRegistered: true);
+            providerResolver.RegisterProviderType<IDataFetcher, ManufactureNumberGroupFetcher>(registerIfAlreadyRegistered: true);
+            providerResolver.RegisterProviderType<IDataFetcher, StockFetcher>(registerIfAlreadyRegistered: true);
+            providerResolver.RegisterProviderType<IDataFetcher, TransferFetcher>(registerIfAlreadyRegistered: true);
+            providerResolver.RegisterProviderType<IDataFetcher, SupersessionFetcher>(registerIfAlreadyRegistered: true);
+            providerResolver.RegisterProviderType<IDataFetcher, Provider.SalesFetcher.DetailedOutboundSalesFetcher>(registerIfAlreadyRegistered: true);
+            providerResolver.RegisterProviderType<IDataFetcher, Provider.SalesFetcher.DetailedReturnsInboundSalesFetcher>(registerIfAlreadyRegistered: true);
+            providerResolver.RegisterProviderType<IDataFetcher, Provider.SalesFetcher.DetailedCreditNoteInboundSalesFetcher>(registerIfAlreadyRegistered: true);
+            providerResolver.RegisterProviderType<IDataFetcher, Provider.SalesFetcher.DetailedOutboundSalesHistoryFetcher>(registerIfAlreadyRegistered: true);
+            providerResolver.RegisterProviderType<IDataFetcher, Provider.SalesFetcher.DetailedReturnsInboundSalesHistoryFetcher>(registerIfAlreadyRegistered: true);
+            providerResolver.RegisterProviderType<IDataFetcher, Provider.SalesFetcher.DetailedCreditNoteInboundSalesHistoryFetcher>(registerIfAlreadyRegistered: true);
+            providerResolver.RegisterProviderType<IDataFetcher, Provider.SalesFetcher.MonthlySalesFetcher>(registerIfAlreadyRegistered: true);
+            providerResolver.RegisterProviderType<IDataFetcher, Provider.SalesFetcher.MonthlySalesHistoryFetcher>(registerIfAlreadyRegistered: true);
+            providerResolver.RegisterProviderType<IDataFetcher, PurchaseOrderHistoryFetcher>(registerIfAlreadyRegistered: true);
+            providerResolver.RegisterProviderType<IDataFetcher, PurchaseOrderFetcher>(registerIfAlreadyRegistered: true);
+            providerResolver.RegisterProviderType<IDataFetcher, QuareZoPpsBillOfMaterialFetcher>(registerIfAlreadyRegistered: true);
 
             // Each inbound provider later receives only the imported entities whose exact runtime
             // type equals its TargetType.
-            providerResolver.RegisterProviderType<INetStockInboundDataProvider, JtlSupplierInboundDataProvider>(overwriteExistingRegistration: true);
-            providerResolver.RegisterProviderType<INetStockInboundDataProvider, JtlPurchaseListInboundDataProvider>(overwriteExistingRegistration: true);
-            providerResolver.RegisterProviderType<INetStockInboundDataProvider, JtlTransferInboundDataProvider>(overwriteExistingRegistration: true);
+            providerResolver.RegisterProviderType<INetStockInboundDataProvider, JtlSupplierInboundDataProvider>(registerIfAlreadyRegistered: true);
+            providerResolver.RegisterProviderType<INetStockInboundDataProvider, JtlPurchaseListInboundDataProvider>(registerIfAlreadyRegistered: true);
+            providerResolver.RegisterProviderType<INetStockInboundDataProvider, JtlTransferInboundDataProvider>(registerIfAlreadyRegistered: true);
             
             // The reader factories added here supply the file-name patterns and record types that
             // the import add-in reads.

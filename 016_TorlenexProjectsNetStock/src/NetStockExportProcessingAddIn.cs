@@ -23,7 +23,6 @@ using System.Threading.Tasks;
 using Torlenex.Core.Plugin;
 using Torlenex.Core.Services;
 using Torlenex.Licensing;
-using Torlenex.Licensing.Data;
 using Torlenex.Projects.NetStock.Core.Services;
 using Torlenex.Projects.NetStock.Core.Services.Fetcher;
 using Torlenex.Utils;
@@ -178,7 +177,7 @@ namespace Torlenex.Projects.NetStock
             {
                 // Inner exceptions are flattened so the final count and the AggregateException
                 // show each underlying error.
-                exceptions.AddRange(ex.FlattenInnerExceptions());
+                Torlenex.Utils.Linq.CollectionExtensions.AddRange(exceptions, ex.FlattenInnerExceptions());
 
                 Logger.ErrorFormat(CultureInfo.CurrentCulture, "Fehler bei der Verarbeitung. Message: {0}", ex, ex.Flatten());
             }

@@ -55,7 +55,7 @@ namespace Torlenex.QuareZo.NewsInformationSystem
             // The returned task is not awaited, so a failure here does not stop the autostart
             // setup below.
             this.GetDependencyResolver().Resolve<IMenuController>()
-                .RegisterMenuNodeAsync(MenuPosition.TOP, Properties.Resources.NewsInformationSystem_MenuTitle, OpenNews, null, null, 0);
+                .RegisterMenuNodeAsync(MenuPosition.RootNode, Properties.Resources.NewsInformationSystem_MenuTitle, OpenNews, null, null, 0);
 
             IAppAutostartService autoStartService = this.GetDependencyResolver().Resolve<IAppAutostartService>();
             // Registration must complete before enabling, since enabling refers to the target by

@@ -4,6 +4,7 @@ using Catel.Services;
 using System.Windows;
 using Torlenex.QuareZo.Shared;
 using Torlenex.QuareZo.ViewModels;
+using Torlenex.Mvvm;
 namespace Torlenex.QuareZo
 {
     /// <summary>
@@ -21,6 +22,8 @@ namespace Torlenex.QuareZo
         public AppStarter()
         {
             InitializeComponent();
+            // Registers the Catel UI services (the dispatcher resolved below among them) before anything resolves them.
+            ServiceLocator.Default.UseMvvm();
             
             // Deferred through the dispatcher so startup runs after construction finishes, on the
             // UI thread.

@@ -3,7 +3,6 @@ using System.AddIn;
 using System.Collections.Generic;
 using Catel;
 using Common.Logging;
-using Torlenex.Projects.InterCompanyExchange.Repositories.Impl;
 using Torlenex.Projects.InterCompanyExchange.Services.Impl;
 using Torlenex.Projects.InterCompanyExchange.Storage;
 using Torlenex.QuareZo3.AddInView;
@@ -30,7 +29,7 @@ namespace Torlenex.Projects.InterCompanyExchange
 
         public override Guid Identity
         {
-            get { return Properties.AssemblyInfo.AssemblyId; }
+            get { return AssemblyInfo.AssemblyId; }
         }
 
         public override string Name
@@ -75,10 +74,10 @@ namespace Torlenex.Projects.InterCompanyExchange
         /// </summary>
         protected override IEnumerable<JobIdentity> GenerateSchedulerJobIdentities()
         {
-            yield return new JobIdentity("Inter Company Exchanger - Order Exchanger", "OrderExchangerJob", "InterCompanyExchanger", jobType: JobType.Execute);
-            yield return new JobIdentity("Inter Company Exchanger - Stock Sync", "StockSync", "InterCompanyExchanger", jobType: JobType.Execute);
-            yield return new JobIdentity("Inter Company Exchanger - Price Sync", "PriceSync", "InterCompanyExchanger", jobType: JobType.Execute);
-            yield return new JobIdentity("Inter Company Exchanger - Article Data Sync", "ArticleDataJob", "InterCompanyExchanger", jobType: JobType.Execute);
+            yield return new JobIdentity("Inter Company Exchanger - Order Exchanger", "OrderExchangerJob", "InterCompanyExchanger", jobType: JobType.Scheduler);
+            yield return new JobIdentity("Inter Company Exchanger - Stock Sync", "StockSync", "InterCompanyExchanger", jobType: JobType.Scheduler);
+            yield return new JobIdentity("Inter Company Exchanger - Price Sync", "PriceSync", "InterCompanyExchanger", jobType: JobType.Scheduler);
+            yield return new JobIdentity("Inter Company Exchanger - Article Data Sync", "ArticleDataJob", "InterCompanyExchanger", jobType: JobType.Scheduler);
         }
     }
 }

@@ -6,7 +6,6 @@ using Catel;
 using Catel.IoC;
 using Common.Logging;
 using Torlenex.Licensing.Core;
-using Torlenex.Projects.InterCompanyExchange.Objects.Aggregations;
 using Torlenex.Projects.InterCompanyExchange.Services;
 using Torlenex.Utils.Service.ErrorReporting;
 using Torlenex.QuareZo3.AddInView;

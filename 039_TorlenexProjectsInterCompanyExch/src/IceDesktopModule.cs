@@ -20,7 +20,6 @@ using Torlenex.Core;
 using Torlenex.Core.Database;
 using Torlenex.Core.Plugin;
 using Torlenex.Core.Services;
-using Torlenex.Projects.InterCompanyExchange.Api;
 using Torlenex.Projects.InterCompanyExchange.Properties;
 using Torlenex.Projects.InterCompanyExchange.Services;
 using Torlenex.Projects.InterCompanyExchange.ViewModels;

@@ -1,10 +1,10 @@
+using Catel;
 using Catel.Data;
 using Catel.IoC;
 using Catel.Threading;
 
 using JetBrains.Annotations;
 using Torlenex.Core.Database;
-using Torlenex.Core.Service.License;
 using Torlenex.Projects.InterCompanyExchange.Repositories;
 using Torlenex.QuareZo3.AddInView;
 
@@ -13,9 +13,7 @@ using Torlenex.JTLWawi.Features;
 using Torlenex.JTLWawi.Modell;
 using Torlenex.JTLWawi.Modell.V100000;
 using Torlenex.JTLWawi.Services;
-using Torlenex.JtlWawiDb;
 using Torlenex.Projects.InterCompanyExchange.Services;
-using Torlenex.QuareZo3.AddInView.Execution;
 
 using System;
 using System.Collections.Generic;
@@ -266,14 +264,14 @@ namespace Torlenex.Projects.InterCompanyExchange
                         {
                             switch (supOrder.Status)
                             {
-                                case NSupplierOrderState.Final:
-                                case NSupplierOrderState.FinalForDropshipping:
+                                case NSupplierOrderState.Freigegeben:
+                                case NSupplierOrderState.DropShippingOffen:
                                     // A drop-shipping order that is already exported has already
                                     // been transmitted. It goes straight to the shipment sync and
                                     // is not created a second time.
-                                    if (supOrder.Status == NSupplierOrderState.FinalForDropshipping && supOrder.GetFeatureSet<ILieferantenBestellung100000>().Exportiert != null)
+                                    if (supOrder.Status == NSupplierOrderState.DropShippingOffen && supOrder.GetFeatureSet<ILieferantenBestellung100000>().Exportiert != null)
                                     {
-                                        goto case NSupplierOrderState.ClosedForDropShipping;
+                                        goto case NSupplierOrderState.DropShippingSend;
                                     }
 
                                     logger.DebugFormat("Transmit SupplierOrder {0} from Tenant: {1} to Tenant {2}", supOrder.EigeneBestellnummer, model.TenantCustomerId, model.TenantSupplierId);
@@ -307,12 +305,12 @@ namespace Torlenex.Projects.InterCompanyExchange
                                             {
                                                 switch (position.PosType)
                                                 {
-                                                    case NSupplierPosType.Artikel:
+                                                    case NSupplierPosType.Article:
                                                         orderExchange.AddArticlePosition(position.LieferantenArtNr, position.Menge, model.OrderDiscount, null,
                                                                                          null, model.TaxGroup ? 0m : (decimal?)null,
                                                                                          position.Hinweis);
                                                         break;
-                                                    case NSupplierPosType.Freitext:
+                                                    case NSupplierPosType.FreePosition:
                                                         orderExchange.AddFreePosition(position.LieferantenArtNr, position.Menge, position.Name, position.EkNetto, model.TaxGroup ? 0m : position.Ust, model.OrderDiscount, position.Hinweis);
                                                         break;
                                                 }
@@ -331,7 +329,7 @@ namespace Torlenex.Projects.InterCompanyExchange
                                         }
 
                                         orderExchange.SetPaymentMethod(model.PaymentMethodId);
-                                        if (supOrder.Status == NSupplierOrderState.FinalForDropshipping)
+                                        if (supOrder.Status == NSupplierOrderState.DropShippingOffen)
                                         {
                                             orderExchange.SetShipment(model.DropshippingShipmentMethodId);
                                         }
@@ -369,7 +367,7 @@ namespace Torlenex.Projects.InterCompanyExchange
 
                                     logger.Error(Resources.WelnefenOrderExchangeJobAddIn_ProcessRelationship_ErrorInOrderCreate);
                                     break;
-                                case NSupplierOrderState.ClosedForDropShipping:
+                                case NSupplierOrderState.DropShippingSend:
                                     logger.DebugFormat("Sync SupplierOrder {0} Shipping Information from Tenant: {1} to Tenant {2}", supOrder.EigeneBestellnummer, model.TenantSupplierId, model.TenantCustomerId);
 
                                     var sourceOrderExchanger = exchangeService.GetSupplierOrderExchangerFor(tenantId: model.TenantCustomerId, model.SupplierId);
@@ -377,7 +375,7 @@ namespace Torlenex.Projects.InterCompanyExchange
                                     var _orderExchangers = new IOrderExchange[0];
                                     try
                                     {
-                                        _orderExchangers = exchangeService.GetOrderWithExternalNumberFor(tenantId: model.TenantSupplierId, orderNumber: sourceOrder.Order.EigeneBestellnummer).ToArray();
+                                        _orderExchangers = exchangeService.GetOrderWithExternalNumberFor(tenantId: model.TenantSupplierId, externalOrderNumber: sourceOrder.Order.EigeneBestellnummer).ToArray();
                                         bool ret = true;
                                         int dropShippingDeliverySlipId = 0;
                                         foreach (var o in _orderExchangers)
@@ -607,7 +605,7 @@ namespace Torlenex.Projects.InterCompanyExchange
                                             ? model.ShipmentMethodMapping[paket.ShipmentMethodId.Value]
                                             : 0;
 
-                                        var shipment = webClient.AddPacket(deliverySlipId, track_method, identCode: paket.IdentCode, sent: paket.Versendet.Value, remark: paket.Hinweis, weight: paket.Gewicht);
+                                        var shipment = webClient.AddPacket(deliverySlipId, track_method, trackingId: paket.IdentCode, sendDate: paket.Versendet.Value, hinweis: paket.Hinweis, gewicht: paket.Gewicht);
                                         shipment.Erstellt = DateTime.Now;
                                         shipments.Add(shipment);
                                         webClient.AddOrUpdatePacket(shipment);
@@ -671,7 +669,7 @@ namespace Torlenex.Projects.InterCompanyExchange
                         try
                         {
                             var connectService = jtlService.GetPossibleConnectService(model.TenantCustomerId);
-                            connectService.WorkflowDeliverySlip(1, deliverySlipId, DeliverySlipWorkflowEvent.OnStatusChangeShipped);
+                            connectService.WorkflowDeliverySlip(1, deliverySlipId, DeliverySlipWorkflowEvent.Shipped);
                             logger.InfoFormat(CultureInfo.CurrentCulture,
                                               $"Workflow Lieferschein Versendet für Lieferanten Bestellung: {existingSupplierOrder.EigeneBestellnummer} ausgeführt");
                         }
@@ -707,7 +705,7 @@ namespace Torlenex.Projects.InterCompanyExchange
         {
             // The supplier-company order is found by the external order number. If none exists,
             // nothing is written and false tells the caller to create it.
-            var orderExchanger = orderExchangeService.GetOrderWithExternalNumberFor(tenantId: model.TenantSupplierId, orderNumber: orderNumber).FirstOrDefault();
+            var orderExchanger = orderExchangeService.GetOrderWithExternalNumberFor(tenantId: model.TenantSupplierId, externalOrderNumber: orderNumber).FirstOrDefault();
             if (orderExchanger == null)
             {
                 return false;
@@ -727,7 +725,7 @@ namespace Torlenex.Projects.InterCompanyExchange
                 {
                     var jtlService = this.GetDependencyResolver().Resolve<IJtlWawiDatabaseService>();
                     var connectService = jtlService.GetPossibleConnectService(tenantId: model.TenantSupplierId);
-                    connectService.WorkflowOrder(1, orderExchanger.OrderId, OrderWorkflowEvent.OnStatusChangeToConfirmedOrAccepted);
+                    connectService.WorkflowOrder(1, orderExchanger.OrderId, OrderWorkflowEvent.Created);
                     logger.InfoFormat($"Workflow Auftrag Erstellt für Auftrag: {orderExchanger.OrderNumber} ausgeführt");
                 }
                 catch (MethodNotSupportedException methodNotSupportedException)

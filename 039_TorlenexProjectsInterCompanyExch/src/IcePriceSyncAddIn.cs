@@ -131,12 +131,12 @@ namespace Torlenex.Projects.InterCompanyExchange
                         IEnumerable<IArticlePriceInformation> articlePriceInformation = productChangeListenerEx.GetArticlePriceInformation(model.SyncShopId, null, tenantRelationshipModel.CustomerId);
                         // Changes are read separately for each member of the group, and an empty
                         // working set skips only that member.
-                        if (!productChangeListenerEx.BeginWorkingSet(articlePriceInformation.ToArray(), out var workingSet, skipWithoutChange: true))
+                        if (!productChangeListenerEx.BeginWorkingSet(articlePriceInformation.ToArray(), out var workingSet, true))
                             continue;
 
                         using (workingSet)
                         {
-                            while (workingSet.FetchWorkingSet(Properties.Settings.Default.WorkingSetSize, ref fetchedData))
+                            while (workingSet.FetchWorkingSet(Properties.Settings.Default.WorkingSetSize, out fetchedData))
                             {
                                 using (fetchedData)
                                 {
@@ -244,11 +244,11 @@ namespace Torlenex.Projects.InterCompanyExchange
                             return;
 
                         IChangeListenerContext productChangeListenerEx = productService.GetProductChangeListenerEx();
-                        if (productChangeListenerEx.BeginWorkingSet(productChangeListenerEx.GetArticlePriceInformation(model.SyncShopId, null, model.CustomerId).ToArray(), out var workingSet, skipWithoutChange: true))
+                        if (productChangeListenerEx.BeginWorkingSet(productChangeListenerEx.GetArticlePriceInformation(model.SyncShopId, null, model.CustomerId).ToArray(), out var workingSet, true))
                         {
                             using (workingSet)
                             {
-                                while (workingSet.FetchWorkingSet(Properties.Settings.Default.WorkingSetSize, ref fetchedData))
+                                while (workingSet.FetchWorkingSet(Properties.Settings.Default.WorkingSetSize, out fetchedData))
                                 {
                                     using (fetchedData)
                                     {

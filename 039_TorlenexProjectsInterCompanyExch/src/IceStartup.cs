@@ -8,7 +8,6 @@ using Catel.Services.Models;
 using Torlenex.Core;
 using Torlenex.Projects.InterCompanyExchange.Migrations;
 using Torlenex.Projects.InterCompanyExchange.Repositories;
-using Torlenex.Projects.InterCompanyExchange.Repositories.Impl;
 using Torlenex.Projects.InterCompanyExchange.Services;
 using Torlenex.Projects.InterCompanyExchange.Services.Impl;
 using Torlenex.Projects.InterCompanyExchange.Storage;

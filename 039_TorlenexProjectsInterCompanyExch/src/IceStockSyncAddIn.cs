@@ -15,11 +15,8 @@ using Torlenex.JTLWawi;
 using Torlenex.JTLWawi.Extensions;
 using Torlenex.JTLWawi.Features;
 using Torlenex.JTLWawi.Features.Model;
-using Torlenex.JTLWawi.Licence;
 using Torlenex.JTLWawi.Modell;
 using Torlenex.JTLWawi.Modell.V100000.Warehouse;
-using Torlenex.Licensing.Modules;
-using Torlenex.Licensing.Modules.Services;
 using Torlenex.Projects.InterCompanyExchange.Model;
 using Torlenex.Projects.InterCompanyExchange.Properties;
 using Torlenex.Projects.InterCompanyExchange.Repositories;
@@ -148,7 +145,7 @@ public class IceStockSyncAddIn : IcePriceStockSyncBaseAddin
                             using (dataWorkingSetSupplier)
                             {
                                 IArticleDataWorkingSet<IArticleStockInformation> articleDataWorkingSet = null;
-                                while (dataWorkingSetSupplier.FetchWorkingSet(Settings.Default.WorkingSetSize, ref articleDataWorkingSet))
+                                while (dataWorkingSetSupplier.FetchWorkingSet(Settings.Default.WorkingSetSize, out articleDataWorkingSet))
                                 {
                                     using (articleDataWorkingSet)
                                     {
@@ -199,7 +196,7 @@ public class IceStockSyncAddIn : IcePriceStockSyncBaseAddin
                                 using (dataWorkingSet)
                                 {
                                     IArticleDataWorkingSet<IArticleCatalogInformation> articleDataWorkingSet = null;
-                                    while (dataWorkingSet.FetchWorkingSet(Settings.Default.WorkingSetSize, ref articleDataWorkingSet))
+                                    while (dataWorkingSet.FetchWorkingSet(Settings.Default.WorkingSetSize, out articleDataWorkingSet))
                                     {
                                         using (articleDataWorkingSet)
                                         {
@@ -359,7 +356,7 @@ public class IceStockSyncAddIn : IcePriceStockSyncBaseAddin
                         using (dataWorkingSetSupplier)
                         {
                             IArticleDataWorkingSet<IArticleStockInformation> articleDataWorkingSet = null;
-                            while (dataWorkingSetSupplier.FetchWorkingSet(Settings.Default.WorkingSetSize, ref articleDataWorkingSet))
+                            while (dataWorkingSetSupplier.FetchWorkingSet(Settings.Default.WorkingSetSize, out articleDataWorkingSet))
                             {
                                 using (articleDataWorkingSet)
                                 {
@@ -401,7 +398,7 @@ public class IceStockSyncAddIn : IcePriceStockSyncBaseAddin
                             using (dataWorkingSet)
                             {
                                 IArticleDataWorkingSet<IArticleCatalogInformation> articleDataWorkingSet = null;
-                                while (dataWorkingSet.FetchWorkingSet(Settings.Default.WorkingSetSize, ref articleDataWorkingSet))
+                                while (dataWorkingSet.FetchWorkingSet(Settings.Default.WorkingSetSize, out articleDataWorkingSet))
                                 {
                                     using (articleDataWorkingSet)
                                     {

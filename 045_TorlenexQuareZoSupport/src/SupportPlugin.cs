@@ -4,6 +4,7 @@ using System.ComponentModel.Composition;
 using System.Threading;
 using System.Threading.Tasks;
 using Common.Logging;
+using Catel;
 using Catel.IoC;
 using Catel.Services;
 using Torlenex.Core;
@@ -42,7 +43,7 @@ namespace Torlenex.QuareZo.Support
             var mC = this.GetDependencyResolver().Resolve<IMenuController>();
             // The enablement check is passed as a delegate, so the file is probed each time the
             // menu queries it rather than once at startup.
-            mC.RegisterMenuNode(MenuPosition.Bottom, ls.GetString(nameof(Properties.Resources.SupportModule_QuickSupport_Menu_Title)), OpenTv, () => CanOpenTv(), null, 8888);
+            mC.RegisterMenuNode(MenuPosition.RootNode, ls.GetString(nameof(Properties.Resources.SupportModule_QuickSupport_Menu_Title)), OpenTv, () => CanOpenTv(), null, 8888);
 
             // Base initialization runs after the menu node is registered.
             await base.Initialize(menuController, settingsPageController);

@@ -67,7 +67,7 @@ namespace Torlenex.QuareZo.Memento
             // Redo is still attempted.
             try
             {
-                controller.RegisterMenuNode(MenuPosition.Edit, _languageService.GetString("DesktopMainWindowViewModel_MenuNodeUndo"), Undo, CanUndo)
+                controller.RegisterMenuNode(MenuPosition.EditNode, _languageService.GetString("DesktopMainWindowViewModel_MenuNodeUndo"), Undo, CanUndo)
                           .RegisterGesture(Key.Z, "Strg + Z", ModifierKeys.Control)
                           .SetIcon(new Uri("pack://application:,,,/MementoPlugin;component/Resources/Undo-icon.png"));
             }
@@ -80,7 +80,7 @@ namespace Torlenex.QuareZo.Memento
             {
                 // Priority 10 is passed only for Redo, which sets its placement relative to Undo
                 // in the Edit menu.
-                controller.RegisterMenuNode(MenuPosition.Edit, _languageService.GetString("DesktopMainWindowViewModel_MenuNodeRedo"), Redo, CanRedo, priority: 10)
+                controller.RegisterMenuNode(MenuPosition.EditNode, _languageService.GetString("DesktopMainWindowViewModel_MenuNodeRedo"), Redo, CanRedo, sort: 10)
                           .RegisterGesture(Key.Y, "Strg + Y", ModifierKeys.Control)
                           .SetIcon(new Uri("pack://application:,,,/MementoPlugin;component/Resources/Redo-icon.png"));
             }

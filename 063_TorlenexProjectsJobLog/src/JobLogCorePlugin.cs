@@ -1,3 +1,4 @@
+using Catel;
 using Catel.IoC;
 using Catel.Services;
 using Common.Logging;
@@ -110,7 +111,7 @@ namespace Torlenex.Projects.JobLog
 
                     // The job is durable and only added when missing. The third AddJob argument
                     // tells Quartz to store it even though it has no trigger yet.
-                    if (!scheduler.CheckExists(jobKey))
+                    if (!await scheduler.CheckExists(jobKey))
                     {
                         var jobSyncPerson = JobBuilder.Create<JobLogCleanUpJob>()
                             .WithIdentity(jobKey)
@@ -119,15 +120,15 @@ namespace Torlenex.Projects.JobLog
                             .RequestRecovery()
                             .Build();
 
-                        scheduler.AddJob(jobSyncPerson, true, true);
+                        await scheduler.AddJob(jobSyncPerson, true, true);
                     }
 
                     var jobTriggerKey = new TriggerKey("DoCleanUp", "QuareZoJobLogSystem");
 
                     // The trigger is removed and scheduled again on every start, so a changed
                     // schedule replaces the persisted one instead of failing on a duplicate key.
-                    if (scheduler.CheckExists(jobTriggerKey))
-                        scheduler.UnscheduleJob(jobTriggerKey);
+                    if (await scheduler.CheckExists(jobTriggerKey))
+                        await scheduler.UnscheduleJob(jobTriggerKey);
 
                     var trigger = TriggerBuilder.Create()
                          .ForJob(jobKey)
@@ -140,7 +141,7 @@ namespace Torlenex.Projects.JobLog
                                     x.EndingDailyAfterCount(1);
                                 }).Build();
 
-                    scheduler.ScheduleJob(trigger);
+                    await scheduler.ScheduleJob(trigger);
                 }
             }
             catch (Exception e)

@@ -52,7 +52,7 @@ namespace Torlenex.Projects.JobLog
         {
             var menu = this.GetDependencyResolver().Resolve<IMenuController>();
 
-            menu.RegisterMenuNodeAsync(MenuPosition.Tools, "Verarbeitungs Log", OpenJobLog, () => true, 50)
+            menu.RegisterMenuNodeAsync(MenuPosition.ExtensionNode, "Verarbeitungs Log", OpenJobLog, () => true, 50)
                 .RegisterGesture(System.Windows.Input.Key.D, "STRG + D", System.Windows.Input.ModifierKeys.Control);
 
             settingsPageController.RegisterSettingsPageWithAutoComplete<JobSettingsViewModel>();

@@ -26,7 +26,7 @@ namespace Torlenex.Projects.JobLog
                     case LogLevel.Debug:
                         return DebugTemplate;
 
-                    case LogLevel.Information:
+                    case LogLevel.Info:
                         return InfoTemplate;
 
                     case LogLevel.Warning:

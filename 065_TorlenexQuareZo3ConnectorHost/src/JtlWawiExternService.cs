@@ -5,6 +5,7 @@ using System.IO;
 using System.Reflection;
 using Catel.IoC;
 using Common.Logging;
+using Torlenex.Core.Services.Implementation;
 using Torlenex.SettingHelper;
 using Torlenex.Utils.Versioning;
 using Torlenex.QuareZo3.ConnectorHost.Properties;

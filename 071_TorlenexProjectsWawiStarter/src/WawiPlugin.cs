@@ -238,10 +238,10 @@ namespace Torlenex.Projects.WawiStarter
 
             // All four entries share CanStartWawi, so each is enabled only while the service runs
             // and an installation matching the database version has an existing folder.
-            menuService.RegisterMenuNodeAsync(MenuPosition.Main, language.GetString("WawiPlugin_StartWawi"), StartWawi, CanStartWawi, order: 21);
-            menuService.RegisterMenuNodeAsync(MenuPosition.Main, language.GetString("WawiPlugin_StartWms"), StartWms, CanStartWawi, order: 22);
-            menuService.RegisterMenuNodeAsync(MenuPosition.Main, language.GetString("WawiPlugin_StartPacktisch"), StartPacktable, CanStartWawi, order: 23);
-            menuService.RegisterMenuNodeAsync(MenuPosition.Main, language.GetString("WawiPlugin_StartAmeise"), StartAmeise, CanStartWawi, order: 24);
+            menuService.RegisterMenuNodeAsync(MenuPosition.RootNode, language.GetString("WawiPlugin_StartWawi"), StartWawi, CanStartWawi, sort: 21);
+            menuService.RegisterMenuNodeAsync(MenuPosition.RootNode, language.GetString("WawiPlugin_StartWms"), StartWms, CanStartWawi, sort: 22);
+            menuService.RegisterMenuNodeAsync(MenuPosition.RootNode, language.GetString("WawiPlugin_StartPacktisch"), StartPacktable, CanStartWawi, sort: 23);
+            menuService.RegisterMenuNodeAsync(MenuPosition.RootNode, language.GetString("WawiPlugin_StartAmeise"), StartAmeise, CanStartWawi, sort: 24);
 
             await base.Initialize(menuController, settingsPageController);
 
@@ -524,7 +524,7 @@ namespace Torlenex.Projects.WawiStarter
                 _wawiProcesses.Remove(process);
             }
 
-            return CompletedTask;
+            return Task.CompletedTask;
         }
 
         /// <summary>

@@ -50,7 +50,7 @@ namespace Torlenex.QuareZo.Updater
             var menu = this.GetDependencyResolver().Resolve<IMenuController>();
             // Registers under Help with order value 21; CanCheckForUpdate always returns true, so
             // the entry is never disabled.
-            menu.RegisterMenuNodeAsync(MenuPosition.Help, "Auf Update Prüfen", CheckForUpdate, CanCheckForUpdate, null, 21);
+            menu.RegisterMenuNodeAsync(MenuPosition.HelpNode, "Auf Update Prüfen", CheckForUpdate, CanCheckForUpdate, null, 21);
             return base.Initialize(menuController, settingsPageController);
         }
 

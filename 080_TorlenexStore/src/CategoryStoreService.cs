@@ -58,7 +58,7 @@ namespace Torlenex.Store
             // other image value.
             if (iItem.WawiID == null || item.Image != (May<Uri>) null || !item.Image.HasValue)
                 return;
-            var path = item.Image.ElseDefault((Uri) null);
+            var path = item.Image.Else((Uri) null);
             // The single-image feature is preferred when both are supported.
             if (artService.SupportsFeature<IKategorieBildServiceFeature>())
             {
@@ -141,7 +141,7 @@ namespace Torlenex.Store
         {
             current.State = CategoryState.ExistingUnModified;
 
-            using (var artService = _jtlWawiDatabaseService.GetElementByTenant(Tenant))
+            using (var artService = _jtlWawiDatabaseService.GetElementByTenant<IProductService>(Tenant))
             {
                 IKategorieItem iItem = current;
                 EnsureCategory(current, system, artService);

@@ -83,7 +83,7 @@ namespace Torlenex.Store
         {
             // Each value opens its own tenant database service and disposes it after the single
             // call.
-            using (var artService = _jtlWawiDatabaseService.GetElementByTenant(Tenant))
+            using (var artService = _jtlWawiDatabaseService.GetElementByTenant<IProductService>(Tenant))
             {
                 var eWert = artService.EnsureMerkmalWert(merkmalId, merkmalWert, UseSystemLanguage);
                 werte.Values.Add(new ChararisticValue {Id = eWert.MerkmalWertId, Name = merkmalWert});
@@ -92,7 +92,7 @@ namespace Torlenex.Store
 
         private int PrepareMerkmal(string key)
         {
-            using (var artService = _jtlWawiDatabaseService.GetElementByTenant(Tenant))
+            using (var artService = _jtlWawiDatabaseService.GetElementByTenant<IProductService>(Tenant))
             {
                 return artService.EnsureMerkmal(key, UseSystemLanguage).MerkmalId;
             }

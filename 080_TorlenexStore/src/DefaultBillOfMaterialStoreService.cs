@@ -35,7 +35,7 @@ namespace Torlenex.Store
         /// </summary>
         public override void StoreBillOfMaterial(SalesProduct owner, IBillOfMaterialContainer components)
         {
-            using (var service = WawiDatabaseService.GetElementByTenant(Tenant))
+            using (var service = WawiDatabaseService.GetElementByTenant<IProductService>(Tenant))
             {
                 if (!FinderService.TryFindProduct(owner.ProductIdentifier, service, Identities, out var productObj))
                 {

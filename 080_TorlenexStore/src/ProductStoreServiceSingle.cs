@@ -838,7 +838,7 @@ namespace Torlenex.Store
                     _defaultTax = artService.GetDefaultSteuersatzValue(DefaultTaxClass.Name);
                 }
 
-                if (Categories != null && !Categories.IsInit)
+                if (Categories != null && !((IKategorieItem) Categories).IsInit)
                 {
                     throw new NotSupportedException("Bitte erst die Kategorien Initialisieren");
                 }
@@ -1325,9 +1325,9 @@ namespace Torlenex.Store
                                 {
                                     if (subItem.Path == categorieString)
                                     {
-                                        if (subItem.WawiID.HasValue)
+                                        if (((IKategorieItem) subItem).WawiID.HasValue)
                                         {
-                                            kategorieIDs.Add(subItem.WawiID.Value);
+                                            kategorieIDs.Add(((IKategorieItem) subItem).WawiID.Value);
                                         }
                                     }
 
@@ -1799,12 +1799,12 @@ namespace Torlenex.Store
                 logger.Info("Leere Kategorien werden bereinigt");
                 using (var artService = _jtlWawiDatabaseService.GetElementByTenant<IProductService>(Tenant))
                 {
-                    if (Categories.WawiID == 0)
+                    if (((IKategorieItem) Categories).WawiID == 0)
                     {
                         foreach (var item in Categories)
                         {
                             var dbKat =
-                                artService.Kategorien.AsQueryable().Where(t => t.KategorieId == item.WawiID).SingleOrDefault();
+                                artService.Kategorien.AsQueryable().Where(t => t.KategorieId == ((IKategorieItem) item).WawiID).SingleOrDefault();
 
                             if (dbKat != null)
                                 CleanUpCategory(item, dbKat, artService);
@@ -1845,7 +1845,7 @@ namespace Torlenex.Store
             {
                 foreach (var kategoryItem in item)
                 {
-                    var kat = dbKat.Children.AsQueryable().Where(t => t.KategorieId == kategoryItem.WawiID).FirstOrDefault();
+                    var kat = dbKat.Children.AsQueryable().Where(t => t.KategorieId == ((IKategorieItem) kategoryItem).WawiID).FirstOrDefault();
 
                     if (kat != null)
                     {

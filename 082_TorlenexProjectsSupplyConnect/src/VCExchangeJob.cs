@@ -28,9 +28,7 @@ using Torlenex.JTLWawi.Modell;
 using Torlenex.JTLWawi.Services;
 using Torlenex.QuareZo3.AddInView;
 using Torlenex.Projects.SupplyConnect.Data;
-using Torlenex.Projects.SupplyConnect.Msg;
 using Torlenex.Projects.SupplyConnect.Plugins;
-using Torlenex.Projects.SupplyConnect.Provider;
 using Torlenex.Projects.SupplyConnect.Services;
 using Torlenex.Projects.SupplyConnect.Storage;
 using Torlenex.Utils;
@@ -38,7 +36,6 @@ using PluginModel = Torlenex.Projects.SupplyConnect.Data.PluginModel;
 using Torlenex.JTLWawi.Features.V100000;
 using Torlenex.JTLWawi.Modell.V100010;
 using Torlenex.Projects.SupplyConnect.Properties;
-using Torlenex.Projects.SupplyConnect.Pages;
 using Torlenex.Core.Services;
 
 namespace Torlenex.Projects.SupplyConnect;

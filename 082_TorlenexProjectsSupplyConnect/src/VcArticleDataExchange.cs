@@ -42,7 +42,7 @@ namespace Torlenex.Projects.SupplyConnect
     using Torlenex.QuareZo3.AddInView;
 
     using PriceType = Torlenex.Core.Store.Model.PriceType;
-    using ProgressChangedEventArgs = Torlenex.Utils.ProgressChangedEventArgs;
+    using ProgressChangedEventArgs = Torlenex.Utils.Service.ProgressChangedEventArgs;
 
     using SalesProduct = Torlenex.Core.Store.Model.SalesProduct;
 

@@ -3,7 +3,7 @@ namespace Torlenex.Mvvm
     /// <summary>
     /// One entry of a combo box: the text shown (<see cref="Title"/>) and the value it stands for.
     /// </summary>
-    public class ComboBoxViewModel<T>
+    public class ComboBoxViewModel<T> : Catel.Data.ModelBase
     {
         private readonly T _value;
 
@@ -13,7 +13,15 @@ namespace Torlenex.Mvvm
             _value = value;
         }
 
+        public ComboBoxViewModel(string title, T value, string description) : this(title, value)
+        {
+            Description = description;
+        }
+
         public string Title { get; }
+
+        /// <summary>An optional longer text (tool tip) for the entry.</summary>
+        public string Description { get; }
 
         /// <summary>True for the placeholder entry made by <see cref="CreateEmpty"/>.</summary>
         public bool IsEmpty { get; private set; }

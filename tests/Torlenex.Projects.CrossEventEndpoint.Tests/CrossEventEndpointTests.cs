@@ -21,6 +21,10 @@ namespace Torlenex.Projects.CrossEventEndpoint.Tests
         {
             // No SQL Server here: the store's connection is pointed at a closed port on this machine.
             Environment.SetEnvironmentVariable("bamboo_TestConnectionString", "Server=127.0.0.1,1;Connect Timeout=1;User=sa;Password=none");
+            // The host fills the locator with Utils' services first; the profile file stays in a folder of the test's own.
+            Torlenex.Utils.UtilsModule.UseUtils(ServiceLocator.Default);
+            ServiceLocator.Default.RegisterInstance<Torlenex.Utils.Service.IPathService>(new TempPathService(System.IO.Directory.CreateDirectory(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "EndpointTests_" + Guid.NewGuid().ToString("N"))).FullName));
+            ServiceLocator.Default.ResolveType<Torlenex.SettingHelper.IDatabaseSettingsService>().LastProfile = new Torlenex.SettingHelper.SettingsProfile { ProfileName = "Test", DataSource = "127.0.0.1,1", Catalog = "QuareZo_WorkflowEndpoint", User = "sa", DecryptedPassword = "pw" };
 
             // The assembly also holds a System.AddIn add-in, whose attributes Mono cannot load: the catalog takes the plug-in type.
             var container = new CompositionContainer(new TypeCatalog(typeof(WorkflowCorePlugin)));
@@ -71,6 +75,19 @@ namespace Torlenex.Projects.CrossEventEndpoint.Tests
             public Torlenex.Utils.PluginSystem.FirstStartMode StartMode => default;
             public bool? ReallyFirstStart => false;
             public event EventHandler ReallyFirstStartChanged { add { } remove { } }
+        }
+
+        private sealed class TempPathService : Torlenex.Utils.Service.PathServiceBase
+        {
+            public TempPathService(string folder) => ProgramDataPath = folder;
+            public override string LogPath => ProgramDataPath;
+            public override string BaseProgramPath => AppDomain.CurrentDomain.BaseDirectory;
+            public override string ProgramDataPath { get; }
+            public override string LicensePath => ProgramDataPath;
+            public override string GetDropboxFolder() => throw new NotSupportedException();
+            public override string GetOneDriveFolder() => throw new NotSupportedException();
+            public override IDisposable WithTempDirectory(out System.IO.DirectoryInfo path, string localAppDirectory = null) => throw new NotSupportedException();
+            public override IDisposable WithTempFile(out System.IO.FileInfo path, string localAppDirectory = null) => throw new NotSupportedException();
         }
     }
 }

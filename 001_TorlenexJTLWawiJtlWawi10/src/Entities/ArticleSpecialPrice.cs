@@ -49,7 +49,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
         [AutoMapper.IgnoreMap]
         [NotMapped]
         IEnumerable<ISonderpreis> Modell.IArtikelSonderpreis.Sonderpreise =>
-            _wrapperSonderpreise ?? (_wrapperSonderpreise = new Torlenex.JTLWawi.JtlWawi1_0.Entities.CastCollection<ISonderpreis, SpecialPrice>(Sonderpreise));
+            _wrapperSonderpreise ?? (_wrapperSonderpreise = new CastCollection<ISonderpreis, SpecialPrice>(Sonderpreise));
 
         [AutoMapper.IgnoreMap]
         public virtual ICollection<SpecialPrice> Sonderpreise => _sonderpreise ?? (_sonderpreise = new HashSet<SpecialPrice>());

@@ -1027,11 +1027,11 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
         }
 
         public void SetAttributeValue<T>(string attributeName, T value, int langId = 0, int shopId = 0) where T : System.IConvertible {
-            Helper.ExecuteService<ProductService>(this, x => x.SetAttributeValue(ArtikelId, attributeName, langId, shopId, value));
+            Helper.ExecuteService<ProductService>(this, x => x.SetAttributeValue(ArtikelId, attributeName, value, langId, shopId));
         }
 
         public bool TrySetAttributeValue<T>(string attributeName, T value, int langId = 0, int shopId = 0) where T : IConvertible {
-            return Helper.ExecuteService<ProductService, bool>(this, x => x.TrySetAttributeValue(ArtikelId, attributeName, langId, shopId, value));
+            return Helper.ExecuteService<ProductService, bool>(this, x => x.TrySetAttributeValue(ArtikelId, attributeName, value, langId, shopId));
         }
 
         public void RemoveAttributeValue(string attributeName, int langId = 0, int shopId = 0) {

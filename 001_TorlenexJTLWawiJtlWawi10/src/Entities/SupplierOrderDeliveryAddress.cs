@@ -5,7 +5,7 @@ using Torlenex.JTLWawi.JtlWawi1_0.Ef;
 
 namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
 {
-    public class SupplierOrderDeliveryAddress : EfBaseEntity
+    public class SupplierOrderDeliveryAddress : EfBaseEntity, Torlenex.JTLWawi.Modell.ILieferantenBestellungLieferAnschrift
     {
         public int AdressId { get; set; } // kLieferantenBestellungLA (Primary key)
         public string Kundennummer { get; set; } // cKundennummer (length: 255)
@@ -25,6 +25,8 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
         public string Fax { get; set; } // cFax (length: 255)
         public string Mobil { get; set; } // cMobil (length: 255)
         public string Mail { get; set; } // cMail (length: 255)
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped]
+        public string CountryIso { get => Iso; set => Iso = value; }
         public byte[] Rowversion { get; set; } // bRowversion (length: 8)
         public virtual EfCountry Country { get; set; }
     }

@@ -5,7 +5,7 @@ using Torlenex.JTLWawi.JtlWawi1_0.Ef;
 
 namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
 {
-    public class SupplierOrderInvoiceAddress : EfBaseEntity
+    public class SupplierOrderInvoiceAddress : EfBaseEntity, Torlenex.JTLWawi.Modell.ILieferantenBestellungRechnungsAnschrift
     {
         public int AdressId { get; set; } // kLieferantenBestellungRA (Primary key)
         public string Firma { get; set; } // cFirma (length: 255)
@@ -24,6 +24,8 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
         public string Fax { get; set; } // cFax (length: 255)
         public string Mobil { get; set; } // cMobil (length: 255)
         public string Mail { get; set; } // cMail (length: 255)
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped]
+        public string CountryIso { get => Iso; set => Iso = value; }
         public byte[] Rowversion { get; set; } // bRowversion (length: 8)
         public virtual EfCountry Country { get; set; }
     }

@@ -11,6 +11,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Features
     using Catel;
     using Catel.Collections;
     using Torlenex.JTLWawi.Features.Model;
+    using Torlenex.JTLWawi.Modell;
     using Torlenex.JTLWawi.JtlWawi1_0.Entities;
     using Torlenex.JTLWawi.JtlWawi1_0.Storage;
 
@@ -71,6 +72,41 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Features
             // Checks the runtime type, so a derived context can report features that this class
             // does not implement.
             return typeof(TFeature).IsAssignableFrom(GetType());
+        }
+
+        public IEnumerable<IArticleStockInformation> GetArticleStockInformation(int shopId, int? customerGroupId = null, int? customerId = null)
+        {
+            return GetArticleInformation(NArticleShopAction.Stock, shopId, customerGroupId, customerId);
+        }
+
+        public IEnumerable<IArticlePriceInformation> GetArticlePriceInformation(int shopId, int? customerGroupId = null, int? customerId = null)
+        {
+            return GetArticleInformation(NArticleShopAction.Prices, shopId, customerGroupId, customerId);
+        }
+
+        public IEnumerable<IArticleCatalogInformation> GetArticleCatalogInformation(int shopId, int? customerGroupId = null, int? customerId = null)
+        {
+            return GetArticleInformation(NArticleShopAction.Complete, shopId, customerGroupId, customerId);
+        }
+
+        /// <summary>
+        /// Every free shop row whose action holds the expected bit, with its article, shop, stock
+        /// and the default net price for the customer (group).
+        /// </summary>
+        private ArticleInformation[] GetArticleInformation(NArticleShopAction expected, int shopId, int? customerGroupId, int? customerId)
+        {
+            var groupId = customerGroupId ?? (customerId.HasValue ? CustomerGroupIdOfCustomer(customerId) : null);
+            var rows = (from ps in _context.ProductShops
+                        where ps.ShopId == shopId && !ps.InBearbeitung && (ps.Aktion & expected) == expected
+                        join p in _context.Products on ps.ArtikelId equals p.ArtikelId
+                        join s in _context.EfShops on ps.ShopId equals s.ShopId
+                        join w in _context.WarehouseStocks on ps.ArtikelId equals w.ArticleId
+                        select new { ps.Aktion, p, s, w }).ToArray();
+
+            return rows.Select(r => new ArticleInformation((int)r.Aktion, expected, r.p, r.s, r.w,
+                    _context.DEPRECATED_IfGetDefaultNetPrice(r.p.ArtikelId, customerId, groupId, shopId)
+                        .Select(x => x.dNettoPreis).FirstOrDefault() ?? 0m, 0m))
+                .ToArray();
         }
 
         /// <summary>

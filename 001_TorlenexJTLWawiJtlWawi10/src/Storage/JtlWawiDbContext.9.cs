@@ -113,7 +113,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
         /// Returns true when the parameter holds no value in any of the forms SqlClient uses. A
         /// null param throws NullReferenceException, because SqlValue is read without a check.
         /// </summary>
-        public bool IsSqlParameterNull(System.Data.SqlClient.SqlParameter param)
+        public static bool IsSqlParameterNull(System.Data.SqlClient.SqlParameter param)
         {
             // SqlValue gives the value in its SqlTypes form where one applies, so a typed
             // parameter set to a null SQL value arrives here as an INullable.

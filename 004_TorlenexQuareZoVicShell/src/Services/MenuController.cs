@@ -503,29 +503,29 @@ namespace Torlenex.QuareZo.VicShell.Services
         {
             switch (position)
             {
-                case MenuPosition.Root:
+                case MenuPosition.RootNode:
                     // The counter is incremented before it is read, so the starting value of 100
                     // itself is never handed out.
                     this._rootNodeSort += 10;
                     sort = this._rootNodeSort;
                     return true;
-                case MenuPosition.File:
+                case MenuPosition.FileNode:
                     this._fileNodeSort += 10;
                     sort = this._fileNodeSort;
                     return true;
-                case MenuPosition.Extensions:
+                case MenuPosition.ExtensionNode:
                     this._extensionsNodeSort += 10;
                     sort = this._extensionsNodeSort;
                     return true;
-                case MenuPosition.Help:
+                case MenuPosition.HelpNode:
                     this._helpNodeSort += 10;
                     sort = this._helpNodeSort;
                     return true;
-                case MenuPosition.Settings:
+                case MenuPosition.SettingsNode:
                     this._settingsNodeSort += 10;
                     sort = this._settingsNodeSort;
                     return true;
-                case MenuPosition.Edit:
+                case MenuPosition.EditNode:
                     this._editNodeSort += 10;
                     sort = this._editNodeSort;
                     return true;
@@ -541,30 +541,30 @@ namespace Torlenex.QuareZo.VicShell.Services
         {
             switch (position)
             {
-                case MenuPosition.Root:
+                case MenuPosition.RootNode:
                     min = MinRootNodeSort;
                     max = MaxRootNodeSort;
                     return true;
-                case MenuPosition.File:
+                case MenuPosition.FileNode:
                     min = MinFileNodeSort;
                     max = MaxFileNodeSort;
                     return true;
 
-                case MenuPosition.Extensions:
+                case MenuPosition.ExtensionNode:
                     min = MinExtensionsNodeSort;
                     max = MaxExtensionsNodeSort;
                     return true;
 
-                case MenuPosition.Help:
+                case MenuPosition.HelpNode:
                     min = MinHelpNodeSort;
                     max = MaxHelpNodeSort;
                     return true;
-                case MenuPosition.Settings:
+                case MenuPosition.SettingsNode:
                     min = MinSettingsNodeSort;
                     max = MaxSettingsNodeSort;
                     return true;
 
-                case MenuPosition.Edit:
+                case MenuPosition.EditNode:
                     min = MinEditNodeSort;
                     max = MaxEditNodeSort;
                     return true;
@@ -590,30 +590,30 @@ namespace Torlenex.QuareZo.VicShell.Services
 
             switch (position)
             {
-                case MenuPosition.Root:
+                case MenuPosition.RootNode:
                     // Adding through the dispatcher queues the change after the constructor's top
                     // menu creation. That ordering keeps FileNode and the other top nodes assigned
                     // before these callbacks use them.
                     _dispatcherService.BeginInvokeIfRequired(
                         () => { MenuNodeCollection.Add(menuItem); });
                     return true;
-                case MenuPosition.File:
+                case MenuPosition.FileNode:
                     _dispatcherService.BeginInvokeIfRequired(
                         () => { FileNode.MenuItems.Add(menuItem); });
                     return true;
-                case MenuPosition.Extensions:
+                case MenuPosition.ExtensionNode:
                     _dispatcherService.BeginInvokeIfRequired(
                         () => { ExtensionsNode.MenuItems.Add(menuItem); });
                     return true;
-                case MenuPosition.Help:
+                case MenuPosition.HelpNode:
                     _dispatcherService.BeginInvokeIfRequired(
                         () => { HelpNode.MenuItems.Add(menuItem); });
                     return true;
-                case MenuPosition.Settings:
+                case MenuPosition.SettingsNode:
                     _dispatcherService.BeginInvokeIfRequired(
                         () => { SettingsNode.MenuItems.Add(menuItem); });
                     return true;
-                case MenuPosition.Edit:
+                case MenuPosition.EditNode:
                     _dispatcherService.BeginInvokeIfRequired(
                         () => { EditNode.MenuItems.Add(menuItem); });
                     return true;

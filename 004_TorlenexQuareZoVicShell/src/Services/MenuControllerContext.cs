@@ -73,26 +73,26 @@ namespace Torlenex.QuareZo.VicShell.Services
         }
 
         /// <summary>
-        /// This maps plugin positions onto controller positions. PluginMenuPosition.Start maps to
+        /// This maps plugin positions onto controller positions. PluginMenuPosition.EditNode maps to
         /// the Edit menu.
         /// </summary>
         private MenuPosition ChangeType(PluginMenuPosition positon)
         {
             switch (positon)
             {
-                case PluginMenuPosition.Start:
-                    return MenuPosition.Edit;
-                case PluginMenuPosition.Extensions:
-                    return MenuPosition.Extensions;
-                case PluginMenuPosition.Help:
-                    return MenuPosition.Help;
-                case PluginMenuPosition.Settings:
-                    return MenuPosition.Settings;
+                case PluginMenuPosition.EditNode:
+                    return MenuPosition.EditNode;
+                case PluginMenuPosition.ExtensionNode:
+                    return MenuPosition.ExtensionNode;
+                case PluginMenuPosition.HelpNode:
+                    return MenuPosition.HelpNode;
+                case PluginMenuPosition.SettingsNode:
+                    return MenuPosition.SettingsNode;
             }
 
             // Any value not listed, including one added to PluginMenuPosition later, falls back to
             // the Extensions menu instead of throwing.
-            return MenuPosition.Extensions;
+            return MenuPosition.ExtensionNode;
         }
     }
 }

@@ -17,7 +17,6 @@ using Torlenex.JTLWawi.Modell;
 using Torlenex.JTLWawi.Services;
 using Torlenex.Mvvm;
 using Torlenex.Utils;
-using Torlenex.Utils.DBHelper;
 using Torlenex.Utils.Service;
 using Torlenex.QuareZo.VicShell.Properties;
 using Torlenex.QuareZo.VicShell.Services;

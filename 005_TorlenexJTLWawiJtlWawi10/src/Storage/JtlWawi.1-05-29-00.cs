@@ -193,7 +193,6 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
 
         public DbSet<JTLWawi.JtlWawi1_0.Entities.BestellungAlt> BestellungAlts { get; set; }
 
-        public DbSet<JTLWawi.JtlWawi1_0.Entities.BestellungAttributeKey> BestellungAttributeKeys { get; set; }
 
         public DbSet<JTLWawi.JtlWawi1_0.Entities.BestellungColor> BestellungColors { get; set; }
 

@@ -90,7 +90,6 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
         public System.Data.Entity.DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Order> Orders { get; set; }
         public System.Data.Entity.DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.OrderAttribute> OrderAttributes { get; set; }
         public System.Data.Entity.DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.OrderCampagne> OrderCampagnes { get; set; }
-        public System.Data.Entity.DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.OrderComment> OrderComments { get; set; }
         public System.Data.Entity.DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.OrderDocument> OrderDocuments { get; set; }
         public System.Data.Entity.DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.OrderInformation> OrderInformations { get; set; }
         public System.Data.Entity.DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.OrderLabel> OrderLabels { get; set; }

@@ -65,12 +65,12 @@ internal class WarehouseLocatorService : WarehouseLocatorServiceBase
             
             if (warehouseTypeIdentifier.Any(x => x.Equals("2145.08.003")))
             {
-                types.Add(FulfillmentType.DropShipping);
+                types.Add(FulfillmentType.AmazonFulfillment);
             }
             
             if (warehouseTypeIdentifier.Any(x => x.Equals("2145.08.999")))
             {
-                types.Add(FulfillmentType.DropShipping3P);
+                types.Add(FulfillmentType.JtlFulfillmentNetwork);
             }
             
             // "2145.08" stands for all three fulfillment kinds; the checks keep each kind in the
@@ -82,14 +82,14 @@ internal class WarehouseLocatorService : WarehouseLocatorServiceBase
                     types.Add(FulfillmentType.Fulfillment);
                 }
                 
-                if (!types.Contains(FulfillmentType.DropShipping))
+                if (!types.Contains(FulfillmentType.AmazonFulfillment))
                 {
-                    types.Add(FulfillmentType.DropShipping);
+                    types.Add(FulfillmentType.AmazonFulfillment);
                 }
                 
-                if (!types.Contains(FulfillmentType.DropShipping3P))
+                if (!types.Contains(FulfillmentType.JtlFulfillmentNetwork))
                 {
-                    types.Add(FulfillmentType.DropShipping3P);
+                    types.Add(FulfillmentType.JtlFulfillmentNetwork);
                 }
             }
 
@@ -101,7 +101,7 @@ internal class WarehouseLocatorService : WarehouseLocatorServiceBase
             }
             else
             {
-                internalWareHouses = internalWareHouses.Where(x => x.Fulfillment == FulfillmentType.Normal);
+                internalWareHouses = internalWareHouses.Where(x => x.Fulfillment == FulfillmentType.NoFulfillment);
             }
 
             if (warehouseTypeIdentifier.Any(x => x.StartsWith("2145.99" )))

@@ -291,8 +291,8 @@ namespace Torlenex.QuareZo.JtlWawiHelperGuis.ViewModels
 			// category or group with id 0 would make Single throw.
 			AvailableCustomerCategories.Add(new ComboBoxViewModel<Int32>("Alle", 0));
 			AvailableCustomerGroups.Add(new ComboBoxViewModel<Int32>("Alle", 0));
-			SelectedCustomerCategory = AvailableCustomerCategories.Single(x => (Int32)x == 0);
-			SelectedCustomerGroup = AvailableCustomerGroups.Single(x => (Int32)x == 0);
+			SelectedCustomerCategory = AvailableCustomerCategories.Single(x => x.GetValue() == 0);
+			SelectedCustomerGroup = AvailableCustomerGroups.Single(x => x.GetValue() == 0);
 
 			using (var service = this.GetDependencyResolver().Resolve<IJtlWawiDatabaseService>().GetElementByLogtinTenant<Torlenex.JTLWawi.ICustomerService>())
 			{

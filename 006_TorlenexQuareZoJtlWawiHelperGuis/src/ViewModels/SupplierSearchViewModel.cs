@@ -153,7 +153,7 @@ namespace Torlenex.QuareZo.JtlWawiHelperGuis.ViewModels
             // clears the search.
             if (string.IsNullOrWhiteSpace(SearchPattern))
             {
-                await CancelAndCloseViewModelAsync().ConfigureAwait(false);
+                await this.CancelAndCloseViewModelAsync().ConfigureAwait(false);
             }
             else
             {

@@ -13,6 +13,7 @@ using Catel.Services;
 using Catel.Windows.Controls;
 using Common.Logging;
 using Torlenex.Mvvm;
+using CommandManager = System.Windows.Input.CommandManager;
 
 namespace Torlenex.QuareZo.SettingsController.ViewModels
 {

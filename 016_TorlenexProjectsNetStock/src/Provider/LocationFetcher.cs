@@ -10,9 +10,7 @@ using Torlenex.JTLWawi;
 using Torlenex.JTLWawi.Features;
 using Torlenex.JTLWawi.Modell.V100000.Warehouse;
 using Torlenex.JTLWawi.Modell.Warehouse;
-using Torlenex.Projects.NetStock.Core.Interfaces.Projects;
 using Torlenex.Projects.NetStock.Core.Models;
-using Torlenex.Projects.NetStock.Core.Models.CsvFiles.V1;
 using Torlenex.Projects.NetStock.Core.Services;
 using Torlenex.Projects.NetStock.Core.Services.Fetcher;
 using Torlenex.Utils.Linq;
@@ -119,15 +117,15 @@ namespace Torlenex.Projects.NetStock.Provider
 
                     switch (type)
                     {
-                        case WarehouseType.CW:
+                        case WarehouseType.CentralWarehouse:
                             item.Type = "CW";
                             break;
 
-                        case WarehouseType.DC:
+                        case WarehouseType.Warehouse:
                             item.Type = "DC";
                             break;
 
-                        case WarehouseType.ST:
+                        case WarehouseType.Shop:
                             item.Type = "ST";
                             break;
 

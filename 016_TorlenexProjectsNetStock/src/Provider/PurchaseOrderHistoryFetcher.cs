@@ -9,7 +9,6 @@ using Common.Logging;
 using Torlenex.Core.Database;
 using Torlenex.JTLWawi;
 using Torlenex.JTLWawi.Features;
-using Torlenex.JTLWawi.Models.EntityModels;
 using Torlenex.JTLWawi.Services;
 using Torlenex.Projects.NetStock.Core.Services.Fetcher;
 using Torlenex.Projects.NetStock.Properties;

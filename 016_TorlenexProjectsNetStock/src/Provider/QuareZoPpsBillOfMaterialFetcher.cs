@@ -17,8 +17,6 @@ using Torlenex.DbTool;
 using Torlenex.JTLWawi;
 using Torlenex.JTLWawi.Features;
 using Torlenex.JTLWawi.Modell.Warehouse;
-using Torlenex.Projects.NetStock.Core.Interfaces.Projects;
-using Torlenex.Projects.NetStock.Core.Models.CsvFiles.V1;
 using Torlenex.Projects.NetStock.Core.Services;
 using Torlenex.Projects.NetStock.Core.Services.Fetcher;
 

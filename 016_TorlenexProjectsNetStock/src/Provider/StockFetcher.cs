@@ -10,24 +10,20 @@ using System.Threading;
 using System.Threading.Tasks;
 using CsvHelper;
 using Torlenex.Core.Services;
-using Torlenex.Core.Tenant.Interfaces;
 using Torlenex.DbTool;
 using Torlenex.JTLWawi;
 using Torlenex.JTLWawi.Features;
 using Torlenex.JTLWawi.Services;
-using Torlenex.Projects.NetStock.Core.Models.Csv;
 using Torlenex.Projects.NetStock.Core.Models.CsvFiles;
-using Torlenex.Projects.NetStock.Core.PickListManager;
+using Torlenex.Projects.NetStock.Core.Models.Csv;
 using Torlenex.Projects.NetStock.Core.Services;
 using Torlenex.Projects.NetStock.Core.Services.Fetcher;
 using Torlenex.Projects.NetStock.Helpers;
-using Torlenex.JTLWawi.IntegratorSQL;
 using Torlenex.JTLWawi.Database;
 using Torlenex.Utils.Linq;
 using Torlenex.Projects.NetStock.Properties;
 using Torlenex.Core.Database;
 using System.ComponentModel.DataAnnotations.Schema;
-using Torlenex.Licensing.Services;
 
 namespace Torlenex.Projects.NetStock.Provider
 {

@@ -159,7 +159,7 @@ namespace Torlenex.Projects.NetStock.Services
             }
 
             suppOrder.EigeneBestellnummer = service.GetNumber("Bestellung");
-            suppOrder.Status = asReleased ? Torlenex.JTLWawi.Modell.NSupplierOrderState.Waiting : Torlenex.JTLWawi.Modell.NSupplierOrderState.Open;
+            suppOrder.Status = asReleased ? Torlenex.JTLWawi.Modell.NSupplierOrderState.Freigegeben : Torlenex.JTLWawi.Modell.NSupplierOrderState.Offen;
             // This reference number is reset to an empty string further down, so orderNumber
             // survives only in the internal comment.
             suppOrder.BezugsAuftragsNummer = orderNumber;
@@ -182,7 +182,7 @@ namespace Torlenex.Projects.NetStock.Services
             suppOrder.Fremdbelegnummer = string.Empty;
             suppOrder.LieferantId = supplierEntity.LieferantId;
             // A missing or non-positive language id falls back to 1.
-            suppOrder.SprachId = supplierEntity.SprachId > 0 ? supplierEntity.SprachId.Value : 1;
+            ((ILieferantenBestellung)suppOrder).SprachId = supplierEntity.SprachId > 0 ? supplierEntity.SprachId.Value : 1;
             // Delivery date is today plus the supplier's delivery time in days, defaulting to one
             // day; for example a delivery time of 5 gives today plus 5.
             suppOrder.Lieferdatum = DateTime.Today.AddDays(supplierEntity.Lieferzeit ?? 1);
@@ -300,7 +300,7 @@ namespace Torlenex.Projects.NetStock.Services
                 position.LieferantenArtNr = (string.IsNullOrEmpty(supplierItem.LiefArtNr) ? item?.Artikelnummer : supplierItem.LiefArtNr) ?? string.Empty;
                 position.ArtNr = item?.Artikelnummer ?? supplierItem.LiefArtNr;
                 position.Name = string.IsNullOrEmpty(item?.Artikelname) ? supplierItem.Name : item.Artikelname;
-                position.PosType = Torlenex.JTLWawi.Modell.NSupplierPosType.Artikel;
+                position.PosType = Torlenex.JTLWawi.Modell.NSupplierPosType.Article;
                 // Sort numbers run from 1 in dictionary enumeration order.
                 position.Sort = cnt++;
                 position.EkNetto = supplierItem.EkNetto;

@@ -21,7 +21,6 @@ using Torlenex.Utils;
 using Torlenex.Utils.Logging;
 using Torlenex.Utils.Service;
 using Torlenex.JTLWawi.Features;
-using Torlenex.Projects.NetStock.Enums;
 using Torlenex.JTLWawi.Modell;
 
 namespace Torlenex.Projects.NetStock.ViewModels;
@@ -89,7 +88,7 @@ internal class FilterSettingsViewModel: PluginSettingsViewModel
 		{
 			var version = "V";
 
-			var x = AssemblyHelper.AssemblyInformationalSemVersion(this.GetType().GetAssemblyEx());
+			var x = Torlenex.Utils.AssemblyHelper.AssemblyInformationalSemVersion(this.GetType().GetAssemblyEx());
 			if (x.IsPrerelease) version += "-R";
 
 			return x.ToString(version);
@@ -100,7 +99,7 @@ internal class FilterSettingsViewModel: PluginSettingsViewModel
 	/// Gets or sets the property value.
 	/// </summary>
 	[
-		ViewModelToModel("Model", nameof(Model.Enabled), Mode = ViewModelToModelMode.OneWay)]
+		ViewModelToModel("Model", nameof(Settings.Default.Enabled), Mode = ViewModelToModelMode.OneWay)]
 	public bool Enabled
 	{
 		get => GetValue<bool>(EnabledProperty);

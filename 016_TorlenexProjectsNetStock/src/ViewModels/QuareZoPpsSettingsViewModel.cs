@@ -255,7 +255,7 @@ namespace Torlenex.Projects.NetStock.ViewModels
                     // language id 0.
                     var res = from t in service.Attributs
                               join l in service.AttributLanguages on new { AttributId = t.AttributId, SprachId = 0 } equals new { l.AttributId, SprachId = l.SprachId }
-                              where t.Bezugstyp == JTLWawi.Modell.AttributeUsage.EAttributeTyp.Artikel && !t.IstMehrsprachig
+                              where t.Bezugstyp == JTLWawi.Modell.NAttributeReferenceType.Article && !t.IstMehrsprachig
                               select new { Attribute = t, Name = l.Name, Type = t.FeldTypId };
 
                     foreach (var x in res)

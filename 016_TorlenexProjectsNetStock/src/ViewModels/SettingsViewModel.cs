@@ -454,7 +454,7 @@ namespace Torlenex.Projects.NetStock.ViewModels
                 AvailableJtlUsers.AddItems(cmbUsers);
             }
 
-            var additionalFields = await this.GetDependencyResolver().Resolve<IEntityAdditionalFieldService>().GetAvailableFieldsAsync(_loginManager.LogtinTenant, EntityType.Product, fieldTypes: new[] { EntityAdditionalFieldType.OwnField, EntityAdditionalFieldType.FunctionAttribute }).ConfigureAwait(false);
+            var additionalFields = await this.GetDependencyResolver().Resolve<IEntityAdditionalFieldService>().GetAvailableFieldsAsync(_loginManager.LogtinTenant, EntityType.Product, entityAdditionalFieldTypes: new[] { EntityAdditionalFieldType.OwnField, EntityAdditionalFieldType.FunctionAttribute }).ConfigureAwait(false);
             AvailableSupersessionAttributes.AddItems(additionalFields.Where(x => x.TypeCode == TypeCode.String).Select(x => new ComboBoxViewModel<IEntityAdditionalField>(x.DisplayName, x)));
             AvailableEolAttributes.AddItems(additionalFields.Where(x => x.TypeCode == TypeCode.Boolean).Select(x => new ComboBoxViewModel<IEntityAdditionalField>(x.DisplayName, x)));
 

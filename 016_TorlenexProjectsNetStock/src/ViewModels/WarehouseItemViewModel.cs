@@ -1,5 +1,6 @@
 using Catel.Collections;
 using Catel.Data;
+using Catel.IoC;
 using Catel.MVVM;
 using Torlenex.Core.Mvvm.Converters;
 using Torlenex.Core.Services;

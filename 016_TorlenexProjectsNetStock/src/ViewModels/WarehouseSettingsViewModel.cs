@@ -25,7 +25,6 @@ using Torlenex.Utils.Service;
 using Torlenex.Projects.NetStock.Models;
 using Torlenex.JTLWawi.Features;
 using Torlenex.Core.Database;
-using Torlenex.JTLWawi.Tools;
 using Torlenex.JTLWawi.Modell;
 using Torlenex.JTLWawi.Modell.V102000.Warehouse;
 
@@ -85,7 +84,7 @@ internal class WarehouseSettingsViewModel: PluginSettingsViewModel
 		{
 			var version = "V";
 
-			var x = AssemblyHelper.AssemblyInformationalSemVersion(this.GetType().GetAssemblyEx());
+			var x = Torlenex.Utils.AssemblyHelper.AssemblyInformationalSemVersion(this.GetType().GetAssemblyEx());
 			if (x.IsPrerelease) version += "-R";
 
 			return x.ToString(version);
@@ -102,7 +101,7 @@ internal class WarehouseSettingsViewModel: PluginSettingsViewModel
 	/// Gets or sets the property value.
 	/// </summary>
 	[
-		ViewModelToModel("Model", nameof(Model.Enabled), Mode = ViewModelToModelMode.OneWay)]
+		ViewModelToModel("Model", nameof(Settings.Default.Enabled), Mode = ViewModelToModelMode.OneWay)]
 	public bool Enabled
 	{
 		get => GetValue<bool>(EnabledProperty);

@@ -16,6 +16,7 @@ namespace Torlenex.QuareZo.Client.Service
     using Torlenex.Core;
     using Torlenex.Core.Services;
     using Torlenex.Core.Services.Model;
+    using Torlenex.SettingHelper;
     using Torlenex.Utils;
     using Torlenex.Utils.PluginSystem;
     using Torlenex.QuareZo.Client.Models;
@@ -83,7 +84,7 @@ namespace Torlenex.QuareZo.Client.Service
 
                         switch (_uniqueState)
                         {
-                            case UniqueState.InContext:
+                            case UniqueState.Multi:
                                 // InContext allows many copies, so the match includes the process
                                 // id. Each process gets its own row and the check at line 109 is
                                 // skipped.
@@ -103,15 +104,15 @@ namespace Torlenex.QuareZo.Client.Service
 
                                 break;
 
-                            case UniqueState.InProfile:
+                            case UniqueState.ProfileUnique:
                                 expression = x => x.ApplicationContextId == context.Identity && x.FingerPrint == FingerPrint && x.ProfileName == profileName;
                                 break;
 
-                            case UniqueState.SingleInstance:
+                            case UniqueState.HostUnique:
                                 expression = x => x.ApplicationContextId == context.Identity && x.FingerPrint == FingerPrint;
                                 break;
 
-                            case UniqueState.InitialContext:
+                            case UniqueState.SystemUnique:
                                 expression = x => x.ApplicationContextId == context.Identity;
                                 break;
                         }
@@ -132,7 +133,7 @@ namespace Torlenex.QuareZo.Client.Service
                         {
                             // A new entity was just created and cannot belong to another process,
                             // so only existing, online entries block the start.
-                            if (_uniqueState != UniqueState.InContext && _thisInstance.IsOnline && !isNewEntity)
+                            if (_uniqueState != UniqueState.Multi && _thisInstance.IsOnline && !isNewEntity)
                             {
                                 var isOnline = true;
                                 // Only an entry from this machine's fingerprint can have its
@@ -286,7 +287,7 @@ namespace Torlenex.QuareZo.Client.Service
             // Only InContext rows are per-process and are removed on a clean exit. Other modes
             // keep the row so the next start reuses it, and the ProcessId check then lets it
             // through.
-            if (_uniqueState == UniqueState.InContext)
+            if (_uniqueState == UniqueState.Multi)
             {
                 try
                 {

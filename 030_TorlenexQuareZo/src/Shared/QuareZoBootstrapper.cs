@@ -39,17 +39,20 @@ using Torlenex.Utils;
 using Torlenex.Utils.PluginSystem;
 using Torlenex.Utils.Service;
 using Torlenex.Utils.Service.ErrorReporting;
-using Torlenex.QuareZo.Shared.Configuration;
 using Torlenex.QuareZo.ViewModels;
 using Torlenex.Core.Properties;
 using Torlenex.Utils.Versioning;
 using Catel.Services.Models;
-using Torlenex.TelerikCatel;
 using Prism.Modularity;
 
 namespace Torlenex.QuareZo.Shared
 {
     using Torlenex.QuareZo.Properties;
+    using ILog = Common.Logging.ILog;
+    using ITask = Catel.MVVM.Tasks.ITask;
+    using LogManager = Common.Logging.LogManager;
+    using AssemblyHelper = Torlenex.Utils.AssemblyHelper;
+    using TenantViewModel = Torlenex.Core.ViewModels.TenantViewModel;
 
     public class QuareZoBootstrapper : BootstrapperBase
     {
@@ -353,7 +356,7 @@ namespace Torlenex.QuareZo.Shared
             if (!ServiceSettings.Default.RegisterOwnDependencyResolver)
                 return resolveType;
 
-            resolveType = new CatelDependencyResolver(serviceLocator);
+            resolveType = new DependencyResolver(serviceLocator);
             serviceLocator.RegisterInstance(settingsController);
             serviceLocator.RegisterInstance(this.Container.ResolveType<IMenuController>());
 
@@ -367,12 +370,12 @@ namespace Torlenex.QuareZo.Shared
             try
             {
                 var win = this.Container.ResolveType<IMenuController>();
-                win.RegisterSeparator(MenuPosition.DesktopMainMenu, 20);
-                win.RegisterSeparator(MenuPosition.DesktopMainMenu, 600);
-                win.RegisterMenuNode(MenuPosition.DesktopMainMenu, Resources.DesktopMainWindowViewModel_MenuNodeChangeUser, ChangeUser, null, null, 650);
-                win.RegisterMenuNode(MenuPosition.DesktopMainMenu, Resources.DesktopMainWindowViewModel_MenuNodeChangeTenant, ChangeTenant, CanChangeTenant, null, 700);
-                win.RegisterSeparator(MenuPosition.DesktopMainMenu, 800);
-                win.RegisterMenuNode(MenuPosition.DesktopMainMenu, Resources.DesktopMainWindowsViewModel_DesktopMainWindowsViewModel_Beenden, this.Exit, null, null, 99999);
+                win.RegisterSeparator(MenuPosition.FileNode, 20);
+                win.RegisterSeparator(MenuPosition.FileNode, 600);
+                win.RegisterMenuNode(MenuPosition.FileNode, Resources.DesktopMainWindowViewModel_MenuNodeChangeUser, ChangeUser, null, null, 650);
+                win.RegisterMenuNode(MenuPosition.FileNode, Resources.DesktopMainWindowViewModel_MenuNodeChangeTenant, ChangeTenant, CanChangeTenant, null, 700);
+                win.RegisterSeparator(MenuPosition.FileNode, 800);
+                win.RegisterMenuNode(MenuPosition.FileNode, Resources.DesktopMainWindowsViewModel_DesktopMainWindowsViewModel_Beenden, this.Exit, null, null, 99999);
 
 
                 ThreadHelper.Sleep(30);
@@ -697,7 +700,7 @@ namespace Torlenex.QuareZo.Shared
             var disp = this.Container.ResolveType<IDispatcherService>();
             var messageService = this.Container.ResolveType<IMessageService>();
 
-            if (!Helper.CheckInstalledDotNetVersionHigherOrEqual(FrameworkVersion.Net472))
+            if (!Helper.CheckInstalledDotNetVersionHigherOrEqual(FrameworkVersion.V472))
             {
                 logger.FatalFormat("Die Installierte .Net Version ist kleiner als die Version 4.7.2");
                 disp.BeginInvokeIfRequired(() =>

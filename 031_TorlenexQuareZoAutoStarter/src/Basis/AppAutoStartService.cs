@@ -94,7 +94,8 @@ namespace Torlenex.QuareZo.AutoStarter.Basis
 				// instance is removed too.
 				var startInformation = target.StartUpInfos.FirstOrDefault(x => x?.Identifier == information?.Identifier);
 
-				if (startInformation != null)
+				// A setting enabled with no information is stored as null, so it is found when asked for with none.
+				if (startInformation != null || (information == null && target.StartUpInfos.Contains(null)))
 				{
 					target.StartUpInfos.Remove(startInformation);
 				}

@@ -62,7 +62,7 @@ namespace Torlenex.Projects.SupplyConnect.Data
         public static readonly PropertyData VariationProperty = RegisterProperty<SupplierModel, VariationConfiguration>(x => x.Variation, () => new VariationConfiguration());
 
         /// <inheritdoc cref="DefaultCategoryPolicy" />
-        public static readonly PropertyData DefaultCategoryPolicyProperty = RegisterProperty<SupplierModel, DefaultCategoryPolicy>(x => x.DefaultCategoryPolicy, DefaultCategoryPolicy.DoNothingAndKeepDefaults);
+        public static readonly PropertyData DefaultCategoryPolicyProperty = RegisterProperty<SupplierModel, DefaultCategoryPolicy>(x => x.DefaultCategoryPolicy, DefaultCategoryPolicy.ExcludeSelected);
 
         /// <inheritdoc cref="PluginResultNeededForFilter" />
         public static readonly PropertyData PluginResultNeededForFilterProperty = RegisterProperty<SupplierModel, bool>(x => x.PluginResultNeededForFilter, false);
@@ -77,18 +77,22 @@ namespace Torlenex.Projects.SupplyConnect.Data
         public static readonly PropertyData PostFilterResultLogProperty = RegisterProperty<SupplierModel, bool>(x => x.PostFilterResultLog, false);
 
         /// <inheritdoc cref="DeliveryStateMapping" />
-        public static readonly PropertyData DeliveryStateMappingProperty = RegisterProperty<SupplierModel, DeliveryStateMappingType>(x => x.DeliveryStateMapping, DeliveryStateMappingType.Disabled);
+        public static readonly PropertyData DeliveryStateMappingProperty = RegisterProperty<SupplierModel, DeliveryStateMappingType>(x => x.DeliveryStateMapping, DeliveryStateMappingType.None);
 
         /// <inheritdoc cref="MainInterval" />
+        [Obsolete("Will be removed in version 1.7.0.")]
         public static readonly PropertyData MainIntervalProperty = RegisterProperty<SupplierModel, long?>(x => x.MainInterval);
 
         /// <inheritdoc cref="SupplierInterval" />
+        [Obsolete("Will be removed in version 1.7.0.")]
         public static readonly PropertyData SupplierIntervalProperty = RegisterProperty<SupplierModel, long?>(x => x.SupplierInterval);
 
         /// <inheritdoc cref="MainCron" />
+        [Obsolete("Will be removed in version 1.7.0.")]
         public static readonly PropertyData MainCronProperty = RegisterProperty<SupplierModel, string>(x => x.MainCron);
 
         /// <inheritdoc cref="SupplierCron" />
+        [Obsolete("Will be removed in version 1.7.0.")]
         public static readonly PropertyData SupplierCronProperty = RegisterProperty<SupplierModel, string>(x => x.SupplierCron);
 
         /// <inheritdoc cref="RunOnMainScheduler" />
@@ -160,10 +164,10 @@ namespace Torlenex.Projects.SupplyConnect.Data
         public static readonly PropertyData CleanUpEmptyCategoriesProperty = RegisterProperty<SupplierModel, bool>(model => model.CleanUpEmptyCategories);
 
         /// <inheritdoc cref="FatherPriceRecalculationMode" />
-        public static readonly PropertyData FatherPriceRecalculationModeProperty = RegisterProperty<SupplierModel, FatherPriceRecalculationMode>(model => model.FatherPriceRecalculationMode, () => FatherPriceRecalculationMode.DisableRecalculation);
+        public static readonly PropertyData FatherPriceRecalculationModeProperty = RegisterProperty<SupplierModel, FatherPriceRecalculationMode>(model => model.FatherPriceRecalculationMode, () => FatherPriceRecalculationMode.None);
 
         /// <inheritdoc cref="ProductCreationMode" />
-        public static readonly PropertyData ProductCreationModeProperty = RegisterProperty<SupplierModel, ProductCreationMode>(model => model.ProductCreationMode, () => ProductCreationMode.Standard);
+        public static readonly PropertyData ProductCreationModeProperty = RegisterProperty<SupplierModel, ProductCreationMode>(model => model.ProductCreationMode, () => ProductCreationMode.CreateAndUpdate);
 
         /// <inheritdoc cref="UseSystemLanguage" />
         public static readonly PropertyData UseSystemLanguageProperty = RegisterProperty<SupplierModel, bool>(model => model.UseSystemLanguage, () => true);
@@ -214,7 +218,7 @@ namespace Torlenex.Projects.SupplyConnect.Data
         /// <summary>
         /// Register the DisabledUntil property so it is known in the class.
         /// </summary>
-        public static readonly PropertyData DisabledUntilProperty = RegisterProperty(x => x.DisabledUntil, 
+        public static readonly PropertyData DisabledUntilProperty = RegisterProperty<SupplierModel, DateTime?>(x => x.DisabledUntil, null,
             (SupplierModel x, AdvancedPropertyChangedEventArgs y) => x.DisabledUntilChanged());
 
         /// <inheritdoc cref="MaxThreads"/>

@@ -6,6 +6,7 @@ using Catel;
 using Catel.IoC;
 using Catel.Threading;
 using Torlenex.Core.Saver;
+using Torlenex.Core.Store;
 using Torlenex.Core.Services.Model;
 using Torlenex.Core.Store.Model;
 using Torlenex.Projects.SupplyConnect.Storage.Repository;

@@ -136,9 +136,9 @@ namespace Torlenex.Projects.SupplyConnect.Plugins
             // number, then EAN. An iterator is built anew on each enumeration.
             get
             {
-                yield return IdentityToFind.ExternNumber;
-                yield return IdentityToFind.SupplierProductNumber;
-                yield return IdentityToFind.SupplierProductEan;
+                yield return IdentityToFind.Artikelnummer;
+                yield return IdentityToFind.Lan;
+                yield return IdentityToFind.Ean;
             }
         }
         #endregion

@@ -28,6 +28,12 @@ namespace Torlenex.Projects.SupplyConnect.Plugins
             set { Tag = value; }
         }
 
+        CombinedTag<SupplierModel> ITaggedService<SupplierModel>.CombinedTag
+        {
+            get { return new CombinedTag<SupplierModel>((SupplierModel)CombinedTag.Tag, CombinedTag.ParentTag); }
+            set { CombinedTag = new CombinedTag<object>(value.Tag, value.ParentTag); }
+        }
+
         public abstract Task ResetAsync(CancellationToken cancellationToken);
 
         public abstract Task SaveChangesAsync(CancellationToken cancellationToken = default(CancellationToken));

@@ -2,18 +2,14 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Catel.IoC;
-using Torlenex.Core.Media;
 using Torlenex.Core.Model;
 using Torlenex.Core.Store;
-using Torlenex.JTLWawi.Media;
 using Torlenex.JTLWawi.Modell;
 using Torlenex.Projects.SupplyConnect.Data;
 using Torlenex.Projects.SupplyConnect.Models;
-using Torlenex.Projects.SupplyConnect.Resources;
 using Torlenex.Projects.SupplyConnect.Services;
 using Torlenex.Projects.SupplyConnect.SupplierTab;
 using Torlenex.Projects.SupplyConnect.ViewModels;
-using Torlenex.Utils.Cache;
 using Torlenex.Utils.PluginSystem;
 
 namespace Torlenex.Projects.SupplyConnect.Plugins

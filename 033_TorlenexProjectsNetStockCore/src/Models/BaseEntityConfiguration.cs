@@ -15,7 +15,7 @@ namespace Torlenex.Projects.NetStock.Core.Models
         public BaseEntityConfiguration(Encoding enc)
         {
             this.Delimiter = ",";
-            this.QuoteAllFields = true;
+            this.ShouldQuote = (field, context) => true;
             this.Encoding = enc;
             // Invariant culture keeps decimals with a dot whatever the machine locale, matching
             // the DECIMAL_DELIMITER metadata value.

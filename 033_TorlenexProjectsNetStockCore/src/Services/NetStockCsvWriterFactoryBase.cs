@@ -8,6 +8,7 @@ using System.IO;
 using System.Text;
 
 using Torlenex.Projects.NetStock.Core.Models;
+using Torlenex.Projects.NetStock.Core.Services.WriterFactories;
 
 namespace Torlenex.Projects.NetStock.Core.Services;
 

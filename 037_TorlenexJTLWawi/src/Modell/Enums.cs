@@ -57,7 +57,8 @@ namespace Torlenex.JTLWawi.Modell
         Article = 0,
         Category = 1,
         GlobalText = 2,
-        Customer = 3
+        Customer = 3,
+        Global = GlobalText
     }
 
     /// <summary>
@@ -136,7 +137,13 @@ namespace Torlenex.JTLWawi.Modell
         Int = 0,
         Decimal = 1,
         String = 2,
-        DateTime = 3
+        DateTime = 3,
+
+        // Other names the database code uses for the same four types.
+        Integer = Int, INT = Int, NUMBER = Int, Number = Int,
+        DECIMAL = Decimal, DecimalNumber = Decimal,
+        TEXT = String, Text = String, VARCHAR = String, Varchar = String, EINGABE = String,
+        Date = DateTime, DATE = DateTime, DATETIME = DateTime, Datetime = DateTime
     }
 
     /// <summary>
@@ -203,6 +210,8 @@ namespace Torlenex.JTLWawi.Modell
         Text = 1,
         Bild = 2,
         BildText = 3,
+        Selectbox = SelectBox,
+        Bildtext = BildText,
     }
 
     public enum NOrderDescriptionType
@@ -315,7 +324,13 @@ namespace Torlenex.JTLWawi.Modell
         [System.ComponentModel.DataAnnotations.Display(ResourceType = typeof(Torlenex.JTLWawi.Properties.Resources), Name = "NPosType_InterestPremiumPosition_")]
         InterestPremiumPosition = 13,
         [System.ComponentModel.DataAnnotations.Display(ResourceType = typeof(Torlenex.JTLWawi.Properties.Resources), Name = "NPosType_ProcessingFeePosition")]
-        ProcessingFeePosition = 14
+        ProcessingFeePosition = 14,
+
+        // Other names the order code uses for the same types.
+        Position = FreePosition,
+        Product = ArticlePosition,
+        Shipment = ShipmentPosition,
+        Versand = ShipmentPosition
     }
 
     /// <summary>

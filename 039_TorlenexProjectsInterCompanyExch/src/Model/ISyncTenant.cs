@@ -7,7 +7,7 @@ namespace Torlenex.Projects.InterCompanyExchange.Model
 	/// <summary>
 	///     eine Tenant für den Datenabgleich.
 	/// </summary>
-	public interface ISyncTenant
+	public interface ISyncTenant : IEquatable<ISyncTenant>
 	{
 		/// <summary>
 		///     ID des Mandanten.

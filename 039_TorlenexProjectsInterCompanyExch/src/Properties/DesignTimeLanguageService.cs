@@ -5,9 +5,7 @@ using Torlenex.Core;
 namespace Torlenex.Projects.InterCompanyExchange.Properties
 {
 	using Catel;
-	using Catel.Configuration;
 	using Catel.Services;
-	using Catel.IO;
 
 	/// <summary>
 	/// Registers this assembly's resources with the language service, so translated texts can be

@@ -12,19 +12,11 @@ using Catel.Services;
 using JetBrains.Annotations;
 using Torlenex.Core;
 using Torlenex.Core.Database;
-using Torlenex.Core.Entities.Helper;
-using Torlenex.Core.MessageQueue;
-using Torlenex.JTLDb;
-using Torlenex.JtlWawiDb;
 using Torlenex.JTLWawi;
 using Torlenex.JTLWawi.Modell;
 using Torlenex.Mvvm;
-using Torlenex.Projects.InterCompanyExchange.Events;
 using Torlenex.Projects.InterCompanyExchange.Model;
-using Torlenex.Utils.Ado;
-using Torlenex.Utils.Ado.Helper;
 using Torlenex.Utils.Service;
-using Torlenex.Utils.Window;
 
 namespace Torlenex.Projects.InterCompanyExchange.Tabs
 {

@@ -3,19 +3,12 @@ using Catel.MVVM;
 using Catel.Services;
 using JetBrains.Annotations;
 using Torlenex.Core;
-using Torlenex.Core.Entities.Helper;
-using Torlenex.Core.MessageQueue;
-using Torlenex.JTLDb;
-using Torlenex.JtlWawiDb;
 using Torlenex.JTLWawi;
 using Torlenex.Mvvm;
 using Torlenex.Projects.InterCompanyExchange.Model;
 using Torlenex.Projects.InterCompanyExchange.Properties;
 using Torlenex.Projects.InterCompanyExchange.Tabs.ViewModels;
-using Torlenex.Utils.Ado;
-using Torlenex.Utils.Ado.Helper;
 using Torlenex.Utils.Service;
-using Torlenex.Utils.Window;
 
 namespace Torlenex.Projects.InterCompanyExchange.Tabs
 {

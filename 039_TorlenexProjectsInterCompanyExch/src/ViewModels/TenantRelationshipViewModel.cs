@@ -136,7 +136,7 @@ namespace Torlenex.Projects.InterCompanyExchange.ViewModels
             private set => SetValue(ModelProperty, value);
         }
 
-        public override string Title { get; } = "Beziehungen";
+        public override string Title => "Beziehungen";
 
         protected override async Task<bool> SaveAsync()
         {

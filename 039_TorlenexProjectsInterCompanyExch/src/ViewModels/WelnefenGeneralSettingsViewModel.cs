@@ -10,9 +10,7 @@ using Quartz;
 using Torlenex.Core.Scheduler;
 using Torlenex.JTLWawi.Services;
 using Torlenex.Mvvm;
-using Torlenex.Projects.InterCompanyExchange.Helpers.Services;
 using Torlenex.Projects.InterCompanyExchange.Properties;
-using Torlenex.Settings.Service;
 using Torlenex.Utils.Service;
 
 namespace Torlenex.Projects.InterCompanyExchange.ViewModels
@@ -331,10 +329,10 @@ namespace Torlenex.Projects.InterCompanyExchange.ViewModels
             // Existing triggers are removed before new ones are built under the same identities.
             // Quartz rejects scheduling a trigger whose key already exists, and a sync that is now
             // switched off must stop firing.
-            if (scheduler.CheckExists(AssemblyInfo.ExchangerTrigger)) scheduler.UnscheduleJob(AssemblyInfo.ExchangerTrigger);
-            if (scheduler.CheckExists(AssemblyInfo.StockTrigger)) scheduler.UnscheduleJob(AssemblyInfo.StockTrigger);
-            if (scheduler.CheckExists(AssemblyInfo.ArticleDataTrigger)) scheduler.UnscheduleJob(AssemblyInfo.ArticleDataTrigger);
-            if (scheduler.CheckExists(AssemblyInfo.PriceTrigger)) scheduler.UnscheduleJob(AssemblyInfo.PriceTrigger);
+            if (scheduler.CheckExists(AssemblyInfo.ExchangerTrigger).GetAwaiter().GetResult()) scheduler.UnscheduleJob(AssemblyInfo.ExchangerTrigger).GetAwaiter().GetResult();
+            if (scheduler.CheckExists(AssemblyInfo.StockTrigger).GetAwaiter().GetResult()) scheduler.UnscheduleJob(AssemblyInfo.StockTrigger).GetAwaiter().GetResult();
+            if (scheduler.CheckExists(AssemblyInfo.ArticleDataTrigger).GetAwaiter().GetResult()) scheduler.UnscheduleJob(AssemblyInfo.ArticleDataTrigger).GetAwaiter().GetResult();
+            if (scheduler.CheckExists(AssemblyInfo.PriceTrigger).GetAwaiter().GetResult()) scheduler.UnscheduleJob(AssemblyInfo.PriceTrigger).GetAwaiter().GetResult();
 
             // The master switch and a present license gate every job. When either is off, the
             // triggers removed above stay removed and only the settings are saved.

@@ -5,6 +5,7 @@ using System.Linq;
 using System.Threading.Tasks;
 
 using Catel.Data;
+using Catel.IoC;
 using Catel.Logging;
 using Catel.MVVM;
 using Catel.Services;
@@ -23,7 +24,6 @@ namespace Torlenex.Projects.InterCompanyExchange.ViewModels
     using Catel.MVVM;
     using JetBrains.Annotations;
     using Torlenex.Core;
-    using Torlenex.Projects.InterCompanyExchange.Api;
     using Torlenex.Projects.InterCompanyExchange.Model;
 
     internal class SelectedTenantViewModel : Mvvm.ComboBoxViewModel<ISyncTenant>

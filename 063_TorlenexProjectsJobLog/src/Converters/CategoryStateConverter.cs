@@ -17,9 +17,9 @@ namespace Torlenex.Projects.JobLog.Converters
             {
                 case CategoryState.New:
                     return "Neu Erstellt";
-                case CategoryState.Skipped:
+                case CategoryState.ExistingUnModified:
                     return "Vorhanden, übersprungen";
-                case CategoryState.Updated:
+                case CategoryState.ExistingModified:
                     return "Vorhanden, aktuallisiert";
                 default:
                     throw new ArgumentOutOfRangeException(nameof(value), value, null);

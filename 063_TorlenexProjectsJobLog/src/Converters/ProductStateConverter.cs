@@ -16,13 +16,13 @@ namespace Torlenex.Projects.JobLog.Converters
             // Unknown maps to its own text; values outside the listed members throw.
             switch (value.GetValueOrDefault())
             {
-                case ProductState.Unknown:
+                case ProductState.Unkown:
                     return "Unbekannt";
                 case ProductState.New:
                     return "Neu Erstellt";
-                case ProductState.Skipped:
+                case ProductState.ExistingUnModified:
                     return "Vorhanden, übersprungen";
-                case ProductState.Updated:
+                case ProductState.ExistingModified:
                     return "Vorhanden, aktuallisiert";
                 default:
                     throw new ArgumentOutOfRangeException(nameof(value), value, null);

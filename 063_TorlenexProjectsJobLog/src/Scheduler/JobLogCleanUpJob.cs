@@ -23,11 +23,10 @@ namespace Torlenex.Projects.JobLog.Scheduler {
     private static ILog logger => LogManager.GetLogger(typeof(JobLogCleanUpJob));
 
     /// <summary>
-    /// Blocks the Quartz thread until both cleanup stages have finished.
+    /// The returned task ends when both cleanup stages have finished.
     /// </summary>
-    public void Execute(IJobExecutionContext context) {
-      this.ExecuteAsync(context)
-        .Wait();
+    public Task Execute(IJobExecutionContext context) {
+      return this.ExecuteAsync(context);
     }
 
     public async Task ExecuteAsync(IJobExecutionContext context) {

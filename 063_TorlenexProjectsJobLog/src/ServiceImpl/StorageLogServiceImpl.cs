@@ -21,6 +21,7 @@ using Torlenex.Projects.JobLog.Properties;
 using Torlenex.Utils.Service;
 using Torlenex.Utils.Value;
 using LogLevel = Torlenex.Core.Store.LogLevel;
+using Timer = System.Threading.Timer;
 
 namespace Torlenex.Projects.JobLog.ServiceImpl {
   /// <summary>
@@ -236,7 +237,7 @@ namespace Torlenex.Projects.JobLog.ServiceImpl {
       this._jobEntry = jobEntry;
 
       this._stopwatch = Stopwatch.StartNew();
-      Log(LogLevel.Normal, "Verarbeitung für Job {0} Gestartet", null, Tag);
+      Log(LogLevel.Info, "Verarbeitung für Job {0} Gestartet", null, Tag);
     }
 
     public TimeSpan Elapsed => this._stopwatch.Elapsed;
@@ -271,7 +272,7 @@ namespace Torlenex.Projects.JobLog.ServiceImpl {
       if (!this._productTypes.Any(x => x.IsInstanceOfType(product))) throw new ArgumentException("Der Type ist fehlerhaft.", "product");
 
       var entry = new JobLogEntryProductData {
-        Level = LogLevel.Normal, EntityType = product.GetType().FullName, ChangedPropertyNames = changedFields, ProductIdentifier = product.ProductIdentifier, State = state
+        Level = LogLevel.Info, EntityType = product.GetType().FullName, ChangedPropertyNames = changedFields, ProductIdentifier = product.ProductIdentifier, State = state
       };
 
       var salesProduct = product as SalesProduct;
@@ -290,7 +291,7 @@ namespace Torlenex.Projects.JobLog.ServiceImpl {
       if (category == null) throw new ArgumentNullException("category");
 
       var entry = new JobLogEntryCategoryData {
-        Level = LogLevel.Normal, CategoryId = category.WawiID, State = state, CategoryPath = category.HumanReadablePath, ChangedPropertyNames = changedFields
+        Level = LogLevel.Info, CategoryId = ((IKategorieItem)category).WawiID, State = state, CategoryPath = category.HumanReadablePath, ChangedPropertyNames = changedFields
       };
 
       entry.Message = $"Kategorie Job für '{category.Name}'";
@@ -302,7 +303,7 @@ namespace Torlenex.Projects.JobLog.ServiceImpl {
       if (!this._productTypes.Any(x => x.IsInstanceOfType(product))) throw new ArgumentException("Der Type ist fehlerhaft.", "product");
 
       var entry = new JobLogEntryProductData {
-        Level = LogLevel.Normal, EntityType = product.GetType().FullName, ChangedProperties = changedFields, ProductIdentifier = product.ProductIdentifier, State = state
+        Level = LogLevel.Info, EntityType = product.GetType().FullName, ChangedProperties = changedFields, ProductIdentifier = product.ProductIdentifier, State = state
       };
 
       var salesProduct = product as SalesProduct;
@@ -322,7 +323,7 @@ namespace Torlenex.Projects.JobLog.ServiceImpl {
       if (string.IsNullOrWhiteSpace(category.Name)) return;
 
       var entry = new JobLogEntryCategoryData {
-        Level = LogLevel.Normal, CategoryId = category.WawiID, State = state, CategoryPath = category.HumanReadablePath, ChangedProperties = changedFields
+        Level = LogLevel.Info, CategoryId = ((IKategorieItem)category).WawiID, State = state, CategoryPath = category.HumanReadablePath, ChangedProperties = changedFields
       };
 
       entry.Message = $"Kategorie Job für '{category.Name}'";
@@ -355,7 +356,7 @@ namespace Torlenex.Projects.JobLog.ServiceImpl {
       this._stopwatch.Stop();
 
       // Logged before StoreJob, but it only reaches the database on a later timer pass.
-      this.Log(LogLevel.Normal, "Verarbeitung für Job {0} abgeschlossen", null, this.Tag);
+      this.Log(LogLevel.Info, "Verarbeitung für Job {0} abgeschlossen", null, this.Tag);
 
       this._logService.StoreJob(this._jobEntry);
 

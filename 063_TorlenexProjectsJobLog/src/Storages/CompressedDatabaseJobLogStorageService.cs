@@ -94,29 +94,45 @@ namespace Torlenex.Projects.JobLog.Storages
         public override async Task<int> CountUnchangedCategories(Guid jobId, CancellationToken cancellationTokenSource)
         {
             var logs = await LoadLogEntries(jobId, out _, cancellationTokenSource);
-            var count = logs.OfType<JobLogEntryCategoryData>().AsParallel().WithCancellation(cancellationTokenSource).Count(x => x.State == CategoryState.Unchanged);
+            var count = logs.OfType<JobLogEntryCategoryData>().AsParallel().WithCancellation(cancellationTokenSource).Count(x => x.State == CategoryState.ExistingUnModified);
             return count;
         }
 
         public override async Task<int> CountUnchangedProducts(Guid jobId, CancellationToken cancellationTokenSource)
         {
             var logs = await LoadLogEntries(jobId, out _, cancellationTokenSource);
-            var count = logs.OfType<JobLogEntryProductData>().AsParallel().WithCancellation(cancellationTokenSource).Count(x => x.State == ProductState.Unchanged);
+            var count = logs.OfType<JobLogEntryProductData>().AsParallel().WithCancellation(cancellationTokenSource).Count(x => x.State == ProductState.ExistingUnModified);
             return count;
         }
 
         public override async Task<int> CountUpdatedCategories(Guid jobId, CancellationToken cancellationTokenSource)
         {
             var logs = await LoadLogEntries(jobId, out _, cancellationTokenSource);
-            var count = logs.OfType<JobLogEntryCategoryData>().AsParallel().WithCancellation(cancellationTokenSource).Count(x => x.State == CategoryState.Modified);
+            var count = logs.OfType<JobLogEntryCategoryData>().AsParallel().WithCancellation(cancellationTokenSource).Count(x => x.State == CategoryState.ExistingModified);
             return count;
         }
 
         public override async Task<int> CountUpdatedProducts(Guid jobId, CancellationToken cancellationTokenSource)
         {
             var logs = await LoadLogEntries(jobId, out _, cancellationTokenSource);
-            var count = logs.OfType<JobLogEntryProductData>().AsParallel().WithCancellation(cancellationTokenSource).Count(x => x.State == ProductState.Modified);
+            var count = logs.OfType<JobLogEntryProductData>().AsParallel().WithCancellation(cancellationTokenSource).Count(x => x.State == ProductState.ExistingModified);
             return count;
+        }
+
+        /// <summary>Categories whose state is none of the CategoryState members.</summary>
+        public override async Task<int> CountUndefinedCategories(Guid jobId, CancellationToken cancellationTokenSource)
+        {
+            return (await LoadLogEntries(jobId, out _, cancellationTokenSource))
+                .OfType<JobLogEntryCategoryData>()
+                .Count(x => !Enum.IsDefined(typeof(CategoryState), x.State));
+        }
+
+        /// <summary>Products whose state stayed Unkown.</summary>
+        public override async Task<int> CountUndefinedProducts(Guid jobId, CancellationToken cancellationTokenSource)
+        {
+            return (await LoadLogEntries(jobId, out _, cancellationTokenSource))
+                .OfType<JobLogEntryProductData>()
+                .Count(x => x.State == ProductState.Unkown);
         }
 
         /// <summary>

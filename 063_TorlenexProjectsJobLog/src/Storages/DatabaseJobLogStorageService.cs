@@ -105,6 +105,18 @@ namespace Torlenex.Projects.JobLog.Storages
             .OfType<JobLogEntryProductData>()
             .CountAsync(x => (int)x.State == 3, cancellationTokenSource).ConfigureAwait(false);
 
+        /// <summary>Categories whose stored state is none of the CategoryState members.</summary>
+        public override async Task<int> CountUndefinedCategories([NotNull] Guid jobId, CancellationToken cancellationTokenSource) => await _context.JobLogEntries
+            .Where(x => x.JobEntry.Id == jobId)
+            .OfType<JobLogEntryCategoryData>()
+            .CountAsync(x => (int)x.State < 0 || (int)x.State > 2, cancellationTokenSource).ConfigureAwait(false);
+
+        /// <summary>Products whose state stayed Unkown (0).</summary>
+        public override async Task<int> CountUndefinedProducts([NotNull] Guid jobId, CancellationToken cancellationTokenSource) => await _context.JobLogEntries
+            .Where(x => x.JobEntry.Id == jobId)
+            .OfType<JobLogEntryProductData>()
+            .CountAsync(x => (int)x.State == 0, cancellationTokenSource).ConfigureAwait(false);
+
         /// <summary>
         /// The view is built through the dispatcher so that it is created on the UI thread. The
         /// result is read only after InvokeIfRequired returns.

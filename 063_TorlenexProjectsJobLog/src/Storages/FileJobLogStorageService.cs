@@ -129,7 +129,7 @@ namespace Torlenex.Projects.JobLog.Storages
                 .OfType<JobLogEntryCategoryData>()
                 .AsParallel()
                 .WithCancellation(cancellationTokenSource)
-                .Count(x => x.State == Core.Saver.CategoryState.Unchanged);
+                .Count(x => x.State == Core.Saver.CategoryState.ExistingUnModified);
         }
 
         public override async Task<int> CountUnchangedProducts(Guid jobId,
@@ -139,7 +139,7 @@ namespace Torlenex.Projects.JobLog.Storages
                 .OfType<JobLogEntryProductData>()
                 .AsParallel()
                 .WithCancellation(cancellationTokenSource)
-                .Count(x => x.State == Core.Store.Model.ProductState.Unchanged);
+                .Count(x => x.State == Core.Store.Model.ProductState.ExistingUnModified);
         }
 
         public override async Task<int> CountUpdatedCategories(Guid jobId,
@@ -149,7 +149,7 @@ namespace Torlenex.Projects.JobLog.Storages
                 .OfType<JobLogEntryCategoryData>()
                 .AsParallel()
                 .WithCancellation(cancellationTokenSource)
-                .Count(x => x.State == Core.Saver.CategoryState.Updated);
+                .Count(x => x.State == Core.Saver.CategoryState.ExistingModified);
         }
 
         public override async Task<int> CountUpdatedProducts(Guid jobId,
@@ -159,7 +159,23 @@ namespace Torlenex.Projects.JobLog.Storages
                 .OfType<JobLogEntryProductData>()
                 .AsParallel()
                 .WithCancellation(cancellationTokenSource)
-                .Count(x => x.State == Core.Store.Model.ProductState.Updated);
+                .Count(x => x.State == Core.Store.Model.ProductState.ExistingModified);
+        }
+
+        /// <summary>Categories whose state is none of the CategoryState members.</summary>
+        public override async Task<int> CountUndefinedCategories(Guid jobId, CancellationToken cancellationTokenSource)
+        {
+            return (await LoadLogEntries(jobId, out _, cancellationTokenSource))
+                .OfType<JobLogEntryCategoryData>()
+                .Count(x => !Enum.IsDefined(typeof(Core.Saver.CategoryState), x.State));
+        }
+
+        /// <summary>Products whose state stayed Unkown.</summary>
+        public override async Task<int> CountUndefinedProducts(Guid jobId, CancellationToken cancellationTokenSource)
+        {
+            return (await LoadLogEntries(jobId, out _, cancellationTokenSource))
+                .OfType<JobLogEntryProductData>()
+                .Count(x => x.State == Core.Store.Model.ProductState.Unkown);
         }
 
         /// <summary>

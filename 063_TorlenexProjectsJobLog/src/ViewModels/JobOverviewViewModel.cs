@@ -19,6 +19,7 @@ using Torlenex.Projects.JobLog.ServiceImpl;
 using Torlenex.Projects.JobLog.Storages;
 using SettingsHelper = Torlenex.Projects.JobLog.Properties.Settings;
 using LogManager = Common.Logging.LogManager;
+using JobLogEntryModel = Torlenex.Projects.JobLog.Data.JobEntryView;
 
 namespace Torlenex.Projects.JobLog.ViewModels
 {

@@ -5,7 +5,6 @@ using System.Windows;
 using System.Windows.Input;
 using Telerik.Windows.Controls;
 using Telerik.Windows.Controls.GridView;
-using Torlenex.Core.Observable;
 using Torlenex.Core.Properties;
 using Torlenex.Core.Store;
 using Torlenex.Mvvm;

@@ -156,7 +156,7 @@ internal class JtlCustomerSyncProvider : CustomerSyncProviderBase
             // Only new entities are matched here, and no case changes any data.
             switch (entity.Action)
             {
-                case SyncState.New:
+                case SyncState.Added:
                     break;
             }
         }

@@ -104,6 +104,22 @@ namespace Torlenex.QuareZo.DialogController.ViewModels {
         }
 
         /// <summary>
+        /// The window's buttons follow the hosted view model's marker: custom buttons, OK/Cancel, Apply or Close;
+        /// a view model without a marker brings its own buttons (Custom).
+        /// </summary>
+        public DataWindowMode WindowMode {
+            get {
+                switch (DialogControl) {
+                    case ICustomButtonsViewModel _: return DataWindowMode.Custom;
+                    case Torlenex.Mvvm.IOkCancelModeViewModel _: return DataWindowMode.OkCancel;
+                    case Torlenex.Mvvm.IApplyModeViewModel _: return DataWindowMode.OkCancelApply;
+                    case Torlenex.Mvvm.ICloseModeViewModel _: return DataWindowMode.Close;
+                    default: return DataWindowMode.Custom;
+                }
+            }
+        }
+
+        /// <summary>
         /// Only hosted view models marked IShowInTaskbarViewModel get a taskbar entry.
         /// </summary>
         public bool ShowInTaskbar => DialogControl is IShowInTaskbarViewModel;

@@ -5,7 +5,7 @@ namespace Torlenex.QuareZo.DialogController.Views {
     using Core.ViewModels;
     using Torlenex.Controls;
     using static Catel.Windows.InfoBarMessageControlGenerationMode;
-    using static DataWindowMode;
+    using static Catel.Windows.DataWindowMode;
 
     public partial class DialogWindow : TelerikDataWindow {
         /// <summary>

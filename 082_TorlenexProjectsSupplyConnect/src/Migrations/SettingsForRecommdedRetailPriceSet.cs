@@ -12,7 +12,6 @@ namespace Torlenex.Projects.SupplyConnect.Migrations
     using System;
     using System.Data.Entity.Migrations;
     
-    [GeneratedCode("EntityFramework.Migrations", "6.1.0-alpha1")]
     public sealed partial class SettingsForRecommdedRetailPriceSet : DbMigration
     {
         public override void Up()

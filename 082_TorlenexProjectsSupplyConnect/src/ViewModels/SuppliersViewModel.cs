@@ -20,7 +20,6 @@ using Catel.Services;
 using Common.Logging;
 using JetBrains.Annotations;
 using Torlenex.Core.Services;
-using Torlenex.Events;
 using Torlenex.JTLWawi.Services;
 using Torlenex.Mvvm;
 using Torlenex.Projects.SupplyConnect.Data;
@@ -33,7 +32,6 @@ using Torlenex.Utils;
 using Torlenex.Utils.Linq;
 using Torlenex.Utils.Service;
 using Torlenex.Utils.Service.ErrorReporting;
-using Torlenex.Utils.Service.SettingsStore;
 using IVisualizerService = Torlenex.Core.Services.IVisualizerService;
 
 namespace Torlenex.Projects.SupplyConnect.ViewModels

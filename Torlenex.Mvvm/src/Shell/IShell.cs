@@ -1,18 +1,11 @@
-using System.Collections.Generic;
-using Catel.Windows;
-
 namespace Torlenex.Mvvm.Shell
 {
     /// <summary>
-    /// Base of the shell's main window <typeparamref name="TWindow"/>: a Catel data window.
+    /// Marks the shell's main window <typeparamref name="TWindow"/> (a Catel data window declared in XAML;
+    /// the window's XAML gives it its base class, this interface names it as the shell).
     /// </summary>
-    public abstract class IShell<TWindow> : DataWindow
+    public interface IShell<TWindow>
         where TWindow : IShell<TWindow>
     {
-        protected IShell(DataWindowMode mode, IEnumerable<object> additionalButtons = null, DataWindowDefaultButton defaultButton = DataWindowDefaultButton.OK,
-            bool setOwnerAndFocus = true, InfoBarMessageControlGenerationMode infoBarMessageControlGenerationMode = InfoBarMessageControlGenerationMode.Inline)
-            : base(mode, additionalButtons, defaultButton, setOwnerAndFocus, infoBarMessageControlGenerationMode)
-        {
-        }
     }
 }

@@ -194,7 +194,8 @@ namespace Catel.Data
         }
 
         public static PropertyData RegisterProperty(string name, Type type, Func<object> createDefaultValue,
-            Action<object, AdvancedPropertyChangedEventArgs> propertyChangedEventHandler = null, bool includeInSerialization = true, bool includeInBackup = true)
+            Action<object, AdvancedPropertyChangedEventArgs> propertyChangedEventHandler = null, bool includeInSerialization = true, bool includeInBackup = true,
+            bool addINotifyPropertyChangedSupport = false)
         {
             EventHandler<AdvancedPropertyChangedEventArgs> handler = null;
             if (propertyChangedEventHandler != null)

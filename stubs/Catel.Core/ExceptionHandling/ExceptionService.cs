@@ -6,12 +6,21 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
+using System.Threading.Tasks;
 
 namespace Catel.ExceptionHandling
 {
     public interface IExceptionService
     {
         void Process(Action action);
+
+        void ProcessWithRetry(Action action);
+
+        TResult ProcessWithRetry<TResult>(Func<TResult> action);
+
+        Task ProcessWithRetryAsync(Func<Task> action);
+
+        Task<TResult> ProcessWithRetryAsync<TResult>(Func<Task<TResult>> action);
 
         IExceptionHandler Register<TException>(Action<TException> handler, Func<TException, bool> filter = null) where TException : Exception;
     }
@@ -58,6 +67,58 @@ namespace Catel.ExceptionHandling
 
                     Thread.Sleep(handler.RetryPolicy.Interval);
                 }
+            }
+        }
+
+        public void ProcessWithRetry(Action action)
+        {
+            Process(action);
+        }
+
+        public TResult ProcessWithRetry<TResult>(Func<TResult> action)
+        {
+            if (action == null)
+                throw new ArgumentNullException(nameof(action));
+
+            var result = default(TResult);
+            Process(() => result = action());
+            return result;
+        }
+
+        public async Task ProcessWithRetryAsync(Func<Task> action)
+        {
+            await ProcessWithRetryAsync(async () =>
+            {
+                await action().ConfigureAwait(false);
+                return true;
+            }).ConfigureAwait(false);
+        }
+
+        public async Task<TResult> ProcessWithRetryAsync<TResult>(Func<Task<TResult>> action)
+        {
+            if (action == null)
+                throw new ArgumentNullException(nameof(action));
+
+            for (var attempt = 0; ; attempt++)
+            {
+                IExceptionHandler handler;
+                try
+                {
+                    return await action().ConfigureAwait(false);
+                }
+                catch (Exception exception)
+                {
+                    lock (_handlers)
+                        handler = _handlers.FirstOrDefault(x => x.Matches(exception));
+                    if (handler == null)
+                        throw;
+
+                    handler.Handle(exception);
+                    if (handler.RetryPolicy == null || attempt >= handler.RetryPolicy.NumberOfTimes)
+                        throw;
+                }
+
+                await Task.Delay(handler.RetryPolicy.Interval).ConfigureAwait(false);
             }
         }
     }

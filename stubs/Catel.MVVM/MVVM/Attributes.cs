@@ -7,6 +7,8 @@ namespace Catel.MVVM
     [AttributeUsage(AttributeTargets.Property)]
     public class ModelAttribute : Attribute
     {
+        /// <summary>Whether the view model calls BeginEdit/CancelEdit/EndEdit on a model that implements IEditableObject.</summary>
+        public bool SupportIEditableObject { get; set; } = true;
     }
 
     public enum ViewModelToModelMode

@@ -51,7 +51,7 @@ namespace Catel.MVVM
         public virtual string Title
         {
             get => GetValue<string>(TitleProperty);
-            set => SetValue(TitleProperty, value);
+            protected set => SetValue(TitleProperty, value);
         }
 
         public bool IsInitialized { get; private set; }
@@ -106,6 +106,7 @@ namespace Catel.MVVM
             }
 
             IsInitialized = true;
+            ViewModelManager.Add(this);
             await InitializeAsync();
             Initialized?.Invoke(this, EventArgs.Empty);
         }
@@ -159,6 +160,7 @@ namespace Catel.MVVM
 
             await CloseAsync();
             IsClosed = true;
+            ViewModelManager.Remove(this);
             foreach (var model in _watchedModels.Values)
             {
                 model.PropertyChanged -= OnModelPropertyChanged;
@@ -181,6 +183,8 @@ namespace Catel.MVVM
         {
         }
 
+        internal void NotifyViewModelPropertyChanged(IViewModel viewModel, string propertyName) => OnViewModelPropertyChanged(viewModel, propertyName);
+
         /// <summary>Runs field validation; true when no error is left.</summary>
         public bool ValidateViewModel(bool force = false)
         {
@@ -193,7 +197,13 @@ namespace Catel.MVVM
             ValidateFields(results);
             _fieldValidationResults.Clear();
             _fieldValidationResults.AddRange(results);
+            OnValidated(new ValidationContext(results));
             return !HasErrors;
+        }
+
+        /// <summary>Called after each validation run with its results.</summary>
+        protected virtual void OnValidated(IValidationContext validationContext)
+        {
         }
 
         public bool Validate(bool force = false) => ValidateViewModel(force);
@@ -250,6 +260,8 @@ namespace Catel.MVVM
             {
                 InvalidateCommands();
             }
+
+            ViewModelManager.NotifyPropertyChanged(this, propertyName);
         }
 
         private void OnModelChanged(string modelName, object model)

@@ -115,7 +115,7 @@ namespace Torlenex.QuareZo.JtlWawiHelperGuis.AdditionalField.Providers
 
 			// The value is always read as text for the resolved language, whatever type the field
 			// has.
-			return productService.GetAttributeValue<string>(productId, field.Name, NAttributeArt.Text, language);
+			return productService.GetAttributeValue<string>(productId, field.Name, NAttributeArt.Any, language);
 
 		}
 

@@ -105,7 +105,7 @@ namespace Torlenex.QuareZo.JtlWawiHelperGuis.AdditionalField.Providers
             return int.Parse(fieldIdentifier.Split(new string[] { "." }, StringSplitOptions.RemoveEmptyEntries).Last());
         }
 
-        protected override async Task<IEntityAdditionalField> GetFieldAsync(string fieldIdentifier, NAttributeReferenceType attributeReferenceType, CancellationToken cancellationToken = default)
+        protected virtual async Task<IEntityAdditionalField> GetFieldAsync(string fieldIdentifier, NAttributeReferenceType attributeReferenceType, CancellationToken cancellationToken = default)
         {
             // Using Yield we push it into a thread
             await Task.Yield();
@@ -147,6 +147,57 @@ namespace Torlenex.QuareZo.JtlWawiHelperGuis.AdditionalField.Providers
                 Logger.ErrorFormat(CultureInfo.CurrentCulture, "Error in Fetching Attributes", ex);
 
                 throw;
+            }
+        }
+
+        /// <summary>
+        /// Creates an attribute of the reference type from the builder: the name goes on the
+        /// language-0 row, each display name on the row of its language.
+        /// </summary>
+        protected async Task<IEntityAdditionalField> CreateFieldAsync(NAttributeReferenceType attributeReferenceType, Action<IEntityAdditionalFieldBuilder> fieldBuilder, CancellationToken cancellationToken = default)
+        {
+            if (fieldBuilder == null)
+                throw new ArgumentNullException(nameof(fieldBuilder));
+
+            var builder = new EntityAdditionalFieldBuilder();
+            fieldBuilder(builder);
+
+            if (string.IsNullOrEmpty(builder.Name))
+                throw new System.ComponentModel.DataAnnotations.ValidationException("Es muss ein Name angegeben werden");
+
+            // Using Yield we push it into a thread
+            await Task.Yield();
+
+            using (var service = DatabaseService.GetElementByTenant<IAttributeService>(Tag.TenantIdentifier))
+            {
+                var attribute = service.CreateInstance<Torlenex.JTLWawi.Modell.AttributeUsage.IAttribut>();
+                attribute.Bezugstyp = attributeReferenceType;
+                attribute.IstFreifeld = builder.Type == EntityAdditionalFieldType.OwnField;
+                attribute.IstMehrsprachig = builder.Type == EntityAdditionalFieldType.MultilingualAttribute;
+                attribute.Sortierung = builder.Sorting;
+                attribute.Beschreibung = builder.Description;
+                attribute.GruppeName = builder.Group;
+                attribute.RegEx = builder.Filter?.ToString();
+                attribute.FeldTypId = builder.GetFieldTypeId();
+                attribute.AttributId = service.AddOrUpdateAttribute(attribute);
+
+                var names = new List<LocalizedName> { new LocalizedName(0, builder.Name) };
+                names.AddRange(builder.DisplayNames.Select(x => new LocalizedName(
+                    FetchLanguage(x.Key.Length == 0 ? CultureInfo.CurrentCulture.TwoLetterISOLanguageName : x.Key), x.Value)));
+                service.SetAttributeLocalized(attribute, names.ToArray());
+
+                // A value list is kept on the language-0 row, as RegisterMultiValuesAsync does.
+                if (builder.Configuration.Values.Length > 0)
+                {
+                    var neutral = service.AttributLanguages.SingleOrDefault(x => x.AttributId == attribute.AttributId && x.SprachId == 0);
+                    if (neutral != null)
+                    {
+                        neutral.Values = builder.Configuration.Values;
+                        service.AddOrUpdateAttributeLanguage(neutral);
+                    }
+                }
+
+                return new AdditionalField(builder.Name, $"{ProviderPrefix}.{GetByType(builder.Type)}", attribute, attribute.FeldTypId, EntityType.Product, builder.Type);
             }
         }
 
@@ -195,7 +246,7 @@ namespace Torlenex.QuareZo.JtlWawiHelperGuis.AdditionalField.Providers
         /// Lists the fields of one reference type, filtered by the requested field types. An empty
         /// type list means all types.
         /// </summary>
-        protected override async Task<IReadOnlyCollection<IEntityAdditionalField>> GetAvailableFieldsAsync(NAttributeReferenceType attributeReferenceType, CancellationToken cancellationToken = default, params EntityAdditionalFieldType[] entityAdditionalFieldTypes)
+        protected virtual async Task<IReadOnlyCollection<IEntityAdditionalField>> GetAvailableFieldsAsync(NAttributeReferenceType attributeReferenceType, CancellationToken cancellationToken = default, params EntityAdditionalFieldType[] entityAdditionalFieldTypes)
         {
             // Using Yield we push it into a thread
             await Task.Yield();
@@ -289,7 +340,7 @@ namespace Torlenex.QuareZo.JtlWawiHelperGuis.AdditionalField.Providers
         /// Uses the same language-0 join as GetFieldAsync, but does not check the type segment:
         /// "FR.ATTR.42" is reported as known even when 42 is a free field.
         /// </summary>
-        protected override async Task<bool> IsFieldKnownAsync(string fieldIdentifier, NAttributeReferenceType attributeReferenceType, CancellationToken cancellationToken = default)
+        protected virtual async Task<bool> IsFieldKnownAsync(string fieldIdentifier, NAttributeReferenceType attributeReferenceType, CancellationToken cancellationToken = default)
         {
             // Using Yield we push it into a thread
             await Task.Yield();

@@ -22,7 +22,7 @@ namespace Torlenex.QuareZo.JtlWawiHelperGuis.AdditionalField.Providers
 {
     /// <summary>
     /// Binds the generic additional-field operations to product attributes; every lookup is scoped
-    /// to NAttributeReferenceType.Artikel.
+    /// to NAttributeReferenceType.Article.
     /// </summary>
     internal class ProductAdditionalFieldProvider : JtlAdditionalFieldProvider
     {
@@ -37,16 +37,16 @@ namespace Torlenex.QuareZo.JtlWawiHelperGuis.AdditionalField.Providers
         protected override string ProviderPrefix => LocalProviderPrefix;
 
         /// <inheritdoc />
-        public override async Task<IReadOnlyCollection<IEntityAdditionalField>> GetAvailableFieldsAsync(CancellationToken cancellationToken = new CancellationToken(), params EntityAdditionalFieldType[] entityAdditionalFieldTypes) => await base.GetAvailableFieldsAsync(NAttributeReferenceType.Artikel, cancellationToken, entityAdditionalFieldTypes).ConfigureAwait(false);
+        public override async Task<IReadOnlyCollection<IEntityAdditionalField>> GetAvailableFieldsAsync(CancellationToken cancellationToken = new CancellationToken(), params EntityAdditionalFieldType[] entityAdditionalFieldTypes) => await base.GetAvailableFieldsAsync(NAttributeReferenceType.Article, cancellationToken, entityAdditionalFieldTypes).ConfigureAwait(false);
 
         /// <inheritdoc />
-        public override async Task<IEntityAdditionalField> GetFieldAsync(string fieldIdentifier, CancellationToken cancellationToken = new CancellationToken()) => await GetFieldAsync(fieldIdentifier, NAttributeReferenceType.Artikel, cancellationToken).ConfigureAwait(false);
+        public override async Task<IEntityAdditionalField> GetFieldAsync(string fieldIdentifier, CancellationToken cancellationToken = new CancellationToken()) => await GetFieldAsync(fieldIdentifier, NAttributeReferenceType.Article, cancellationToken).ConfigureAwait(false);
 
         /// <inheritdoc />
-        public override async Task<bool> IsFieldKnownAsync(string fieldIdentifier, CancellationToken cancellationToken = new CancellationToken()) => await IsFieldKnownAsync(fieldIdentifier, NAttributeReferenceType.Artikel, cancellationToken).ConfigureAwait(false);
+        public override async Task<bool> IsFieldKnownAsync(string fieldIdentifier, CancellationToken cancellationToken = new CancellationToken()) => await IsFieldKnownAsync(fieldIdentifier, NAttributeReferenceType.Article, cancellationToken).ConfigureAwait(false);
 
         /// <inheritdoc />
-        public override async Task<IEntityAdditionalField> CreateFieldAsync(System.Action<IEntityAdditionalFieldBuilder> fieldBuilder, CancellationToken cancellationToken = new CancellationToken()) => await CreateFieldAsync(NAttributeReferenceType.Artikel, fieldBuilder, cancellationToken).ConfigureAwait(false);
+        public override async Task<IEntityAdditionalField> CreateFieldAsync(System.Action<IEntityAdditionalFieldBuilder> fieldBuilder, CancellationToken cancellationToken = new CancellationToken()) => await CreateFieldAsync(NAttributeReferenceType.Article, fieldBuilder, cancellationToken).ConfigureAwait(false);
 
         /// <inheritdoc />
         public override bool IsEntitySupported(object entity) => entity is IProductIdentifier || entity is IArtikel || entity is int || entity is string;
@@ -132,7 +132,7 @@ namespace Torlenex.QuareZo.JtlWawiHelperGuis.AdditionalField.Providers
             {
                 var productId = (entity as IArtikel)?.ArtikelId ?? FetchProductId(entity, productService.CreateService<IProductService>());
                 if (productService.TryGetAttributeValue(productId, field.Name, out string value,
-                    languageId: language))
+                    langId: language))
                 {
                     return value;
                 }

@@ -9,7 +9,6 @@ using System.Threading.Tasks;
 using Torlenex.Core.Database;
 using Torlenex.JTLWawi;
 using Torlenex.JTLWawi.Features;
-using Torlenex.JTLWawi.JtlWawiDbTableObjects.Stock;
 using Torlenex.Projects.NetStock.Core.Models.CsvFiles;
 using Torlenex.Projects.NetStock.Core.Services;
 using Torlenex.Projects.NetStock.Core.Services.Fetcher;

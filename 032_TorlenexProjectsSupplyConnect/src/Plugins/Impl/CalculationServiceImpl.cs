@@ -1,3 +1,4 @@
+using Catel.IoC;
 using System.Collections.Generic;
 using System.Linq;
 using Torlenex.Core.Model;
@@ -63,13 +64,8 @@ namespace Torlenex.Projects.SupplyConnect.Plugins.Impl
                 // Rounding rules work on the gross value, so customers see the rounded figure.
                 var beautifiedResult = price.GetValueIn(PricePurity.Gross, tx);
                 if (calculationSettings.PriceBeatifiers.Any())
-                    beautifiedResult = new Utils.PriceBeautifier<decimal>(calculationSettings.PriceBeatifiers.Select(x =>
-                        new PriceBeautifierRange<decimal>()
-                        {
-                            Format = x.BeautifierFormat,
-                            RangeFrom = x.FromValue,
-                            RangeTo = x.ToValue ?? decimal.MaxValue
-                        })).Beautify(beautifiedResult);
+                    beautifiedResult = this.GetDependencyResolver().Resolve<Utils.Beautifier.IPriceBeautifierService>().Beautify(beautifiedResult, calculationSettings.PriceBeatifiers.Select(x =>
+                        new Utils.Beautifier.PriceBeautifierRange(x.FromValue, x.ToValue ?? decimal.MaxValue, x.BeautifierFormat)).ToArray());
             
                 // The result is stored net, so net-to-gross with the same tax rate reproduces the
                 // rounded gross price.

@@ -24,5 +24,12 @@ namespace Torlenex.Projects.NetStock.Core.Models.CsvFiles
         public DateTime RequestedDate { get; set; }
 
         public int OutstandingQuantity { get; set; }
+
+        // Filter columns the customer order script returns (shipment, payment, platform); not mapped into the CSV file.
+        public int ShipmentMethodId { get; set; }
+
+        public int PaymentMethodId { get; set; }
+
+        public string PlatformId { get; set; }
     }
 }

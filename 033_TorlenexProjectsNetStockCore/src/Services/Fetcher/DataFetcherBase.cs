@@ -40,7 +40,7 @@ namespace Torlenex.Projects.NetStock.Core.Services.Fetcher
         /// The constraint limits entities to this fetcher's entity type or a subtype. The
         /// finalWrite flag is passed on unchanged to mark the last batch.
         /// </summary>
-        protected Task WriteAsync<T>(T[] entities, bool finalWrite, CancellationToken cancellationToken)
+        protected Task WriteAsync<T>(T[] entities, bool finalWrite = false, CancellationToken cancellationToken = default)
             where T : TEntity
         {   
             return _csvFileWriterService.WriteDataAsync(finalWrite, cancellationToken, entities);

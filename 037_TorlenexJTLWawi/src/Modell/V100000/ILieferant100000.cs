@@ -28,5 +28,20 @@ namespace Torlenex.JTLWawi.Modell.V100000
         /// Standard Warenlager
         /// </summary>
         Modell.Warehouse.IWarenLager StandardLager { get; }
+
+        /// <summary>Anrede (the NetStock supplier-order import copies these address fields into the order's supplier address).</summary>
+        string Anrede { get; set; }
+
+        /// <summary>Adresszusatz</summary>
+        string Adresszusatz { get; set; }
+
+        /// <summary>Bundesland</summary>
+        string Bundesland { get; set; }
+
+        /// <summary>Telefon-Durchwahl</summary>
+        string TelDurchwahl { get; set; }
+
+        /// <summary>Firmenzusatz</summary>
+        string FirmenZusatz { get; set; }
     }
 }

@@ -63,7 +63,7 @@ internal class OrderExchange : IOrderExchange, IDisposable
         var jtlWawiDatabaseService = this.GetDependencyResolver().Resolve<IJtlWawiDatabaseService>();
         _service = jtlWawiDatabaseService.GetElementByTenant<IOrderService>(tenant);
         // Changing an existing order uses the isolation level from the settings.
-        _orderContext = _service.ChangeOrder(order, Settings.Default.DbIsolationLevel);
+        _orderContext = _service.CreateOrderManagementContext(x => x.ForOrder(order).WithIsolation(Settings.Default.DbIsolationLevel));
     }
     #endregion
     #region Eigenschaften
@@ -83,9 +83,9 @@ internal class OrderExchange : IOrderExchange, IDisposable
         // delivered.
         get => _orderContext.Order.KomplettAusgeliefert switch
         {
-            NCompleteDeliveredType.Open when DeliveredPos.Any() => DeliveryState.PartialDelivered,
-            NCompleteDeliveredType.Open => DeliveryState.NotDelivered,
-            NCompleteDeliveredType.Closed or NCompleteDeliveredType.Completed => OrderContext.Order.Storniert
+            NCompleteDeliveredType.NotDelivered when DeliveredPos.Any() => DeliveryState.PartialDelivered,
+            NCompleteDeliveredType.NotDelivered => DeliveryState.NotDelivered,
+            NCompleteDeliveredType.DeliveredWithOutShipment or NCompleteDeliveredType.RegularDelivered => OrderContext.Order.Storniert
                 ? DeliveryState.Canceled
                 : (DeliveryState)_orderContext.Order.KomplettAusgeliefert,
             _ => DeliveryState.NotDelivered,
@@ -120,7 +120,7 @@ internal class OrderExchange : IOrderExchange, IDisposable
                                 decimal? discount = null,
                                 string comment = null)
     {
-        return _orderContext.AddArticlePosition(articleId, quantity,
+        return AddPosition(x => x.AsProductPosition(articleId), quantity,
                                                 positionName,
                                                 salesPriceNet,
                                                 tax, discount, comment);
@@ -138,7 +138,7 @@ internal class OrderExchange : IOrderExchange, IDisposable
                                 decimal? tax = null,
                                 string comment = null)
     {
-        return _orderContext.AddArticlePosition(articleId, quantity,
+        return AddPosition(x => x.AsProductPosition(articleId), quantity,
                                                 positionName,
                                                 salesPriceNet,
                                                 tax, discount, comment);
@@ -152,7 +152,7 @@ internal class OrderExchange : IOrderExchange, IDisposable
                                 decimal? discount = null,
                                 string comment = null)
     {
-        return _orderContext.AddArticlePosition(articleNumber, quantity,
+        return AddPosition(x => x.AsProductPosition(articleNumber), quantity,
                                                 positionName,
                                                 salesPriceNet,
                                                 tax, discount, comment);
@@ -166,7 +166,7 @@ internal class OrderExchange : IOrderExchange, IDisposable
                                 decimal? tax = null,
                                 string comment = null)
     {
-        return _orderContext.AddArticlePosition(articleNumber, quantity,
+        return AddPosition(x => x.AsProductPosition(articleNumber), quantity,
                                                 positionName,
                                                 salesPriceNet,
                                                 tax, discount, comment);
@@ -182,7 +182,7 @@ internal class OrderExchange : IOrderExchange, IDisposable
     {
         // Unlike the id and number overloads, the article object is checked for null here.
         Argument.IsNotNull(() => article);
-        return _orderContext.AddArticlePosition(article, quantity,
+        return AddPosition(x => x.AsProductPosition(article), quantity,
                                                 positionName,
                                                 salesPriceNet,
                                                 tax, discount, comment);
@@ -197,7 +197,7 @@ internal class OrderExchange : IOrderExchange, IDisposable
                                 string comment = null)
     {
         Argument.IsNotNull(() => article);
-        return _orderContext.AddArticlePosition(article, quantity,
+        return AddPosition(x => x.AsProductPosition(article), quantity,
                                                 positionName,
                                                 salesPriceNet,
                                                 tax, discount, comment);
@@ -214,8 +214,28 @@ internal class OrderExchange : IOrderExchange, IDisposable
                              decimal? discount = null,
                              string comment = null)
     {
-        return _orderContext.AddFreePosition(articleNumber, quantity, positionName,
+        return AddPosition(x => x.AsFreePosition().WithProductNumber(articleNumber), quantity, positionName,
                                             salesPriceNet, tax, discount, comment);
+    }
+
+    /// <summary>
+    /// Adds one position through the context's position builder (quantity, then name, net price with
+    /// tax, discount and comment where given) and returns the sort index of the new position.
+    /// </summary>
+    private int AddPosition(Func<IOrderManagementPositionBuilderStart, IOrderManagementPositionBuilder> start,
+                            decimal quantity, string positionName, decimal? salesPriceNet, decimal? tax, decimal? discount, string comment)
+    {
+        var position = _orderContext.AddPositionAsync(builder =>
+        {
+            var positionBuilder = start(builder).WithQuantity(quantity);
+            if (!string.IsNullOrEmpty(positionName)) positionBuilder.WithPositionName(positionName);
+            if (salesPriceNet.HasValue) positionBuilder.WithSalesPrice(salesPriceNet.Value, tax);
+            if (discount.HasValue) positionBuilder.WithDiscount(discount.Value);
+            if (!string.IsNullOrEmpty(comment)) positionBuilder.WithComment(comment);
+            return positionBuilder;
+        }).ConfigureAwait(false).GetAwaiter().GetResult();
+
+        return position.Reference.Sort;
     }
 
     public void SetDeliveryAddress(string salutation, string title, string company, string companyExtension, string givenName,
@@ -233,7 +253,10 @@ internal class OrderExchange : IOrderExchange, IDisposable
     public void SetDeliveryAddress(ILieferantenBestellungLieferAnschrift deliveryAddress)
     {
         // The given address is never stored as a customer delivery address.
-        _orderContext.SetDeliveryAddress(deliveryAddress, false);
+        _orderContext.SetDeliveryAddress(deliveryAddress.Anrede, deliveryAddress.Titel, deliveryAddress.Firma, deliveryAddress.Zusatz,
+                                         deliveryAddress.Vorname, deliveryAddress.Name, deliveryAddress.Strasse, deliveryAddress.AdressZusatz,
+                                         deliveryAddress.Plz, deliveryAddress.Ort, deliveryAddress.Bundesland, deliveryAddress.CountryIso,
+                                         deliveryAddress.Tel, deliveryAddress.Fax, deliveryAddress.Mobil, deliveryAddress.Mail, false);
     }
 
     public void SetDeliveryAddressAsInvoiceAddress()
@@ -253,7 +276,10 @@ internal class OrderExchange : IOrderExchange, IDisposable
 
     public void SetInvoiceAddress(ILieferantenBestellungRechnungsAnschrift invoiceAddress)
     {
-        _orderContext.SetInvoiceAddress(invoiceAddress);
+        _orderContext.SetInvoiceAddress(invoiceAddress.Anrede, invoiceAddress.Titel, invoiceAddress.Firma, invoiceAddress.Zusatz,
+                                        invoiceAddress.Vorname, invoiceAddress.Name, invoiceAddress.Strasse, invoiceAddress.AdressZusatz,
+                                        invoiceAddress.Plz, invoiceAddress.Ort, invoiceAddress.Bundesland, invoiceAddress.CountryIso,
+                                        invoiceAddress.Tel, invoiceAddress.Fax, invoiceAddress.Mobil, invoiceAddress.Mail);
     }
 
     public void SetInvoiceAddressFromCustomer()

@@ -56,7 +56,7 @@ namespace Torlenex.Projects.InterCompanyExchange.Services.Impl
 		{
 			// Counts as drop shipping when flagged, or when the state lies anywhere from forwarded
 			// to delivered, which relies on the numeric order of the enum values.
-			get { return Order.DropShipping || (Order.Status >= NSupplierOrderState.Weitergeleitet && Order.Status <= NSupplierOrderState.Geliefert); }
+			get { return Order.DropShipping || (Order.Status >= NSupplierOrderState.DropShippingOffen && Order.Status <= NSupplierOrderState.DropShippingFinished); }
 		}
 
 
@@ -82,9 +82,9 @@ namespace Torlenex.Projects.InterCompanyExchange.Services.Impl
 
 			// Only states up to partly delivered are raised to delivered. A later state is never
 			// moved back.
-			if (Order.Status <= NSupplierOrderState.TeilweiseGeliefert)
+			if (Order.Status <= NSupplierOrderState.DropShippingSend)
 			{
-				Order.Status = NSupplierOrderState.Geliefert;
+				Order.Status = NSupplierOrderState.DropShippingFinished;
 			}
 
 
@@ -213,7 +213,7 @@ namespace Torlenex.Projects.InterCompanyExchange.Services.Impl
 
 			// Drop shipping orders move to partly delivered as soon as they are linked.
 			if (IsDropShipping)
-				Order.Status = NSupplierOrderState.TeilweiseGeliefert;
+				Order.Status = NSupplierOrderState.DropShippingSend;
 
 			try
 			{
@@ -266,7 +266,7 @@ namespace Torlenex.Projects.InterCompanyExchange.Services.Impl
 			}
 
 			// Runs even when the save failed, because the catch does not return.
-			ExecuteWorkflow(SupplierOrderWorkflowEvent.Confirm);
+			ExecuteWorkflow(SupplierOrderWorkflowEvent.Confirmed);
 
 		}
 
@@ -275,13 +275,13 @@ namespace Torlenex.Projects.InterCompanyExchange.Services.Impl
 		public void SetOrderStateToInProgress()
 		{
 			// Only a confirmed order moves to in progress; the switch below repeats this test.
-			if (Order.Status != NSupplierOrderState.Bestaetigt) return;
+			if (Order.Status != NSupplierOrderState.Freigegeben) return;
 
 			var parentTransaction = GetAtomicTransaction();
 
 			switch (Order.Status)
 			{
-				case NSupplierOrderState.Bestaetigt:
+				case NSupplierOrderState.Freigegeben:
 					Order.Status = NSupplierOrderState.InBearbeitung;
 					break;
 				default:
@@ -303,7 +303,7 @@ namespace Torlenex.Projects.InterCompanyExchange.Services.Impl
 			}
 
 
-			ExecuteWorkflow(SupplierOrderWorkflowEvent.Initialize);
+			ExecuteWorkflow(SupplierOrderWorkflowEvent.InProgress);
 		}
 
 		private void ExecuteWorkflow(SupplierOrderWorkflowEvent workflow)
@@ -336,11 +336,11 @@ namespace Torlenex.Projects.InterCompanyExchange.Services.Impl
 		{
 			// Only forwarded or partly delivered orders are closed; other states leave the order
 			// and the workflow alone.
-			if (Order.Status != NSupplierOrderState.Weitergeleitet && Order.Status != NSupplierOrderState.TeilweiseGeliefert) return;
+			if (Order.Status != NSupplierOrderState.DropShippingOffen && Order.Status != NSupplierOrderState.DropShippingSend) return;
 
 			var parentTransaction = GetAtomicTransaction();
 
-			Order.Status = NSupplierOrderState.Geliefert;
+			Order.Status = NSupplierOrderState.DropShippingFinished;
 
 			try
 			{
@@ -357,16 +357,16 @@ namespace Torlenex.Projects.InterCompanyExchange.Services.Impl
 			}
 
 			
-			ExecuteWorkflow(SupplierOrderWorkflowEvent.Completed);
+			ExecuteWorkflow(SupplierOrderWorkflowEvent.Finished);
 		}
 
 		public void SetOrderStateToPartialDelivered()
 		{
-			if (Order.Status != NSupplierOrderState.Weitergeleitet) return;
+			if (Order.Status != NSupplierOrderState.DropShippingOffen) return;
 
 			var parentTransaction = GetAtomicTransaction();
 
-			Order.Status = NSupplierOrderState.TeilweiseGeliefert;
+			Order.Status = NSupplierOrderState.DropShippingSend;
 
 			try
 			{
@@ -383,7 +383,7 @@ namespace Torlenex.Projects.InterCompanyExchange.Services.Impl
 			}
 
 			// Partial delivery fires the same Completed event as closing.
-			ExecuteWorkflow(SupplierOrderWorkflowEvent.Completed);
+			ExecuteWorkflow(SupplierOrderWorkflowEvent.Finished);
 		}
 	}
 }

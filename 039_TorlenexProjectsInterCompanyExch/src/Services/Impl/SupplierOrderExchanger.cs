@@ -87,7 +87,7 @@ namespace Torlenex.Projects.InterCompanyExchange.Services.Impl
 		{
 			return _service.InProgressSupplierOrders.AsQueryable()
 							.Where(t => t.LieferantId == _supplier.LieferantId)
-							.Where(t => (int) t.Status >= (int) NSupplierOrderState.Bestaetigt)
+							.Where(t => (int) t.Status >= (int) NSupplierOrderState.Freigegeben)
 							.Where(t => t.Gefaxt == null)
 							.Where(t => string.IsNullOrEmpty(t.Fremdbelegnummer));
 		}

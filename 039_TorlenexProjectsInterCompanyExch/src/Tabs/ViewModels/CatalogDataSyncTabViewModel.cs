@@ -37,7 +37,7 @@ namespace Torlenex.Projects.InterCompanyExchange.Tabs.ViewModels
         /// from this tab.
         /// </summary>
         [ViewModelToModel("SettingStore", "CatalogDataSyncEnabled",
-            Mode = ViewModelToModelMode.Get)]
+            Mode = ViewModelToModelMode.OneWay)]
         public override bool ModuleActive
         {
             get { return GetValue<bool>(ModuleActiveProperty); }

@@ -37,7 +37,7 @@ namespace Torlenex.Projects.InterCompanyExchange.Tabs.ViewModels
         /// here never changes that store.
         /// </summary>
         [ViewModelToModel("SettingStore", "CollectiveInvoiceEnabled",
-            Mode = ViewModelToModelMode.Get)]
+            Mode = ViewModelToModelMode.OneWay)]
         public override bool ModuleActive
         {
             get { return GetValue<bool>(ModuleActiveProperty); }

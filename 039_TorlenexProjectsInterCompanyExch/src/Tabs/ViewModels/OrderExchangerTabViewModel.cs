@@ -105,7 +105,7 @@ namespace Torlenex.Projects.InterCompanyExchange.Tabs.ViewModels
         /// <summary>
         /// This mode only reads the global setting into the tab; the tab never writes it back.
         /// </summary>
-        [ViewModelToModel(nameof(SettingStore), nameof(ApplicationSettingsModel.OrderExchangeEnabled), ViewModelToModelMode.From)]
+        [ViewModelToModel(nameof(SettingStore), "OrderExchangeEnabled", ViewModelToModelMode.OneWay)]
         public override bool ModuleActive { get => GetValue<bool>(ModuleActiveProperty); set => SetValue(ModuleActiveProperty, value); }
 
         public ObservableCollection<ComboBoxViewModel<IShipmentType>> AvailableCustomerShipmentMethods =>

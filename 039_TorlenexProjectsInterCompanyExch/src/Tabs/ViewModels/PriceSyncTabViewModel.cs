@@ -53,7 +53,7 @@ namespace Torlenex.Projects.InterCompanyExchange.Tabs.ViewModels
         /// Read-only from the store, so the global switch cannot be changed from a pairing tab.
         /// </summary>
         [ViewModelToModel("SettingStore", "PriceSyncEnabled",
-            Mode = ViewModelToModelMode.Get)]
+            Mode = ViewModelToModelMode.OneWay)]
         public override bool ModuleActive
         {
             get { return GetValue<bool>(ModuleActiveProperty); }

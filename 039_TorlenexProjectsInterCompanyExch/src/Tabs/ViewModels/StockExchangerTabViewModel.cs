@@ -47,7 +47,7 @@ namespace Torlenex.Projects.InterCompanyExchange.Tabs.ViewModels
         /// Get mode: shows the global StockSyncEnabled switch without writing it.
         /// </summary>
         [ViewModelToModel("SettingStore", "StockSyncEnabled", 
-            Mode = ViewModelToModelMode.Get)]
+            Mode = ViewModelToModelMode.OneWay)]
         public override bool ModuleActive
         {
             get { return GetValue<bool>(ModuleActiveProperty); }

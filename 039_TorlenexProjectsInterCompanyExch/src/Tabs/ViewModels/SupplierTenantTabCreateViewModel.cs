@@ -10,7 +10,6 @@ using Catel.MVVM;
 using Catel.Services;
 using JetBrains.Annotations;
 using Torlenex.JTLWawi.Services.Search;
-using Torlenex.JTLWawi.Tasks;
 using Torlenex.Projects.InterCompanyExchange.Model;
 using Torlenex.Projects.InterCompanyExchange.Services;
 using Torlenex.Utils.Service;

@@ -52,7 +52,7 @@ namespace Torlenex.Projects.JobLog.JobLogEntries.ViewModels
 		/// <summary>
 		/// Reads the model, not the State property, so changing State does not change this value.
 		/// </summary>
-		public bool HasChanges => Model.State == ProductState.Edit;
+		public bool HasChanges => Model.State == ProductState.ExistingModified;
 
 		public ObservableCollection<ProductChangesViewModel> AvailableChanges
 		{

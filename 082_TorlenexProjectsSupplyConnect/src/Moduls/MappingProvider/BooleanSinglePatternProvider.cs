@@ -1,3 +1,10 @@
+using Torlenex.Projects.SupplyConnect.Moduls.MappingProvider.Models;
+using Torlenex.Utils.Service;
+using Catel.IoC;
+using System.Globalization;
+using System.Linq;
+using System.Threading.Tasks;
+using System.Threading;
 using System;
 using System.Collections.Generic;
 using Torlenex.Projects.SupplyConnect.Moduls.MappingProvider.ViewModels;
@@ -39,6 +46,14 @@ namespace Torlenex.Projects.SupplyConnect.Moduls.MappingProvider
             // The stored configuration string is passed as the constructor argument, and a null
             // one selects the view model's default settings.
             return this.GetTypeFactory().CreateInstanceWithParametersAndAutoCompletion<BooleanSinglePatternProviderViewModel>(configuration);
+        }
+
+        public override Task<string> MapAsync(object value, string configuration, Func<string, CancellationToken, Task> manipulateConfigurationCallback, CancellationToken cancellationToken = default)
+        {
+            var config = string.IsNullOrWhiteSpace(configuration) ? new BooleanSinglePatternProviderConfig() : this.GetDependencyResolver().Resolve<ISerializerService>().Deserialize<BooleanSinglePatternProviderConfig>(configuration);
+            if (value is bool flag)
+                return Task.FromResult(flag ? config.TrueString : config.FalseString);
+            return Task.FromResult(config.UndefString);
         }
     }
 }

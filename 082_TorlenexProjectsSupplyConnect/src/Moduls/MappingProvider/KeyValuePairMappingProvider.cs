@@ -1,3 +1,10 @@
+using Torlenex.Projects.SupplyConnect.Moduls.MappingProvider.Models;
+using Torlenex.Utils.Service;
+using Catel.IoC;
+using System.Globalization;
+using System.Linq;
+using System.Threading.Tasks;
+using System.Threading;
 using System;
 using System.Collections.Generic;
 using Torlenex.Projects.SupplyConnect.Moduls.MappingProvider.ViewModels;
@@ -49,6 +56,36 @@ namespace Torlenex.Projects.SupplyConnect.Moduls.MappingProvider
         public override IConfigurationViewModel CreateConfiguration(string configuration = null)
         {
             return this.GetTypeFactory().CreateInstanceWithParametersAndAutoCompletion<KeyValuePairMappingProviderViewModel>(configuration);
+        }
+
+        /// <summary>
+        /// Each value is looked up by key; a key not yet configured is added as an auto-created pair
+        /// (handed back through <paramref name="manipulateConfigurationCallback"/>) and maps to nothing.
+        /// </summary>
+        public override async Task<string> MapAsync(object value, string configuration, Func<string, CancellationToken, Task> manipulateConfigurationCallback, CancellationToken cancellationToken = default)
+        {
+            var serializer = this.GetDependencyResolver().Resolve<ISerializerService>();
+            var config = string.IsNullOrWhiteSpace(configuration) ? new KeyValuePairMappingProviderConfig() : serializer.Deserialize<KeyValuePairMappingProviderConfig>(configuration);
+            var keys = (value as Array)?.Cast<object>() ?? new[] { value };
+            var results = new List<string>();
+            var changed = false;
+            foreach (var key in keys.Where(x => x != null).Select(x => Convert.ToString(x, CultureInfo.InvariantCulture)))
+            {
+                var pair = config.Pairs.FirstOrDefault(x => x.Key == key);
+                if (pair == null)
+                {
+                    config.Pairs.Add(new KeyValueConfig { Key = key, AutoCreated = true });
+                    changed = true;
+                    continue;
+                }
+
+                if (!string.IsNullOrEmpty(pair.Value))
+                    results.Add(pair.Value);
+            }
+
+            if (changed && manipulateConfigurationCallback != null)
+                await manipulateConfigurationCallback(serializer.Serialize(config), cancellationToken).ConfigureAwait(false);
+            return string.Join(", ", results);
         }
     }
 }

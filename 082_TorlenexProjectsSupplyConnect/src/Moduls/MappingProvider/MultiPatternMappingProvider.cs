@@ -1,3 +1,10 @@
+using Torlenex.Projects.SupplyConnect.Moduls.MappingProvider.Models;
+using Torlenex.Utils.Service;
+using Catel.IoC;
+using System.Globalization;
+using System.Linq;
+using System.Threading.Tasks;
+using System.Threading;
 using System;
 using System.Collections.Generic;
 using Torlenex.Projects.SupplyConnect.Moduls.MappingProvider.ViewModels;
@@ -55,6 +62,14 @@ namespace Torlenex.Projects.SupplyConnect.Moduls.MappingProvider
         public override IConfigurationViewModel CreateConfiguration(string configuration = null)
         {
             return this.GetTypeFactory().CreateInstanceWithParametersAndAutoCompletion<MultiPatternMappingProviderViewModel>(configuration);
+        }
+
+        public override Task<string> MapAsync(object value, string configuration, Func<string, CancellationToken, Task> manipulateConfigurationCallback, CancellationToken cancellationToken = default)
+        {
+            var config = string.IsNullOrWhiteSpace(configuration) ? new PatternMappingConfig() : this.GetDependencyResolver().Resolve<ISerializerService>().Deserialize<PatternMappingConfig>(configuration);
+            if (!(value is Array values))
+                return Task.FromResult(PatternFormat.Format(value, config));
+            return Task.FromResult(string.Join(", ", values.Cast<object>().Select(x => PatternFormat.Format(x, config))));
         }
     }
 }

@@ -21,7 +21,6 @@ namespace Torlenex.Projects.SupplyConnect.SupplierTab.ViewModels
     using Torlenex.Core.Store.Model;
     using Torlenex.Projects.SupplyConnect.Data;
     using Torlenex.Projects.SupplyConnect.Models;
-    using Torlenex.Projects.SupplyConnect.VcExtensions;
     using Torlenex.Projects.SupplyConnect.Services;
     using Torlenex.Projects.SupplyConnect.ViewModels;
 

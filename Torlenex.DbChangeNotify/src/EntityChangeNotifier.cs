@@ -45,6 +45,12 @@ namespace Torlenex.DbChangeNotify
         private readonly string _connectionString;
         private bool _disposed;
 
+        /// <summary>Watches all rows of the entity set and starts listening at once (023's log targets).</summary>
+        public EntityChangeNotifier(TDbContext context)
+            : this(context, x => true, true)
+        {
+        }
+
         public EntityChangeNotifier(TDbContext context, Expression<Func<TEntity, bool>> query, bool start)
         {
             _context = context;

@@ -1,0 +1,99 @@
+namespace Torlenex.QuareZo.VicShell.Properties {
+    /// <summary>
+    ///   Strongly typed access to the texts in Resources.resx; the same texts are handed to the
+    ///   language service as this assembly's language source.
+    /// </summary>
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "17.0.0.0")]
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
+    public class Resources {
+        
+        private static global::System.Resources.ResourceManager resourceMan;
+        
+        private static global::System.Globalization.CultureInfo resourceCulture;
+        
+        internal Resources() {
+        }
+        
+        /// <summary>
+        ///   Returns the cached ResourceManager instance used by this class.
+        /// </summary>
+        public static global::System.Resources.ResourceManager ResourceManager {
+            get {
+                if (object.ReferenceEquals(resourceMan, null)) {
+                    resourceMan = new global::System.Resources.ResourceManager("Torlenex.QuareZo.VicShell.Properties.Resources", typeof(Resources).Assembly);
+                }
+                return resourceMan;
+            }
+        }
+        
+        /// <summary>
+        ///   Overrides the current thread's CurrentUICulture property for all resource lookups using
+        ///   this strongly typed resource class.
+        /// </summary>
+        public static global::System.Globalization.CultureInfo Culture {
+            get {
+                return resourceCulture;
+            }
+            set {
+                resourceCulture = value;
+            }
+        }
+        /// <summary>
+        ///   Looks up a localized string similar to QuareZo Desktop {0}.
+        /// </summary>
+        public static string DesktopMainWindowsViewModel__ApplicationTitle_Quarezo_Desktop {
+            get {
+                return ResourceManager.GetString("DesktopMainWindowsViewModel__ApplicationTitle_Quarezo_Desktop", resourceCulture);
+            }
+        }
+        /// <summary>
+        ///   Looks up a localized string similar to QuareZo Desktop - {0} {1}.
+        /// </summary>
+        public static string DesktopMainWindowsViewModel__ApplicationTitle_Quarezo_DesktopUser {
+            get {
+                return ResourceManager.GetString("DesktopMainWindowsViewModel__ApplicationTitle_Quarezo_DesktopUser", resourceCulture);
+            }
+        }
+        /// <summary>
+        ///   Looks up a localized string similar to QuareZo Desktop - {0} ({1}) {2}.
+        /// </summary>
+        public static string DesktopMainWindowsViewModel__ApplicationTitle_Quarezo_DesktopUserMandant {
+            get {
+                return ResourceManager.GetString("DesktopMainWindowsViewModel__ApplicationTitle_Quarezo_DesktopUserMandant", resourceCulture);
+            }
+        }
+        /// <summary>
+        ///   Looks up a localized string similar to Datei.
+        /// </summary>
+        public static string DesktopMainWindowsViewModel_DesktopMainWindowsViewModel_Datei {
+            get {
+                return ResourceManager.GetString("DesktopMainWindowsViewModel_DesktopMainWindowsViewModel_Datei", resourceCulture);
+            }
+        }
+        /// <summary>
+        ///   Looks up a localized string similar to Erweiterungen.
+        /// </summary>
+        public static string DesktopMainWindowsViewModel_DesktopMainWindowsViewModel_Erweiterungen {
+            get {
+                return ResourceManager.GetString("DesktopMainWindowsViewModel_DesktopMainWindowsViewModel_Erweiterungen", resourceCulture);
+            }
+        }
+        /// <summary>
+        ///   Looks up a localized string similar to Einstellungen.
+        /// </summary>
+        public static string DesktopMainWindowsViewModel_DesktopMainWindowsViewModel_Einstellungen {
+            get {
+                return ResourceManager.GetString("DesktopMainWindowsViewModel_DesktopMainWindowsViewModel_Einstellungen", resourceCulture);
+            }
+        }
+        /// <summary>
+        ///   Looks up a localized string similar to Hilfe.
+        /// </summary>
+        public static string DesktopMainWindowsViewModel_DesktopMainWindowsViewModel_Hilfe {
+            get {
+                return ResourceManager.GetString("DesktopMainWindowsViewModel_DesktopMainWindowsViewModel_Hilfe", resourceCulture);
+            }
+        }
+    }
+}

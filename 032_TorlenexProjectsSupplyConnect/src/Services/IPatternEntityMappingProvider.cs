@@ -1,0 +1,9 @@
+namespace Torlenex.Projects.SupplyConnect.Services
+{
+    /// <summary>
+    /// A mapping provider that interprets a value through one pattern.
+    /// </summary>
+    public interface IPatternEntityMappingProvider : ISourceEntityMappingProvider
+    {
+    }
+}

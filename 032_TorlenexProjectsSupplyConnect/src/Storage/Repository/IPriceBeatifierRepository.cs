@@ -1,0 +1,13 @@
+using System;
+using Catel.Data.Repositories;
+using Torlenex.Projects.SupplyConnect.Data;
+
+namespace Torlenex.Projects.SupplyConnect.Storage.Repository
+{
+    /// <summary>
+    /// Repository of the <see cref="PriceBeatifierModel"/> entities in the supply connect store.
+    /// </summary>
+    public interface IPriceBeatifierRepository : IEntityRepository<PriceBeatifierModel, Guid>
+    {
+    }
+}

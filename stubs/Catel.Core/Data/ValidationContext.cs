@@ -1,0 +1,28 @@
+// Small working replacement for Catel.Core, written from the callers: the validation context a
+// model or view model hands to OnValidated after a validation run.
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Catel.Data
+{
+    public interface IValidationContext
+    {
+        bool HasErrors { get; }
+
+        List<IFieldValidationResult> GetFieldValidations();
+    }
+
+    public class ValidationContext : IValidationContext
+    {
+        private readonly List<IFieldValidationResult> _fieldValidations;
+
+        public ValidationContext(IEnumerable<IFieldValidationResult> fieldValidations = null)
+        {
+            _fieldValidations = fieldValidations?.ToList() ?? new List<IFieldValidationResult>();
+        }
+
+        public bool HasErrors => _fieldValidations.Any(x => x.ValidationResultType == ValidationResultType.Error);
+
+        public List<IFieldValidationResult> GetFieldValidations() => _fieldValidations.ToList();
+    }
+}
