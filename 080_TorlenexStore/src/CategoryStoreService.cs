@@ -14,6 +14,7 @@ using Torlenex.Core.Saver;
 using Torlenex.Core.Services;
 using Torlenex.Core.Store;
 using Torlenex.JTLWawi;
+using Torlenex.JTLWawi.Extensions;
 using Torlenex.JTLWawi.Features;
 using Torlenex.JTLWawi.Modell;
 using Torlenex.Utils.Service;

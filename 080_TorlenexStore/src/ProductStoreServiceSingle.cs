@@ -545,7 +545,7 @@ namespace Torlenex.Store
             {
                 var bmService = GetBillOfMaterialStoreService(pair.Key);
 
-                if (bmService.ValidateBillOfMaterial(item, pair.Value, ref errors))
+                if (bmService.ValidateBillOfMaterial(item, pair.Value, out errors))
                 {
                     bmService.StoreBillOfMaterial(item, pair.Value);
                 }
@@ -563,7 +563,7 @@ namespace Torlenex.Store
             {
                 var bmService = GetBillOfMaterialStoreService(pair.Key);
 
-                bmService.ValidateBillOfMaterial(item, pair.Value, ref errors);
+                bmService.ValidateBillOfMaterial(item, pair.Value, out errors);
             }
         }
 
@@ -1253,18 +1253,18 @@ namespace Torlenex.Store
                                 }
 
                                 // Values longer than 2000 characters are stored as memo fields.
-                                artService.AddOrUpdateAttribute(articleId, attribute.Key, val, canModify: true, nameLanguages: nameLocalizations, valueLanguages: localizations, isMemo: val?.Length > 2000);
+                                artService.AddOrUpdateAttribute(articleId, attribute.Key, val, isArticle: true, localizedNames: nameLocalizations, localizedValues: localizations, isText: val?.Length > 2000);
                             }
                             else
                             {
-                                artService.AddOrUpdateAttribute(articleId, attribute.Key, val, canModify: true, sysLanguage:UseSystemLanguage, isMemo: val?.Length > 2000);
+                                artService.AddOrUpdateAttribute(articleId, attribute.Key, val, isArticle: true, useSystemLanguage:UseSystemLanguage, isText: val?.Length > 2000);
                             }
                         }
                         else
                         {
                             var val = attribute.Value.Value;
 
-                            artService.AddOrUpdateAttribute(articleId, attribute.Key, val, canModify: true, sysLanguage: UseSystemLanguage, isMemo: false);
+                            artService.AddOrUpdateAttribute(articleId, attribute.Key, val, isArticle: true, useSystemLanguage: UseSystemLanguage, isText: false);
                         }
                     }
                     catch (Exception e)
@@ -1468,11 +1468,11 @@ namespace Torlenex.Store
                             }
                         }
 
-                        set.AddProductImage(articleId, picturePath.Key, imageUpdateQualifier: _imageUpdateConfig, texts: ids.ToArray());
+                        set.AddProductImage(articleId, picturePath.Key, config: _imageUpdateConfig, values: ids.ToArray());
                     }
                     else
                     {
-                        set.AddProductImage(articleId, picturePath.Key, imageUpdateQualifier: _imageUpdateConfig);
+                        set.AddProductImage(articleId, picturePath.Key, config: _imageUpdateConfig);
                     }
                 }
             }

@@ -28,7 +28,7 @@ namespace Torlenex.Store
 
         private static readonly ILog logger = LogManager.GetLogger(typeof(VirtualBillOfMaterialAttributeFieldService));
 
-        public BomStoreType StoreType { get; set; } = BomStoreType.LocalArticle;
+        public BomStoreType StoreType { get; set; } = BomStoreType.FreeField;
         public string FieldName { get; set; } = "PartsList";
 
         #endregion
@@ -78,18 +78,18 @@ namespace Torlenex.Store
 
                 var features = service.GetFeatureSet<IProductServiceV1>();
 
-                // ChildAttribute reads the component attribute kind; every other StoreType reads
-                // the user-defined attribute kind.
-                var attributeArt = NAttributeArt.UserDefinedEigenschaft;
-                if (StoreType == BomStoreType.ChildAttribute)
+                // Attribute reads the attribute kind; every other StoreType reads
+                // the free-field kind.
+                var attributeArt = NAttributeArt.FreeField;
+                if (StoreType == BomStoreType.Attribute)
                 {
-                    attributeArt = NAttributeArt.UserDefinedKompontenEigenschaft;
+                    attributeArt = NAttributeArt.Attribute;
                 }
 
                 // find bom text inside the attribute
                 string bomTextBlob = null;
                 // If the attribute is missing, the sequence is empty.
-                if (features.TryGetAttributeValue(owner.ArtikelId, FieldName, ref bomTextBlob, attributeArt))
+                if (features.TryGetAttributeValue(owner.ArtikelId, FieldName, out bomTextBlob, attributeArt))
                 {
                     switch (StoreFormat)
                     {
@@ -282,13 +282,13 @@ namespace Torlenex.Store
 
                 switch (components.CreationMode)
                 {
-                    case ActionCreationMode.Replace:
+                    case ActionCreationMode.Clear:
                         // A null list is written as an empty string in every format, which clears
                         // the stored bill of materials.
                         bomList = null;
                         break;
 
-                    case ActionCreationMode.Extend:
+                    case ActionCreationMode.Sync:
                         // Only entries from the request end up in the new list. Existing
                         // components are read only to compute the new quantities.
                         var originalComponents = GetComponents(targetArticle).ToList();
@@ -365,7 +365,7 @@ namespace Torlenex.Store
                         bomList.Components = components2.ToArray();
                         break;
 
-                    case ActionCreationMode.Manipulate:
+                    case ActionCreationMode.Replace:
                         IList<BomToken> components3 = new List<BomToken>();
                         // Entries with a quantity of zero or less are filtered out before lookup,
                         // so unknown articles among them raise no error.
