@@ -228,6 +228,8 @@ namespace Torlenex.Service {
         /// removes the last character, Enter ends input and is not stored.
         /// </summary>
         private static string ReadPassword() {
+            // Keys cannot be read from redirected input: the line is read as it stands.
+            if ( Console.IsInputRedirected ) { return Console.ReadLine(); }
             ConsoleKeyInfo info;
             string input = string.Empty;
 
@@ -273,11 +275,11 @@ namespace Torlenex.Service {
             var connectionSuccess = false;
 
             var sqlBuilder = new System.Data.SqlClient.SqlConnectionStringBuilder {
-                UserID = user,
-                DataSource = server,
-                InitialCatalog = schema,
+                UserID = user ?? string.Empty,
+                DataSource = server ?? string.Empty,
+                InitialCatalog = schema ?? string.Empty,
                 PersistSecurityInfo = true,
-                Password = pass
+                Password = pass ?? string.Empty
             };
 
             // The generic message is preset so non-SQL exceptions still leave a meaningful text.
@@ -358,6 +360,8 @@ namespace Torlenex.Service {
                 existing = CheckConnection(out string fehlermeldung, dbUser, dbDataSource, dbCatalog, dbPassword);
                 if ( !existing ) {
                     Console.WriteLine(fehlermeldung);
+                    // At the end of redirected input no other values follow: Start checks the connection and stops.
+                    if ( Console.IsInputRedirected && Console.In.Peek() < 0 ) { break; }
                     continue;
                 }
 

@@ -1,6 +1,7 @@
 using Common.Logging;
 using Microsoft.Win32;
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Security.Principal;
@@ -63,6 +64,28 @@ namespace Torlenex.Core
                 log.Warn("Die Administratorrechte konnten nicht ermittelt werden.", ex);
                 return false;
             }
+        }
+
+        /// <summary>
+        /// The characteristics (Merkmale) of the given products: each name once, in first-seen order,
+        /// with the distinct values the products give it.
+        /// </summary>
+        public static IEnumerable<KeyValuePair<string, IEnumerable<string>>> CreateMerkmalTreeNew(IEnumerable<Store.Model.SalesProduct> products)
+        {
+            var tree = new Dictionary<string, List<string>>();
+            var order = new List<string>();
+            foreach (var chararistic in products.Where(x => x != null).SelectMany(x => x.ProductChararistics))
+            {
+                if (!tree.TryGetValue(chararistic.Key, out var values))
+                {
+                    tree.Add(chararistic.Key, values = new List<string>());
+                    order.Add(chararistic.Key);
+                }
+
+                values.AddRange(chararistic.Value.Where(x => !values.Contains(x)));
+            }
+
+            return order.Select(x => new KeyValuePair<string, IEnumerable<string>>(x, tree[x])).ToArray();
         }
     }
 }

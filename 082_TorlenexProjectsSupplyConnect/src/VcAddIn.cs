@@ -39,8 +39,8 @@ namespace Torlenex.Projects.SupplyConnect
 		/// </summary>
 		protected override IEnumerable<JobIdentity> GenerateSchedulerJobIdentities()
 		{
-			yield return new JobIdentity("Supply-Connect Importer - Article Exchange", "ArticleDataJob", "SupplyConnectImporter", null, JobType.Scheduled);
-			yield return new JobIdentity("Supply-Connect Importer - Quick Sync", "QuickSyncJob", "SupplyConnectImporter", null, JobType.Scheduled);
+			yield return new JobIdentity("Supply-Connect Importer - Article Exchange", "ArticleDataJob", "SupplyConnectImporter", null, JobType.Scheduler);
+			yield return new JobIdentity("Supply-Connect Importer - Quick Sync", "QuickSyncJob", "SupplyConnectImporter", null, JobType.Scheduler);
 		}
 	}
 }

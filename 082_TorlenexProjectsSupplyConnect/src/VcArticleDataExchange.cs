@@ -184,7 +184,7 @@ namespace Torlenex.Projects.SupplyConnect
                         logger.DebugFormat("Init Log Session");
                         using (var logSession = logService.StartProductSession(
                                    "Sc Artikel Katalog Daten Lieferant: " + supplier.Name,
-                                   tags: new[] { "Supply-Connect", "Artikel Katalog Daten", this.Tenant, supplier.Name }))
+                                   keywords: new[] { "Supply-Connect", "Artikel Katalog Daten", this.Tenant, supplier.Name }))
                         {
                             try
                             {
@@ -243,7 +243,7 @@ namespace Torlenex.Projects.SupplyConnect
                                 // handle.
                                 switch (supplier.CatalogExchangeOperationMode)
                                 {
-                                    case ExchangeOperationMode.Fetch:
+                                    case ExchangeOperationMode.DataFetch:
                                         articles = this.ProcessFetch(
                                             supplier,
                                             calculationService,
@@ -253,7 +253,7 @@ namespace Torlenex.Projects.SupplyConnect
                                             out sourceService);
                                         break;
 
-                                    case ExchangeOperationMode.Sync:
+                                    case ExchangeOperationMode.DataSync:
                                     case ExchangeOperationMode.SyncSplitted:
                                         articles = this.ProcessSync(
                                             supplier,
@@ -264,7 +264,7 @@ namespace Torlenex.Projects.SupplyConnect
                                             out sourceService);
                                         break;
 
-                                    case ExchangeOperationMode.None:
+                                    case ExchangeOperationMode.NotSupported:
                                         logger.InfoFormat(
                                             "Nicht Unterstützter OperationsModus. Bitte Einstellungen Prüfen und erneut Speichern. Abbruch");
                                         logSession.LogWarning(
@@ -448,7 +448,7 @@ namespace Torlenex.Projects.SupplyConnect
             }
 
             // This method is only for Sync and SyncSplitted; Fetch uses ProcessFetch.
-            if (supplier.CatalogExchangeOperationMode != ExchangeOperationMode.Sync
+            if (supplier.CatalogExchangeOperationMode != ExchangeOperationMode.DataSync
                 && supplier.CatalogExchangeOperationMode != ExchangeOperationMode.SyncSplitted)
             {
                 throw new ArgumentException(Resources.VcSupplierArticleDataExchange_ProcessCatalogFetch_Falscher_Abruf_Modus, nameof(supplier.CatalogExchangeOperationMode));
@@ -506,7 +506,7 @@ namespace Torlenex.Projects.SupplyConnect
 
                 // Ids are queried in chunks of 150. For example, 320 ids give 3 queries with 150,
                 // 150 and 20 ids. totalCount accumulates across the calls through ref.
-                var partitions = Torlenex.Utils.LinqExtensions.Partition(supplierIds, 150).ToArray();
+                var partitions = Torlenex.Utils.Linq.EnumerableExtensions.InSetsOf(supplierIds, 150).ToArray();
                 var partitionCount = partitions.Length;
                 if (partitionCount <= 1)
                 {
@@ -622,9 +622,9 @@ namespace Torlenex.Projects.SupplyConnect
                 var categoryFilters = supplier.CategoryFilters.ToArray();
                 var productFilters = supplier.ProductFilters.ToArray();
                 var preProductFilters =
-                    productFilters.Where(x => x.FilterStage == Data.FilterStage.BeforeFetch).ToArray();
+                    productFilters.Where(x => x.FilterStage == Data.FilterStage.PrePlugin).ToArray();
                 var postProductFilters =
-                    productFilters.Where(x => x.FilterStage == Data.FilterStage.AfterFetch).ToArray();
+                    productFilters.Where(x => x.FilterStage == Data.FilterStage.PostPlugin).ToArray();
 
                 var tree = session.Tree;
                 var log = logSession;
@@ -733,6 +733,44 @@ namespace Torlenex.Projects.SupplyConnect
         }
 
         /// <summary>
+        /// Reads the active Wawi articles supplied by the given Wawi suppliers, one product per
+        /// article with its supplier rows, and adds the number of read articles to totalCount.
+        /// </summary>
+        private SalesProduct[] SelectProductsFromWawi(
+            [NotNull] SupplierModel supplier,
+            [CanBeNull] ILieferant jtlSupplier,
+            [NotNull] ISupplyConnectorSourcePlugin sourcePlugin,
+            [NotNull] IJtlWawiDatabaseService jtlWawiDatabaseService,
+            [NotNull] ISalesProductFetchSourceService salesProductSourceService,
+            DateTime start,
+            [NotNull] int[] supplierIds,
+            ref int totalCount)
+        {
+            using (var wawiContext = jtlWawiDatabaseService.GetElementByTenant<IProductService>(this.Tenant))
+            {
+                var articles = wawiContext.LieferArtikel
+                                          .AsQueryable()
+                                          .Where(x => x.Artikel.Aktiv && supplierIds.Contains(x.LieferantId))
+                                          .ToArray()
+                                          .GroupBy(x => x.Artikel)
+                                          .ToArray();
+                totalCount += articles.Length;
+                var count = 0;
+                var total = totalCount;
+                var additionalFields = salesProductSourceService.AdditionalIdentifierFields.ToArray();
+                return articles.Select(x => this.TransformProduct(x, additionalFields))
+                               .Where(x => x != null)
+                               .Select(
+                                   x =>
+                                   {
+                                       this.OnProgressChanged(supplier, ++count, total, start, "Daten aus Wawi abrufen: ");
+                                       return x;
+                                   })
+                           .ToArray();
+            }
+        }
+
+        /// <summary>
         /// Builds a SalesProduct from one Wawi article and its supplier rows. Empty Wawi fields
         /// leave the product's defaults in place instead of overwriting them.
         /// </summary>
@@ -832,7 +870,7 @@ namespace Torlenex.Projects.SupplyConnect
                 throw new ArgumentNullException(nameof(supplier));
             }
 
-            if (supplier.CatalogExchangeOperationMode != ExchangeOperationMode.Fetch)
+            if (supplier.CatalogExchangeOperationMode != ExchangeOperationMode.DataFetch)
             {
                 throw new ArgumentException(
                     Resources
@@ -919,8 +957,8 @@ namespace Torlenex.Projects.SupplyConnect
                     var categoryFilters = supplier.CategoryFilters.ToArray();
                     var productFilters = supplier.ProductFilters.ToArray();
                     var preProductFilters =
-                        productFilters.Where(x => x.FilterStage == Data.FilterStage.BeforeFetch).ToArray();
-                    var postProductFilters = productFilters.Where(x => x.FilterStage == Data.FilterStage.AfterFetch).ToArray();
+                        productFilters.Where(x => x.FilterStage == Data.FilterStage.PrePlugin).ToArray();
+                    var postProductFilters = productFilters.Where(x => x.FilterStage == Data.FilterStage.PostPlugin).ToArray();
 
                     var tree = session.Tree;
                     var log = logSession;
@@ -1164,7 +1202,7 @@ namespace Torlenex.Projects.SupplyConnect
             var tt = DateTime.Now;
             // Progress is posted through Task.Run so a slow progress consumer does not stall the
             // store service. Its returned task is what the async handler awaits.
-            AsyncEventHandler<ProgressChangedEventArgs> handler = (sender, args) =>
+            Torlenex.Utils.Service.AsyncEventHandler<ProgressChangedEventArgs> handler = (sender, args) =>
                 {
                     return Task.Run(
                         () =>
@@ -1445,11 +1483,11 @@ namespace Torlenex.Projects.SupplyConnect
                 // here and aborts the whole fetch query.
                 switch (supplier.DefaultCategoryPolicy)
                 {
-                    case DefaultCategoryPolicy.OnlyIncludeProductsInFilteredCategories:
+                    case DefaultCategoryPolicy.ExcludeOthers:
                         mode = "Nur Ausgewählte";
                         break;
 
-                    case DefaultCategoryPolicy.ExcludeProductsInFilteredCategories:
+                    case DefaultCategoryPolicy.ExcludeSelected:
                         mode = "Ausgewählte ausschließen";
                         break;
 
@@ -1686,7 +1724,7 @@ namespace Torlenex.Projects.SupplyConnect
             // true and can only turn false through the AND. In the exclude mode it starts false
             // and can only turn true through the OR. With no usable filters, the include-only mode
             // drops every product and the exclude mode keeps every one.
-            var ret = supplier.DefaultCategoryPolicy == DefaultCategoryPolicy.OnlyIncludeProductsInFilteredCategories;
+            var ret = supplier.DefaultCategoryPolicy == DefaultCategoryPolicy.ExcludeOthers;
 
             foreach (var filter in categoryFilters)
             {
@@ -1704,7 +1742,7 @@ namespace Torlenex.Projects.SupplyConnect
                 if (string.IsNullOrWhiteSpace(filter.DescriptionContains))
                 {
                     if (supplier.DefaultCategoryPolicy
-                        == DefaultCategoryPolicy.ExcludeProductsInFilteredCategories)
+                        == DefaultCategoryPolicy.ExcludeSelected)
                     {
                         // Categories holds full path strings, so the match is on the exact path
                         // returned by FindPath, not on a prefix.
@@ -1717,7 +1755,7 @@ namespace Torlenex.Projects.SupplyConnect
                         }
                     }
                     else if (supplier.DefaultCategoryPolicy
-                             == DefaultCategoryPolicy.OnlyIncludeProductsInFilteredCategories)
+                             == DefaultCategoryPolicy.ExcludeOthers)
                     {
                         var cur = !article.Categories.Contains(path);
 
@@ -1731,7 +1769,7 @@ namespace Torlenex.Projects.SupplyConnect
                 else
                 {
                     if (supplier.DefaultCategoryPolicy
-                        == DefaultCategoryPolicy.ExcludeProductsInFilteredCategories)
+                        == DefaultCategoryPolicy.ExcludeSelected)
                     {
                         var cur =
                             article.Categories.Contains(path) && article.Description
@@ -1745,7 +1783,7 @@ namespace Torlenex.Projects.SupplyConnect
                         }
                     }
                     else if (supplier.DefaultCategoryPolicy
-                             == DefaultCategoryPolicy.OnlyIncludeProductsInFilteredCategories)
+                             == DefaultCategoryPolicy.ExcludeOthers)
                     {
                         var cur = !article.Categories.Contains(path) && article.Description
                                                                                .Else(string.Empty)
@@ -1804,11 +1842,11 @@ namespace Torlenex.Projects.SupplyConnect
                                     .Else("<EMPTY>");
                         switch (filter.Expression)
                         {
-                            case ExpressionType.Exists:
+                            case ExpressionType.NotEmpty:
                                 r = r || !string.IsNullOrWhiteSpace(item.ProductIdentifier.Ean.ElseDefault());
                                 break;
 
-                            case ExpressionType.NotExists:
+                            case ExpressionType.Empty:
                                 r = r || string.IsNullOrWhiteSpace(item.ProductIdentifier.Ean.ElseDefault());
                                 break;
 
@@ -1831,28 +1869,28 @@ namespace Torlenex.Projects.SupplyConnect
                             // The comparison is ordinal on strings, not numeric. For example, "10"
                             // sorts before "9" because '1' precedes '9', and a shorter prefix
                             // sorts first.
-                            case ExpressionType.GratterThan:
+                            case ExpressionType.GreaterThan:
                                 r = r || string.Compare(
                                           item.ProductIdentifier.Ean.ElseDefault(),
                                           filter.Value,
                                           StringComparison.Ordinal) > 0;
                                 break;
 
-                            case ExpressionType.LesserThan:
+                            case ExpressionType.LessThan:
                                 r = r || string.Compare(
                                           item.ProductIdentifier.Ean.ElseDefault(),
                                           filter.Value,
                                           StringComparison.Ordinal) < 0;
                                 break;
 
-                            case ExpressionType.GreatherOrEquals:
+                            case ExpressionType.GreaterThanOrEqual:
                                 r = r || string.Compare(
                                           item.ProductIdentifier.Ean.ElseDefault(),
                                           filter.Value,
                                           StringComparison.Ordinal) >= 0;
                                 break;
 
-                            case ExpressionType.LesserOrEquals:
+                            case ExpressionType.LessThanOrEqual:
                                 r = r || string.Compare(
                                           item.ProductIdentifier.Ean.ElseDefault(),
                                           filter.Value,
@@ -1862,18 +1900,18 @@ namespace Torlenex.Projects.SupplyConnect
 
                         break;
 
-                    case FieldType.RecommdedRetailPrice:
+                    case FieldType.RecommendedRetailPrice:
                         // Comparisons use the price Value only, without its purity or currency.
                         value = item.RecommdedRetailPrice
                                     .Select(x => x.Value.ToString(CultureInfo.InvariantCulture))
                                     .Else("<EMPTY>");
                         switch (filter.Expression)
                         {
-                            case ExpressionType.Exists:
+                            case ExpressionType.NotEmpty:
                                 r = r || item.RecommdedRetailPrice.HasValue;
                                 break;
 
-                            case ExpressionType.NotExists:
+                            case ExpressionType.Empty:
                                 r = r || !item.RecommdedRetailPrice.HasValue;
                                 break;
 
@@ -1885,35 +1923,35 @@ namespace Torlenex.Projects.SupplyConnect
                                 r = r || !(item.RecommdedRetailPrice.ElseDefault().Value.Equals(decVal));
                                 break;
 
-                            case ExpressionType.GratterThan:
+                            case ExpressionType.GreaterThan:
                                 r = r || item.RecommdedRetailPrice.ElseDefault().Value > decVal;
                                 break;
 
-                            case ExpressionType.LesserThan:
+                            case ExpressionType.LessThan:
                                 r = r || item.RecommdedRetailPrice.ElseDefault().Value < decVal;
                                 break;
 
-                            case ExpressionType.GreatherOrEquals:
+                            case ExpressionType.GreaterThanOrEqual:
                                 r = r || item.RecommdedRetailPrice.ElseDefault().Value >= decVal;
                                 break;
 
-                            case ExpressionType.LesserOrEquals:
+                            case ExpressionType.LessThanOrEqual:
                                 r = r || item.RecommdedRetailPrice.ElseDefault().Value <= decVal;
                                 break;
                         }
 
                         break;
 
-                    case FieldType.PurchasePrice:
+                    case FieldType.PurchaseNetPrice:
                         value = item.PurchasePrice.Select(x => x.ToString()).Else("<EMPTY>");
 
                         switch (filter.Expression)
                         {
-                            case ExpressionType.Exists:
+                            case ExpressionType.NotEmpty:
                                 r = r || item.PurchasePrice.HasValue;
                                 break;
 
-                            case ExpressionType.NotExists:
+                            case ExpressionType.Empty:
                                 r = r || !item.PurchasePrice.HasValue;
                                 break;
 
@@ -1925,19 +1963,19 @@ namespace Torlenex.Projects.SupplyConnect
                                 r = r || !(item.PurchasePrice.ElseDefault().Equals((PriceEntry)decVal));
                                 break;
 
-                            case ExpressionType.GratterThan:
+                            case ExpressionType.GreaterThan:
                                 r = r || (decimal)item.PurchasePrice.ElseDefault() <= decVal;
                                 break;
 
-                            case ExpressionType.LesserThan:
+                            case ExpressionType.LessThan:
                                 r = r || (decimal)item.PurchasePrice.ElseDefault() >= decVal;
                                 break;
 
-                            case ExpressionType.GreatherOrEquals:
+                            case ExpressionType.GreaterThanOrEqual:
                                 r = r || (decimal)item.PurchasePrice.ElseDefault() < decVal;
                                 break;
 
-                            case ExpressionType.LesserOrEquals:
+                            case ExpressionType.LessThanOrEqual:
                                 r = r || (decimal)item.PurchasePrice.ElseDefault() >= decVal;
                                 break;
                         }
@@ -1950,11 +1988,11 @@ namespace Torlenex.Projects.SupplyConnect
 
                         switch (filter.Expression)
                         {
-                            case ExpressionType.Exists:
+                            case ExpressionType.NotEmpty:
                                 r = r || !string.IsNullOrWhiteSpace(item.Description.ElseDefault());
                                 break;
 
-                            case ExpressionType.NotExists:
+                            case ExpressionType.Empty:
                                 r = r || string.IsNullOrWhiteSpace(item.Description.ElseDefault());
                                 break;
 
@@ -1974,28 +2012,28 @@ namespace Torlenex.Projects.SupplyConnect
                                 r = r || item.Description.Else(string.Empty).Equals(filter.Value);
                                 break;
 
-                            case ExpressionType.GratterThan:
+                            case ExpressionType.GreaterThan:
                                 r = r || string.Compare(
                                           item.Description.Else(string.Empty),
                                           filter.Value,
                                           StringComparison.Ordinal) > 0;
                                 break;
 
-                            case ExpressionType.LesserThan:
+                            case ExpressionType.LessThan:
                                 r = r || string.Compare(
                                           item.Description.Else(string.Empty),
                                           filter.Value,
                                           StringComparison.Ordinal) < 0;
                                 break;
 
-                            case ExpressionType.GreatherOrEquals:
+                            case ExpressionType.GreaterThanOrEqual:
                                 r = r || string.Compare(
                                           item.Description.Else(string.Empty),
                                           filter.Value,
                                           StringComparison.Ordinal) >= 0;
                                 break;
 
-                            case ExpressionType.LesserOrEquals:
+                            case ExpressionType.LessThanOrEqual:
                                 r = r || string.Compare(
                                           item.Description.Else(string.Empty),
                                           filter.Value,
@@ -2005,18 +2043,18 @@ namespace Torlenex.Projects.SupplyConnect
 
                         break;
 
-                    case FieldType.Images:
+                    case FieldType.ImageCount:
                         // Image filters use the whole-number parse of Value, so "2.5" fails to
                         // parse and compares as 0.
                         value = item.Images.Count.ToString(CultureInfo.InvariantCulture);
 
                         switch (filter.Expression)
                         {
-                            case ExpressionType.Exists:
+                            case ExpressionType.NotEmpty:
                                 r = r || item.Images.Any();
                                 break;
 
-                            case ExpressionType.NotExists:
+                            case ExpressionType.Empty:
                                 r = r || !item.Images.Any();
                                 break;
 
@@ -2028,19 +2066,19 @@ namespace Torlenex.Projects.SupplyConnect
                                 r = r || item.Images.Count.Equals(intVal);
                                 break;
 
-                            case ExpressionType.GratterThan:
+                            case ExpressionType.GreaterThan:
                                 r = r || item.Images.Count > intVal;
                                 break;
 
-                            case ExpressionType.LesserThan:
+                            case ExpressionType.LessThan:
                                 r = r || item.Images.Count < intVal;
                                 break;
 
-                            case ExpressionType.GreatherOrEquals:
+                            case ExpressionType.GreaterThanOrEqual:
                                 r = r || item.Images.Count >= intVal;
                                 break;
 
-                            case ExpressionType.LesserOrEquals:
+                            case ExpressionType.LessThanOrEqual:
                                 r = r || item.Images.Count <= intVal;
                                 break;
                         }

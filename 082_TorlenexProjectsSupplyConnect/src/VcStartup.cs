@@ -20,6 +20,7 @@ using Torlenex.Projects.SupplyConnect.Storage.Repository;
 using Torlenex.Projects.SupplyConnect.ViewModels;
 using Torlenex.Utils;
 using Torlenex.Utils.PluginSystem;
+using IPluginService = Torlenex.Projects.SupplyConnect.Services.IPluginService;
 using Torlenex.Utils.Service;
 using Torlenex.Utils.Service.ErrorReporting;
 

@@ -131,7 +131,7 @@ namespace Torlenex.Projects.SupplyConnect
 		private SupplierProduct[] ProcessSupplierFetch([NotNull] SupplierModel supplier, ICalculationService calculationService, ILieferant jtlSupplier, IStorageLogSession logSession, ISupplyConnectorSourcePlugin sourcePlugin, out ISourceService sourceService)
 		{
 			if (supplier == null) throw new ArgumentNullException(nameof(supplier));
-			if (supplier.StockExchangeOperationMode != ExchangeOperationMode.Fetch) throw new ArgumentException(Resources.VcSupplierArticleDataExchange_ProcessSupplierFetch_Falscher_Abruf_Modus, nameof(SupplierModel.StockExchangeOperationMode));
+			if (supplier.StockExchangeOperationMode != ExchangeOperationMode.DataFetch) throw new ArgumentException(Resources.VcSupplierArticleDataExchange_ProcessSupplierFetch_Falscher_Abruf_Modus, nameof(SupplierModel.StockExchangeOperationMode));
 
 			var supplierProductSourceService = supplier.GetDependencyResolver().TryResolve<ISupplierProductSourceService>(supplier.Id);
 			sourceService = supplierProductSourceService;
@@ -227,7 +227,7 @@ namespace Torlenex.Projects.SupplyConnect
 					}
 					catch (AggregateException ex)
 					{
-						logSession.LogError($@"Fehler beim Datenaburf, '{ex.Message}'", exception: ex);
+						logSession.LogError($@"Fehler beim Datenaburf, '{ex.Message}'", ex: ex);
 						logger.ErrorFormat(@"Fehler beim Datenabruf, " + ex.Message, ex);
 						foreach (var innerException in ex.InnerExceptions)
 						{
@@ -244,7 +244,7 @@ namespace Torlenex.Projects.SupplyConnect
 		private SupplierProduct[] ProcessSupplierSync(SupplierModel supplier, ICalculationService calculationService, ILieferant jtlSupplier, IStorageLogSession logSession, ISupplyConnectorSourcePlugin sourcePlugin, out ISourceService sourceService)
 		{
 			if (supplier == null) throw new ArgumentNullException(nameof(supplier));
-			if (supplier.StockExchangeOperationMode != ExchangeOperationMode.Sync && supplier.StockExchangeOperationMode != ExchangeOperationMode.SyncAndSend) throw new ArgumentException(Resources.VcSupplierArticleDataExchange_ProcessSupplierFetch_Falscher_Abruf_Modus, nameof(SupplierModel.StockExchangeOperationMode));
+			if (supplier.StockExchangeOperationMode != ExchangeOperationMode.DataSync && supplier.StockExchangeOperationMode != ExchangeOperationMode.SyncAndSend) throw new ArgumentException(Resources.VcSupplierArticleDataExchange_ProcessSupplierFetch_Falscher_Abruf_Modus, nameof(SupplierModel.StockExchangeOperationMode));
 
 			var supplierProductSourceService = supplier.GetDependencyResolver().TryResolve<ISupplierProductFetchSourceService>(supplier.Id);
 			sourceService = supplierProductSourceService;
@@ -280,7 +280,7 @@ namespace Torlenex.Projects.SupplyConnect
 					// read; in Sync mode the filter narrows to the matched Wawi supplier unless
 					// the plugin supports several suppliers.
 					var filter = (Expression<Func<ILieferArtikel, bool>>)(x => x.Artikel.Aktiv);
-					if (supplier.StockExchangeOperationMode == ExchangeOperationMode.Sync)
+					if (supplier.StockExchangeOperationMode == ExchangeOperationMode.DataSync)
 					{
 						if (sourcePlugin.SupportedSourceFeatures.Contains(SupplyConnectFeature.MultiSupplierSupport))
 							filter = x => x.Artikel.Aktiv;
@@ -382,7 +382,7 @@ namespace Torlenex.Projects.SupplyConnect
 				}
 				catch (AggregateException ex)
 				{
-					logSession.LogError("Fehler beim Datenaburf, '{0}'", exception: ex, ex.Flatten());
+					logSession.LogError("Fehler beim Datenaburf, '{0}'", ex: ex, ex.Flatten());
 					logger.ErrorFormat(@"Fehler beim Datenabruf, {0}", ex, ex.Flatten());
 					foreach (var innerException in ex.InnerExceptions)
 					{
@@ -487,7 +487,7 @@ namespace Torlenex.Projects.SupplyConnect
 			{
 				using (var logService = this.GetDependencyResolver().Resolve<IStorageLogService>())
 				{
-					using (var logSession = logService.StartSupplierProductSession($"Sc QuickSync Syncing Lieferant: {supplier.Name}", tags: new[] { "Supply-Connect", "QuickSync", Tenant, supplier.Name }))
+					using (var logSession = logService.StartSupplierProductSession($"Sc QuickSync Syncing Lieferant: {supplier.Name}", keywords: new[] { "Supply-Connect", "QuickSync", Tenant, supplier.Name }))
 					{
 						try
 						{
@@ -528,15 +528,15 @@ namespace Torlenex.Projects.SupplyConnect
 							ISourceService sourceService;
 							switch (supplier.StockExchangeOperationMode)
 							{
-								case ExchangeOperationMode.Fetch:
+								case ExchangeOperationMode.DataFetch:
 									vendorArticles = this.ProcessSupplierFetch(supplier, calculationService, jtlSupplier, logSession, sourcePlugin, out sourceService);
 									break;
-								case ExchangeOperationMode.Sync:
+								case ExchangeOperationMode.DataSync:
 								case ExchangeOperationMode.SyncAndSend:
 									vendorArticles = this.ProcessSupplierSync(supplier, calculationService, jtlSupplier, logSession, sourcePlugin, out sourceService);
 									break;
 
-								case ExchangeOperationMode.None:
+								case ExchangeOperationMode.NotSupported:
 									logger.InfoFormat("Nicht Unterstützter OperationsModus. Bitte Einstellungen Prüfen und erneut Speichern. Abbruch");
 									logSession.LogWarning($"Nicht Unterstützter OperationsModus. Bitte Einstellungen Prüfen und erneut Speichern. Abbruch");
 									return;
@@ -579,7 +579,7 @@ namespace Torlenex.Projects.SupplyConnect
 						}
 						catch (Exception ex)
 						{
-							logSession.LogError("Fehler in der Verarbeitung beim Lieferanten: {0}", exception: ex, ex.Flatten());
+							logSession.LogError("Fehler in der Verarbeitung beim Lieferanten: {0}", ex: ex, ex.Flatten());
 							logger.ErrorFormat("Fehler in der Verarbeitung beim Lieferanten {1}: {0}", ex, ex.Message, supplier.Name);
 							throw;
 						}
@@ -731,7 +731,7 @@ namespace Torlenex.Projects.SupplyConnect
 
 				// Progress events are forwarded on a separate task so the store service is not
 				// held up by progress reporting; the handler is detached after saving.
-				AsyncEventHandler<ProgressChangedEventArgs> tmp = (sender, args) =>
+				Torlenex.Utils.Service.AsyncEventHandler<ProgressChangedEventArgs> tmp = (sender, args) =>
 					Task.Run(() => { this.OnProgressChanged(supplier, args.Percent.GetValueOrDefault(), args.RemainingTime, "Speichere Daten", false); });
 				storageService.ProgressChanged += tmp;
 

@@ -57,6 +57,8 @@ internal class NetStockCsvControlFileWriterService : NetStockCsvControlFileWrite
 
             // FileMode.Create overwrites an existing control file of the same name.
             var file = new FileInfo(Path.Combine(path, metaDataFactory.FileName));
+            // The trigger folder is not part of every export folder, so it is created on first use.
+            file.Directory.Create();
             using Stream stream = file.Open(FileMode.Create);
             using TextWriter textWriter = TextWriter.Synchronized(new StreamWriter(stream));
             using var csvWriter = metaDataFactory.CreateWriter(textWriter, default);

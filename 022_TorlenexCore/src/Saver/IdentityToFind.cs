@@ -42,7 +42,27 @@ namespace Torlenex.Core.Saver
         /// Matches on an additional identifier.
         /// </summary>
         [Display(ResourceType = typeof(Properties.Resources), Name = "IdentityToFind_AdditionalIdentifier_Name", Description = "IdentityToFind_AdditionalIdentifier_Description")]
-        AdditionalIdentifier
+        AdditionalIdentifier,
+        // The names the supplier-source plug-ins match on (stock importer, SoftCarrier); kept apart from the ones above
+        // because the importers store the chosen name as text.
+        ArticleNumber,
+        Manufacturer,
+        ManufactorNumber,
+        SupplierNumber,
+        OwnNumber,
+        Name,
+        ProductId,
+        UPC,
+        ProductIdentifier,
+        EbayProductId,
+        ISBN,
+        ASIN,
+        Article,
+        Item,
+        SupplierArticle,
+        Sku,
+        Gtin,
+        SuppliernumberAndSupplierId
         //ReSharper restore InconsistentNaming
     }
 }

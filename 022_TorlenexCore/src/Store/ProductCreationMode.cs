@@ -20,6 +20,10 @@ namespace Torlenex.Core.Store
 
         /// <summary>Update only existing products</summary>
         [Display(ResourceType = typeof(Resources), Name = nameof(Resources.ProductCreationMode_UpdateOnlyExistingProducts_Name), Description = nameof(Resources.ProductCreationMode_UpdateOnlyExistingProducts_Description))]
-        UpdateOnlyExistingProducts = 2
+        UpdateOnlyExistingProducts = 2,
+        /// <summary>Leaves the creation strategy to the vendor's catalog data</summary>
+        VendorDefaultStrategy = 3,
+        /// <summary>Creates a default product for each sub product of the vendor's catalog data</summary>
+        DefaultForEachSubProduct = 4
     }
 }

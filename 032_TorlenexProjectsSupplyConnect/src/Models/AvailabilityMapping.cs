@@ -18,6 +18,14 @@ namespace Torlenex.Projects.SupplyConnect.Models
         public static readonly AvailabilityMapping ExpectedDelivery = new AvailabilityMapping(Guid.Parse("2608733E-35BE-429A-8B9D-BBD22F5958CE"), GetString("ExpectedDeliveryName"), GetString("ExpectedDeliveyDescription"), decimal.Zero, 100, true);
         public static readonly AvailabilityMapping PreOrder = new AvailabilityMapping(Guid.Parse("0DBE3AB9-19E8-47C0-BC10-5C02F041129F"), GetString("PreOrderName"), GetString("PreOrderDescription"), decimal.Zero, 100, true);
 
+        /// <summary>
+        /// A state that a source defines itself (not one of the defaults); a missing sort counts as 0.
+        /// </summary>
+        public AvailabilityMapping(Guid typeId, string name, string description, decimal defaultStock, int? sort)
+            : this(typeId, name, description, defaultStock, sort.GetValueOrDefault(), false)
+        {
+        }
+
         private AvailabilityMapping(Guid typeId, string name, string description, decimal defaultStock, int sort, bool isDefault)
         {
             // GetString returns null for missing or empty texts, so a missing resource for a name

@@ -90,6 +90,7 @@ namespace Torlenex.Projects.SupplyConnect.Plugins
         /// CatalogDataSync and StockSync sit in the upper bits, 256 and 512.
         /// </summary>
         CatalogDataSync = 256,
-        StockSync = 512
+        StockSync = 512,
+        SupportsCampaignExport = 1024
     }
 }

@@ -17,6 +17,13 @@ namespace Torlenex.Utils.Collection
             return new Catel.DisposableToken(this, null, x => _lock.ExitReadLock());
         }
 
+        /// <summary>Holds the write lock until the returned scope is disposed, so several calls run as one write.</summary>
+        public IDisposable EnterWriteScope()
+        {
+            _lock.EnterWriteLock();
+            return new Catel.DisposableToken(this, null, x => _lock.ExitWriteLock());
+        }
+
         protected T Read<T>(Func<T> read)
         {
             _lock.EnterReadLock();

@@ -33,24 +33,24 @@ namespace Torlenex.Projects.SupplyConnect.Migrations
             // newsequentialid() is only a column default. Existing rows keep their Id values, so
             // the links to them stay valid when the foreign keys are added back. Inserts that
             // supply their own Id bypass the default.
-            this.AlterColumn("Torlenex.VcCategoryFilters", "Id", c => c.Guid(nullable: false, identity: false, defaultSql: "newsequentialid()"));
-            this.AlterColumn("Torlenex.VcVendors", "Id", c => c.Guid(nullable: false, identity: false, defaultSql: "newsequentialid()"));
-            this.AlterColumn("Torlenex.VcDeliveryStateMappings", "Id", c => c.Guid(nullable: false, identity: false, defaultSql: "newsequentialid()"));
-            this.AlterColumn("Torlenex.VcPlugins", "Id", c => c.Guid(nullable: false, identity: false, defaultSql: "newsequentialid()"));
-            this.AlterColumn("Torlenex.VcPluginProperties", "Id", c => c.Guid(nullable: false, identity: false, defaultSql: "newsequentialid()"));
-            this.AlterColumn("Torlenex.VcPriceCalculations", "Id", c => c.Guid(nullable: false, identity: false, defaultSql: "newsequentialid()"));
-            this.AlterColumn("Torlenex.VcPriceBeatifiers", "Id", c => c.Guid(nullable: false, identity: false, defaultSql: "newsequentialid()"));
-            this.AlterColumn("Torlenex.VcProductFilters", "Id", c => c.Guid(nullable: false, identity: false, defaultSql: "newsequentialid()"));
+            this.AlterColumn("Torlenex.VcCategoryFilters", "Id", c => c.Guid(nullable: false, identity: false, defaultValueSql: "newsequentialid()"));
+            this.AlterColumn("Torlenex.VcVendors", "Id", c => c.Guid(nullable: false, identity: false, defaultValueSql: "newsequentialid()"));
+            this.AlterColumn("Torlenex.VcDeliveryStateMappings", "Id", c => c.Guid(nullable: false, identity: false, defaultValueSql: "newsequentialid()"));
+            this.AlterColumn("Torlenex.VcPlugins", "Id", c => c.Guid(nullable: false, identity: false, defaultValueSql: "newsequentialid()"));
+            this.AlterColumn("Torlenex.VcPluginProperties", "Id", c => c.Guid(nullable: false, identity: false, defaultValueSql: "newsequentialid()"));
+            this.AlterColumn("Torlenex.VcPriceCalculations", "Id", c => c.Guid(nullable: false, identity: false, defaultValueSql: "newsequentialid()"));
+            this.AlterColumn("Torlenex.VcPriceBeatifiers", "Id", c => c.Guid(nullable: false, identity: false, defaultValueSql: "newsequentialid()"));
+            this.AlterColumn("Torlenex.VcProductFilters", "Id", c => c.Guid(nullable: false, identity: false, defaultValueSql: "newsequentialid()"));
             // Primary keys are restored as clustered keys. They must exist before the foreign keys
             // below can reference them.
-            this.AddPrimaryKey("Torlenex.VcCategoryFilters", "Id", true);
-            this.AddPrimaryKey("Torlenex.VcVendors", "Id", true);
-            this.AddPrimaryKey("Torlenex.VcDeliveryStateMappings", "Id", true);
-            this.AddPrimaryKey("Torlenex.VcPlugins", "Id", true);
-            this.AddPrimaryKey("Torlenex.VcPluginProperties", "Id", true);
-            this.AddPrimaryKey("Torlenex.VcPriceCalculations", "Id", true);
-            this.AddPrimaryKey("Torlenex.VcPriceBeatifiers", "Id", true);
-            this.AddPrimaryKey("Torlenex.VcProductFilters", "Id", true);
+            this.AddPrimaryKey("Torlenex.VcCategoryFilters", "Id", clustered: true);
+            this.AddPrimaryKey("Torlenex.VcVendors", "Id", clustered: true);
+            this.AddPrimaryKey("Torlenex.VcDeliveryStateMappings", "Id", clustered: true);
+            this.AddPrimaryKey("Torlenex.VcPlugins", "Id", clustered: true);
+            this.AddPrimaryKey("Torlenex.VcPluginProperties", "Id", clustered: true);
+            this.AddPrimaryKey("Torlenex.VcPriceCalculations", "Id", clustered: true);
+            this.AddPrimaryKey("Torlenex.VcPriceBeatifiers", "Id", clustered: true);
+            this.AddPrimaryKey("Torlenex.VcProductFilters", "Id", clustered: true);
             // Parent keys are recreated before child links. Every referenced table, including
             // VcPlugins and VcPriceCalculations, has its primary key again at this point.
             this.AddForeignKey("Torlenex.VcCategoryFilters", "Vendor_Id", "Torlenex.VcVendors", "Id", cascadeDelete: true);
@@ -102,14 +102,14 @@ namespace Torlenex.Projects.SupplyConnect.Migrations
             this.AlterColumn("Torlenex.VcVendors", "Id", c => c.Guid(nullable: false, identity: true));
             this.AlterColumn("Torlenex.VcCategoryFilters", "Id", c => c.Guid(nullable: false, identity: true));
             // Primary keys come back before any foreign key that references them.
-            this.AddPrimaryKey("Torlenex.VcProductFilters", "Id", true);
-            this.AddPrimaryKey("Torlenex.VcPriceBeatifiers", "Id", true);
-            this.AddPrimaryKey("Torlenex.VcPriceCalculations", "Id", true);
-            this.AddPrimaryKey("Torlenex.VcPluginProperties", "Id", true);
-            this.AddPrimaryKey("Torlenex.VcPlugins", "Id", true);
-            this.AddPrimaryKey("Torlenex.VcDeliveryStateMappings", "Id", true);
-            this.AddPrimaryKey("Torlenex.VcVendors", "Id", true);
-            this.AddPrimaryKey("Torlenex.VcCategoryFilters", "Id", true);
+            this.AddPrimaryKey("Torlenex.VcProductFilters", "Id", clustered: true);
+            this.AddPrimaryKey("Torlenex.VcPriceBeatifiers", "Id", clustered: true);
+            this.AddPrimaryKey("Torlenex.VcPriceCalculations", "Id", clustered: true);
+            this.AddPrimaryKey("Torlenex.VcPluginProperties", "Id", clustered: true);
+            this.AddPrimaryKey("Torlenex.VcPlugins", "Id", clustered: true);
+            this.AddPrimaryKey("Torlenex.VcDeliveryStateMappings", "Id", clustered: true);
+            this.AddPrimaryKey("Torlenex.VcVendors", "Id", clustered: true);
+            this.AddPrimaryKey("Torlenex.VcCategoryFilters", "Id", clustered: true);
             // The delete behaviour matches Up. VcPluginProperties again gets no cascade on either
             // link, so a vendor delete never reaches those rows by two paths.
             this.AddForeignKey("Torlenex.VcPriceBeatifiers", "Calculation_Id", "Torlenex.VcPriceCalculations", "Id", cascadeDelete: true);

@@ -6,6 +6,7 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using Common.Logging;
+using Catel;
 using Torlenex.Projects.SupplyConnect.Data;
 using Torlenex.Projects.SupplyConnect.Models;
 using Torlenex.Projects.SupplyConnect.Plugins;

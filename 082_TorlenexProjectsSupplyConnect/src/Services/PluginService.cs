@@ -101,11 +101,11 @@ namespace Torlenex.Projects.SupplyConnect.Services
                     {
                         // Guid.Parse throws on a malformed product id; the outer catch then
                         // records the plugin as failed instead of stopping discovery.
-                        var guid = Guid.Parse(vendorSourcePlugin.LicenseToken.ProductId);
+                        var guid = Guid.Parse(plugin.LicenseToken.ProductId);
 
                         try
                         {
-                            license = LicenseHelper.FindLicense(guid, vendorSourcePlugin.LicenseToken.PublicKey);
+                            license = LicenseHelper.FindLicense(guid, plugin.LicenseToken.PublicKey);
                             if (license is null)
                             {
                                 isLicensed = false;

@@ -191,7 +191,7 @@ namespace Torlenex.Projects.SupplyConnect.ViewModels
                 // starting another run.
                 switch (StartProcessingViewModel.Trigger.GetState())
                 {
-                    case TriggerState.Deleted:
+                    case TriggerState.None:
                         Status = _states.ElementFor(ProcessingState.Sleep);
                         break;
                     case TriggerState.Complete:

@@ -223,15 +223,15 @@ namespace Torlenex.Projects.SupplyConnect.ViewModels
                 if (FilterByEmptyEan)
                 {
                     this.Models.Add(new ProductFilterModel {
-                        Expression = ExpressionType.IsNull,
+                        Expression = ExpressionType.Empty,
                         FieldType = FieldType.Ean });
                 }
                 if (FilterByEmptyDescription)
                 {
                     this.Models.Add(new ProductFilterModel
                     {
-                        Expression = ExpressionType.IsNull,
-                        FieldType = FieldType.LanguageView_CultureDescription,
+                        Expression = ExpressionType.Empty,
+                        FieldType = FieldType.Description,
                     });
                 }
 
@@ -245,7 +245,7 @@ namespace Torlenex.Projects.SupplyConnect.ViewModels
                         Expression = ExpressionType.Equals,
                         FieldType = FieldType.ImageCount,
                         Value = "0",
-                        FilterStage = FilterStage.EvaluateInMemory
+                        FilterStage = FilterStage.PostPlugin
                     });
                 }
 
@@ -256,9 +256,9 @@ namespace Torlenex.Projects.SupplyConnect.ViewModels
                 {
                     this.Models.Add(new ProductFilterModel
                     {
-                        Expression = ExpressionType.GreaterOrEqual,
-                        FieldType = FieldType.PurchasePriceNet,
-                        FilterStage = FilterStage.EvaluateInMemory,
+                        Expression = ExpressionType.GreaterThanOrEqual,
+                        FieldType = FieldType.PurchaseNetPrice,
+                        FilterStage = FilterStage.PostPlugin,
                         Value = this.MinPurchasePriceNet.GetValueOrDefault().ToString(CultureInfo.InvariantCulture),
                     });
                 }
@@ -267,9 +267,9 @@ namespace Torlenex.Projects.SupplyConnect.ViewModels
                 {
                     this.Models.Add(new ProductFilterModel
                     {
-                        Expression = ExpressionType.LessOrEqual,
-                        FieldType = FieldType.PurchasePriceNet,
-                        FilterStage = FilterStage.EvaluateInMemory,
+                        Expression = ExpressionType.LessThanOrEqual,
+                        FieldType = FieldType.PurchaseNetPrice,
+                        FilterStage = FilterStage.PostPlugin,
                         Value = this.MaxPurchasePriceNet.GetValueOrDefault().ToString(CultureInfo.InvariantCulture),
                     });
                 }
@@ -278,9 +278,9 @@ namespace Torlenex.Projects.SupplyConnect.ViewModels
                 {
                     this.Models.Add(new ProductFilterModel
                     {
-                        Expression = ExpressionType.GreaterOrEqual,
-                        FieldType = FieldType.RecommdedRetailPrice,
-                        FilterStage = FilterStage.EvaluateInMemory,
+                        Expression = ExpressionType.GreaterThanOrEqual,
+                        FieldType = FieldType.RecommendedRetailPrice,
+                        FilterStage = FilterStage.PostPlugin,
                         Value = this.MinRecommdedRetailPrice.GetValueOrDefault().ToString(CultureInfo.InvariantCulture),
                     });
                 }
@@ -289,9 +289,9 @@ namespace Torlenex.Projects.SupplyConnect.ViewModels
                 {
                     this.Models.Add(new ProductFilterModel
                     {
-                        Expression = ExpressionType.LessOrEqual,
-                        FieldType = FieldType.RecommdedRetailPrice,
-                        FilterStage = FilterStage.EvaluateInMemory,
+                        Expression = ExpressionType.LessThanOrEqual,
+                        FieldType = FieldType.RecommendedRetailPrice,
+                        FilterStage = FilterStage.PostPlugin,
                         Value = this.MaxRecommdedRetailPrice.GetValueOrDefault().ToString(CultureInfo.InvariantCulture),
                     });
                 }
@@ -307,8 +307,8 @@ namespace Torlenex.Projects.SupplyConnect.ViewModels
                     {
                         this.Models.Add(new ProductFilterModel
                         {
-                            Expression = ExpressionType.Like,
-                            FieldType = FieldType.LanguageView_CultureDescription,
+                            Expression = ExpressionType.Contains,
+                            FieldType = FieldType.Description,
                             Value = filterRow
                         });
                     }
@@ -326,10 +326,10 @@ namespace Torlenex.Projects.SupplyConnect.ViewModels
         {
             await Task.Run(() =>
             {
-                if (this.Models.Any(x => x.FieldType == FieldType.Ean &&x.Expression == ExpressionType.IsNull))
+                if (this.Models.Any(x => x.FieldType == FieldType.Ean &&x.Expression == ExpressionType.Empty))
                     FilterByEmptyEan = true;
 
-                if (this.Models.Any(x => x.FieldType == FieldType.LanguageView_CultureDescription && x.Expression == ExpressionType.IsNull))
+                if (this.Models.Any(x => x.FieldType == FieldType.Description && x.Expression == ExpressionType.Empty))
                     FilterByEmptyDescription = true;
 
                 if (this.Models.Any(x => x.FieldType == FieldType.ImageCount && x.Expression == ExpressionType.Equals))
@@ -337,7 +337,7 @@ namespace Torlenex.Projects.SupplyConnect.ViewModels
 
                 // SingleOrDefault throws if the list holds more than one matching filter, so the
                 // list must contain at most one min and one max bound per price field.
-                var minPurchasePriceNetModel = this.Models.SingleOrDefault(x => x.FieldType == FieldType.PurchasePriceNet && x.Expression == ExpressionType.GreaterOrEqual);
+                var minPurchasePriceNetModel = this.Models.SingleOrDefault(x => x.FieldType == FieldType.PurchaseNetPrice && x.Expression == ExpressionType.GreaterThanOrEqual);
                 if (minPurchasePriceNetModel != null)
                 {
                     FilterByMinPurchasePriceNet = true;
@@ -349,7 +349,7 @@ namespace Torlenex.Projects.SupplyConnect.ViewModels
                         MinPurchasePriceNet = minPurchasePriceNetValue;
                 }
 
-                var maxPurchasePriceNetModel = this.Models.SingleOrDefault(x => x.FieldType == FieldType.PurchasePriceNet && x.Expression == ExpressionType.LessOrEqual);
+                var maxPurchasePriceNetModel = this.Models.SingleOrDefault(x => x.FieldType == FieldType.PurchaseNetPrice && x.Expression == ExpressionType.LessThanOrEqual);
                 if (maxPurchasePriceNetModel != null)
                 {
                     FilterByMaxPurchasePriceNet = true;
@@ -358,7 +358,7 @@ namespace Torlenex.Projects.SupplyConnect.ViewModels
                         MaxPurchasePriceNet = maxPurchasePriceNetValue;
                 }
 
-                var minRecommdedRetailPriceModel = this.Models.SingleOrDefault(x => x.FieldType == FieldType.RecommdedRetailPrice && x.Expression == ExpressionType.GreaterOrEqual);
+                var minRecommdedRetailPriceModel = this.Models.SingleOrDefault(x => x.FieldType == FieldType.RecommendedRetailPrice && x.Expression == ExpressionType.GreaterThanOrEqual);
                 if (minRecommdedRetailPriceModel != null)
                 {
                     FilterByMinRecommdedRetailPrice = true;
@@ -367,7 +367,7 @@ namespace Torlenex.Projects.SupplyConnect.ViewModels
                         MinRecommdedRetailPrice = minRecommdedRetailPrice;
                 }
 
-                var maxRecommdedRetailPriceModel = this.Models.SingleOrDefault(x => x.FieldType == FieldType.RecommdedRetailPrice && x.Expression == ExpressionType.LessOrEqual);
+                var maxRecommdedRetailPriceModel = this.Models.SingleOrDefault(x => x.FieldType == FieldType.RecommendedRetailPrice && x.Expression == ExpressionType.LessThanOrEqual);
                 if (maxRecommdedRetailPriceModel != null)
                 {
                     FilterByMaxRecommdedRetailPrice = true;
@@ -379,7 +379,7 @@ namespace Torlenex.Projects.SupplyConnect.ViewModels
                 // Puts each Like pattern on its own line, so SaveAsync's CRLF split gives back the
                 // same patterns. AppendLine adds a trailing newline, which the split drops as an
                 // empty entry.
-                var descriptionFilters = this.Models.Where(x => x.FieldType == FieldType.LanguageView_CultureDescription && x.Expression == ExpressionType.Like);
+                var descriptionFilters = this.Models.Where(x => x.FieldType == FieldType.Description && x.Expression == ExpressionType.Contains);
                 System.Text.StringBuilder filterDescrptionStringBuilder = new System.Text.StringBuilder();
                 foreach (var filter in descriptionFilters)
                 {

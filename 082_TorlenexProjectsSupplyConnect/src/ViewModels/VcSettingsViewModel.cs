@@ -296,13 +296,13 @@ namespace Torlenex.Projects.SupplyConnect.ViewModels
                 .CreateTriggerViewModel(_triggerService.CreateTriggerIdentity(string.Format("StockDataTrigger_{{tenant}}"), "SupplyConnectImporter"),
                     _triggerService.CreateJobIdentity("QuickSyncJob", "SupplyConnectImporter"), true,
                     addDataFunc, quickData);
-            // A stored mode other than Legacy is turned into the ByMainScheduler flag once, then
-            // the setting is set to Legacy and saved. Later loads skip this block and use the
+            // A stored mode other than Resetet is turned into the ByMainScheduler flag once, then
+            // the setting is set to Resetet and saved. Later loads skip this block and use the
             // MainByScheduler setting instead.
-            if (Settings.Default.MainExecutionMode != ExecutionMode.Legacy)
+            if (Settings.Default.MainExecutionMode != ExecutionMode.Resetet)
             {
-                ByMainScheduler = Settings.Default.MainExecutionMode == ExecutionMode.Schedule;
-                Settings.Default.MainExecutionMode = ExecutionMode.Legacy;
+                ByMainScheduler = Settings.Default.MainExecutionMode == ExecutionMode.ByCron;
+                Settings.Default.MainExecutionMode = ExecutionMode.Resetet;
                 Settings.Default.Save();
             }
             CatalogDataExchangeActive = true;
@@ -388,11 +388,11 @@ namespace Torlenex.Projects.SupplyConnect.ViewModels
                         if (ByMainScheduler && !string.IsNullOrEmpty(mainTriggerData))
                         {
                             MainScheduler = mainTriggerData;
-                            MainExecutionMode = ExecutionMode.Schedule;
+                            MainExecutionMode = ExecutionMode.ByCron;
                         }
                         else if (ByMainManuel)
                         {
-                            MainExecutionMode = ExecutionMode.Manual;
+                            MainExecutionMode = ExecutionMode.Manuel;
                             // Manual mode clears the stored schedule, so the next load passes no
                             // main trigger configuration.
                             MainScheduler = null;

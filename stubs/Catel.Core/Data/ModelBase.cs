@@ -187,6 +187,12 @@ namespace Catel.Data
                 includeInSerialization, includeInBackup);
         }
 
+        /// <summary>Exact two-argument form, so RegisterProperty("Name", typeof(X)) binds here and not to RegisterProperty&lt;Type&gt;.</summary>
+        public static PropertyData RegisterProperty(string name, Type type)
+        {
+            return RegisterProperty(name, type, (object)null);
+        }
+
         public static PropertyData RegisterProperty(string name, Type type, object defaultValue = null,
             Action<object, AdvancedPropertyChangedEventArgs> propertyChangedEventHandler = null, bool includeInSerialization = true, bool includeInBackup = true)
         {

@@ -15,13 +15,16 @@ namespace Catel.Data
     public class ValidationContext : IValidationContext
     {
         private readonly List<IFieldValidationResult> _fieldValidations;
+        private readonly List<IBusinessRuleValidationResult> _businessRuleValidations;
 
-        public ValidationContext(IEnumerable<IFieldValidationResult> fieldValidations = null)
+        public ValidationContext(IEnumerable<IFieldValidationResult> fieldValidations = null, IEnumerable<IBusinessRuleValidationResult> businessRuleValidations = null)
         {
             _fieldValidations = fieldValidations?.ToList() ?? new List<IFieldValidationResult>();
+            _businessRuleValidations = businessRuleValidations?.ToList() ?? new List<IBusinessRuleValidationResult>();
         }
 
-        public bool HasErrors => _fieldValidations.Any(x => x.ValidationResultType == ValidationResultType.Error);
+        public bool HasErrors => _fieldValidations.Any(x => x.ValidationResultType == ValidationResultType.Error)
+                                 || _businessRuleValidations.Any(x => x.ValidationResultType == ValidationResultType.Error);
 
         public List<IFieldValidationResult> GetFieldValidations() => _fieldValidations.ToList();
     }

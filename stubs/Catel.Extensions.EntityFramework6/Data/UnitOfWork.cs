@@ -3,6 +3,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data.Entity;
+using System.Threading.Tasks;
 using Catel.IoC;
 
 namespace Catel.Data
@@ -58,6 +59,8 @@ namespace Catel.Data
         }
 
         public virtual int SaveChanges() => DbContext.SaveChanges();
+
+        public virtual Task<int> SaveChangesAsync() => DbContext.SaveChangesAsync();
 
         public void Dispose()
         {

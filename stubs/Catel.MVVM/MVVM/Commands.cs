@@ -79,6 +79,12 @@ namespace Catel.MVVM
             _execute = execute;
         }
 
+        /// <summary>A command whose action does not take the parameter.</summary>
+        public Command(Action execute, Func<TParameter, bool> canExecute = null, object tag = null)
+            : this(execute == null ? (Action<TParameter>)null : x => execute(), canExecute, tag)
+        {
+        }
+
         protected override void ExecuteCore(TParameter parameter) => _execute(parameter);
     }
 

@@ -2,7 +2,8 @@
 // Properties are Catel.Core registered properties (PropertyChanged comes from ModelBase). Properties
 // marked [Model] hold models; [ViewModelToModel] properties are read from the model when it is set
 // and written back to it (TwoWay on every change, Explicit on UpdateExplicitViewModelToModelMappings
-// and on save), optionally through a converter. Save validates through ValidateFields first.
+// and on save), optionally through a converter. Save validates through ValidateFields and
+// ValidateBusinessRules first.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -23,6 +24,7 @@ namespace Catel.MVVM
         private readonly HashSet<string> _modelPropertyNames = new HashSet<string>();
         private readonly Dictionary<string, INotifyPropertyChanged> _watchedModels = new Dictionary<string, INotifyPropertyChanged>();
         private readonly List<IFieldValidationResult> _fieldValidationResults = new List<IFieldValidationResult>();
+        private readonly List<IBusinessRuleValidationResult> _businessRuleValidationResults = new List<IBusinessRuleValidationResult>();
         private bool _isMapping;
 
         protected ViewModelBase()
@@ -74,7 +76,8 @@ namespace Catel.MVVM
             }
         }
 
-        public bool HasErrors => _fieldValidationResults.Any(x => x.ValidationResultType == ValidationResultType.Error);
+        public bool HasErrors => _fieldValidationResults.Any(x => x.ValidationResultType == ValidationResultType.Error)
+                                 || _businessRuleValidationResults.Any(x => x.ValidationResultType == ValidationResultType.Error);
 
         /// <summary>Property changes are raised on the UI thread.</summary>
         protected bool DispatchPropertyChangedEvent { get; set; }
@@ -179,13 +182,17 @@ namespace Catel.MVVM
         {
         }
 
+        protected virtual void ValidateBusinessRules(List<IBusinessRuleValidationResult> validationResults)
+        {
+        }
+
         protected virtual void OnViewModelPropertyChanged(IViewModel viewModel, string propertyName)
         {
         }
 
         internal void NotifyViewModelPropertyChanged(IViewModel viewModel, string propertyName) => OnViewModelPropertyChanged(viewModel, propertyName);
 
-        /// <summary>Runs field validation; true when no error is left.</summary>
+        /// <summary>Runs field and business rule validation; true when no error is left.</summary>
         public bool ValidateViewModel(bool force = false)
         {
             if (SuspendValidation && !force)
@@ -197,7 +204,11 @@ namespace Catel.MVVM
             ValidateFields(results);
             _fieldValidationResults.Clear();
             _fieldValidationResults.AddRange(results);
-            OnValidated(new ValidationContext(results));
+            var businessRuleResults = new List<IBusinessRuleValidationResult>();
+            ValidateBusinessRules(businessRuleResults);
+            _businessRuleValidationResults.Clear();
+            _businessRuleValidationResults.AddRange(businessRuleResults);
+            OnValidated(new ValidationContext(results, businessRuleResults));
             return !HasErrors;
         }
 
@@ -208,6 +219,20 @@ namespace Catel.MVVM
 
         public bool Validate(bool force = false) => ValidateViewModel(force);
 
+        /// <summary>Suspends validation until the token is disposed; then validates when <paramref name="validateOnResume"/> is set.</summary>
+        public IDisposable SuspendValidations(bool validateOnResume = true)
+        {
+            var wasSuspended = SuspendValidation;
+            return new DisposableToken(this, x => SuspendValidation = true, x =>
+            {
+                SuspendValidation = wasSuspended;
+                if (validateOnResume)
+                {
+                    ValidateViewModel();
+                }
+            });
+        }
+
         /// <summary>Asks every command of this view model to re-query CanExecute.</summary>
         protected void InvalidateCommands(bool force = false)
         {
@@ -217,6 +242,8 @@ namespace Catel.MVVM
                 (property.GetValue(this) as ICatelCommand)?.RaiseCanExecuteChanged();
             }
         }
+
+        internal void InvalidateViewModelCommands(bool force) => InvalidateCommands(force);
 
         /// <summary>Writes every Explicit mapping from the view model to its model.</summary>
         protected void UpdateExplicitViewModelToModelMappings()

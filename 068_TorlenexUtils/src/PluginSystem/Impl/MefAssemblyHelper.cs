@@ -42,6 +42,11 @@ namespace Torlenex.Utils.PluginSystem.Impl
                 exceptions.Add(ex);
                 catalog?.Dispose();
             }
+            catch (TypeLoadException ex)
+            {
+                exceptions.Add(ex);
+                catalog?.Dispose();
+            }
             catch (ReflectionTypeLoadException ex)
             {
                 // The individual loader exceptions carry the useful type-load causes. The outer

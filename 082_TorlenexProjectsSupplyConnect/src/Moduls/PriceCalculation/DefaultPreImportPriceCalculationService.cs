@@ -65,46 +65,46 @@ namespace Torlenex.Projects.SupplyConnect.Moduls.PriceCalculation
                 // and eBay calculations, and a cleared one is no longer a usable input.
                 switch (this.Supplier.PurchasePriceNetSupplierProductMode)
                 {
-                    case PriceMode.NoOverwrite:
+                    case PriceMode.Ignore:
                         supplierProduct.PurchasePrice = May<PriceEntry>.NoValue;
                         break;
-                    case PriceMode.ImportValue:
+                    case PriceMode.Apply:
                         break;
                     // If the calculation fails, the imported purchase price stays unchanged rather
                     // than being cleared.
-                    case PriceMode.SuppyConnectorDefaultCalculator:
-                        if (calculationService.CalculatePrice(priceVariableToHandover, PriceTarget.PurchasePrice,
+                    case PriceMode.Calculate:
+                        if (calculationService.CalculatePrice(priceVariableToHandover, PriceTarget.PurchasePriceNet,
                             out var returningPriceEntry))
                             supplierProduct.PurchasePrice = returningPriceEntry;
                         break;
                 }
 
-                // Modes without a case here, such as ImportValue, leave the imported retail price
+                // Modes without a case here, such as Apply, leave the imported retail price
                 // untouched.
                 switch (this.Supplier.DefaultVkGrossSupplierProductMode)
                 {
                     // A failed calculation keeps the imported retail price.
-                    case PriceMode.SuppyConnectorDefaultCalculator:
-                        if (calculationService.CalculatePrice(priceVariableToHandover, PriceTarget.RetailPrice,
+                    case PriceMode.Calculate:
+                        if (calculationService.CalculatePrice(priceVariableToHandover, PriceTarget.DefaultVkGross,
                             out var returningPriceEntryRetailPrice))
                             supplierProduct.RetailPrice = returningPriceEntryRetailPrice;
                         break;
-                    case PriceMode.NoOverwrite:
+                    case PriceMode.Ignore:
                         supplierProduct.RetailPrice = May<PriceEntry>.NoValue;
                         break;
                 }
 
-                // Same rules as the retail price: calculate, clear on NoOverwrite, otherwise keep
+                // Same rules as the retail price: calculate, clear on Ignore, otherwise keep
                 // the imported value.
                 switch (this.Supplier.AmazonVkGrossSupplierProductMode)
                 {
-                    case PriceMode.SuppyConnectorDefaultCalculator:
+                    case PriceMode.Calculate:
                         if (calculationService.CalculatePrice(priceVariableToHandover,
-                            PriceTarget.RetailPriceAmazon,
+                            PriceTarget.AmazonVkGross,
                             out var returningPriceEntryAmazonPrice))
                             supplierProduct.AmazonPrice = returningPriceEntryAmazonPrice;
                         break;
-                    case PriceMode.NoOverwrite:
+                    case PriceMode.Ignore:
                         supplierProduct.AmazonPrice = May<PriceEntry>.NoValue;
                         break;
                 }
@@ -112,13 +112,13 @@ namespace Torlenex.Projects.SupplyConnect.Moduls.PriceCalculation
                 // Same rules as the retail price, applied to the eBay price.
                 switch (this.Supplier.EbayVkGrossSupplierProductMode)
                 {
-                    case PriceMode.SuppyConnectorDefaultCalculator:
+                    case PriceMode.Calculate:
                         if (calculationService.CalculatePrice(priceVariableToHandover,
-                            PriceTarget.RetailPriceEbay,
+                            PriceTarget.EbayVkGross,
                             out var returningPriceEntryEbayPrice))
                             supplierProduct.EbayPrice = returningPriceEntryEbayPrice;
                         break;
-                    case PriceMode.NoOverwrite:
+                    case PriceMode.Ignore:
                         supplierProduct.EbayPrice = May<PriceEntry>.NoValue;
                         break;
                 }
@@ -126,7 +126,7 @@ namespace Torlenex.Projects.SupplyConnect.Moduls.PriceCalculation
         }
 
         /// <summary>
-        /// Same steps as the supplier product overload, applied to a sales product; changes to one
+        /// Same steps as the supplier product overload, applied to a sales product under the supplier's sales product modes; changes to one
         /// should be mirrored in the other.
         /// </summary>
         public override Task Process(SalesProduct salesProduct, string tenant,
@@ -149,54 +149,54 @@ namespace Torlenex.Projects.SupplyConnect.Moduls.PriceCalculation
 
                 // Handled before the retail targets because their lazy purchase-price input reads
                 // the value after this step.
-                switch (this.Supplier.PurchasePriceNetSupplierProductMode)
+                switch (this.Supplier.PurchasePriceNetSalesProductMode)
                 {
-                    case PriceMode.NoOverwrite:
+                    case PriceMode.Ignore:
                         salesProduct.PurchasePrice = May<PriceEntry>.NoValue;
                         break;
-                    case PriceMode.ImportValue:
+                    case PriceMode.Apply:
                         break;
-                    case PriceMode.SuppyConnectorDefaultCalculator:
-                        if (calculationService.CalculatePrice(priceVariableToHandover, PriceTarget.PurchasePrice,
+                    case PriceMode.Calculate:
+                        if (calculationService.CalculatePrice(priceVariableToHandover, PriceTarget.PurchasePriceNet,
                             out var returningPriceEntry))
                             salesProduct.PurchasePrice = returningPriceEntry;
                         break;
                 }
 
-                switch (this.Supplier.DefaultVkGrossSupplierProductMode)
+                switch (this.Supplier.DefaultVkGrossSalesProductMode)
                 {
-                    case PriceMode.SuppyConnectorDefaultCalculator:
-                        if (calculationService.CalculatePrice(priceVariableToHandover, PriceTarget.RetailPrice,
+                    case PriceMode.Calculate:
+                        if (calculationService.CalculatePrice(priceVariableToHandover, PriceTarget.DefaultVkGross,
                             out var returningPriceEntryRetailPrice))
                             salesProduct.RetailPrice = returningPriceEntryRetailPrice;
                         break;
-                    case PriceMode.NoOverwrite:
+                    case PriceMode.Ignore:
                         salesProduct.RetailPrice = May<PriceEntry>.NoValue;
                         break;
                 }
 
-                switch (this.Supplier.AmazonVkGrossSupplierProductMode)
+                switch (this.Supplier.AmazonVkGrossSalesProductMode)
                 {
-                    case PriceMode.SuppyConnectorDefaultCalculator:
+                    case PriceMode.Calculate:
                         if (calculationService.CalculatePrice(priceVariableToHandover,
-                            PriceTarget.RetailPriceAmazon,
+                            PriceTarget.AmazonVkGross,
                             out var returningPriceEntryAmazonPrice))
                             salesProduct.AmazonPrice = returningPriceEntryAmazonPrice;
                         break;
-                    case PriceMode.NoOverwrite:
+                    case PriceMode.Ignore:
                         salesProduct.AmazonPrice = May<PriceEntry>.NoValue;
                         break;
                 }
 
-                switch (this.Supplier.EbayVkGrossSupplierProductMode)
+                switch (this.Supplier.EbayVkGrossSalesProductMode)
                 {
-                    case PriceMode.SuppyConnectorDefaultCalculator:
+                    case PriceMode.Calculate:
                         if (calculationService.CalculatePrice(priceVariableToHandover,
-                            PriceTarget.RetailPriceEbay,
+                            PriceTarget.EbayVkGross,
                             out var returningPriceEntryEbayPrice))
                             salesProduct.EbayPrice = returningPriceEntryEbayPrice;
                         break;
-                    case PriceMode.NoOverwrite:
+                    case PriceMode.Ignore:
                         salesProduct.EbayPrice = May<PriceEntry>.NoValue;
                         break;
                 }

@@ -60,7 +60,7 @@ namespace Torlenex.Projects.SupplyConnect.SupplierTab.ViewModels
         {
             await base.InitializeAsync().ConfigureAwait(false);
 
-            var vcSettingsViewModel = ViewModelManager.ActiveViewModels.OfType<VcSettingsViewModel>().LastOrDefault();
+            var vcSettingsViewModel = this.GetDependencyResolver().Resolve<IViewModelManager>().ActiveViewModels.OfType<VcSettingsViewModel>().LastOrDefault();
             var scContextFactory = this.GetTypeFactory();
 
             using (var context = this.GetDependencyResolver().Resolve<IScContextFactory>().Create())

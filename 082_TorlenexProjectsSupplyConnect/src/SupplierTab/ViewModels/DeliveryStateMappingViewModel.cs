@@ -59,9 +59,9 @@ namespace Torlenex.Projects.SupplyConnect.SupplierTab.ViewModels
 
         protected override System.Threading.Tasks.Task InitializeAsync()
         {
-            // Only JtlNo counts as enabled; every other mapping type shows as off and is saved
+            // Only ByTime counts as enabled; every other mapping type shows as off and is saved
             // back as Disabled.
-            DeliveryStateMappingEnabled = Model.DeliveryStateMapping == DeliveryStateMappingType.JtlNo;
+            DeliveryStateMappingEnabled = Model.DeliveryStateMapping == DeliveryStateMappingType.ByTime;
 
             return Task.Run(() =>
             {
@@ -96,7 +96,7 @@ namespace Torlenex.Projects.SupplyConnect.SupplierTab.ViewModels
             // This must run before the model is read, so that explicitly mapped values are pushed
             // into it first.
             UpdateExplicitViewModelToModelMappings();
-            Model.DeliveryStateMapping = DeliveryStateMappingEnabled ? DeliveryStateMappingType.JtlNo : DeliveryStateMappingType.Disabled;
+            Model.DeliveryStateMapping = DeliveryStateMappingEnabled ? DeliveryStateMappingType.ByTime : DeliveryStateMappingType.None;
 
             try
             {

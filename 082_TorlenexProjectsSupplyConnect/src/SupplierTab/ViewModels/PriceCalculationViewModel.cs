@@ -19,6 +19,7 @@ using Torlenex.Projects.SupplyConnect.Services;
 using Torlenex.Projects.SupplyConnect.Moduls.PriceCalculation;
 using Torlenex.Projects.SupplyConnect.ViewModels;
 using Torlenex.Utils.PluginSystem;
+using IPluginService = Torlenex.Projects.SupplyConnect.Services.IPluginService;
 
 namespace Torlenex.Projects.SupplyConnect.SupplierTab.ViewModels
 {
@@ -54,36 +55,36 @@ namespace Torlenex.Projects.SupplyConnect.SupplierTab.ViewModels
 				{
 					await LoadPluginsAsync().ConfigureAwait(false);
 
-					var calcPlugin = Model.Plugins.FirstOrDefault(x => (x.PluginType == PluginType.PriceCalculation && x.Enabled));
+					var calcPlugin = Model.Plugins.FirstOrDefault(x => (x.PluginType == PluginType.Calculator && x.Enabled));
 
 					if (calcPlugin == null)
 					{
 						// No enabled calculation plugin is stored yet, so a new entry for the
 						// default calculator is created and added to the model.
 						calcPlugin = Catel.IoC.TypeFactoryExtensions.CreateInstanceWithParametersAndAutoCompletion<PluginModel>(Catel.IoC.ObjectExtensions.GetTypeFactory(this));
-						calcPlugin.PluginType = PluginType.PriceCalculation;
+						calcPlugin.PluginType = PluginType.Calculator;
 						calcPlugin.Enabled = true;
 
                         // Single throws if the default calculator is not among the licensed
                         // plugins; the catch below then only logs it, so no plugin entry is added
                         // and nothing is selected.
-                        var plugin = AvailableCalculatorPlugins.Single(x => ((OptionViewModel<ISupplyConnectorPriceCalculationPlugin>) x).GetValue().Identity == VcStartup.DefaultCalculatorIdentity);
+                        var plugin = AvailableCalculatorPlugins.Single(x => ((ComboBoxViewModel<ISupplyConnectorPriceCalculationPlugin>) x).GetValue().Identity == VcStartup.DefaultCalculatorIdentity);
 
-                        calcPlugin.PluginId = ((OptionViewModel<ISupplyConnectorPriceCalculationPlugin>) plugin).GetValue().Identity;
+                        calcPlugin.PluginId = ((ComboBoxViewModel<ISupplyConnectorPriceCalculationPlugin>) plugin).GetValue().Identity;
 						Model.Plugins.Add(calcPlugin);
 
 						SelectedCalculator = plugin;
 					}
 					else
 					{
-						var available = AvailableCalculatorPlugins.FirstOrDefault(x => ((OptionViewModel<ISupplyConnectorPriceCalculationPlugin>) x).GetValue().Identity == calcPlugin.PluginId);
+						var available = AvailableCalculatorPlugins.FirstOrDefault(x => ((ComboBoxViewModel<ISupplyConnectorPriceCalculationPlugin>) x).GetValue().Identity == calcPlugin.PluginId);
 
 						if (available == null)
 						{
 							// The stored plugin id no longer matches a loaded plugin, so the
 							// selection falls back to the default calculation service; Single
 							// throws if it is missing or loaded twice.
-							available = AvailableCalculatorPlugins.Single(x => ((OptionViewModel<ISupplyConnectorPriceCalculationPlugin>) x).GetValue().GetType() == typeof(DefaultPreImportPriceCalculationService));
+							available = AvailableCalculatorPlugins.Single(x => ((ComboBoxViewModel<ISupplyConnectorPriceCalculationPlugin>) x).GetValue().GetType() == typeof(DefaultPreImportPriceCalculationService));
 						}
 
 						// Setting the selection runs OnSelectedCalculatorChanged, which enables
@@ -223,21 +224,21 @@ namespace Torlenex.Projects.SupplyConnect.SupplierTab.ViewModels
 		/// </summary>
 		private void OnSelectedCalculatorChanged(AdvancedPropertyChangedEventArgs e)
 		{
-			if(SelectedCalculator == null || ((OptionViewModel<ISupplyConnectorPriceCalculationPlugin>)SelectedCalculator).GetValue() == null) return;
+			if(SelectedCalculator == null || ((ComboBoxViewModel<ISupplyConnectorPriceCalculationPlugin>)SelectedCalculator).GetValue() == null) return;
 
-			var selected = ((OptionViewModel<ISupplyConnectorPriceCalculationPlugin>)SelectedCalculator).GetValue();
+			var selected = ((ComboBoxViewModel<ISupplyConnectorPriceCalculationPlugin>)SelectedCalculator).GetValue();
 
 			// Entries of other calculators stay in the model but disabled, so their settings
 			// return if that calculator is chosen again.
-			Model.Plugins.Where(x => x.PluginType == PluginType.PriceCalculation)
+			Model.Plugins.Where(x => x.PluginType == PluginType.Calculator)
 			         .ForEach(x => x.Enabled = false);
 
-			var settings = Model.Plugins.FirstOrDefault(x => x.PluginType == PluginType.PriceCalculation && x.PluginId == selected.Identity);
+			var settings = Model.Plugins.FirstOrDefault(x => x.PluginType == PluginType.Calculator && x.PluginId == selected.Identity);
 
 			if (settings == null)
 			{
 				settings = Catel.IoC.TypeFactoryExtensions.CreateInstanceWithParametersAndAutoCompletion<PluginModel>(Catel.IoC.ObjectExtensions.GetTypeFactory(this));
-				settings.PluginType = PluginType.PriceCalculation;
+				settings.PluginType = PluginType.Calculator;
 				settings.PluginId = selected.Identity;
 				Model.Plugins.Add(settings);
 			}
@@ -257,7 +258,7 @@ namespace Torlenex.Projects.SupplyConnect.SupplierTab.ViewModels
 			// returned unchanged.
 			if (!_initialized) return result;
 
-			var selected = ((OptionViewModel<ISupplyConnectorPriceCalculationPlugin>)SelectedCalculator)?.GetValue();
+			var selected = ((ComboBoxViewModel<ISupplyConnectorPriceCalculationPlugin>)SelectedCalculator)?.GetValue();
 
 			// Saving fails while no calculator is selected, even if the base save succeeded.
 			if (selected == null) return false;

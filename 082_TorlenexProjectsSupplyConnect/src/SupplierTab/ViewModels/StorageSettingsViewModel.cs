@@ -38,7 +38,7 @@ namespace Torlenex.Projects.SupplyConnect.SupplierTab.ViewModels
 
 			FatherPriceRecalculationModes.AddItems(ComboBoxViewModelHelper.GenerateViewModels<FatherPriceRecalculationMode>());
 			// Falls back to the first mode when the stored value has no matching entry.
-			FatherPriceRecalculationMode = FatherPriceRecalculationModes.ElementForOrDefault(Model.FatherPriceRecalculationMode) ??
+			FatherPriceRecalculationMode = FatherPriceRecalculationModes.ElementFor(Model.FatherPriceRecalculationMode) ??
 													FatherPriceRecalculationModes.First();
 
 			// These run after the price recalculation list is set up. They fill the lists the
@@ -154,7 +154,7 @@ namespace Torlenex.Projects.SupplyConnect.SupplierTab.ViewModels
 				if (value is null)
 					return new object[] { default(ExchangeOperationMode) };
 
-				return new object[] { ((OptionViewModel<ExchangeOperationMode>)value).GetValue() };
+				return new object[] { ((ComboBoxViewModel<ExchangeOperationMode>)value).GetValue() };
 			}
 
 			public override object Convert(object[] values, IViewModel viewModel)
@@ -169,7 +169,7 @@ namespace Torlenex.Projects.SupplyConnect.SupplierTab.ViewModels
 				var availableStatusAssignments = ((IEnumerable<ComboBoxViewModel<ExchangeOperationMode>>)propertyViewModel.GetValue(viewModel)).ToArray();
 				// When the model value is not in the currently offered list, the first offered
 				// mode is shown instead; an empty list gives null.
-				return availableStatusAssignments.ElementForOrDefault((ExchangeOperationMode)values[0]) ??
+				return availableStatusAssignments.ElementFor((ExchangeOperationMode)values[0]) ??
 						availableStatusAssignments.FirstOrDefault();
 			}
 		}
@@ -197,11 +197,11 @@ namespace Torlenex.Projects.SupplyConnect.SupplierTab.ViewModels
 				// Wenn Catalogfeatures nicht verfügbar, dann modes entfernen, die diese bräuchten.
 				if (!sessionHelper.SupportedFeatures.Contains(SupplyConnectFeature.CatalogData))
 				{
-					var productCreationMode = available.ElementForOrDefault(ProductCreationMode.VendorDefaultStrategy);
+					var productCreationMode = available.ElementFor(ProductCreationMode.VendorDefaultStrategy);
 					if (productCreationMode != null)
 						available.Remove(productCreationMode);
 
-					productCreationMode = available.ElementForOrDefault(ProductCreationMode.DefaultForEachSubProduct);
+					productCreationMode = available.ElementFor(ProductCreationMode.DefaultForEachSubProduct);
 					if (productCreationMode != null)
 						available.Remove(productCreationMode);
 				}
@@ -219,7 +219,7 @@ namespace Torlenex.Projects.SupplyConnect.SupplierTab.ViewModels
 					// Falls back to the first entry when the stored mode is no longer offered.
 					// First() throws on an empty list, which can only happen if every generated
 					// creation mode was removed above.
-					SelectedProductCreationMode = AvailableProductCreationModes.ElementForOrDefault(Model.ProductCreationMode) ??
+					SelectedProductCreationMode = AvailableProductCreationModes.ElementFor(Model.ProductCreationMode) ??
 											  AvailableProductCreationModes.First();
 				}
 			}
@@ -238,7 +238,7 @@ namespace Torlenex.Projects.SupplyConnect.SupplierTab.ViewModels
 			try
 			{
 				// None is excluded here so it only appears when no real mode is available.
-				var viewModels = _operations.Where(x => x.GetValue() != ExchangeOperationMode.None);
+				var viewModels = _operations.Where(x => x.GetValue() != ExchangeOperationMode.NotSupported);
 				ICollection<ComboBoxViewModel<ExchangeOperationMode>> available = new List<ComboBoxViewModel<ExchangeOperationMode>>();
 				available.AddRange(viewModels);
 
@@ -246,7 +246,7 @@ namespace Torlenex.Projects.SupplyConnect.SupplierTab.ViewModels
 				if ((sessionHelper.CanSearchProducts.GetValueOrDefault() && !sessionHelper.CanFetchProductCatalog.GetValueOrDefault())
 				    || !sessionHelper.SupportedFeatures.Contains(SupplyConnectFeature.CatalogData))
 				{
-					var exchangeOperationMode = available.ElementForOrDefault(ExchangeOperationMode.QuickSync);
+					var exchangeOperationMode = available.ElementFor(ExchangeOperationMode.QuickSync);
 					if (exchangeOperationMode != null)
 						available.Remove(exchangeOperationMode);
 				}
@@ -260,9 +260,9 @@ namespace Torlenex.Projects.SupplyConnect.SupplierTab.ViewModels
 					// When every mode has been filtered out, None is added back so the combo box
 					// always has one entry and First() below cannot throw.
 					if(!AvailableCatalogExchangeModes.Any())
-						AvailableCatalogExchangeModes.Add(_operations.ElementFor(ExchangeOperationMode.None));
+						AvailableCatalogExchangeModes.Add(_operations.ElementFor(ExchangeOperationMode.NotSupported));
 
-					SelectedCatalogExchangeMode = AvailableCatalogExchangeModes.ElementForOrDefault(Model.CatalogExchangeOperationMode) ??
+					SelectedCatalogExchangeMode = AvailableCatalogExchangeModes.ElementFor(Model.CatalogExchangeOperationMode) ??
 											  AvailableCatalogExchangeModes.First();
 				}
 			}
@@ -278,7 +278,7 @@ namespace Torlenex.Projects.SupplyConnect.SupplierTab.ViewModels
 		{
 			try
 			{
-				var viewModels = _operations.Where(x => x.GetValue() != ExchangeOperationMode.None);
+				var viewModels = _operations.Where(x => x.GetValue() != ExchangeOperationMode.NotSupported);
 				ICollection<ComboBoxViewModel<ExchangeOperationMode>> available = new List<ComboBoxViewModel<ExchangeOperationMode>>();
 				available.AddRange(viewModels);
 
@@ -286,7 +286,7 @@ namespace Torlenex.Projects.SupplyConnect.SupplierTab.ViewModels
 				if ((sessionHelper.CanSearchProducts.GetValueOrDefault() && !sessionHelper.CanFetchProductCatalog.GetValueOrDefault())
 				    || !sessionHelper.SupportedFeatures.Contains(SupplyConnectFeature.QuickSync))
 				{
-					var exchangeOperationMode = available.ElementForOrDefault(ExchangeOperationMode.QuickSync);
+					var exchangeOperationMode = available.ElementFor(ExchangeOperationMode.QuickSync);
 					if (exchangeOperationMode != null)
 						available.Remove(exchangeOperationMode);
 				}
@@ -294,11 +294,11 @@ namespace Torlenex.Projects.SupplyConnect.SupplierTab.ViewModels
 				// Wenn Stockfeatures nicht verfügbar, dann modes entfernen, die diese bräuchten.
 				if (!sessionHelper.SupportedFeatures.Contains(SupplyConnectFeature.StockSync))
 				{
-					var exchangeOperationMode = available.ElementForOrDefault(ExchangeOperationMode.FULL);
+					var exchangeOperationMode = available.ElementFor(ExchangeOperationMode.WholeRepositoryDataSync);
 					if (exchangeOperationMode != null)
 						available.Remove(exchangeOperationMode);
 
-					exchangeOperationMode = available.ElementForOrDefault(ExchangeOperationMode.AutomaticStockSync);
+					exchangeOperationMode = available.ElementFor(ExchangeOperationMode.AutomaticStockSync);
 					if (exchangeOperationMode != null)
 						available.Remove(exchangeOperationMode);
 				}
@@ -306,7 +306,7 @@ namespace Torlenex.Projects.SupplyConnect.SupplierTab.ViewModels
 				// Wenn MultisupplierSupport-Feature verfügbar, dann FullSync entfernen.
 				if (sessionHelper.SupportedFeatures.Contains(SupplyConnectFeature.MultiSupplierSupport))
 				{
-					var exchangeOperationMode = available.ElementForOrDefault(ExchangeOperationMode.FULL);
+					var exchangeOperationMode = available.ElementFor(ExchangeOperationMode.WholeRepositoryDataSync);
 					if (exchangeOperationMode != null)
 						available.Remove(exchangeOperationMode);
 				}
@@ -320,9 +320,9 @@ namespace Torlenex.Projects.SupplyConnect.SupplierTab.ViewModels
 					AvailableStockExchangeModes.Clear();
 					AvailableStockExchangeModes.AddItems(available);
 					if(!AvailableStockExchangeModes.Any())
-						AvailableStockExchangeModes.Add(_operations.ElementFor(ExchangeOperationMode.None));
+						AvailableStockExchangeModes.Add(_operations.ElementFor(ExchangeOperationMode.NotSupported));
 
-					SelectedStockExchangeMode = AvailableStockExchangeModes.ElementForOrDefault(Model.StockExchangeOperationMode) ??
+					SelectedStockExchangeMode = AvailableStockExchangeModes.ElementFor(Model.StockExchangeOperationMode) ??
 											  AvailableStockExchangeModes.First();
 				}
 			}

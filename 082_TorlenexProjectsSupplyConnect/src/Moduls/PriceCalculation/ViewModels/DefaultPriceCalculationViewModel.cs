@@ -129,26 +129,26 @@ namespace Torlenex.Projects.SupplyConnect.Moduls.PriceCalculation.ViewModels
             // option instance can appear in several lists.
             var priceModes = ComboBoxViewModelHelper.GenerateViewModels<PriceMode>().ToList();
 
-            AvailablePurchasePriceNetModes.Add(ComboBoxViewModelHelper.ElementFor(priceModes, PriceMode.Default));
+            AvailablePurchasePriceNetModes.Add(ComboBoxViewModelHelper.ElementFor(priceModes, PriceMode.Ignore));
 
             // The supplier feed (Api) option for the purchase price is offered only when the
             // session supports purchase prices. The stored mode is later looked up in this
             // filtered list, not in priceModes.
             if (SessionHelper.SupportedFeatures.Contains(SupplyConnectFeature.HasPurchasePrice))
-                AvailablePurchasePriceNetModes.Add(ComboBoxViewModelHelper.ElementFor(priceModes, PriceMode.Api));
+                AvailablePurchasePriceNetModes.Add(ComboBoxViewModelHelper.ElementFor(priceModes, PriceMode.Apply));
 
-            AvailablePurchasePriceNetModes.Add(ComboBoxViewModelHelper.ElementFor(priceModes, PriceMode.Calculation));
+            AvailablePurchasePriceNetModes.Add(ComboBoxViewModelHelper.ElementFor(priceModes, PriceMode.Calculate));
 
             // The marketplace and default sale prices never offer the supplier feed option, only
             // Default and Calculation.
-            AvailableAmazonVkGrossModes.Add(ComboBoxViewModelHelper.ElementFor(priceModes, PriceMode.Default));
-            AvailableAmazonVkGrossModes.Add(ComboBoxViewModelHelper.ElementFor(priceModes, PriceMode.Calculation));
+            AvailableAmazonVkGrossModes.Add(ComboBoxViewModelHelper.ElementFor(priceModes, PriceMode.Ignore));
+            AvailableAmazonVkGrossModes.Add(ComboBoxViewModelHelper.ElementFor(priceModes, PriceMode.Calculate));
 
-            AvailableDefaultVkGrossModes.Add(ComboBoxViewModelHelper.ElementFor(priceModes, PriceMode.Default));
-            AvailableDefaultVkGrossModes.Add(ComboBoxViewModelHelper.ElementFor(priceModes, PriceMode.Calculation));
+            AvailableDefaultVkGrossModes.Add(ComboBoxViewModelHelper.ElementFor(priceModes, PriceMode.Ignore));
+            AvailableDefaultVkGrossModes.Add(ComboBoxViewModelHelper.ElementFor(priceModes, PriceMode.Calculate));
 
-            AvailableEbayVkGrossModes.Add(ComboBoxViewModelHelper.ElementFor(priceModes, PriceMode.Default));
-            AvailableEbayVkGrossModes.Add(ComboBoxViewModelHelper.ElementFor(priceModes, PriceMode.Calculation));
+            AvailableEbayVkGrossModes.Add(ComboBoxViewModelHelper.ElementFor(priceModes, PriceMode.Ignore));
+            AvailableEbayVkGrossModes.Add(ComboBoxViewModelHelper.ElementFor(priceModes, PriceMode.Calculate));
 
             // Each selection is resolved against its own filtered list, so the combo box gets an
             // item that is actually in its ItemsSource. Supplier and sales products share the same
@@ -195,29 +195,29 @@ namespace Torlenex.Projects.SupplyConnect.Moduls.PriceCalculation.ViewModels
         /// the calculation rule must be edited. A null selection counts as not calculated.
         /// </summary>
         public bool CalculatePurchasePrice =>
-            PurchasePriceNetSupplierProductMode?.GetValue() == PriceMode.Calculation ||
-            PurchasePriceNetSalesProductMode?.GetValue() == PriceMode.Calculation;
+            PurchasePriceNetSupplierProductMode?.GetValue() == PriceMode.Calculate ||
+            PurchasePriceNetSalesProductMode?.GetValue() == PriceMode.Calculate;
 
         /// <summary>
         /// Same rule as CalculatePurchasePrice, applied to the default gross sale price.
         /// </summary>
         public bool CalculateDefaultVkGrossPrice =>
-            DefaultVkGrossSalesProductMode?.GetValue() == PriceMode.Calculation ||
-            DefaultVkGrossSupplierProductMode?.GetValue() == PriceMode.Calculation;
+            DefaultVkGrossSalesProductMode?.GetValue() == PriceMode.Calculate ||
+            DefaultVkGrossSupplierProductMode?.GetValue() == PriceMode.Calculate;
 
         /// <summary>
         /// Same rule, applied to the eBay gross sale price.
         /// </summary>
         public bool CalculateEbayVkGrossPrice =>
-            EbayVkGrossSalesProductMode?.GetValue() == PriceMode.Calculation ||
-            EbayVkGrossSupplierProductMode?.GetValue() == PriceMode.Calculation;
+            EbayVkGrossSalesProductMode?.GetValue() == PriceMode.Calculate ||
+            EbayVkGrossSupplierProductMode?.GetValue() == PriceMode.Calculate;
 
         /// <summary>
         /// Same rule, applied to the Amazon gross sale price.
         /// </summary>
         public bool CalculateAmazonVkGrossPrice =>
-            AmazonVkGrossSalesProductMode?.GetValue() == PriceMode.Calculation ||
-            AmazonVkGrossSupplierProductMode?.GetValue() == PriceMode.Calculation;
+            AmazonVkGrossSalesProductMode?.GetValue() == PriceMode.Calculate ||
+            AmazonVkGrossSupplierProductMode?.GetValue() == PriceMode.Calculate;
 
         public FastObservableCollection<ComboBoxViewModel<PriceMode>> AvailableEbayVkGrossModes =>
             GetValue<FastObservableCollection<ComboBoxViewModel<PriceMode>>>(AvailableEbayVkGrossModesProperty);
