@@ -11,6 +11,7 @@ using Torlenex.Projects.ScUnkownProductResetter.Data;
 using Torlenex.Projects.SupplyConnect.Data;
 using Torlenex.Utils;
 using Torlenex.Utils.PluginSystem;
+using Torlenex.Utils.Value;
 using Torlenex.Projects.SupplyConnect.Plugins;
 using Torlenex.Projects.SupplyConnect.ViewModels;
 using Catel.Data;
@@ -46,7 +47,7 @@ namespace Torlenex.Projects.ScUnkownProductResetter
         {
             // Reset products are excluded so their stale date stays and they are not treated as
             // delivered.
-            var products = supplierProducts.Where(x => x.State != DataState.Unchanged).Where(CheckAddInfo)
+            var products = supplierProducts.Where(x => x.State != ProductState.ExistingUnModified).Where(CheckAddInfo)
                 .ToArray();
             var supplierIds = products.Where(x => x.ProductIdentifier.SupplierId != null)
                 .Select(x => x.ProductIdentifier.SupplierId.ForceGetValue()).Distinct().ToArray();

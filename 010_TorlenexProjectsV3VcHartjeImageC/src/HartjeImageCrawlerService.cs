@@ -12,7 +12,6 @@ using Common.Logging;
 using Torlenex.Core.Store;
 using Torlenex.Core.Store.Model;
 using Torlenex.JTLWawi.Modell;
-using Torlenex.JtlWawiDb;
 using Torlenex.Projects.SupplyConnect.Data;
 using Torlenex.Projects.SupplyConnect.Plugins;
 using Torlenex.Utils.Value;
@@ -235,12 +234,12 @@ namespace Torlenex.Projects.V3VcHartjeImageCrawler
                     if (isPortrait && image.Height < 501)
                     {
                         var imageSeitenVerhaeltnis = Convert.ToDecimal(image.Width) / Convert.ToDecimal(image.Height);
-                        image.Resize(Convert.ToInt32(Math.Round(Convert.ToDecimal(501) * imageSeitenVerhaeltnis, 0)), 501);
+                        image.Resize(Convert.ToUInt32(Math.Round(Convert.ToDecimal(501) * imageSeitenVerhaeltnis, 0)), 501);
                     }
                     else if (!isPortrait && image.Width < 501)
                     {
                         var imageSeitenVerhaeltnis = Convert.ToDecimal(image.Height) / Convert.ToDecimal(image.Width);
-                        image.Resize(501, Convert.ToInt32(Math.Round(Convert.ToDecimal(501) * imageSeitenVerhaeltnis, 0)));
+                        image.Resize(501, Convert.ToUInt32(Math.Round(Convert.ToDecimal(501) * imageSeitenVerhaeltnis, 0)));
                     }
 
                     // Saved as JPEG regardless of the downloaded format, so the ".jpg" name

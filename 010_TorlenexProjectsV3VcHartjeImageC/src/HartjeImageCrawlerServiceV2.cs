@@ -11,7 +11,6 @@ using Common.Logging;
 using Torlenex.Core.Store;
 using Torlenex.Core.Store.Model;
 using Torlenex.JTLWawi.Modell;
-using Torlenex.JtlWawiDb;
 using Torlenex.Projects.SupplyConnect.Data;
 using Torlenex.Projects.SupplyConnect.Plugins;
 using Torlenex.Utils.Value;
@@ -35,6 +34,7 @@ namespace Torlenex.Projects.V3VcHartjeImageCrawler
         private static ILog logger => LogManager.GetLogger(typeof(HartjeImageCrawlerServiceV2));
         private readonly string _imageCachePath;
         private readonly bool _onlyIfNotExists;
+        private readonly string _baseUrl;
         private readonly WebClient _webClient;
 
         private int _existingImages, _failedDownloads;
@@ -49,14 +49,16 @@ namespace Torlenex.Projects.V3VcHartjeImageCrawler
             // Defaults to true; a value that is not a valid bool makes TryParse yield false.
             _ = bool.TryParse(GetProperty("OnlyIfNotExists", bool.TrueString), out var onlyIfNotExists);
             _onlyIfNotExists = onlyIfNotExists;
+            // The shop address is a plug-in setting so that another host can stand in for it.
+            _baseUrl = GetProperty("BaseUrl", "https://www.eosweb.de/eosweb/");
 
             ServicePointManager.Expect100Continue = false;
 
-            _webClient = new WebClientEx();
+            _webClient = new WebClientEx(_baseUrl);
             _webClient.Headers[HttpRequestHeader.ContentType] = "application/x-www-form-urlencoded";
             var obfuscator = this.GetDependencyResolver().Resolve<IObfuscateService>();
             var response =
-                _webClient.UploadString("https://www.eosweb.de/eosweb/index.php?func=login",
+                _webClient.UploadString($"{_baseUrl}index.php?func=login",
                     $"username={Uri.EscapeDataString(Supplier.UserName ?? string.Empty)}&password={Uri.EscapeDataString(obfuscator.DeObfuscate(Supplier.Password) ?? string.Empty)}");
             logger.TraceFormat(response);
             _webClient.Headers.Remove(HttpRequestHeader.ContentType);
@@ -113,10 +115,10 @@ namespace Torlenex.Projects.V3VcHartjeImageCrawler
             {
                 // The first search response is only opened and disposed to set up the search state
                 // before the result fragment is read.
-                _webClient.OpenRead($"https://www.eosweb.de/eosweb/?hirID=-1&typ=artikel&q={idf}&seite=off&func=suche")?.Dispose();
+                _webClient.OpenRead($"{_baseUrl}?hirID=-1&typ=artikel&q={idf}&seite=off&func=suche")?.Dispose();
                 using (var xdStream =
                     _webClient.OpenRead(
-                        $"https://www.eosweb.de/eosweb/?func=gruppenuebersicht&aktion=suche&hirID=-1&typ=artikel&q={idf}+&searchHirID=-1&seite=off&complete=false&part=noheader"))
+                        $"{_baseUrl}?func=gruppenuebersicht&aktion=suche&hirID=-1&typ=artikel&q={idf}+&searchHirID=-1&seite=off&complete=false&part=noheader"))
                     doc.Load(xdStream);
             }
             catch (Exception ex)
@@ -134,10 +136,10 @@ namespace Torlenex.Projects.V3VcHartjeImageCrawler
                 idf = article.ProductIdentifier.Ean.ElseDefault();
                 try
                 {
-                    _webClient.OpenRead($"https://www.eosweb.de/eosweb/?hirID=-1&typ=artikel&q={idf}&seite=off&func=suche")?.Dispose();
+                    _webClient.OpenRead($"{_baseUrl}?hirID=-1&typ=artikel&q={idf}&seite=off&func=suche")?.Dispose();
                     using (var xdStream =
                         _webClient.OpenRead(
-                            $"https://www.eosweb.de/eosweb/?func=gruppenuebersicht&aktion=suche&hirID=-1&typ=artikel&q={idf}+&searchHirID=-1&seite=off&complete=false&part=noheader"))
+                            $"{_baseUrl}?func=gruppenuebersicht&aktion=suche&hirID=-1&typ=artikel&q={idf}+&searchHirID=-1&seite=off&complete=false&part=noheader"))
                     {
                         // Loading into the same document replaces the content from the
                         // supplier-number search.
@@ -171,12 +173,12 @@ namespace Torlenex.Projects.V3VcHartjeImageCrawler
                     if (isPortrait && image.Height < 501)
                     {
                         var imageSeitenVerhaeltnis = Convert.ToDecimal(image.Width) / Convert.ToDecimal(image.Height);
-                        image.Resize(Convert.ToInt32(Math.Round(Convert.ToDecimal(501) * imageSeitenVerhaeltnis, 0)), 501);
+                        image.Resize(Convert.ToUInt32(Math.Round(Convert.ToDecimal(501) * imageSeitenVerhaeltnis, 0)), 501);
                     }
                     else if (!isPortrait && image.Width < 501)
                     {
                         var imageSeitenVerhaeltnis = Convert.ToDecimal(image.Height) / Convert.ToDecimal(image.Width);
-                        image.Resize(501, Convert.ToInt32(Math.Round(Convert.ToDecimal(501) * imageSeitenVerhaeltnis, 0)));
+                        image.Resize(501, Convert.ToUInt32(Math.Round(Convert.ToDecimal(501) * imageSeitenVerhaeltnis, 0)));
                     }
 
                     image.ToBitmap(ImageFormat.Jpeg).Save(fi.FullName);

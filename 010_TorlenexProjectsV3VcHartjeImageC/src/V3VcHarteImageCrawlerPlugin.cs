@@ -4,6 +4,7 @@ using System.ComponentModel.Composition;
 using System.Globalization;
 using System.Threading;
 using System.Threading.Tasks;
+using Catel;
 using Catel.IoC;
 using Catel.Services;
 using Common.Logging;

@@ -14,12 +14,12 @@ namespace Torlenex.Projects.V3VcHartjeImageCrawler
         private readonly CookieContainer _container;
         private readonly string _currentNode;
 
-        public WebClientEx()
+        public WebClientEx(string baseUrl = "https://www.eosweb.de")
         {
             _container = new CookieContainer();
             Headers[HttpRequestHeader.UserAgent] = "Mozilla/5.0 (Windows NT 6.2; WOW64; rv:22.0) Gecko/20100101 Firefox/22.0";
 
-            var baseUri = new Uri("https://www.eosweb.de");
+            var baseUri = new Uri(baseUrl);
             // During this first request _currentNode is still null, so the base host is not
             // rewritten.
             var webRequest = GetWebRequest(baseUri);

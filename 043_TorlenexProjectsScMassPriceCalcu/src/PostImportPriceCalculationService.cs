@@ -10,7 +10,6 @@ using Torlenex.JTLWawi;
 using Torlenex.JTLWawi.Modell;
 using Torlenex.Projects.SupplyConnect.Models;
 using Torlenex.Projects.SupplyConnect.Plugins;
-using Torlenex.Utils.Extensions;
 using Torlenex.Utils.Service;
 using Torlenex.Utils.Value;
 using System;

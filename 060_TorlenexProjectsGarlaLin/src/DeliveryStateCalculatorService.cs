@@ -12,6 +12,7 @@ using Torlenex.Projects.SupplyConnect.Data;
 using Torlenex.Projects.SupplyConnect.Plugins;
 using Torlenex.Projects.GarlaLin.Data;
 using Torlenex.Projects.GarlaLin.Services;
+using DeliveryStateModel = Torlenex.Projects.GarlaLin.Data.DeliveryStateModel;
 using Torlenex.Utils.Value;
 
 namespace Torlenex.Projects.GarlaLin
@@ -105,7 +106,7 @@ namespace Torlenex.Projects.GarlaLin
 
             using (var jtlDb = _jtlWawiDatabaseService.GetElementByTenant<IProductService>(tenant))
             {
-                if (!_productFinderService.TryFindProduct(identifier, jtlDb, new[] { IdentityToFind.ProductNumber, IdentityToFind.Manufacturer }, out IArtikel product)) return May<int?>.NoValue;
+                if (!_productFinderService.TryFindProduct(identifier, jtlDb, new[] { IdentityToFind.Artikelnummer, IdentityToFind.Han }, out IArtikel product)) return May<int?>.NoValue;
                 // Excludes this supplier's own row for the same supplier product number, so the
                 // incoming entry added below replaces it instead of counting twice.
                 var states = jtlDb.LieferArtikel.Where(x => x.ArtikelId == product.ArtikelId).ToArray().Where(lieferArtikel => lieferArtikel.LieferantId != Supplier.SupplierId || lieferArtikel.LiefArtNr != identifier.SupplierProductNumber.ElseDefault()).Select(x => new StateEntry(x)).ToList();

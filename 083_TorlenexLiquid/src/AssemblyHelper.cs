@@ -14,7 +14,28 @@ namespace Torlenex.Liquid
         {
             // The type itself is excluded, but abstract types and interfaces are kept, so the
             // results may not be creatable.
-            return assembly.GetTypes().Where(obj => typeof(T) != obj && typeof(T).IsAssignableFrom(obj));
+            Type[] types;
+            try
+            {
+                types = assembly.GetTypes();
+            }
+            catch (ReflectionTypeLoadException ex)
+            {
+                // An assembly whose other types need a library the runtime lacks (WPF under Mono)
+                // still offers the types that did load.
+                types = ex.Types.Where(x => x != null).ToArray();
+            }
+            return types.Where(obj =>
+            {
+                try
+                {
+                    return typeof(T) != obj && typeof(T).IsAssignableFrom(obj);
+                }
+                catch (TypeLoadException)
+                {
+                    return false;
+                }
+            });
         }
 
         public static IEnumerable<T> InstanciateAllImplementationsOf<T>(this Assembly assembly, Func<Type, T> activator)

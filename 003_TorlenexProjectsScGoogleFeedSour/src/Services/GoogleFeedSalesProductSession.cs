@@ -11,7 +11,6 @@ using Catel.IoC;
 using Common.Logging;
 using JetBrains.Annotations;
 using Torlenex.Core.Model;
-using Torlenex.Core.Provider;
 using Torlenex.Core.Saver;
 using Torlenex.Core.Store;
 using Torlenex.Core.Store.Model;

@@ -19,6 +19,12 @@ namespace Torlenex.Projects.ScUnkownProductResetter.Data
         #endregion
 
         #region Constructors
+        static VcResetContext()
+        {
+            // Creates and updates the reset table the first time a tenant database is used.
+            Database.SetInitializer(new Migrations.Migrator());
+        }
+
 
         /// <summary>
         /// Initializes a new instance of the<see cref="VcResetContext" /> class.

@@ -118,10 +118,10 @@ public class HartjeSettingsViewModel : PluginConfigurationBaseViewModel, IOkCanc
     /// <inheritdoc />
     protected override Task InitializeAsync()
     {
-        this.ImageCachePath = this.GetProperty<string>("CachePath", null);
+        this.ImageCachePath = this.GetProperty("CachePath", null);
         // Settings are stored as strings; when no value is stored the default is "True", and an
         // unparsable value leaves the property at its registered default.
-        if (bool.TryParse(this.GetProperty<string>("OnlyIfNotExists", bool.TrueString), out bool value))
+        if (bool.TryParse(this.GetProperty("OnlyIfNotExists", bool.TrueString), out bool value))
         {
             this.OnlyIfNotExists = value;
         }

@@ -20,7 +20,7 @@ using FluentFTP;
 using ICSharpCode.SharpZipLib.Zip;
 using Torlenex.Core;
 using Torlenex.Core.MarkupConverter;
-using Torlenex.Projects.ScSoftCarrierSource.Stuff;
+using Torlenex.Utils.ProgressReporting;
 using Torlenex.Utils;
 using Torlenex.Utils.IO;
 using Torlenex.Utils.Service;

@@ -17,7 +17,6 @@ using Torlenex.Core;
 using Torlenex.Core.MarkupConverter;
 using Torlenex.Core.Store;
 using Torlenex.Core.Store.Model;
-using Torlenex.JtlWawiDb.Sql.Model;
 using Torlenex.Projects.ScSoftCarrierSource.Sessions;
 using Torlenex.Projects.SupplyConnect.Plugins;
 using Torlenex.Projects.SupplyConnect.Storage.Repository;

@@ -5,7 +5,6 @@ using Torlenex.Projects.ScSoftCarrierSource.Sessions;
 using Torlenex.Projects.SupplyConnect.Data;
 using Torlenex.Projects.SupplyConnect.Plugins;
 using Torlenex.Projects.SupplyConnect.ViewModels;
-using Torlenex.Utils.MemoryHandling;
 
 namespace Torlenex.Projects.ScSoftCarrierSource.Services
 {

@@ -17,7 +17,6 @@ using Torlenex.Projects.SupplyConnect.Data;
 using Torlenex.Projects.SupplyConnect.Models;
 using Torlenex.Projects.SupplyConnect.Plugins;
 using Torlenex.Projects.SupplyConnect.ViewModels;
-using Torlenex.Projects.SupplyConnect.ViewModels.Events;
 
 namespace Torlenex.Projects.ScMassPriceCalculationPlugin.ViewModels
 {

@@ -22,8 +22,8 @@ namespace Torlenex.Projects.GarlaLin.ViewModels
     using Torlenex.Projects.SupplyConnect.Data;
     using Torlenex.Projects.SupplyConnect.ViewModels;
     using Torlenex.Projects.GarlaLin.Data;
+    using DeliveryStateModel = Torlenex.Projects.GarlaLin.Data.DeliveryStateModel;
     using Torlenex.Projects.GarlaLin.Services;
-    using Torlenex.Utils.Extensions;
 
     /// <summary>
     /// View model for the plugin settings dialog that maps delivery statuses to stock thresholds

@@ -13,6 +13,7 @@ using Torlenex.UniversalBusinessLanguage;
 using Torlenex.UniversalBusinessLanguage.Common;
 using Torlenex.UniversalBusinessLanguage.Common.CommonAggregateComponents;
 using Torlenex.Utils;
+using Value = Torlenex.Utils.Value;
 using Torlenex.Veloconnect.Model.Order1_1;
 using ItemType = Torlenex.Veloconnect.Model.AggregateComponents.ItemType;
 
@@ -205,24 +206,24 @@ namespace Torlenex.Projects.ScVeloConnectSource.Services
             }
 
             // A missing availability block or code is treated as out of stock.
-            var code = (detail.Availability?.Code) ?? AvailabilityCodeType.OutOfStock;
+            var code = (detail.Availability?.Code) ?? AvailabilityCodeType.NotAvailable;
             switch (code)
             {
-                case AvailabilityCodeType.InStock:
+                case AvailabilityCodeType.Available:
                     vendorArticle.SupplierStock = availabilityRepository.GetPossibleDefaultStock(Statics.Available, supplier);
                     vendorArticle.TimeToDeliveryFromSupplier = supplier.DeliveryTimeFromSupplier;
                     vendorArticle.TimeToDelivery = supplier.DefaultDeliveryTime;
                     break;
-                case AvailabilityCodeType.LowStock:
+                case AvailabilityCodeType.PartiallyAvailable:
                     vendorArticle.SupplierStock = availabilityRepository.GetPossibleDefaultStock(Statics.PartiallyAvailable, supplier);
                     vendorArticle.TimeToDeliveryFromSupplier = supplier.DeliveryTimeFromSupplier;
                     vendorArticle.TimeToDelivery = supplier.DefaultDeliveryTime;
                     break;
-                case AvailabilityCodeType.OnRequest:
+                case AvailabilityCodeType.ExpectingDelivery:
                     vendorArticle.SupplierStock = availabilityRepository.GetPossibleDefaultStock(Statics.ExpectedDelivery, supplier);
                     CalculateDeliveryTime(supplier, detail, vendorArticle);
                     break;
-                case AvailabilityCodeType.OutOfStock:
+                case AvailabilityCodeType.NotAvailable:
                     vendorArticle.SupplierStock = availabilityRepository.GetPossibleDefaultStock(Statics.OutOfStock, supplier);
                     CalculateDeliveryTime(supplier, detail, vendorArticle);
                     break;

@@ -92,7 +92,7 @@ namespace Torlenex.Projects.ScVeloConnectSource.Services
                     }
                     catch (VeloConnectNotSupportedException e)
                     {
-                        Service.LogSession.LogError("Der Lieferant unterstützt kein Abruf des Kategorie Baums", exception:e);
+                        Service.LogSession.LogError("Der Lieferant unterstützt kein Abruf des Kategorie Baums", ex: e);
                         logger.ErrorFormat("Der Lieferant {0} Unterstützt keinen Abruf des Kategorie Baums. [{1}]",Service.Supplier.Name, e.Message);
                     }
                 }
@@ -259,10 +259,10 @@ namespace Torlenex.Projects.ScVeloConnectSource.Services
                     recommendedRetailPriceNet ? PricePurity.Net : PricePurity.Gross)).ChangePurity(PricePurity.Gross);
             else
                 article.PriceContainer[PriceType.RecommdedRetailPrice] = May<MoneyItem>.NoValue;
-            var vendorArticle = CreateSupplierProduct(_supplierId,
-                supplier: _supplierName,
-                number: detail.Item.SellersItemIdentification?.Id.Value,
-                name: title);
+            var vendorArticle = CreateSupplierProduct(_supplierId, null,
+                supplierName: _supplierName,
+                supplierProductNumber: detail.Item.SellersItemIdentification?.Id.Value,
+                supplierProductName: title);
             vendorArticle.PurchasePrice = article.PurchasePrice;
             CalculateStock(detail, article, vendorArticle);
             // This uses the same ordering as the purchase price, so the minimum order quantity
@@ -288,9 +288,9 @@ namespace Torlenex.Projects.ScVeloConnectSource.Services
                 return;
             // A missing availability is treated as out of stock. The default branch only fires for
             // enum values that are not listed here.
-            switch (detail.Availability?.Code ?? AvailabilityCodeType.OutOfStock)
+            switch (detail.Availability?.Code ?? AvailabilityCodeType.NotAvailable)
             {
-                case AvailabilityCodeType.InStock:
+                case AvailabilityCodeType.Available:
                     vendorArticle.SupplierStock = AvailablitityRepositoryExtensions.GetPossibleDefaultStock(this.AvailabilityRepository,Statics.Available, this.Service.Supplier);
                     vendorArticle.TimeToDeliveryFromSupplier = this.Service.Supplier.DeliveryTimeFromSupplier;
                     vendorArticle.TimeToDelivery = new int?(this.Service.Supplier.DefaultDeliveryTime);
@@ -300,11 +300,11 @@ namespace Torlenex.Projects.ScVeloConnectSource.Services
                     vendorArticle.TimeToDeliveryFromSupplier = this.Service.Supplier.DeliveryTimeFromSupplier;
                     vendorArticle.TimeToDelivery = new int?(this.Service.Supplier.DefaultDeliveryTime);
                     break;
-                case AvailabilityCodeType.ExpectedDelivery:
+                case AvailabilityCodeType.ExpectingDelivery:
                     vendorArticle.SupplierStock = AvailablitityRepositoryExtensions.GetPossibleDefaultStock(this.AvailabilityRepository, Statics.ExpectedDelivery, this.Service.Supplier);
                     this.CalculateDeliveryTime(detail, vendorArticle);
                     break;
-                case AvailabilityCodeType.OutOfStock:
+                case AvailabilityCodeType.NotAvailable:
                     vendorArticle.SupplierStock = AvailablitityRepositoryExtensions.GetPossibleDefaultStock(this.AvailabilityRepository, Statics.OutOfStock, this.Service.Supplier);
                     this.CalculateDeliveryTime(detail, vendorArticle);
                     break;

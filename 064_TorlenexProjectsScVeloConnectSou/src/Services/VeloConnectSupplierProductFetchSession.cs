@@ -8,7 +8,6 @@ using Common.Logging;
 using JetBrains.Annotations;
 using Torlenex.Core.Store;
 using Torlenex.Core.Store.Model;
-using Torlenex.Core.Store.Services;
 using Torlenex.Projects.ScVeloConnectSource.Properties;
 using Torlenex.Projects.SupplyConnect.Plugins;
 using Torlenex.Projects.SupplyConnect.Storage.Repository;

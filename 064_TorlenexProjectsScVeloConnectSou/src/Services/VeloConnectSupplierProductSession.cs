@@ -7,7 +7,6 @@ using Catel.IoC;
 using Common.Logging;
 using Torlenex.Core.Store;
 using Torlenex.Core.Store.Model;
-using Torlenex.Core.Store.Services;
 using Torlenex.Projects.ScVeloConnectSource.Properties;
 using Torlenex.Projects.SupplyConnect.Plugins;
 using Torlenex.Projects.SupplyConnect.Storage.Repository;

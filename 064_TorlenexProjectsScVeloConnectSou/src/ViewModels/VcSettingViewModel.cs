@@ -141,7 +141,7 @@ namespace Torlenex.Projects.ScVeloConnectSource.ViewModels
                     newCt   = true;
                 }
 
-                if (session.Supports.HasFlag(SupportedFeatures.CatalogMultiSchema))
+                if (session.Supports.HasFlag(SupportedFeatures.GetClassificationScheme))
                 {
                     var schemes = session.GetClassificationSchemes()
                                          .FirstOrDefault(x => x.ClassificationSchemeId?.Value == _classificationSchemeId);
@@ -245,8 +245,8 @@ namespace Torlenex.Projects.ScVeloConnectSource.ViewModels
                 connected = true;
                 connectedInvoke(name, true);
 
-                CanSearchProducts =  session.Supports.HasFlag(SupportedFeatures.CatalogQuery);
-                OrderManangement  =  session.Supports.HasFlag(SupportedFeatures.PurchaceOrderSend);
+                CanSearchProducts =  session.Supports.HasFlag(SupportedFeatures.ProductSearch);
+                OrderManangement  =  session.Supports.HasFlag(SupportedFeatures.Orders);
 
                 var completeSearch = CanSearchProducts.GetValueOrDefault()
                     ? Task.Run(() =>

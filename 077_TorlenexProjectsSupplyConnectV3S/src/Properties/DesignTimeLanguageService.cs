@@ -1,4 +1,5 @@
 using System.Windows;
+using Catel.IoC;
 using Catel.Services;
 using Catel;
 using Torlenex.Core;

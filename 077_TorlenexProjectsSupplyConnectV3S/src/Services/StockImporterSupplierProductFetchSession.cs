@@ -324,7 +324,7 @@ namespace Torlenex.Projects.SupplyConnect.V3ScStockImporter.Services
                 return processedProduct;
             }
 
-            this.Service.LogSession.LogC(processedProduct, ProductState.Unchanged);
+            this.Service.LogSession.LogC(processedProduct, ProductState.ExistingUnModified);
 
             return null;
         }

@@ -11,7 +11,6 @@ namespace Torlenex.Projects.SupplyConnect.V3ScStockImporter.Services
     using Torlenex.Core.Saver;
     using Torlenex.Core.Store;
     using Torlenex.Core.Store.Model;
-    using Torlenex.JtlWawiDb.TableObjects;
     using Torlenex.Projects.SupplyConnect.Plugins;
     using Torlenex.Projects.SupplyConnect.Storage.Repository;
     using Torlenex.Projects.SupplyConnect.V3ScStockImporter.Data;
@@ -117,7 +116,7 @@ namespace Torlenex.Projects.SupplyConnect.V3ScStockImporter.Services
             {
                 Exception exc = new Exception("Missing Configration Field. Field Identifier not Configured");
                 logger.ErrorFormat("Fehlerhafte Feldkonfiguration, Message: {0}", exc, exc.Flatten());
-                this.Service.LogSession.Log(LogLevel.Error, "Fehlerhafte Feldkonfiguration. Nachricht: {0}", exc, exc.Flatten());
+                this.Service.LogSession.Log(Torlenex.Core.Store.LogLevel.Error, "Fehlerhafte Feldkonfiguration. Nachricht: {0}", exc, exc.Flatten());
                 throw exc;
             }
 
@@ -179,7 +178,7 @@ namespace Torlenex.Projects.SupplyConnect.V3ScStockImporter.Services
             catch (Exception ex)
             {
                 logger.ErrorFormat("Fehler beim Abruf der Daten aus dem StockImporter, Message: {0}", ex, ex.Flatten());
-                this.Service.LogSession.Log(LogLevel.Error, "Fehler beim abruf der Daten. Nachricht: {0}", ex, ex.Flatten());
+                this.Service.LogSession.Log(Torlenex.Core.Store.LogLevel.Error, "Fehler beim abruf der Daten. Nachricht: {0}", ex, ex.Flatten());
             }
         }
 
@@ -316,7 +315,7 @@ namespace Torlenex.Projects.SupplyConnect.V3ScStockImporter.Services
                 var taxClass = this.FetchTax(supplierProduct);
                 // The retail price is read with its configured purity and then always stored
                 // gross, converted with the tax class's rate.
-                var price = this._priceGenerator.CreatePrice(recommdedRetailPrice, this._selectedRecommdedRetailPricePurity, taxClass, currency).ChangePurity(PricePurity.Brut, taxClass.TaxRate);
+                var price = this._priceGenerator.CreatePrice(recommdedRetailPrice, this._selectedRecommdedRetailPricePurity, taxClass, currency).ChangePurity(PricePurity.Gross, taxClass.TaxRate);
                 supplierProduct.PriceContainer[PriceType.RecommdedRetailPrice] = price;
             }
         }

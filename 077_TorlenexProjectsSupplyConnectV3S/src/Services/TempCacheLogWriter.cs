@@ -30,7 +30,7 @@ namespace Torlenex.Projects.SupplyConnect.V3ScStockImporter.Services
         /// Every field is quoted and separated by ';', so values with commas or semicolons survive.
         /// The same settings supply the StreamWriter encoding.
         /// </summary>
-        private readonly CsvConfiguration _condig = new CsvConfiguration { Encoding = Encoding.UTF8, Delimiter = ";", QuoteAllFields = true };
+        private readonly CsvHelper.Configuration.Configuration _condig = new CsvHelper.Configuration.Configuration { Encoding = Encoding.UTF8, Delimiter = ";", ShouldQuote = (field, context) => true };
 
         /// <summary>
         /// Returns null if cacheFile is blank, the directory cannot be created, or any step throws.

@@ -4,8 +4,6 @@ using Catel.Data;
 using Catel.MVVM;
 using Common.Logging;
 using JetBrains.Annotations;
-using Torlenex.Core.Model.Settings;
-using Torlenex.Core.Presentation.Settings.Model;
 using Torlenex.Core.Saver.Differ;
 using Torlenex.Projects.SupplyConnect.Data;
 using Torlenex.Projects.SupplyConnect.ProductGroupingVariationBuilder.Properties;

@@ -6,6 +6,7 @@ using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Input;
+using Catel.IoC;
 using Catel.Collections;
 using Catel.MVVM;
 using Common.Logging;
@@ -61,7 +62,7 @@ namespace Torlenex.Projects.SupplyConnect.V3ScStockImporter.Plugins.Interpreter.
             if (obj is null) throw new ArgumentNullException(nameof(obj));
             if (session is null) throw new ArgumentNullException(nameof(session));
 
-            var config = new CsvConfiguration
+            var config = new CsvHelper.Configuration.Configuration
             {
                 Encoding = GetEncoding(obj),
                 CultureInfo = GetCultureInfo(obj)
@@ -100,16 +101,16 @@ namespace Torlenex.Projects.SupplyConnect.V3ScStockImporter.Plugins.Interpreter.
                         {
                             // The header's field count fixes the number of columns. A later record
                             // with more fields will fail on dataColumns[i].
-                            dataColumns = csvReader.CurrentRecord.Select(x => CreateColumn(ref columnIndex, x)).ToList();
+                            dataColumns = csvReader.Context.Record.Select(x => CreateColumn(ref columnIndex, x)).ToList();
                             table.Columns.AddRange(dataColumns.ToArray());
 
                             // The header is written to the cache copy as its own record.
-                            csvReader.CurrentRecord.ForEach(x => writer?.WriteField(x));
+                            csvReader.Context.Record.ForEach(x => writer?.WriteField(x));
                         }
                         else if (csvReader.Read())
                         {
                             var row = table.NewRow();
-                            foreach (var item in csvReader.CurrentRecord)
+                            foreach (var item in csvReader.Context.Record)
                             {
                                 var column = CreateColumn(ref columnIndex);
                                 dataColumns.Add(column);
@@ -130,7 +131,7 @@ namespace Torlenex.Projects.SupplyConnect.V3ScStockImporter.Plugins.Interpreter.
                             var row = table.NewRow();
 
                             var i = 0;
-                            foreach (var item1 in csvReader.CurrentRecord)
+                            foreach (var item1 in csvReader.Context.Record)
                             {
                                 var col = dataColumns[i];
                                 row.SetField(col, item1);

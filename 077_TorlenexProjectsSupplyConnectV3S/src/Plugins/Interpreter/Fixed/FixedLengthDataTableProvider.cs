@@ -6,6 +6,7 @@ using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Input;
+using Catel.IoC;
 using Catel.MVVM;
 using CsvHelper;
 using Torlenex.Projects.SupplyConnect.Data;

@@ -1,0 +1,35 @@
+// Strongly typed access to Resources.resx (the first commit lacks this designer file; written for the keys the plug-in reads).
+namespace Torlenex.Projects.V3VcHartjeImageCrawler.Properties
+{
+    [global::System.CodeDom.Compiler.GeneratedCode("System.Resources.Tools.StronglyTypedResourceBuilder", "17.0.0.0")]
+    [global::System.Diagnostics.DebuggerNonUserCode]
+    [global::System.Runtime.CompilerServices.CompilerGenerated]
+    internal class Resources
+    {
+        private static global::System.Resources.ResourceManager resourceMan;
+        private static global::System.Globalization.CultureInfo resourceCulture;
+
+        internal Resources()
+        {
+        }
+
+        internal static global::System.Resources.ResourceManager ResourceManager =>
+            resourceMan ?? (resourceMan = new global::System.Resources.ResourceManager("Torlenex.Projects.V3VcHartjeImageCrawler.Properties.Resources", typeof(Resources).Assembly));
+
+        internal static global::System.Globalization.CultureInfo Culture
+        {
+            get => resourceCulture;
+            set => resourceCulture = value;
+        }
+
+        internal static string V3VcHartjeImageCrawler_HartjeImportPluginName => ResourceManager.GetString("V3VcHartjeImageCrawler_HartjeImportPluginName", resourceCulture);
+
+        internal static string V3VcHartjeImageCrawler_HartjeImportPluginDesc => ResourceManager.GetString("V3VcHartjeImageCrawler_HartjeImportPluginDesc", resourceCulture);
+
+        internal static string V3VcHartjeImageCrawler_VeloConnectSettingsCrawler => ResourceManager.GetString("V3VcHartjeImageCrawler_VeloConnectSettingsCrawler", resourceCulture);
+
+        internal static string V3VcHartjeImageCrawler_DirectoryNotFound => ResourceManager.GetString("V3VcHartjeImageCrawler_DirectoryNotFound", resourceCulture);
+
+        internal static string V3VcHartjeImageCrawler_ErrorOnCachingClearing => ResourceManager.GetString("V3VcHartjeImageCrawler_ErrorOnCachingClearing", resourceCulture);
+    }
+}

@@ -1,0 +1,181 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Net;
+using System.Threading;
+using Catel.IoC;
+using Moq;
+using Torlenex.Core;
+using Torlenex.Core.Store;
+using Torlenex.Core.Store.Model;
+using Torlenex.Projects.SupplyConnect.Data;
+using Torlenex.Projects.SupplyConnect.ProductGroupingVariationBuilder;
+using Torlenex.Projects.V3ImageCheck;
+using Torlenex.Projects.ProductTemplater;
+using Torlenex.Projects.V3VcHartjeImageCrawler;
+using ImageMagick;
+using System.IO;
+using Torlenex.Projects.V3VcNamedVariationBuilder;
+using Torlenex.Utils.Value;
+using Xunit;
+
+namespace SupplyConnect.PostProcessing.Tests
+{
+    public class PostProcessingTests
+    {
+        static PostProcessingTests()
+        {
+            ServiceLocator.Default.UseQuareZoCore();
+        }
+
+        private static IStorageLogSession Log => new Mock<IStorageLogSession>().Object;
+
+        private static PluginPropertiesModel Prop(string key, string value) => new PluginPropertiesModel { Key = key, Value = value };
+
+        private static SalesProduct Product(string name, string description = null)
+        {
+            var product = new SalesProduct { ProductName = name };
+            if (description != null)
+                product.Description = description;
+            return product;
+        }
+
+        [Fact]
+        public void NamedBuilder_GroupsSameNamedProductsByTheirDescriptionVariations()
+        {
+            var service = new NamedVariationBuilderService(new SupplierModel(), new PluginPropertiesModel[0], Log, null);
+            var products = new[] { Product("Trikot", "Rot, XL"), Product("Trikot", "Blau, XL"), Product("Helm") };
+
+            var result = service.CreateVariations(products).Result.ToList();
+
+            // the product without description stays alone; the two shirts become children of one parent
+            Assert.Contains(products[2], result);
+            var parent = result.Single(x => x.ProductFeatureCombinations.Any());
+            Assert.Equal("Trikot", parent.ProductName.ElseDefault());
+            Assert.Equal(2, parent.ProductFeatureCombinations.Count());
+        }
+
+        [Fact]
+        public void GroupingBuilder_BuildsOneParentPerGroupingKey_AloneProductsStay()
+        {
+            var service = new GroupInfoVariationBuilderService(new SupplierModel(), new PluginPropertiesModel[0], Log, null);
+            SalesProduct Grouped(string name, string key, string size)
+            {
+                var p = Product(name);
+                p.ProductGrouping.Key = key;
+                p.ProductGrouping["Größe"] = size;
+                return p;
+            }
+            var products = new[] { Grouped("Rad 26", "G1", "26"), Grouped("Rad 28", "G1", "28"), Grouped("Sattel", "G2", "M") };
+
+            var result = service.CreateVariations(products).Result.ToList();
+
+            Assert.Contains(products[2], result);
+            var parent = result.Single(x => x.ProductFeatureCombinations.Any());
+            Assert.Equal(2, parent.ProductFeatureCombinations.Count());
+        }
+
+        [Fact]
+        public void ImageCheck_KeepsReachableImages_RemovesMissingOnes()
+        {
+            using (var server = new TestHttpServer(req => req.Url.AbsolutePath == "/ok.jpg" ? (200, TestHttpServer.Text("img"), "image/jpeg") : (404, TestHttpServer.Text(""), "text/plain")))
+            {
+                var service = new ImageCheckService(new SupplierModel(), new PluginPropertiesModel[0], Log, null);
+                var article = Product("Rad");
+                article.Images.Add(server.Url + "ok.jpg");
+                article.Images.Add(server.Url + "missing.jpg");
+
+                service.FetchAdditionalProductInformation(article, null).Wait();
+
+                Assert.Equal(new[] { server.Url + "ok.jpg" }, article.Images.Select(x => x).ToList());
+            }
+        }
+    
+        public class Source
+        {
+            public string Title { get; set; }
+        }
+
+        [Fact]
+        public void Templater_RendersDescription_IgnoreTagKeepsProperty()
+        {
+            new V3ScDotLiquidTemplaterPlugin();
+            var templates = "{\"Tokens\":[{\"Property\":\"Description\",\"Template\":\"Modell {{ Quelle.Title }}\"},{\"Property\":\"ProductName\",\"Template\":\"{% ignore %}\"}]}";
+            var serializer = ServiceLocator.Default.ResolveType<Torlenex.Utils.Service.ISerializerService>();
+            var serviceType = typeof(V3ScDotLiquidTemplaterPlugin).Assembly.GetType("Torlenex.Projects.ProductTemplater.DotLiquidTemplateService");
+            var service = (Torlenex.Projects.SupplyConnect.Plugins.IDataService)Activator.CreateInstance(serviceType,
+                new SupplierModel(), new[] { Prop("TemplatesProperty", templates) }, Log, null, serializer);
+            var article = Product("Rad");
+
+            service.FetchAdditionalProductInformation(article, new Source { Title = "Cruiser" }).Wait();
+
+            Assert.Equal("Modell Cruiser", article.Description.ElseDefault());
+            Assert.Equal("Rad", article.ProductName.ElseDefault());
+        }
+
+        [Fact]
+        public void HartjeCrawler_FindsImageUrlInResultPage_AndFetchesIt()
+        {
+            var requested = new System.Collections.Concurrent.ConcurrentQueue<string>();
+            string baseUrl = null;
+            using (var server = new TestHttpServer(req =>
+            {
+                requested.Enqueue(req.Url.PathAndQuery);
+                return req.QueryString["func"] == "gruppenuebersicht" && req.QueryString["q"].Trim() == "4711"
+                    ? (200, TestHttpServer.Text($"<html><body><div class=\"picture_img\"><a href=\"{baseUrl}bilder/4711.jpg\">Bild</a></div></body></html>"), "text/html")
+                    : (200, TestHttpServer.Text("<html></html>"), "text/html");
+            }))
+            {
+                baseUrl = server.Url;
+                var cache = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+                var service = new HartjeImageCrawlerServiceV2(new SupplierModel { UserName = "u" },
+                    new[] { Prop("BaseUrl", server.Url), Prop("CachePath", cache) }, Log, null);
+                var article = Product("Rad");
+                ((IProductIdentifier)article).SupplierProductNumber = "4711";
+
+                service.CrawlImages(article).Wait();
+
+                // server probe, login, search, result page, then the image link found in the result page
+                Assert.Contains(requested, x => x.StartsWith("/index.php?func=login"));
+                Assert.Equal("/bilder/4711.jpg", requested.Last());
+                Directory.Delete(cache, true);
+            }
+        }
+    
+        [Fact]
+        public void DeliveryStateCalculator_TakesLowestStockEntry_AndAppliesLastMatchingRule()
+        {
+            var erpRow = new Mock<Torlenex.JTLWawi.Modell.ILieferArtikel>();
+            erpRow.SetupGet(x => x.ArtikelId).Returns(42);
+            erpRow.SetupGet(x => x.LieferantId).Returns(9);
+            erpRow.SetupGet(x => x.Lagerbestand).Returns(0m);
+            erpRow.SetupGet(x => x.Lieferzeit).Returns(10);
+            erpRow.SetupGet(x => x.LBGeaendert).Returns(DateTime.Today);
+            var erp = new Mock<Torlenex.JTLWawi.IProductService>();
+            erp.SetupGet(x => x.LieferArtikel).Returns(new[] { erpRow.Object });
+            var db = new Mock<Torlenex.JTLWawi.IJtlWawiDatabaseService>();
+            db.Setup(x => x.GetElement<Torlenex.JTLWawi.IProductService>(It.IsAny<string>())).Returns(erp.Object);
+            var settings = new Mock<Torlenex.SettingHelper.IDatabaseSettingsService>();
+            settings.Setup(x => x.GetTenantBasedConnectionString(It.IsAny<string>())).Returns("Server=127.0.0.1;Database=mandant_1");
+            ServiceLocator.Default.RegisterInstance(settings.Object);
+            var article = new Mock<Torlenex.JTLWawi.Modell.IArtikel>();
+            article.SetupGet(x => x.ArtikelId).Returns(42);
+            var found = article.Object;
+            var finder = new Mock<IProductFinderService>();
+            finder.Setup(x => x.TryFindProduct(It.IsAny<IProductIdentifier>(), erp.Object, It.IsAny<Torlenex.Core.Saver.IdentityToFind[]>(), out found)).Returns(true);
+
+            var asm = typeof(Torlenex.Projects.GarlaLin.VcDeliveryStateCalculatorPlugin).Assembly;
+            var serializer = Activator.CreateInstance(asm.GetType("Torlenex.Projects.GarlaLin.Services.DeliveryStateSerializerService"));
+            var rules = "[{\"DeliveryStateId\":1,\"FromValue\":0,\"FromStock\":0},{\"DeliveryStateId\":2,\"FromValue\":7,\"FromStock\":0},{\"DeliveryStateId\":3,\"FromValue\":0,\"FromStock\":3}]";
+            var service = (Torlenex.Projects.SupplyConnect.Plugins.IPreImportSupplierProductProcessingService)Activator.CreateInstance(
+                asm.GetType("Torlenex.Projects.GarlaLin.DeliveryStateCalculatorService"),
+                new SupplierModel { SupplierId = 7 }, new[] { Prop("DeliveryStateMappings", rules) }, Log, null, serializer, db.Object, finder.Object);
+            var product = new SupplierProduct { SupplierStock = 5m, TimeToDelivery = (int?)2 };
+
+            service.PreProcess(new[] { product }, "mandant_1").ToList();
+
+            // the ERP row (stock 0, 10 days) is the lowest entry: rules 1 and 2 match, the later one wins
+            Assert.Equal(2, product.DeliveryState.ElseDefault());
+        }
+    }
+}
