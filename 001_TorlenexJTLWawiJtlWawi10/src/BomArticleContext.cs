@@ -91,7 +91,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
                 // Throw if article does not exist
                 if (!Context.Products.Any(x => x.ArtikelId == articleId))
                 {
-                    throw new ArticleNotFoundException(articleId, ArticleIdentifier.Id);
+                    throw new ArticleNotFoundException(articleId, ArticleIdentifier.ArticleId);
                 }
 
                 if (!Article.StuecklisteId.HasValue)
@@ -129,7 +129,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
 
             if (article == null)
             {
-                throw new ArticleNotFoundException(articleNumber, ArticleIdentifier.SKU);
+                throw new ArticleNotFoundException(articleNumber, ArticleIdentifier.ArticleNumber);
             }
 
             AddComponent(article.ArtikelId, quantity);

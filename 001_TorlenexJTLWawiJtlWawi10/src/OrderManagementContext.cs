@@ -123,7 +123,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
                 this._order.Waehrung = "EUR";
                 this._order.Rabatt = 0M;
                 ((IBestellung)this._order).BeschreibungsArt = 0;
-                this._order.DbUStFrei = NUStFrei.SteuerPflichtig;
+                this._order.DbUStFrei = NUStFrei.Ohne;
                 this._order.KomplettAusgeliefert = NCompleteDeliveredType.TEILAUSGELIEFERT;
                 ((IBestellung)this._order).Type = NOrderType.Order;
                 this._order.Anmerkung = "";
@@ -1105,7 +1105,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
             var product = await this._context.Products.SingleOrDefaultAsync(x => x.ArtikelId == productId, cancellationToken).ConfigureAwait(false);
             if (product == null)
             {
-                throw new ArticleNotFoundException(productId, ArticleIdentifier.ProductId);
+                throw new ArticleNotFoundException(productId, ArticleIdentifier.ArticleId);
             }
 
             var pos = this._positions.SelectMany(this.FetchChilds).FirstOrDefault(x => x.Reference.Equals(position));
@@ -1250,7 +1250,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
             var type = builderSettings.PositionType.Else(NPosType.Position);
             var product = builderSettings.Product.ElseDefault() as Article;
             object prodIdentifier = null;
-            ArticleIdentifier prodIdentifierType = ArticleIdentifier.ProductId;
+            ArticleIdentifier prodIdentifierType = ArticleIdentifier.ArticleId;
 
             if (builderSettings.ProductId.HasValue)
             {
@@ -1262,7 +1262,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
             {
                 var productNumber = builderSettings.ProductNumber.ForceGetValue();
                 product = await this._context.Products.SingleOrDefaultAsync(x => x.Artikelnummer == productNumber, cancellationToken);
-                prodIdentifierType = ArticleIdentifier.ProductNumber;
+                prodIdentifierType = ArticleIdentifier.ArticleNumber;
             }
 
             var targetProductNumber = builderSettings.NewProductNumber.ElseDefault();
@@ -1288,7 +1288,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
                 case SortPosition.Last:
                     posSort = this.GetNextSort() * 100;
                     break;
-                case SortPosition.AbovePosition:
+                case SortPosition.Before:
                     // Sort slots are spaced by 100 so neighbours can be inserted at ±1. "Above"
                     // places the new item at the reference's sort + 1, and "below" at sort − 1. An
                     // unknown reference yields 0, which falls through to appending at the end.
@@ -1300,7 +1300,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
                     // check below.
                     posSort = this.GetFirstSort() * 100;
                     break;
-                case SortPosition.BelowPosition:
+                case SortPosition.After:
                     posSort = this._positions.OrderBy(x => x.Reference.Sort).FirstOrDefault(x => x.Reference.Equals(builderSettings.SortPosition))?.Reference?.Sort - 1 ?? 0;
                     break;
             }
@@ -1529,9 +1529,9 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
         private void PreProcessPositionRecursive(PositionBomContainer pos, Int32 level, ref Int32 newSort)
         {
             this.CheckPosForStorage(pos.Container.Position, ref newSort);
-            // Any tax-exempt setting other than SteuerPflichtig forces 0 tax on every position,
+            // Any tax-exempt setting other than Ohne forces 0 tax on every position,
             // including nested components.
-            if (this._order.DbUStFrei.GetValueOrDefault() != NUStFrei.SteuerPflichtig)
+            if (this._order.DbUStFrei.GetValueOrDefault() != NUStFrei.Ohne)
             {
                 pos.Container.Position.MwSt = 0;
             }

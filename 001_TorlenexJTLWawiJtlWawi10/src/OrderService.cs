@@ -164,7 +164,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
         {
             // Offers and orders share one method and differ only in the number circle used to draw
             // the number. The type check keeps offers from drawing order numbers, and the reverse.
-            if (order.Type != NOrderType.Angebot)
+            if (order.Type != NOrderType.Offer)
                 throw new InvalidOperationException("Bei der order Object handelt es sich um kein Angebot");
 
             return AddOrUpdateOrder(order, "Angebot", company);
@@ -172,7 +172,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
 
         public override int AddOrUpdateOrder(IBestellung order, IFirma company = null)
         {
-            if (order.Type != NOrderType.Auftrag)
+            if (order.Type != NOrderType.Order)
                 throw new InvalidOperationException("Bei der order Object handelt es sich um keinen Auftrag");
 
             return AddOrUpdateOrder(order, "Auftrag", company);
@@ -878,33 +878,6 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
             await Context.SaveChangesAsync(cancellationToken);
         }
 
-        /// <inheritdoc />
-        public override int AddOrUpdateBestellPos(IBestellPos position) => base.AddOrUpdateBestellPos(position);
-
-        /// <inheritdoc />
-        public override int AddOrUpdateDeliveryAddress(ILieferadresse deliveryAddress)
-            => base.AddOrUpdateDeliveryAddress(deliveryAddress);
-
-        /// <inheritdoc />
-        public override int AddOrUpdateGutschriftPos(IGutschriftPos position)
-            => base.AddOrUpdateGutschriftPos(position);
-
-        /// <inheritdoc />
-        public override int AddOrUpdateInvoiceAddress(IRechnungsAdresse invoiceAddress)
-            => base.AddOrUpdateInvoiceAddress(invoiceAddress);
-
-        /// <inheritdoc />
-        public override Task<int> AddOrUpdateInvoiceAsync(IRechnung invoice, int? companyId = null,
-            CancellationToken cancellationToken = new CancellationToken())
-            => base.AddOrUpdateInvoiceAsync(invoice, companyId, cancellationToken);
-
-        /// <inheritdoc />
-        public override int AddOrUpdateOrderComments(IOrderComment orderComment)
-            => base.AddOrUpdateOrderComments(orderComment);
-
-        /// <inheritdoc />
-        public override Task<IReservation> GetReservationFromPosAsync(int orderPositionId)
-            => base.GetReservationFromPosAsync(orderPositionId);
 
         /// <summary>Prepares an order (number, currency, creation date) and returns its id in db, or 0 if it is not in db yet</summary>
         /// <param name="order">The order</param>

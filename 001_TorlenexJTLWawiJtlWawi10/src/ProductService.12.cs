@@ -138,7 +138,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
             // The stock and history recalculations run after SaveChanges, so the procedures read
             // the quantities that have already been written.
             Context.SpUpdateLagerbestand(new[] { new Udt_UpdateLagerbestand { ArtikelId = articleId } }.CreateUdts(), false);
-            Context.SpUpdateLagerbestandProLager(Context.Warehouses.ToArray().Select( a => new Udt_UpdateLagerbestandProLager {ArtikelId = articleId, LagerId = 0}).ToArray().CreateUdts());
+            Context.SpUpdateLagerbestandProLager(Context.Warehouses.ToArray().Select( a => new Udt_UpdateLagerbestandProLager {ArtikelId = articleId, WarenlagerId = 0}).ToArray().CreateUdts());
             Context.SpArtikelHistoryNachrechnen(articleId, null);
         }
 
@@ -201,7 +201,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
                 // Defaults apply when an identifier is missing: the default language, platform 1
                 // and shop 0.
                 int langId;
-                if (!textIdentifier.TryGetValue(NAdditionalTextIdentifier.LangId, out langId))
+                if (!textIdentifier.TryGetValue(NAdditionalTextIdentifier.LanguageId, out langId))
                 {
                     langId = GetDefaultSpracheUsedId();
                 }
@@ -249,7 +249,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
                 // Only the text types that were passed are written. Fields that are absent keep
                 // their stored values, and a null value clears its field.
                 string name;
-                if (textValues.TryGetValue(NAdditionalText.ProductName, out name))
+                if (textValues.TryGetValue(NAdditionalText.Name, out name))
                 {
                     pdDescription.Name = name;
                 }
@@ -267,13 +267,13 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
                 }
 
                 string updateSlug;
-                if (textValues.TryGetValue(NAdditionalText.ProductSlug, out updateSlug))
+                if (textValues.TryGetValue(NAdditionalText.SeoPath, out updateSlug))
                 {
                     pdDescription.UrlPfad = updateSlug;
                 }
 
                 string metaDescription;
-                if (textValues.TryGetValue(NAdditionalText.Metadescription, out metaDescription))
+                if (textValues.TryGetValue(NAdditionalText.MetaDescription, out metaDescription))
                 {
                     pdDescription.MetaDescription = metaDescription;
                 }
@@ -285,7 +285,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
                 }
 
                 string title;
-                if (textValues.TryGetValue(NAdditionalText.Title, out title))
+                if (textValues.TryGetValue(NAdditionalText.TitleTag, out title))
                 {
                     pdDescription.TitleTag = title;
                 }

@@ -57,10 +57,10 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
             // linked to every fixed platform and to every shop.
             if (ids.Any())
             {
-                if (!ids.TryGetValue(NAdditionalTextIdentifier.Plattform, out var platformId))
+                if (!ids.TryGetValue(NAdditionalTextIdentifier.PlattformId, out var platformId))
                     platformId = (int)NPlattform.Alle;
 
-                if (!ids.TryGetValue(NAdditionalTextIdentifier.Shop, out var shopId))
+                if (!ids.TryGetValue(NAdditionalTextIdentifier.ShopId, out var shopId))
                     shopId = 0;
 
                 //Bei Shops muss immer ein Shop gesetzt werden

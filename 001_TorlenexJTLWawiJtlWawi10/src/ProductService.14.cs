@@ -99,7 +99,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
                     platformId = 1;
                 }
 
-                if (!dataIdentifiers.TryGetValue(NAdditionalTextIdentifier.Shop, out var shopId))
+                if (!dataIdentifiers.TryGetValue(NAdditionalTextIdentifier.ShopId, out var shopId))
                 {
                     shopId = 0;
                 }

@@ -54,11 +54,11 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
             {
                 //Bild wird für die angegebene Plattform importiert
                 //Ohne Plattform wird 1 genommen
-                if (!plattformNames.TryGetValue(NAdditionalTextIdentifier.Plattform, out plattform))
+                if (!plattformNames.TryGetValue(NAdditionalTextIdentifier.PlattformId, out plattform))
                 {
                     plattform = 1;
                 }
-                if (!plattformNames.TryGetValue(NAdditionalTextIdentifier.Shop, out shop))
+                if (!plattformNames.TryGetValue(NAdditionalTextIdentifier.ShopId, out shop))
                 {
                     shop = 0;
                 }

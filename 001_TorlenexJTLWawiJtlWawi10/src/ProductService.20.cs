@@ -799,7 +799,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
 						{
 							// Runs before the commit, so the workflow is triggered while the new
 							// product is still inside the open transaction.
-							service.WorkflowOrder(1, targetProduct.ArtikelId, OrderWorkflowEvent.NeuErstellt);
+							service.WorkflowOrder(1, targetProduct.ArtikelId, OrderWorkflowEvent.Created);
                         }
 					}
                     context.Commit();

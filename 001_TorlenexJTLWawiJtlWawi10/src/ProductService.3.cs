@@ -120,7 +120,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
         public override void AddOrUpdateArtikelLocalizedText(int artikelId, int langId, string name, string kurzbeschreibung, string beschreibung, string urlPfad,
             string druckbeschreibung = "", string druckKurzBeschreibung = "", int platformId = 0)
         {
-            var thId = IdentityQualifer.Create(NAdditionalTextIdentifier.Sprache, langId);
+            var thId = IdentityQualifer.Create(NAdditionalTextIdentifier.LanguageId, langId);
             IList<TextValueUpdateIdentifier> textUpdates = new List<TextValueUpdateIdentifier>();
 
             // Each text is added only when it is not null or whitespace, so a partial update
@@ -140,7 +140,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
                 // stored for the language alone.
                 if (platformId != 0)
                 {
-                    qulifiers.Add(IdentityQualifer.Create(NAdditionalTextIdentifier.Shop, platformId));
+                    qulifiers.Add(IdentityQualifer.Create(NAdditionalTextIdentifier.ShopId, platformId));
                 }
                 if (string.IsNullOrWhiteSpace(name) == false)
                 {
@@ -148,15 +148,15 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
                 }
                 if (string.IsNullOrWhiteSpace(kurzbeschreibung) == false)
                 {
-                    qulifiers.Add(IdentityQualifer.Create(NAdditionalText.KurzBeschreibung, kurzbeschreibung));
+                    qulifiers.Add(IdentityQualifer.Create(NAdditionalText.ShortDescription, kurzbeschreibung));
                 }
                 if (string.IsNullOrWhiteSpace(beschreibung) == false)
                 {
-                    qulifiers.Add(IdentityQualifer.Create(NAdditionalText.Beschreibung, beschreibung));
+                    qulifiers.Add(IdentityQualifer.Create(NAdditionalText.Description, beschreibung));
                 }
                 if (string.IsNullOrWhiteSpace(urlPfad) == false)
                 {
-                    qulifiers.Add(IdentityQualifer.Create(NAdditionalText.URLPfad, urlPfad));
+                    qulifiers.Add(IdentityQualifer.Create(NAdditionalText.SeoPath, urlPfad));
                 }
                 textUpdates.Add(new TextValueUpdateIdentifier(qulifiers.ToArray()));
             }
@@ -170,17 +170,17 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
                     };
                 if (string.IsNullOrWhiteSpace(druckKurzBeschreibung) == false)
                 {
-                    qulifiers.Add(IdentityQualifer.Create(NAdditionalText.KurzBeschreibung, druckKurzBeschreibung));
+                    qulifiers.Add(IdentityQualifer.Create(NAdditionalText.ShortDescription, druckKurzBeschreibung));
                 }
                 if (string.IsNullOrWhiteSpace(druckbeschreibung) == false)
                 {
-                    qulifiers.Add(IdentityQualifer.Create(NAdditionalText.Beschreibung, druckbeschreibung));
+                    qulifiers.Add(IdentityQualifer.Create(NAdditionalText.Description, druckbeschreibung));
                 }
 
                 // Print texts are the same Kurzbeschreibung and Beschreibung fields written under
                 // the fixed shop qualifier 10001; that qualifier is what keeps them apart from the
                 // shop texts in the first block.
-                qulifiers.Add(IdentityQualifer.Create(NAdditionalTextIdentifier.Shop, 10001));
+                qulifiers.Add(IdentityQualifer.Create(NAdditionalTextIdentifier.ShopId, 10001));
 
                 textUpdates.Add(new TextValueUpdateIdentifier(qulifiers.ToArray()));
             }
@@ -272,18 +272,18 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
             if (!string.IsNullOrWhiteSpace(druckBeschreibung) || !string.IsNullOrWhiteSpace(druckKurzbeschreibung))
             {
                 var val = new TextValueUpdateIdentifier(
-                    IdentityQualifer.Create(NAdditionalTextIdentifier.Sprache, sprachId),
-                    IdentityQualifer.Create(NAdditionalTextIdentifier.Shop, 10001));
+                    IdentityQualifer.Create(NAdditionalTextIdentifier.LanguageId, sprachId),
+                    IdentityQualifer.Create(NAdditionalTextIdentifier.ShopId, 10001));
 
 
                 if (!string.IsNullOrWhiteSpace(druckKurzbeschreibung))
                 {
-                    val.TextValues.Add(IdentityQualifer.Create(NAdditionalText.KurzBeschreibung, druckKurzbeschreibung));
+                    val.TextValues.Add(IdentityQualifer.Create(NAdditionalText.ShortDescription, druckKurzbeschreibung));
                 }
 
                 if (!string.IsNullOrWhiteSpace(druckBeschreibung))
                 {
-                    val.TextValues.Add(IdentityQualifer.Create(NAdditionalText.Beschreibung, druckBeschreibung));
+                    val.TextValues.Add(IdentityQualifer.Create(NAdditionalText.Description, druckBeschreibung));
                 }
                 AddOrUpdateProductText(articleId, val);
 

@@ -61,7 +61,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
             var artikel = Context.Products.SingleOrDefault(x => x.ArtikelId == articleId);
             if (artikel == null)
             {
-                throw new ArticleNotFoundException(articleId, ArticleIdentifier.Id);
+                throw new ArticleNotFoundException(articleId, ArticleIdentifier.ArticleId);
             }
 
             return GetBomArticleComponents(artikel);
@@ -95,7 +95,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
             var artikel = Context.Products.SingleOrDefault(x => x.ArtikelId == articleId);
             if (artikel == null)
             {
-                throw new ArticleNotFoundException(articleId, ArticleIdentifier.Id);
+                throw new ArticleNotFoundException(articleId, ArticleIdentifier.ArticleId);
             }
 
             return GetBomArticleContext(artikel);

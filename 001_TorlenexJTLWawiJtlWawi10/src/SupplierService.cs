@@ -92,7 +92,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
             get
             {
                 CheckDisposed();
-                return Context.SupplierOrders.AsNoTracking().Where(t => t.DbStatus == NSupplierOrderState.Open).Decompile();
+                return Context.SupplierOrders.AsNoTracking().Where(t => t.DbStatus == NSupplierOrderState.Offen).Decompile();
             }
         }
         
@@ -101,7 +101,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
             get
             {
                 CheckDisposed();
-                return Context.SupplierOrders.AsNoTracking().Where(t => t.DbStatus == NSupplierOrderState.Unlocked).Decompile();
+                return Context.SupplierOrders.AsNoTracking().Where(t => t.DbStatus == NSupplierOrderState.Freigegeben).Decompile();
             }
         }
 
@@ -110,7 +110,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
             get
             {
                 CheckDisposed();
-                return Context.SupplierOrders.AsNoTracking().Where(t => t.DbStatus == NSupplierOrderState.OrderInProgress).Decompile();
+                return Context.SupplierOrders.AsNoTracking().Where(t => t.DbStatus == NSupplierOrderState.InBearbeitung).Decompile();
             }
         }
 
@@ -119,7 +119,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
             get
             {
                 CheckDisposed();
-                return Context.SupplierOrders.AsNoTracking().Where(t => t.DbStatus == NSupplierOrderState.QuoteRequest).Decompile();
+                return Context.SupplierOrders.AsNoTracking().Where(t => t.DbStatus == NSupplierOrderState.Preisanfrage).Decompile();
             }
         }
 
@@ -128,7 +128,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
             get
             {
                 CheckDisposed();
-                return Context.SupplierOrders.AsNoTracking().Where(t => t.DbStatus == NSupplierOrderState.OrderPartialDelivered).Decompile();
+                return Context.SupplierOrders.AsNoTracking().Where(t => t.DbStatus == NSupplierOrderState.TeilGeliefert).Decompile();
             }
         }
 
@@ -145,7 +145,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
             get
             {
                 CheckDisposed();
-                return Context.SupplierOrders.AsNoTracking().Where(t => t.DbStatus == NSupplierOrderState.DropshippingOpen).Decompile();
+                return Context.SupplierOrders.AsNoTracking().Where(t => t.DbStatus == NSupplierOrderState.DropShippingOffen).Decompile();
             }
         }
 

@@ -16,7 +16,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
             var product = Context.Products.SingleOrDefault(x => x.ArtikelId == childProductId);
             if (product == null)
             {
-                throw new ArticleNotFoundException(childProductId);
+                throw new ArticleNotFoundException(childProductId, ArticleIdentifier.ArticleId);
             }
 
             var combiId = product.EigenschaftKombiId.GetValueOrDefault(0);

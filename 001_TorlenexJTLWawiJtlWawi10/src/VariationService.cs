@@ -400,7 +400,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
             var product = Context.Products.SingleOrDefault(x => x.ArtikelId == childProductId);
             if (product == null)
             {
-                throw new ArticleNotFoundException(childProductId);
+                throw new ArticleNotFoundException(childProductId, ArticleIdentifier.ArticleId);
             }
 
             // Missing values map to 0. A fatherId of 0 means the product had no father, so the

@@ -168,7 +168,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0 {
                 var builder = new SqlConnectionStringBuilder(Context.Database.Connection.ConnectionString);
                 var con = this.GetDependencyResolver().TryResolve<IJtlWawiDatabaseService>()?.
                     GetPossibleConnectService(builder.InitialCatalog);
-                con?.WorkflowIncommingStock(configuration.UserId, inboundId.Value, WarehouseReceiptWorkflowEvent.OnReceipt);
+                con?.WorkflowIncommingStock(configuration.UserId, inboundId.Value, WarehouseReceiptWorkflowEvent.PlusBooking);
             }
         }
     }

@@ -51,10 +51,10 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
                 place.Sort = 0;
                 place.Name = warehouse.Name;
                 place.WarenLagerPlatzTypId = 0;
-                place.Status = NWarenLagerPlatzStatus.Aktiv;
+                place.Status = NWarenLagerPlatzStatus.Active;
                 place.WmsInventurDatum = null;
                 place.WmsInventurId = 0;
-                place.PreInvStatus = NWarenLagerPlatzStatus.Aktiv;
+                place.PreInvStatus = NWarenLagerPlatzStatus.Active;
                 place.InvGezaehlt = 0;
                 // The placeholder is locked so it exists in the warehouse without being available
                 // as a normal storage place.
@@ -72,7 +72,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
             // place created below is set up. This keeps the method idempotent per warehouse.
             var place = await Context.StoragePlaces.FirstOrDefaultAsync(
                 x => x.WarenLagerId == warehouseId &&
-                     x.Status == NWarenLagerPlatzStatus.Gesperrt &&
+                     x.Status == NWarenLagerPlatzStatus.Locked &&
                      x.WarenLagerPlatzTypId == DummyWarehousePlaceType
             );
 
@@ -92,7 +92,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
                 place.Sort = null;
                 place.Name = string.Format(CultureInfo.CurrentCulture, "Dummy Lagerplatz {0}", warehouseId);
                 place.WarenLagerPlatzTypId = DummyWarehousePlaceType;
-                place.Status = NWarenLagerPlatzStatus.Gesperrt;
+                place.Status = NWarenLagerPlatzStatus.Locked;
                 place.WmsInventurDatum = null;
                 place.WmsInventurId = null;
                 place.PreInvStatus = null;
@@ -125,7 +125,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
             {
                 throw new ArgumentException();
             }
-            if (warehouse.Fulfillment != FulfillmentType.None)
+            if (warehouse.Fulfillment != FulfillmentType.NoFulfillment)
             {
                 throw new ArgumentException();
             }

@@ -104,7 +104,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
 		private async Task CreateDefaultPlaceIfNeededAsync([NotNull] Entities.Warehouse warehouse)
 		{
 			var place = await this.Context.StoragePlaces.FirstOrDefaultAsync(x =>
-				x.WarenLagerId == warehouse.WarenLagerId && x.Status == NWarenLagerPlatzStatus.Standard && x.WarenLagerPlatzTypId == 0)
+				x.WarenLagerId == warehouse.WarenLagerId && x.Status == NWarenLagerPlatzStatus.Active && x.WarenLagerPlatzTypId == 0)
 				.ConfigureAwait(false);
 			if (place != null)
 			{
@@ -124,10 +124,10 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
 			place.Sort = 0;
 			place.Name = warehouse.Name;
 			place.WarenLagerPlatzTypId = 0;
-			place.Status = NWarenLagerPlatzStatus.Standard;
+			place.Status = NWarenLagerPlatzStatus.Active;
 			place.WmsInventurDatum = null;
 			place.WmsInventurId = 0;
-			place.PreInvStatus = NWarenLagerPlatzStatus.Standard;
+			place.PreInvStatus = NWarenLagerPlatzStatus.Active;
 			place.InvGezaehlt = 0;
 			place.Gesperrt = true;
 			place.Prio = 0;

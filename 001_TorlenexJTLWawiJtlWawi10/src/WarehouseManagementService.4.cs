@@ -137,7 +137,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
         throw new ArgumentException();
       }
 
-      if (warehouse.Fulfillment != FulfillmentType.Standard)
+      if (warehouse.Fulfillment != FulfillmentType.NoFulfillment)
       {
         throw new ArgumentException();
       }

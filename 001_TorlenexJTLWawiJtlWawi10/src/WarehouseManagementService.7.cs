@@ -162,7 +162,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
                     ?.WorkflowIncommingStock(
                     configuration.UserId,
                     warehouseReceiptId.Value,
-                    WarehouseReceiptWorkflowEvent.BackgroundJobIncommingStock);
+                    WarehouseReceiptWorkflowEvent.PlusBooking);
             }
         }
 

@@ -136,7 +136,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0  {
                     // If no database service or connect service is available, the workflow is
                     // skipped silently and the booking stays written.
                     var connectService = databaseService?.GetPossibleConnectService(connectionStringBuilder.InitialCatalog);
-                    connectService?.WorkflowOutgoingStock(configuration.UserId, outgoingId.Value, Torlenex.WawiConnection.Services.WawiEnums.WarehouseOutputWorkflowEvent.StockOut);
+                    connectService?.WorkflowOutgoingStock(configuration.UserId, outgoingId.Value, Torlenex.WawiConnection.Services.WawiEnums.WarehouseOutputWorkflowEvent.MinusBooking);
                 }
             }
         }

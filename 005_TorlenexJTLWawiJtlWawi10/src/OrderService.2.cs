@@ -347,14 +347,6 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
             return returnOrderRelease;
         }
 
-        /// <inheritdoc />
-        public override async Task<IReservation> GetReservationFromPosAsync(int orderPositionId)
-        {
-            CheckDisposed();
-            // A position is expected to have at most one reservation. More than one makes
-            // SingleOrDefault throw, and none returns null.
-            return await Context.Reservations.SingleOrDefaultAsync(x => x.KeyId == orderPositionId);
-        }
 
         /// <inheritdoc />
         public override async Task<IEnumerable<IReservation>> GetReservationsAsync(int orderId)

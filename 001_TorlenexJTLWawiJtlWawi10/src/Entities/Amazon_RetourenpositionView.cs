@@ -29,5 +29,6 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
         public System.Int32 ArtikelId { get; set; }
         public System.Decimal MwSt { get; set; }
         public System.Int32? Platform { get; set; }
+        public System.Int32? RechnungId { get; set; } // kRechnung (from Amazon_RetourenpositionViewConfiguration)
     }
 }

@@ -10,7 +10,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
     /// Order hold reason. Both flags default to false in the constructor, so a new reason can
     /// neither be combined nor block the purchase list until these are set.
     /// </summary>
-    public class BlockingReason : EfBaseEntity, IBlockingReason
+    public class BlockingReason : EfBaseEntity, IBlockingReason102000
     {
         public int RueckhalteGrundId { get; set; } // kRueckhalteGrund (Primary key)
         public string Name { get; set; } // cName (length: 255)

@@ -32,5 +32,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
         public bool IsDefault { get; set; } // nIsDefault
         public string VatId { get; set; } // cVatId (length: 20)
         public byte[] Rowversion { get; set; } // bRowversion (length: 8)
+
+        public virtual Contact_Contact Contact_Contact { get; set; }
     }
 }

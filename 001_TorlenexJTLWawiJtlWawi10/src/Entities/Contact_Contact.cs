@@ -15,5 +15,8 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
         public bool Active { get; set; } // nActive
         public int? SpracheId { get; set; } // kSprache
         public byte[] Rowversion { get; set; } // bRowversion (length: 8)
+
+        public virtual ICollection<Contact_Address> Contact_Addresses { get; set; } = new HashSet<Contact_Address>();
+        public virtual ICollection<Contact_ProductComplianceContact> Contact_ProductComplianceContacts { get; set; } = new HashSet<Contact_ProductComplianceContact>();
     }
 }

@@ -10,5 +10,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
         public int ProductComplianceContactId { get; set; } // kProductComplianceContact (Primary key)
         public int ContactId { get; set; } // kContact
         public byte[] Rowversion { get; set; } // bRowversion (length: 8)
+
+        public virtual Contact_Contact Contact_Contact { get; set; }
     }
 }

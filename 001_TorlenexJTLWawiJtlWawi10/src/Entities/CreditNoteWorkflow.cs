@@ -5,20 +5,19 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
 {
     /// <summary>
     /// Event numbers below 100 cast straight to the enum. Any number of 100 or above reads as
-    /// PropertyChanged.
+    /// Manuel.
     /// </summary>
     internal class CreditNoteWorkflow : Workflow, ICreditNoteWorkflow
     {
         [NotMapped]
         public NWorkflowCreditNoteEvent Event
         {
-            get { return EventNumber < 100 ? (NWorkflowCreditNoteEvent) EventNumber : NWorkflowCreditNoteEvent.PropertyChanged; }
-            // Setting PropertyChanged stores its own enum value, which the getter reads back only
-            // if it is below 100.
+            get { return EventNumber < 100 ? (NWorkflowCreditNoteEvent) EventNumber : NWorkflowCreditNoteEvent.Manuel; }
+            // Setting Manuel stores its own enum value (100), which the getter reads back as Manuel.
             set { EventNumber = (int)value; }
         }
 
         [NotMapped]
-        public override NWorkflowObjektType ObjectType => NWorkflowObjektType.Creditnote;
+        public override NWorkflowObjektType ObjectType => NWorkflowObjektType.CreditNote;
     }
 }

@@ -5,14 +5,14 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
 {
     /// <summary>
     /// Numbers below 100 map to the enum directly. Any number of 100 or above is read back as
-    /// PropertyChanged.
+    /// Manuel.
     /// </summary>
     internal class DeliverySlipWorkflow : Workflow, IDeliverySlipWorkflow
     {
         [NotMapped]
         public NWorkflowDeliverySlipEvent Event
         {
-            get { return EventNumber < 100 ? (NWorkflowDeliverySlipEvent) EventNumber : NWorkflowDeliverySlipEvent.PropertyChanged; }
+            get { return EventNumber < 100 ? (NWorkflowDeliverySlipEvent) EventNumber : NWorkflowDeliverySlipEvent.Manuel; }
             set { EventNumber = (int) value; }
         }
 

@@ -60,6 +60,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
 		IKundenDrucktext IKundenGruppe100000.KundenDrucktext => KundenDrucktext;
 		public virtual CustomerPrintText KundenDrucktext { get; set; }
 		public virtual System.Collections.Generic.ICollection<SCX_ChannelPriceType> SCX_ChannelPriceTypes { get; set; }
+		public virtual System.Collections.Generic.ICollection<Amazon_Preiskonfiguration> Amazon_Preiskonfigurations { get; set; } = new System.Collections.Generic.HashSet<Amazon_Preiskonfiguration>();
 		public virtual System.Collections.Generic.ICollection<ShopCustomerGroup> ShopCustomerGroups { get; set; }
     #endregion Navigation
 

@@ -32,6 +32,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
 												public virtual System.Collections.Generic.ICollection<Rechnung_Rechnung> Rechnung_Rechnungs { get; set; } // Rechnung_Rechnung.FK_Rechnung_Rechnung_tPlattform
 												public virtual System.Collections.Generic.ICollection<ShopUeberverkaeufeMoeglich> ShopUeberverkaeufeMoegliches { get; set; } // ShopUeberverkaeufeMoeglich.FK_ShopUeberverkaeufeMoeglich_tPlattform
 												public virtual System.Collections.Generic.ICollection<Verkauf_Auftrag> Verkauf_Auftrags { get; set; } // Verkauf_Auftrag.FK_Verkauf_Auftrag_tPlattform
+		public virtual System.Collections.Generic.ICollection<Amazon_Preiskonfiguration> Amazon_Preiskonfigurations { get; set; } = new System.Collections.Generic.HashSet<Amazon_Preiskonfiguration>();
 												public virtual System.Collections.Generic.ICollection<Verkauf_ExterneRechnung> Verkauf_ExterneRechnungs { get; set; } // Verkauf_ExterneRechnung.FK_Verkauf_ExterneRechnung_tPlattform
 
 		public const int PlattformWmsPacktisch = 10002;

@@ -5,14 +5,14 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
 {
     /// <summary>
     /// Event numbers below 100 map directly. Any stored number of 100 or above surfaces as
-    /// PropertyChanged.
+    /// Manuel.
     /// </summary>
     internal class InvoiceWorkflow : Workflow, IInvoiceWorkflow
     {
         [NotMapped]
         public NWorkflowInvoiceEvent Event
         {
-            get { return EventNumber < 100 ? (NWorkflowInvoiceEvent) EventNumber : NWorkflowInvoiceEvent.PropertyChanged; }
+            get { return EventNumber < 100 ? (NWorkflowInvoiceEvent) EventNumber : NWorkflowInvoiceEvent.Manuel; }
             set { EventNumber = (int) value; }
         }
 

@@ -6,14 +6,14 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
 {
     /// <summary>
     /// Event numbers below 100 cast directly. Any number of 100 or above always reads as
-    /// PropertyChanged.
+    /// Manuel.
     /// </summary>
     internal class OrderWorkflow : Workflow, IOrderWorkflow
     {
         [NotMapped]
         public NWorkflowOrderEvent Event
         {
-            get { return EventNumber < 100 ? (NWorkflowOrderEvent) EventNumber : NWorkflowOrderEvent.PropertyChanged; }
+            get { return EventNumber < 100 ? (NWorkflowOrderEvent) EventNumber : NWorkflowOrderEvent.Manuel; }
             set { EventNumber = (int) value; }
         }
 

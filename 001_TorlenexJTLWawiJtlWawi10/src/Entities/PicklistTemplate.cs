@@ -178,7 +178,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Entities {
             this.Sortenrein = false;
             // AllePickliste is the default order type, so a template built in code covers all
             // orders unless AuftragsArt is set.
-            this.AuftragsArt = NPicklistOrderType.AllePickliste;
+            this.AuftragsArt = NPicklistOrderType.AllOrders;
             this.MhdHandling = (byte)0;
             this.MhdMinHaltbarkeit = 0;
             this.ArtikelBreiteVon = 0;

@@ -26,6 +26,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Entities {
         /// Netto-Einzelpreis der Bestellposition
         /// </summary>
         public decimal PriceNet { set; get; }
+        public decimal PriceGross { set; get; } // fPriceGross (from Pos_OrderItemViewConfiguration)
         /// <summary>
         /// Mehrwertsteuersatz
         /// </summary>
@@ -62,6 +63,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Entities {
         /// Netto-Einkaufspreis des Artikels
         /// </summary>
         public decimal PurchasePriceNet { set; get; }
+        public string UniqueId { set; get; } // cUniqueId (from Pos_OrderItemViewConfiguration)
         /// <summary>
         /// übergeordnete Bestellposition
         /// </summary>

@@ -5,7 +5,7 @@ using Torlenex.JTLWawi.JtlWawi1_0.Ef;
 
 namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
 {
-    public class Price : EfBaseEntity
+    public class Price : EfBaseEntity, Torlenex.JTLWawi.Modell.IPreis
     {
         public int PreisId { get; set; } // kPreis (Primary key)
         public int ArtikelId { get; set; } // kArtikel
@@ -13,5 +13,11 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
         public int ShopId { get; set; } // kShop
         public int KundeId { get; set; } // kKunde
         public byte[] Rowversion { get; set; } // bRowversion (length: 8)
+
+        public virtual Product Product { get; set; }
+        public virtual EfShop Shop { get; set; }
+        public virtual EfCustomerGroup KundenGruppe { get; set; }
+        public virtual Customer Kunde { get; set; }
+        public virtual ICollection<PriceDetail> PriceDetails { get; set; } = new HashSet<PriceDetail>();
     }
 }

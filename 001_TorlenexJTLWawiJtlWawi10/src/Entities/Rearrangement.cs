@@ -124,5 +124,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
             get;
             set;
         }
+
+        public virtual System.Collections.Generic.ICollection<Amazon_FbaInbound> Amazon_FbaInbounds { get; set; } = new System.Collections.Generic.HashSet<Amazon_FbaInbound>();
     }
 }

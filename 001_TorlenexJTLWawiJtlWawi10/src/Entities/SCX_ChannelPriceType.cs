@@ -23,5 +23,6 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
         public virtual EfCustomerGroup EfCustomerGroup { get; set; } // FK_SCX_ChannelPriceType_Kundengruppe
         public virtual EfShop EfShop { get; set; } // FK_SCX_ChannelPriceType_Shop
         public virtual SCX_Channel SCX_Channel { get; set; } // FK_SCX_ChannelPriceType_SCX_Channel
+        public virtual System.Collections.Generic.ICollection<SCX_OfferPrice> SCX_OfferPrices { get; set; } = new System.Collections.Generic.HashSet<SCX_OfferPrice>(); // SCX_OfferPrice.FK_SCX_OfferPrice_SCX_ChannelPriceType
     }
 }

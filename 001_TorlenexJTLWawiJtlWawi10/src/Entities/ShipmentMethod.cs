@@ -136,7 +136,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
             LabelsStartPrompt = false;
             LabelsFormId = 0;
             SendShipmentMail = true;
-            UseShipmentInterface = NShipmentInterface.None;
+            UseShipmentInterface = NShipmentInterface.NoExport;
             ShipmentDataExportTemplateId = 0;
             AmazonPrime = false;
             SteuerklasseId = 0;

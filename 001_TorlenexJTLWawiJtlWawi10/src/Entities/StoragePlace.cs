@@ -166,7 +166,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
 
       public StoragePlace()
       {
-         Status = Modell.Warehouse.NWarenLagerPlatzStatus.Normal;
+         Status = Modell.Warehouse.NWarenLagerPlatzStatus.Active;
          InvGezaehlt = 0;
          Gesperrt = false;
          Prio = 0;

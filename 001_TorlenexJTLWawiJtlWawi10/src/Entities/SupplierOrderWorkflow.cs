@@ -5,14 +5,14 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
 {
     /// <summary>
     /// Event numbers below 100 cast straight to the enum. Any value of 100 or above reads as
-    /// PropertyChanged, whatever its exact number.
+    /// Manuel, whatever its exact number.
     /// </summary>
     internal class SupplierOrderWorkflow : Workflow, ISupplierOrderWorkflow
     {
         [NotMapped]
         public NWorkflowSupplierOrderEvent Event
         {
-            get { return EventNumber < 100 ? (NWorkflowSupplierOrderEvent) EventNumber  : NWorkflowSupplierOrderEvent.PropertyChanged; }
+            get { return EventNumber < 100 ? (NWorkflowSupplierOrderEvent) EventNumber  : NWorkflowSupplierOrderEvent.Manuel; }
             set { EventNumber = (int) value; }
         }
 

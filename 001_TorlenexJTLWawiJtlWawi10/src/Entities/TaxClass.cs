@@ -17,7 +17,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
 	{
 		public TaxClass()
 		{
-		    TaxType = NTaxClassType.Standard;
+		    TaxType = NTaxClassType.NormalRate;
 			Verkauf_AuftragPositions = new HashSet<Verkauf_AuftragPosition>();
 			Rechnung_RechnungPositions = new HashSet<Rechnung_RechnungPosition>();
 		}

@@ -61,11 +61,11 @@ namespace SharedJtlWawiDb1_0
                 var dicIds = val.TextIdentifiers.ToDictionary(x => x.Type, x => x.Identifier);
                 // Missing identifiers fall back to the default language, the Webshop platform and
                 // shop 0.
-                if (!dicIds.TryGetValue(NAdditionalTextIdentifier.AdditionalText1, out var langId))
+                if (!dicIds.TryGetValue(NAdditionalTextIdentifier.LanguageId, out var langId))
                     langId = GetDefaultSpracheUsedId();
-                if (!dicIds.TryGetValue(NAdditionalTextIdentifier.AdditionalText0, out var plattformId))
+                if (!dicIds.TryGetValue(NAdditionalTextIdentifier.PlattformId, out var plattformId))
                     plattformId = (int)NPlattform.Webshop;
-                if (!dicIds.TryGetValue(NAdditionalTextIdentifier.AdditionalText2, out var shopId))
+                if (!dicIds.TryGetValue(NAdditionalTextIdentifier.ShopId, out var shopId))
                     shopId = 0;
                 // Shop texts are stored per shop, so a shop id is kept only for the Shop platform
                 // and forced to 0 for every other platform; the Shop platform without a shop id is
@@ -100,7 +100,7 @@ namespace SharedJtlWawiDb1_0
                 if (dic.TryGetValue(NAdditionalText.Description, out var desc))
                     kategorieLang.Beschreibung = desc;
 
-                if (dic.TryGetValue(NAdditionalText.Seo, out var seo))
+                if (dic.TryGetValue(NAdditionalText.SeoPath, out var seo))
                     kategorieLang.Seo = seo;
 
                 if (dic.TryGetValue(NAdditionalText.MetaDescription, out var mdesc))

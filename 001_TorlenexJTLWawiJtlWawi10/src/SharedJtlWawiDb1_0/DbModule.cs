@@ -253,7 +253,7 @@ namespace SharedJtlWawiDb1_0
                 // at the source article.
                 cfg.CreateMap<Price, Price>()
                     .IgnoreAllPropertiesWithAnInaccessibleSetter()
-                    .ForMember(x => x.Artikel, x => x.Ignore())
+                    .ForMember(x => x.Product, x => x.Ignore())
                     .ForMember(x => x.PreisId, x => x.Ignore());
 
                 // No key is ignored on price details, special prices and warehouse options, so

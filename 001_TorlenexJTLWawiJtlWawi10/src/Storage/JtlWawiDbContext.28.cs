@@ -298,7 +298,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
 
             // The output parameter may come back as DBNull. It is checked before the cast, because
             // casting DBNull to int? throws.
-            if (this.IsSqlParameterNull(ergebnisParam))
+            if (IsSqlParameterNull(ergebnisParam))
                 ergebnis = null;
             else
                 ergebnis = (int?) ergebnisParam.Value;

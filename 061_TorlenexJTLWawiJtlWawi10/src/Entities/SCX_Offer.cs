@@ -43,6 +43,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
         public string Hash { get; set; } // Hash (length: 32)
         public string HashPreis { get; set; } // HashPreis (length: 32)
         public System.DateTime? FehlerhafterUploadUtc { get; set; } // FehlerhafterUploadUtc
+        public string ErrorMessage { get; set; } // ErrorMessage (from 001 Entities/SCX_Offer.cs)
 
         public virtual ICollection<SCX_ExternOffer> SCX_ExternOffers { get; set; } // SCX_ExternOffer.FK_SCX_ExternOffer_SCX_Offer
         public virtual ICollection<SCX_OfferFailure> SCX_OfferFailures { get; set; } // SCX_OfferFailure.FK_SCX_OfferFailure_SCX_Offer
