@@ -302,7 +302,8 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
                 if (imagePath.IsFile)
                     src = imagePath.LocalPath;
 
-                using var data = _imageService.GetImageDataFromSource(src);
+                var data = _imageService.GetImageDataFromSource(src);
+                using var dataLifetime = data as IDisposable;
 
                 
                 // data may be null here, so the error message is checked with ?. before the

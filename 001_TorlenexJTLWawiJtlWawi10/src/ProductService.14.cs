@@ -93,7 +93,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
 
             if (dataIdentifiers.Any())
             {
-                if (!dataIdentifiers.TryGetValue(NAdditionalTextIdentifier.Gloabl, out var platformId))
+                if (!dataIdentifiers.TryGetValue(NAdditionalTextIdentifier.PlattformId, out var platformId))
                 {
                     // Platform 1 is the fallback when no global identifier is given.
                     platformId = 1;

@@ -257,6 +257,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
                 this.ShopId = shopId;
                 this.ImageNumber = nr;
             }
+            public ImageIdentityTuple(NPlattform platform, int shopId, int? nr) : this((int)platform, shopId, nr) { }
             public int PlatformId { get; }
             public int ShopId { get; }
             public int? ImageNumber { get; }

@@ -32,7 +32,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
         /// is given, the copy is tied to that product state, and an existing copy for that state is
         /// returned instead of creating another.
         /// </summary>
-        private async Task<int> DuplicateProdInternalAsync(int productId, IDuplicationSettings settings, CancellationToken cancellationToken, Entities.Product sourceFatherProduct, Entities.Product targetFatherProduct, int? stateId)
+        private async Task<int> DuplicateProdInternalAsync(int productId, IDuplicationSettings settings, CancellationToken cancellationToken, Entities.Product sourceFatherProduct = null, Entities.Product targetFatherProduct = null, int? stateId = null)
         {
             if (settings == null)
             {

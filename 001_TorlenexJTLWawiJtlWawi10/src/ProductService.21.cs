@@ -130,7 +130,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
 			// An unknown supplierProductId gives an empty list. The id is not checked for
 			// existence.
 			var productList = await Context.SupplierProductPrices
-						.Where(x => x.SupplierProductId == supplierProductId)
+						.Where(x => x.LiefArtikelId == supplierProductId)
 						.ToListAsync(cancellationToken);
 
 

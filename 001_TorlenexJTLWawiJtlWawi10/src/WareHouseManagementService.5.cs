@@ -47,7 +47,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
         public async override Task<IReadOnlyDictionary<string, decimal>> FetchAvailableLotsAsync(int warehousePlaceId,
             int productId, CancellationToken cancellationToken = default(CancellationToken))
         {
-            var query = from wi in Context.WarehouseIncomming
+            var query = from wi in Context.WarehouseIncommings
                         where wi.ArtikelId == productId && wi.WarenLagerPlatzId == warehousePlaceId
                               && !string.IsNullOrEmpty(wi.ChargenNr) && wi.Gesperrt != true
                         group wi by wi.ChargenNr
@@ -61,7 +61,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
         public async override Task<IReadOnlyCollection<string>> FetchAvailableSerialNumbersAsync(int warehousePlaceId,
             int productId, CancellationToken cancellationToken = default(CancellationToken))
         {
-            return await this.Context.WarehouseArticles.Where(t => t.ArtikelId == productId)
+            return await this.Context.WarehouseArticles.Where(t => t.ArticleId == productId)
                 .Where(t => t.Seriennummer != "")
                 .Where(t => (t.LieferscheinPosId ?? 0) == 0)
                 .Where(t => (t.WarenausgangPosId ?? 0) == 0)
@@ -122,9 +122,9 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
 
                 // The storage place decides below whether stock is tracked; the null result of
                 // FirstOrDefaultAsync is dereferenced only when packages exist.
-                var warehouse = await Context.StoragePlaces.FirstOrDefaultAsync(t => t.LagerPlatzId == pickListPos.WarenLagerPlatzId);
+                var warehouse = await Context.StoragePlaces.FirstOrDefaultAsync(t => t.WarenLagerPlatzId == pickListPos.WarenLagerPlatzId);
                 //die items der PickListe die reserviert sind für diese Position holen.
-                var allPendingTransactions = await Context.WarehouseIncomming.AsNoTracking().Where(t =>
+                var allPendingTransactions = await Context.WarehouseIncommings.AsNoTracking().Where(t =>
                       t.ArtikelId == pickListPos.ArtikelId
             && t.WarenLagerPlatzId == pickListPos.WarenLagerPlatzId
             && (pickListPos.ChargenNr == "" || pickListPos.ChargenNr == null || t.ChargenNr == pickListPos.ChargenNr)
@@ -548,7 +548,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
         /// Mirrors each builder call into the template entity before passing it to the base
         /// builder.
         /// </summary>
-        private class PicklistBuilder : PickListBuilderBase
+        private class PicklistBuilder : PickListBuilderBase, IPickListBuilderStart
         {
             private readonly bool _canChangeTemplate;
             private readonly PicklistTemplate _template;

@@ -183,7 +183,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
                     null,
                     out var wmsSpWmsVerpackeEazyshippingResult).ToArray();
 
-                logger.TraceFormat(CultureInfo.CurrentCulture, "Result vom Verpacken Prozess ReturnValue: {0}, ResultData: '{1}'", wmsSpWmsVerpackeEazyshippingResult, string.Join<int?>(", ", outWMS_SpWmsVerpackeEazyshippingReturnModel.Select(x => x.return_value)));
+                logger.TraceFormat(CultureInfo.CurrentCulture, "Result vom Verpacken Prozess ReturnValue: {0}, ResultData: '{1}'", wmsSpWmsVerpackeEazyshippingResult, string.Join<int?>(", ", outWMS_SpWmsVerpackeEazyshippingReturnModel.Select(x => x.Column1)));
 
                 // The procedure's return values are only logged. Success is judged by whether a
                 // slip with this number exists for this order.

@@ -30,12 +30,12 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
     {
       // Only lots with remaining stock count; rows with a null or empty lot number are dropped,
       // and Distinct removes repeats so a lot booked in several incoming rows appears once.
-      return (await this.Context.WarehouseIncommings
+      return Array.AsReadOnly(await this.Context.WarehouseIncommings
          .Where(t => t.ArtikelId == productId && t.AnzahlAktuell > 0 && !string.IsNullOrEmpty(t.ChargenNr))
          .Select(t => t.ChargenNr)
          .Distinct()
          .ToArrayAsync(cancellationToken)
-         .ConfigureAwait(false)).AsReadOnly();
+         .ConfigureAwait(false));
     }
 
     /// <summary>

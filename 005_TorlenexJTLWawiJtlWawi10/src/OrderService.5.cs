@@ -148,7 +148,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
             CheckDisposed();
             // Matching orders are only marked for removal here. Nothing is deleted until the save
             // below runs.
-            Helper.Remove(Context.Orders, x => x.KundenAuftragId == orderId);
+            Helper.Remove(Context.Orders, x => x.BestellungsId == orderId);
             // Returns true when the save reports at least one affected row. An order id that
             // matches nothing gives false, not an exception.
             return await ExceptionService.ProcessWithRetryAsync(() => Context.SaveChangesAsync(cancellationToken)) > 0;

@@ -659,7 +659,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
                 logger.WarnFormat(CultureInfo.CurrentCulture,
                     "Es konnte für den Kunden kein DB Context gezogen werden. KdNR: {0}, Id: {1}",
                     Kundennummer, KundeId);
-            var adr = db?.Addresses.FirstOrDefault(x => x.Standard && x.Typ == 1 && x.KundeId == KundeId);
+            var adr = db?.Addresses.FirstOrDefault(x => x.Standard && x.Typ == (NCustomerAddressType)1 && x.KundeId == KundeId);
 
             if (adr == null)
                 logger.WarnFormat(CultureInfo.CurrentCulture,

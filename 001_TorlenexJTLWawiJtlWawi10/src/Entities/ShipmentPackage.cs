@@ -83,7 +83,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
 
         public ShipmentPackage()
         {
-            Status = NShippingSendState.NotSend;
+            Status = NShippingSendState.Undefined;
             ViaAmazonMws = 0;
             FulfillmentNetwork_MerchantVersandRefs = new HashSet<FulfillmentNetwork_MerchantVersandRef>();
             Shipping_Packages = new HashSet<Shipping_Package>();

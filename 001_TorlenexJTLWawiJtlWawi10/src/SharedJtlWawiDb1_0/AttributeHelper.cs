@@ -18,6 +18,21 @@ namespace SharedJtlWawiDb1_0
         private static readonly ILog logger = LogManager.GetLogger(typeof(AttributeHelper));
 
         /// <summary>
+        /// Finds the attribute that carries the given name in one of its languages, with its field type;
+        /// an unknown name throws, as the setters that call it expect.
+        /// </summary>
+        public static Attribut FindAttribute(JtlWawiDbContext context, string attributeName, out FieldType fieldType)
+        {
+            var attributId = context.AttributLanguages.Where(x => x.Name == attributeName).Select(x => (int?)x.AttributId).FirstOrDefault();
+            var attribut = attributId.HasValue ? context.Attributs.SingleOrDefault(x => x.AttributId == attributId.Value) : null;
+            if (attribut == null)
+                throw new Torlenex.JTLWawi.Exceptions.AttributeNotFoundException(attributeName);
+            var feldTypId = attribut.FeldTypId;
+            fieldType = context.FieldTypes.Single(x => x.FeldTypId == feldTypId);
+            return attribut;
+        }
+
+        /// <summary>
         /// Picks the one stored column that matches the field's data type; any other type throws.
         /// </summary>
         public static object TransformAttributeValue(FieldType ft, DateTime? wertDateTime, decimal? wertDecimal, int? wertInt, string wertVarchar)
