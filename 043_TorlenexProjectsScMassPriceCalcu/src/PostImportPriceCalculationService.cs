@@ -161,7 +161,13 @@ namespace Torlenex.Projects.ScMassPriceCalculationPlugin
             if (product.RecommdedRetailPrice.HasValue)
                 yield return new PriceSourceVariable(
                     PriceSourceType.SuggestedRetailPriceGross,
-                    () => product.RecommdedRetailPrice.ForceGetValue());
+                    () =>
+                    {
+                        // Converted to the price generator's default currency, as the pre-import calculation does.
+                        MoneyItem money = product.RecommdedRetailPrice.ForceGetValue()
+                            .Exchange(this.GetDependencyResolver().Resolve<IPriceGeneratorService>().DefaultCurrency);
+                        return new BasicPrice(money.Value, money.PricePurity);
+                    });
         }
 
         private IEnumerable<PriceSourceVariable> PrepareProcessingSales(
@@ -172,7 +178,13 @@ namespace Torlenex.Projects.ScMassPriceCalculationPlugin
             if (product.RecommdedRetailPrice.HasValue)
                 yield return new PriceSourceVariable(
                     PriceSourceType.SuggestedRetailPriceGross,
-                    () => product.RecommdedRetailPrice.ForceGetValue());
+                    () =>
+                    {
+                        // Converted to the price generator's default currency, as the pre-import calculation does.
+                        MoneyItem money = product.RecommdedRetailPrice.ForceGetValue()
+                            .Exchange(this.GetDependencyResolver().Resolve<IPriceGeneratorService>().DefaultCurrency);
+                        return new BasicPrice(money.Value, money.PricePurity);
+                    });
         }
 
         private IEnumerable<PriceSourceVariable> PrepareProcessing(
@@ -339,8 +351,8 @@ namespace Torlenex.Projects.ScMassPriceCalculationPlugin
                         if (this._onlyAvailableStock && Math.Round(stock, 4) > 0 || (!this._onlyAvailableStock || !prices.Any()))
                         {
                             // A missing imported price contributes its default value, converted to
-                            // the logical price purity using the default tax rate.
-                            prices.Add(purchasePrice.ElseDefault().GetValueIn(PricePurity.Logical, defaultTaxRate));
+                            // the net price purity using the default tax rate.
+                            prices.Add(purchasePrice.ElseDefault().GetValueIn(PricePurity.Net, defaultTaxRate));
                         }
 
                         // Returns null when the article is not found or the lookup fails. The
@@ -366,8 +378,9 @@ namespace Torlenex.Projects.ScMassPriceCalculationPlugin
         {
             return this
                 .GetPrices(product, tenant, purchasePrice, defaultTaxRate, stock, x => x.Min())
+                .AsMay()
                 .Match(
-                    x => new BasicPrice(x, Torlenex.Core.Model.PricePurity.Logical),
+                    x => new BasicPrice(x, Torlenex.Core.Model.PricePurity.Net),
                     May<PriceEntry>.NoValue);
         }
 
@@ -380,8 +393,9 @@ namespace Torlenex.Projects.ScMassPriceCalculationPlugin
         {
             return this
                 .GetPrices(product, tenant, purchasePrice, defaultTaxRate, stock, x => x.Average())
+                .AsMay()
                 .Match(
-                    x => new BasicPrice(x, Torlenex.Core.Model.PricePurity.Logical),
+                    x => new BasicPrice(x, Torlenex.Core.Model.PricePurity.Net),
                     May<PriceEntry>.NoValue);
         }
 
@@ -394,8 +408,9 @@ namespace Torlenex.Projects.ScMassPriceCalculationPlugin
         {
             return this
                 .GetPrices(product, tenant, purchasePrice, defaultTaxRate, stock, x => x.Max())
+                .AsMay()
                 .Match(
-                    x => new BasicPrice(x, Torlenex.Core.Model.PricePurity.Logical),
+                    x => new BasicPrice(x, Torlenex.Core.Model.PricePurity.Net),
                     May<PriceEntry>.NoValue);
         }
 
@@ -416,7 +431,7 @@ namespace Torlenex.Projects.ScMassPriceCalculationPlugin
                     return purchasePrice;
                 }
 
-                return new BasicPrice(article.EKNetto, Torlenex.Core.Model.PricePurity.Logical);
+                return new BasicPrice(article.EKNetto, Torlenex.Core.Model.PricePurity.Net);
             }
         }
 
@@ -427,53 +442,53 @@ namespace Torlenex.Projects.ScMassPriceCalculationPlugin
             [NotNull] PriceSourceVariable[] priceSources,
             [NotNull] ICalculationService calculationService)
         {
-            // Undefined clears the price. Calculation overwrites it only when the calculation
+            // Ignore clears the price. Calculate overwrites it only when the calculation
             // succeeds. Any other mode leaves the imported value untouched. The same rule applies
             // to every price below.
             switch (Supplier.PurchasePriceNetSupplierProductMode)
             {
-                case PriceMode.Undefined:
+                case PriceMode.Ignore:
                     supplierProduct.PurchasePrice = May<PriceEntry>.NoValue;
                     break;
 
-                case PriceMode.Calculation:
-                    if (calculationService.CalculatePrice(priceSources, PriceTarget.SupplierPurchasePriceNet, out PriceEntry priceEntry))
+                case PriceMode.Calculate:
+                    if (calculationService.CalculatePrice(priceSources, PriceTarget.PurchasePriceNet, out PriceEntry priceEntry))
                         supplierProduct.PurchasePrice = priceEntry;
                     break;
             }
 
             switch (Supplier.DefaultVkGrossSupplierProductMode)
             {
-                case PriceMode.Undefined:
+                case PriceMode.Ignore:
                     supplierProduct.RetailPrice = May<PriceEntry>.NoValue;
                     break;
 
-                case PriceMode.Calculation:
-                    if (calculationService.CalculatePrice(priceSources, PriceTarget.StandardRetailPriceGross, out priceEntry))
+                case PriceMode.Calculate:
+                    if (calculationService.CalculatePrice(priceSources, PriceTarget.DefaultVkGross, out var priceEntry))
                         supplierProduct.RetailPrice = priceEntry;
                     break;
             }
 
             switch (Supplier.AmazonVkGrossSupplierProductMode)
             {
-                case PriceMode.Undefined:
+                case PriceMode.Ignore:
                     supplierProduct.AmazonPrice = May<PriceEntry>.NoValue;
                     break;
 
-                case PriceMode.Calculation:
-                    if (calculationService.CalculatePrice(priceSources, PriceTarget.AmazonV2RetailPriceGross, out priceEntry))
+                case PriceMode.Calculate:
+                    if (calculationService.CalculatePrice(priceSources, PriceTarget.AmazonVkGross, out var priceEntry))
                         supplierProduct.AmazonPrice = priceEntry;
                     break;
             }
 
             switch (Supplier.EbayVkGrossSupplierProductMode)
             {
-                case PriceMode.Undefined:
+                case PriceMode.Ignore:
                     supplierProduct.EbayPrice = May<PriceEntry>.NoValue;
                     break;
 
-                case PriceMode.Calculation:
-                    if (calculationService.CalculatePrice(priceSources, PriceTarget.EbayRetailPriceGross, out priceEntry))
+                case PriceMode.Calculate:
+                    if (calculationService.CalculatePrice(priceSources, PriceTarget.EbayVkGross, out var priceEntry))
                         supplierProduct.EbayPrice = priceEntry;
                     break;
             }
@@ -489,48 +504,48 @@ namespace Torlenex.Projects.ScMassPriceCalculationPlugin
             // Uses the same supplier-level modes as the supplier product overload.
             switch (Supplier.PurchasePriceNetSupplierProductMode)
             {
-                case PriceMode.Undefined:
+                case PriceMode.Ignore:
                     salesProduct.PurchasePrice = May<PriceEntry>.NoValue;
                     break;
 
-                case PriceMode.Calculation:
-                    if (calculationService.CalculatePrice(priceSources, PriceTarget.SupplierPurchasePriceNet, out PriceEntry priceEntry))
+                case PriceMode.Calculate:
+                    if (calculationService.CalculatePrice(priceSources, PriceTarget.PurchasePriceNet, out PriceEntry priceEntry))
                         salesProduct.PurchasePrice = priceEntry;
                     break;
             }
 
             switch (Supplier.DefaultVkGrossSupplierProductMode)
             {
-                case PriceMode.Undefined:
+                case PriceMode.Ignore:
                     salesProduct.RetailPrice = May<PriceEntry>.NoValue;
                     break;
 
-                case PriceMode.Calculation:
-                    if (calculationService.CalculatePrice(priceSources, PriceTarget.StandardRetailPriceGross, out priceEntry))
+                case PriceMode.Calculate:
+                    if (calculationService.CalculatePrice(priceSources, PriceTarget.DefaultVkGross, out var priceEntry))
                         salesProduct.RetailPrice = priceEntry;
                     break;
             }
 
             switch (Supplier.AmazonVkGrossSupplierProductMode)
             {
-                case PriceMode.Undefined:
+                case PriceMode.Ignore:
                     salesProduct.AmazonPrice = May<PriceEntry>.NoValue;
                     break;
 
-                case PriceMode.Calculation:
-                    if (calculationService.CalculatePrice(priceSources, PriceTarget.AmazonV2RetailPriceGross, out priceEntry))
+                case PriceMode.Calculate:
+                    if (calculationService.CalculatePrice(priceSources, PriceTarget.AmazonVkGross, out var priceEntry))
                         salesProduct.AmazonPrice = priceEntry;
                     break;
             }
 
             switch (Supplier.EbayVkGrossSupplierProductMode)
             {
-                case PriceMode.Undefined:
+                case PriceMode.Ignore:
                     salesProduct.EbayPrice = May<PriceEntry>.NoValue;
                     break;
 
-                case PriceMode.Calculation:
-                    if (calculationService.CalculatePrice(priceSources, PriceTarget.EbayRetailPriceGross, out priceEntry))
+                case PriceMode.Calculate:
+                    if (calculationService.CalculatePrice(priceSources, PriceTarget.EbayVkGross, out var priceEntry))
                         salesProduct.EbayPrice = priceEntry;
                     break;
             }

@@ -93,28 +93,28 @@ namespace Torlenex.Projects.ScMassPriceCalculationPlugin.ViewModels
             // appears in several lists. The ElementFor lookups below depend on that.
             var availableOptions = ComboBoxViewModelHelper.GenerateViewModels<PriceMode>().ToList();
 
-            // The order of the Add calls is the order shown in the combo box. Product always comes
-            // first and Advanced always last.
-            AvailablePurchasePriceNetModes.Add(availableOptions.ElementFor(PriceMode.Product));
+            // The order of the Add calls is the order shown in the combo box. Ignore always comes
+            // first and Calculate always last.
+            AvailablePurchasePriceNetModes.Add(availableOptions.ElementFor(PriceMode.Ignore));
             var purchasePricePlugin = SessionHelper.SourcePlugin;
-            // Supplier is offered for purchase price only when the session's source plugin reports
+            // Apply is offered for purchase price only when the session's source plugin reports
             // HasPurchasePrice. A missing source plugin yields null, and null == true is false, so
-            // Supplier is not offered in that case.
+            // Apply is not offered in that case.
             if (purchasePricePlugin?.SupportedSourceFeatures.Contains(SupplyConnectFeature.HasPurchasePrice) == true)
             {
-                AvailablePurchasePriceNetModes.Add(availableOptions.ElementFor(PriceMode.Supplier));
+                AvailablePurchasePriceNetModes.Add(availableOptions.ElementFor(PriceMode.Apply));
             }
 
-            AvailablePurchasePriceNetModes.Add(availableOptions.ElementFor(PriceMode.Advanced));
+            AvailablePurchasePriceNetModes.Add(availableOptions.ElementFor(PriceMode.Calculate));
 
-            AvailableAmazonVkGrossModes.Add(availableOptions.ElementFor(PriceMode.Product));
-            AvailableAmazonVkGrossModes.Add(availableOptions.ElementFor(PriceMode.Advanced));
+            AvailableAmazonVkGrossModes.Add(availableOptions.ElementFor(PriceMode.Ignore));
+            AvailableAmazonVkGrossModes.Add(availableOptions.ElementFor(PriceMode.Calculate));
 
-            AvailableDefaultVkGrossModes.Add(availableOptions.ElementFor(PriceMode.Product));
-            AvailableDefaultVkGrossModes.Add(availableOptions.ElementFor(PriceMode.Advanced));
+            AvailableDefaultVkGrossModes.Add(availableOptions.ElementFor(PriceMode.Ignore));
+            AvailableDefaultVkGrossModes.Add(availableOptions.ElementFor(PriceMode.Calculate));
 
-            AvailableEbayVkGrossModes.Add(availableOptions.ElementFor(PriceMode.Product));
-            AvailableEbayVkGrossModes.Add(availableOptions.ElementFor(PriceMode.Advanced));
+            AvailableEbayVkGrossModes.Add(availableOptions.ElementFor(PriceMode.Ignore));
+            AvailableEbayVkGrossModes.Add(availableOptions.ElementFor(PriceMode.Calculate));
 
             // Each saved mode from the supplier is mapped to the matching entry of the list built
             // above. The lists must therefore be filled before these assignments.
@@ -176,16 +176,16 @@ namespace Torlenex.Projects.ScMassPriceCalculationPlugin.ViewModels
         }
 
         /// <summary>
-        /// True when either the supplier-product mode or the sales-product mode is Advanced. A null
-        /// selection counts as not Advanced. The view can use this to enable the purchase price
+        /// True when either the supplier-product mode or the sales-product mode is Calculate. A null
+        /// selection counts as not Calculate. The view can use this to enable the purchase price
         /// calculation command.
         /// </summary>
         public bool CalculatePurchasePrice
         {
             get
             {
-                return PurchasePriceNetSupplierProductMode?.GetValue() == PriceMode.Advanced ||
-                       PurchasePriceNetSalesProductMode?.GetValue() == PriceMode.Advanced;
+                return PurchasePriceNetSupplierProductMode?.GetValue() == PriceMode.Calculate ||
+                       PurchasePriceNetSalesProductMode?.GetValue() == PriceMode.Calculate;
             }
         }
 
@@ -196,8 +196,8 @@ namespace Torlenex.Projects.ScMassPriceCalculationPlugin.ViewModels
         {
             get
             {
-                return DefaultVkGrossSalesProductMode?.GetValue() == PriceMode.Advanced ||
-                       DefaultVkGrossSupplierProductMode?.GetValue() == PriceMode.Advanced;
+                return DefaultVkGrossSalesProductMode?.GetValue() == PriceMode.Calculate ||
+                       DefaultVkGrossSupplierProductMode?.GetValue() == PriceMode.Calculate;
             }
         }
 
@@ -208,8 +208,8 @@ namespace Torlenex.Projects.ScMassPriceCalculationPlugin.ViewModels
         {
             get
             {
-                return EbayVkGrossSalesProductMode?.GetValue() == PriceMode.Advanced ||
-                       EbayVkGrossSupplierProductMode?.GetValue() == PriceMode.Advanced;
+                return EbayVkGrossSalesProductMode?.GetValue() == PriceMode.Calculate ||
+                       EbayVkGrossSupplierProductMode?.GetValue() == PriceMode.Calculate;
             }
         }
 
@@ -220,8 +220,8 @@ namespace Torlenex.Projects.ScMassPriceCalculationPlugin.ViewModels
         {
             get
             {
-                return AmazonVkGrossSalesProductMode?.GetValue() == PriceMode.Advanced ||
-                       AmazonVkGrossSupplierProductMode?.GetValue() == PriceMode.Advanced;
+                return AmazonVkGrossSalesProductMode?.GetValue() == PriceMode.Calculate ||
+                       AmazonVkGrossSupplierProductMode?.GetValue() == PriceMode.Calculate;
             }
         }
 
