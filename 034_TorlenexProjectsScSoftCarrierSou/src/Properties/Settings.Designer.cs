@@ -16,5 +16,18 @@ namespace Torlenex.Projects.ScSoftCarrierSource.Properties
                 return defaultInstance;
             }
         }
+
+        /// <summary>
+        /// FTP host of the supplier; point it at the supplier's server in the application's configuration.
+        /// </summary>
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("127.0.0.1")]
+        public string FtpHost
+        {
+            get
+            {
+                return ((string)(this["FtpHost"]));
+            }
+        }
     }
 }

@@ -313,7 +313,7 @@ namespace Torlenex.Projects.ScSoftCarrierSource.Services
 								doc.Name,
 								SupplyConnect.Json.Serialization.Asset.DefaultTargetTypes.Pdf,
 								doc.FullName,
-								targetLanguage: "zxx"));
+								languageCode: "zxx"));
 						}
 
 						var rtfData = item.GetRtfs().ToArray();

@@ -47,6 +47,11 @@ namespace Torlenex.Core.Store.Model
         /// Das Produkt wird soft gelöscht.
         /// Soll nichtmehr im Operativen Syhstem sichtbar sein, kann aber noch im Backup oder anderen Restore Methoden gefunden und wieder hergestellt werden.
         /// </summary>
-        SoftDelete = SetInactive | DeactivateShops
+        SoftDelete = SetInactive | DeactivateShops,
+
+        /// <summary>
+        /// Das Produkt wird über seine Id im Zielsystem gelöscht.
+        /// </summary>
+        DeleteByTargetId = 32
     }
 }

@@ -41,6 +41,10 @@ namespace Torlenex.Core.Store.Model
         /// <summary>
         /// Print / Papieraufträge
         /// </summary>
-        Print = 10001
+        Print = 10001,
+        /// <summary>
+        /// Cdiscount
+        /// </summary>
+        Cdiscount = 10003
     }
 }
