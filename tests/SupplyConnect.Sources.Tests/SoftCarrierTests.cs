@@ -17,6 +17,7 @@ namespace SupplyConnect.Sources.Tests
     public class SoftCarrierTests
     {
         private const string FetcherType = "Torlenex.Projects.ScSoftCarrierSource.Services.SoftCarrierFetcherService, Torlenex.Projects.ScSoftCarrierSource";
+        private const string PluginType = "Torlenex.Projects.ScSoftCarrierSource.SoftCarrierSourcePlugin, Torlenex.Projects.ScSoftCarrierSource";
         private const string LanguageType = "Torlenex.Projects.ScSoftCarrierSource.Services.SoftCarrierLanguage, Torlenex.Projects.ScSoftCarrierSource";
 
         private static readonly string DataHeader = string.Join(";", new[]
@@ -34,6 +35,23 @@ namespace SupplyConnect.Sources.Tests
                 return task.GetType().GetProperty("Result")?.GetValue(task);
             }
             catch (TargetInvocationException e) { throw e.InnerException; }
+        }
+
+        [Fact]
+        public void SoftCarrier_Plugin_IsExportedAndRegistersItsSourceServiceAndFetcher()
+        {
+            // The test project references no System.ComponentModel.Composition: MEF is reached by name.
+            var mef = Assembly.Load("System.ComponentModel.Composition, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089");
+            var catalog = mef.GetType("System.ComponentModel.Composition.Hosting.TypeCatalog").GetConstructor(new[] { typeof(Type[]) })
+                .Invoke(new object[] { new[] { Type.GetType(PluginType, true) } });
+            var container = Activator.CreateInstance(mef.GetType("System.ComponentModel.Composition.Hosting.CompositionContainer"), catalog, Array.CreateInstance(mef.GetType("System.ComponentModel.Composition.Hosting.ExportProvider"), 0));
+            var exports = (IEnumerable<Torlenex.Projects.SupplyConnect.Plugins.ISupplyConnectorSourcePlugin>)container.GetType().GetMethods()
+                .Single(m => m.Name == "GetExportedValues" && m.GetParameters().Length == 0)
+                .MakeGenericMethod(typeof(Torlenex.Projects.SupplyConnect.Plugins.ISupplyConnectorSourcePlugin)).Invoke(container, null);
+            var plugin = Assert.Single(exports);
+            var services = (IEnumerable<KeyValuePair<Type, Type>>)plugin.GetType().GetProperty("Services", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(plugin);
+            Assert.Equal(3, services.Count(x => x.Value.Name == "SoftCarrierSourceService"));
+            Assert.True(Catel.IoC.ServiceLocator.Default.IsTypeRegistered(Type.GetType(FetcherType, true).GetInterface("ISoftCarrierFetcherService")));
         }
 
         [Fact]
