@@ -246,7 +246,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
 			if (areaType != null)
 			{
 				// The filter compares the enum against the nullable integer column Typ.
-				query = query.Where(x => x.Typ == (int?)areaType);
+				query = query.Where(x => x.Typ == areaType);
 			}
 
 			return query;
@@ -273,7 +273,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
 
 			if (areaType != null)
 			{
-				query = query.Where(x => x.Typ == (int?)areaType);
+				query = query.Where(x => x.Typ == areaType);
 			}
 
 			var result = await query.ToArrayAsync(cancellationToken).ConfigureAwait(false);

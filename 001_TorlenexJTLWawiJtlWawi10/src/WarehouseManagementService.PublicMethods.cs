@@ -12,6 +12,7 @@ using Torlenex.JTLWawi.BaseServices;
 using Torlenex.JTLWawi.Features;
 using Torlenex.JTLWawi.JtlWawi1_0.Entities;
 using Torlenex.JTLWawi.Settings.Builder;
+using Torlenex.JTLWawi.JtlWawi1_0.Statistics;
 
 namespace Torlenex.JTLWawi.JtlWawi1_0
 {

@@ -146,7 +146,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
 			{
 				rechnung.RechnungsNr = GetNumber("Rechnung", companyId.GetValueOrDefault(), false);
 			}
-			if (!rechnung.Erstellt.HasValue)
+			if (rechnung.Erstellt == default(DateTime))
 			{
 				rechnung.Erstellt = DateTime.Now;
 			}

@@ -15,6 +15,7 @@ using Torlenex.JTLWawi.JtlWawi1_0.Storage;
 using Torlenex.Utils.Value;
 using System.Globalization;
 using Torlenex.JTLWawi.Modell.V104000.CustomerManagement;
+using Torlenex.JTLWawi.Modell.CustomerManagement;
 
 namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
 {

@@ -83,6 +83,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Maps
 			HasOptional(a => a.User).WithMany().HasForeignKey(c => c.BenutzerId);
 			HasOptional(a => a.Contact).WithMany().HasForeignKey(c => c.AnsprechpartnerId);
 			HasOptional(a => a.Supplier).WithMany().HasForeignKey(c => c.LieferantId);
+			HasMany(a => a.InvoicePositions).WithOptional().HasForeignKey(c => c.EingangsrechnungId);
 		}
 	}
 }
