@@ -90,7 +90,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
             var places = new StoragePlace[0];
             // Ids are queried in chunks of 300 so each Contains translates to a bounded SQL IN
             // list, e.g. 650 ids give three queries of 300, 300 and 50.
-            foreach (var partitions in placeIds.Partition(300))
+            foreach (var partitions in Torlenex.Utils.Linq.EnumerableExtensions.InSetsOf(placeIds, 300))
             {
                 var values = partitions.ToArray();
                 var newPlaces = await this.Context.StoragePlaces.Where(x => values.Contains(x.WarenLagerPlatzId)).ToArrayAsync(cancellationToken);

@@ -38,7 +38,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
       // IDs are queried in chunks of 300 so that each Contains() becomes an IN list of bounded
       // size; the Union merges the chunks and drops duplicates, so 650 IDs run as three queries
       // (300, 300, 50).
-      foreach (IEnumerable<int> partition in placeIds.Partition(300))
+      foreach (IEnumerable<int> partition in Torlenex.Utils.Linq.EnumerableExtensions.InSetsOf(placeIds, 300))
       {
         var temp = partition.ToArray();
         IEnumerable<StoragePlace> dirtyPlaces = places;

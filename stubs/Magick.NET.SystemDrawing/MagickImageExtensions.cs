@@ -8,6 +8,11 @@ namespace ImageMagick
 {
     public static class MagickImageExtensions
     {
+        public static Bitmap ToBitmap(this IMagickImage image)
+        {
+            return ToBitmap(image, ImageFormat.Png);
+        }
+
         public static Bitmap ToBitmap(this IMagickImage image, ImageFormat imageFormat)
         {
             var format = imageFormat.Equals(ImageFormat.Jpeg) ? MagickFormat.Jpeg
