@@ -150,6 +150,38 @@ namespace Torlenex.Utils.Versioning
 
 		internal int Revision4 => RevisionNumber;
 
+		/// <summary>
+		/// Formats the version: "V" gives major.minor.patch, "R" the pre-release label, any other
+		/// character is kept ("V-R" gives 1.2.3-beta).
+		/// </summary>
+		public string ToString(string format)
+		{
+			var builder = new System.Text.StringBuilder();
+			foreach (var part in format ?? "V")
+			{
+				switch (part)
+				{
+					case 'V':
+						builder.Append(Major).Append('.').Append(Minor).Append('.').Append(Patch);
+						break;
+					case 'R':
+						builder.Append(Prerelease);
+						break;
+					default:
+						builder.Append(part);
+						break;
+				}
+			}
+
+			return builder.ToString();
+		}
+
+		/// <summary>Formats through the provider's custom formatter when it has one, else as <see cref="ToString(string)"/>.</summary>
+		public string ToString(string format, IFormatProvider provider)
+			=> provider?.GetFormat(typeof(ICustomFormatter)) is ICustomFormatter formatter
+				? formatter.Format(format, this, provider)
+				: ToString(format);
+
 		public override string ToString()
 		{
 			var text = RevisionNumber > 0 ? $"{Major}.{Minor}.{Patch}.{RevisionNumber}" : $"{Major}.{Minor}.{Patch}";
