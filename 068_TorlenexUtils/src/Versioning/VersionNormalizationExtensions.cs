@@ -6,7 +6,7 @@ namespace Torlenex.Utils.Versioning
     /// Normalized text of versions and ranges, as SqlInitStorageService stores them: the same version
     /// or range written in another form ("1.0" and "1.0.0+build") gives the same text.
     /// </summary>
-    internal static class VersionNormalizationExtensions
+    public static class VersionNormalizationExtensions
     {
         /// <summary>
         /// Major.Minor.Patch (with the revision when it is set) and the prerelease label; metadata is
