@@ -36,7 +36,10 @@ namespace Torlenex.JTLWawi.Modell
         Nothing = 0,
         Complete = 1,
         Prices = 2,
-        Stock = 4
+        Stock = 4,
+        Aktualisieren = Complete,
+        Change = Complete,
+        Connect = Complete
     }
 
     /// <summary>
@@ -119,7 +122,10 @@ namespace Torlenex.JTLWawi.Modell
         [System.ComponentModel.DataAnnotations.Display(ResourceType = typeof(Properties.Resources),
                                                        Name = "NCompleteDeliveredType_DeliveredWithOutShipment_Name",
                                                        Description = "NCompleteDeliveredType_DeliveredWithOutShipment_Description")]
-        DeliveredWithOutShipment = 2
+        DeliveredWithOutShipment = 2,
+
+        Yes = RegularDelivered,
+        TEILAUSGELIEFERT = 1
     }
 
     public enum NFreeFieldPlace : byte
@@ -212,6 +218,7 @@ namespace Torlenex.JTLWawi.Modell
         BildText = 3,
         Selectbox = SelectBox,
         Bildtext = BildText,
+        UserInput = Text,
     }
 
     public enum NOrderDescriptionType
@@ -221,7 +228,10 @@ namespace Torlenex.JTLWawi.Modell
         [System.ComponentModel.DataAnnotations.Display(ResourceType = typeof(Torlenex.JTLWawi.Properties.Resources), Name = "NOrderDescriptionType_ShortDescription_Name")]
         ShortDescription = 1,
         [System.ComponentModel.DataAnnotations.Display(ResourceType = typeof(Torlenex.JTLWawi.Properties.Resources), Name = "NOrderDescriptionType_LongDescription_Name")]
-        LongDescription = 2
+        LongDescription = 2,
+        Normal = NoDescription,
+        ConsultantOrder = ShortDescription,
+        EndConsumerOrder = LongDescription
     }
 
     /// <summary>
@@ -478,7 +488,11 @@ namespace Torlenex.JTLWawi.Modell
         DropShippingOffen = 600,
 
         [System.ComponentModel.DataAnnotations.Display(ResourceType = typeof(Torlenex.JTLWawi.Properties.Resources), Name = "LieferantenBestellungStatus_Preisanfrage_Name",Description="LieferantenBestellungStatus_Preisanfrage_Description")]
-        Preisanfrage = 100
+        Preisanfrage = 100,
+
+        OrderSendToLieferant = InBearbeitung,
+        OrderDelivered = Abgeschlossen,
+        SupplierOrderClosed = Abgeschlossen
         
     }
 

@@ -16,6 +16,8 @@ namespace Torlenex.JTLWawi.Modell.CustomerManagement
         Invoice,
 
         [Display(Name = "NCustomerAddressType_Other_Name", ResourceType = typeof(Resources))]
-        Other
+        Other,
+
+        Opt_Standard = Delivery
     }
 }

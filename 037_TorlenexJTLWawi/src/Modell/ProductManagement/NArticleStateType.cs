@@ -21,5 +21,6 @@ namespace Torlenex.JTLWawi.Modell.ProductManagement {
     /// </summary>
     [Description("Dieser Zustand ist rein informativ für Retouren und kein Artikel kann diesen Zustand annehmen.")]
     KeinBestand = 2,
+    Active = EigenerArtikel,
   }
 }

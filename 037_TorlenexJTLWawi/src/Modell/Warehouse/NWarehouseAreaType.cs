@@ -21,6 +21,7 @@ namespace Torlenex.JTLWawi.Modell.Warehouse
         /// Area used for replenishment.
         /// </summary>
         [Display(Name = "Nachschubbereich")]
-        Nachschubbereich = 2
+        Nachschubbereich = 2,
+        Undefiniert = Standard
     }
 }

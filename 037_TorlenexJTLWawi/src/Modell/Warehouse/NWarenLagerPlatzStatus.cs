@@ -31,6 +31,10 @@ namespace Torlenex.JTLWawi.Modell.Warehouse
         /// Deleted is kept as a status.
         /// </summary>
         [Display(Name = nameof(Properties.Resources.NWarenLagerPlatzStatus_Deleted_Name), Description = nameof(Properties.Resources.NWarenLagerPlatzStatus_Deleted_Description), ResourceType = typeof(Properties.Resources))]
-        Deleted = 4
+        Deleted = 4,
+        /// <summary>
+        /// Special place, such as the dummy place of a warehouse.
+        /// </summary>
+        Spezial = 5
     }
 }
