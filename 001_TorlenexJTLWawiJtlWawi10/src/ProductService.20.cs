@@ -44,7 +44,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
             string productNumber = settings.ProductNumber;
             string productNumberOld = null;
             Entities.State state = null;
-            NJtlWawi.NumberConfiguration numberConfig = null;
+            Torlenex.Core.Services.Model.INumberCircleConfiguration numberConfig = null;
             // A state copy is looked up first, so repeated calls for the same state return the
             // same product rather than creating duplicates.
             if (stateId.HasValue)

@@ -37,6 +37,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
     using Torlenex.JTLWawi.Modell.Warehouse;
     using Torlenex.Utils.Service;
 
+    using Telerik.Windows.Data;
     using System.Reflection;
 
     #endregion

@@ -7,6 +7,7 @@ using Torlenex.JTLWawi.JtlWawi1_0.Entities;
 using System.Collections.Generic;
 using System.Data.Entity;
 using Torlenex.JTLWawi.Features;
+using Telerik.Windows.Data;
 using System;
 using Catel;
 using System.ComponentModel;

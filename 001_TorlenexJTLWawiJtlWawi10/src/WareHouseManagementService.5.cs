@@ -75,17 +75,17 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
         {
             await Task.Yield();
 
-            var pickListPos = await this.Context.PickListPos.Where(t => t.PicklistenPosId == pickListPosId).SingleOrDefaultAsync();
+            var pickListPos = await this.Context.PickListPositions.Where(t => t.PicklistePosId == pickListPosId).SingleOrDefaultAsync();
 
             // Only a position already in the Picked state gets the packed-quantity reconciliation
             // below; every other state goes straight to the stored procedure call at the end.
-            if (pickListPos.NPicklistePosStatus == NPickListPosState.Picked)
+            if (pickListPos.Status == NPickListPosState.Picked)
             {
                 #region check ob man in eazy shipping irgendwas gepackt hat also mit Nummer ohne lager
-                // Menge and WarenLagerPlatzId are converted with Convert.ToInt32, so a fractional
+                // Anzahl and WarenlagerPlatzId are converted with Convert.ToInt32, so a fractional
                 // quantity is rounded to the nearest integer (banker's rounding, 2.5 becomes 2)
                 // before the identcode check.
-                bool identcodeWasChanged = HasIdentCodeChanged(pickListPos.PicklisteId, pickListPos.ArtikelId, Convert.ToInt32(pickListPos.WarenLagerPlatzId), Convert.ToInt32(pickListPos.Menge));
+                bool identcodeWasChanged = HasIdentCodeChanged(pickListPos.PicklisteId, pickListPos.ArtikelId, Convert.ToInt32(pickListPos.WarenlagerPlatzId), Convert.ToInt32(pickListPos.Anzahl));
 
                 // When no identcode change is detected the status is changed immediately and no
                 // picked packages are written for this position.
@@ -102,13 +102,13 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
                 var ipackedProdProds = Context.WarehouseStoragePackages.Where(
                 x => x.PicklisteId == pickListPos.PicklisteId
                      && x.ArtikelId == pickListPos.ArtikelId
-                     && x.WarenLagerPlatzId == pickListPos.WarenLagerPlatzId
+                     && x.WarenLagerPlatzId == pickListPos.WarenlagerPlatzId
                      && (pickListPos.ChargenNr == "" || pickListPos.ChargenNr == null || x.ChargenNr == pickListPos.ChargenNr)).ToList();
 
                 // If packages exist, their summed quantity must equal the position quantity
                 // exactly, e.g. packages of 3 and 2 for a position of 5 pass, 3 and 1 throw. With
                 // no packages at all the check is skipped.
-                if (ipackedProdProds.Any() && Math.Abs(ipackedProdProds.Sum(t => t.Menge) - pickListPos.Menge) != 0)
+                if (ipackedProdProds.Any() && Math.Abs(ipackedProdProds.Sum(t => t.Menge) - pickListPos.Anzahl) != 0)
                 {
                     throw new Exception("MengeInEazyPack");
                 }
@@ -117,18 +117,18 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
                 // walk below lines up takes and packages of the same selection.
                 var allPicklistTakes = Context.WMS_SPPICKLISTE_ENTNAHME_ABRUFEN(pickListPos.PicklisteId).Where(t =>
                               t.ArtikelId == pickListPos.ArtikelId
-                     && t.WarenLagerPlatzId == pickListPos.WarenLagerPlatzId
+                     && t.WarenLagerPlatzId == pickListPos.WarenlagerPlatzId
                      && (pickListPos.ChargenNr == "" || pickListPos.ChargenNr == null || t.ChargenNr == pickListPos.ChargenNr)).ToList();
 
                 // The storage place decides below whether stock is tracked; the null result of
                 // FirstOrDefaultAsync is dereferenced only when packages exist.
-                var warehouse = await Context.StoragePlaces.FirstOrDefaultAsync(t => t.WarenLagerPlatzId == pickListPos.WarenLagerPlatzId);
+                var warehouse = await Context.StoragePlaces.FirstOrDefaultAsync(t => t.WarenLagerPlatzId == pickListPos.WarenlagerPlatzId);
                 //die items der PickListe die reserviert sind für diese Position holen.
                 var allPendingTransactions = await Context.WarehouseIncommings.AsNoTracking().Where(t =>
                       t.ArtikelId == pickListPos.ArtikelId
-            && t.WarenLagerPlatzId == pickListPos.WarenLagerPlatzId
+            && t.WarenLagerPlatzId == pickListPos.WarenlagerPlatzId
             && (pickListPos.ChargenNr == "" || pickListPos.ChargenNr == null || t.ChargenNr == pickListPos.ChargenNr)
-            ).FetchWithAsync(new WarehouseIncommingAtCompositeConfig(Context, pickListPos.PicklisteId, pickListPos.ArtikelId, pickListPos.WarenLagerPlatzId, pickListPos.ChargenNr), cancellationToken, (incomming, transaction) => new { incomming, transaction }, TransactionType.Picklist);
+            ).FetchWithAsync(new WarehouseIncommingAtCompositeConfig(Context, pickListPos.PicklisteId, pickListPos.ArtikelId, pickListPos.WarenlagerPlatzId, pickListPos.ChargenNr), cancellationToken, (incomming, transaction) => new { incomming, transaction }, TransactionType.Picklist);
 
 
                 // Only for places without stock tracking are takes rewritten from the packed data;
@@ -149,7 +149,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
                         // A take matches the next package only while packages remain, it reserves
                         // nothing and its serial number equals that package's serial number; the
                         // bounds check comes first so the indexer never runs past the list.
-                        if (ipackedProdProds.Count - 1 >= takeInPackIndex && pt.MengeReserviert == 0 && pt.SerienNr == ipackedProdProds[takeInPackIndex].Seriennummer)
+                        if (ipackedProdProds.Count - 1 >= takeInPackIndex && pt.MengeReserviert == 0 && pt.Seriennummer == ipackedProdProds[takeInPackIndex].Seriennummer)
                         {
                             // das pick pos item ist vom Warehouse place für die Menge nicht bestandsgeführt daher muss hier ein transaction eintrag erstellt werden sonst wird es nie rausgebucht.
                             var arg = this.ToIncomingSupplierOrderArgs(ipackedProdProds[takeInPackIndex]);
@@ -211,13 +211,13 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
                             ErfassungsZeit = DateTime.Now,
                             Guid = Guid.NewGuid(),
                             MandantId = 1,
-                            MHD = p.incomming.MHD,
+                            MHD = p.incomming.Mhd,
                             PicklisteId = pickListPos.PicklisteId,
                             PicklistPos = pickListPos,
                             IdentKennung = "",
                             Menge = p.transaction.Wert,
                             NEazyPackTransactionType = WarehouseStoragePackageTransactionType.Stueckliste,
-                            RefPickIn = p.incomming.WarehouseIncommingId,
+                            RefPickIn = p.incomming.WarenLagerEingangId,
                             Seriennummer = p.incomming.Seriennummer,
                             WarenLagerPlatzId = p.incomming.WarenLagerPlatzId,
                         };
@@ -270,7 +270,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
         /// Collects packages with their positions into the dictionary passed in, which the caller
         /// owns and reads after building.
         /// </summary>
-        private class DeliverPickListBuilder : DeliverPickListBuilderBase
+        private partial class DeliverPickListBuilder : DeliverPickListBuilderBase
         {
             private readonly IDictionary<ShipmentPackage, IDictionary<WmsPackItem, IList<WmsPackItemData>>> _items;
             private readonly int _orderId;

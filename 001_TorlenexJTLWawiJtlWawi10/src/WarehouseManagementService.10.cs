@@ -20,12 +20,12 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
             var wereSource = await this.Context.StoragePlaces.SingleOrDefaultAsync(x => x.WarenLagerPlatzId == configuration.SourceWereStoragePlaceId, cancellationToken);
             if (wereSource == null)
             {
-                throw new ArgumentException("Es konnte kein Quell Warenlagerplatz gefunden werden", nameof(WarehouseEvent.WereStoragePlaceId));
+                throw new ArgumentException("Es konnte kein Quell Warenlagerplatz gefunden werden", nameof(IStockSettingsBase.WereStoragePlaceId));
             }
             var wereTarget = await this.Context.StoragePlaces.SingleOrDefaultAsync(x => x.WarenLagerPlatzId == configuration.TargetWereStoragePlaceId, cancellationToken);
             if (wereTarget == null)
             {
-                throw new ArgumentException("Es konnte kein Ziel Warenlagerplatz gefunden werden", nameof(WarehouseEvent.WereStoragePlaceId));
+                throw new ArgumentException("Es konnte kein Ziel Warenlagerplatz gefunden werden", nameof(IStockSettingsBase.WereStoragePlaceId));
             }
             // Without a product or bundle id nothing is booked and the method returns after only
             // checking both storage places.

@@ -21,7 +21,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
         {
             // Orders without a shop order id never match; the HasValue check keeps the null
             // comparison out of the generated SQL.
-            return Context.OrderWaWis.Any(x => x.ShopOrderId.HasValue && x.ShopOrderId == orderId);
+            return Context.Orders.Any(x => x.InetBestellungId.HasValue && x.InetBestellungId == orderId);
         }
 
         #endregion

@@ -76,7 +76,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
                 // duplicates are pointed at it below.
                 var deliverPickListPositions = shipmentPackages.Values
                     .SelectMany(x => x.Keys)
-                    .GroupBy(x => new { x.BestellungId, x.PosNr, x.ArtikelId, x.ZugeordnetesLagerId, x.ChargenNr })
+                    .GroupBy(x => new { x.BestellungId, x.BestellposId, x.ArtikelId, x.ZugeordnetesLagerId, x.ChargenNr })
                     .Select(x => x.First())
                     .ToArray();
 
@@ -100,7 +100,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
                 {
                     // Data rows are matched by the same five fields used for grouping, so rows of
                     // merged duplicates also get the kept item's id.
-                    foreach (var packItemData in shipmentPackages.SelectMany(x => x.Value).Where(x => x.Key.BestellungId == lackingPackItem.BestellungId && x.Key.PosNr == lackingPackItem.PosNr && x.Key.ArtikelId == lackingPackItem.ArtikelId && x.Key.ZugeordnetesLagerId == lackingPackItem.ZugeordnetesLagerId && x.Key.ChargenNr == lackingPackItem.ChargenNr).SelectMany(x => x.Value))
+                    foreach (var packItemData in shipmentPackages.SelectMany(x => x.Value).Where(x => x.Key.BestellungId == lackingPackItem.BestellungId && x.Key.BestellposId == lackingPackItem.BestellposId && x.Key.ArtikelId == lackingPackItem.ArtikelId && x.Key.ZugeordnetesLagerId == lackingPackItem.ZugeordnetesLagerId && x.Key.ChargenNr == lackingPackItem.ChargenNr).SelectMany(x => x.Value))
                     {
                         packItemData.WmsPackItemId = lackingPackItem.WmsPackItemId;
                     }
@@ -127,7 +127,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
                     }
 
                     // Es wurde keine Lieferschein Nummer im Builder angegeben und es gibt konfigurationen
-                    INumberCircleGeneratorConfig assignmentBasedNumberCircleConfig = null;
+                    Core.Services.Model.INumberCircleConfiguration assignmentBasedNumberCircleConfig = null;
                     // The generator is only used when the builder gives no number. Once a number
                     // exists, later tries only change the suffix.
                     if (string.IsNullOrWhiteSpace(deliverSlipNumber) && liefermessenger.DeliverySlipNumberConfiguration != null)
@@ -214,7 +214,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
                         this.Context.ShipmentPos.Add(new ShipmentPos
                         {
                             DeliverySlipPosId = grouping.Key.LieferscheinPosID,
-                            Quantity = grouping.Sum(x => x.VerpackteMenge),
+                            Quantity = grouping.Sum(x => x.Menge),
                             ShipmentId = pair.Key.VersandId
                         });
                     }

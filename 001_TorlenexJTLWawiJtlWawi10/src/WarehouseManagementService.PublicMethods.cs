@@ -164,7 +164,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
 
             // The query runs on a pool thread with ConfigureAwait(false), so the code after it may
             // continue on a different thread.
-            var wmsPackItems = await Task.Run(() => Context.WmsPackItems.Where(x => x.TransAuftragId == orderId).ToArray(), cancellationToken).ConfigureAwait(false);
+            var wmsPackItems = await Task.Run(() => Context.WmsPackItems.Where(x => x.BestellungId == orderId).ToArray(), cancellationToken).ConfigureAwait(false);
             Console.WriteLine(FormattableString.Invariant($"Found {wmsPackItems.Length} for order {orderId}"));
 
             var container = new Dictionary<ShipmentPackage, IDictionary<WmsPackItem, IList<WmsPackItemData>>>();
@@ -174,9 +174,9 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
 
                 // Items with a zero or negative actual quantity are left out of the package map
                 // and produce no stock movement.
-                if (wmsPackItem.AnzahlIst <= 0)
+                if (wmsPackItem.Menge <= 0)
                 {
-                    Console.WriteLine(FormattableString.Invariant($"Skip for PackItemId={wmsPackItem.WmsPackId}({i}) due to an invalid quantity of {wmsPackItem.AnzahlIst}."));
+                    Console.WriteLine(FormattableString.Invariant($"Skip for PackItemId={wmsPackItem.WmsPackItemId}({i}) due to an invalid quantity of {wmsPackItem.Menge}."));
                     continue;
                 }
 
@@ -184,7 +184,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
                 // equal depends on ShipmentPackage's equality, not on reference.
                 var shipmentPackage = new ShipmentPackage()
                 {
-                    Id = wmsPackItem.WmsPackId,
+                    Id = wmsPackItem.WmsPackItemId,
                     Name = wmsPackItem.Name
                 };
 
@@ -227,7 +227,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
                 for (var i2 = 0; i2 < wmsPackItemData.Length; i2++)
                 {
                     var wmsPackItemData1 = wmsPackItemData[i2];
-                    Console.WriteLine(FormattableString.Invariant($"Add for PackItemId={wmsPackItem.WmsPackId}, DataId={wmsPackItem.WmsPackItemId}({i2})"));
+                    Console.WriteLine(FormattableString.Invariant($"Add for PackItemId={wmsPackItem.WmsPackItemId}, DataId={wmsPackItemData1.WmsPackItemDataId}({i2})"));
 
                     elements.Add(wmsPackItemData1);
                 }
@@ -369,7 +369,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
         int IWareHouseManagementRearrangementService.CreatePicklistTemplate([NotNull] Action<IPickListBuilderStart> pickListBuilderAction)
         {
             // This runs the async version synchronously and blocks the caller until it finishes.
-            return AsyncHelper.RunSync(() => this.CreatePicklistTemplateAsync(pickListBuilderAction));
+            return AsyncHelper.RunSync(() => ((IWareHouseManagementAsyncService)this).CreatePicklistTemplateAsync(pickListBuilderAction));
         }
 
         /// <inheritdoc />
@@ -389,13 +389,13 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
         /// <inheritdoc />
         int IWareHouseManagementRearrangementService.CreateStreckenlager(int sourceWarehouseId, int targetWarehouseId)
         {
-            return AsyncHelper.RunSync(() => this.CreateStreckenlagerAsync(sourceWarehouseId, targetWarehouseId));
+            return AsyncHelper.RunSync(() => ((IWareHouseManagementAsyncService)this).CreateStreckenlagerAsync(sourceWarehouseId, targetWarehouseId));
         }
 
         /// <inheritdoc />
         string IWareHouseManagementRearrangementService.DeliverPickList(int pickListId, int orderId, [CanBeNull] Action<IDeliverPickListBuilder> deliverPickListBuilderAction)
         {
-            return AsyncHelper.RunSync(() => this.DeliverPickListAsync(pickListId, orderId, deliverPickListBuilderAction));
+            return AsyncHelper.RunSync(() => ((IWareHouseManagementAsyncService)this).DeliverPickListAsync(pickListId, orderId, deliverPickListBuilderAction));
         }
 
         /// <inheritdoc />
@@ -417,8 +417,8 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
             controllerStatistics.Max = result.Max;
             controllerStatistics.Avg = result.Avg;
             controllerStatistics.Median = result.Median;
-            controllerStatistics.Percentile25 = result.LowerQuartil;
-            controllerStatistics.Percentile75 = result.UpperQuartil;
+            controllerStatistics.Percentile25 = result.Percentile25;
+            controllerStatistics.Percentile75 = result.Percentile75;
 
             return controllerStatistics;
         }

@@ -152,9 +152,9 @@ namespace Torlenex.JTLWawi.JtlWawi1_0 {
             if (managerType == null)
                 throw new KeyNotFoundException(string.Format("Warehouse type '{0}' could not be found.", typeof(TWarehouseType)));
 
-            // The "as" cast yields null instead of throwing when the created object is not a
+            // The "is" test yields null instead of throwing when the created object is not a
             // TWarehouseType.
-            return await CreateWarehouseAsync(managerType, configuration.Id, name, key, companyId) as TWarehouseType;
+            return await CreateWarehouseAsync(managerType, configuration.Key, name, key, companyId) is TWarehouseType warehouseManager ? warehouseManager : default(TWarehouseType);
         }
 
         /// <summary>
@@ -169,7 +169,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0 {
             var warehouse = await this.LoadAssociatedWarehouseAsync(warehouseId);
 
             // Yields null if the manager returned is not a TWarehouseType.
-            return warehouse.GetManager<TWarehouseType>() as TWarehouseType;
+            return warehouse.GetManager<TWarehouseType>() is TWarehouseType warehouseManager ? warehouseManager : default(TWarehouseType);
         }
 
         public override async Task<IReadOnlyCollection<IWarenLagerPlatz>> GetWareHousePlacesAsync(int wareHouseId) {
@@ -198,7 +198,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0 {
 
             // Only assignments whose place belongs to the given warehouse are loaded; an article
             // with none there returns an empty collection.
-            var articlePlaceAssignments = await Context.ArticleStoragePlaceAssignment.Where(x => x.StoragePlace.WarenLagerId == wareHouseId && x.ArticleId == articleId).ToListAsync();
+            var articlePlaceAssignments = await Context.StoragePlaceArticles.Where(x => x.WarenLagerPlatz.WarenLagerId == wareHouseId && x.ArtikelId == articleId).ToListAsync();
 
             // Several assignments can point at the same place, so ids are de-duplicated before the
             // second query; Contains over the array is translated into an IN list.

@@ -14,6 +14,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Entities {
     public class Characteristic : EfBaseEntity, IMerkmal100000, IMerkmal, IMultiLanguage<IMerkmalSprache> {
         private ICollection<CharacteristicLanguage> _sprachen;
         private ICollection<CharacteristicValue> _werte;
+        private ICollection<ProductCharacteristic> _produktmerkmals;
         private ICollection<IMerkmalSprache> _wrapperSprachen;
         private ICollection<IMerkmalWert> _wrapperWerte;
 
@@ -101,10 +102,11 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Entities {
         IEnumerable<IMerkmalWert> IMerkmal.Werte { get => _wrapperWerte ?? (_wrapperWerte = new CastCollection<IMerkmalWert, CharacteristicValue>(Werte)); }
 
         //Navigationen
-        public virtual ICollection<CharacteristicValue> Werte { get => _werte ?? (_werte = new HashSet<CharacteristicValue>()); }
+        public virtual ICollection<CharacteristicValue> Werte { get => _werte ?? (_werte = new HashSet<CharacteristicValue>()); protected set => _werte = value; }
         [NotMapped]
         IEnumerable<IMerkmalSprache> IMultiLanguage<IMerkmalSprache>.Sprachen { get => _wrapperSprachen ?? (_wrapperSprachen = new CastCollection<IMerkmalSprache, CharacteristicLanguage>(this.Sprachen)); }
-        public virtual ICollection<CharacteristicLanguage> Sprachen { get => _sprachen ?? (_sprachen = new HashSet<CharacteristicLanguage>()); }
+        public virtual ICollection<CharacteristicLanguage> Sprachen { get => _sprachen ?? (_sprachen = new HashSet<CharacteristicLanguage>()); protected set => _sprachen = value; }
+        public virtual ICollection<ProductCharacteristic> Produktmerkmals { get => _produktmerkmals ?? (_produktmerkmals = new HashSet<ProductCharacteristic>()); }
 
         #region Misc
         /// <summary>

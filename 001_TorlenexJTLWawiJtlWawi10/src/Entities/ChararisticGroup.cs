@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Torlenex.JTLWawi.JtlWawi1_0.Ef;
 using Torlenex.JTLWawi.Modell.ProductManagement;
 
@@ -18,5 +19,8 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Entities {
         public int? Sort { get; set; }
 
         public byte[] Rowversion { get; set; }
+
+        //Navigationen
+        public virtual ICollection<MerkmalGruppeMerkmal> MerkmalGruppeMerkmals { get; set; } = new HashSet<MerkmalGruppeMerkmal>();
     }
 }

@@ -17,6 +17,9 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
         /// detected.
         /// </summary>
         public byte[] Rowversion { get; set; }
+
+        //Navigationen
+        public virtual Characteristic Characteristic { get; set; }
     }
 }
 #pragma warning restore 1591

@@ -51,6 +51,16 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
         /// </summary>
         public virtual EfCompany Company { get; set; } // FK_laufendeNummer_tFirma_FirmaId
 
+        /// <summary>
+        /// Advances the running number by one and returns it; saving the context stores it.
+        /// </summary>
+        public int GetNextInt()
+        {
+            Nummer = (Nummer ?? 0) + 1;
+
+            return Nummer.Value;
+        }
+
 
     }
 }

@@ -12,7 +12,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
 {
 	// tZahlung
 	[System.CodeDom.Compiler.GeneratedCode("EF.Reverse.POCO.Generator", "2.18.1.0")]
-	public class Payment : EfBaseEntity, IZahlung100000, IZahlung102000, ICreateableEntity
+	public class Payment : EfBaseEntity, IZahlung100000, IZahlung102000, ICreateableEntity, Torlenex.JTLWawi.Modell.Purchase.IIncomingInvoicePayment
 	{
 		public Payment()
 		{
@@ -31,6 +31,8 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
 		public bool Anzahlung { get; set; }
 		public string Hinweis { get; set; }
 		public int? ZahlungsArtId { get; set; }
+		[NotMapped] int Torlenex.JTLWawi.Modell.Purchase.IIncomingInvoicePayment.EingangsrechnungZahlungId { get => ZahlungsId; set => ZahlungsId = value; }
+		[NotMapped] int? Torlenex.JTLWawi.Modell.Purchase.IIncomingInvoicePayment.ZahlungsartId { get => ZahlungsArtId; set => ZahlungsArtId = value; }
 		public bool KeinExport { get; set; }
 
 		public string SkrManuell { get; set; }

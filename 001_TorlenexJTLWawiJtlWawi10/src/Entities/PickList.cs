@@ -42,6 +42,86 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
 		public byte[] Rowversion { get; set; }
 		public string PicklisteNr { get; set; }
 		public int Type { get; set; }
+		/// <summary>
+		/// MSL flag of the list (nMSL); WarehouseManagementService.PickLists filters by it.
+		/// </summary>
+		public bool? MSL { get; set; }
+		/// <summary>
+		/// The list is a template (nIstVorlage), as tPicklisteVorlage marks its rows.
+		/// </summary>
+		public bool? IstVorlage { get; set; }
+
+		/// <summary>
+		/// Picked (NPickListState.Picked, "Kommissioniert") or further. Not a column: read from and
+		/// written to Status; set to false, a picked list goes back to InProgress.
+		/// </summary>
+		[NotMapped]
+		public bool Kommissioniert
+		{
+			get => Status >= NPickListState.Picked;
+			set
+			{
+				if (value != Kommissioniert)
+				{
+					Status = value ? NPickListState.Picked : NPickListState.InProgress;
+				}
+			}
+		}
+
+		/// <summary>
+		/// Closed (NPickListState.Complete, "Abgeschlossen"). Not a column: read from and written to
+		/// Status; set to false, a closed list goes back to Picked.
+		/// </summary>
+		[NotMapped]
+		public bool Abgeschlossen
+		{
+			get => Status == NPickListState.Complete;
+			set
+			{
+				if (value != Abgeschlossen)
+				{
+					Status = value ? NPickListState.Complete : NPickListState.Picked;
+				}
+			}
+		}
+
+		/// <summary>
+		/// When picking was finished, as the delivery sets it; tPickliste has no column for it.
+		/// </summary>
+		[NotMapped]
+		public DateTime? KommissioniertFertig { get; set; }
+
+		/// <summary>
+		/// The delivery number the delivery created; tPickliste has no column for it.
+		/// </summary>
+		[NotMapped]
+		public string Liefernummer { get; set; }
+
+		/// <summary>
+		/// The current status entry (kPicklisteStatus).
+		/// </summary>
+		public virtual PickListState PicklisteStatus { get; set; }
+
+		/// <summary>
+		/// The user (kBenutzer) of the current status entry: the last one who worked on the list.
+		/// </summary>
+		[NotMapped]
+		public int? Bearbeiter => PicklisteStatus?.BenutzerId;
+
+		/// <summary>
+		/// Books a quantity back onto the stock entry it was picked from. The entry's purchase price
+		/// becomes the average of its current stock and the returned quantity at <paramref name="price"/>.
+		/// </summary>
+		public void Commit(WarehouseIncomming stockEntry, decimal quantity, decimal price)
+		{
+			var total = stockEntry.AnzahlAktuell + quantity;
+			if (total != decimal.Zero)
+			{
+				stockEntry.EkEinzel = ((stockEntry.AnzahlAktuell * stockEntry.EkEinzel) + (quantity * price)) / total;
+			}
+
+			stockEntry.AnzahlAktuell = total;
+		}
 
 		public virtual ICollection<pps_LotPreparationLot> pps_LotPreparationLots { get; set; }		
 		public virtual ICollection<pps_WorkJobOperation> pps_WorkJobOperations { get; set; }		

@@ -55,6 +55,17 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
 
 		public byte ? Vorreserviert { get; set; }
 
+		/// <summary>
+		/// The stock entry (kWarenLagerEingang) the position is reserved on.
+		/// </summary>
+		public virtual WarehouseIncomming WarenLagerEingang { get; set; }
+
+		/// <summary>
+		/// Lot of the stock entry the position is reserved on; null without one. Not a column.
+		/// </summary>
+		[NotMapped]
+		public string ChargenNr => WarenLagerEingang?.ChargenNr;
+
 		public virtual ICollection<pps_LotPreparationStock> pps_LotPreparationStocks { get; set; }		
 		public virtual ICollection<WMS_SerialNumber> WMS_SerialNumbers { get; set; }
 	}

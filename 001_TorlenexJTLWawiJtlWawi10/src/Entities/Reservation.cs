@@ -5,7 +5,7 @@ using Torlenex.JTLWawi.JtlWawi1_0.Ef;
 
 namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
 {
-    public class Reservation : EfBaseEntity
+    public class Reservation : EfBaseEntity, Torlenex.JTLWawi.Modell.ProductManagement.IReservation
     {
         public int ArtikelId { get; set; } // kArtikel (Primary key)
         public decimal Anzahl { get; set; } // fAnzahl

@@ -114,12 +114,23 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
         }
 
         private ICollection<ShipmentPos> _positions;
-        [NotMapped]
-        public virtual ICollection<ShipmentPos> Positions => _positions ?? (_positions = new HashSet<ShipmentPos>());
+        public virtual ICollection<ShipmentPos> Positions { get => _positions ?? (_positions = new HashSet<ShipmentPos>()); protected set => _positions = value; }
 
         private ICollection<IShipmentPos> _wrapperPositions;
         [NotMapped]
         IEnumerable<IShipmentPos> IVersand.Positions => _wrapperPositions ?? (_wrapperPositions = new CastCollection<IShipmentPos, ShipmentPos>(Positions));
+
+        /// <summary>
+        /// The WMS pack this package is made of, while it is not yet a stored shipment; not a column.
+        /// </summary>
+        [NotMapped]
+        public int Id { get; set; }
+
+        /// <summary>
+        /// The name of the WMS pack this package is made of; not a column.
+        /// </summary>
+        [NotMapped]
+        public string Name { get; set; }
 
         [NotMapped]
         public IShipmentLabel ShipmentLabel { get; set; }

@@ -115,6 +115,16 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
          set;
       }
 
+      /// <summary>
+      /// Stock on this place is tracked (nBestandsFuehrung); for a place without, picked goods have
+      /// no stock entry to be booked out from.
+      /// </summary>
+      public bool BestandsFuehrung
+      {
+         get;
+         set;
+      }
+
       public byte[] Rowversion
       {
          get;

@@ -38,6 +38,17 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
          set;
       }
 
+      // Stock of the article on the place as TransferArticleToStockAreaAsync keeps it; no map of
+      // tWarenLagerPlatzArtikel has columns for these, so they are not mapped.
+      [System.ComponentModel.DataAnnotations.Schema.NotMapped]
+      public decimal Gesamtbestand { get; set; }
+
+      [System.ComponentModel.DataAnnotations.Schema.NotMapped]
+      public decimal NichtVerfuegbareMenge { get; set; }
+
+      [System.ComponentModel.DataAnnotations.Schema.NotMapped]
+      public decimal SperrlagerBestand { get; set; }
+
       #endregion
 
       #region Navigation Properties

@@ -34,6 +34,14 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
     public Int32? LieferantenBestellungId { get; set; }
     public Int32 PicklistePosId { get; set; }
     public Int32? RmRetourePosId { get; set; }
+    /// <summary>
+    /// Goods-issue position the unit left with (kWarenausgangPos); null or 0 while it is in stock.
+    /// </summary>
+    public Int32? WarenausgangPosId { get; set; }
+    /// <summary>
+    /// Storage place the unit lies on (kWarenLagerPlatz).
+    /// </summary>
+    public Int32? WarenLagerPlatzId { get; set; }
     public byte[] Rowversion { set; get; }
     public virtual Product Article { get; set; }
     public virtual OrderPosition BestellPos { get; set; }

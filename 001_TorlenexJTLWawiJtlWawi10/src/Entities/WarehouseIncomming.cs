@@ -9,6 +9,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations.Schema;
+using System.Linq;
 using Torlenex.JTLWawi.JtlWawi1_0.Ef;
 using Torlenex.JTLWawi.Modell;
 using Torlenex.JTLWawi.Modell.ReturnManagement;
@@ -101,6 +102,14 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Entities {
         public  System.Byte GldBerechnungMitEingangsrechnung { get; set; } // GldBerechnungMitEingangsrechnung
         public  System.Byte[] Rowversion { get; set; } // Rowversion
         public  System.Nullable<System.DateTime> AusgebuchtAm { get; set; } // AusgebuchtAm
+        public  System.Nullable<bool> Gesperrt { get; set; } // Gesperrt
+
+        /// <summary>
+        /// Serial number booked with this entry: the first active one of <see cref="WMS_SerialNumbers"/>
+        /// (tSerialNumber.kWarenlagerEingang); null when it has none. Not a column.
+        /// </summary>
+        [NotMapped]
+        public string Seriennummer => WMS_SerialNumbers.Where(x => x.IsActive).Select(x => x.SerialNumber).FirstOrDefault();
    
         // Reverse navigation
         

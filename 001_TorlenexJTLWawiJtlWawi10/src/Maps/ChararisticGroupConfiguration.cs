@@ -38,6 +38,9 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Maps
                 .HasMaxLength(8)
                 .IsRowVersion()
                 .HasDatabaseGeneratedOption(DatabaseGeneratedOption.Computed);
+
+            // Relationships
+            HasMany(x => x.MerkmalGruppeMerkmals).WithRequired().HasForeignKey(x => x.MerkmalGruppeId);
         }
     }
 }

@@ -21,7 +21,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Maps
             ToTable(schema + @".vUnkownConditionProducts");
             // The four required columns together form the composite key; two rows with the same
             // four values would be treated as one entity.
-            HasKey(x => new {StockRefPk = x.StockRefPk, HildProduct = x.hildProduct, RtNr = x.rtNr, HildFfnCondition = x.hildFfnCondition });
+            HasKey(x => new {x.StockRefPk, x.hildProduct, x.rtNr, x.hildFfnCondition });
 
             Property(x => x.StockRefPk).HasColumnName(@"StockRefPk").IsRequired().HasColumnType("int");
             // Optional parent columns stay out of the key, since EF key columns must be non-null.

@@ -84,6 +84,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Maps
 			HasOptional(a => a.Contact).WithMany().HasForeignKey(c => c.AnsprechpartnerId);
 			HasOptional(a => a.Supplier).WithMany().HasForeignKey(c => c.LieferantId);
 			HasMany(a => a.InvoicePositions).WithOptional().HasForeignKey(c => c.EingangsrechnungId);
+			HasMany(a => a.Payments).WithOptional().HasForeignKey(c => c.EingangsrechnungId);
 		}
 	}
 }

@@ -25,6 +25,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Maps
 			// Row version acts as a concurrency token here too. Stale updates or deletes of a link
 			// throw instead of overwriting.
 			Property(x => x.Rowversion).HasColumnName(@"bRowversion").IsRequired().IsFixedLength().HasColumnType("timestamp").IsRowVersion().HasDatabaseGeneratedOption(DatabaseGeneratedOption.Computed).HasMaxLength(8);
+			HasRequired(x => x.Characteristic).WithMany().HasForeignKey(x => x.MerkmalId);
 		}
 	}
 }

@@ -61,6 +61,13 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Maps
             // nullable.
             Property(x => x.Type)
                 .HasColumnName("nType").IsRequired().HasColumnType("int");
+            Property(x => x.MSL)
+                .HasColumnName("nMSL").IsOptional().HasColumnType("bit");
+            Property(x => x.IstVorlage)
+                .HasColumnName("nIstVorlage").IsOptional().HasColumnType("bit");
+
+            // Relationships
+            HasOptional(x => x.PicklisteStatus).WithMany().HasForeignKey(x => x.PicklisteStatusId);
         }
 
     }

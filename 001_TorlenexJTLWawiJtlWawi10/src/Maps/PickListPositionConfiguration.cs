@@ -48,6 +48,8 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Maps
 			// instead of overwriting another change.
 			Property(x => x.Rowversion).HasColumnName(@"bRowversion").IsRequired().IsFixedLength().HasColumnType(@"timestamp").HasMaxLength(8).IsRowVersion().HasDatabaseGeneratedOption(DatabaseGeneratedOption.Computed);
 			Property(x => x.Vorreserviert).HasColumnName(@"nVorreserviert").IsOptional().HasColumnType(@"tinyint");
+
+			HasOptional(x => x.WarenLagerEingang).WithMany().HasForeignKey(x => x.WarenLagerEingangId);
         }
     }
 }

@@ -28,7 +28,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Maps
             // Database-set timestamp used as optimistic concurrency check on update and delete.
             Property(x => x.Rowversion).HasColumnName("bRowversion").IsRequired().IsFixedLength().HasColumnType("timestamp").HasMaxLength(8).IsRowVersion().HasDatabaseGeneratedOption(DatabaseGeneratedOption.Computed);
 			HasRequired(a => a.Product).WithMany().HasForeignKey(c => c.ArtikelId);
-			HasOptional(a => a.Merkmal).WithMany().HasForeignKey(c => c.MerkmalId);
+			HasOptional(a => a.Merkmal).WithMany(m => m.Produktmerkmals).HasForeignKey(c => c.MerkmalId);
 			HasRequired(a => a.MerkmalWert).WithMany().HasForeignKey(c => c.MerkmalWertId);
 			
 			

@@ -51,6 +51,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Maps
             Property(x => x.Prio).HasColumnName(@"nPrio").IsRequired().HasColumnType("int");
             // Unlike the lock flag above, the delivery lock is a plain bit column.
             Property(x => x.AuslieferungGesperrt).HasColumnName(@"nAuslieferungGesperrt").IsRequired().HasColumnType("bit");
+            Property(x => x.BestandsFuehrung).HasColumnName(@"nBestandsFuehrung").IsRequired().HasColumnType("bit");
             // Concurrency token: a stale copy of this row cannot be saved over a newer one.
             Property(x => x.Rowversion).HasColumnName(@"bRowversion").IsRequired().IsFixedLength().HasColumnType("timestamp").HasMaxLength(8).IsRowVersion().HasDatabaseGeneratedOption(DatabaseGeneratedOption.Computed);
 

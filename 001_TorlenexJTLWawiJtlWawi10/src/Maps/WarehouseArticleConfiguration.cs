@@ -35,6 +35,8 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Maps {
 				   // with no relationship set up here, so every insert must supply a value.
 				   Property( x => x.PicklistePosId).HasColumnName(@"kPicklistePos").IsRequired().HasColumnType("int");
 				   Property( x => x.RmRetourePosId).HasColumnName(@"kRMRetourePos").IsOptional().HasColumnType("int");
+				   Property( x => x.WarenausgangPosId).HasColumnName(@"kWarenausgangPos").IsOptional().HasColumnType("int");
+				   Property( x => x.WarenLagerPlatzId).HasColumnName(@"kWarenLagerPlatz").IsOptional().HasColumnType("int");
 				   Property( x => x.Rowversion).HasColumnName(@"bRowversion").IsRequired().IsFixedLength().HasColumnType("timestamp").HasMaxLength(8).IsRowVersion().HasDatabaseGeneratedOption(DatabaseGeneratedOption.Computed);
 				   this.InitializePartial();
 		}

@@ -55,6 +55,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Maps
             // after each save.
             Property(x => x.Rowversion).HasColumnName("bRowversion").IsRequired().IsFixedLength().HasColumnType("timestamp").HasMaxLength(8).IsRowVersion().HasDatabaseGeneratedOption(DatabaseGeneratedOption.Computed);
             Property(x => x.AusgebuchtAm).HasColumnName("dAusgebuchtAm").IsOptional().HasColumnType("datetime");
+            Property(x => x.Gesperrt).HasColumnName("nGesperrt").IsOptional().HasColumnType("bit");
             InitializePartial();
         }
 

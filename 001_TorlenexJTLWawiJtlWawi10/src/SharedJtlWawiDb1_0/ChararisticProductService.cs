@@ -295,6 +295,42 @@ namespace SharedJtlWawiDb1_0
         }
 
         /// <summary>
+        /// Name of each characteristic of the product with the text of its value, both in the
+        /// given language (the default language when none is given).
+        /// </summary>
+        private async Task<IEnumerable<ChararisticNameValue>> GetChararistic(
+            int productId,
+            CancellationToken cancellationToken,
+            int? languageId)
+        {
+            this.CheckDisposed();
+            if (!languageId.HasValue)
+            {
+                languageId = this.GetDefaultLanguage();
+            }
+
+            var sprachId = languageId.Value;
+            return await (from t in this.Context.ProductCharacteristics
+                          join v in this.Context.CharacteristicValues on t.MerkmalWertId equals v.MerkmalWertId
+                          join w in this.Context.CharacteristicValueLanguages on
+                          new { v.MerkmalWertId, SprachId = sprachId } equals new { w.MerkmalWertId, w.SprachId }
+                          join k in this.Context.CharacteristicLanguages on
+                          new { v.MerkmalId, SprachId = sprachId } equals new { MerkmalId = (int?)k.MerkmalId, k.SprachId }
+                          where t.ArtikelId == productId
+                          select new ChararisticNameValue { Name = k.Name, Wert = w.Wert }).ToArrayAsync(cancellationToken);
+        }
+
+        /// <summary>
+        /// A characteristic name with the text of one of its values.
+        /// </summary>
+        private class ChararisticNameValue
+        {
+            public string Name { get; set; }
+
+            public string Wert { get; set; }
+        }
+
+        /// <summary>
         /// Removes the chararistic from product.
         /// </summary>
         /// <param name="productId">

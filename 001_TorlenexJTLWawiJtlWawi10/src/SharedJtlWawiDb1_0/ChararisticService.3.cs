@@ -91,7 +91,7 @@ namespace SharedJtlWawiDb1_0
             Argument.IsOfType(() => chararisticImage, typeof(Torlenex.JTLWawi.JtlWawi1_0.Entities.ChararisticImage));
             var value = chararisticImage as Torlenex.JTLWawi.JtlWawi1_0.Entities.ChararisticImage;
 
-            Context.ChararisticImages.Update(k => k.MerkmalBildId == value.MerkmalBildId, value);
+            Context.ChararisticImages.Update(k => k.MerkmalBildPlattformId == value.MerkmalBildPlattformId, value);
 
             await ExceptionService.ProcessWithRetryAsync(() => Context.SaveChangesAsync());
             return value;
@@ -125,7 +125,7 @@ namespace SharedJtlWawiDb1_0
             Argument.IsOfType(() => chararisticValueImage, typeof(Torlenex.JTLWawi.JtlWawi1_0.Entities.ChararisticValueImage));
             var value = chararisticValueImage as Torlenex.JTLWawi.JtlWawi1_0.Entities.ChararisticValueImage;
 
-            Context.ChararisticValueImages.Update(k => k.MerkmalWertBildId == value.MerkmalWertBildId, value);
+            Context.ChararisticValueImages.Update(k => k.MerkmalwertBildPlattformId == value.MerkmalwertBildPlattformId, value);
 
             await ExceptionService.ProcessWithRetryAsync(() => Context.SaveChangesAsync());
             return value;
@@ -141,7 +141,7 @@ namespace SharedJtlWawiDb1_0
             Argument.IsOfType(() => chararisticValueLanguage, typeof(CharacteristicValueLanguage));
             var value = chararisticValueLanguage as Torlenex.JTLWawi.JtlWawi1_0.Entities.CharacteristicValueLanguage;
 
-            Context.CharacteristicValueLanguages.Update(k => k.MerkmalWertSpracheId == value.MerkmalWertSpracheId, value);
+            Context.CharacteristicValueLanguages.Update(k => k.MerkmalWertId == value.MerkmalWertId && k.SprachId == value.SprachId, value);
 
             await ExceptionService.ProcessWithRetryAsync(() => Context.SaveChangesAsync());
             return value;
@@ -163,19 +163,19 @@ namespace SharedJtlWawiDb1_0
             Argument.IsNotNullOrWhitespace(() => value);
             // SingleOrDefault runs synchronously on a worker thread; more than one text for the
             // same value and language makes it throw instead of picking one.
-            var description = await Task.Run(() => Context.CharacteristicValueLanguages.SingleOrDefault(x => x.MerkmalWertId == chararisticValueId && x.LanguageId == languageId));
+            var description = await Task.Run(() => Context.CharacteristicValueLanguages.SingleOrDefault(x => x.MerkmalWertId == chararisticValueId && x.SprachId == languageId));
             if (description == null)
             {
                 description = new CharacteristicValueLanguage
                 {
-                    LanguageId = languageId,
+                    SprachId = languageId,
                     MerkmalWertId = chararisticValueId,
-                    Value = value
+                    Wert = value
                 };
             }
             else
             {
-                description.Value = value;
+                description.Wert = value;
             }
             // New and existing texts both go through the create path, which saves at once and
             // returns the same entity.
@@ -194,39 +194,48 @@ namespace SharedJtlWawiDb1_0
             Argument.IsNotNullOrWhitespace(() => chararistic);
 
 
-            // The characteristic string is turned into a type id, and every later lookup in this
-            // method goes by that id.
+            // The characteristic name is turned into the characteristic's id (the "type" in
+            // charType), and every later lookup in this method goes by that id.
             int charType = ConvertLanguageStringIntoTypeId(chararistic);
             // Matches on the characteristic type id, not on a value id, so SingleOrDefaultAsync
             // throws if more than one value text of that type exists in this language.
-            var charValLanguage = await Context.CharacteristicValueLanguages.SingleOrDefaultAsync(k => k.LanguageId == langaugeId && k.MerkmalWert.Merkmal.MerkmalTypId == charType);
+            var charValLanguage = await Context.CharacteristicValueLanguages.SingleOrDefaultAsync(k => k.SprachId == langaugeId && k.MerkmalWert.Merkmal.MerkmalId == charType);
             if(charValLanguage == null)//create new entity
             {
-                // Runs only when no text exists yet for this language and type; it takes the first
-                // characteristic of the type, and FirstOrDefaultAsync gives null when none exists,
+                // Runs only when no text exists yet for this language and type; it takes the
+                // characteristic of that id, and FirstOrDefaultAsync gives null when none exists,
                 // so the next line then throws.
-                var charType1 = await Context.Characteristics.FirstOrDefaultAsync(k => k.MerkmalTypId == charType);
+                var charType1 = await Context.Characteristics.FirstOrDefaultAsync(k => k.MerkmalId == charType);
                 // The new text is attached to the first value of that characteristic; if the
                 // characteristic has no values, First throws.
-                var mwr = charType1.CharacteristicValues.First();
+                var mwr = charType1.Werte.First();
                 var cvl = new CharacteristicValueLanguage()
                 {
-                    LanguageId = langaugeId,
+                    SprachId = langaugeId,
                     MerkmalWertId = mwr.MerkmalWertId,
-                    Value = chararisticValue
+                    Wert = chararisticValue
                 };
 
                 Context.CharacteristicValueLanguages.Add(cvl);
             }
             else//update value
             {
-                charValLanguage.Value = chararisticValue;
+                charValLanguage.Wert = chararisticValue;
             }
 
             // A single save covers both the insert and the update path, and it is retried when it
             // fails.
             await ExceptionService.ProcessWithRetryAsync(() =>  Context.SaveChangesAsync());
 
+        }
+
+        /// <summary>
+        /// Id of the characteristic whose name in a language row is the given text; 0 when no
+        /// characteristic has that name.
+        /// </summary>
+        private int ConvertLanguageStringIntoTypeId(string chararistic)
+        {
+            return Context.CharacteristicLanguages.Where(x => x.Name == chararistic).Select(x => x.MerkmalId).FirstOrDefault();
         }
             #endregion CreateOrUpdateChararisticLanguageAsync
     }

@@ -90,6 +90,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
         public DbSet<SteuerSammelkonten> SteuerSammelkontens { get; set; }
         public DbSet<StoragePlace> StoragePlaces { get; set; }
         public DbSet<StoragePlaceArticle> StoragePlaceArticles { get; set; }
+        public DbSet<StoragePlaceArticleHistory> StoragePlaceArticleHistoryEntries { get; set; }
         public DbSet<Stueckliste> Stuecklistes { get; set; }
         public DbSet<StuecklisteBestandView> StuecklisteBestandViews { get; set; }
         public DbSet<StuecklisteGutschriftPosView> StuecklisteGutschriftPosViews { get; set; }

@@ -177,6 +177,8 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
         public DbSet<WarehousePackedSerialnumber> WarehousePackedSerialnumbers { get; set; }
         public DbSet<WarehouseStock> WarehouseStocks { get; set; }
         public DbSet<WarehouseStockOfWareHouse> WarehouseStockOfWareHouses { get; set; }
+        public DbSet<WarehouseStoragePackage> WarehouseStoragePackages { get; set; }
+        public DbSet<WarehouseStoragePickedPackage> WarehouseStoragePickedPackages { get; set; }
         public DbSet<WareneingangsarchivView> WareneingangsarchivViews { get; set; }
         public DbSet<WarenlagerArtikelOptionen> WarenlagerArtikelOptionens { get; set; }
         public DbSet<WarenLagerDimensionTyp> WarenLagerDimensionTyps { get; set; }

@@ -27,6 +27,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
         public DbSet<WMS_PicklisteBenutzerSichtbarkeit> WMS_PicklisteBenutzerSichtbarkeits { get; set; }
         public DbSet<WMS_PicklisteInBoxLock> WMS_PicklisteInBoxLocks { get; set; }
         public DbSet<WMS_PicklistenVorschauSyncro> WMS_PicklistenVorschauSyncroes { get; set; }
+        public DbSet<WMS_PicklisteEntnahme> WMS_PicklisteEntnahmes { get; set; }
         public DbSet<WMS_PicklisteVorlageArtikelLabel> WMS_PicklisteVorlageArtikelLabels { get; set; }
         public DbSet<WMS_PicklisteVorlageAuftraege> WMS_PicklisteVorlageAuftraeges { get; set; }
         public DbSet<WMS_PicklisteVorlageHersteller> WMS_PicklisteVorlageHerstellers { get; set; }
@@ -61,6 +62,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
         public DbSet<WmsOptionen> WmsOptionens { get; set; }
         public DbSet<WmsPackItem> WmsPackItems { get; set; }
         public DbSet<WmsPackItemData> WmsPackItemDatas { get; set; }
+        public DbSet<InventoryMovement> InventoryMovements { get; set; }
         public DbSet<WmsVersandLock> WmsVersandLocks { get; set; }
         public DbSet<Worker_Errorlog> Worker_Errorlogs { get; set; }
         public DbSet<Worker_Schedule> Worker_Schedules { get; set; }

@@ -1,0 +1,14 @@
+// Written from its caller (WareHouseManagementService.5 SetPickListPositionStateAsync): the first commit lacks this enum.
+namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
+{
+    /// <summary>
+    /// Kind of reservation a <see cref="WarehouseStoragePickedPackage"/> was written from.
+    /// </summary>
+    public enum WarehouseStoragePackageTransactionType
+    {
+        /// <summary>
+        /// A pick list reservation on a stock entry, written without a captured package.
+        /// </summary>
+        Stueckliste = 0,
+    }
+}

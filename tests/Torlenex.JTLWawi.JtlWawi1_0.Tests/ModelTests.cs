@@ -1,0 +1,122 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using System.Runtime.Serialization;
+using System.Data.Entity;
+using System.Data.Entity.Infrastructure;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Xml;
+using System.Xml.Linq;
+using Catel.IoC;
+using DelegateDecompiler;
+using Torlenex.JTLWawi;
+using Torlenex.JTLWawi.BaseServices;
+using Torlenex.JTLWawi.Features;
+using Torlenex.JTLWawi.JtlWawi1_0.Entities;
+using Torlenex.JTLWawi.JtlWawi1_0.Storage;
+using Torlenex.Utils.Versioning;
+using Torlenex.JTLWawi.Modell;
+using Torlenex.Utils.Service;
+using Torlenex.Utils.Service.Implementation;
+using Xunit;
+
+namespace Torlenex.JTLWawi.JtlWawi1_0.Tests
+{
+    /// <summary>
+    /// The ERP model as the host joins it: the DbLayer found in the Database folder and started, the
+    /// context's EF6 model built from all maps, and [Computed] members inlined for queries. No SQL Server
+    /// runs here (the context's constructor already sends a command), so the model is built for a fixed
+    /// provider manifest without a context instance.
+    /// </summary>
+    public class ModelTests
+    {
+        // Port 1 on this machine: nothing answers, so a job that reaches for the database fails fast.
+        private const string ConnectionString = "Data Source=localhost,1;Initial Catalog=eazybusiness;User ID=sa;Password=x;Persist Security Info=True;Connect Timeout=1";
+
+        /// <summary>The host's MEF module service, reading a Database folder of its own.</summary>
+        private sealed class DatabaseFolder : MefModuleService
+        {
+            private readonly string _basePath;
+            public DatabaseFolder(string basePath) { _basePath = basePath; }
+            protected override string BasePath => _basePath;
+        }
+
+        private static IDbLayer LoadLayer()
+        {
+            var basePath = Path.Combine(Path.GetTempPath(), "JtlWawi1_0.Tests." + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(basePath, "Database"));
+            var assembly = typeof(JtlWawiDbContext).Assembly.Location;
+            System.IO.File.Copy(assembly, Path.Combine(basePath, "Database", Path.GetFileName(assembly)));
+
+            var modules = new DatabaseFolder(basePath);
+            modules.Initialize("Plugins", "Database", "Plugins\\*", "AddIns\\*");
+            return modules.GetExports<IDbLayer>().Select(x => x.Value).Single();
+        }
+
+        [Fact]
+        public void The_layer_in_the_Database_folder_serves_its_ERP_versions_and_registers_its_services()
+        {
+            var layer = LoadLayer();
+
+            Assert.True(layer.HardWawiVersionRange.Satisfies(XSemVersion.Parse("1.8.7.4")));
+            Assert.False(layer.HardWawiVersionRange.Satisfies(XSemVersion.Parse("1.8.9.99")));
+            Assert.Contains(layer.Services, t => typeof(ISupplierService).IsAssignableFrom(t));
+            Assert.Contains(layer.Services, t => typeof(IWareHouseManagementService).IsAssignableFrom(t));
+            Assert.All(layer.Services, t => Assert.True(typeof(IBaseService).IsAssignableFrom(t), t.FullName));
+
+            // Started for a tenant database: the module's services are registered before the database
+            // is asked for its wrappers; the unreachable database is only logged.
+            layer.Initialize(ConnectionString);
+            var locator = ServiceLocator.Default;
+            Assert.True(locator.IsTypeRegistered(typeof(IDatabaseContextFactory<JtlWawiDbContext>)));
+            Assert.NotNull(locator.GetRegistrationInfo(typeof(IBaseServiceWrapper), typeof(JtlWawiDbContext).Assembly.FullName));
+        }
+
+        [Fact]
+        public void The_context_model_builds_from_all_maps()
+        {
+            var builder = new DbModelBuilder();
+            var context = (JtlWawiDbContext)FormatterServices.GetUninitializedObject(typeof(JtlWawiDbContext));
+            typeof(JtlWawiDbContext).GetMethod("OnModelCreating", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(context, new object[] { builder });
+            // The sets the context declares, as DbContext adds them to the model.
+            foreach (var set in typeof(JtlWawiDbContext).GetProperties().Where(p => p.PropertyType.IsGenericType && p.PropertyType.GetGenericTypeDefinition() == typeof(DbSet<>)))
+            {
+                builder.RegisterEntityType(set.PropertyType.GetGenericArguments()[0]);
+            }
+            var model = builder.Build(new DbProviderInfo("System.Data.SqlClient", "2012"));
+
+            var edmx = new StringBuilder();
+            using (var writer = XmlWriter.Create(edmx))
+            {
+                EdmxWriter.WriteEdmx(model, writer);
+            }
+
+            var tables = XDocument.Parse(edmx.ToString()).Descendants()
+                                  .Where(e => e.Name.LocalName == "EntitySet" && e.Attribute("Table") != null)
+                                  .Select(e => e.Attribute("Table").Value).ToList();
+            Assert.True(tables.Count > 1000, tables.Count.ToString());
+            Assert.Contains("tLieferantenBestellung", tables);
+            Assert.Contains("tPickliste", tables);
+        }
+
+        [Fact]
+        public void Decompile_turns_a_computed_interface_member_into_the_mapped_property()
+        {
+            var orders = new[]
+            {
+                new SupplierOrder { BenutzerId = 7, DbStatus = NSupplierOrderState.DropShippingOffen },
+                new SupplierOrder { BenutzerId = 8, DbStatus = NSupplierOrderState.DropShippingOffen },
+            };
+
+            // The entity implements the interface member explicitly, as [Computed] over BenutzerId.
+            var filtered = orders.AsQueryable().Where(x => ((ILieferantenBestellung)x).UserId == 7).Decompile();
+
+            // LINQ to Entities knows only mapped properties: the interface member must be gone.
+            Assert.Contains("BenutzerId", filtered.ToString());
+            Assert.DoesNotContain("UserId", filtered.ToString());
+            Assert.Same(orders[0], filtered.Single());
+        }
+    }
+}
