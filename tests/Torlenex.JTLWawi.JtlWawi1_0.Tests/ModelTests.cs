@@ -93,12 +93,21 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Tests
                 EdmxWriter.WriteEdmx(model, writer);
             }
 
-            var tables = XDocument.Parse(edmx.ToString()).Descendants()
-                                  .Where(e => e.Name.LocalName == "EntitySet" && e.Attribute("Table") != null)
-                                  .Select(e => e.Attribute("Table").Value).ToList();
+            var document = XDocument.Parse(edmx.ToString());
+            var tables = document.Descendants()
+                                 .Where(e => e.Name.LocalName == "EntitySet" && e.Attribute("Table") != null)
+                                 .Select(e => e.Attribute("Table").Value).ToList();
             Assert.True(tables.Count > 1000, tables.Count.ToString());
             Assert.Contains("tLieferantenBestellung", tables);
             Assert.Contains("tPickliste", tables);
+
+            // A navigation that no map joins to its key column gets a column EF invents
+            // ("Navigation_KeyId"), which no ERP table has: every query of that table would fail.
+            var invented = document.Descendants().Where(e => e.Name.LocalName == "StorageModels").Descendants()
+                                   .Where(e => e.Name.LocalName == "Property")
+                                   .Select(e => e.Parent.Attribute("Name").Value + "." + e.Attribute("Name").Value)
+                                   .Where(name => System.Text.RegularExpressions.Regex.IsMatch(name, @"\.[A-Z][A-Za-z0-9]*_[A-Z][A-Za-z0-9]*Id$"));
+            Assert.Empty(invented);
         }
 
         [Fact]

@@ -52,7 +52,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
             _wrapperSonderpreise ?? (_wrapperSonderpreise = new CastCollection<ISonderpreis, SpecialPrice>(Sonderpreise));
 
         [AutoMapper.IgnoreMap]
-        public virtual ICollection<SpecialPrice> Sonderpreise { get => _sonderpreise ?? (_sonderpreise = new HashSet<SpecialPrice>()); protected set => _sonderpreise = value; }
+        public virtual ICollection<SpecialPrice> Sonderpreise => _sonderpreise ?? (_sonderpreise = new HashSet<SpecialPrice>());
 
         public ArticleSpecialPrice()
         {

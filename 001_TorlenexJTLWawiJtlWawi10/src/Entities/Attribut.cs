@@ -91,13 +91,13 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
         IEnumerable<Model.AttributeUsage.IAttributShop> ModelAttribut.Shops
             => _wrapperShops ?? (_wrapperShops = new CastCollection<Model.AttributeUsage.IAttributShop, AttributShop>(Shops));
 
-        public virtual ICollection<AttributShop> Shops { get => _shops ?? (_shops = new HashSet<AttributShop>()); protected set => _shops = value; }
+        public virtual ICollection<AttributShop> Shops => _shops ?? (_shops = new HashSet<AttributShop>());
 
         [NotMapped]
         IEnumerable<Model.AttributeUsage.IAttributLanguage> ModelAttribut.Languages
             => _wrapperLanguages ?? (_wrapperLanguages = new CastCollection<Model.AttributeUsage.IAttributLanguage, AttributLanguage>(Languages));
 
-        public virtual ICollection<AttributLanguage> Languages { get => _languages ?? (_languages = new HashSet<AttributLanguage>()); protected set => _languages = value; }
+        public virtual ICollection<AttributLanguage> Languages => _languages ?? (_languages = new HashSet<AttributLanguage>());
         #endregion
     }
 

@@ -102,10 +102,10 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Entities {
         IEnumerable<IMerkmalWert> IMerkmal.Werte { get => _wrapperWerte ?? (_wrapperWerte = new CastCollection<IMerkmalWert, CharacteristicValue>(Werte)); }
 
         //Navigationen
-        public virtual ICollection<CharacteristicValue> Werte { get => _werte ?? (_werte = new HashSet<CharacteristicValue>()); protected set => _werte = value; }
+        public virtual ICollection<CharacteristicValue> Werte { get => _werte ?? (_werte = new HashSet<CharacteristicValue>()); }
         [NotMapped]
         IEnumerable<IMerkmalSprache> IMultiLanguage<IMerkmalSprache>.Sprachen { get => _wrapperSprachen ?? (_wrapperSprachen = new CastCollection<IMerkmalSprache, CharacteristicLanguage>(this.Sprachen)); }
-        public virtual ICollection<CharacteristicLanguage> Sprachen { get => _sprachen ?? (_sprachen = new HashSet<CharacteristicLanguage>()); protected set => _sprachen = value; }
+        public virtual ICollection<CharacteristicLanguage> Sprachen { get => _sprachen ?? (_sprachen = new HashSet<CharacteristicLanguage>()); }
         public virtual ICollection<ProductCharacteristic> Produktmerkmals { get => _produktmerkmals ?? (_produktmerkmals = new HashSet<ProductCharacteristic>()); }
 
         #region Misc

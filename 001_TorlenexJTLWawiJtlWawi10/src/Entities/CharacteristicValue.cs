@@ -103,7 +103,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Entities {
         /// </summary>
         [NotMapped]
         IEnumerable<IMerkmalWertSprache> IMultiLanguage<IMerkmalWertSprache>.Sprachen { get => _wrapperEntityInterfaces ?? (_wrapperEntityInterfaces = new CastCollection<IMerkmalWertSprache, CharacteristicValueLanguage>(this.Sprachen)); }
-        public virtual ICollection<CharacteristicValueLanguage> Sprachen { get => _entityInterfaces ?? (_entityInterfaces = new HashSet<CharacteristicValueLanguage>()); protected set => _entityInterfaces = value; }
+        public virtual ICollection<CharacteristicValueLanguage> Sprachen { get => _entityInterfaces ?? (_entityInterfaces = new HashSet<CharacteristicValueLanguage>()); }
 
         #region Misc
         /// <summary>

@@ -78,7 +78,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
     
     	[NotMapped]
     	IEnumerable<IGutschriftPos> IGutschrift.Posten => _wrapperPosten ?? (_wrapperPosten = new CastCollection<IGutschriftPos, CreditNotePosition>(Posten));
-        public virtual ICollection<CreditNotePosition> Posten { get => _posten ?? (_posten = new HashSet<CreditNotePosition>()); protected set => _posten = value; }
+        public virtual ICollection<CreditNotePosition> Posten => _posten ?? (_posten = new HashSet<CreditNotePosition>());
     
     	[NotMapped]
     	IRechnung IGutschrift.Rechnung => Rechnung;

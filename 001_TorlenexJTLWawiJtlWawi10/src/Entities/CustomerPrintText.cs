@@ -28,7 +28,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Entities {
 		/// <summary>
 		/// Lazily created so the collection is never null for callers.
 		/// </summary>
-		public virtual ICollection<CustomerPrintTextLanguage> Sprachen { get => _sprachen ?? (_sprachen = new HashSet<CustomerPrintTextLanguage>()); protected set => _sprachen = value; }
+		public virtual ICollection<CustomerPrintTextLanguage> Sprachen => _sprachen ?? (_sprachen = new HashSet<CustomerPrintTextLanguage>());
 
 		public IKundenDrucktextSprache GetDefaultLanguage() {
 			// Returns null when no entry's language is flagged Standard; an entry without a loaded

@@ -105,7 +105,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
 		/// Getter-only collection that is created lazily and never null, so callers can add to it
 		/// without a null check.
 		/// </summary>
-		public virtual ICollection<EfCompanyUStIdNr> UStIdNrs { get => _ustIdNrs ?? (_ustIdNrs = new HashSet<EfCompanyUStIdNr>()); protected set => _ustIdNrs = value; }
+		public virtual ICollection<EfCompanyUStIdNr> UStIdNrs => _ustIdNrs ?? (_ustIdNrs = new HashSet<EfCompanyUStIdNr>());
 
 		[NotMapped]
 		[DelegateDecompiler.Computed]

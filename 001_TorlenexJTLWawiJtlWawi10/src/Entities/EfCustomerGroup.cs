@@ -43,7 +43,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
 
 		private ICollection<IKundenGruppenAttribute> _wrapperAttribute;
 
-		public virtual System.Collections.Generic.ICollection<CustomerGroupAttribute> Attribute { get => _attribute ?? (_attribute = new System.Collections.Generic.HashSet<CustomerGroupAttribute>()); protected set => _attribute = value; }
+		public virtual System.Collections.Generic.ICollection<CustomerGroupAttribute> Attribute => _attribute ?? (_attribute = new System.Collections.Generic.HashSet<CustomerGroupAttribute>());
 
 		private System.Collections.Generic.ICollection<CustomerGroupAttribute> _attribute;
 
@@ -52,7 +52,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
 
 		private ICollection<IKundenGruppenSprache> _wrapperSprachen;
 
-		public virtual System.Collections.Generic.ICollection<CustomerGroupLanguage> Sprachen { get => _sprachen ?? (_sprachen = new System.Collections.Generic.HashSet<CustomerGroupLanguage>()); protected set => _sprachen = value; }
+		public virtual System.Collections.Generic.ICollection<CustomerGroupLanguage> Sprachen => _sprachen ?? (_sprachen = new System.Collections.Generic.HashSet<CustomerGroupLanguage>());
 
 		private System.Collections.Generic.ICollection<CustomerGroupLanguage> _sprachen;
 

@@ -74,20 +74,20 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
 		/// <summary>
 		/// ShopLanguage.FK_ShopLanguage_tShop
 		/// </summary>
-		public virtual System.Collections.Generic.ICollection<EfShopLanguage> Languages { get => _languages ?? (_languages = new System.Collections.Generic.HashSet<EfShopLanguage>()); protected set => _languages = value; }
+		public virtual System.Collections.Generic.ICollection<EfShopLanguage> Languages => _languages ?? (_languages = new System.Collections.Generic.HashSet<EfShopLanguage>());
 		private System.Collections.Generic.ICollection<EfShopLanguage> _languages;
 
 		[NotMapped]
 		IEnumerable<IShopCurrency> IShop100000.Currencies => _wrapperShopCurrencies ?? (_wrapperShopCurrencies = new CastCollection<IShopCurrency, ShopCurrency>(this.Currencies));
 
-		public virtual System.Collections.Generic.ICollection<ShopCurrency> Currencies { get => _shopCurrencies ?? (_shopCurrencies = new System.Collections.Generic.HashSet<ShopCurrency>()); protected set => _shopCurrencies = value; }
+		public virtual System.Collections.Generic.ICollection<ShopCurrency> Currencies => _shopCurrencies ?? (_shopCurrencies = new System.Collections.Generic.HashSet<ShopCurrency>());
 
 		private System.Collections.Generic.ICollection<ShopCurrency> _shopCurrencies;
 
 		[NotMapped]
 		IEnumerable<IShopCustomerGroup> IShop100000.CustomerGroups => _wrapperCustomerGroups ?? (_wrapperCustomerGroups = new CastCollection<IShopCustomerGroup, ShopCustomerGroup>(this.CustomerGroups));
 
-		public virtual System.Collections.Generic.ICollection<ShopCustomerGroup> CustomerGroups { get => _customerGroups ?? (_customerGroups = new System.Collections.Generic.HashSet<ShopCustomerGroup>()); protected set => _customerGroups = value; }
+		public virtual System.Collections.Generic.ICollection<ShopCustomerGroup> CustomerGroups => _customerGroups ?? (_customerGroups = new System.Collections.Generic.HashSet<ShopCustomerGroup>());
 
 		private System.Collections.Generic.ICollection<ShopCustomerGroup> _customerGroups;
 

@@ -33,7 +33,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
         /// <summary>
         /// Created lazily, so the property never returns null even though EF cannot assign it.
         /// </summary>
-        public virtual ICollection<FeatureLanguage> Sprachen { get => _entityInterfaces ?? (_entityInterfaces = new HashSet<FeatureLanguage>()); protected set => _entityInterfaces = value; }
+        public virtual ICollection<FeatureLanguage> Sprachen => _entityInterfaces ?? (_entityInterfaces = new HashSet<FeatureLanguage>());
         public virtual ICollection<FeatureValue> Werte { get; set; } = new HashSet<FeatureValue>();
 
         [NotMapped]

@@ -41,7 +41,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
         /// <summary>
         /// Lazily created, so it is never null and needs no setter.
         /// </summary>
-        public virtual System.Collections.Generic.ICollection<FeatureValueLanguage> Sprachen { get => _entityInterfaces ?? (_entityInterfaces = new System.Collections.Generic.HashSet<FeatureValueLanguage>()); protected set => _entityInterfaces = value; }
+        public virtual System.Collections.Generic.ICollection<FeatureValueLanguage> Sprachen => _entityInterfaces ?? (_entityInterfaces = new System.Collections.Generic.HashSet<FeatureValueLanguage>());
         public virtual Feature Eigenschaft { get; set; }
         [NotMapped]
         string IEigenschaftWert.Name

@@ -51,10 +51,10 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
         /// Same lazy pattern as Templates: a HashSet is created on first access, so an unloaded
         /// form yields an empty set, never null.
         /// </summary>
-        public virtual ICollection<FormularFaxSettings> FaxSettings { get => _faxSettingses ?? (_faxSettingses = new HashSet<FormularFaxSettings>()); protected set => _faxSettingses = value; }
+        public virtual ICollection<FormularFaxSettings> FaxSettings => _faxSettingses ?? (_faxSettingses = new HashSet<FormularFaxSettings>());
 
-        public virtual ICollection<FormularMailSettings> MailSettings { get => _mailSettings ?? (_mailSettings = new HashSet<FormularMailSettings>()); protected set => _mailSettings = value; }
+        public virtual ICollection<FormularMailSettings> MailSettings => _mailSettings ?? (_mailSettings = new HashSet<FormularMailSettings>());
 
-        public virtual ICollection<FormularPrintSettings> PrintSettings { get => _printSettings ?? (_printSettings = new HashSet<FormularPrintSettings>()); protected set => _printSettings = value; }
+        public virtual ICollection<FormularPrintSettings> PrintSettings => _printSettings ?? (_printSettings = new HashSet<FormularPrintSettings>());
     }
 }

@@ -48,7 +48,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
 		public virtual ICollection<VoucherEinloesungen> VoucherEinloesungens { get; set; }
 
         [NotMapped] IEnumerable<IZahlungsArtSprache> IMultiLanguage<IZahlungsArtSprache>.Sprachen => _wrapperSprachen ?? (_wrapperSprachen = new CastCollection<IZahlungsArtSprache, PaymentMethodLanguage>(Sprachen));
-        public virtual ICollection<PaymentMethodLanguage> Sprachen { get => _sprachen ?? (_sprachen = new HashSet<PaymentMethodLanguage>()); protected set => _sprachen = value; }
+        public virtual ICollection<PaymentMethodLanguage> Sprachen { get => _sprachen ?? (_sprachen = new HashSet<PaymentMethodLanguage>()); }
 		public IZahlungsArtSprache GetDefaultLanguage()
 		{
 			return this.Sprachen.FirstOrDefault(x => x.Sprache.Standard);

@@ -317,7 +317,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
 
         [NotMapped]
         [AutoMapper.IgnoreMapAttribute]
-		IEnumerable<Torlenex.JTLWawi.Modell.ProductManagement.IProductAttribute> Torlenex.JTLWawi.Modell.V100000.IArtikel100000.Attributes => _wrapperAttributes ?? (_wrapperAttributes = new CastCollection<Torlenex.JTLWawi.Modell.ProductManagement.IProductAttribute, Torlenex.JTLWawi.JtlWawi1_0.Entities.ProductAttribut>(Attributes));
+		IEnumerable<Torlenex.JTLWawi.Modell.ProductManagement.IProductAttribute> Torlenex.JTLWawi.Modell.V100000.IArtikel100000.Attributes => _wrapperAttributes ?? (_wrapperAttributes = new CastCollection<Torlenex.JTLWawi.Modell.ProductManagement.IProductAttribute, Torlenex.JTLWawi.JtlWawi1_0.Entities.ProductAttribut>(ProductAttributs));
 
 		/// <summary>
 		/// Prozentuale Preisstaffel aktiv
@@ -935,6 +935,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
         public virtual User BenutzerLetzteAenderung { get; set; }
 
         [AutoMapper.IgnoreMapAttribute]
+        [NotMapped]
 		public virtual System.Collections.Generic.ICollection<Torlenex.JTLWawi.JtlWawi1_0.Entities.ProductAttribut> Attributes
 		{
 			get => this._attributes ?? (this._attributes = new System.Collections.Generic.HashSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.ProductAttribut>());

@@ -57,19 +57,20 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
         {
             get
             {
-                return this.Produkt;
+                return this.Product;
             }
             set
             {
-                this.Produkt = (Product) value;
+                this.Product = (Product) value;
             }
         }
 
         /// <summary>
-        /// Separate navigation from Product above; both point at a product, and the interface reads
-        /// and writes only this one.
+        /// Second name of the product; the map joins the product through Product above, which the
+        /// interface reads and writes, so this one is not a column.
         /// </summary>
         [IgnoreMap]
+        [NotMapped]
         public virtual Product Produkt
         {
             get;

@@ -56,11 +56,11 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
 		/// Get-only, lazily creating an empty set, so the collection is never null and only EF or
 		/// the first read fills it.
 		/// </summary>
-		public virtual ICollection<User> Users { get => _users ?? (_users = new HashSet<User>()); protected set => _users = value; }
+		public virtual ICollection<User> Users => _users ?? (_users = new HashSet<User>());
 
 		[NotMapped]
 		IEnumerable<IRechte> IRechtBenutzerGruppe.Rechte => _wrapperRechte ?? (_wrapperRechte = new CastCollection<IRechte, RightsView>(Rechte));
-		public virtual ICollection<RightsView> Rechte { get => _rechte ?? (_rechte = new HashSet<RightsView>()); protected set => _rechte = value; }
+		public virtual ICollection<RightsView> Rechte => _rechte ?? (_rechte = new HashSet<RightsView>());
 
 		#endregion
 

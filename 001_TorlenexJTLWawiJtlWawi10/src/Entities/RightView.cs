@@ -29,10 +29,10 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
         public bool IstLabel { get; set; }
         [NotMapped]
         IEnumerable<IRecht> IRecht.Children => _wrapperChildren ?? (_wrapperChildren = new CastCollection<IRecht, RightView>(Children));
-        public virtual ICollection<RightView> Children { get => _children ?? (_children = new HashSet<RightView>()); protected set => _children = value; }
+        public virtual ICollection<RightView> Children => _children ?? (_children = new HashSet<RightView>());
         [NotMapped]
         IEnumerable<IRechte> IRecht.Groups => _wrapperGroups ?? (_wrapperGroups = new CastCollection<IRechte, RightsView>(Groups));
-        public virtual ICollection<RightsView> Groups { get => _groups ?? (_groups = new HashSet<RightsView>()); protected set => _groups = value; }
+        public virtual ICollection<RightsView> Groups => _groups ?? (_groups = new HashSet<RightsView>());
         public int? Sort { get; set; }
     }
 }

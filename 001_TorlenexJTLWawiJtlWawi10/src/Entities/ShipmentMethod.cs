@@ -151,7 +151,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
         public virtual ShipmentMethod MainShipmentType { get; set; }
 
         private ICollection<ShipmentMethodLanguage> _sprachen;
-        public virtual ICollection<ShipmentMethodLanguage> Sprachen { get => _sprachen ?? (_sprachen = new HashSet<ShipmentMethodLanguage>()); protected set => _sprachen = value; }
+        public virtual ICollection<ShipmentMethodLanguage> Sprachen => _sprachen ?? (_sprachen = new HashSet<ShipmentMethodLanguage>());
 
         private ICollection<IShipmentMethodLanguage> _wrapperSprachen;
         [NotMapped]

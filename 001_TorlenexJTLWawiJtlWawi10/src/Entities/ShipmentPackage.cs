@@ -114,7 +114,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
         }
 
         private ICollection<ShipmentPos> _positions;
-        public virtual ICollection<ShipmentPos> Positions { get => _positions ?? (_positions = new HashSet<ShipmentPos>()); protected set => _positions = value; }
+        public virtual ICollection<ShipmentPos> Positions => _positions ?? (_positions = new HashSet<ShipmentPos>());
 
         private ICollection<IShipmentPos> _wrapperPositions;
         [NotMapped]

@@ -72,22 +72,22 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
             _wrapperLanguages ?? (_wrapperLanguages = new CastCollection<Torlenex.JTLWawi.Modell.ProductManagement.IStateLanguage, StateLanguage>(Languages));
 
 
-        public virtual ICollection<StateLanguage> Languages { get => _languages ?? (_languages = new HashSet<StateLanguage>()); protected set => _languages = value; }
+        public virtual ICollection<StateLanguage> Languages => _languages ?? (_languages = new HashSet<StateLanguage>());
 
         [NotMapped]
         IEnumerable<IStateCategory> IState.Categories =>
             _wrapperCategories ?? (_wrapperCategories = new CastCollection<IStateCategory, StateCategory>(Categories));
 
 
-        public virtual ICollection<StateCategory> Categories { get => _categories ?? (_categories = new HashSet<StateCategory>()); protected set => _categories = value; }
+        public virtual ICollection<StateCategory> Categories => _categories ?? (_categories = new HashSet<StateCategory>());
 
         [NotMapped]
         IEnumerable<IStateTradingGroup> IState.TradingGroups =>
             _wrapperTradingGroups ?? (_wrapperTradingGroups = new CastCollection<IStateTradingGroup, StateTradingGroup>(TradingGroups));
 
-        public virtual ICollection<StateTradingGroup> TradingGroups { get => _tradingGroups ?? (_tradingGroups = new HashSet<StateTradingGroup>()); protected set => _tradingGroups = value; }
+        public virtual ICollection<StateTradingGroup> TradingGroups => _tradingGroups ?? (_tradingGroups = new HashSet<StateTradingGroup>());
 
-        public virtual ICollection<Product> Products { get => _products ?? (_products = new HashSet<Product>()); protected set => _products = value; }
+        public virtual ICollection<Product> Products => _products ?? (_products = new HashSet<Product>());
 
         [NotMapped]
         int IState102020.Sort { get => Sort.GetValueOrDefault(); set => Sort = value; }

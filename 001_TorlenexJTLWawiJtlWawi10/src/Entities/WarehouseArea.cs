@@ -29,7 +29,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
     /// <summary>
     /// Getter-only navigation: the set is created on demand and can never be replaced from outside.
     /// </summary>
-    public virtual ICollection<WarehouseAreaPlace> WarehouseAreaPlaces { get => _warehouseAreaPlaces ?? (_warehouseAreaPlaces = new HashSet<WarehouseAreaPlace>()); protected set => _warehouseAreaPlaces = value; }
+    public virtual ICollection<WarehouseAreaPlace> WarehouseAreaPlaces => _warehouseAreaPlaces ?? (_warehouseAreaPlaces = new HashSet<WarehouseAreaPlace>());
 
     /// <summary>
     /// The setter casts, so assigning any IWarenLager that is not a Warehouse throws

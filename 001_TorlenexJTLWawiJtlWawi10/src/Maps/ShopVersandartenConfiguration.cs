@@ -20,8 +20,8 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Maps
             Property(x => x.VersandartId).HasColumnName(@"kVersandart").IsRequired().HasColumnType("int");
             Property(x => x.Rowversion).HasColumnName(@"Rowversion").IsRequired().IsFixedLength().HasColumnType("timestamp").HasMaxLength(8).IsRowVersion().HasDatabaseGeneratedOption(DatabaseGeneratedOption.Computed);
 
-            HasRequired(a => a.EfShop).WithMany().HasForeignKey(c => c.ShopId);
-            HasRequired(a => a.ShipmentMethod).WithMany().HasForeignKey(c => c.VersandartId);
+            HasRequired(a => a.EfShop).WithMany(b => b.ShopVersandartens).HasForeignKey(c => c.ShopId);
+            HasRequired(a => a.ShipmentMethod).WithMany(b => b.ShopVersandartens).HasForeignKey(c => c.VersandartId);
         }
     }
 }

@@ -43,6 +43,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Maps
       HasOptional(x => x.Article).WithMany().HasForeignKey(x => x.ArticleId);
       HasOptional(x => x.Eigenschaft).WithMany().HasForeignKey(x => x.EigenschaftId);
       HasOptional(x => x.EigenschaftWert).WithMany().HasForeignKey(x => x.EigenschaftWertId);
+      HasRequired(x => x.OrderPos).WithMany().HasForeignKey(x => x.OrderPosId);
     }
   }
 }

@@ -81,13 +81,13 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
         IEnumerable<ILieferscheinPos> ILieferschein.Posten =>
            _wrapperPosten ?? (_wrapperPosten = new CastCollection<ILieferscheinPos,DeliverySlipPosition>(Posten));
 
-        public virtual ICollection<DeliverySlipPosition> Posten { get => _posten ?? (_posten = new HashSet<DeliverySlipPosition>()); protected set => _posten = value; }
+        public virtual ICollection<DeliverySlipPosition> Posten => _posten ?? (_posten = new HashSet<DeliverySlipPosition>());
 
         [NotMapped]
         IEnumerable<IVersand> ILieferschein.Pakete =>
             _wrapperPakete ?? (_wrapperPakete = new CastCollection<IVersand,ShipmentPackage>(Pakete));
 
-        public virtual ICollection<ShipmentPackage> Pakete { get => _pakete ?? (_pakete = new HashSet<ShipmentPackage>()); protected set => _pakete = value; }
+        public virtual ICollection<ShipmentPackage> Pakete => _pakete ?? (_pakete = new HashSet<ShipmentPackage>());
 
         [NotMapped]
         ISessionId ILieferschein100000.Session => this.Session;
