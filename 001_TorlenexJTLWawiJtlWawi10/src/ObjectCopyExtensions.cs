@@ -15,16 +15,6 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
         public static void CopyPropertiesFrom<TTarget, TSource>(this TTarget target, TSource source,
             params Expression<Func<TSource, object>>[] excludedProperties)
         {
-            if (target == null)
-            {
-                throw new ArgumentNullException(nameof(target));
-            }
-
-            if (source == null)
-            {
-                throw new ArgumentNullException(nameof(source));
-            }
-
             var excluded = excludedProperties.Select(PropertyName).ToArray();
 
             foreach (var sourceProperty in typeof(TSource).GetProperties().Where(x => x.CanRead && x.GetIndexParameters().Length == 0))

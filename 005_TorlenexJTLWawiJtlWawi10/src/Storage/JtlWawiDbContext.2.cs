@@ -186,7 +186,6 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
         public System.Data.Entity.DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Repricer_Marktplatz> Repricer_Marktplatzs { get; set; }
         public System.Data.Entity.DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Repricer_Vorlage> Repricer_Vorlages { get; set; }
         public System.Data.Entity.DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.RepricerProcess> RepricerProcesses { get; set; }
-        public System.Data.Entity.DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Reservation> Reservations { get; set; }
         /// <summary>
         /// Find on a set first looks among entities this context already tracks and only queries
         /// the database if none has that key. Enumerating the set or a query built on it always
