@@ -13,9 +13,18 @@ namespace DelegateDecompiler
     {
         private static readonly ConcurrentDictionary<MethodInfo, LambdaExpression> Cache = new ConcurrentDictionary<MethodInfo, LambdaExpression>();
 
-        public static Expression Decompile(Expression expression)
+        // The entity type of the query's source: a lambda of the query may name it only through an
+        // interface it implements (IQueryable<T> is covariant).
+        private readonly Type _elementType;
+
+        private ComputedExpressionVisitor(Type elementType)
         {
-            return new ComputedExpressionVisitor().Visit(expression);
+            _elementType = elementType;
+        }
+
+        public static Expression Decompile(Expression expression, Type elementType = null)
+        {
+            return new ComputedExpressionVisitor(elementType).Visit(expression);
         }
 
         protected override Expression VisitMember(MemberExpression node)
@@ -37,7 +46,7 @@ namespace DelegateDecompiler
             return base.VisitMember(node);
         }
 
-        private static MethodInfo FindComputedGetter(PropertyInfo property, ref Expression instance)
+        private MethodInfo FindComputedGetter(PropertyInfo property, ref Expression instance)
         {
             var getter = property.GetGetMethod(true);
             if (getter == null)
@@ -58,6 +67,13 @@ namespace DelegateDecompiler
             }
 
             var type = operand.Type;
+            if (type.IsInterface && operand is ParameterExpression && _elementType != null && !_elementType.IsInterface && type.IsAssignableFrom(_elementType))
+            {
+                // A lambda parameter typed as the interface stands for an entity of the source.
+                type = _elementType;
+                operand = Expression.Convert(operand, type);
+            }
+
             if (type.IsInterface || !property.DeclaringType.IsAssignableFrom(type))
             {
                 return null;

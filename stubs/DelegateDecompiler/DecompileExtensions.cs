@@ -9,8 +9,8 @@ namespace DelegateDecompiler
     {
         public static IQueryable<T> Decompile<T>(this IQueryable<T> source)
         {
-            var provider = new DecompiledQueryProvider(source.Provider);
-            return new DecompiledQueryable<T>(provider, ComputedExpressionVisitor.Decompile(source.Expression));
+            var provider = new DecompiledQueryProvider(source.Provider, source.ElementType);
+            return new DecompiledQueryable<T>(provider, ComputedExpressionVisitor.Decompile(source.Expression, source.ElementType));
         }
     }
 }

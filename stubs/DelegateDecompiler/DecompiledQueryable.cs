@@ -15,10 +15,12 @@ namespace DelegateDecompiler
     internal sealed class DecompiledQueryProvider : IQueryProvider, IDbAsyncQueryProvider
     {
         private readonly IQueryProvider _inner;
+        private readonly Type _elementType;
 
-        public DecompiledQueryProvider(IQueryProvider inner)
+        public DecompiledQueryProvider(IQueryProvider inner, Type elementType)
         {
             _inner = inner;
+            _elementType = elementType;
         }
 
         public IQueryable CreateQuery(Expression expression)
@@ -34,19 +36,19 @@ namespace DelegateDecompiler
 
         public object Execute(Expression expression)
         {
-            return _inner.Execute(ComputedExpressionVisitor.Decompile(expression));
+            return _inner.Execute(ComputedExpressionVisitor.Decompile(expression, _elementType));
         }
 
         public TResult Execute<TResult>(Expression expression)
         {
-            return _inner.Execute<TResult>(ComputedExpressionVisitor.Decompile(expression));
+            return _inner.Execute<TResult>(ComputedExpressionVisitor.Decompile(expression, _elementType));
         }
 
         public Task<object> ExecuteAsync(Expression expression, CancellationToken cancellationToken)
         {
             if (_inner is IDbAsyncQueryProvider asyncProvider)
             {
-                return asyncProvider.ExecuteAsync(ComputedExpressionVisitor.Decompile(expression), cancellationToken);
+                return asyncProvider.ExecuteAsync(ComputedExpressionVisitor.Decompile(expression, _elementType), cancellationToken);
             }
 
             return Task.FromResult(Execute(expression));
@@ -56,7 +58,7 @@ namespace DelegateDecompiler
         {
             if (_inner is IDbAsyncQueryProvider asyncProvider)
             {
-                return asyncProvider.ExecuteAsync<TResult>(ComputedExpressionVisitor.Decompile(expression), cancellationToken);
+                return asyncProvider.ExecuteAsync<TResult>(ComputedExpressionVisitor.Decompile(expression, _elementType), cancellationToken);
             }
 
             return Task.FromResult(Execute<TResult>(expression));
@@ -64,7 +66,7 @@ namespace DelegateDecompiler
 
         internal IQueryable<T> Inner<T>(Expression expression)
         {
-            return _inner.CreateQuery<T>(ComputedExpressionVisitor.Decompile(expression));
+            return _inner.CreateQuery<T>(ComputedExpressionVisitor.Decompile(expression, _elementType));
         }
 
         private static Type GetElementType(Type sequenceType)

@@ -18,6 +18,7 @@ using Torlenex.JTLWawi.JtlWawi1_0.Entities;
 using Torlenex.JTLWawi.JtlWawi1_0.Storage;
 using Torlenex.Utils.Versioning;
 using Torlenex.JTLWawi.Modell;
+using Torlenex.JTLWawi.Modell.V100000;
 using Torlenex.Utils.Service;
 using Torlenex.Utils.Service.Implementation;
 using Xunit;
@@ -119,8 +120,10 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Tests
                 new SupplierOrder { BenutzerId = 8, DbStatus = NSupplierOrderState.DropShippingOffen },
             };
 
-            // The entity implements the interface member explicitly, as [Computed] over BenutzerId.
-            var filtered = orders.AsQueryable().Where(x => ((ILieferantenBestellung)x).UserId == 7).Decompile();
+            // As the supplier service hands its orders on: decompiled, then filtered by callers through
+            // the interface, whose UserId the entity implements as [Computed] over BenutzerId.
+            IQueryable<ILieferantenBestellung100000> query = orders.AsQueryable().Decompile();
+            var filtered = query.Where(x => x.UserId == 7);
 
             // LINQ to Entities knows only mapped properties: the interface member must be gone.
             Assert.Contains("BenutzerId", filtered.ToString());
