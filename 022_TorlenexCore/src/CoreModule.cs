@@ -153,6 +153,7 @@ namespace Torlenex.Core
 
             serviceLocator.RegisterTypeIfNotYetRegistered<IStorageManagerService, StorageManagerService>();
             serviceLocator.RegisterTypeIfNotYetRegistered<IOpenHelpService, OpenHelpService>();
+            serviceLocator.RegisterTypeIfNotYetRegistered<IStartUpInfoProvider, StartUpInfoProvider>();
 
             serviceLocator.RegisterTypeIfNotYetRegistered<INumberCircleGenerationService, NumberCircleGenerationService>();
             serviceLocator.RegisterTypeIfNotYetRegistered<IEntityAdditionalFieldService, EntityAdditionalFieldService>();

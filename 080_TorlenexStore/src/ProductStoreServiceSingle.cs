@@ -1650,7 +1650,7 @@ namespace Torlenex.Store
         /// Looks up the supplier by id, then by number, then by company name. The first match wins
         /// and null means none was found.
         /// </summary>
-        private static ILieferant FindSupplier(MinimalSupplierProduct liefArtikel, IProductService artService)
+        internal static ILieferant FindSupplier(MinimalSupplierProduct liefArtikel, IProductService artService)
         {
             ILieferant supplier = null;
 

@@ -35,7 +35,7 @@ namespace Torlenex.Store
                         return;
                     }
 
-                    var supplier = FindSupplier(product, productService);
+                    var supplier = ProductStoreServiceSingle.FindSupplier(product, productService);
                     if (supplier == null)
                     {
                         logger.WarnFormat("Lieferant {0} nicht gefunden", product.ProductIdentifier.Supplier.ElseDefault());
@@ -136,26 +136,6 @@ namespace Torlenex.Store
                 logger.ErrorFormat("Fehler beim Verarbeiten des Lieferantenartikels {0}", e, product.ProductIdentifier.SupplierProductNumber.ElseDefault());
                 throw;
             }
-        }
-
-        /// <summary>
-        /// Looks up the supplier by id, then by number, then by company name.
-        /// </summary>
-        private static ILieferant FindSupplier(SupplierProduct product, IProductService productService)
-        {
-            var identifier = product.ProductIdentifier;
-            ILieferant supplier = null;
-            if (identifier.SupplierId.HasValue)
-            {
-                var supplierId = identifier.SupplierId.ForceGetValue();
-                supplier = productService.CreateService<ISupplierService>().Suppliers.AsQueryable().SingleOrDefault(x => x.LieferantId == supplierId);
-            }
-
-            if (supplier == null && identifier.SupplierNumber.HasValue)
-                supplier = productService.GetLieferantByNummer(identifier.SupplierNumber.ForceGetValue());
-            if (supplier == null && identifier.Supplier.HasValue)
-                supplier = productService.GetLieferantByFirma(identifier.Supplier.ForceGetValue());
-            return supplier;
         }
     }
 }

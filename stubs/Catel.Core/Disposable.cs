@@ -14,8 +14,6 @@ namespace Catel
 
         public bool IsDisposed { get; private set; }
 
-        protected bool IsDisposing { get; private set; }
-
         protected void CheckDisposed()
         {
             if (IsDisposed)
@@ -28,10 +26,6 @@ namespace Catel
         {
         }
 
-        protected virtual void DisposeUnmanaged()
-        {
-        }
-
         private void Dispose(bool disposing)
         {
             lock (_syncRoot)
@@ -41,20 +35,16 @@ namespace Catel
                     return;
                 }
 
-                IsDisposing = true;
                 try
                 {
                     if (disposing)
                     {
                         DisposeManaged();
                     }
-
-                    DisposeUnmanaged();
                 }
                 finally
                 {
                     IsDisposed = true;
-                    IsDisposing = false;
                 }
             }
         }

@@ -22,8 +22,5 @@ namespace Catel.Memento
 
         /// <summary>Redoes the latest undone change; false when there was none.</summary>
         bool Redo();
-
-        /// <summary>Forgets the whole history.</summary>
-        void Clear();
     }
 }

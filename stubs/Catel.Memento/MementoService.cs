@@ -86,14 +86,5 @@ namespace Catel.Memento
 
             return true;
         }
-
-        public void Clear()
-        {
-            lock (_sync)
-            {
-                _undo.Clear();
-                _redo.Clear();
-            }
-        }
     }
 }

@@ -1,7 +1,6 @@
 // Small working replacement for Prism (not served here), written from its callers in 030_TorlenexQuareZo
 // (QuareZoBootstrapper overrides these steps and reads Logger, ModuleCatalog and Shell through its base).
 using System;
-using System.Linq;
 using System.Windows;
 using Prism.Logging;
 using Prism.Modularity;
@@ -27,7 +26,7 @@ namespace Prism
             return new ModuleCatalog();
         }
 
-        /// <summary>Adds modules to <see cref="ModuleCatalog"/>; nothing by default.</summary>
+        /// <summary>Configures <see cref="ModuleCatalog"/>; nothing by default.</summary>
         protected virtual void ConfigureModuleCatalog()
         {
         }
@@ -39,22 +38,10 @@ namespace Prism
         {
         }
 
-        /// <summary>Creates and initializes each module of the catalog, in catalog order.</summary>
+        /// <summary>Initializes the module catalog.</summary>
         protected virtual void InitializeModules()
         {
-            if (ModuleCatalog == null)
-            {
-                return;
-            }
-
-            ModuleCatalog.Initialize();
-            foreach (var moduleInfo in ModuleCatalog.Modules.ToArray())
-            {
-                var type = Type.GetType(moduleInfo.ModuleType, true);
-                var module = (IModule)Activator.CreateInstance(type);
-                module.Initialize();
-                Logger?.Log($"Module '{moduleInfo.ModuleName}' initialized", Category.Debug, Priority.Low);
-            }
+            ModuleCatalog?.Initialize();
         }
 
         public void Run()

@@ -148,8 +148,6 @@ namespace Torlenex.Utils.Service
 			Array.Sort(_steps);
 		}
 
-		public IReadOnlyList<T> Steps => _steps;
-
 		/// <summary>The next step above <paramref name="current"/>; false at the top.</summary>
 		public bool Upper(T current, out T next)
 		{

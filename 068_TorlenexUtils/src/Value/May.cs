@@ -74,8 +74,6 @@ namespace Torlenex.Utils.Value
 	{
 		public static MayNoValue NoValue => default(MayNoValue);
 
-		public static May<T> Maybe<T>(this T value) => new May<T>(value);
-
 		/// <summary>Gives the T of a May&lt;T&gt; type, or null for any other type.</summary>
 		public static Type GetUnderlyingType(Type mayType)
 		{
@@ -110,14 +108,8 @@ namespace Torlenex.Utils.Value
 		public static May<TOut> Select<TIn, TOut>(this May<TIn> potentialValue, Func<TIn, TOut> projection)
 			=> potentialValue.HasValue ? new May<TOut>(projection(potentialValue.GetValueUnchecked())) : May<TOut>.NoValue;
 
-		public static May<TOut> Bind<TIn, TOut>(this May<TIn> potentialValue, Func<TIn, May<TOut>> projection)
-			=> potentialValue.HasValue ? projection(potentialValue.GetValueUnchecked()) : May<TOut>.NoValue;
-
 		public static May<T> Where<T>(this May<T> potentialValue, Func<T, bool> filter)
 			=> potentialValue.HasValue && filter(potentialValue.GetValueUnchecked()) ? potentialValue : May<T>.NoValue;
-
-		public static May<T> Unwrap<T>(this May<May<T>> potentialValue)
-			=> potentialValue.HasValue ? potentialValue.GetValueUnchecked() : May<T>.NoValue;
 
 		public static May<TOut> Combine<T1, T2, TOut>(this May<T1> potentialValue1, May<T2> potentialValue2, Func<T1, T2, TOut> resultSelector)
 			=> potentialValue1.HasValue && potentialValue2.HasValue

@@ -40,7 +40,7 @@ namespace Torlenex.Utils.Versioning
 
 		public int Patch { get; }
 
-		protected int RevisionNumber { get; }
+		protected internal int RevisionNumber { get; }
 
 		public string Prerelease { get; }
 
@@ -147,8 +147,6 @@ namespace Torlenex.Utils.Versioning
 		public override bool Equals(object obj) => Equals(obj as SemVersion);
 
 		public override int GetHashCode() => VersionComparer.Default.GetHashCode(this);
-
-		internal int Revision4 => RevisionNumber;
 
 		/// <summary>
 		/// Formats the version: "V" gives major.minor.patch, "R" the pre-release label, any other

@@ -17,12 +17,6 @@ namespace Torlenex.Utils.Versioning
 	{
 		public static readonly IVersionComparer Default = new VersionComparer(VersionComparison.Default);
 
-		public static readonly IVersionComparer Version = new VersionComparer(VersionComparison.Version);
-
-		public static readonly IVersionComparer VersionRelease = new VersionComparer(VersionComparison.VersionRelease);
-
-		public static readonly IVersionComparer VersionReleaseMetadata = new VersionComparer(VersionComparison.VersionReleaseMetadata);
-
 		private readonly VersionComparison _mode;
 
 		private readonly bool _compareRevision;
@@ -61,7 +55,7 @@ namespace Torlenex.Utils.Versioning
 				return 0;
 			}
 
-			var hash = (obj.Major * 397) ^ (obj.Minor * 31) ^ (obj.Patch * 7) ^ (_compareRevision ? obj.Revision4 : 0);
+			var hash = (obj.Major * 397) ^ (obj.Minor * 31) ^ (obj.Patch * 7) ^ (_compareRevision ? obj.RevisionNumber : 0);
 			if (_mode != VersionComparison.Version)
 			{
 				hash ^= StringComparer.OrdinalIgnoreCase.GetHashCode(obj.Prerelease);
@@ -95,7 +89,7 @@ namespace Torlenex.Utils.Versioning
 			var result = x.Major.CompareTo(y.Major);
 			if (result == 0) result = x.Minor.CompareTo(y.Minor);
 			if (result == 0) result = x.Patch.CompareTo(y.Patch);
-			if (result == 0 && _compareRevision) result = x.Revision4.CompareTo(y.Revision4);
+			if (result == 0 && _compareRevision) result = x.RevisionNumber.CompareTo(y.RevisionNumber);
 			if (result != 0 || _mode == VersionComparison.Version)
 			{
 				return result;

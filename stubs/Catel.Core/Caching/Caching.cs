@@ -53,14 +53,11 @@ namespace Catel.Caching
         private TimeSpan _expirationTimerInterval;
         private Timer _timer;
 
-        public CacheStorage(Func<ExpirationPolicy> defaultExpirationPolicyInitCode = null, bool storeNullValues = false, IEqualityComparer<TKey> equalityComparer = null)
+        public CacheStorage(Func<ExpirationPolicy> defaultExpirationPolicyInitCode = null)
         {
             _defaultExpirationPolicyInitCode = defaultExpirationPolicyInitCode;
-            StoreNullValues = storeNullValues;
-            _items = new Dictionary<TKey, CacheItem>(equalityComparer ?? EqualityComparer<TKey>.Default);
+            _items = new Dictionary<TKey, CacheItem>();
         }
-
-        public bool StoreNullValues { get; set; }
 
         public bool DisposeValuesOnRemoval { get; set; }
 
@@ -192,7 +189,7 @@ namespace Catel.Caching
 
         private void Store(TKey key, TValue value, ExpirationPolicy expirationPolicy)
         {
-            if (value == null && !StoreNullValues)
+            if (value == null)
             {
                 return;
             }
@@ -291,8 +288,6 @@ namespace Catel.Caching.Policies
         }
 
         public static ExpirationPolicy Duration(TimeSpan duration, bool canReset = false) => new DurationExpirationPolicy(duration, canReset);
-
-        public static ExpirationPolicy Absolute(DateTime absoluteExpirationDateTime) => new AbsoluteExpirationPolicy(absoluteExpirationDateTime);
 
         public static ExpirationPolicy Sliding(TimeSpan durationForExpiration, bool canReset = true) => new SlidingExpirationPolicy(durationForExpiration, canReset);
 

@@ -13,15 +13,12 @@ namespace Catel.Data
 {
     public class AdvancedPropertyChangedEventArgs : PropertyChangedEventArgs
     {
-        public AdvancedPropertyChangedEventArgs(object originalSender, string propertyName, object oldValue = null, object newValue = null)
+        public AdvancedPropertyChangedEventArgs(string propertyName, object oldValue = null, object newValue = null)
             : base(propertyName)
         {
-            OriginalSender = originalSender;
             OldValue = oldValue;
             NewValue = newValue;
         }
-
-        public object OriginalSender { get; }
 
         public object OldValue { get; }
 
@@ -34,14 +31,13 @@ namespace Catel.Data
         private readonly Func<object> _createDefaultValue;
 
         internal PropertyData(string name, Type type, Func<object> createDefaultValue, EventHandler<AdvancedPropertyChangedEventArgs> propertyChangedEventHandler,
-            bool includeInSerialization, bool includeInBackup)
+            bool includeInSerialization)
         {
             Name = name;
             Type = type;
             _createDefaultValue = createDefaultValue;
             PropertyChangedEventHandler = propertyChangedEventHandler;
             IncludeInSerialization = includeInSerialization;
-            IncludeInBackup = includeInBackup;
         }
 
         public string Name { get; }
@@ -49,8 +45,6 @@ namespace Catel.Data
         public Type Type { get; }
 
         public bool IncludeInSerialization { get; }
-
-        public bool IncludeInBackup { get; }
 
         /// <summary>Registered properties hold their own value; none is calculated from others.</summary>
         public bool IsCalculatedProperty => false;
@@ -79,7 +73,7 @@ namespace Catel.Data
 
         protected void RaisePropertyChanged(string propertyName)
         {
-            RaisePropertyChanged(this, new AdvancedPropertyChangedEventArgs(this, propertyName));
+            RaisePropertyChanged(this, new AdvancedPropertyChangedEventArgs(propertyName));
         }
 
         protected void RaisePropertyChanged<TProperty>(Expression<Func<TProperty>> propertyExpression)
@@ -99,7 +93,7 @@ namespace Catel.Data
 
         protected void RaisePropertyChanged(string propertyName, object oldValue, object newValue)
         {
-            RaisePropertyChanged(this, new AdvancedPropertyChangedEventArgs(this, propertyName, oldValue, newValue));
+            RaisePropertyChanged(this, new AdvancedPropertyChangedEventArgs(propertyName, oldValue, newValue));
         }
 
         protected virtual void RaisePropertyChanged(object sender, AdvancedPropertyChangedEventArgs e)
@@ -169,7 +163,7 @@ namespace Catel.Data
             }
 
             var property = new PropertyData(name, typeof(TValue), createDefaultValue == null ? (Func<object>)null : () => createDefaultValue(), handler,
-                includeInSerialization, includeInBackup);
+                includeInSerialization);
             Register(typeof(TModel), property);
             return property;
         }
@@ -210,7 +204,7 @@ namespace Catel.Data
             }
 
             // The owning type is not known here; instances find these through their static fields.
-            return new PropertyData(name, type, createDefaultValue, handler, includeInSerialization, includeInBackup);
+            return new PropertyData(name, type, createDefaultValue, handler, includeInSerialization);
         }
 
         private static void Register(Type modelType, PropertyData property)
@@ -307,7 +301,7 @@ namespace Catel.Data
             }
 
             IsDirty = true;
-            var args = new AdvancedPropertyChangedEventArgs(this, property.Name, oldValue, value);
+            var args = new AdvancedPropertyChangedEventArgs(property.Name, oldValue, value);
             property.PropertyChangedEventHandler?.Invoke(this, args);
             RaisePropertyChanged(this, args);
         }

@@ -22,8 +22,6 @@ namespace Catel.IoC
 
         public bool CanResolve(Type type, object tag = null) => _serviceLocator.IsTypeRegistered(type, tag);
 
-        public bool CanResolveMultiple(Type[] types) => types.All(x => CanResolve(x));
-
         public object Resolve(Type type, object tag = null)
         {
             var instance = _serviceLocator.ResolveType(type, tag);
@@ -34,8 +32,6 @@ namespace Catel.IoC
 
             return instance;
         }
-
-        public object[] ResolveMultiple(Type[] types, object tag = null) => types.Select(x => Resolve(x, tag)).ToArray();
     }
 
     public class DependencyResolverManager : IDependencyResolverManager
@@ -43,7 +39,6 @@ namespace Catel.IoC
         private static readonly Lazy<DependencyResolverManager> _default = new Lazy<DependencyResolverManager>(() => new DependencyResolverManager());
 
         private readonly ConditionalWeakTable<object, IDependencyResolver> _instances = new ConditionalWeakTable<object, IDependencyResolver>();
-        private readonly System.Collections.Concurrent.ConcurrentDictionary<Type, IDependencyResolver> _types = new System.Collections.Concurrent.ConcurrentDictionary<Type, IDependencyResolver>();
         private IDependencyResolver _defaultDependencyResolver;
 
         public static IDependencyResolverManager Default => _default.Value;
@@ -56,7 +51,7 @@ namespace Catel.IoC
 
         public IDependencyResolver GetDependencyResolverForType(Type type)
         {
-            return type != null && _types.TryGetValue(type, out var resolver) ? resolver : DefaultDependencyResolver;
+            return DefaultDependencyResolver;
         }
 
         public IDependencyResolver GetDependencyResolverForInstance(object instance)
@@ -67,11 +62,6 @@ namespace Catel.IoC
             }
 
             return GetDependencyResolverForType(instance as Type ?? instance?.GetType());
-        }
-
-        public void RegisterDependencyResolverForType(Type type, IDependencyResolver dependencyResolver)
-        {
-            _types[type] = dependencyResolver;
         }
 
         public void RegisterDependencyResolverForInstance(object instance, IDependencyResolver dependencyResolver)

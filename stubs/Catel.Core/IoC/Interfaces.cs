@@ -47,11 +47,7 @@ namespace Catel.IoC
     {
         bool CanResolve(Type type, object tag = null);
 
-        bool CanResolveMultiple(Type[] types);
-
         object Resolve(Type type, object tag = null);
-
-        object[] ResolveMultiple(Type[] types, object tag = null);
     }
 
     public interface ITypeFactory
@@ -62,13 +58,7 @@ namespace Catel.IoC
 
         object CreateInstanceWithParameters(Type typeToConstruct, params object[] parameters);
 
-        object CreateInstanceWithParametersWithTag(Type typeToConstruct, object tag, params object[] parameters);
-
         object CreateInstanceWithParametersAndAutoCompletion(Type typeToConstruct, params object[] parameters);
-
-        object CreateInstanceWithParametersAndAutoCompletionWithTag(Type typeToConstruct, object tag, params object[] parameters);
-
-        void ClearCache();
     }
 
     public interface IDependencyResolverManager
@@ -78,8 +68,6 @@ namespace Catel.IoC
         IDependencyResolver GetDependencyResolverForType(Type type);
 
         IDependencyResolver GetDependencyResolverForInstance(object instance);
-
-        void RegisterDependencyResolverForType(Type type, IDependencyResolver dependencyResolver);
 
         void RegisterDependencyResolverForInstance(object instance, IDependencyResolver dependencyResolver);
     }

@@ -26,20 +26,10 @@ namespace Catel.IoC
             => Create(typeToConstruct, tag, new object[0], autoComplete: true);
 
         public object CreateInstanceWithParameters(Type typeToConstruct, params object[] parameters)
-            => CreateInstanceWithParametersWithTag(typeToConstruct, null, parameters);
-
-        public object CreateInstanceWithParametersWithTag(Type typeToConstruct, object tag, params object[] parameters)
-            => Create(typeToConstruct, tag, parameters ?? new object[0], autoComplete: false);
+            => Create(typeToConstruct, null, parameters ?? new object[0], autoComplete: false);
 
         public object CreateInstanceWithParametersAndAutoCompletion(Type typeToConstruct, params object[] parameters)
-            => CreateInstanceWithParametersAndAutoCompletionWithTag(typeToConstruct, null, parameters);
-
-        public object CreateInstanceWithParametersAndAutoCompletionWithTag(Type typeToConstruct, object tag, params object[] parameters)
-            => Create(typeToConstruct, tag, parameters ?? new object[0], autoComplete: true);
-
-        public void ClearCache()
-        {
-        }
+            => Create(typeToConstruct, null, parameters ?? new object[0], autoComplete: true);
 
         private object Create(Type type, object tag, object[] parameters, bool autoComplete)
         {

@@ -86,14 +86,6 @@ namespace Catel.Logging
             }
         }
 
-        public static void RemoveListener(ILogListener listener)
-        {
-            lock (_listeners)
-            {
-                _listeners.Remove(listener);
-            }
-        }
-
         public static void ClearListeners()
         {
             lock (_listeners)

@@ -26,13 +26,9 @@ namespace Catel.Services
 
     public interface ILanguageService
     {
-        CultureInfo FallbackCulture { get; set; }
-
         CultureInfo PreferredCulture { get; set; }
 
         bool CacheResults { get; set; }
-
-        event EventHandler<EventArgs> LanguageChanged;
 
         void RegisterLanguageSource(ILanguageSource languageSource);
 
@@ -50,17 +46,6 @@ namespace Catel.Services
         private readonly Dictionary<string, ResourceManager> _managers = new Dictionary<string, ResourceManager>();
         private readonly Dictionary<Tuple<string, string>, string> _cache = new Dictionary<Tuple<string, string>, string>();
         private CultureInfo _preferredCulture = CultureInfo.CurrentUICulture;
-        private CultureInfo _fallbackCulture = CultureInfo.InvariantCulture;
-
-        public CultureInfo FallbackCulture
-        {
-            get => _fallbackCulture;
-            set
-            {
-                _fallbackCulture = value;
-                OnLanguageChanged();
-            }
-        }
 
         public CultureInfo PreferredCulture
         {
@@ -68,23 +53,14 @@ namespace Catel.Services
             set
             {
                 _preferredCulture = value;
-                OnLanguageChanged();
+                lock (_cache)
+                {
+                    _cache.Clear();
+                }
             }
         }
 
         public bool CacheResults { get; set; } = true;
-
-        public event EventHandler<EventArgs> LanguageChanged;
-
-        private void OnLanguageChanged()
-        {
-            lock (_cache)
-            {
-                _cache.Clear();
-            }
-
-            LanguageChanged?.Invoke(this, EventArgs.Empty);
-        }
 
         public void RegisterLanguageSource(ILanguageSource languageSource)
         {
@@ -120,7 +96,7 @@ namespace Catel.Services
             }
 
             string value = null;
-            foreach (var culture in new[] { cultureInfo, FallbackCulture }.Where(x => x != null))
+            foreach (var culture in new[] { cultureInfo, CultureInfo.InvariantCulture }.Where(x => x != null))
             {
                 value = sources.Select(x => GetString(x, resourceName, culture)).FirstOrDefault(x => x != null);
                 if (value != null)

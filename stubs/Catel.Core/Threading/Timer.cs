@@ -13,23 +13,7 @@ namespace Catel.Threading
         public Timer(System.Threading.TimerCallback callback, object state, TimeSpan dueTime, TimeSpan period)
         {
             Argument.IsNotNull("callback", callback);
-            DueTime = dueTime;
-            Interval = period;
             _timer = new System.Threading.Timer(callback, state, dueTime, period);
-        }
-
-        /// <summary>Delay before the first call.</summary>
-        public TimeSpan DueTime { get; private set; }
-
-        /// <summary>Time between two calls; an infinite span calls only once.</summary>
-        public TimeSpan Interval { get; private set; }
-
-        /// <summary>Restarts the timer with a new delay and interval.</summary>
-        public bool Change(TimeSpan dueTime, TimeSpan period)
-        {
-            DueTime = dueTime;
-            Interval = period;
-            return _timer.Change(dueTime, period);
         }
 
         public void Dispose()

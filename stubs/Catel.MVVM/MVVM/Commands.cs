@@ -1,11 +1,14 @@
 // Small working replacement for Catel.MVVM, written from the callers: WPF commands that run their
 // delegates and honour CanExecute (Command, Command<T>, TaskCommand, TaskCommand<T>), and a
-// command manager that keeps commands by name.
+// command manager that keeps commands by name and runs them when the key gesture of their name is pressed.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
+using System.Windows;
 using System.Windows.Input;
+using InputGesture = Catel.Windows.Input.InputGesture;
 
 namespace Catel.MVVM
 {
@@ -149,6 +152,9 @@ namespace Catel.MVVM
 
     public interface ICommandManager
     {
+        /// <summary>Creates the command <paramref name="commandName"/>, bound to <paramref name="inputGesture"/>; a name can be created only once.</summary>
+        void CreateCommand(string commandName, InputGesture inputGesture = null);
+
         void RegisterCommand(string commandName, ICommand command);
 
         void UnregisterCommand(string commandName, ICommand command);
@@ -156,10 +162,53 @@ namespace Catel.MVVM
         void InvalidateCommands();
     }
 
-    /// <summary>Keeps the commands registered under each name.</summary>
+    /// <summary>Keeps the commands registered under each name; a key press in a window runs the commands whose name has that gesture.</summary>
     public class CommandManager : ICommandManager
     {
         private readonly Dictionary<string, List<ICommand>> _commands = new Dictionary<string, List<ICommand>>();
+        private readonly Dictionary<string, InputGesture> _gestures = new Dictionary<string, InputGesture>();
+        private bool _listensToKeys;
+
+        public void CreateCommand(string commandName, InputGesture inputGesture = null)
+        {
+            Argument.IsNotNullOrWhitespace("commandName", commandName);
+            lock (_commands)
+            {
+                if (_gestures.ContainsKey(commandName))
+                {
+                    throw new InvalidOperationException($"Command '{commandName}' is already created.");
+                }
+
+                _gestures.Add(commandName, inputGesture);
+                if (inputGesture == null || _listensToKeys)
+                {
+                    return;
+                }
+
+                _listensToKeys = true;
+            }
+
+            // Called on the UI thread (input gestures belong to WPF): every window passes its key presses here.
+            EventManager.RegisterClassHandler(typeof(Window), UIElement.KeyDownEvent, new KeyEventHandler(OnKeyDown));
+        }
+
+        private void OnKeyDown(object sender, KeyEventArgs e)
+        {
+            var key = e.Key == Key.System ? e.SystemKey : e.Key;
+            List<ICommand> commands;
+            lock (_commands)
+            {
+                commands = _gestures.Where(x => x.Value != null && x.Value.Key == key && x.Value.Modifiers == Keyboard.Modifiers)
+                    .SelectMany(x => _commands.TryGetValue(x.Key, out var list) ? list : new List<ICommand>())
+                    .ToList();
+            }
+
+            foreach (var command in commands.Where(x => x.CanExecute(null)))
+            {
+                command.Execute(null);
+                e.Handled = true;
+            }
+        }
 
         public void RegisterCommand(string commandName, ICommand command)
         {

@@ -1,7 +1,10 @@
 // Small working replacement for Catel.MVVM, written from the callers: the WPF window whose
-// DataContext is a view model. Closing the window closes its view model; OK/Cancel buttons save or
-// cancel the view model and close the window with that result.
+// DataContext is a view model. Closing the window closes its view model; below the window's content
+// stand the additional buttons and those of the mode: OK/Cancel save or cancel the view model and close
+// the window with that result, Apply saves it, Close closes the window.
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using Catel.MVVM;
@@ -33,6 +36,8 @@ namespace Catel.Windows
 
     public class DataWindow : Window
     {
+        private readonly DockPanel _layoutRoot = new DockPanel();
+        private readonly ContentControl _contentHost = new ContentControl();
         private bool _closingViewModel;
 
         public DataWindow()
@@ -58,6 +63,16 @@ namespace Catel.Windows
         {
             Mode = mode;
             DefaultButton = defaultButton;
+            var buttonBar = new StackPanel { Orientation = Orientation.Horizontal, HorizontalAlignment = HorizontalAlignment.Right };
+            foreach (var button in CreateButtons(mode, additionalButtons))
+            {
+                buttonBar.Children.Add(button);
+            }
+
+            DockPanel.SetDock(buttonBar, Dock.Bottom);
+            _layoutRoot.Children.Add(buttonBar);
+            _layoutRoot.Children.Add(_contentHost);
+            Content = _layoutRoot;
             if (viewModel != null)
             {
                 DataContext = viewModel;
@@ -77,6 +92,48 @@ namespace Catel.Windows
 
         public IViewModel ViewModel => DataContext as IViewModel;
 
+        /// <summary>Content given to the window (XAML or code) goes above the button bar.</summary>
+        protected override void OnContentChanged(object oldContent, object newContent)
+        {
+            base.OnContentChanged(oldContent, newContent);
+            if (ReferenceEquals(newContent, _layoutRoot))
+            {
+                return;
+            }
+
+            Content = _layoutRoot;
+            _contentHost.Content = newContent;
+        }
+
+        private IEnumerable<Button> CreateButtons(DataWindowMode mode, IEnumerable<object> additionalButtons)
+        {
+            foreach (var button in (additionalButtons ?? Enumerable.Empty<object>()).OfType<DataWindowButton>())
+            {
+                yield return CreateButton(button.Text, button.Command, false, false);
+            }
+
+            if (mode == DataWindowMode.OkCancel || mode == DataWindowMode.OkCancelApply)
+            {
+                yield return CreateButton("OK", new MVVM.Command(OnOkExecute), DefaultButton == DataWindowDefaultButton.OK, false);
+                yield return CreateButton("Cancel", new MVVM.Command(OnCancelExecute), DefaultButton == DataWindowDefaultButton.Cancel, true);
+            }
+
+            if (mode == DataWindowMode.OkCancelApply)
+            {
+                yield return CreateButton("Apply", new MVVM.Command(OnApplyExecute), false, false);
+            }
+
+            if (mode == DataWindowMode.Close)
+            {
+                yield return CreateButton("Close", new MVVM.Command(Close), DefaultButton == DataWindowDefaultButton.Close, true);
+            }
+        }
+
+        private static Button CreateButton(string text, System.Windows.Input.ICommand command, bool isDefault, bool isCancel)
+        {
+            return new Button { Content = text, Command = command, IsDefault = isDefault, IsCancel = isCancel, MinWidth = 75, Margin = new Thickness(6) };
+        }
+
         /// <summary>Saves the view model; the window closes with true when saving succeeded.</summary>
         protected async void OnOkExecute()
         {
@@ -84,6 +141,16 @@ namespace Catel.Windows
             if (viewModel == null || await viewModel.SaveViewModelAsync())
             {
                 await CloseWithResultAsync(true);
+            }
+        }
+
+        /// <summary>Saves the view model and leaves the window open.</summary>
+        protected async void OnApplyExecute()
+        {
+            var viewModel = ViewModel;
+            if (viewModel != null)
+            {
+                await viewModel.SaveViewModelAsync();
             }
         }
 

@@ -17,19 +17,6 @@ namespace Prism.Regions
         public static readonly DependencyProperty RegionManagerProperty = DependencyProperty.RegisterAttached(
             "RegionManager", typeof(IRegionManager), typeof(RegionManager), new PropertyMetadata(null));
 
-        /// <summary>Raised by <see cref="UpdateRegions"/>; regions waiting for their manager listen to it.</summary>
-        public static event EventHandler UpdatingRegions;
-
-        public static IRegionManager GetRegionManager(DependencyObject target)
-        {
-            if (target == null)
-            {
-                throw new ArgumentNullException(nameof(target));
-            }
-
-            return (IRegionManager)target.GetValue(RegionManagerProperty);
-        }
-
         public static void SetRegionManager(DependencyObject target, IRegionManager value)
         {
             if (target == null)
@@ -40,10 +27,9 @@ namespace Prism.Regions
             target.SetValue(RegionManagerProperty, value);
         }
 
-        /// <summary>Asks every region to update itself now.</summary>
+        /// <summary>Asks every region to update itself now; the parts define no region, so none is waiting.</summary>
         public static void UpdateRegions()
         {
-            UpdatingRegions?.Invoke(null, EventArgs.Empty);
         }
     }
 }

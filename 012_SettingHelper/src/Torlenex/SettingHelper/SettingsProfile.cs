@@ -25,11 +25,6 @@ namespace Torlenex.SettingHelper
             _document = document ?? throw new ArgumentNullException(nameof(document));
         }
 
-        public SettingsProfile(string xmlData)
-        {
-            _document = XElement.Parse(xmlData);
-        }
-
         public string ProfileName
         {
             get => _document.GetElementValue<string>("ProfileName", null);

@@ -11,7 +11,6 @@ namespace Torlenex.Utils.Service.Implementation
     {
         public enum SpecialFolder
         {
-            ApplicationData = System.Environment.SpecialFolder.ApplicationData,
             CommonApplicationData = System.Environment.SpecialFolder.CommonApplicationData,
             LocalApplicationData = System.Environment.SpecialFolder.LocalApplicationData
         }
