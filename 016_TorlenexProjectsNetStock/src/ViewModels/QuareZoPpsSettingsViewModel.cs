@@ -350,7 +350,7 @@ namespace Torlenex.Projects.NetStock.ViewModels
         /// Converts between the selected warehouse entry and the WarenLagerId stored in the
         /// settings.
         /// </summary>
-        private class WarehouseViewModelToModelConverter : ComboBoxViewModelCollectionToItemConverter<IWarenlager102000, int, QuareZoPpsSettingsViewModel>
+        private class WarehouseViewModelToModelConverter : Torlenex.Mvvm.ComboBoxViewModelCollectionToItemConverter<IWarenlager102000, int, QuareZoPpsSettingsViewModel>
         {
             public WarehouseViewModelToModelConverter(string[] propertyNames, string collectionName): base(propertyNames, collectionName)
             {

@@ -677,7 +677,7 @@ namespace Torlenex.Projects.NetStock.ViewModels
 
         #endregion
 
-        private class UserConverter : ComboBoxViewModelCollectionToItemConverter<IBenutzer, int, SettingsViewModel>
+        private class UserConverter : Torlenex.Mvvm.ComboBoxViewModelCollectionToItemConverter<IBenutzer, int, SettingsViewModel>
         {
             public UserConverter(string[] propertyNames, string collectionName)
                 : base(propertyNames, collectionName)

@@ -86,7 +86,7 @@ namespace Torlenex.Projects.NetStock.ViewModels
 
         public static readonly PropertyData SelectedWarehouseMappingProperty = RegisterProperty<WarehouseItemViewModel, ComboBoxViewModel<IWarenlager102000>>(x => x.SelectedWarehouseMapping);
 
-        private class WarehouseViewModelToModelConverter : ComboBoxViewModelCollectionToItemConverter<IWarenlager102000, int?, WarehouseItemViewModel>
+        private class WarehouseViewModelToModelConverter : Torlenex.Mvvm.ComboBoxViewModelCollectionToItemConverter<IWarenlager102000, int?, WarehouseItemViewModel>
         {
             public WarehouseViewModelToModelConverter(string[] propertyNames, string collectionName) : base(propertyNames, collectionName) { }
 

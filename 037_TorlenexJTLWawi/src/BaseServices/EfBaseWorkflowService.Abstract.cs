@@ -11,42 +11,42 @@ namespace Torlenex.JTLWawi.BaseServices
 {
     public abstract partial class EfBaseWorkflowService<TContext, TService>
     {
-        public abstract IWorkflow AddOrUpdateWorkflow(IWorkflow workflow);
+        public virtual IWorkflow AddOrUpdateWorkflow(IWorkflow workflow) => throw new NotImplementedException();
 
-        public abstract IWorkflowAction AddOrUpdateWorkflowAction(IWorkflowAction property);
+        public virtual IWorkflowAction AddOrUpdateWorkflowAction(IWorkflowAction property) => throw new NotImplementedException();
 
-        public abstract IWorkflowCondition AddOrUpdateWorkflowCondition(IWorkflowCondition property);
+        public virtual IWorkflowCondition AddOrUpdateWorkflowCondition(IWorkflowCondition property) => throw new NotImplementedException();
 
-        public abstract IWorkflowEvent AddOrUpdateWorkflowEvent(IWorkflowEvent property);
+        public virtual IWorkflowEvent AddOrUpdateWorkflowEvent(IWorkflowEvent property) => throw new NotImplementedException();
 
-        public abstract IWorkflowProperty AddOrUpdateWorkflowProperty(IWorkflowProperty property);
+        public virtual IWorkflowProperty AddOrUpdateWorkflowProperty(IWorkflowProperty property) => throw new NotImplementedException();
 
-        public abstract bool RemoveWorkflow(IWorkflow workflow);
+        public virtual bool RemoveWorkflow(IWorkflow workflow) => throw new NotImplementedException();
 
-        public abstract bool RemoveWorkflowAction(IWorkflowAction property);
+        public virtual bool RemoveWorkflowAction(IWorkflowAction property) => throw new NotImplementedException();
 
-        public abstract bool RemoveWorkflowCondition(IWorkflowCondition property);
+        public virtual bool RemoveWorkflowCondition(IWorkflowCondition property) => throw new NotImplementedException();
 
-        public abstract bool RemoveWorkflowEvent(IWorkflowEvent property);
+        public virtual bool RemoveWorkflowEvent(IWorkflowEvent property) => throw new NotImplementedException();
 
-        public abstract bool RemoveWorkflowProperty(IWorkflowProperty property);
+        public virtual bool RemoveWorkflowProperty(IWorkflowProperty property) => throw new NotImplementedException();
 
-        public abstract bool RemoveWorkflowQueue(IWorkflowQueue queue);
+        public virtual bool RemoveWorkflowQueue(IWorkflowQueue queue) => throw new NotImplementedException();
 
-        public abstract void UpdateWorkflowQueue(IWorkflowQueue queue);
+        public virtual void UpdateWorkflowQueue(IWorkflowQueue queue) => throw new NotImplementedException();
 
-        public abstract IQueryable<IWorkflowAction> WorkflowActions { get; }
+        public virtual IQueryable<IWorkflowAction> WorkflowActions => throw new NotImplementedException();
 
-        public abstract IQueryable<IWorkflowCondition> WorkflowConditions { get; }
+        public virtual IQueryable<IWorkflowCondition> WorkflowConditions => throw new NotImplementedException();
 
-        public abstract IQueryable<IWorkflowEvent> WorkflowEvents { get; }
+        public virtual IQueryable<IWorkflowEvent> WorkflowEvents => throw new NotImplementedException();
 
-        public abstract IQueryable<IWorkflowLog> WorkflowLogs { get; }
+        public virtual IQueryable<IWorkflowLog> WorkflowLogs => throw new NotImplementedException();
 
-        public abstract IQueryable<IWorkflowProperty> WorkflowProperties { get; }
+        public virtual IQueryable<IWorkflowProperty> WorkflowProperties => throw new NotImplementedException();
 
-        public abstract IQueryable<IWorkflowQueue> WorkflowQueues { get; }
+        public virtual IQueryable<IWorkflowQueue> WorkflowQueues => throw new NotImplementedException();
 
-        public abstract IQueryable<IWorkflow> Workflows { get; }
+        public virtual IQueryable<IWorkflow> Workflows => throw new NotImplementedException();
     }
 }
