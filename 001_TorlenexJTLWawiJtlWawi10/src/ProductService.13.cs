@@ -493,6 +493,122 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
             }
         }
 
+        /// <summary>
+        /// The attribute's text value, written as SetAttributeValue writes it (langId 0: default language;
+        /// a shop's value also fills shop 0 when that row is missing).
+        /// </summary>
+        public override void AddOrUpdateProductAttribute(int articleId, string name, string value, int langId, int shopId = 0)
+        {
+            SetAttributeValue(articleId, name, value, langId, shopId);
+        }
+
+        /// <summary>
+        /// Removes the product's value of the named attribute for the shop: langId 0 removes the attribute
+        /// row with all its language values, another language only that language's value. An unknown name
+        /// removes nothing.
+        /// </summary>
+        public override void RemoveAttributeValue(int articleId, string attributeName, int langId = 0, int shopId = 0)
+        {
+            CheckDisposed();
+
+            var rows = Context.ProductAttributs
+                .Where(p => p.ArtikelId == articleId && p.ShopId == shopId && Context.AttributLanguages.Any(n => n.AttributId == p.AttributId && n.Name == attributeName))
+                .ToArray();
+
+            Context.ProductAttributLanguages.RemoveRange(rows.SelectMany(x => x.Languages).Where(x => langId == 0 || x.SprachId == langId).ToArray());
+            if (langId == 0)
+                Context.ProductAttributs.RemoveRange(rows);
+
+            ExceptionService.ProcessWithRetry(() => Context.SaveChanges());
+        }
+
+        /// <summary>
+        /// Reads the product's value of the named attribute for the shop and language (langId 0: default
+        /// language; an attribute that is not multilingual keeps its value under language 0, as
+        /// WriteAttributeConstraint stores it) and converts it to T. The kind is told apart as
+        /// ProductService.20 copies them: free fields by IstFreifeld, attributes by IstMehrsprachig,
+        /// function attributes by neither. False when no value is stored or it does not convert.
+        /// </summary>
+        public override bool TryGetAttributeValue<T>(int articleId, string attributeName, out T item, NAttributeArt attributeArt = NAttributeArt.Any, int langId = 0, int shopId = 0, IFormatProvider provider = null)
+        {
+            CheckDisposed();
+            item = default;
+            if (langId == 0)
+                langId = GetDefaultLanguage();
+
+            var values = from a in Context.Attributs
+                         join n in Context.AttributLanguages on a.AttributId equals n.AttributId
+                         join p in Context.ProductAttributs on a.AttributId equals p.AttributId
+                         join v in Context.ProductAttributLanguages on p.ArtikelAttributId equals v.ArtikelAttributId
+                         where n.Name == attributeName && p.ArtikelId == articleId && p.ShopId == shopId
+                         where v.SprachId == langId || (v.SprachId == 0 && !a.IstMehrsprachig)
+                         select new { a, v };
+
+            switch (attributeArt)
+            {
+                case NAttributeArt.FunctionAttribute:
+                    values = values.Where(x => !x.a.IstFreifeld && !x.a.IstMehrsprachig);
+                    break;
+                case NAttributeArt.Attribute:
+                case NAttributeArt.MultiLanguage:
+                    values = values.Where(x => !x.a.IstFreifeld && x.a.IstMehrsprachig);
+                    break;
+                case NAttributeArt.FreeField:
+                    values = values.Where(x => x.a.IstFreifeld);
+                    break;
+            }
+
+            var found = values.FirstOrDefault();
+            if (found == null)
+                return false;
+
+            var fieldType = Context.FieldTypes.Single(x => x.FeldTypId == found.a.FeldTypId);
+            var value = TransformAttributeValue(fieldType, found.v.WertDateTime, found.v.WertDecimal, found.v.WertInt, found.v.WertVarchar);
+            if (value == null)
+                return false;
+
+            try
+            {
+                item = (T)Convert.ChangeType(value, typeof(T), provider ?? CultureInfo.CurrentCulture);
+                return true;
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// The products whose value of the named attribute equals the value, compared in the column of the
+        /// attribute's field type; an unknown attribute name throws.
+        /// </summary>
+        public override IEnumerable<IArtikel> GetArtikelByAttributeMapping<T>(string name, T value)
+        {
+            CheckDisposed();
+
+            var attribut = FindAttribute(Context, name, out var fieldType);
+            TryTransform(value, fieldType.DatenTyp, out var sValue, out var dValue, out var iValue, out var datValue);
+
+            var values = Context.ProductAttributLanguages.Where(x => x.ArtikelAttribut.AttributId == attribut.AttributId);
+            switch (fieldType.DatenTyp)
+            {
+                case NFreeFieldType.NUMBER:
+                    values = values.Where(x => x.WertInt == iValue);
+                    break;
+                case NFreeFieldType.DECIMAL:
+                    values = values.Where(x => x.WertDecimal == dValue);
+                    break;
+                case NFreeFieldType.TEXT:
+                    values = values.Where(x => x.WertVarchar == sValue);
+                    break;
+                case NFreeFieldType.DATE:
+                    values = values.Where(x => x.WertDateTime == datValue);
+                    break;
+            }
+
+            return Context.Products.Where(p => values.Any(v => v.ArtikelAttribut.ArtikelId == p.ArtikelId)).ToArray();
+        }
+
         #endregion
         #region SetValue
         public override bool TrySetAttributeValue<T>(int articleId, string attributeName, T value, int langId = 0, int shopId = 0)

@@ -151,6 +151,27 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
                 productEntity.VpeEinheitId = default(int?);
             }
         }
+
+        /// <summary>
+        /// The id of the visible unit that carries this name; a missing unit is created with the name in the
+        /// default language and saved, as UpdateMeasureUnit creates its hidden units.
+        /// </summary>
+        public override int EnsureSalesUnit(string salesUnit)
+        {
+            CheckDisposed();
+            var unit = Context.Units.Join(Context.UnitLanguages, t => t.EinheitId, k => k.EinheitId, (t, k) => new { t, k }).Where(x => !x.t.IstUnsichtbar && x.k.Name == salesUnit).Select(x => x.t).FirstOrDefault();
+            if (unit == null)
+            {
+                unit = Context.Units.Add(Context.Units.Create());
+                var unitLanguage = Context.UnitLanguages.Add(Context.UnitLanguages.Create());
+                unitLanguage.Unit = unit;
+                unitLanguage.SprachId = GetDefaultSpracheUsedId();
+                unitLanguage.Name = salesUnit;
+                ExceptionService.ProcessWithRetry(() => Context.SaveChanges());
+            }
+
+            return unit.EinheitId;
+        }
     }
 
     #endregion

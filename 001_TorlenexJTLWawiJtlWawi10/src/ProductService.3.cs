@@ -510,6 +510,35 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
             ExceptionService.ProcessWithRetry(() => Context.SaveChanges());
         }
 
+        /// <summary>
+        /// Writes each named attribute's value onto the category (shop 0, default language), through the
+        /// same helper as the category service's SetAttributeValue; an unknown attribute name throws.
+        /// With deleteExitingAttributes the category's stored attributes are removed first.
+        /// </summary>
+        public override void AddOrUpdateKategorieAttribute(int kategorieId, bool deleteExitingAttributes, params KeyValuePair<string, string>[] attributes)
+        {
+            CheckDisposed();
+            var langId = GetDefaultSpracheUsedId();
+
+            if (deleteExitingAttributes)
+            {
+                var existing = Context.CategoryAttributs.Where(x => x.KategorieId == kategorieId).ToArray();
+                Context.CategoryAttributLanguages.RemoveRange(existing.SelectMany(x => x.Languages).ToArray());
+                Context.CategoryAttributs.RemoveRange(existing);
+                ExceptionService.ProcessWithRetry(() => Context.SaveChanges());
+            }
+
+            foreach (var attribute in attributes)
+            {
+                var attribut = SharedJtlWawiDb1_0.AttributeHelper.FindAttribute(Context, attribute.Key, out var fieldType);
+                SharedJtlWawiDb1_0.AttributeHelper.TryTransform(attribute.Value, fieldType.DatenTyp, out var sValue, out var dValue, out var iValue, out var datValue);
+                var kategorieAttribut = Context.CategoryAttributs.SingleOrDefault(t => t.AttributId == attribut.AttributId && t.KategorieId == kategorieId && t.ShopId == 0);
+                SharedJtlWawiDb1_0.AttributeHelper.WriteAttributeConstraint(Context, kategorieAttribut, 0, kategorieId, attribut, langId, fieldType, iValue, sValue, dValue, datValue, true);
+            }
+
+            ExceptionService.ProcessWithRetry(() => Context.SaveChanges());
+        }
+
         #endregion
     }
 }

@@ -101,6 +101,22 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
         }
 
         /// <summary>
+        /// Like the barcode lookup, but the item is matched by its manufacturer article number and its
+        /// manufacturer's name; inactive items are excluded.
+        /// </summary>
+        public override IEnumerable<ILieferArtikel> GetLieferArtikelByHan(string han, string hersteller, int? lieferant = null)
+        {
+            CheckDisposed();
+            var supplierProducts = Context.SupplierProducts.Decompile()
+                .Join(Context.Products.Decompile(), t => t.ArtikelId, a => a.ArtikelId, (t, a) => new { t, a })
+                .Join(Context.Manufactors.Decompile(), x => x.a.HerstellerId, h => h.HerstellerId, (x, h) => new { x.t, x.a, h })
+                .Where(x => x.a.HAN == han && x.h.Name == hersteller && x.a.Aktiv);
+            if (lieferant != null)
+                supplierProducts = supplierProducts.Where(x => x.t.LieferantId == lieferant.Value);
+            return supplierProducts.Select(x => x.t);
+        }
+
+        /// <summary>
         /// Single() throws InvalidOperationException both when no shop has this name and when
         /// several do, so a duplicate name is also reported as ShopNotFoundException.
         /// </summary>

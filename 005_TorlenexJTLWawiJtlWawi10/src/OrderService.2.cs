@@ -348,13 +348,6 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
         }
 
 
-        /// <inheritdoc />
-        public override async Task<IEnumerable<IReservation>> GetReservationsAsync(int orderId)
-        {
-            // An order without reservations yields an empty array, not null.
-            return await Context.Reservations.Where(x => x.BestellungId == orderId).ToArrayAsync();
-        }
-
         #endregion Methods
 
     }

@@ -100,34 +100,6 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
         }
 
         /// <inheritdoc />
-        public override IQueryable<IOrderComment> OrderComments
-        {
-            get
-            {
-                base.CheckDisposed();
-
-                return this.Context.OrderComments;
-            }
-        }
-
-        /// <inheritdoc />
-        public override async Task<int> AddOrUpdateOrderCommentsAsync(IOrderComment item)
-        {
-            base.CheckDisposed();
-
-            Argument.IsNotNull(() => item);
-            Argument.IsOfType(() => item, typeof(OrderComment));
-
-            var typedItem = (OrderComment)item;
-            // Comments are matched by OrderCommentId, which is the key returned after the save.
-            Helper.Update(this.Context.OrderComments, x => x.OrderCommentId == item.OrderCommentId, typedItem);
-
-            await ExceptionService.ProcessWithRetryAsync(() => this.Context.SaveChangesAsync());
-
-            return typedItem.OrderCommentId;
-        }
-
-        /// <inheritdoc />
         public override IQueryable<IGutschriftPos100000> CreditNotePositions
         {
             get
@@ -213,17 +185,6 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
                 base.CheckDisposed();
 
                 return this.Context.OrderAttributes;
-            }
-        }
-
-        /// <inheritdoc />
-        public override IQueryable<IBestellPosEigenschaft> OrderPositionVariations
-        {
-            get
-            {
-                base.CheckDisposed();
-
-                return this.Context.OrderPositionProperties;
             }
         }
 
@@ -376,51 +337,5 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
             await Context.SaveChangesAsync(cancellationToken);
         }
 
-
-        /// <inheritdoc />
-        public override async Task SetOrderAttributeAsync(int orderId, string name, object value, CancellationToken cancellationToken = default(CancellationToken))
-        {
-            // A null value means removal, so setting null deletes every attribute of that name on
-            // the order.
-            if (value == null)
-            {
-                await this.RemoveOrderAttributeAsync(orderId, name, cancellationToken);
-                return;
-            }
-
-            // Names are matched case-insensitively here, so "Color" finds a row stored as "color"
-            // and overwrites it rather than adding a second one.
-            var existing = await this.Context.OrderAttributes
-               .Where(t => t.BestellungsId == orderId)
-               .Where(t => t.Name.ToLower() == name.ToLower())
-               .FirstOrDefaultAsync(cancellationToken);
-
-            if (existing == null)
-            {
-                // The key table is checked with an exact, case-sensitive name comparison, unlike
-                // the attribute lookup above. A key is added only when no key with that exact name
-                // exists yet.
-                if (!await this.Context.BestellungAttributeKeys.AnyAsync(x => x.Name == name, cancellationToken))
-                {
-                    this.Context.BestellungAttributeKeys.Add(new BestellungAttributeKey
-                    {
-                        Name = name
-                    });
-                }
-
-                // The new row is added before its fields are set. Nothing reaches the database
-                // until SaveChangesAsync, so the key and the attribute are written in the same
-                // save.
-                existing = Context.OrderAttributes.Create();
-                Context.OrderAttributes.Add(existing);
-                existing.BestellungsId = orderId;
-                existing.Name = name;
-            }
-
-            // Every value is stored as its ToString() text. For example, 12.5m is stored as "12.5"
-            // or "12,5" depending on the current culture, and reads come back as that text.
-            existing.Wert = value.ToString();
-            await Context.SaveChangesAsync(cancellationToken);
-        }
 	}
 }

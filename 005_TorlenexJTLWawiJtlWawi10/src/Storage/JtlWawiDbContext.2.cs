@@ -94,7 +94,6 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
         public System.Data.Entity.DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.OrderInformation> OrderInformations { get; set; }
         public System.Data.Entity.DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.OrderLabel> OrderLabels { get; set; }
         public System.Data.Entity.DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.OrderPosition> OrderPositions { get; set; }
-        public System.Data.Entity.DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.OrderPositionProperty> OrderPositionProperties { get; set; }
         public System.Data.Entity.DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.OrderReleaseInformation> OrderReleaseInformations { get; set; }
         public System.Data.Entity.DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Payment> Payments { get; set; }
         public System.Data.Entity.DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.PaymentMethod> PaymentMethods { get; set; }

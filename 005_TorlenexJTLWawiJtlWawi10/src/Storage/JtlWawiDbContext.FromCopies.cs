@@ -13,6 +13,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
     {
         public System.Data.Entity.DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.BestellungAttributeKey> BestellungAttributeKeys { get; set; }
         public System.Data.Entity.DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.OrderComment> OrderComments { get; set; }
+        public System.Data.Entity.DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.OrderPositionProperty> OrderPositionProperties { get; set; }
         public System.Data.Entity.DbSet<Torlenex.JTLWawi.JtlWawi1_0.Entities.Reservation> Reservations { get; set; }
 
 		/// <summary>
