@@ -61,6 +61,8 @@ namespace Torlenex.Projects.WawiStarter
             // the error filter pipeline.
             serviceLocator.ResolveType<IProviderResolverService>()
                 .RegisterProviderType<IErrorFilterProvider, JtlVersionErrorFilterProvider>();
+            serviceLocator.ResolveType<IProviderResolverService>()
+                .RegisterProviderType<ICustomerSyncProvider, Providers.JtlCustomerSyncProvider>();
             serviceLocator.RegisterType<IWawiConnectorConfigurationService, WawiConnectorConfiguration>();
             serviceLocator.RegisterType<IShipmentImportService, Providers.JtlShipmentImportService>();
         }

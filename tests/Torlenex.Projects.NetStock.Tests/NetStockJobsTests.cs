@@ -1,5 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.Configuration;
+using System.Data;
+using System.Data.Common;
+using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -7,13 +11,22 @@ using System.Threading.Tasks;
 using Catel.IoC;
 using Moq;
 using Torlenex.Core.Plugin;
+using Torlenex.Core.Services;
+using Torlenex.JTLWawi;
+using Torlenex.JTLWawi.Features;
+using Torlenex.JTLWawi.Services;
 using Torlenex.Projects.NetStock.Core;
 using Torlenex.Projects.NetStock.Core.Models.CsvFiles;
 using Torlenex.Projects.NetStock.Core.Services;
 using Torlenex.Projects.NetStock.Core.Services.Fetcher;
+using Torlenex.Utils;
+using Torlenex.Utils.Assets;
 using Torlenex.Utils.PluginSystem;
 using Torlenex.Utils.Service;
 using Torlenex.Utils.Service.ErrorReporting;
+using Torlenex.Utils.VersionedSql;
+using Torlenex.Utils.VersionedSql.Dto;
+using Torlenex.Utils.Versioning;
 using Xunit;
 
 namespace Torlenex.Projects.NetStock.Tests
@@ -33,6 +46,7 @@ namespace Torlenex.Projects.NetStock.Tests
         {
             var serviceLocator = ServiceLocator.Default;
             serviceLocator.RegisterInstance(typeof(IProviderResolverService), _providers);
+            serviceLocator.UseUtils();
             new NetStockCorePlugin().InitializePluginAsync(serviceLocator, Mock.Of<IPluginContainer>(), CancellationToken.None).GetAwaiter().GetResult();
             serviceLocator.RegisterInstance(typeof(INetStockPurchaseListService), _purchaseList.Object);
             serviceLocator.RegisterInstance(typeof(INetStockSupplierOrderStorageService), Mock.Of<INetStockSupplierOrderStorageService>());
@@ -125,6 +139,43 @@ namespace Torlenex.Projects.NetStock.Tests
             Assert.True(File.Exists(file));
         }
 
+        [Fact]
+        public async Task PurchaseOrderFetcher_runs_its_shipped_script_and_exports_the_rows_of_an_unconfigured_warehouse()
+        {
+            SaveSettings(("PoDateFromPosition", true));
+            // The host's Assets folder, as the SQL script loader (044) registers it.
+            await ServiceLocator.Default.ResolveType<IAssetManagementService>().RegisterProviderAsync<IVersionableScriptAssetProvider, VersionableScriptAssetProvider>(
+                Path.Combine(Path.GetDirectoryName(new Uri(GetType().Assembly.CodeBase).LocalPath), "Assets"), true);
+            ServiceLocator.Default.ResolveType<IVersionableSqlScriptService>().RegisterType<IVersionableScriptItem, DatabaseStandIn>();
+            ServiceLocator.Default.RegisterInstance(typeof(IEntityAdditionalFieldService), Mock.Of<IEntityAdditionalFieldService>());
+            ServiceLocator.Default.RegisterInstance(typeof(ILoginManager), Mock.Of<ILoginManager>());
+            const string connectionString = "Data Source=erp;Initial Catalog=eazybusiness";
+            var orderService = new Mock<IOrderServiceV2>();
+            orderService.Setup(x => x.GetDbCommandAsync(It.IsAny<CancellationToken>())).ReturnsAsync(new SqlCommand { Connection = new SqlConnection(connectionString) });
+            var database = Mock.Of<IJtlWawiDatabaseService>(x => x.GetElement<IOrderServiceV2>(connectionString) == orderService.Object);
+            var written = new List<OutstandingPurchaseOrderRequest>();
+            var writer = new Mock<INetStockCsvFileWriterService>();
+            writer.Setup(x => x.WriteDataAsync(It.IsAny<bool>(), It.IsAny<CancellationToken>(), It.IsAny<OutstandingPurchaseOrderRequest[]>()))
+                .Callback<bool, CancellationToken, OutstandingPurchaseOrderRequest[]>((_, __, rows) => written.AddRange(rows)).Returns(Task.CompletedTask);
+            DatabaseStandIn.Rows = new DataTable();
+            foreach (var (name, type) in new[] { ("ItemCode", typeof(string)), ("OrderNumber", typeof(string)), ("OrderDate", typeof(DateTime)), ("SupplierCode", typeof(int)),
+                         ("OrderQuantity", typeof(decimal)), ("OrderType", typeof(string)), ("LineNumber", typeof(int)), ("ExpectedArrivalDate", typeof(DateTime)),
+                         ("OutstandingQuantity", typeof(decimal)), ("PurchaseUnitCost", typeof(decimal)), ("Location", typeof(int)) })
+            {
+                DatabaseStandIn.Rows.Columns.Add(name, type);
+            }
+            DatabaseStandIn.Rows.Rows.Add("ART-1", "B-1", new DateTime(2024, 3, 5), 7, 10m, "backorder", 1, DBNull.Value, 4m, 2.5m, 3);
+            var fetcher = (IDataFetcher)ServiceLocator.Default.GetTypeFactory().CreateInstanceWithParametersAndAutoCompletion(
+                typeof(NetStockCorePlugin).Assembly.GetType("Torlenex.Projects.NetStock.Provider.PurchaseOrderFetcher"), writer.Object, database);
+
+            await fetcher.FetchAsync(connectionString);
+
+            var order = Assert.Single(written);
+            Assert.Equal(("ART-1", 7, 4, DateTime.MaxValue, 3), (order.ItemCode, order.SupplierCode, order.OutstandingQuantity, order.ExpectedArrivalDate, order.Location));
+            Assert.Equal("@posDate", Assert.Single(DatabaseStandIn.Parameters).ParameterName);
+            Assert.All(DatabaseStandIn.Rows.Columns.Cast<DataColumn>(), x => Assert.Matches($@"\bAS {x.ColumnName}\b", DatabaseStandIn.ExecutedScript));
+        }
+
         private string WritePurchaseOrderFile()
         {
             var folder = Directory.CreateDirectory(Path.Combine(_directory, "from_netstock")).FullName;
@@ -154,6 +205,53 @@ namespace Torlenex.Projects.NetStock.Tests
             }
 
             settings.Save();
+        }
+
+        /// <summary>
+        /// Stands in for the SQL Server script item (the database seam): reads the shipped script container and
+        /// hands out <see cref="Rows"/> for it.
+        /// </summary>
+        private sealed class DatabaseStandIn : VersionableScriptItemBase
+        {
+            private readonly VersionableSqlScriptContainer _container;
+
+            public DatabaseStandIn(IAssetItem item, DbConnectionStringBuilder connectionString) : base(item, connectionString)
+                => _container = item.GetObject<VersionableSqlScriptContainer>();
+
+            public static DataTable Rows { get; set; }
+
+            public static string ExecutedScript { get; private set; }
+
+            public static DbParameter[] Parameters { get; private set; }
+
+            public override string Identifier => _container.Identifier;
+
+            public override string TargetProgrammIdentifier => _container.TargetProgrammIdentifier;
+
+            public override string ContainerFile => Item.FileName;
+
+            public override bool IsSupported => true;
+
+            public override Task ConnectAsync(CancellationToken cancellationToken = default) => Task.CompletedTask;
+
+            public override string GetExecScript() => _container.Scripts.Single(x => x.CompatibleVersions.Satisfies(XSemVersion.Parse("1.8.8.0"))).ExecutionScript;
+
+            public override string GetInitScript() => throw new NotSupportedException();
+
+            public override Task<bool> InitializeIfNeededAsync(CancellationToken cancellationToken = default) => Task.FromResult(false);
+
+            public override Task<DbDataReader> GetReaderAsync(CancellationToken cancellationToken = default, params DbParameter[] parameters)
+            {
+                ExecutedScript = GetExecScript();
+                Parameters = parameters;
+                return Task.FromResult<DbDataReader>(Rows.CreateDataReader());
+            }
+
+            public override DbDataReader GetReader(params DbParameter[] parameters) => throw new NotSupportedException();
+
+            public override DbDataAdapter GetAdapter(params DbParameter[] parameters) => throw new NotSupportedException();
+
+            public override IReadOnlyDictionary<string, DbParameter> GetRegisteredParameters() => throw new NotSupportedException();
         }
 
         /// <summary>Hands out the test's fetchers in place of the registered ERP fetchers.</summary>

@@ -15,7 +15,7 @@ namespace Torlenex.Projects.WawiStarter.Tests
 {
     public class WawiStarterTests
     {
-        /// <summary>The connector core plug-in, found through MEF as the service host finds it, registers the shipment import.</summary>
+        /// <summary>The connector core plug-in, found through MEF as the service host finds it, registers the shipment import and the customer sync provider.</summary>
         [Fact]
         public async Task CorePlugin_RegistersShipmentImport_WhichRejectsIncompleteCalls()
         {
@@ -25,6 +25,7 @@ namespace Torlenex.Projects.WawiStarter.Tests
             await plugin.InitializePluginAsync(locator, new PluginContainerStandIn(), CancellationToken.None);
             Assert.True(locator.IsTypeRegistered<IShipmentImportService>());
             Assert.True(locator.IsTypeRegistered<IWawiConnectorConfigurationService>());
+            Assert.Contains(locator.ResolveType<IProviderResolverService>().GetRegistrationInfo(typeof(ICustomerSyncProvider)), x => x.ImplementingType == typeof(JtlCustomerSyncProvider));
 
             var import = new JtlShipmentImportService(null, null, null);
             await Assert.ThrowsAsync<ArgumentNullException>(() => import.ProcessShipmentInformationAsync(null, b => { }, "DHL"));

@@ -17,6 +17,8 @@ using Torlenex.JTLWawi.Repositories.Formular;
 using Torlenex.JTLWawi.Repositories.CustomerManagement;
 using Torlenex.JTLWawi.Repositories.WawiAttributs;
 using Torlenex.JTLWawi.Repositories.ReturnsManagement;
+using Torlenex.JTLWawi.Repositories.OrderManagement;
+using Torlenex.JTLWawi.Repositories.ProductAssets;
 
 namespace SharedJtlWawiDb1_0
 {
@@ -331,6 +333,7 @@ namespace SharedJtlWawiDb1_0
             serviceLocator.RegisterRepository<IIncomingInvoicePositionAdditionalCostRepository, IncomingInvoicePositionAdditionalCostsRepository>();
             serviceLocator.RegisterRepository<IIncomingInvoiceAdditionalCostsRepository, IncomingInvoiceAdditionalCostsRepository>();
             serviceLocator.RegisterRepository<IIncomingInvoiceRepository, IncomingInvoiceRepository>();
+            serviceLocator.RegisterRepository<IIncomingInvoicePaymentRepository, IncomingInvoicePaymentRepository>();
             serviceLocator.RegisterRepository<ISupplierOrderSupplierCacheRepository, SupplierOrderSupplierRepository>();
             serviceLocator.RegisterRepository<ISupplierOrderDeliveryAddressRepository, SupplierOrderDeliveryAddressRepository>();
             serviceLocator.RegisterRepository<ISupplierOrderInvoiceAddressRepository, SupplierOrderInvoiceAddressRepository>();
@@ -348,9 +351,7 @@ namespace SharedJtlWawiDb1_0
         private void InitializeWorkflowService(IServiceLocator serviceLocator)
         {
             serviceLocator.RegisterRepository<IWorkflowActionRepository, WorkflowActionRepository>();
-            // Unlike the others, this one is registered directly as a tagless singleton instead of
-            // through RegisterRepository.
-            serviceLocator.RegisterTypeWithTag<IWorkflowConditionRepository, WorkflowConditionRepository>(null, RegistrationType.Singleton, true);
+            serviceLocator.RegisterRepository<IWorkflowConditionRepository, WorkflowConditionRepository>();
             serviceLocator.RegisterRepository<IWorkflowEventRepository, WorkflowEventRepository>();
             serviceLocator.RegisterRepository<IWorkflowPropertyRepository, WorkflowPropertyRepository>();
             serviceLocator.RegisterRepository<IWorkflowRepository, WorkflowRepository>();
@@ -388,6 +389,9 @@ namespace SharedJtlWawiDb1_0
             serviceLocator.RegisterRepository<IKundenKategorieRepository, CustomerCategoryRepository>();
             serviceLocator.RegisterRepository<IAnsprechpartnerKundenRepository, ContactRepository>();
             serviceLocator.RegisterRepository<IAddressRepository, AddressRepository>();
+            serviceLocator.RegisterRepository<ICustomerHistoryRepository, CustomerHistoryRepository>();
+            serviceLocator.RegisterRepository<ICustomerNoticeRepository, CustomerNoticeRepository>();
+            serviceLocator.RegisterRepository<ICustomerOwnFieldRepository, CustomerOwnFieldRepository>();
         }
 
         /// <summary>
@@ -412,17 +416,24 @@ namespace SharedJtlWawiDb1_0
         }
 
         /// <summary>
-        /// Order repositories are registered through this method. The method it calls has no
-        /// registrations yet.
+        /// Order repositories are registered through this method.
         /// </summary>
         private void InitializePart1_2(IServiceLocator serviceLocator)
         {
             InitializeOrderService(serviceLocator);
         }
 
+        /// <summary>
+        /// Registers the product asset (media file) repositories.
+        /// </summary>
         private void InitializePart1_3(IServiceLocator serviceLocator)
         {
-
+            serviceLocator.RegisterRepository<IMediaFileAttributeRepository, MediaFileAttributeRepository>();
+            serviceLocator.RegisterRepository<IMediaFileLanguageRepository, MediaFileLanguageRepository>();
+            serviceLocator.RegisterRepository<IMediaFileRepository, MediaFileRepository>();
+            serviceLocator.RegisterRepository<IMediaFileShopRepository, MediaFileShopRepository>();
+            serviceLocator.RegisterRepository<IMediaServerDirectoryRepository, MediaServerDirectoryRepository>();
+            serviceLocator.RegisterRepository<IMediaServerFileRepository, MediaServerFileRepository>();
         }
 
         private void InitializePart1_4(IServiceLocator serviceLocator)
@@ -452,7 +463,7 @@ namespace SharedJtlWawiDb1_0
 
         private void InitializeOrderService(IServiceLocator serviceLocator)
         {
-
+            serviceLocator.RegisterRepository<IOrderDocumentRepository, OrderDocumentRepository>();
         }
     }
 }

@@ -44,8 +44,12 @@ namespace Torlenex.Projects.NetStock.Services
 
         private WarehouseItem Find(int warehouseId) => ReadItems().FirstOrDefault(x => x.WarehouseId == warehouseId);
 
+        /// <summary>
+        /// A warehouse the settings page has not stored maps onto itself, as a new row there does
+        /// ("Kein Mapping"); only a stored "Ignorieren" (no mapping id) gives null.
+        /// </summary>
         public override Task<int?> GetMappingAsync(int warehouseId, CancellationToken cancellationToken = default)
-            => Task.FromResult(Find(warehouseId)?.MappingWarehouseId);
+            => Task.FromResult(Find(warehouseId) is WarehouseItem item ? item.MappingWarehouseId : warehouseId);
 
         public override Task<IReadOnlyCollection<IWarehouseConfigurationItem>> GetMappingsAsync(CancellationToken cancellationToken = default)
             => Task.FromResult<IReadOnlyCollection<IWarehouseConfigurationItem>>(ReadItems().Cast<IWarehouseConfigurationItem>().ToArray());
