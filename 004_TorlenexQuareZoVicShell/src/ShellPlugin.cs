@@ -1,6 +1,7 @@
 using Catel.IoC;
 using System;
 using System.ComponentModel.Composition;
+using Torlenex.QuareZo.VicShell.ViewModels;
 using Torlenex.QuareZo.VicShell.Views;
 using Torlenex.Utils.PluginSystem;
 
@@ -19,8 +20,10 @@ namespace Torlenex.QuareZo.VicShell
         public override IShell CreateShell()
         {
             // Built through Catel's type factory so constructor dependencies are filled from the
-            // service locator.
-            return this.GetTypeFactory().CreateInstanceWithParametersAndAutoCompletion<DesktopMainWindow>();
+            // service locator; the window shows its view model's menu and workspaces.
+            var shell = this.GetTypeFactory().CreateInstanceWithParametersAndAutoCompletion<DesktopMainWindow>();
+            shell.DataContext = this.GetTypeFactory().CreateInstanceWithParametersAndAutoCompletion<DesktopMainWindowViewModel>();
+            return shell;
         }
     }
 }

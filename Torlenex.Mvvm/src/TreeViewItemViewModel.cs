@@ -1,5 +1,6 @@
 using Catel.Collections;
 using Catel.Data;
+using Catel.IoC;
 using Catel.MVVM;
 
 namespace Torlenex.Mvvm
@@ -13,7 +14,8 @@ namespace Torlenex.Mvvm
         public static readonly PropertyData IsExpandedProperty = RegisterProperty<TreeViewItemViewModel, bool>(x => x.IsExpanded, false,
             (x, e) => x.OnIsExpandedChanged());
 
-        public static readonly PropertyData IsSelectedProperty = RegisterProperty<TreeViewItemViewModel, bool>(x => x.IsSelected, false);
+        public static readonly PropertyData IsSelectedProperty = RegisterProperty<TreeViewItemViewModel, bool>(x => x.IsSelected, false,
+            (x, e) => x.OnIsSelectedChanged());
 
         private static readonly TreeViewItemViewModel Placeholder = new PlaceholderItem();
 
@@ -64,6 +66,15 @@ namespace Torlenex.Mvvm
             {
                 Children.Remove(Placeholder);
                 LoadChildren();
+            }
+        }
+
+        /// <summary>A node that becomes selected tells the tree's owner through the message mediator.</summary>
+        private void OnIsSelectedChanged()
+        {
+            if (IsSelected)
+            {
+                this.GetServiceLocator().ResolveType<Catel.Messaging.IMessageMediator>().SendMessage<TreeViewItemViewModel>(this);
             }
         }
 

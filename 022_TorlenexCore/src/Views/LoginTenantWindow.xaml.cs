@@ -12,5 +12,11 @@ namespace Torlenex.Core.Views
         {
             InitializeComponent();
         }
+
+        /// <summary>A password box has no bindable password: each change is handed to the view model.</summary>
+        private void OnPasswordChanged(object sender, System.Windows.RoutedEventArgs e)
+        {
+            ((ViewModels.LoginViewModel)ViewModel).Password = txtPassword.Password;
+        }
     }
 }

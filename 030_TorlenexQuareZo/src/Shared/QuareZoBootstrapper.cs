@@ -432,9 +432,18 @@ namespace Torlenex.QuareZo.Shared
             this.HideShell();
             this.CloseAllWindows();
 
-            var viewModel = this.GetTypeFactory().CreateInstanceWithParametersAndAutoCompletion<TenantViewModel>();
+            var viewModel = this.CreateTenantViewModel();
 
             this.Container.ResolveType<IUIVisualizerService>().ShowDialogAsync(viewModel).ContinueWith(this.AfterChangeLoginTenant);
+        }
+
+        private TenantViewModel CreateTenantViewModel()
+        {
+            var loginManager = this.Container.ResolveType<ILoginManager>();
+            var viewModel = this.GetTypeFactory().CreateInstanceWithParametersAndAutoCompletion<TenantViewModel>();
+            viewModel.SetAvailableTenants(loginManager.AvailableTenants);
+            viewModel.SetValidationFunction(loginManager.LoginTenant);
+            return viewModel;
         }
 
         private void AfterChangeLoginTenant(Task<bool?> obj)
@@ -450,7 +459,7 @@ namespace Torlenex.QuareZo.Shared
 
                 if (!loginManager.TenantSelected)
                 {
-                    var viewModel = this.GetTypeFactory().CreateInstanceWithParametersAndAutoCompletion<TenantViewModel>();
+                    var viewModel = this.CreateTenantViewModel();
                     this.Container.ResolveType<IUIVisualizerService>().ShowDialogAsync(viewModel).ContinueWith(this.AfterTenantLogin);
                 }
                 else
@@ -917,7 +926,7 @@ namespace Torlenex.QuareZo.Shared
 
                 if (!loginManager.TenantSelected)
                 {
-                    disp.BeginInvokeIfRequired(() => this.Container.ResolveType<IUIVisualizerService>().ShowDialogAsync<TenantViewModel>().ContinueWith(this.AfterTenantLogin));
+                    disp.BeginInvokeIfRequired(() => this.Container.ResolveType<IUIVisualizerService>().ShowDialogAsync(this.CreateTenantViewModel()).ContinueWith(this.AfterTenantLogin));
                 }
                 else
                     disp.BeginInvoke(this.ShowShell);

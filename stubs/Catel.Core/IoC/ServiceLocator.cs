@@ -33,6 +33,7 @@ namespace Catel.IoC
             // Core services every locator provides from the start.
             RegisterType(typeof(Catel.Services.ILanguageService), typeof(Catel.Services.LanguageService), null, RegistrationType.Singleton, false);
             RegisterType(typeof(Catel.ExceptionHandling.IExceptionService), typeof(Catel.ExceptionHandling.ExceptionService), null, RegistrationType.Singleton, false);
+            RegisterType(typeof(Catel.Messaging.IMessageMediator), typeof(Catel.Messaging.MessageMediator), null, RegistrationType.Singleton, false);
         }
 
         /// <summary>The application-wide locator.</summary>

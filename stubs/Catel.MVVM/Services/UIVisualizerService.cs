@@ -1,6 +1,7 @@
 // Small working replacement for Catel.MVVM, written from the callers: shows the window registered
 // (or found by naming convention: ...ViewModels.XViewModel -> ...Views.XWindow / XView) for a view
-// model, with the view model as DataContext, and reports the result through UICompletedEventArgs.
+// model (built with the view model, or created and then given it), with the view model as DataContext,
+// and reports the result through UICompletedEventArgs.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -74,7 +75,10 @@ namespace Catel.Services
             bool? result = null;
             DispatcherHelper.Invoke(() =>
             {
-                var window = (Window)TypeFactory.Default.CreateInstanceWithParametersAndAutoCompletion(windowType, viewModel);
+                // A window taking its view model is built with it; any other is created and then given the view model.
+                var window = (Window)(windowType.GetConstructors().Any(x => x.GetParameters().Any(p => p.ParameterType.IsInstanceOfType(viewModel)))
+                    ? TypeFactory.Default.CreateInstanceWithParametersAndAutoCompletion(windowType, viewModel)
+                    : TypeFactory.Default.CreateInstance(windowType));
                 if (window.DataContext == null)
                 {
                     window.DataContext = viewModel;

@@ -1,5 +1,6 @@
 // Small working replacement for Catel.MVVM, written from the callers: the WPF window whose
-// DataContext is a view model. Closing the window closes its view model; below the window's content
+// DataContext is a view model. Loading the window initializes its view model, closing the window closes
+// its view model and closing the view model closes the window; below the window's content
 // stand the additional buttons and those of the mode: OK/Cancel save or cancel the view model and close
 // the window with that result, Apply saves it, Close closes the window.
 using System;
@@ -39,6 +40,7 @@ namespace Catel.Windows
         private readonly DockPanel _layoutRoot = new DockPanel();
         private readonly ContentControl _contentHost = new ContentControl();
         private bool _closingViewModel;
+        private bool _isClosed;
 
         public DataWindow()
             : this(DataWindowMode.OkCancel)
@@ -63,6 +65,8 @@ namespace Catel.Windows
         {
             Mode = mode;
             DefaultButton = defaultButton;
+            DataContextChanged += OnDataContextChanged;
+            Loaded += OnLoaded;
             var buttonBar = new StackPanel { Orientation = Orientation.Horizontal, HorizontalAlignment = HorizontalAlignment.Right };
             foreach (var button in CreateButtons(mode, additionalButtons))
             {
@@ -163,7 +167,7 @@ namespace Catel.Windows
             }
         }
 
-        private async System.Threading.Tasks.Task CloseWithResultAsync(bool result)
+        private async System.Threading.Tasks.Task CloseWithResultAsync(bool? result)
         {
             _closingViewModel = true;
             if (ViewModel != null)
@@ -183,8 +187,41 @@ namespace Catel.Windows
             Close();
         }
 
+        private void OnDataContextChanged(object sender, DependencyPropertyChangedEventArgs e)
+        {
+            if (e.OldValue is IViewModel oldViewModel)
+            {
+                oldViewModel.ClosedAsync -= OnViewModelClosedAsync;
+            }
+
+            if (e.NewValue is IViewModel newViewModel)
+            {
+                newViewModel.ClosedAsync += OnViewModelClosedAsync;
+            }
+        }
+
+        private async void OnLoaded(object sender, RoutedEventArgs e)
+        {
+            if (ViewModel != null && !ViewModel.IsClosed)
+            {
+                await ViewModel.InitializeViewModelAsync();
+            }
+        }
+
+        /// <summary>The view model was closed elsewhere (e.g. by a service): the window closes with its result.</summary>
+        private System.Threading.Tasks.Task OnViewModelClosedAsync(object sender, ViewModelClosedEventArgs e)
+        {
+            if (!_closingViewModel && !_isClosed)
+            {
+                Dispatcher.BeginInvoke(new Action(async () => await CloseWithResultAsync(e.Result)));
+            }
+
+            return Catel.Threading.TaskHelper.Completed;
+        }
+
         private async void OnWindowClosed(object sender, EventArgs e)
         {
+            _isClosed = true;
             if (!_closingViewModel && ViewModel != null && !ViewModel.IsClosed)
             {
                 await ViewModel.CloseViewModelAsync(null);
