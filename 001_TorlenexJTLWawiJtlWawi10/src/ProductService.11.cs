@@ -81,6 +81,15 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
             return ((IProductServiceV1)this).SearchArtikel(pattern);
         }
 
+        /// <summary>
+        /// Writes the function attribute's value for shop 0 in the default language, the row
+        /// DeleteFunktionsAttribute removes; an unknown attribute name throws.
+        /// </summary>
+        public override void SetFunctionAttribute(int articleId, string name, string value = "1")
+        {
+            SetAttributeValue(articleId, name, value);
+        }
+
         public override void SetFunctionAttribute(IArtikel article, string name, string value = "1")
         {
             Argument.IsNotNull(() => article);

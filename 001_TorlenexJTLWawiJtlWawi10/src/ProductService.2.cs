@@ -329,7 +329,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
 
                             if (store.Count > 0)
                             {
-                                SetFunctionAttribute(productEntry.ArtikelId, string.Join(";", store), "1");
+                                SetFunctionAttribute(productEntry.ArtikelId, VmStoresactivated, string.Join(";", store));
                             }
                             else
                             {

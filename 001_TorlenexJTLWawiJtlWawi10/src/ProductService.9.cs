@@ -15,11 +15,20 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
         IKategorieBilderServiceFeature, IUnlimitedBulkPrices, IChangeListenerFeature, IProductQueryableService, ISupplierProductServiceAsync
     {
         /// <summary>
-        /// This service exposes no function attributes, so every name yields an empty sequence.
+        /// This overload lists no function attributes, so every name yields an empty sequence.
         /// </summary>
         public override IEnumerable<string> GetFunktionsAttribute(string name)
         {
             return Array.Empty<string>();
+        }
+
+        /// <summary>
+        /// The product's value of the named function attribute as text, read as the product's own
+        /// GetFunktionsAttribute reads it; null when no value is stored.
+        /// </summary>
+        public override string GetFunktionsAttribute(int artikelId, string funktionsAttribute)
+        {
+            return TryGetAttributeValue(artikelId, funktionsAttribute, out string value, NAttributeArt.FunctionAttribute) ? value : null;
         }
 
         public override IHersteller GetHerstellerById(int id)
