@@ -59,8 +59,6 @@ namespace Catel
     public interface IDisposableToken<T> : IDisposable
     {
         T Instance { get; }
-
-        object Tag { get; }
     }
 
     /// <summary>Runs an init action when created and a dispose action when disposed.</summary>
@@ -71,14 +69,11 @@ namespace Catel
         public DisposableToken(T instance, Action<IDisposableToken<T>> initialize, Action<IDisposableToken<T>> dispose, object tag = null)
         {
             Instance = instance;
-            Tag = tag;
             _disposeAction = dispose;
             initialize?.Invoke(this);
         }
 
         public T Instance { get; private set; }
-
-        public object Tag { get; }
 
         protected override void DisposeManaged()
         {

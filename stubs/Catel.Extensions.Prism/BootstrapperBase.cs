@@ -66,14 +66,5 @@ namespace Catel
             tasks.Add(factory.CreateInitializingShellTask(InitializeShell));
             return tasks;
         }
-
-        /// <summary>Runs every start-up step on the calling thread.</summary>
-        public override void Run(bool runWithDefaultConfiguration)
-        {
-            foreach (var task in CreateInitializationTasks(runWithDefaultConfiguration))
-            {
-                task.Execute();
-            }
-        }
     }
 }

@@ -5,7 +5,7 @@ namespace Catel.Memento
     /// <summary>Keeps the history of recorded changes for undo and redo.</summary>
     public interface IMementoService
     {
-        /// <summary>While false, nothing is recorded and undo/redo do nothing.</summary>
+        /// <summary>While false, undo and redo do nothing.</summary>
         bool IsEnabled { get; set; }
 
         /// <summary>True when a recorded change can be undone.</summary>
@@ -13,9 +13,6 @@ namespace Catel.Memento
 
         /// <summary>True when an undone change can be redone.</summary>
         bool CanRedo { get; }
-
-        /// <summary>Records a change that has just been done; it drops the redo history.</summary>
-        void Add(IMementoSupport operation);
 
         /// <summary>Undoes the latest change; false when there was none.</summary>
         bool Undo();

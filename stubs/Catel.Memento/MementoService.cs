@@ -1,6 +1,5 @@
 // Small working replacement for Catel.Memento (not served here), written from its callers in
 // 056_TorlenexQuareZoMemento (MementoCorePlugin registers it for IMementoService): two stacks, latest change first.
-using System;
 using System.Collections.Generic;
 
 namespace Catel.Memento
@@ -22,25 +21,6 @@ namespace Catel.Memento
         public bool CanRedo
         {
             get { lock (_sync) { return _redo.Count > 0; } }
-        }
-
-        public void Add(IMementoSupport operation)
-        {
-            if (operation == null)
-            {
-                throw new ArgumentNullException(nameof(operation));
-            }
-
-            if (!IsEnabled)
-            {
-                return;
-            }
-
-            lock (_sync)
-            {
-                _undo.Push(operation);
-                _redo.Clear();
-            }
         }
 
         public bool Undo()

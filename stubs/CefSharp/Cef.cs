@@ -1,14 +1,14 @@
 // Small working replacement for CefSharp (not served here), written from its callers in
-// 048_TorlenexQuareZoBrowserPlugin: a stand-in for the engine's start and stop. No browser engine runs here;
+// 048_TorlenexQuareZoBrowserPlugin: a stand-in for the engine's start. No browser engine runs here;
 // Initialize only takes the settings once per process, so the plug-in's start runs as it would.
 namespace CefSharp
 {
-    /// <summary>Starts and stops the browser engine of the process.</summary>
+    /// <summary>Starts the browser engine of the process.</summary>
     public static class Cef
     {
         private static readonly object Sync = new object();
 
-        /// <summary>True between a successful <see cref="Initialize"/> and <see cref="Shutdown"/>.</summary>
+        /// <summary>True after a successful <see cref="Initialize"/>.</summary>
         public static bool IsInitialized { get; private set; }
 
         /// <summary>The settings the engine was started with.</summary>
@@ -27,16 +27,6 @@ namespace CefSharp
                 Settings = settings ?? new CefSettings();
                 IsInitialized = true;
                 return true;
-            }
-        }
-
-        /// <summary>Stops the engine; it may be started again afterwards.</summary>
-        public static void Shutdown()
-        {
-            lock (Sync)
-            {
-                IsInitialized = false;
-                Settings = null;
             }
         }
     }

@@ -97,7 +97,7 @@ namespace Mindscape.Raygun4Net
                 return;
             }
 
-            var sent = new RaygunSentMessage(message, settings.ApiKey, settings.ApiEndpoint, WebProxy, ProxyCredentials, inBackground);
+            var sent = new RaygunSentMessage(message, inBackground);
             lock (SentLock)
             {
                 Sent.Add(sent);

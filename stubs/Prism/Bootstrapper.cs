@@ -1,6 +1,5 @@
 // Small working replacement for Prism (not served here), written from its callers in 030_TorlenexQuareZo
 // (QuareZoBootstrapper overrides these steps and reads Logger, ModuleCatalog and Shell through its base).
-using System;
 using System.Windows;
 using Prism.Logging;
 using Prism.Modularity;
@@ -42,26 +41,6 @@ namespace Prism
         protected virtual void InitializeModules()
         {
             ModuleCatalog?.Initialize();
-        }
-
-        public void Run()
-        {
-            Run(true);
-        }
-
-        /// <summary>Runs the steps in order: logger, module catalog, shell, modules.</summary>
-        public virtual void Run(bool runWithDefaultConfiguration)
-        {
-            Logger = CreateLogger();
-            ModuleCatalog = CreateModuleCatalog();
-            ConfigureModuleCatalog();
-            Shell = CreateShell();
-            if (Shell != null)
-            {
-                InitializeShell();
-            }
-
-            InitializeModules();
         }
     }
 }

@@ -12,9 +12,6 @@ namespace TopologicalSorting
     {
         private readonly List<OrderedProcess> _processes = new List<OrderedProcess>();
 
-        /// <summary>The processes in the graph, in the order they were added.</summary>
-        public IEnumerable<OrderedProcess> Processes => _processes;
-
         internal void Add(OrderedProcess process)
         {
             _processes.Add(process);

@@ -33,7 +33,7 @@ namespace QuareZo.CrossEvent.Endpoint.Core.Tests
         [InlineData("created")]
         public void Validate_accepts_defined_numbers_manual_numbers_and_names(string @event)
         {
-            EventObjektType.Order.ValidateEventType(@event, false);
+            Assert.Null(Record.Exception(() => EventObjektType.Order.ValidateEventType(@event, false)));
         }
 
         [Fact]
@@ -48,8 +48,8 @@ namespace QuareZo.CrossEvent.Endpoint.Core.Tests
         public void Validate_checks_against_the_enum_of_the_object_type()
         {
             // Shipped exists only for delivery slips; 5 only for supplier orders.
-            EventObjektType.DeliverySlip.ValidateEventType("shipped", false);
-            EventObjektType.SupplierOrder.ValidateEventType("5", false);
+            Assert.Null(Record.Exception(() => EventObjektType.DeliverySlip.ValidateEventType("shipped", false)));
+            Assert.Null(Record.Exception(() => EventObjektType.SupplierOrder.ValidateEventType("5", false)));
             AssertRejected("InvalidOperationException", () => EventObjektType.Order.ValidateEventType("shipped", false));
             AssertRejected("InvalidOperationException", () => EventObjektType.Product.ValidateEventType("5", false));
         }

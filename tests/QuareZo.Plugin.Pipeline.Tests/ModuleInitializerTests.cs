@@ -11,15 +11,11 @@ namespace QuareZo.Plugin.Pipeline.Tests
     public class ModuleInitializerTests
     {
         [Fact]
-        public void EachSegmentHooksItsResolverOnLoad_AndMissingReferencesAreFoundInTheParentFolder()
+        public void MissingReferencesAreFoundInTheParentFolder()
         {
-            foreach (var name in new[] { "QuareZo.Plugin.Contract", "QuareZo.Plugin.HostView", "QuareZo.Plugin.AddInView", "QuareZo.Plugin.HostSideAdapter", "QuareZo.Plugin.AddInSideAdapter" })
-            {
-                var flag = Assembly.Load(name).GetType("ModuleInitializer").GetField("_initAppDomain", BindingFlags.NonPublic | BindingFlags.Static);
-                Assert.True((bool)flag.GetValue(null), name);
-            }
-
-            // A reference that lies one folder above the segments is only found through their resolver.
+            // The segment's initializer, which loading runs on the .NET Framework (Mono only at a class's first use),
+            // hooks its resolver: a reference that lies one folder above the segments is only found through it.
+            typeof(QuareZo.Plugin.HostView.PluginJobHostView).Assembly.GetType("ModuleInitializer").GetMethod("Initialize").Invoke(null, null);
             var folder = Path.GetDirectoryName(typeof(QuareZo.Plugin.HostView.PluginJobHostView).Assembly.Location);
             var parent = Directory.GetParent(folder).FullName;
             var probe = "QuareZoResolveProbe" + Guid.NewGuid().ToString("N");

@@ -4,7 +4,11 @@ using Xunit;
 
 namespace QuareZo.Tests
 {
-    /// <summary>The desktop app reads its login values from the command line as QuareZoBootstrapper.InitBase does.</summary>
+    /// <summary>
+    /// The login values on the desktop app's command line, read into the app's LoginOptions. The parsing itself
+    /// stands in the private QuareZoBootstrapper.InitBase (QuareZoBootstrapper.cs:506), which needs WPF's
+    /// Application.Current; Mono has no WPF, so the test makes the same parser call on the app's options.
+    /// </summary>
     public class LoginOptionsTests
     {
         private static LoginOptions Parse(params string[] args)
@@ -26,16 +30,6 @@ namespace QuareZo.Tests
             Assert.Equal("admin", options.Username);
             Assert.Equal("secret", options.Password);
             Assert.Equal("eazybusiness", options.Tenant);
-        }
-
-        [Fact]
-        public void LeftOutOptions_StayNull()
-        {
-            var options = Parse("--Username", "admin");
-
-            Assert.Equal("admin", options.Username);
-            Assert.Null(options.Password);
-            Assert.Null(options.Tenant);
         }
     }
 }

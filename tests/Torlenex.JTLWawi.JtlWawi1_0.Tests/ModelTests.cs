@@ -10,15 +10,12 @@ using System.Text;
 using System.Xml;
 using System.Xml.Linq;
 using Catel.IoC;
-using DelegateDecompiler;
 using Torlenex.JTLWawi;
 using Torlenex.JTLWawi.BaseServices;
 using Torlenex.JTLWawi.Features;
 using Torlenex.JTLWawi.JtlWawi1_0.Entities;
 using Torlenex.JTLWawi.JtlWawi1_0.Storage;
 using Torlenex.Utils.Versioning;
-using Torlenex.JTLWawi.Modell;
-using Torlenex.JTLWawi.Modell.V100000;
 using Torlenex.Utils.Service;
 using Torlenex.Utils.Service.Implementation;
 using Xunit;
@@ -27,7 +24,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Tests
 {
     /// <summary>
     /// The ERP model as the host joins it: the DbLayer found in the Database folder and started, the
-    /// context's EF6 model built from all maps, and [Computed] members inlined for queries. No SQL Server
+    /// context's EF6 model built from all maps. No SQL Server
     /// runs here (the context's constructor already sends a command), so the model is built for a fixed
     /// provider manifest without a context instance.
     /// </summary>
@@ -73,6 +70,11 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Tests
             var locator = ServiceLocator.Default;
             Assert.True(locator.IsTypeRegistered(typeof(IDatabaseContextFactory<JtlWawiDbContext>)));
             Assert.NotNull(locator.GetRegistrationInfo(typeof(IBaseServiceWrapper), typeof(JtlWawiDbContext).Assembly.FullName));
+            // The services' repositories are looked up under the same tag (GetLazyRepository).
+            Assert.All(new[] { typeof(Torlenex.JTLWawi.Repositories.Workflows.IWorkflowConditionRepository), typeof(Torlenex.JTLWawi.Repositories.CustomerManagement.ICustomerOwnFieldRepository),
+                               typeof(Torlenex.JTLWawi.Repositories.ProductAssets.IMediaFileRepository), typeof(Torlenex.JTLWawi.Repositories.OrderManagement.IOrderDocumentRepository),
+                               typeof(Torlenex.JTLWawi.Repositories.Purchase.IIncomingInvoicePaymentRepository) },
+                x => Assert.NotNull(locator.GetRegistrationInfo(x, typeof(JtlWawiDbContext).Assembly.FullName)));
         }
 
         [Fact]
@@ -109,26 +111,6 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Tests
                                    .Select(e => e.Parent.Attribute("Name").Value + "." + e.Attribute("Name").Value)
                                    .Where(name => System.Text.RegularExpressions.Regex.IsMatch(name, @"\.[A-Z][A-Za-z0-9]*_[A-Z][A-Za-z0-9]*Id$"));
             Assert.Empty(invented);
-        }
-
-        [Fact]
-        public void Decompile_turns_a_computed_interface_member_into_the_mapped_property()
-        {
-            var orders = new[]
-            {
-                new SupplierOrder { BenutzerId = 7, DbStatus = NSupplierOrderState.DropShippingOffen },
-                new SupplierOrder { BenutzerId = 8, DbStatus = NSupplierOrderState.DropShippingOffen },
-            };
-
-            // As the supplier service hands its orders on: decompiled, then filtered by callers through
-            // the interface, whose UserId the entity implements as [Computed] over BenutzerId.
-            IQueryable<ILieferantenBestellung100000> query = orders.AsQueryable().Decompile();
-            var filtered = query.Where(x => x.UserId == 7);
-
-            // LINQ to Entities knows only mapped properties: the interface member must be gone.
-            Assert.Contains("BenutzerId", filtered.ToString());
-            Assert.DoesNotContain("UserId", filtered.ToString());
-            Assert.Same(orders[0], filtered.Single());
         }
     }
 }

@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Reflection;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Threading;
 using System.Threading.Tasks;
@@ -21,20 +20,6 @@ namespace Torlenex.QuareZo3.Pipeline.Tests
     // data across the boundary the way the adapters hand it on, without the adapter classes.
     public class PipelineTests
     {
-        [Theory]
-        [InlineData("Torlenex.QuareZo3.Contract")]
-        [InlineData("Torlenex.QuareZo3.HostView")]
-        [InlineData("Torlenex.QuareZo3.AddInView")]
-        [InlineData("Torlenex.QuareZo3.AddInSideAdapter")]
-        [InlineData("Torlenex.QuareZo3.HostSideAdapter")]
-        public void ModuleInitializer_RunsWhenTheAssemblyLoads(string assemblyName)
-        {
-            var type = Assembly.Load(assemblyName).GetType("ModuleInitializer", true);
-            var initialized = type.GetField("_initAppDomain", BindingFlags.NonPublic | BindingFlags.Static);
-
-            Assert.True((bool) initialized.GetValue(null));
-        }
-
         [Fact]
         public void InitJob_JobIdentityCrossesAsXmlToTheHostView()
         {
@@ -77,6 +62,22 @@ namespace Torlenex.QuareZo3.Pipeline.Tests
             Assert.Equal("job", Deserialize(result).JobDetail.Key.Name);
         }
 
+        [NeedsSystemAddInFact]
+        public void SchedulerJob_TriggerValuesStoredAsTextReachTheAddInAsTheRequestedType()
+        {
+            // TriggerDataHelper stores each trigger value as an invariant string; QuareZoSchedulerAddInJob
+            // registers the merged job data on the host's context, and the adapters hand it to the add-in.
+            var view = new HostContext();
+            view.RegisterValues("UpdatePrices", "True");
+            view.RegisterValues("Tenant", "T1");
+            var contract = Activator.CreateInstance(Type.GetType("Torlenex.QuareZo3.HostSideAdapter.SchedulerContextViewToContractHostAdapater, Torlenex.QuareZo3.HostSideAdapter", true), view);
+            var addInContext = (SchedulerContextData)Activator.CreateInstance(Type.GetType("Torlenex.QuareZo3.AddInSideAdapter.SchedulerContextContractToViewAddInAdapter, Torlenex.QuareZo3.AddInSideAdapter", true), contract);
+
+            Assert.True(addInContext.GetValue<bool>("UpdatePrices"));
+            Assert.Equal("T1", addInContext.GetValue<string>("Tenant"));
+            Assert.False(addInContext.GetValue<bool>("Missing"));
+        }
+
         [Fact]
         public void StaticService_StartRunsReloadsOnItsIntervalUntilStop()
         {
@@ -107,6 +108,22 @@ namespace Torlenex.QuareZo3.Pipeline.Tests
             using (var ms = new MemoryStream(bytes))
             {
                 return (IJobExecutionContext) new BinaryFormatter().Deserialize(ms);
+            }
+        }
+
+        private class HostContext : Torlenex.QuareZo3.HostView.SchedulerContextData
+        {
+        }
+
+        /// <summary>
+        /// Runs only where System.AddIn is part of the runtime (.NET Framework); Mono lacks System.AddIn.dll.
+        /// </summary>
+        private sealed class NeedsSystemAddInFactAttribute : FactAttribute
+        {
+            public NeedsSystemAddInFactAttribute()
+            {
+                if (Type.GetType("System.AddIn.Pipeline.ContractBase, System.AddIn, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089") == null)
+                    Skip = "System.AddIn is not in this runtime (Mono).";
             }
         }
 

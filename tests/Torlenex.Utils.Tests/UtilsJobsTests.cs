@@ -226,5 +226,41 @@ namespace Torlenex.Utils.Tests
             Assert.Equal("[1.0.0, 3.0.0]", combined.ToString());
             Assert.False(VersionRange.TryParse("[2.0, 1.0]", out _));
         }
+
+        public class GreetingSettings : System.Configuration.ApplicationSettingsBase
+        {
+            [System.Configuration.UserScopedSetting, System.Configuration.DefaultSettingValue("Anna")]
+            public string Name { get => (string)this["Name"]; set => this["Name"] = value; }
+
+            [System.Configuration.UserScopedSetting, System.Configuration.DefaultSettingValue("Hi")]
+            public string Greeting { get => (string)this["Greeting"]; set => this["Greeting"] = value; }
+        }
+
+        public class GreetingSettingsModel : ApplicationSettingsWrapperModel
+        {
+            public static readonly Catel.Data.PropertyData NameProperty = RegisterProperty("Name", typeof(string));
+
+            public GreetingSettingsModel(System.Configuration.ApplicationSettingsBase settings) : base(settings) { }
+
+            public string Name { get => GetValue<string>(NameProperty); set => SetValue(NameProperty, value); }
+
+            public string Greeting => "Hallo " + Name;
+        }
+
+        [Fact]
+        public void SettingsWrapper_TakesSettingsIntoRegisteredProperties_AndSkipsCalculatedOnes()
+        {
+            var settings = new GreetingSettings();
+            var model = new GreetingSettingsModel(settings);
+            var changed = new List<string>();
+            model.PropertyChanged += (sender, e) => changed.Add(e.PropertyName);
+
+            settings.Greeting = "Servus";
+            settings.Name = "Bert";
+
+            Assert.Equal("Bert", model.Name);
+            Assert.Equal("Hallo Bert", model.Greeting);
+            Assert.Equal(new[] { "Name" }, changed);
+        }
     }
 }

@@ -25,8 +25,6 @@ namespace Catel.Collections
 
         public bool AutomaticallyDispatchChangeNotifications { get; set; }
 
-        public bool IsDirty => _changedWhileSuspended;
-
         public void AddItems(IEnumerable<T> collection)
         {
             using (SuspendChangeNotifications())

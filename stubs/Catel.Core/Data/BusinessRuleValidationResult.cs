@@ -21,9 +21,6 @@ namespace Catel.Data
         public static BusinessRuleValidationResult CreateError(string message, params object[] args)
             => new BusinessRuleValidationResult(ValidationResultType.Error, Format(message, args));
 
-        public static BusinessRuleValidationResult CreateWarning(string message, params object[] args)
-            => new BusinessRuleValidationResult(ValidationResultType.Warning, Format(message, args));
-
         private static string Format(string message, object[] args)
             => args == null || args.Length == 0 ? message : string.Format(message, args);
 

@@ -11,25 +11,19 @@ namespace Catel.Data
     public interface IValidationResult
     {
         ValidationResultType ValidationResultType { get; }
-
-        string Message { get; set; }
     }
 
     public interface IFieldValidationResult : IValidationResult
     {
-        string PropertyName { get; }
     }
 
     public class FieldValidationResult : IFieldValidationResult
     {
         public FieldValidationResult(string propertyName, ValidationResultType validationResultType, string message)
         {
-            PropertyName = propertyName;
             ValidationResultType = validationResultType;
             Message = message;
         }
-
-        public string PropertyName { get; }
 
         public ValidationResultType ValidationResultType { get; }
 

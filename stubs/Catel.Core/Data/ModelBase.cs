@@ -31,13 +31,14 @@ namespace Catel.Data
         private readonly Func<object> _createDefaultValue;
 
         internal PropertyData(string name, Type type, Func<object> createDefaultValue, EventHandler<AdvancedPropertyChangedEventArgs> propertyChangedEventHandler,
-            bool includeInSerialization)
+            bool includeInSerialization, bool isCalculatedProperty = false)
         {
             Name = name;
             Type = type;
             _createDefaultValue = createDefaultValue;
             PropertyChangedEventHandler = propertyChangedEventHandler;
             IncludeInSerialization = includeInSerialization;
+            IsCalculatedProperty = isCalculatedProperty;
         }
 
         public string Name { get; }
@@ -46,8 +47,8 @@ namespace Catel.Data
 
         public bool IncludeInSerialization { get; }
 
-        /// <summary>Registered properties hold their own value; none is calculated from others.</summary>
-        public bool IsCalculatedProperty => false;
+        /// <summary>True for a property of the model class that no registered PropertyData backs: its getter calculates it.</summary>
+        public bool IsCalculatedProperty { get; }
 
         public EventHandler<AdvancedPropertyChangedEventArgs> PropertyChangedEventHandler { get; }
 
@@ -220,7 +221,7 @@ namespace Catel.Data
             }
         }
 
-        /// <summary>All properties of the type and its bases, from registrations and static PropertyData fields.</summary>
+        /// <summary>All properties of the type and its bases, from registrations and static PropertyData fields, then the calculated ones.</summary>
         private static Dictionary<string, PropertyData> GetProperties(Type type)
         {
             var result = new Dictionary<string, PropertyData>();
@@ -245,6 +246,12 @@ namespace Catel.Data
                         }
                     }
                 }
+            }
+
+            foreach (var property in type.GetProperties(BindingFlags.Instance | BindingFlags.Public)
+                         .Where(x => x.DeclaringType.IsSubclassOf(typeof(ModelBase)) && !result.ContainsKey(x.Name)))
+            {
+                result[property.Name] = new PropertyData(property.Name, property.PropertyType, null, null, false, true);
             }
 
             return result;

@@ -183,8 +183,5 @@ namespace Catel.IoC
 
         public static void RemoveType<TService>(this IServiceLocator serviceLocator, object tag = null)
             => serviceLocator.RemoveType(typeof(TService), tag);
-
-        public static void RemoveAllTypes<TService>(this IServiceLocator serviceLocator)
-            => serviceLocator.RemoveAllTypes(typeof(TService));
     }
 }

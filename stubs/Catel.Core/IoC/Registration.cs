@@ -38,31 +38,22 @@ namespace Catel.IoC
     {
         public RegistrationInfo(Type declaringType, Type implementingType, RegistrationType registrationType, bool isTypeInstantiatedForSingleton = false)
         {
-            DeclaringType = declaringType;
             ImplementingType = implementingType;
             RegistrationType = registrationType;
-            IsTypeInstantiatedForSingleton = isTypeInstantiatedForSingleton;
         }
-
-        public Type DeclaringType { get; }
 
         public Type ImplementingType { get; }
 
         public RegistrationType RegistrationType { get; }
-
-        public bool IsTypeInstantiatedForSingleton { get; }
     }
 
     public class MissingTypeEventArgs : EventArgs
     {
         public MissingTypeEventArgs(Type interfaceType, object tag = null)
         {
-            InterfaceType = interfaceType;
             Tag = tag;
             RegistrationType = RegistrationType.Singleton;
         }
-
-        public Type InterfaceType { get; }
 
         public object Tag { get; set; }
 
@@ -77,41 +68,14 @@ namespace Catel.IoC
     {
         public TypeRegisteredEventArgs(Type serviceType, Type serviceImplementationType, object tag, RegistrationType registrationType)
         {
-            ServiceType = serviceType;
-            ServiceImplementationType = serviceImplementationType;
-            Tag = tag;
-            RegistrationType = registrationType;
         }
-
-        public Type ServiceType { get; }
-
-        public Type ServiceImplementationType { get; }
-
-        public object Tag { get; }
-
-        public RegistrationType RegistrationType { get; }
     }
 
     public class TypeInstantiatedEventArgs : EventArgs
     {
         public TypeInstantiatedEventArgs(Type serviceType, Type serviceImplementationType, object tag, RegistrationType registrationType, object instance = null)
         {
-            ServiceType = serviceType;
-            ServiceImplementationType = serviceImplementationType;
-            Tag = tag;
-            RegistrationType = registrationType;
-            Instance = instance;
         }
-
-        public Type ServiceType { get; }
-
-        public Type ServiceImplementationType { get; }
-
-        public object Tag { get; }
-
-        public RegistrationType RegistrationType { get; }
-
-        public object Instance { get; }
     }
 
     public class TypeNotRegisteredException : Exception
@@ -119,10 +83,7 @@ namespace Catel.IoC
         public TypeNotRegisteredException(Type requestedType, string message)
             : base(message)
         {
-            RequestedType = requestedType;
         }
-
-        public Type RequestedType { get; }
     }
 
     public class CircularDependencyException : Exception
@@ -130,9 +91,6 @@ namespace Catel.IoC
         public CircularDependencyException(Type type, string message)
             : base(message)
         {
-            Type = type;
         }
-
-        public Type Type { get; }
     }
 }

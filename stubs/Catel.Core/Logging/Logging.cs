@@ -1,7 +1,6 @@
 // Small working replacement for Catel.Core, written from the callers: loggers and listeners.
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.Linq;
 
 namespace Catel.Logging
@@ -57,12 +56,6 @@ namespace Catel.Logging
         private static readonly List<ILogListener> _listeners = new List<ILogListener>();
         private static readonly Dictionary<Type, ILog> _loggers = new Dictionary<Type, ILog>();
 
-        public static ILog GetCurrentClassLogger()
-        {
-            var type = new StackFrame(1, false).GetMethod()?.DeclaringType;
-            return GetLogger(type ?? typeof(LogManager));
-        }
-
         public static ILog GetLogger(Type type)
         {
             lock (_loggers)
@@ -83,14 +76,6 @@ namespace Catel.Logging
             lock (_listeners)
             {
                 _listeners.Add(listener);
-            }
-        }
-
-        public static void ClearListeners()
-        {
-            lock (_listeners)
-            {
-                _listeners.Clear();
             }
         }
 
@@ -115,33 +100,8 @@ namespace Catel.Logging
 
         public static void Debug(this ILog log, Exception exception, string messageFormat = null, params object[] args) => log.WriteWithData(Format(exception, messageFormat, args), null, LogEvent.Debug);
 
-        public static void Info(this ILog log, string messageFormat, params object[] args) => log.WriteWithData(Format(messageFormat, args), null, LogEvent.Info);
-
-        public static void Info(this ILog log, Exception exception, string messageFormat = null, params object[] args) => log.WriteWithData(Format(exception, messageFormat, args), null, LogEvent.Info);
-
         public static void Warning(this ILog log, string messageFormat, params object[] args) => log.WriteWithData(Format(messageFormat, args), null, LogEvent.Warning);
 
         public static void Warning(this ILog log, Exception exception, string messageFormat = null, params object[] args) => log.WriteWithData(Format(exception, messageFormat, args), null, LogEvent.Warning);
-
-        public static void Error(this ILog log, string messageFormat, params object[] args) => log.WriteWithData(Format(messageFormat, args), null, LogEvent.Error);
-
-        public static void Error(this ILog log, Exception exception, string messageFormat = null, params object[] args) => log.WriteWithData(Format(exception, messageFormat, args), null, LogEvent.Error);
-
-        /// <summary>Logs the message as an error and returns a new exception of the given type carrying it.</summary>
-        public static TException ErrorAndCreateException<TException>(this ILog log, string messageFormat, params object[] args)
-            where TException : Exception
-        {
-            var message = Format(messageFormat, args);
-            log.Error(message);
-            return (TException)Activator.CreateInstance(typeof(TException), message);
-        }
-
-        public static TException ErrorAndCreateException<TException>(this ILog log, Func<string, TException> createException, string messageFormat, params object[] args)
-            where TException : Exception
-        {
-            var message = Format(messageFormat, args);
-            log.Error(message);
-            return createException(message);
-        }
     }
 }

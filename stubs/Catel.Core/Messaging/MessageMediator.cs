@@ -23,8 +23,6 @@ namespace Catel.Messaging
         private readonly object _lock = new object();
         private readonly List<Registration> _registrations = new List<Registration>();
 
-        public static IMessageMediator Default { get; } = new MessageMediator();
-
         public bool Register<TMessage>(object recipient, Action<TMessage> handler, object tag = null)
         {
             Argument.IsNotNull("handler", handler);

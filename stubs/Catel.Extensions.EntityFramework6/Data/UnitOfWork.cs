@@ -30,12 +30,9 @@ namespace Catel.Data
             }
 
             DbContext = dbContext;
-            Tag = tag;
         }
 
         public TDbContext DbContext { get; }
-
-        public string Tag { get; }
 
         /// <summary>
         /// Creates the repository registered for <typeparamref name="TEntityRepository"/>, bound to this unit's context.

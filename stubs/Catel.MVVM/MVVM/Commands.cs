@@ -14,8 +14,6 @@ namespace Catel.MVVM
 {
     public interface ICatelCommand : ICommand
     {
-        object Tag { get; }
-
         void RaiseCanExecuteChanged();
     }
 
@@ -26,10 +24,7 @@ namespace Catel.MVVM
         protected CommandBase(Func<TParameter, bool> canExecute, object tag)
         {
             _canExecute = canExecute;
-            Tag = tag;
         }
-
-        public object Tag { get; }
 
         public event EventHandler CanExecuteChanged;
 

@@ -30,11 +30,8 @@ namespace Catel.MVVM
     {
         public ViewModelClosedEventArgs(IViewModel viewModel, bool? result)
         {
-            ViewModel = viewModel;
             Result = result;
         }
-
-        public IViewModel ViewModel { get; }
 
         public bool? Result { get; }
     }

@@ -208,7 +208,7 @@ namespace Catel.MVVM
             ValidateBusinessRules(businessRuleResults);
             _businessRuleValidationResults.Clear();
             _businessRuleValidationResults.AddRange(businessRuleResults);
-            OnValidated(new ValidationContext(results, businessRuleResults));
+            OnValidated(new ValidationContext());
             return !HasErrors;
         }
 
@@ -365,7 +365,7 @@ namespace Catel.MVVM
                 {
                     mapping.Property.SetValue(this, value);
                 }
-                else if (IsPropertyRegistered(mapping.Property.Name))
+                else if (IsPropertyRegistered(mapping.Property.Name) && !GetPropertyData(mapping.Property.Name).IsCalculatedProperty)
                 {
                     SetValue(mapping.Property.Name, value);
                 }

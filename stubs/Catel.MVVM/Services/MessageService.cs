@@ -21,9 +21,7 @@ namespace Catel.Services
     public enum MessageButton
     {
         OK,
-        OKCancel,
-        YesNo,
-        YesNoCancel
+        YesNo
     }
 
     public enum MessageImage

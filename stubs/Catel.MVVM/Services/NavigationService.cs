@@ -1,9 +1,6 @@
 // Small working replacement for Catel.MVVM, written from the callers (030's QuareZoBootstrapper): closing the
-// application, showing a dialog for a view-model type, bringing a window to the front.
-using System.Threading.Tasks;
+// application, bringing a window to the front.
 using System.Windows;
-using Catel.IoC;
-using Catel.MVVM;
 
 namespace Catel.Services
 {
@@ -18,18 +15,6 @@ namespace Catel.Services
         public void CloseApplication()
         {
             Application.Current?.Shutdown();
-        }
-    }
-
-    public static class UIVisualizerServiceExtensions
-    {
-        /// <summary>Creates <typeparamref name="TViewModel"/> (constructor arguments from the service locator) and shows it modally.</summary>
-        public static Task<bool?> ShowDialogAsync<TViewModel>(this IUIVisualizerService uiVisualizerService)
-            where TViewModel : IViewModel
-        {
-            Argument.IsNotNull("uiVisualizerService", uiVisualizerService);
-            var viewModel = TypeFactory.Default.CreateInstanceWithParametersAndAutoCompletion<TViewModel>();
-            return uiVisualizerService.ShowDialogAsync(viewModel);
         }
     }
 }

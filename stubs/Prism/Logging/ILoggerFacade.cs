@@ -7,15 +7,12 @@ namespace Prism.Logging
     {
         Debug,
         Exception,
-        Info,
         Warn
     }
 
     /// <summary>Importance of a log entry.</summary>
     public enum Priority
     {
-        None,
-        High,
         Medium,
         Low
     }

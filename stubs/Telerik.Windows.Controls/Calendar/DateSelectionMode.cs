@@ -6,7 +6,6 @@ namespace Telerik.Windows.Controls.Calendar
     {
         Day,
         Month,
-        Year,
-        Decade
+        Year
     }
 }

@@ -23,8 +23,7 @@ namespace Telerik.Windows.Data
 
     public enum FilterCompositionLogicalOperator
     {
-        And,
-        Or
+        And
     }
 
     public class FilterDescriptor
@@ -99,9 +98,7 @@ namespace Telerik.Windows.Data
                 return true;
             }
 
-            return LogicalOperator == FilterCompositionLogicalOperator.And
-                ? this.All(x => x.SatisfiesFilter(item))
-                : this.Any(x => x.SatisfiesFilter(item));
+            return this.All(x => x.SatisfiesFilter(item));
         }
     }
 

@@ -19,8 +19,6 @@ namespace Catel.Data.Repositories
             _dbContext = dbContext;
         }
 
-        protected DbContext DbContext => _dbContext;
-
         protected DbSet<TEntity> Set => _dbContext.Set<TEntity>();
 
         public virtual void Add(TEntity entity)

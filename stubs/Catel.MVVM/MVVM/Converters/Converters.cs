@@ -45,8 +45,6 @@ namespace Catel.MVVM
 {
     public interface IViewModelToModelConverter
     {
-        string[] PropertyNames { get; }
-
         bool CanConvert(Type[] types, Type outType, Type viewModelType);
 
         object Convert(object[] values, IViewModel viewModel);
@@ -61,10 +59,7 @@ namespace Catel.MVVM
         protected ViewModelToModelConverterBase(string[] propertyNames)
         {
             Argument.IsNotNull("propertyNames", propertyNames);
-            PropertyNames = propertyNames;
         }
-
-        public string[] PropertyNames { get; }
 
         public abstract bool CanConvert(Type[] types, Type outType, Type viewModelType);
 

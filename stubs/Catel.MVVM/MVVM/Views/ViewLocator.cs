@@ -12,7 +12,6 @@ namespace Catel.MVVM
         /// <summary>The view for <paramref name="viewModelType"/>, or null when none is found.</summary>
         Type ResolveView(Type viewModelType);
 
-        void Register(Type viewModelType, Type viewType);
     }
 
     /// <summary>
