@@ -43,7 +43,7 @@ namespace Torlenex.Projects.JtlWorkflow.Connector
         {
             // Name, job and group must match the QualificationData on WorkflowCheckAddin and the
             // identities used on the settings screen.
-            yield return new JobIdentity("QuareZo JTLWawi Workflow Check", "CheckJob", "JtlWawiWorkflowCheck", null);
+            yield return new JobIdentity("QuareZo JTLWawi Workflow Check", "CheckJob", "JtlWawiWorkflowCheck", null, jobType: JobType.Scheduler);
         }
     }
 }

@@ -15,6 +15,7 @@ namespace Torlenex.Projects.InterCompanyExchange
     /// <summary>
     /// Scheduler metadata binds this job to the ArticleDataSync license feature.
     /// </summary>
+    [AddIn("Inter Company Exchange - Article Data Sync")]
     [QualificationData("Restart", "true")]
     [QualificationData("LicenseIdentifier", ArticleDataExchangeLicenseId)]
     [QualificationData("LicenseProductId", LicenseId)]

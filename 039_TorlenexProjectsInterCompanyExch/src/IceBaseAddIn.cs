@@ -78,6 +78,7 @@ namespace Torlenex.Projects.InterCompanyExchange
             yield return new JobIdentity("Inter Company Exchanger - Stock Sync", "StockSync", "InterCompanyExchanger", jobType: JobType.Scheduler);
             yield return new JobIdentity("Inter Company Exchanger - Price Sync", "PriceSync", "InterCompanyExchanger", jobType: JobType.Scheduler);
             yield return new JobIdentity("Inter Company Exchanger - Article Data Sync", "ArticleDataJob", "InterCompanyExchanger", jobType: JobType.Scheduler);
+            yield return new JobIdentity("Inter Company Exchanger - Collective Invoice", "CollectiveInvoiceJob", "InterCompanyExchanger", jobType: JobType.Scheduler);
         }
     }
 }

@@ -17,6 +17,7 @@ namespace Torlenex.Projects.InterCompanyExchange
     /// Scheduler metadata binds this job to the CollectiveInvoice license feature and the
     /// InterCompanyExchanger job group.
     /// </summary>
+    [AddIn("Inter Company Exchange - Collective Invoice")]
     [QualificationData("Restart", "true")]
     [QualificationData("LicenseIdentifier", CollectiveInvoiceLicenseFeatureCode)]
     [QualificationData("LicenseProductId", LicenseId)]

@@ -15,6 +15,7 @@ namespace Torlenex.Projects.InterCompanyExchange
     /// <summary>
     /// Scheduler metadata binds this job to the Retouren license feature.
     /// </summary>
+    [AddIn("Inter Company Exchange - Retouren Sync")]
     [QualificationData("Restart", "true")]
     [QualificationData("LicenseIdentifier", RetourenLicenseId)]
     [QualificationData("LicenseProductId", LicenseId)]

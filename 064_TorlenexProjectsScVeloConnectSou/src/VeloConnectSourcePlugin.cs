@@ -26,6 +26,7 @@ namespace Torlenex.Projects.ScVeloConnectSource
         public VeloConnectSourcePlugin()
         {
             RegisterService<ISalesProductSourceService, VeloConnectSourceService>();
+            RegisterService<ISalesProductFetchSourceService, VeloConnectSourceService>();
             RegisterService<ISupplierProductSourceService, VeloConnectSourceService>();
             RegisterService<ISupplierProductFetchSourceService, VeloConnectSourceService>();
 

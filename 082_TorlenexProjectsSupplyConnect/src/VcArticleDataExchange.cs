@@ -238,7 +238,7 @@ namespace Torlenex.Projects.SupplyConnect
                                 IList<SalesProduct> articles;
                                 ISourceService sourceService;
 
-                                // Sync and SyncSplitted share one path. Each Process method checks
+                                // Sync and WholeRepositoryDataSync share one path. Each Process method checks
                                 // the mode again and throws if called with a mode it does not
                                 // handle.
                                 switch (supplier.CatalogExchangeOperationMode)
@@ -254,7 +254,7 @@ namespace Torlenex.Projects.SupplyConnect
                                         break;
 
                                     case ExchangeOperationMode.DataSync:
-                                    case ExchangeOperationMode.SyncSplitted:
+                                    case ExchangeOperationMode.WholeRepositoryDataSync:
                                         articles = this.ProcessSync(
                                             supplier,
                                             calculationService,
@@ -447,9 +447,9 @@ namespace Torlenex.Projects.SupplyConnect
                 throw new ArgumentNullException(nameof(supplier));
             }
 
-            // This method is only for Sync and SyncSplitted; Fetch uses ProcessFetch.
+            // This method is only for Sync and WholeRepositoryDataSync; Fetch uses ProcessFetch.
             if (supplier.CatalogExchangeOperationMode != ExchangeOperationMode.DataSync
-                && supplier.CatalogExchangeOperationMode != ExchangeOperationMode.SyncSplitted)
+                && supplier.CatalogExchangeOperationMode != ExchangeOperationMode.WholeRepositoryDataSync)
             {
                 throw new ArgumentException(Resources.VcSupplierArticleDataExchange_ProcessCatalogFetch_Falscher_Abruf_Modus, nameof(supplier.CatalogExchangeOperationMode));
             }

@@ -244,7 +244,7 @@ namespace Torlenex.Projects.SupplyConnect
 		private SupplierProduct[] ProcessSupplierSync(SupplierModel supplier, ICalculationService calculationService, ILieferant jtlSupplier, IStorageLogSession logSession, ISupplyConnectorSourcePlugin sourcePlugin, out ISourceService sourceService)
 		{
 			if (supplier == null) throw new ArgumentNullException(nameof(supplier));
-			if (supplier.StockExchangeOperationMode != ExchangeOperationMode.DataSync && supplier.StockExchangeOperationMode != ExchangeOperationMode.SyncAndSend) throw new ArgumentException(Resources.VcSupplierArticleDataExchange_ProcessSupplierFetch_Falscher_Abruf_Modus, nameof(SupplierModel.StockExchangeOperationMode));
+			if (supplier.StockExchangeOperationMode != ExchangeOperationMode.DataSync && supplier.StockExchangeOperationMode != ExchangeOperationMode.WholeRepositoryDataSync) throw new ArgumentException(Resources.VcSupplierArticleDataExchange_ProcessSupplierFetch_Falscher_Abruf_Modus, nameof(SupplierModel.StockExchangeOperationMode));
 
 			var supplierProductSourceService = supplier.GetDependencyResolver().TryResolve<ISupplierProductFetchSourceService>(supplier.Id);
 			sourceService = supplierProductSourceService;
@@ -276,7 +276,7 @@ namespace Torlenex.Projects.SupplyConnect
 
 				using (var wawiContext = wawiDbService.GetElementByTenant<IProductService>(this.Tenant))
 				{
-					// Without a Sync restriction (SyncAndSend) every active supplier article is
+					// Without a Sync restriction (WholeRepositoryDataSync) every active supplier article is
 					// read; in Sync mode the filter narrows to the matched Wawi supplier unless
 					// the plugin supports several suppliers.
 					var filter = (Expression<Func<ILieferArtikel, bool>>)(x => x.Artikel.Aktiv);
@@ -532,7 +532,7 @@ namespace Torlenex.Projects.SupplyConnect
 									vendorArticles = this.ProcessSupplierFetch(supplier, calculationService, jtlSupplier, logSession, sourcePlugin, out sourceService);
 									break;
 								case ExchangeOperationMode.DataSync:
-								case ExchangeOperationMode.SyncAndSend:
+								case ExchangeOperationMode.WholeRepositoryDataSync:
 									vendorArticles = this.ProcessSupplierSync(supplier, calculationService, jtlSupplier, logSession, sourcePlugin, out sourceService);
 									break;
 

@@ -4,7 +4,7 @@ using Torlenex.Projects.SupplyConnect.Properties;
 namespace Torlenex.Projects.SupplyConnect.Data
 {
     /// <summary>
-    /// Byte-backed and unnumbered, so values are 0 to 7 by position; stored values shift if members
+    /// Byte-backed and unnumbered, so values are 0 to 3 by position; stored values shift if members
     /// are reordered or inserted.
     /// </summary>
     public enum ExchangeOperationMode : byte
@@ -38,10 +38,6 @@ namespace Torlenex.Projects.SupplyConnect.Data
             Name = nameof(Resources.VSupplyConnect_ExchangeOperationMode_WholeRepositoryDataSync_Name),
             Description = nameof(Resources.VSupplyConnect_ExchangeOperationMode_WholeRepositoryDataSync_Description)
         )]
-        WholeRepositoryDataSync,
-        QuickSync,
-        AutomaticStockSync,
-        SyncSplitted,
-        SyncAndSend
+        WholeRepositoryDataSync
     }
 }

@@ -27,7 +27,7 @@ namespace Torlenex.Projects.ScVeloConnectSource.Services
     /// Imports one supplier's catalogue into sales products. InitializeSessionAsync must finish
     /// before Fetch, because Fetch reads the session and product context it creates.
     /// </summary>
-    internal class VeloConnectSalesProductSession : SalesProductBaseSession
+    internal class VeloConnectSalesProductSession : SalesProductBaseSession, ISalesProductFetchSession
     {
         private static readonly ILog logger = LogManager.GetLogger(typeof (VeloConnectSalesProductSession));
         private readonly string _classificationSchemeId;
@@ -142,6 +142,51 @@ namespace Torlenex.Projects.ScVeloConnectSource.Services
                 yield return articleItem;
             }
             logger.InfoFormat("{0}) Artikel abgerufen", Service.Supplier.Name);
+        }
+
+        /// <summary>
+        /// Looks each known product up at the supplier: by the supplier's product number, then EAN,
+        /// name, UPC and ASIN. The first identifier with exactly one hit gives the article, which
+        /// keeps the known product's id and number; a product without such a hit is skipped.
+        /// </summary>
+        public IEnumerable<ISalesProductItem> Fetch(IEnumerable<SalesProduct> existingProducts)
+        {
+            var recommendedPrices = _session.RecommendedRetailPriceNet;
+            foreach (var product in existingProducts)
+            {
+                var supplierProductNumber = product.SupplierProducts
+                    .FirstOrDefault(x => x.ProductIdentifier.SupplierId == (May<int>)_supplierId)?.SupplierProductNumber ?? May<string>.NoValue;
+                var detail = new[] { supplierProductNumber, product.ProductIdentifier.Ean, product.ProductName, product.ProductIdentifier.Upc, product.ProductIdentifier.Asin }
+                    .Select(x => x.ElseDefault())
+                    .Where(x => !string.IsNullOrWhiteSpace(x))
+                    .Select(FindSingleProduct)
+                    .FirstOrDefault(x => x != null);
+                var article = detail == null ? null : CreateArticle(detail, recommendedPrices);
+                if (article == null)
+                    continue;
+                article.Product.ProductIdentifier.ProductId = product.ProductIdentifier.ProductId;
+                article.Product.ProductIdentifier.ProductNumber = product.ProductIdentifier.ProductNumber;
+                yield return article;
+            }
+            logger.InfoFormat("{0}) Artikel abgerufen", Service.Supplier.Name);
+        }
+
+        private ItemDetail FindSingleProduct(string identifier)
+        {
+            try
+            {
+                using (var context = _session.FindProducts(identifier))
+                {
+                    var items = context.GetAllItemsDetails(_pageSize).Take(2).ToArray();
+                    return items.Length == 1 ? items[0] : null;
+                }
+            }
+            catch (Exception ex)
+            {
+                Service.LogSession.LogError("Fehler bei der Produktsuche", ex);
+                logger.ErrorFormat("Fehler bei der Produktsuche. Message : {0}", ex, ex.Message);
+                return null;
+            }
         }
 
         private ISalesProductItem CreateArticle(ItemDetail detail, bool recommendedRetailPriceNet)

@@ -246,7 +246,7 @@ namespace Torlenex.Projects.SupplyConnect.SupplierTab.ViewModels
 				if ((sessionHelper.CanSearchProducts.GetValueOrDefault() && !sessionHelper.CanFetchProductCatalog.GetValueOrDefault())
 				    || !sessionHelper.SupportedFeatures.Contains(SupplyConnectFeature.CatalogData))
 				{
-					var exchangeOperationMode = available.ElementFor(ExchangeOperationMode.QuickSync);
+					var exchangeOperationMode = available.ElementFor(ExchangeOperationMode.DataFetch);
 					if (exchangeOperationMode != null)
 						available.Remove(exchangeOperationMode);
 				}
@@ -286,7 +286,7 @@ namespace Torlenex.Projects.SupplyConnect.SupplierTab.ViewModels
 				if ((sessionHelper.CanSearchProducts.GetValueOrDefault() && !sessionHelper.CanFetchProductCatalog.GetValueOrDefault())
 				    || !sessionHelper.SupportedFeatures.Contains(SupplyConnectFeature.QuickSync))
 				{
-					var exchangeOperationMode = available.ElementFor(ExchangeOperationMode.QuickSync);
+					var exchangeOperationMode = available.ElementFor(ExchangeOperationMode.DataFetch);
 					if (exchangeOperationMode != null)
 						available.Remove(exchangeOperationMode);
 				}
@@ -298,7 +298,7 @@ namespace Torlenex.Projects.SupplyConnect.SupplierTab.ViewModels
 					if (exchangeOperationMode != null)
 						available.Remove(exchangeOperationMode);
 
-					exchangeOperationMode = available.ElementFor(ExchangeOperationMode.AutomaticStockSync);
+					exchangeOperationMode = available.ElementFor(ExchangeOperationMode.DataSync);
 					if (exchangeOperationMode != null)
 						available.Remove(exchangeOperationMode);
 				}

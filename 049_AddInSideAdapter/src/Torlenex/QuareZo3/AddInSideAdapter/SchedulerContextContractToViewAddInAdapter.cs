@@ -1,5 +1,6 @@
 using System;
 using System.AddIn.Pipeline;
+using System.Globalization;
 using System.IO;
 using System.Runtime.Remoting;
 using System.Runtime.Serialization.Formatters.Binary;
@@ -62,7 +63,8 @@ namespace Torlenex.QuareZo3.AddInSideAdapter
             using (var ms = new MemoryStream(bytes))
             {
                 var formatter = new BinaryFormatter();
-                return (TType) formatter.Deserialize(ms);
+                var value = formatter.Deserialize(ms);
+                return value is TType ? (TType) value : (TType) Convert.ChangeType(value, typeof(TType), CultureInfo.InvariantCulture);
             }
         }
     }
