@@ -150,6 +150,7 @@ namespace Torlenex.Projects.TriggerSystem
                 new AddInTypeDescription(typeof(SchedulerJobHostView), Active, Deactive),
                 new AddInTypeDescription(typeof(InitJobHostView), Active, Deactive),
                 new AddInTypeDescription(typeof(StaticServiceHostView), Active, Deactive),
+                new AddInTypeDescription(typeof(WorkflowJobHostView), Active, Deactive),
                 new AddInTypeDescription(typeof(global::QuareZo.Plugin.HostView.PluginJobHostView), Active, Deactive)
             };
 

@@ -56,7 +56,8 @@ namespace Torlenex.AddinManager
         }
 
         /// <summary>
-        /// Creates an instance of the add-in as <typeparamref name="T"/>. A singleton add-in gives its
+        /// Creates an instance of the add-in as <typeparamref name="T"/>. A singleton add-in (its token's
+        /// qualification data names it one; the descriptor alone defaults to singleton) gives its
         /// running instance while it has one.
         /// </summary>
         /// <param name="tag">Names who uses the instance (shown in <see cref="DumpInstanceInformation"/>).</param>
@@ -67,7 +68,7 @@ namespace Torlenex.AddinManager
 
             lock (_instances)
             {
-                if (ActivationDescriptor != null && ActivationDescriptor.Singleton)
+                if (ActivationDescriptor != null && ActivationDescriptor.Singleton && Token.QualificationData.Keys.Any(x => x.ToLower() == "singleton"))
                 {
                     var running = _instances.FirstOrDefault(x => x.Key is T);
                     if (running.Key != null)

@@ -43,7 +43,8 @@ namespace RaygunErrorReportingPlugin.Tests
 
             var sent = Assert.Single(RaygunClient.SentMessages);
             Assert.Equal("RaygunErrorReportingService", service.GetType().Name);
-            Assert.True(sent.InBackground);
+            // Core's module registers the Utils error-reporting configuration, which reports synchronously until WorkAsync is set.
+            Assert.False(sent.InBackground);
             Assert.Equal(typeof(InvalidOperationException).FullName, sent.Message.Details.Error.ClassName);
             Assert.Equal(new[] { "job" }, sent.Message.Details.Tags);
             Assert.Equal(42, sent.Message.Details.UserCustomData["Order"]);

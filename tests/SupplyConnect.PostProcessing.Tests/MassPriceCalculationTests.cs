@@ -24,7 +24,9 @@ namespace SupplyConnect.PostProcessing.Tests
 
         static MassPriceCalculationTests()
         {
-            ServiceLocator.Default.UseQuareZoCore();
+            // Core's module initializer registers the core services, as on the host's first use of Core (run here
+            // before any other Core code: Mono runs it lazily, and two test classes racing into Core would deadlock).
+            System.Runtime.CompilerServices.RuntimeHelpers.RunModuleConstructor(typeof(CoreModule).Module.ModuleHandle);
         }
 
         [Fact]

@@ -25,7 +25,9 @@ namespace SupplyConnect.PostProcessing.Tests
     {
         static PostProcessingTests()
         {
-            ServiceLocator.Default.UseQuareZoCore();
+            // Core's module initializer registers the core services, as on the host's first use of Core (run here
+            // before any other Core code: Mono runs it lazily, and two test classes racing into Core would deadlock).
+            System.Runtime.CompilerServices.RuntimeHelpers.RunModuleConstructor(typeof(CoreModule).Module.ModuleHandle);
         }
 
         private static IStorageLogSession Log => new Mock<IStorageLogSession>().Object;

@@ -19,6 +19,7 @@ namespace Torlenex.Core.Tests
         public static readonly List<string> Started = new List<string>();
         public static readonly List<string> Stopped = new List<string>();
         public static readonly Dictionary<string, bool> Incompatible = new Dictionary<string, bool>();
+        public static readonly Dictionary<string, IApplicationContext> Contexts = new Dictionary<string, IApplicationContext>();
         public static readonly Guid TestGroup = Guid.Parse("6C1D5C4E-0E8A-4C5B-9D55-2F1A6E0B9A01");
 
         public override Guid Group => TestGroup;
@@ -27,6 +28,7 @@ namespace Torlenex.Core.Tests
         {
             Started.Add(GetType().Name);
             Incompatible[GetType().Name] = pluginContainer.IsIncompatible;
+            Contexts[GetType().Name] = pluginContainer.ApplicationContext;
             return Task.CompletedTask;
         }
 
@@ -68,6 +70,15 @@ namespace Torlenex.Core.Tests
         public override IEnumerable<PluginDependencyIdentifier> Dependencies => new[] { new PluginDependencyIdentifier(Guid.Parse("11111111-0000-0000-0000-0000000000FF"), TestGroup) };
     }
 
+    [Export(typeof(ICorePlugin))]
+    public class AlreadyRunningPlugin : RecordingCorePlugin
+    {
+        public override Guid Identity => Guid.Parse("11111111-0000-0000-0000-000000000005");
+
+        protected override Task InitializePluginInternalAsync(IServiceLocator serviceLocator, IPluginContainer pluginContainer, CancellationToken cancellationToken)
+            => throw new Torlenex.Core.Services.ApplicationAlwaysRunningException("läuft bereits");
+    }
+
     // Stand-in for the host's MEF service (the real one scans plug-in folders): exports of the given types.
     internal class HostMefModuleService : Catel.Services.ServiceBase, IMefModuleService
     {
@@ -89,9 +100,9 @@ namespace Torlenex.Core.Tests
         [Fact]
         public async Task Core_plugins_start_by_priority_then_dependencies_and_stop_in_reverse()
         {
+            // The sorter comes from Core's module initializer, as in the host.
             var locator = ServiceLocator.Default;
             locator.RegisterInstance<IMefModuleService>(new HostMefModuleService(typeof(LowPriorityPlugin), typeof(HighPriorityPlugin), typeof(DependentPlugin), typeof(MissingDependencyPlugin)));
-            locator.RegisterType<IPluginSorterService, PluginSorterServiceImpl>();
             var progress = new List<decimal>();
 
             var service = new CorePluginIntializerService();
@@ -102,10 +113,22 @@ namespace Torlenex.Core.Tests
             Assert.Equal(new[] { nameof(HighPriorityPlugin), nameof(LowPriorityPlugin), nameof(DependentPlugin) }, RecordingCorePlugin.Started);
             Assert.True(RecordingCorePlugin.Incompatible[nameof(HighPriorityPlugin)]);
             Assert.False(RecordingCorePlugin.Incompatible[nameof(LowPriorityPlugin)]);
+            // Started without a context (as the add-ins start them), the plugins get the default one.
+            Assert.Same(ApplicationContext.DefaultApplicationContext, RecordingCorePlugin.Contexts[nameof(DependentPlugin)]);
             Assert.Equal(100m, progress.Last());
 
             await service.Shutdown();
             Assert.Equal(new[] { nameof(DependentPlugin), nameof(LowPriorityPlugin), nameof(HighPriorityPlugin) }, RecordingCorePlugin.Stopped);
+        }
+
+        [Fact]
+        public async Task An_already_running_application_ends_the_start_for_the_host()
+        {
+            var locator = ServiceLocator.Default;
+            locator.RegisterInstance<IMefModuleService>(new HostMefModuleService(typeof(AlreadyRunningPlugin)));
+
+            await Assert.ThrowsAsync<Torlenex.Core.Services.ApplicationAlwaysRunningException>(
+                () => new CorePluginIntializerService().Initialize(locator, (p, name) => { }, new Dictionary<ICorePlugin, IList<string>>(), ApplicationContext.ServiceApplicationContext));
         }
 
         [Fact]

@@ -105,15 +105,18 @@ namespace Torlenex.Core.Plugin
     pluginStopwatch.Start();
 
     // A plugin whose compatible versions exclude this version is still started, told so by its container.
-    IPluginContainer container = new CorePluginContainer(applicationContext, !plugin.CompatiblityVersions.Satisfies((XSemVersion)AssemblyHelper.AssemblyInformationalVersion(typeof(ICorePlugin).Assembly, false)));
+    // Without a context (an add-in's domain) the plugins get the default one.
+    IPluginContainer container = new CorePluginContainer(applicationContext ?? ApplicationContext.DefaultApplicationContext, !plugin.CompatiblityVersions.Satisfies((XSemVersion)AssemblyHelper.AssemblyInformationalVersion(typeof(ICorePlugin).Assembly, false)));
 
     try
     {
+     // The plugin's language sources are registered before it starts, as the desktop loader does.
+     await plugin.InitializeLanguagesAsync(serviceLocator.ResolveType<Catel.Services.ILanguageService>().RegisterLanguageSource, CancellationToken.None);
      // An exception from one plugin is only logged and startup goes on with the next, so later
-     // plugins may run without a dependency that failed.
+     // plugins may run without a dependency that failed; an already running application ends the start.
      await plugin.InitializePluginAsync(serviceLocator, container, CancellationToken.None);
     }
-    catch (Exception ex)
+    catch (Exception ex) when (!(ex is Services.ApplicationAlwaysRunningException))
     {
      Logger.ErrorFormat("Fehler beim initialisieren des Plugins {0} : {1}", ex, plugin.Identity, plugin.Name);
     }

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel.Composition.Hosting;
 using System.IO;
 using System.Linq;
+using Catel.IoC;
 using Catel.Services;
 using Common.Logging;
 using Torlenex.Utils.PluginSystem.Impl;
@@ -29,8 +30,8 @@ namespace Torlenex.Utils.Service.Implementation
 
         private static ILog Logger => LogManager.GetLogger(typeof(MefModuleService));
 
-        /// <summary>The folder the relative plug-in folders are taken from.</summary>
-        protected virtual string BasePath => AppDomain.CurrentDomain.BaseDirectory;
+        /// <summary>The folder the relative plug-in folders are taken from: the program's folder, also inside an add-in's domain.</summary>
+        protected virtual string BasePath => this.GetDependencyResolver().Resolve<IPathService>().BaseProgramPath;
 
         public void Initialize(params string[] paths) => Initialize(false, paths);
 
