@@ -28,8 +28,6 @@ namespace Catel.Services
 
     public interface IUIVisualizerService
     {
-        void Register(Type viewModelType, Type windowType);
-
         bool? Show(IViewModel viewModel, EventHandler<UICompletedEventArgs> completedProc = null);
 
         Task<bool?> ShowAsync(IViewModel viewModel, EventHandler<UICompletedEventArgs> completedProc = null);
@@ -43,7 +41,7 @@ namespace Catel.Services
     {
         private readonly Dictionary<Type, Type> _windows = new Dictionary<Type, Type>();
 
-        public void Register(Type viewModelType, Type windowType)
+        private void Register(Type viewModelType, Type windowType)
         {
             Argument.IsNotNull("viewModelType", viewModelType);
             Argument.IsNotNull("windowType", windowType);

@@ -31,8 +31,7 @@ namespace Catel.Windows
     public enum InfoBarMessageControlGenerationMode
     {
         None,
-        Inline,
-        Overlay
+        Inline
     }
 
     public class DataWindow : Window
