@@ -1,4 +1,3 @@
-using Catel.IoC;
 using Common.Logging;
 using JetBrains.Annotations;
 using Torlenex.Projects.SupplyConnect.Data;
@@ -19,5 +18,5 @@ internal class VeloConnectSourceService([NotNull] SupplierModel supplier, [NotNu
     private static readonly ILog logger = LogManager.GetLogger(typeof(VeloConnectSourceService));
 
     ISalesProductFetchSession ISalesProductFetchSourceService.FetchProducts(ICalculationService calculationService, IAvailabilityRepository availabilityRepository)
-        => (VeloConnectSalesProductSession)this.GetTypeFactory().CreateInstanceWithParametersAndAutoCompletion(typeof(VeloConnectSalesProductSession), this, calculationService, availabilityRepository);
+        => (VeloConnectSalesProductSession)((ISalesProductSourceService)this).FetchProducts(calculationService, availabilityRepository);
 }
