@@ -21,9 +21,6 @@ using Torlenex.Utils.Service;
 using Torlenex.Utils.Versioning;
 using Xunit;
 
-// The plug-ins resolve their services through ServiceLocator.Default, which the tests therefore share.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace QuareZo.ShellPlugins.Tests
 {
     public class ShellPluginsTests

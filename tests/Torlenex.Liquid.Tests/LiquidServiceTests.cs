@@ -8,9 +8,6 @@ using DotLiquid.Exceptions;
 using Torlenex.Liquid;
 using Xunit;
 
-// DotLiquid keeps filters, tags and the naming convention in static state.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace Torlenex.Liquid.Tests
 {
     public class Kunde
