@@ -11,6 +11,7 @@ namespace System.Runtime.CompilerServices
 
 /// <summary>
 /// Runs <see cref="ModuleInitializer.Initialize"/> when the assembly loads (before any of its types is used), as Fody ModuleInit did.
+/// Each project whose part has a ModuleInitializer compiles this file.
 /// </summary>
 internal static class ModuleInitializerHook
 {
