@@ -54,7 +54,7 @@ namespace Catel.Services
             var result = MessageResult.None;
             DispatcherHelper.Invoke(() =>
             {
-                var boxResult = MessageBox.Show(message ?? string.Empty, caption ?? string.Empty, (MessageBoxButton)(int)button, ToImage(icon));
+                var boxResult = MessageBox.Show(message ?? string.Empty, caption ?? string.Empty, (MessageBoxButton)Enum.Parse(typeof(MessageBoxButton), button.ToString()), ToImage(icon));
                 result = ToResult(boxResult);
             });
 
