@@ -16,5 +16,11 @@ namespace Torlenex.QuareZo.Database.Views
             // Loads the XAML markup; bindings to DatabaseViewModel resolve only after this call.
             InitializeComponent();
         }
+
+        /// <summary>A password box has no bindable password: each change is handed to the view model.</summary>
+        private void OnPasswordChanged(object sender, System.Windows.RoutedEventArgs e)
+        {
+            ((ViewModels.DatabaseViewModel)ViewModel).Password = PasswordBox.Password;
+        }
     }
 }
