@@ -2,6 +2,7 @@ namespace Torlenex.QuareZo.VicShell.Services
 {
     using System;
     using System.IO;
+    using System.Linq;
     using System.Windows.Input;
     using System.Windows.Media;
     using System.Windows.Media.Imaging;
@@ -83,6 +84,8 @@ namespace Torlenex.QuareZo.VicShell.Services
             MenuItem.GestureKey = key;
             MenuItem.GestureModifiers = modifier;
             MenuItem.InputGestureText = gestureTip;
+            // The key runs the entry's command wherever the focus is in the shell window.
+            _dispatcherService.BeginInvokeIfRequired(() => System.Windows.Application.Current?.Windows.OfType<Views.DesktopMainWindow>().FirstOrDefault()?.InputBindings.Add(new KeyBinding(MenuItem.Command, key, modifier)));
             return this;
         }
 
