@@ -82,7 +82,7 @@ namespace Catel.Services
                     window.DataContext = viewModel;
                 }
 
-                var owner = Application.Current?.Windows.OfType<Window>().FirstOrDefault(x => x.IsActive);
+                var owner = Application.Current?.Windows.OfType<Window>().FirstOrDefault(x => x.IsActive && x.WindowState != WindowState.Minimized);
                 if (owner != null && !ReferenceEquals(owner, window))
                 {
                     window.Owner = owner;

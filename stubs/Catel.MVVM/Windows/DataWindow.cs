@@ -81,7 +81,8 @@ namespace Catel.Windows
                 DataContext = viewModel;
             }
 
-            if (setOwnerAndFocus && Application.Current != null && !ReferenceEquals(Application.Current.MainWindow, this) && Application.Current.MainWindow?.IsLoaded == true)
+            if (setOwnerAndFocus && Application.Current != null && !ReferenceEquals(Application.Current.MainWindow, this) && Application.Current.MainWindow?.IsLoaded == true
+                && Application.Current.MainWindow.WindowState != WindowState.Minimized)
             {
                 Owner = Application.Current.MainWindow;
             }
