@@ -7,8 +7,8 @@ namespace Topshelf
 {
     /// <summary>
     /// Collects the service factory, the names, the start timeout and the Windows service options
-    /// (run-as, start mode, recovery). The Windows service options only describe an installation,
-    /// which this platform cannot make; they are shown when install is asked for.
+    /// (run-as, start mode, recovery). On Windows the start mode is installed (run-as is sc.exe's default,
+    /// LocalSystem); elsewhere the options are shown when install is asked for.
     /// </summary>
     public sealed class HostConfigurator
     {
@@ -33,7 +33,14 @@ namespace Topshelf
 
         public void RunAsLocalSystem() => WindowsServiceOptions.Add("runs as LocalSystem");
 
-        public void StartAutomaticallyDelayed() => WindowsServiceOptions.Add("starts automatically (delayed)");
+        /// <summary>The start type sc.exe installs the service with.</summary>
+        internal string StartType { get; private set; } = "auto";
+
+        public void StartAutomaticallyDelayed()
+        {
+            StartType = "delayed-auto";
+            WindowsServiceOptions.Add("starts automatically (delayed)");
+        }
 
         public void EnableServiceRecovery(Action<ServiceRecoveryConfigurator> configure)
         {

@@ -7,8 +7,9 @@ namespace Topshelf
 {
     /// <summary>
     /// Configures the host and carries out the command line: "run" (the default) runs the service in
-    /// the console; "install", "uninstall", "start" and "stop" concern a Windows service, which this
-    /// platform has no control for: they say so and end with <see cref="TopshelfExitCode.WindowsServiceNotAvailable"/>.
+    /// the console, or under the Windows service control manager when that started it; "install", "uninstall",
+    /// "start" and "stop" concern a Windows service: on Windows <see cref="WindowsServiceControl"/> carries them out,
+    /// elsewhere they say that no such control exists and end with <see cref="TopshelfExitCode.WindowsServiceNotAvailable"/>.
     /// Option: -instance:NAME names the instance (HostSettings.InstanceName).
     /// </summary>
     public static class HostFactory
@@ -56,7 +57,17 @@ namespace Topshelf
             switch (command ?? "run")
             {
                 case "run":
+                    if (IsWindows && !Environment.UserInteractive)
+                    {
+                        return WindowsServiceControl.Run(configurator);
+                    }
+
                     return new ConsoleRunHost(settings, configurator.ServiceFactory, configurator.Log).Run();
+                case "install" when IsWindows:
+                case "uninstall" when IsWindows:
+                case "start" when IsWindows:
+                case "stop" when IsWindows:
+                    return WindowsServiceControl.Execute(command, configurator);
                 case "install":
                     configurator.Log.Error(
                         $"The service {settings.ServiceName} ({settings.DisplayName}: {settings.Description}; "
@@ -80,12 +91,15 @@ namespace Topshelf
             }
         }
 
+        /// <summary>Where the Windows service control manager exists.</summary>
+        private static bool IsWindows => Environment.OSVersion.Platform == PlatformID.Win32NT;
+
         private const string NoWindowsServiceControl =
             "no Windows service control exists on this platform. Run the service in the console instead (command run, the default).";
 
         private const string Usage =
             "Commands: run (default: runs the service in this console until Control+C or the end of input), help;"
-            + " install, uninstall, start, stop (Windows service control, not available on this platform)."
+            + " install, uninstall, start, stop (Windows service control, on Windows only)."
             + " Option: -instance:NAME.";
 
         private static TopshelfExitCode InvalidCommandLine(HostConfigurator configurator, string message)

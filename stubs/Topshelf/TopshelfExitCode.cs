@@ -15,5 +15,7 @@ namespace Topshelf
         InvalidCommandLine = 4,
         /// <summary>Install, uninstall, start or stop of a Windows service: not possible on this platform.</summary>
         WindowsServiceNotAvailable = 5,
+        /// <summary>sc.exe or the Windows service control manager refused install, uninstall, start or stop.</summary>
+        ServiceControlRequestFailed = 6,
     }
 }
