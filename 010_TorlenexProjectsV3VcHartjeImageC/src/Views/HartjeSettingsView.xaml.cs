@@ -5,7 +5,7 @@ namespace Torlenex.Projects.V3VcHartjeImageCrawler.Views
     public partial class HartjeSettingsView : UserControl
     {
         /// <summary>
-        /// The view holds no controls; settings come from plug-in properties.
+        /// The cache folder, the only-if-missing switch and the cache count with its clear command.
         /// </summary>
         public HartjeSettingsView()
         {
