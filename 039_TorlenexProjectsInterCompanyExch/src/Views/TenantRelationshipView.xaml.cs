@@ -1,0 +1,10 @@
+namespace Torlenex.Projects.InterCompanyExchange.Views
+{
+    public partial class TenantRelationshipView : Catel.Windows.Controls.UserControl
+    {
+        public TenantRelationshipView()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace Torlenex.Projects.InterCompanyExchange.Views
+{
+    public partial class WelnefenGeneralSettingsView : Catel.Windows.Controls.UserControl
+    {
+        public WelnefenGeneralSettingsView()
+        {
+            InitializeComponent();
+        }
+    }
+}
