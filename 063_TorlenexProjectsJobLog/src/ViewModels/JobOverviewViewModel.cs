@@ -218,6 +218,10 @@ namespace Torlenex.Projects.JobLog.ViewModels
         protected override async Task InitializeAsync()
         {
             await Task.Delay(200);
+            // The grid's view over the job entries, with the selected date filter applied.
+            var view = new QueryableEntityCollectionView<JobEntryView>(((System.Data.Entity.Infrastructure.IObjectContextAdapter)_ctx).ObjectContext, nameof(JobLogContext.JobEntriesView), null);
+            OnFilterDateChanged(view);
+            LogEntriesView = view;
           }
 
 

@@ -15,8 +15,8 @@ namespace Catel.MVVM
     }
 
     /// <summary>
-    /// A.ViewModels.XViewModel is shown by A.Views.XView, A.Views.XWindow or A.Views.X (searched in the view
-    /// model's assembly first); an explicit registration wins.
+    /// A.ViewModels.XViewModel is shown by A.Views.XView, A.Views.XControl, A.Views.XWindow or A.Views.X, A.XViewModel
+    /// by A.XView … or A.Views.XView … (searched in the view model's assembly first); an explicit registration wins.
     /// </summary>
     public class ViewLocator : IViewLocator
     {
@@ -43,14 +43,13 @@ namespace Catel.MVVM
                 }
             }
 
-            var name = (viewModelType.FullName ?? viewModelType.Name).Replace(".ViewModels.", ".Views.");
-            if (name.EndsWith("ViewModel", StringComparison.Ordinal))
-            {
-                name = name.Substring(0, name.Length - "ViewModel".Length);
-            }
+            var fullName = viewModelType.FullName ?? viewModelType.Name;
+            var names = new[] { fullName.Replace(".ViewModels.", ".Views."), viewModelType.Namespace + ".Views." + viewModelType.Name }
+                .Distinct()
+                .Select(x => x.EndsWith("ViewModel", StringComparison.Ordinal) ? x.Substring(0, x.Length - "ViewModel".Length) : x);
 
             var assemblies = new[] { viewModelType.Assembly }.Concat(AppDomain.CurrentDomain.GetAssemblies()).Distinct();
-            foreach (var candidate in new[] { name + "View", name + "Window", name })
+            foreach (var candidate in names.SelectMany(name => new[] { name + "View", name + "Control", name + "Window", name }))
             {
                 var type = assemblies.Select(x => x.GetType(candidate, false)).FirstOrDefault(x => x != null && typeof(FrameworkElement).IsAssignableFrom(x));
                 if (type != null)
