@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.Threading;
 using System.Threading.Tasks;
@@ -14,29 +15,11 @@ namespace Torlenex.Projects.TriggerSystem.Tests
 {
     public class TriggerSystemTests
     {
-        private sealed class FiredListener : IJobListener
-        {
-            public readonly TaskCompletionSource<JobKey> Fired = new TaskCompletionSource<JobKey>();
-
-            public string Name => "TestFired";
-
-            public Task JobToBeExecuted(IJobExecutionContext context, CancellationToken cancellationToken = default) => Task.CompletedTask;
-
-            public Task JobExecutionVetoed(IJobExecutionContext context, CancellationToken cancellationToken = default) => Task.CompletedTask;
-
-            public Task JobWasExecuted(IJobExecutionContext context, JobExecutionException jobException, CancellationToken cancellationToken = default)
-            {
-                if (jobException == null)
-                    Fired.TrySetResult(context.JobDetail.Key);
-                return Task.CompletedTask;
-            }
-        }
-
         [Fact]
-        public async Task Trigger_plugin_registers_the_scheduler_and_a_job_it_schedules_fires()
+        public async Task Service_activator_installs_the_add_in_scheduler_job_with_a_trigger_per_expression_of_its_settings()
         {
             // The real settings service (SettingHelper registers it on load), pointed at this machine and not validated:
-            // the SQL job store setup is skipped, the scheduler is kept in memory.
+            // the SQL job store setup is skipped.
             var locator = ServiceLocator.Default;
             Torlenex.Utils.UtilsModule.UseUtils(locator);
             // The profile file goes to a folder of the test's own, not to the machine's program data.
@@ -50,29 +33,30 @@ namespace Torlenex.Projects.TriggerSystem.Tests
 
             var quartz = locator.ResolveType<IQuartzSchedulingService>();
             Assert.False(quartz.IsInitialized);
-            // No SQL Server here: an in-memory scheduler stands under the name the service is asked for, and the
-            // service hands that one out (Quartz keeps one scheduler per name).
-            var ram = await new Quartz.Impl.StdSchedulerFactory(new NameValueCollection { { "quartz.scheduler.instanceName", "TriggerTest" }, { "quartz.jobStore.type", "Quartz.Simpl.RAMJobStore, Quartz" } }).GetScheduler();
-            var scheduler = quartz.GetScheduler(false, new NameValueCollection { { "quartz.scheduler.instanceName", "TriggerTest" } });
-            Assert.Same(ram, scheduler);
+            Assert.NotNull(locator.ResolveType<ITriggerService>());
+            // No SQL Server here: the service's SQL scheduler is made (not started, its schema unchecked) only for its name,
+            // and an in-memory scheduler stands under that name, which the service then hands out (Quartz keeps one per name).
+            var sql = quartz.GetScheduler(false, new NameValueCollection { { "quartz.jobStore.performSchemaValidation", "false" } });
+            await sql.Shutdown();
+            var ram = await new Quartz.Impl.StdSchedulerFactory(new NameValueCollection { { "quartz.scheduler.instanceName", sql.SchedulerName }, { "quartz.jobStore.type", "Quartz.Simpl.RAMJobStore, Quartz" } }).GetScheduler();
+            // The add-in scheduler switched on with one expression, as the user configuration of the host can hold it.
+            var settings = (System.Configuration.ApplicationSettingsBase)typeof(TriggerPlugin).Assembly.GetType("Torlenex.Projects.TriggerSystem.Properties.Settings").GetProperty("Default").GetValue(null);
+            settings["AddInSchedulerActive"] = true;
+            settings["AddInSchedulerExpressions"] = new List<string> { "0 0 3 * * ?" };
 
-            var listener = new FiredListener();
-            scheduler.ListenerManager.AddJobListener(listener);
-            await scheduler.Start();
+            var activator = new TriggerServerPlugin();
             try
             {
-                Assert.NotNull(locator.ResolveType<ITriggerService>());
-                var trigger = TriggerBuilder.Create().WithIdentity("Now", "Test").StartAt(DateTimeOffset.UtcNow.AddMilliseconds(300)).ForJob("AddInScheduler", "Internal").Build();
-                await scheduler.AddJob(JobBuilder.Create<AddInSchedulerJob>().WithIdentity("AddInScheduler", "Internal").StoreDurably().Build(), true);
-                await scheduler.ScheduleJob(trigger);
+                await activator.InitializePluginAsync(locator, null, CancellationToken.None);
 
-                var fired = await Task.WhenAny(listener.Fired.Task, Task.Delay(TimeSpan.FromSeconds(15)));
-                Assert.Same(listener.Fired.Task, fired);
-                Assert.Equal(new JobKey("AddInScheduler", "Internal"), listener.Fired.Task.Result);
+                var job = new JobKey("AddInScheduler", "Internal");
+                Assert.Equal(typeof(AddInSchedulerJob), (await ram.GetJobDetail(job)).JobType);
+                Assert.Equal("0 0 3 * * ?", ((ICronTrigger)Assert.Single(await ram.GetTriggersOfJob(job))).CronExpressionString);
             }
             finally
             {
-                await quartz.ShutdownAsync();
+                settings["AddInSchedulerActive"] = false;
+                await activator.ShutdownAsync(CancellationToken.None);
             }
         }
 

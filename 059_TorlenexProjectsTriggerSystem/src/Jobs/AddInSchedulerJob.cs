@@ -53,6 +53,8 @@ namespace Torlenex.Projects.TriggerSystem.Jobs
                     return;
                 }
 
+                scheduler.AddJob(job, true).GetAwaiter().GetResult();
+
                 // Each expression becomes its own cron trigger at priority 5; an invalid
                 // expression throws while the triggers are built, before any of them is scheduled.
                 Properties.Settings.Default.AddInSchedulerExpressions.Cast<string>().Select(
@@ -60,9 +62,6 @@ namespace Torlenex.Projects.TriggerSystem.Jobs
                                                                                               .WithCronSchedule(t).ForJob(jobKey).Build()).ForEach(
                                                                                           x =>
                                                                                               {
-                                                                                                  // ScheduleJob(trigger) needs the job to be stored
-                                                                                                  // already, which holds only when the job key is
-                                                                                                  // known to the job store.
                                                                                                   scheduler.ScheduleJob(x).GetAwaiter().GetResult();
                                                                                               });
             }
