@@ -1,106 +1,99 @@
 // Small working replacement for Mindscape.Raygun4Net (not served here), written from its callers in
-// 008_RaygunErrorReportingPlugin: Send and SendInBackground build the report from the exception, tags,
-// custom data and user, and keep it in a static, thread-safe list of sent messages instead of posting it.
+// 008_RaygunErrorReportingPlugin: Send and SendInBackground build the report from the exception, tags, custom data and
+// user, and post it as JSON to the endpoint of RaygunSettings under its application key.
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.Net;
+using System.Text;
+using System.Threading;
 using Mindscape.Raygun4Net.Messages;
+using Newtonsoft.Json;
 
 namespace Mindscape.Raygun4Net
 {
-    /// <summary>Builds error reports and "sends" them into <see cref="SentMessages"/>.</summary>
+    /// <summary>Builds error reports and posts them to Raygun.</summary>
     public class RaygunClient
     {
-        private static readonly object SentLock = new object();
-        private static readonly List<RaygunSentMessage> Sent = new List<RaygunSentMessage>();
-
-        /// <summary>Credentials for the proxy the reports would go through.</summary>
+        /// <summary>Credentials for the proxy the reports go through.</summary>
         public ICredentials ProxyCredentials { get; set; }
 
-        /// <summary>The proxy the reports would go through.</summary>
+        /// <summary>The proxy the reports go through; without one the system's default proxy.</summary>
         public IWebProxy WebProxy { get; set; }
 
-        /// <summary>A snapshot of every report sent in this process so far, oldest first.</summary>
-        public static IReadOnlyList<RaygunSentMessage> SentMessages
-        {
-            get
-            {
-                lock (SentLock)
-                {
-                    return Sent.ToArray();
-                }
-            }
-        }
-
-        /// <summary>Forgets the reports sent so far.</summary>
-        public static void ClearSentMessages()
-        {
-            lock (SentLock)
-            {
-                Sent.Clear();
-            }
-        }
-
-        /// <summary>Builds the report for <paramref name="exception"/> and sends it before returning.</summary>
+        /// <summary>Builds the report for <paramref name="exception"/> and posts it before returning.</summary>
         public void Send(Exception exception, IList<string> tags, IDictionary userCustomData, RaygunIdentifierMessage userInfo)
         {
-            Transmit(BuildMessage(exception, tags, userCustomData, userInfo), false);
+            Post(BuildMessage(exception, tags, userCustomData, userInfo));
         }
 
-        /// <summary>Builds the report at once, as the exception is now, and hands it on for sending without waiting for a reply.</summary>
+        /// <summary>Builds the report at once, as the exception is now, and posts it on a pool thread without waiting.</summary>
         public void SendInBackground(Exception exception, IList<string> tags, IDictionary userCustomData, RaygunIdentifierMessage userInfo)
         {
-            Transmit(BuildMessage(exception, tags, userCustomData, userInfo), true);
+            var message = BuildMessage(exception, tags, userCustomData, userInfo);
+            ThreadPool.QueueUserWorkItem(x => Post(message));
         }
 
-        /// <summary>Builds a report from the exception and the caller's additions, stamped with the current settings.</summary>
-        protected RaygunMessage BuildMessage(Exception exception, IList<string> tags, IDictionary userCustomData, RaygunIdentifierMessage userInfo)
+        private static string BuildMessage(Exception exception, IList<string> tags, IDictionary userCustomData, RaygunIdentifierMessage userInfo)
         {
             if (exception == null)
             {
                 throw new ArgumentNullException(nameof(exception));
             }
 
-            // The caller may reuse its dictionary for the next report, so the report keeps a copy.
-            var customData = new Hashtable();
-            if (userCustomData != null)
-            {
-                foreach (DictionaryEntry entry in userCustomData)
-                {
-                    customData[entry.Key] = entry.Value;
-                }
-            }
-
-            return new RaygunMessage
+            return JsonConvert.SerializeObject(new
             {
                 OccurredOn = DateTime.UtcNow,
-                Details = new RaygunMessageDetails
+                Details = new
                 {
                     MachineName = Environment.MachineName,
                     Version = RaygunSettings.Settings.ApplicationVersion,
-                    Error = new RaygunErrorMessage(exception),
-                    Tags = tags == null ? new List<string>() : new List<string>(tags),
-                    UserCustomData = customData,
+                    Error = ErrorOf(exception),
+                    Tags = tags,
+                    UserCustomData = userCustomData,
                     User = userInfo
                 }
-            };
+            });
         }
 
-        private void Transmit(RaygunMessage message, bool inBackground)
+        private static object ErrorOf(Exception exception) => exception == null ? null : new
+        {
+            ClassName = exception.GetType().FullName,
+            exception.Message,
+            exception.StackTrace,
+            InnerError = ErrorOf(exception.InnerException)
+        };
+
+        private void Post(string message)
         {
             var settings = RaygunSettings.Settings;
 
-            // A report without an application key has no destination and is dropped.
-            if (string.IsNullOrEmpty(settings.ApiKey))
+            // A report without an application key or endpoint has no destination and is dropped.
+            if (string.IsNullOrEmpty(settings.ApiKey) || settings.ApiEndpoint == null)
             {
                 return;
             }
 
-            var sent = new RaygunSentMessage(message, inBackground);
-            lock (SentLock)
+            try
             {
-                Sent.Add(sent);
+                using (var client = new WebClient { Encoding = Encoding.UTF8 })
+                {
+                    if (WebProxy != null)
+                    {
+                        client.Proxy = WebProxy;
+                        WebProxy.Credentials = ProxyCredentials ?? WebProxy.Credentials;
+                    }
+
+                    client.Headers.Add("X-ApiKey", settings.ApiKey);
+                    client.Headers[HttpRequestHeader.ContentType] = "application/json";
+                    client.UploadString(settings.ApiEndpoint, message);
+                }
+            }
+            catch (WebException e)
+            {
+                // A report that cannot be delivered is given up; the caller's work goes on.
+                Trace.WriteLine("Raygun report not delivered: " + e.Message);
             }
         }
     }

@@ -13,7 +13,7 @@ namespace Mindscape.Raygun4Net
         /// <summary>The key of the application the reports belong to; without one nothing is sent.</summary>
         public string ApiKey { get; set; }
 
-        /// <summary>Where reports would be posted.</summary>
+        /// <summary>Where reports are posted.</summary>
         public Uri ApiEndpoint { get; set; }
 
         /// <summary>The version written into each report.</summary>

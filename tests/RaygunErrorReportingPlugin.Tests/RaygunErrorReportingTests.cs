@@ -2,11 +2,16 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel.Composition.Hosting;
+using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Threading;
+using System.Threading.Tasks;
 using Catel.IoC;
 using Catel.Services;
 using Mindscape.Raygun4Net;
+using Newtonsoft.Json.Linq;
 using Torlenex.Core.Plugin;
 using Torlenex.Core.Services;
 using Torlenex.Projects.RaygunErrorReportingPlugin;
@@ -17,54 +22,93 @@ using Xunit;
 
 namespace RaygunErrorReportingPlugin.Tests
 {
+    /// <summary>A Raygun endpoint on 127.0.0.1 that keeps each posted report.</summary>
+    internal sealed class LocalEndpoint : IDisposable
+    {
+        private readonly HttpListener _listener = new HttpListener();
+
+        public LocalEndpoint()
+        {
+            var probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            var port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            Uri = new Uri($"http://127.0.0.1:{port}/entries/");
+            _listener.Prefixes.Add(Uri.ToString());
+            _listener.Start();
+            Task.Run(() =>
+            {
+                while (_listener.IsListening)
+                {
+                    HttpListenerContext ctx;
+                    try { ctx = _listener.GetContext(); } catch { return; }
+                    using (var reader = new StreamReader(ctx.Request.InputStream))
+                        Reports.Add(JObject.Parse(reader.ReadToEnd()));
+                    ctx.Response.StatusCode = 202;
+                    ctx.Response.Close();
+                }
+            });
+        }
+
+        public Uri Uri { get; }
+
+        public List<JObject> Reports { get; } = new List<JObject>();
+
+        public void Dispose() => _listener.Close();
+    }
+
     public class RaygunErrorReportingTests
     {
         /// <summary>The host finds the core plug-in through MEF and initialises it; it registers the Raygun error reporting.</summary>
-        private static IErrorReportingService LoadPlugin()
+        private static IErrorReportingService LoadPlugin(LocalEndpoint endpoint)
         {
             var locator = ServiceLocator.Default;
             locator.RegisterTypeIfNotYetRegistered<IProviderResolverService, ProviderResolverService>();
             var container = new CompositionContainer(new AssemblyCatalog(typeof(RaygunCorePlugin).Assembly));
             var plugin = container.GetExportedValues<ICorePlugin>().Single();
             plugin.InitializePluginAsync(locator, new PluginContainerStandIn(), CancellationToken.None).GetAwaiter().GetResult();
-            // The host's settings give the application key; the stand-in client keeps the reports instead of posting them.
-            RaygunSettings.Settings.ApiKey = "test-key";
-            RaygunClient.ClearSentMessages();
+            // The reports go to this machine instead of the endpoint of the plug-in's settings.
+            RaygunSettings.Settings.ApiEndpoint = endpoint.Uri;
             return locator.ResolveType<IErrorReportingService>();
         }
 
         [Fact]
-        public void ReportingAnError_BuildsOneReportWithTagsCustomDataAndEnvironment()
+        public void ReportingAnError_PostsOneReportWithTheCallersTagsAndCustomDataAndTheEnvironment()
         {
-            var service = LoadPlugin();
-            var error = new InvalidOperationException("boom");
+            using (var endpoint = new LocalEndpoint())
+            {
+                var service = LoadPlugin(endpoint);
 
-            service.ProcessErrorAsync(error, new[] { "job" }, new Hashtable { { "Order", 42 } }).GetAwaiter().GetResult();
+                service.ProcessErrorAsync(new InvalidOperationException("boom"), new[] { "job" }, new Hashtable { { "Order", 42 } }).GetAwaiter().GetResult();
 
-            var sent = Assert.Single(RaygunClient.SentMessages);
-            Assert.Equal("RaygunErrorReportingService", service.GetType().Name);
-            // Core's module registers the Utils error-reporting configuration, which reports synchronously until WorkAsync is set.
-            Assert.False(sent.InBackground);
-            Assert.Equal(typeof(InvalidOperationException).FullName, sent.Message.Details.Error.ClassName);
-            Assert.Equal(new[] { "job" }, sent.Message.Details.Tags);
-            Assert.Equal(42, sent.Message.Details.UserCustomData["Order"]);
-            // The environment data service adds its entries after the caller's.
-            Assert.True(sent.Message.Details.UserCustomData.Contains("LoadedAssemblies") || sent.Message.Details.UserCustomData.Contains("ErrorOnDataRetrieve"));
+                // Core's module registers the Utils error-reporting configuration, which reports synchronously until WorkAsync
+                // is set: the report has arrived when the call returns.
+                var details = Assert.Single(endpoint.Reports)["Details"];
+                Assert.Equal("RaygunErrorReportingService", service.GetType().Name);
+                Assert.Equal("boom", (string)details["Error"]["Message"]);
+                Assert.Equal(new[] { "job" }, details["Tags"].Values<string>());
+                Assert.Equal(42, (int)details["UserCustomData"]["Order"]);
+                // The environment data service adds its entries after the caller's.
+                Assert.True(details["UserCustomData"]["LoadedAssemblies"] != null || details["UserCustomData"]["ErrorOnDataRetrieve"] != null);
+            }
         }
 
         [Fact]
         public void ErrorFilters_DropExceptions_AndAFailingFilterIsSkipped()
         {
-            var service = LoadPlugin();
-            var providers = ServiceLocator.Default.ResolveType<IProviderResolverService>();
-            providers.RegisterProviderType(typeof(IErrorFilterProvider), typeof(FailingFilter));
-            providers.RegisterProviderType(typeof(IErrorFilterProvider), typeof(IgnoreTimeouts));
+            using (var endpoint = new LocalEndpoint())
+            {
+                var service = LoadPlugin(endpoint);
+                var providers = ServiceLocator.Default.ResolveType<IProviderResolverService>();
+                providers.RegisterProviderType(typeof(IErrorFilterProvider), typeof(FailingFilter));
+                providers.RegisterProviderType(typeof(IErrorFilterProvider), typeof(IgnoreTimeouts));
 
-            service.ProcessErrorAsync(new TimeoutException("slow")).GetAwaiter().GetResult();
-            Assert.Empty(RaygunClient.SentMessages);
+                service.ProcessErrorAsync(new TimeoutException("slow")).GetAwaiter().GetResult();
+                Assert.Empty(endpoint.Reports);
 
-            service.ProcessErrorAsync(new ArgumentException("bad")).GetAwaiter().GetResult();
-            Assert.Equal("bad", Assert.Single(RaygunClient.SentMessages).Message.Details.Error.Message);
+                service.ProcessErrorAsync(new ArgumentException("bad")).GetAwaiter().GetResult();
+                Assert.Equal("bad", (string)Assert.Single(endpoint.Reports)["Details"]["Error"]["Message"]);
+            }
         }
 
         public class PassAll : ServiceBase, IErrorFilterProvider
