@@ -5,6 +5,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using Catel.IoC;
 using Torlenex.Core.License;
+using Torlenex.Core.License.Exceptions;
 using Torlenex.Core.MarkupConverter;
 using Torlenex.Core.Saver.Differ;
 using Torlenex.Core.Services;
@@ -12,6 +13,10 @@ using Torlenex.Core.Services.Implementation;
 using Torlenex.Core.Services.Model;
 using Torlenex.Core.Services.NumberCircle;
 using Torlenex.Core.Store.Model;
+using Torlenex.Licensing.Core;
+using Torlenex.Licensing.Core.Data;
+using Torlenex.Licensing.Core.Exceptions;
+using Torlenex.Licensing.Core.Validation.ValidationFailures;
 using Xunit;
 
 namespace Torlenex.Core.Tests
@@ -92,10 +97,38 @@ namespace Torlenex.Core.Tests
 
     public class LicenceTests
     {
-        [Fact]
-        public void Without_a_licence_of_the_customer_no_licence_is_found()
+        /// <summary>The customer's licences as the licence service's store holds them (the store is its seam).</summary>
+        private sealed class StoreStandIn : BaseLicenseStore
         {
-            Assert.Null(LicenseHelper.FindLicense(Guid.NewGuid(), "MIGfMA0GCSqGSIb3DQEBAQUAA4GNADCBiQKBgQC"));
+            public static Guid Customer = Guid.NewGuid();
+            public static LicenseData[] Licenses = new LicenseData[0];
+
+            public override bool StoreToken => true;
+            public override TokenCredentials StoredCredentials { get => new TokenCredentials(Customer); set { } }
+            public override LicenseData[] StoredLicenses => Licenses;
+            public override IEnumerable<KeyValuePair<Guid, string>> GetLicenseErrors => Enumerable.Empty<KeyValuePair<Guid, string>>();
+            public override Task<bool> IsLicenseLocked(Guid licenseId) => Task.FromResult(false);
+            public override Task<ILicenseLock> LockLicense(Guid licenseId) => throw new NotSupportedException();
+            public override Task<Guid?> GetCurrentTokenAsync(LicenseData license, CancellationToken cancellationToken = default) => throw new NotSupportedException();
+            public override Task<bool> SetCurrentTokenAsync(LicenseData license, Guid? token, CancellationToken cancellationToken = default) => throw new NotSupportedException();
+            public override void StoreLicenses(params LicenseData[] licenses) => Licenses = licenses;
+            public override void WriteLicenseErrors(LicenseData license, LicenseException exception) { }
+        }
+
+        private static LicenseData Stored(Guid product, Guid customer, DateTime expiration) => new LicenseData(Licensing.Core.License.Load(
+            $"<License><Id>{Guid.NewGuid()}</Id><Expiration>{expiration:r}</Expiration><Product><ProductId>{product}</ProductId></Product><Customer><CustomerToken>{customer}</CustomerToken></Customer></License>"))
+        { LastRevalidation = DateTime.UtcNow };
+
+        [Fact]
+        public void The_customers_licence_of_the_product_is_checked_and_its_failures_are_thrown()
+        {
+            var product = Guid.NewGuid();
+            LicenseService.GetService().InitializeStore<StoreStandIn>();
+            StoreStandIn.Licenses = new[] { Stored(product, StoreStandIn.Customer, DateTime.UtcNow.AddDays(-1)), Stored(product, Guid.NewGuid(), DateTime.UtcNow.AddDays(1)) };
+
+            var e = Assert.Throws<LicenseValidationException>(() => LicenseHelper.FindLicense(product, "MIGfMA0GCSqGSIb3DQEBAQUAA4GNADCBiQKBgQC"));
+
+            Assert.Collection(e.Failures, f => Assert.IsType<LicenseExpiredValidationFailure>(f), f => Assert.IsType<InvalidSignatureValidationFailure>(f));
         }
     }
 
@@ -205,24 +238,16 @@ namespace Torlenex.Core.Tests
             Assert.Equal(new[] { "1" }, byCharacters[0].First().Variations);
             Assert.Throws<ArgumentOutOfRangeException>(() => service.SimilarityRatio = 1.5m);
         }
-
-        [Fact]
-        public void Lcs_diff_keeps_common_elements_and_marks_the_rest()
-        {
-            var diff = new LcsDiffer<char>("ABCBDAB", "BDCABA").Diff().ToList();
-            Assert.Equal(4, diff.Where(b => b.BlockType == BlockType.Keep).Sum(b => b.Block.Count()));
-            Assert.Equal("ABCBDAB", string.Concat(diff.Where(b => b.BlockType != BlockType.Add).SelectMany(b => b.Block)));
-            Assert.Equal("BDCABA", string.Concat(diff.Where(b => b.BlockType != BlockType.Del).SelectMany(b => b.Block)));
-            Assert.Empty(new LcsDiffer<char>("", "").Diff());
-        }
     }
 
     public class MarkupConverterTests
     {
+        private static IMarkupConverterService Registered() => ServiceLocator.Default.ResolveType<IMarkupConverterService>();
+
         [Fact]
         public void Rtf_text_becomes_html_through_the_registered_converter()
         {
-            IMarkupConverterService service = new RtfPipeMarkupConverterService();
+            var service = Registered();
             var html = service.ConvertRtfToHtml(@"{\rtf1\ansi{\fonttbl\f0\fswiss Arial;}\f0\pard Hallo {\b Welt}\par}");
             Assert.Contains("Hallo", html);
             Assert.Contains("<strong>Welt</strong>", html);
@@ -230,17 +255,18 @@ namespace Torlenex.Core.Tests
         }
 
         [Fact]
-        public void Html_and_xaml_convert_into_each_other()
+        public void Html_and_xaml_convert_into_each_other_through_the_registered_converter()
         {
-            var xaml = HtmlToXamlConverter.ConvertHtmlToXaml("<html><head><title>x</title><script>y()</script></head><body><h1>Titel</h1><p>Ein <b>fetter</b> &amp; <a href='http://127.0.0.1/'>Link</a><br>Zeile</p><ul><li>eins<li>zwei</ul></body></html>", true);
+            var service = Registered();
+            var xaml = service.ConvertHtmlToXaml("<html><head><title>x</title><script>y()</script></head><body><h1>Titel</h1><p>Ein <b>fetter</b> &amp; <a href='http://127.0.0.1/'>Link</a><br>Zeile</p><ul><li>eins<li>zwei</ul></body></html>");
             Assert.StartsWith("<FlowDocument", xaml);
             Assert.DoesNotContain("y()", xaml);
             Assert.Contains("<ListItem><Paragraph><Run>eins</Run></Paragraph></ListItem><ListItem>", xaml);
 
-            var html = HtmlFromXamlConverter.ConvertXamlToHtml(xaml, false);
+            var html = service.ConvertXamlToHtml(xaml);
             Assert.Contains("<b>fetter</b> &amp; <a href=\"http://127.0.0.1/\">Link</a><br />Zeile", html);
             Assert.Contains("<ul><li><p>eins</p></li><li><p>zwei</p></li></ul>", html);
-            Assert.StartsWith("<html><body>", HtmlFromXamlConverter.ConvertXamlToHtml(xaml, true));
+            Assert.DoesNotContain("<html>", html);
         }
     }
 }

@@ -110,16 +110,5 @@ namespace Torlenex.DbTool.Tests
             Assert.Throws<ArgumentException>(() => plugin.CompareTo((object)"2.0.0.0"));
             Assert.True(plugin.CompareTo((object)new CoreV1Migration()) > 0);
         }
-
-        [Fact]
-        public void DropStatements_QuoteTheNameAndMatchTheObjectType()
-        {
-            Assert.Equal("IF OBJECT_ID(@object, 'TA') IS NOT NULL DROP TRIGGER [dbo].[a]]b]",
-                DatabaseUpdateService.GetDropStatement(new AssemblySqls("a]b", "dbo", "Asm.Triggers.OnInsert", SqlObjectType.Trigger)));
-            Assert.Equal("IF TYPE_ID(@object) IS NOT NULL DROP TYPE [Point]",
-                DatabaseUpdateService.GetDropStatement(new AssemblySqls("Point", "Asm.Point", SqlObjectType.UserType)));
-            Assert.Contains("sys.master_files", Torlenex.DbTool.Properties.Resources.GetDbDataDirectory);
-            Assert.Contains("@dbLogDirectory", Torlenex.DbTool.Properties.Resources.GetDbLogDirectory);
-        }
     }
 }

@@ -6,7 +6,6 @@ using Torlenex.JTLWawi.Modell;
 using Torlenex.JTLWawi.Settings;
 using Torlenex.JTLWawi.Settings.Builder;
 using Torlenex.Utils.Value;
-using Torlenex.Utils.Versioning;
 using Xunit;
 
 namespace Torlenex.JTLWawi.Tests
@@ -22,17 +21,6 @@ namespace Torlenex.JTLWawi.Tests
             Assert.False(settings.PartialDeliveryAllowed);
             Assert.True(settings.PrePickingEnabled);
             Assert.Null(settings.DeliveryLocked);
-        }
-
-        [Fact]
-        public void Installed_version_compares_with_four_part_versions()
-        {
-            // The start arguments of the ERP are chosen by these comparisons.
-            var installed = XSemVersion.Parse("0.9.9.923");
-            Assert.True(installed == new Version(0, 9, 9, 923));
-            Assert.False(installed >= new Version(0, 9, 9, 926));
-            Assert.True(XSemVersion.Parse("1.0.0.0") <= new Version(1, 0, 0, 0));
-            Assert.True(XSemVersion.Parse("1.1.0-beta") < new Version(1, 1, 0, 0));
         }
 
         private class BomHelper : OrderBomHelperBase

@@ -1,7 +1,14 @@
 using System;
 using System.ComponentModel.DataAnnotations;
+using System.Linq;
 using System.Threading.Tasks;
+using Catel.IoC;
+using Moq;
 using Torlenex.Core.Services;
+using Torlenex.Core.Services.Model;
+using Torlenex.JTLWawi;
+using NAttributeReferenceType = Torlenex.JTLWawi.Modell.NAttributeReferenceType;
+using Torlenex.JTLWawi.Modell.AttributeUsage;
 using Torlenex.QuareZo.JtlWawiHelperGuis.AdditionalField.Providers;
 using Xunit;
 
@@ -9,9 +16,9 @@ namespace Torlenex.QuareZo.JtlWawiHelperGuis.Tests
 {
     public class AdditionalFieldTests
     {
-        /// <summary>Creating a product field: the builder's form decides the ERP field type; a field without name is refused before the database.</summary>
+        /// <summary>A field without name is refused before the database; the provider knows its own identifiers.</summary>
         [Fact]
-        public async Task ProductField_BuilderFormAndIdentifierRules()
+        public async Task ProductField_NameAndIdentifierRules()
         {
             var provider = new ProductAdditionalFieldProvider();
             await Assert.ThrowsAsync<ValidationException>(() => provider.CreateFieldAsync(b => b.WithDescription("ohne Namen")));
@@ -19,14 +26,39 @@ namespace Torlenex.QuareZo.JtlWawiHelperGuis.Tests
 
             Assert.True(provider.IsFieldIdentifierSupported("JTL-ERP.Product.FR.ATTR.42"));
             Assert.False(provider.IsFieldIdentifierSupported("JTL-ERP.ProductX.FR.ATTR.42"));
+        }
 
-            var builder = new EntityAdditionalFieldBuilder();
-            builder.WithName("Farben").WithConfiguration(TypeCode.String, c => c.MultiValueList("rot", "blau"));
-            Assert.Equal(5, builder.GetFieldTypeId());
-            Assert.Equal(new[] { "rot", "blau" }, builder.Configuration.Values);
-            builder.WithConfiguration(TypeCode.Decimal, c => c.ForPrice());
-            Assert.Equal(10, builder.GetFieldTypeId());
-            Assert.Throws<ArgumentOutOfRangeException>(() => builder.WithConfiguration(TypeCode.Char, c => { }));
+        /// <summary>
+        /// Creating a product field through the host's field service, with the provider the plug-in registers
+        /// (JtlWawiHelperCorePlugin): the builder's form decides the ERP field type of the stored attribute, the value list
+        /// goes on the attribute's language-0 row, and the field handed back is read from the attribute. The ERP database
+        /// is the stand-in here.
+        /// </summary>
+        [Fact]
+        public async Task ProductField_CreatedThroughTheFieldService_IsStoredAsAnAttributeOfTheFormsFieldType()
+        {
+            const string tenant = "Data Source=srv;Initial Catalog=Mandant_1";
+            var attribute = new Mock<IAttribut>().SetupAllProperties().Object;
+            var neutralRow = new Mock<IAttributLanguage>().SetupAllProperties().Object;
+            neutralRow.AttributId = 42;
+            var attributes = new Mock<IAttributeService>();
+            attributes.Setup(x => x.CreateInstance<IAttribut>()).Returns(attribute);
+            attributes.Setup(x => x.AddOrUpdateAttribute(attribute)).Returns(42);
+            attributes.Setup(x => x.AttributLanguages).Returns(new[] { neutralRow }.AsQueryable());
+            var database = new Mock<IJtlWawiDatabaseService>();
+            database.Setup(x => x.GetElement<IAttributeService>(tenant)).Returns(attributes.Object);
+            ServiceLocator.Default.RegisterInstance(database.Object);
+            var fields = ServiceLocator.Default.ResolveType<IEntityAdditionalFieldService>();
+            fields.RegisterType<ProductAdditionalFieldProvider>();
+
+            var field = await fields.CreateFieldAsync(tenant, EntityType.Product, b => b.WithName("Farben").WithConfiguration(TypeCode.String, c => c.MultiValueList("rot", "blau")));
+
+            Assert.Equal(5, attribute.FeldTypId);
+            Assert.Equal(NAttributeReferenceType.Article, attribute.Bezugstyp);
+            Assert.Equal(new[] { "rot", "blau" }, neutralRow.Values);
+            attributes.Verify(x => x.AddOrUpdateAttributeLanguage(neutralRow));
+            Assert.Equal("JTL-ERP.Product.FR.ATTR.42", field.Identifier);
+            Assert.True(field.IsMultiValue);
         }
     }
 }

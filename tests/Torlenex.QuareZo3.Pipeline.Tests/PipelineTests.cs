@@ -1,6 +1,4 @@
 using System;
-using System.IO;
-using System.Runtime.Serialization.Formatters.Binary;
 using System.Threading;
 using System.Threading.Tasks;
 using Quartz;
@@ -16,8 +14,8 @@ using HostJobType = Torlenex.QuareZo3.HostView.JobType;
 namespace Torlenex.QuareZo3.Pipeline.Tests
 {
     // The adapters derive from System.AddIn.Pipeline.ContractBase, and the contracts from
-    // System.AddIn.Contract.IContract; Mono ships neither assembly, so these tests follow each job's
-    // data across the boundary the way the adapters hand it on, without the adapter classes.
+    // System.AddIn.Contract.IContract; Mono ships neither assembly, so the tests that go through the
+    // adapters run only where System.AddIn is part of the runtime.
     public class PipelineTests
     {
         [Fact]
@@ -36,7 +34,7 @@ namespace Torlenex.QuareZo3.Pipeline.Tests
             Assert.Equal(HostJobType.Quartz, new HostJobIdentity("<JobIdentity />").Type);
         }
 
-        [Fact]
+        [NeedsSystemAddInFact]
         public void QuartzJob_ContextCrossesTheContractAndTheAddInsChangesComeBack()
         {
             var detail = new JobDetailImpl("job", "group", typeof(NoopJob));
@@ -44,22 +42,13 @@ namespace Torlenex.QuareZo3.Pipeline.Tests
             var trigger = new SimpleTriggerImpl("trigger", "group");
             var bundle = new TriggerFiredBundle(detail, trigger, null, false, DateTimeOffset.UtcNow, null, null, null);
             IJobExecutionContext context = new JobExecutionContextImpl(null, bundle, new NoopJob());
+            var addIn = new CountingJob();
 
-            // Host side (QuartzJobContractToViewHostAdapter.Execute)
-            context.CleanUp();
-            context.MergedJobDataMap.ClearDirtyFlag();
-            var bytes = Serialize(context);
+            new QuartzJobContractToViewHostAdapter(new Torlenex.QuareZo3.AddInSideAdapter.QuartzJobViewToContractAdapter(addIn)).Execute(context);
 
-            // Add-in side (QuartzJobViewToContractAdapter.Execute)
-            var addInContext = Deserialize(bytes);
-            new CountingJob().Execute(addInContext);
-            var result = Serialize(addInContext);
-
-            Helper.SyncContext(context, Deserialize(result));
-
+            Assert.Equal("job", addIn.Seen.JobDetail.Key.Name);
             Assert.Equal("done", context.Result);
             Assert.Equal(2, context.MergedJobDataMap.GetInt("count"));
-            Assert.Equal("job", Deserialize(result).JobDetail.Key.Name);
         }
 
         [NeedsSystemAddInFact]
@@ -94,23 +83,6 @@ namespace Torlenex.QuareZo3.Pipeline.Tests
             Assert.False(service.IsAlive);
         }
 
-        private static byte[] Serialize(IJobExecutionContext context)
-        {
-            using (var ms = new MemoryStream())
-            {
-                new BinaryFormatter().Serialize(ms, context);
-                return ms.GetBuffer();
-            }
-        }
-
-        private static IJobExecutionContext Deserialize(byte[] bytes)
-        {
-            using (var ms = new MemoryStream(bytes))
-            {
-                return (IJobExecutionContext) new BinaryFormatter().Deserialize(ms);
-            }
-        }
-
         private class HostContext : Torlenex.QuareZo3.HostView.SchedulerContextData
         {
         }
@@ -140,8 +112,11 @@ namespace Torlenex.QuareZo3.Pipeline.Tests
             public override string JobGroup => "group";
             public override void Reload() { }
 
+            public IJobExecutionContext Seen;
+
             public override void Execute(IJobExecutionContext context)
             {
+                Seen = context;
                 context.MergedJobDataMap["count"] = context.MergedJobDataMap.GetInt("count") + 1;
                 context.Result = "done";
             }

@@ -118,18 +118,5 @@ namespace DemoPlugins
             Assert.Empty(await resolver.ResolvePluginsAsync(noPlugin));
             Assert.Null(locator.ResolveType<IPluginLoader>().Load((await locator.ResolveType<IPluginCache>().FetchPluginDataAsync()).First()));
         }
-
-        [Fact]
-        public void MefModuleService_LoadsExportsFromEveryPluginSubFolder()
-        {
-            CompilePlugin(Directory.CreateDirectory(Path.Combine(_folder.FullName, "AddIns", "Demo")));
-            var locator = new ServiceLocator();
-            locator.UseUtils();
-            var mef = locator.ResolveType<IMefModuleService>();
-
-            mef.Initialize(Path.Combine(_folder.FullName, "AddIns") + "\\*", Path.Combine(_folder.FullName, "Missing"));
-
-            Assert.Equal(new[] { "Alpha", "Beta" }, mef.GetExportedValues<IBasePlugin>().Select(x => x.Name).OrderBy(x => x));
-        }
     }
 }

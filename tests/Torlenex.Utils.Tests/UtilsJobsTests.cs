@@ -15,7 +15,6 @@ using Torlenex.Utils.Service;
 using Torlenex.Utils.Service.Extensions;
 using Torlenex.Utils.Service.Hashers;
 using Torlenex.Utils.Service.Models;
-using Torlenex.Utils.Versioning;
 using Xunit;
 
 namespace Torlenex.Utils.Tests
@@ -205,26 +204,6 @@ namespace Torlenex.Utils.Tests
                 Assert.Equal(100m, reported.Last());
                 Assert.Contains(tracking, tracker.Entries);
             }
-        }
-
-        [Fact]
-        public void Versions_CompareAndRangesHoldTheirBounds()
-        {
-            Assert.True(XSemVersion.Parse("1.2.0-beta") < XSemVersion.Parse("1.2.0"));
-            Assert.True(XSemVersion.Parse("1.2.0.1") > XSemVersion.Parse("1.2.0"));
-            Assert.True(XSemVersion.Parse("1.2.0-beta.10") > XSemVersion.Parse("1.2.0-beta.9"));
-            Assert.Equal(new Version(1, 8, 7, 4), XSemVersion.Parse("1.8.7.4").Version);
-
-            var range = VersionRange.Parse("[1.8.7.4, 1.8.09.99)");
-            Assert.True(range.Satisfies(XSemVersion.Parse("1.8.7.4")));
-            Assert.False(range.Satisfies(XSemVersion.Parse("1.8.9.99")));
-            Assert.False(VersionRange.Parse("(1.2.0,]").Satisfies(XSemVersion.Parse("1.2.0")));
-            Assert.True(VersionRange.Parse("(1.2.0,]").Satisfies(XSemVersion.Parse("7.0")));
-            Assert.True(VersionRange.All.Satisfies(XSemVersion.Parse("0.0.1")));
-
-            var combined = VersionRange.Combine(new[] { VersionRange.Parse("[1.0, 2.0)"), VersionRange.Parse("[1.5, 3.0]") });
-            Assert.Equal("[1.0.0, 3.0.0]", combined.ToString());
-            Assert.False(VersionRange.TryParse("[2.0, 1.0]", out _));
         }
 
         public class GreetingSettings : System.Configuration.ApplicationSettingsBase

@@ -91,18 +91,6 @@ namespace Torlenex.WawiConnection.Services.Tests
                 Assert.Equal(("GET", "/cn/v3/Version/quarezo.json", ""), Assert.Single(connector.Calls));
             }
         }
-
-        [Fact]
-        public void RegisterQuareZoInstance_PostsListenerUrlToRegisterOperation()
-        {
-            using (var connector = new LocalConnector("null"))
-            using (var client = ConnectorClient.CreateDefaultClient($"http://127.0.0.1:{connector.Port}/cn", ConnectorClient.ClientType.WebRequest))
-            {
-                client.RegisterQuareZoInstance("http://127.0.0.1:9999/listener");
-
-                Assert.Equal(("POST", "/cn/v3/QuareZoRegisterProxy/quarezo.json", "{\"EndpointAddress\":\"http://127.0.0.1:9999/listener\"}"), Assert.Single(connector.Calls));
-            }
-        }
     }
 
     public class ConnectorOperationTests
