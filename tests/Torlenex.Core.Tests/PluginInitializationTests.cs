@@ -79,6 +79,21 @@ namespace Torlenex.Core.Tests
             => throw new Torlenex.Core.Services.ApplicationAlwaysRunningException("läuft bereits");
     }
 
+    // Core plugins that declare the contexts they start in, as the trigger server (service) and the shell (desktop) do.
+    [Export(typeof(ICorePlugin))]
+    public class ServiceOnlyPlugin : RecordingCorePlugin
+    {
+        public override Guid Identity => Guid.Parse("11111111-0000-0000-0000-000000000006");
+        public override IEnumerable<IApplicationContext> CompatiblityContexts => new[] { ApplicationContext.ServiceApplicationContext };
+    }
+
+    [Export(typeof(ICorePlugin))]
+    public class DesktopOnlyPlugin : RecordingCorePlugin
+    {
+        public override Guid Identity => Guid.Parse("11111111-0000-0000-0000-000000000007");
+        public override IEnumerable<IApplicationContext> CompatiblityContexts => new[] { ApplicationContext.DesktopApplicationContext };
+    }
+
     // Stand-in for the host's MEF service (the real one scans plug-in folders): exports of the given types.
     internal class HostMefModuleService : Catel.Services.ServiceBase, IMefModuleService
     {
@@ -104,6 +119,7 @@ namespace Torlenex.Core.Tests
             var locator = ServiceLocator.Default;
             locator.RegisterInstance<IMefModuleService>(new HostMefModuleService(typeof(LowPriorityPlugin), typeof(HighPriorityPlugin), typeof(DependentPlugin), typeof(MissingDependencyPlugin)));
             var progress = new List<decimal>();
+            RecordingCorePlugin.Started.Clear();
 
             var service = new CorePluginIntializerService();
             await service.Initialize(locator, (p, name) => progress.Add(p), new Dictionary<ICorePlugin, IList<string>>());
@@ -129,6 +145,18 @@ namespace Torlenex.Core.Tests
 
             await Assert.ThrowsAsync<Torlenex.Core.Services.ApplicationAlwaysRunningException>(
                 () => new CorePluginIntializerService().Initialize(locator, (p, name) => { }, new Dictionary<ICorePlugin, IList<string>>(), ApplicationContext.ServiceApplicationContext));
+        }
+
+        [Fact]
+        public async Task Core_plugins_start_only_in_the_contexts_they_declare()
+        {
+            var locator = ServiceLocator.Default;
+            locator.RegisterInstance<IMefModuleService>(new HostMefModuleService(typeof(ServiceOnlyPlugin), typeof(DesktopOnlyPlugin)));
+
+            await new CorePluginIntializerService().Initialize(locator, (p, name) => { }, new Dictionary<ICorePlugin, IList<string>>(), ApplicationContext.ServiceApplicationContext);
+
+            Assert.Contains(nameof(ServiceOnlyPlugin), RecordingCorePlugin.Started);
+            Assert.DoesNotContain(nameof(DesktopOnlyPlugin), RecordingCorePlugin.Started);
         }
 
         [Fact]

@@ -69,6 +69,11 @@ namespace Torlenex.Core.Plugin
    }
 
 
+   // Without a context (an add-in's domain) the plugins get the default one. A plugin starts only where its declared
+   // contexts are empty or hold this context.
+   IApplicationContext context = applicationContext ?? ApplicationContext.DefaultApplicationContext;
+   resolvePlugins = resolvePlugins.Where(p => !p.CompatiblityContexts.Any() || p.CompatiblityContexts.Any(c => c.Identity == context.Identity)).ToList();
+
    IPluginSorterService sorterService = serviceLocator.TryResolve<IPluginSorterService>();
    IEnumerable<ICorePlugin> sortedPlugins = null;
 
@@ -105,8 +110,7 @@ namespace Torlenex.Core.Plugin
     pluginStopwatch.Start();
 
     // A plugin whose compatible versions exclude this version is still started, told so by its container.
-    // Without a context (an add-in's domain) the plugins get the default one.
-    IPluginContainer container = new CorePluginContainer(applicationContext ?? ApplicationContext.DefaultApplicationContext, !plugin.CompatiblityVersions.Satisfies((XSemVersion)AssemblyHelper.AssemblyInformationalVersion(typeof(ICorePlugin).Assembly, false)));
+    IPluginContainer container = new CorePluginContainer(context, !plugin.CompatiblityVersions.Satisfies((XSemVersion)AssemblyHelper.AssemblyInformationalVersion(typeof(ICorePlugin).Assembly, false)));
 
     try
     {
