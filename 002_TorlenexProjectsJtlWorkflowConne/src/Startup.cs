@@ -6,6 +6,7 @@ using System.Reflection;
 using Catel.IoC;
 using Common.Logging;
 using Torlenex.Core;
+using Torlenex.JTLWawi.Services;
 using Torlenex.Utils.Service;
 using Torlenex.Utils.Service.ErrorReporting;
 
@@ -154,6 +155,8 @@ namespace Torlenex.Projects.JtlWorkflow.Connector
             if (_initP2)
                 return;
 
+            // The ERP database layer that the jobs resolve (IJtlWawiDatabaseService), as the sibling add-ins register it.
+            JTLWawiDbCoreModule.UseJTLWawiDb(ServiceLocator.Default);
             _initP2 = true;
         }
         private static bool _initP2;
