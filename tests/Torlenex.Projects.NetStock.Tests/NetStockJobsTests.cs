@@ -45,6 +45,8 @@ namespace Torlenex.Projects.NetStock.Tests
         public NetStockJobsTests()
         {
             var serviceLocator = ServiceLocator.Default;
+            // The settings live in the database (the settings provider's store): the store stands in for it.
+            serviceLocator.RegisterInstance(typeof(Torlenex.SettingsProvider.ISettingStore), SettingStoreStandIn.Instance);
             serviceLocator.RegisterInstance(typeof(IProviderResolverService), _providers);
             serviceLocator.UseUtils();
             new NetStockCorePlugin().InitializePluginAsync(serviceLocator, Mock.Of<IPluginContainer>(), CancellationToken.None).GetAwaiter().GetResult();
@@ -198,6 +200,7 @@ namespace Torlenex.Projects.NetStock.Tests
         {
             var settings = (ApplicationSettingsBase)typeof(NetStockExportProcessingAddIn).Assembly.GetType("Torlenex.Projects.NetStock.Properties.Settings")
                 .GetProperty("Default").GetValue(null);
+            SettingStoreStandIn.Instance.Values.Clear();
             settings.Reset();
             foreach (var (name, value) in values)
             {
@@ -252,6 +255,26 @@ namespace Torlenex.Projects.NetStock.Tests
             public override DbDataAdapter GetAdapter(params DbParameter[] parameters) => throw new NotSupportedException();
 
             public override IReadOnlyDictionary<string, DbParameter> GetRegisteredParameters() => throw new NotSupportedException();
+        }
+
+        /// <summary>Stands in for the settings table (the database seam): the saved values kept by section and name.</summary>
+        private sealed class SettingStoreStandIn : Torlenex.SettingsProvider.ISettingStore
+        {
+            public static readonly SettingStoreStandIn Instance = new SettingStoreStandIn();
+
+            public Dictionary<string, object> Values { get; } = new Dictionary<string, object>();
+
+            public void SetSetting(string appName, string section, byte scope, string name, string host, string userId, string tenantId, string description, object data, Version version = null)
+                => Values[section + "/" + name] = data;
+
+            public object GetSetting(string appName, string section, byte scope, string name, string host, string userId, string tenantId = null, Version version = null)
+                => Values.TryGetValue(section + "/" + name, out var data) ? data : null;
+
+            public void UpdateApplicationName(string oldName, string newName) => throw new NotSupportedException();
+
+            public string GetSettingString(string appName, string section, byte scope, string name, string host, string userId, string tenantId = null, Version version = null) => throw new NotSupportedException();
+
+            public byte[] GetSettingBinary(string appName, string section, byte scope, string name, string host, string userId, string tenantId = null, Version version = null) => throw new NotSupportedException();
         }
 
         /// <summary>Hands out the test's fetchers in place of the registered ERP fetchers.</summary>

@@ -3,6 +3,7 @@
 namespace Torlenex.Projects.NetStock.Properties
 {
     [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
+    [global::System.Configuration.SettingsProvider(typeof(global::Torlenex.Core.SettingsProvider.QuareZoDatabaseSettingsProvider))]
     internal sealed partial class Settings : global::System.Configuration.ApplicationSettingsBase
     {
         private static Settings defaultInstance = ((Settings)(global::System.Configuration.ApplicationSettingsBase.Synchronized(new Settings())));

@@ -32,8 +32,10 @@ namespace Torlenex.Core.Properties
             set { this["QuareZoServicePort"] = value; }
         }
 
+        // Saved by the desktop's settings page, read by the service's jobs (GetPossibleConnectService).
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.SettingsProvider(typeof(global::Torlenex.Core.SettingsProvider.QuareZoDatabaseSettingsProvider))]
         public string QuareZoConnectorServiceEndpoint
         {
             get { return ((string)(this["QuareZoConnectorServiceEndpoint"])); }
