@@ -4,6 +4,7 @@ namespace Torlenex.Projects.CrossEventEndpoint
     using System.Collections.Generic;
     using System.Globalization;
     using System.IO;
+    using System.Linq;
     using System.Net;
     using System.ServiceModel;
     using System.ServiceModel.Web;
@@ -20,6 +21,7 @@ namespace Torlenex.Projects.CrossEventEndpoint
     using QuareZo.CrossEvent.Endpoint.Core.Enums;
 
     using Torlenex.Core.TriggerManagement;
+    using Torlenex.JTLWawi.Services;
     using Torlenex.Projects.CrossEventEndpoint.Data;
     using Torlenex.Projects.CrossEventEndpoint.Storage;
 
@@ -281,6 +283,11 @@ namespace Torlenex.Projects.CrossEventEndpoint
 
             try
             {
+                // The trigger records the logged-in tenant: the tenant the request names (its database, as
+                // GetElementByTenant(…, string) reads it) is registered as the service tenant before the save.
+                var loginManager = this.GetDependencyResolver().Resolve<ILoginTenantManager>();
+                loginManager.RegisterServiceTenant(loginManager.Tenants.Where(x => string.Equals(x.DB, tenantName, StringComparison.OrdinalIgnoreCase)).Select(x => x.MandantID).SingleOrDefault());
+
                 triggerService.CreateTrigger(
                     triggerIdentity,
                     jobIdentity,
