@@ -35,12 +35,11 @@ namespace Torlenex.JTLWawi.Migrations
                 c => new
                     {
                         Id = c.Guid(nullable: false),
-                        CompanyId = c.Guid(nullable: false),
-                        Name = c.String(),
-                        MachineName = c.String(),
-                        Data = c.String(maxLength: 512),
-                        UserName = c.String(maxLength: 100),
-                        FieldId = c.Byte(nullable: false),
+                        FieldId = c.Guid(nullable: false),
+                        Name = c.String(maxLength: 100),
+                        Value = c.String(),
+                        ValueTypeSer = c.String(maxLength: 512),
+                        Operator = c.Byte(nullable: false),
                     })
                 .PrimaryKey(t => t.Id);
         }

@@ -7,6 +7,28 @@ namespace Torlenex.SettingsProvider.Migrations
     {
         public override void Up()
         {
+            // The old store, which the copy below reads and RemoveOld drops (a new database has none).
+            CreateTable(
+                "dbo.vmVSettingsStore",
+                c => new
+                    {
+                        Id = c.Guid(nullable: false),
+                        ApplicationName = c.String(nullable: false, maxLength: 256),
+                        Section = c.String(nullable: false, maxLength: 512),
+                        SettingScope = c.Byte(nullable: false),
+                        Host = c.String(maxLength: 256),
+                        UserId = c.Int(nullable: false),
+                        TenantId = c.Int(nullable: false),
+                        Name = c.String(nullable: false, maxLength: 512),
+                        Description = c.String(maxLength: 2048),
+                        StringValue = c.String(maxLength: 256),
+                        BinValue = c.Binary(),
+                        Enabled = c.Boolean(nullable: false),
+                        LastUpdate = c.DateTime(nullable: false),
+                        ApplicationVersion = c.String(nullable: false, maxLength: 150),
+                    })
+                .PrimaryKey(t => t.Id);
+
             // Host, UserId and TenantId are nullable yet part of the unique key.
             CreateTable(
                 "dbo.vmSettingsStore",
@@ -26,7 +48,7 @@ namespace Torlenex.SettingsProvider.Migrations
                         Enabled = c.Boolean(nullable: false),
                         LastUpdate = c.DateTime(nullable: false),
                         ApplicationVersion = c.String(maxLength: 150),
-                        timestamp = c.Binary(nullable: false, fixedLength: true, timestamp: true, storeType: "rowversion"),
+                        RowVersion = c.Binary(nullable: false, fixedLength: true, timestamp: true, storeType: "rowversion"),
                     })
                 .PrimaryKey(t => t.Id)
                 .Index(t => new { t.ApplicationName, t.Section, t.Name, t.Host, t.UserId, t.TenantId }, unique: true, name: "IX_Identifier")
@@ -34,7 +56,7 @@ namespace Torlenex.SettingsProvider.Migrations
                 .Index(t => t.TenantId, name: "IX_TenantIdKey");
             
             // Copies every row from dbo.vmVSettingsStore, listing columns explicitly so Id is left
-            // to the identity and timestamp to the rowversion. The unique IX_Identifier index
+            // to the identity and RowVersion to the rowversion. The unique IX_Identifier index
             // already exists here, so old rows that share the same application, section, name,
             // host, user and tenant make the insert fail.
             Sql("INSERT INTO dbo.vmSettingsStore (ApplicationName,Section,SettingScope,Host,UserId,TenantId,Name,Description,StringValue,BinValue,Enabled,LastUpdate,ApplicationVersion) SELECT ApplicationName,Section,SettingScope,Host,UserId,TenantId,Name,Description,StringValue,BinValue,Enabled,LastUpdate,ApplicationVersion FROM dbo.vmVSettingsStore");

@@ -115,10 +115,10 @@ namespace SharedJtlWawiDb1_0.Ef
     [Table("Version", Schema = "Torlenex")]
     public class VersionTag
     {
-        [Key, Column(Order = 0), MaxLength(30)]
+        [Key, Column(Order = 0), MaxLength(60)]
         public string Version { get; set; }
 
-        [Key, Column(Order = 1), MaxLength(30)]
+        [Key, Column(Order = 1), MaxLength(100)]
         public string WrapperVersion { get; set; }
 
         [Column("Created")]
