@@ -10,6 +10,7 @@ using Catel.Services;
 using Catel.Threading;
 using Common.Logging;
 using JetBrains.Annotations;
+using Telerik.Windows.Data;
 using Torlenex.Projects.JobLog.Data;
 using Torlenex.Projects.JobLog.ViewModels;
 
@@ -272,7 +273,9 @@ namespace Torlenex.Projects.JobLog.Storages
 
         private ICollectionView GenerateView(Guid id)
         {
-            return null;
+            var view = new QueryableEntityCollectionView<JobLogEntryView>(((System.Data.Entity.Infrastructure.IObjectContextAdapter)_context).ObjectContext, nameof(JobLogContext.JobLogEntriesView), null);
+            view.FilterDescriptors.Add(new FilterDescriptor(nameof(JobLogEntryView.JobEntryId), FilterOperator.IsEqualTo, id));
+            return view;
         }
 
         protected override void DisposeManaged() => _context.Dispose();
