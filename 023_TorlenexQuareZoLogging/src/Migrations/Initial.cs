@@ -33,18 +33,18 @@ namespace Torlenex.QuareZo.Logging.Migrations
                 c => new
                     {
                         Id = c.Int(nullable: false, identity: true),
-                        Application = c.String(maxLength: 50),
-                        DateTime = c.String(maxLength: 300),
-                        Level = c.String(),
-                        CorrelationId = c.String(nullable: false, maxLength: 5),
+                        Logged = c.String(nullable: false, maxLength: 50),
+                        CallSite = c.String(maxLength: 300),
+                        Level = c.String(nullable: false, maxLength: 5),
+                        Thread = c.String(nullable: false),
                         Logger = c.String(maxLength: 300),
                         Message = c.String(nullable: false),
                         MachineName = c.String(nullable: false),
-                        SessionName = c.String(nullable: false),
-                        UserIdentity = c.String(nullable: false),
-                        Filepath = c.String(maxLength: 200),
+                        ProcessId = c.String(),
+                        ExceptionData = c.String(),
+                        Username = c.String(maxLength: 200),
                         Exception = c.String(),
-                        StackTrace = c.String(),
+                        StackTrace = c.String(nullable: false),
                         Properties = c.String(),
                     })
                 .PrimaryKey(t => t.Id);
@@ -56,18 +56,18 @@ namespace Torlenex.QuareZo.Logging.Migrations
                     {
                         Id = c.Guid(nullable: false),
                         Pattern = c.String(nullable: false, maxLength: 250),
-                        IsRegEx = c.Boolean(nullable: false),
+                        Enabled = c.Boolean(nullable: false),
                         MinLevel = c.Int(),
                         MaxLevel = c.Int(),
-                        Internal = c.Boolean(nullable: false),
-                        OrderIndex = c.Int(nullable: false),
-                        Category_Id = c.Guid(),
-                        InternalDebugLog = c.Boolean(),
-                        LogRuleFinalMinLevel = c.Boolean(),
-                        LogRulefallback = c.Boolean(),
-                        LogRulePatternLike = c.Boolean(),
-                        LogRuleError = c.Boolean(),
-                        LogRuleFactoryClientProxyClose = c.Boolean(),
+                        Final = c.Boolean(nullable: false),
+                        Sort = c.Int(nullable: false),
+                        Owner = c.Guid(),
+                        Levels_Trace = c.Boolean(),
+                        Levels_Debug = c.Boolean(),
+                        Levels_Info = c.Boolean(),
+                        Levels_Warn = c.Boolean(),
+                        Levels_Error = c.Boolean(),
+                        Levels_Fatal = c.Boolean(),
                     })
                 .PrimaryKey(t => t.Id)
                 .Index(t => t.Pattern);
@@ -80,7 +80,7 @@ namespace Torlenex.QuareZo.Logging.Migrations
                     {
                         Id = c.Guid(nullable: false),
                         Name = c.String(nullable: false, maxLength: 100),
-                        Expression = c.String(nullable: false, maxLength: 500),
+                        Type = c.String(maxLength: 100),
                     })
                 .PrimaryKey(t => t.Id)
                 .Index(t => t.Name, unique: true);
