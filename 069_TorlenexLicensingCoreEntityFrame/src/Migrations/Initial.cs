@@ -11,11 +11,11 @@ namespace Torlenex.Licensing.Core.EntityFramework6.Migrations {
                 c => new {
                     Id = c.Guid(nullable: false),
                     LicenseId = c.Guid(nullable: false),
-                    Purchaser = c.Guid(),
-                    IsValid = c.Boolean(nullable: false),
-                    Email = c.String(maxLength: 1000),
-                    Document = c.Binary(maxLength: 256),
-                    CustomMessage = c.String(storeType: "xml"),
+                    Token = c.Guid(),
+                    IsBlocked = c.Boolean(nullable: false),
+                    BlockingReason = c.String(maxLength: 1000),
+                    Signature = c.Binary(maxLength: 256),
+                    Document = c.String(storeType: "xml"),
                 })
                 .PrimaryKey(t => t.Id)
                 .Index(t => t.LicenseId, unique: true);
@@ -26,7 +26,7 @@ namespace Torlenex.Licensing.Core.EntityFramework6.Migrations {
                 "Torlenex.LicenseErrors",
                 c => new {
                     Id = c.Guid(nullable: false),
-                    Name = c.String(),
+                    Message = c.String(),
                     LicenseData_Id = c.Guid(),
                 })
                 .PrimaryKey(t => t.Id)
@@ -37,9 +37,9 @@ namespace Torlenex.Licensing.Core.EntityFramework6.Migrations {
                 "Torlenex.LicenseMetadata",
                 c => new {
                     Id = c.Guid(nullable: false),
-                    licenseId = c.Guid(),
-                    createTime = c.DateTime(nullable: false),
-                    Key = c.String(maxLength: 255),
+                    Token = c.Guid(),
+                    LastValidation = c.DateTime(nullable: false),
+                    Version = c.String(maxLength: 255),
                 })
                 .PrimaryKey(t => t.Id);       
         }
