@@ -14,7 +14,7 @@ namespace Torlenex.Projects.JobLog.JobLogMigrations
                 c => new
                     {
                         Id = c.Guid(nullable: false),
-                        JsonObject = c.String(),
+                        ObjectJson = c.String(),
                     })
                 .PrimaryKey(t => t.Id)
                 .ForeignKey("Torlenex.JobLogEntries", t => t.Id)

@@ -10,7 +10,7 @@ namespace Torlenex.Projects.JobLog.JobLogMigrations
         /// </summary>
         public override void Up()
         {
-            // Parent table for one job run. JobEnd is nullable, which lets a row exist while the
+            // Parent table for one job run. EndDate is nullable, which lets a row exist while the
             // run has not finished; Tag is required and indexed for lookups by tag.
             CreateTable(
                 "Torlenex.JobEntries",
@@ -18,9 +18,9 @@ namespace Torlenex.Projects.JobLog.JobLogMigrations
                     {
                         Id = c.Guid(nullable: false),
                         Tag = c.String(nullable: false, maxLength: 255),
-                        JobStart = c.DateTime(nullable: false),
-                        JobEnd = c.DateTime(),
-                        JobLogConnectionString = c.String(nullable: false, maxLength: 255),
+                        StartDate = c.DateTime(nullable: false),
+                        EndDate = c.DateTime(),
+                        Header = c.String(nullable: false, maxLength: 255),
                     })
                 .PrimaryKey(t => t.Id)
                 .Index(t => t.Tag);
@@ -33,15 +33,15 @@ namespace Torlenex.Projects.JobLog.JobLogMigrations
                 c => new
                     {
                         Id = c.Guid(nullable: false),
-                        EntryDate = c.DateTime(nullable: false),
-                        EntryTime = c.Time(nullable: false, precision: 7),
-                        ContextTag = c.String(maxLength: 4000),
-                        ThreadPriority = c.Int(nullable: false),
+                        TimeStamp = c.DateTime(nullable: false),
+                        Elapsed = c.Time(nullable: false, precision: 7),
+                        Message = c.String(maxLength: 4000),
+                        ProcessId = c.Int(nullable: false),
                         ProcessName = c.String(maxLength: 255),
                         ThreadId = c.Int(nullable: false),
                         ThreadName = c.String(maxLength: 255),
                         MachineName = c.String(maxLength: 255),
-                        EventType = c.Byte(nullable: false),
+                        Type = c.Byte(nullable: false),
                         JobEntry_Id = c.Guid(nullable: false),
                     })
                 .PrimaryKey(t => t.Id)
@@ -51,17 +51,17 @@ namespace Torlenex.Projects.JobLog.JobLogMigrations
                 .Index(t => t.MachineName)
                 .Index(t => t.JobEntry_Id);
             
-            // CategoryPath is capped at 400 so it can be indexed; CategoryName has no length limit
-            // and therefore carries no index. Level is the only nullable number here.
+            // CategoryPath is capped at 400 so it can be indexed; CategoryChangedJson has no length
+            // limit and therefore carries no index. CategoryId is the only nullable number here.
             CreateTable(
                 "Torlenex.JobLogEntryCategories",
                 c => new
                     {
                         Id = c.Guid(nullable: false),
-                        Level = c.Int(),
+                        CategoryId = c.Int(),
                         CategoryPath = c.String(maxLength: 400),
-                        CategoryName = c.String(),
-                        Sequence = c.Int(nullable: false),
+                        CategoryChangedJson = c.String(),
+                        State = c.Int(nullable: false),
                         Entry_Id = c.Guid(nullable: false),
                     })
                 .PrimaryKey(t => t.Id)
@@ -69,7 +69,7 @@ namespace Torlenex.Projects.JobLog.JobLogMigrations
                 .Index(t => t.CategoryPath)
                 .Index(t => t.Entry_Id);
             
-            // Only ExceptionType is length-limited and indexed; Message, StackTrace and Source are
+            // Only ExceptionType is length-limited and indexed; ExceptionMessage, StackTrace and Flatten are
             // unbounded so full exception text fits without truncation.
             CreateTable(
                 "Torlenex.JobLogEntryErrors",
@@ -77,9 +77,9 @@ namespace Torlenex.Projects.JobLog.JobLogMigrations
                     {
                         Id = c.Guid(nullable: false),
                         ExceptionType = c.String(maxLength: 400),
-                        Message = c.String(),
+                        ExceptionMessage = c.String(),
                         StackTrace = c.String(),
-                        Source = c.String(),
+                        Flatten = c.String(),
                         Entry_Id = c.Guid(nullable: false),
                     })
                 .PrimaryKey(t => t.Id)
@@ -87,18 +87,18 @@ namespace Torlenex.Projects.JobLog.JobLogMigrations
                 .Index(t => t.ExceptionType)
                 .Index(t => t.Entry_Id);
             
-            // Type is capped at 400 for its index; Sequence is required, so every product row must
-            // be given an explicit order value.
+            // Type is capped at 400 for its index; State is required, so every product row must
+            // be given an explicit state value.
             CreateTable(
                 "Torlenex.JobLogEntryProducts",
                 c => new
                     {
                         Id = c.Guid(nullable: false),
                         Type = c.String(maxLength: 400),
-                        Value = c.String(),
-                        Description = c.String(),
-                        Sequence = c.Int(nullable: false),
-                        Comment = c.String(),
+                        ProductIdentifierJson = c.String(),
+                        ProductName = c.String(),
+                        State = c.Int(nullable: false),
+                        ProductChangedJson = c.String(),
                         Entry_Id = c.Guid(nullable: false),
                     })
                 .PrimaryKey(t => t.Id)
