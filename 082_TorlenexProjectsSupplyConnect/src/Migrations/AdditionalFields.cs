@@ -11,7 +11,7 @@ namespace Torlenex.Projects.SupplyConnect.Migrations
         /// </summary>
         public override void Up()
         {
-            AddColumn("Torlenex.VcVendors", "CategorySubLevelGenerationPattern", c => c.String(maxLength: 255));
+            AddColumn("Torlenex.VcVendors", "CategorySubLevelGenerationPattern", c => c.String());
             AddColumn("Torlenex.VcVendors", "CalculateExpectedDeliveryDate", c => c.Boolean(nullable: false));
             AddColumn("Torlenex.VcVendors", "DefaultDeliveryTime", c => c.Int(nullable: false));
             // The four stock defaults are nullable decimal(18,2), so null is possible and means no

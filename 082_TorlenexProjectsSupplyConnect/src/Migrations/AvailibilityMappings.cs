@@ -7,16 +7,16 @@ namespace Torlenex.Projects.SupplyConnect.Migrations
         public override void Up()
         {
             // With no cascade delete, a vendor that still has rows here cannot be deleted. Each
-            // availability value, stored to two decimal places, maps only once per vendor. A null
-            // DestinationMapping leaves a value without a target.
+            // availability mapping appears only once per vendor; its stock is stored to two decimal
+            // places. A null VendorId leaves a mapping without a vendor.
             CreateTable(
                 "Torlenex.VcAvailibilities",
                 c => new
                     {
                         Id = c.Guid(nullable: false, identity: true),
-                        DestinationMapping = c.Guid(),
-                        VendorId = c.Guid(nullable: false),
-                        AvailiblityMapping = c.Decimal(nullable: false, precision: 18, scale: 2),
+                        AvailiblityMapping = c.Guid(nullable: false),
+                        VendorId = c.Guid(),
+                        Stock = c.Decimal(nullable: false, precision: 18, scale: 2),
                     })
                 .PrimaryKey(t => t.Id)
                 .ForeignKey("Torlenex.VcVendors", t => t.VendorId)

@@ -15,10 +15,10 @@ namespace Torlenex.Projects.SupplyConnect.Migrations
                 c => new
                     {
                         Id = c.Guid(nullable: false),
-                        ExternalId = c.Int(nullable: false),
+                        TimeToDeliveryFrom = c.Int(nullable: false),
                         VendorId = c.Guid(nullable: false),
                         DeliveryStateId = c.Int(nullable: false),
-                        State = c.Int(),
+                        TimeToDeliveryTo = c.Int(),
                     })
                 .PrimaryKey(t => t.Id)
                 .ForeignKey("Torlenex.VcVendors", t => t.VendorId, cascadeDelete: true)

@@ -10,7 +10,7 @@ namespace Torlenex.Projects.SupplyConnect.Migrations
         /// </summary>
         public override void Up()
         {
-            AddColumn("Torlenex.VcVendors", "EndpointUrl", c => c.String(maxLength: 255));
+            AddColumn("Torlenex.VcVendors", "EndpointUrl", c => c.String());
         }
         
         public override void Down()

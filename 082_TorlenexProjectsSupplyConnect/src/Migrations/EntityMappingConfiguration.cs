@@ -31,7 +31,7 @@ namespace Torlenex.Projects.SupplyConnect.Migrations
                         Id = c.Guid(nullable: false, identity: true),
                         SupplierConfigTypeId = c.Guid(nullable: false),
                         Property = c.String(maxLength: 255),
-                        FieldName = c.String(maxLength: 200),
+                        Configuration = c.String(),
                     })
                 .PrimaryKey(t => t.Id)
                 .ForeignKey("Torlenex.ScFieldMappingEntityConfig", t => t.SupplierConfigTypeId, cascadeDelete: true)

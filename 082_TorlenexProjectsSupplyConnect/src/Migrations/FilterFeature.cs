@@ -14,7 +14,7 @@ namespace Torlenex.Projects.SupplyConnect.Migrations
           "Torlenex.VcCategoryFilters",
           c => new {
             Id = c.Guid(nullable: false),
-            Value = c.String(nullable: false),
+            CategoryKey = c.String(nullable: false),
             Vendor_Id = c.Guid(nullable: false),
           })
           .PrimaryKey(t => t.Id)
@@ -25,8 +25,8 @@ namespace Torlenex.Projects.SupplyConnect.Migrations
           "Torlenex.VcProductFilters",
           c => new {
             Id = c.Guid(nullable: false),
-            Field = c.Byte(nullable: false),
-            Operator = c.Byte(nullable: false),
+            FieldType = c.Byte(nullable: false),
+            Expression = c.Byte(nullable: false),
             Value = c.String(nullable: false),
             Vendor_Id = c.Guid(nullable: false),
           })

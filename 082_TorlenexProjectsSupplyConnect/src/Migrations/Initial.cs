@@ -17,10 +17,10 @@ namespace Torlenex.Projects.SupplyConnect.Migrations
                     {
                         Id = c.Guid(nullable: false),
                         SupplierId = c.Int(),
-                        UserName = c.String(maxLength: 50, unicode: false),
-                        Password = c.String(maxLength: 50, unicode: false),
+                        Buyer = c.String(),
+                        Password = c.String(),
                         BaseCategoryId = c.Int(),
-                        Description = c.String(maxLength: 255, unicode: false),
+                        Name = c.String(),
                     })
                 .PrimaryKey(t => t.Id)
                 .Index(t => t.SupplierId)

@@ -17,13 +17,13 @@ namespace Torlenex.Projects.SupplyConnect.Migrations
                         SupplierId = c.Guid(nullable: false),
                         JtlSupplierId = c.Int(nullable: false),
                         SourceIdentity = c.String(maxLength: 200),
-                        IsNew = c.Boolean(nullable: false),
-                        CreatedOn = c.DateTime(),
-                        IsChanged = c.Boolean(nullable: false),
-                        ChangedOn = c.DateTime(),
-                        IsDeleted = c.Boolean(nullable: false),
-                        IsServerDeleted = c.Boolean(nullable: false),
-                        IsLocalDirty = c.Boolean(nullable: false),
+                        CatalogData = c.Boolean(nullable: false),
+                        LastCatalogData = c.DateTime(),
+                        StockData = c.Boolean(nullable: false),
+                        LastStockData = c.DateTime(),
+                        OrderExchangeActive = c.Boolean(nullable: false),
+                        IsDirty = c.Boolean(nullable: false),
+                        IsReadOnly = c.Boolean(nullable: false),
                     })
                 .PrimaryKey(t => t.Id)
                 .ForeignKey("Torlenex.ScSuppliers", t => t.SupplierId, cascadeDelete: true)

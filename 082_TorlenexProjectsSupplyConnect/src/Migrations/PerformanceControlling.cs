@@ -7,10 +7,10 @@ namespace Torlenex.Projects.SupplyConnect.Migrations
     {
         public override void Up()
         {
-            // Existing rows get 0 for both limits, since no explicit default is given for these
-            // non-nullable bytes.
-            AddColumn("Torlenex.ScSuppliers", "MaxThreads", c => c.Byte(nullable: false));
-            AddColumn("Torlenex.ScSuppliers", "MaxErrorRetry", c => c.Byte(nullable: false));
+            // Both limits are nullable bytes, so existing rows get null and no default value is
+            // needed.
+            AddColumn("Torlenex.ScSuppliers", "MaxThreads", c => c.Byte());
+            AddColumn("Torlenex.ScSuppliers", "MaxErrorRetry", c => c.Byte());
         }
         
         public override void Down()

@@ -18,27 +18,27 @@ namespace Torlenex.Projects.SupplyConnect.Migrations
                 c => new
                     {
                         Id = c.Guid(nullable: false),
-                        Weight = c.Byte(nullable: false),
-                        WeightUnit = c.Byte(nullable: false),
+                        PriceTarget = c.Byte(nullable: false),
+                        PriceSource = c.Byte(nullable: false),
                         TaxClass = c.Int(),
-                        MindHandlingPrice = c.Decimal(precision: 18, scale: 2),
-                        PricePerKg = c.Decimal(precision: 18, scale: 2),
+                        CalculationPercentLevel1 = c.Decimal(precision: 18, scale: 2),
+                        CalculationPercentLevel2 = c.Decimal(precision: 18, scale: 2),
                         Vendor_Id = c.Guid(nullable: false),
                     })
                 .PrimaryKey(t => t.Id)
                 .ForeignKey("Torlenex.VcVendors", t => t.Vendor_Id, cascadeDelete: true)
                 .Index(t => t.Vendor_Id);
             
-            // Each tier belongs to exactly one calculation. Sequence gives the tiers their order
-            // within that calculation.
+            // Each tier belongs to exactly one calculation and covers the prices from FromValue to
+            // ToValue.
             CreateTable(
                 "Torlenex.VcPriceBeatifiers",
                 c => new
                     {
                         Id = c.Guid(nullable: false),
-                        UpTo = c.Decimal(nullable: false, precision: 18, scale: 2),
-                        Price = c.Decimal(nullable: false, precision: 18, scale: 2),
-                        Sequence = c.Int(nullable: false),
+                        FromValue = c.Decimal(nullable: false, precision: 18, scale: 2),
+                        ToValue = c.Decimal(nullable: false, precision: 18, scale: 2),
+                        BeautifierFormat = c.Int(nullable: false),
                         Calculation_Id = c.Guid(nullable: false),
                     })
                 .PrimaryKey(t => t.Id)

@@ -8,9 +8,8 @@ namespace Torlenex.Projects.SupplyConnect.Migrations
         public override void Up()
         {
             AddColumn("Torlenex.ScSuppliers", "LastImport", c => c.DateTime(precision: 0));
-            // Non-nullable long, so existing supplier rows receive a default value, while
-            // LastImport stays nullable for suppliers never imported.
-            AddColumn("Torlenex.ScSuppliers", "LastDuration", c => c.Long(nullable: false));
+            // Nullable long like LastImport, so both stay null for suppliers never imported.
+            AddColumn("Torlenex.ScSuppliers", "LastDuration", c => c.Long());
             AddColumn("Torlenex.ScSuppliers", "LastError", c => c.String(maxLength: 2048));
         }
         

@@ -17,34 +17,34 @@ namespace Torlenex.Projects.SupplyConnect.Migrations
                         CachedItemId = c.Int(nullable: false, identity: true),
                         SupplierId = c.Int(nullable: false),
                         ItemId = c.String(maxLength: 40),
-                        EAN = c.String(maxLength: 32),
-                        LastModifiedOn = c.DateTime(nullable: false),
-                        DownloadedOn = c.DateTime(nullable: false),
+                        CheckSum = c.String(maxLength: 32),
+                        CreatedAt = c.DateTime(nullable: false),
+                        LastUpdated = c.DateTime(nullable: false),
                     })
                 .PrimaryKey(t => t.CachedItemId)
                 .Index(t => new { t.SupplierId, t.ItemId }, unique: true, name: "SupplierItemSearchIndex");
             
-            // ItemsDownloadedOn and AuthTokenExpiresOn are the only nullable timestamps, so rows
-            // can exist before either is known.
+            // LastRun and RunningSince are the only nullable timestamps, so rows can exist before
+            // either is known.
             CreateTable(
                 "Torlenex.ScCachedSuppliers",
                 c => new
                     {
                         CachedSupplierId = c.Int(nullable: false, identity: true),
-                        SourceSupplierId = c.Guid(nullable: false),
-                        SupplierNo = c.Int(nullable: false),
-                        Name = c.String(maxLength: 32),
-                        LastModifiedOn = c.DateTime(nullable: false),
-                        DownloadedOn = c.DateTime(nullable: false),
-                        GranularityAvailable = c.Boolean(nullable: false),
-                        ConditionsCount = c.Int(nullable: false),
-                        ItemsCount = c.Int(nullable: false),
-                        ItemsDownloadedOn = c.DateTime(),
-                        BrandsCount = c.Int(nullable: false),
-                        CategoriesCount = c.Int(nullable: false),
-                        CurrenciesCount = c.Int(nullable: false),
-                        Translated = c.Time(precision: 7),
-                        AuthTokenExpiresOn = c.DateTime(),
+                        SupplierGuid = c.Guid(nullable: false),
+                        RealSupplierId = c.Int(nullable: false),
+                        SettingsCheckSum = c.String(maxLength: 32),
+                        CreatedAt = c.DateTime(nullable: false),
+                        LastUpdated = c.DateTime(nullable: false),
+                        IsRunning = c.Boolean(nullable: false),
+                        QuarezoProcessId = c.Int(nullable: false),
+                        LockingProcessId = c.Int(nullable: false),
+                        LastRun = c.DateTime(),
+                        TotalEOLItems = c.Int(nullable: false),
+                        LastRunNewEOLs = c.Int(nullable: false),
+                        LastUpdatedItems = c.Int(nullable: false),
+                        LastDurration = c.Time(precision: 7),
+                        RunningSince = c.DateTime(),
                     })
                 .PrimaryKey(t => t.CachedSupplierId);
             
