@@ -153,6 +153,11 @@ namespace QuareZo.Migrations.Tests
                             var unindexed = Find(o.Table, "DropIndex");
                             if (unindexed != null && !unindexed.Indexes.Remove(o.Name)) faults.Add($"{id}: DropIndex: no index {o.Name} on {o.Table}");
                             break;
+                        case RenameIndexOperation o:
+                            var reindexed = Find(o.Table, "RenameIndex");
+                            if (reindexed != null && !reindexed.Indexes.Remove(o.Name)) faults.Add($"{id}: RenameIndex: no index {o.Name} on {o.Table}");
+                            if (reindexed != null && !reindexed.Indexes.Add(o.NewName)) faults.Add($"{id}: RenameIndex: {o.NewName} on {o.Table} exists");
+                            break;
                         case SqlOperation o:
                             foreach (Match view in Regex.Matches(o.Sql, @"CREATE\s+VIEW\s+\[?(\w+)\]?\.\[?(\w+)\]?", RegexOptions.IgnoreCase))
                                 views.Add(view.Groups[1].Value + "." + view.Groups[2].Value);
