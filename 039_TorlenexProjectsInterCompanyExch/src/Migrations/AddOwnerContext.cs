@@ -14,7 +14,7 @@ namespace Torlenex.Projects.InterCompanyExchange.Migrations
         public override void Up()
         {
             DropPrimaryKey("vm.vmIceTenantRelationship");
-            AddColumn("vm.vmIceTenantRelationship", "OwnerContext", c => c.String(nullable: false, maxLength: 100));
+            AddColumn("vm.vmIceTenantRelationship", "OwnerContext", c => c.String(maxLength: 100));
             AlterColumn("vm.vmIceTenantRelationship", "Id", c => c.Guid(nullable: false));
             AddPrimaryKey("vm.vmIceTenantRelationship", "Id");
         }

@@ -6,19 +6,18 @@ namespace Torlenex.Projects.InterCompanyExchange.Migrations
     {
         public override void Up()
         {
-            // This recreates the table that Modelchanges2 dropped. It has no EditMode column, and
-            // every column except the identity key must be supplied on insert.
+            // This recreates the table that Modelchanges2 dropped. Every column except the
+            // identity key must be supplied on insert.
             CreateTable(
                 "Torlenex.ICEShippingMethodMapping",
                 c => new
                     {
                         ICEShippingMethodMappingId = c.Int(nullable: false, identity: true),
-                        TenantRelationshipId = c.Int(nullable: false),
-                        OriginalShippingMethodId = c.Int(nullable: false),
-                        MappedShippingMethodId = c.Int(nullable: false),
-                        MappedPaymentMethodId = c.Int(nullable: false),
-                        MappedSenderId = c.Int(nullable: false),
-                        MappedRecieverId = c.Int(nullable: false),
+                        SenderTenantId = c.Int(nullable: false),
+                        SenderId = c.Int(nullable: false),
+                        RecieverTenantId = c.Int(nullable: false),
+                        RecieverId = c.Int(nullable: false),
+                        EditMode = c.Int(nullable: false),
                     })
                 .PrimaryKey(t => t.ICEShippingMethodMappingId);
             

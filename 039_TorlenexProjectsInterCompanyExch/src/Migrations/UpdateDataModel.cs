@@ -15,10 +15,10 @@ namespace Torlenex.Projects.InterCompanyExchange.Migrations
                     {
                         RelationShipId = c.Guid(nullable: false),
                         ArticleNumber = c.String(nullable: false, maxLength: 128),
-                        StockLevel = c.Decimal(nullable: false, precision: 18, scale: 2),
+                        Stock = c.Decimal(precision: 18, scale: 2),
                         Price = c.Decimal(nullable: false, precision: 18, scale: 2),
-                        StockLevels = c.String(unicode: false, storeType: "xml"),
-                        Successful = c.Boolean(nullable: false),
+                        SyncData = c.String(unicode: false, storeType: "xml"),
+                        InProgress = c.Boolean(nullable: false),
                     })
                 .PrimaryKey(t => new { t.RelationShipId, t.ArticleNumber })
                 .ForeignKey("Torlenex.IceTenantRelationship", t => t.RelationShipId, cascadeDelete: true)
