@@ -80,7 +80,10 @@ namespace QuareZo.Migrations.Tests
                     table.Columns[column.Name] = types2.Describe(column);
                 }
 
-                foreach (var operation in (IEnumerable<MigrationOperation>)operationsProperty.GetValue(migration))
+                // EF's migrator applies the foreign keys of the tables a migration creates after its other operations.
+                var operations = ((IEnumerable<MigrationOperation>)operationsProperty.GetValue(migration)).ToList();
+                var createdKeys = operations.OfType<AddForeignKeyOperation>().Where(k => operations.OfType<CreateTableOperation>().Any(t => Name(t.Name).Equals(Name(k.DependentTable), StringComparison.OrdinalIgnoreCase))).ToList();
+                foreach (var operation in operations.Except(createdKeys).Concat(createdKeys))
                 {
                     switch (operation)
                     {

@@ -16,6 +16,21 @@ namespace Torlenex.QuareZo.Client.Migrations
             // because its foreign key references Clients.
             Sql("IF OBJECT_ID('Torlenex.ClientIpAddresses', 'U') IS NOT NULL \r\n  DROP TABLE Torlenex.ClientIpAddresses; ");
             Sql("IF OBJECT_ID('Torlenex.Clients', 'U') IS NOT NULL \r\n  DROP TABLE Torlenex.Clients; ");
+            // The address table is created before Clients, yet its foreign key names Clients, so
+            // this order depends on how the generated script places constraints. Deleting a client
+            // cascades to its addresses.
+            CreateTable(
+                    "Torlenex.ClientIpAddresses",
+                    c => new
+                        {
+                            Id = c.Guid(nullable: false),
+                            Ip = c.String(nullable: true),
+                            Client_Id = c.Guid(nullable: false),
+                        })
+                .PrimaryKey(t => t.Id)
+                .ForeignKey("Torlenex.Clients", t => t.Client_Id, true)
+                .Index(t => t.Client_Id);
+            
             CreateTable(
                     "Torlenex.Clients",
                     c => new
@@ -32,20 +47,6 @@ namespace Torlenex.QuareZo.Client.Migrations
                         })
                 .PrimaryKey(t => t.Id)
                 .Index(t => new { t.FingerPrint, t.ApplicationContextId, t.ProfileName, t.ProcessId, t.ApplicationName }, "IX_Identity", true);
-            
-            // The address table's foreign key names Clients, created above. Deleting a client
-            // cascades to its addresses.
-            CreateTable(
-                    "Torlenex.ClientIpAddresses",
-                    c => new
-                        {
-                            Id = c.Guid(nullable: false),
-                            Ip = c.String(nullable: true),
-                            Client_Id = c.Guid(nullable: false),
-                        })
-                .PrimaryKey(t => t.Id)
-                .ForeignKey("Torlenex.Clients", t => t.Client_Id, true)
-                .Index(t => t.Client_Id);
         }
         
         /// <summary>
