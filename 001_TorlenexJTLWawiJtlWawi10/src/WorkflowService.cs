@@ -337,9 +337,9 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
             var originalData = Context.WorkflowQueues.SingleOrDefault(x => x.Id == wf.Id);
             if (originalData == null) return;
 
-            // When the context already tracks the passed instance, the method returns here and
-            // nothing is saved.
-            if (originalData == wf) return;
+            // When the context already tracks the passed instance, its changes are saved as they
+            // are; another instance has its values copied onto the tracked row first.
+            if (originalData != wf)
             {
                 var properties = typeof(WorkflowQueue).GetProperties();
                 // Properties are compared with != on object, which compares references. Boxed

@@ -794,9 +794,10 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
         [AutoMapper.IgnoreMapAttribute]
         public string Lieferstatus
         {
-            get => null;
+            get => Helper.ExecuteService<ProductService, string>(this, x => x.DeliveryStates.ToArray().SingleOrDefault(y => y.LieferStatusId == LieferStatusId && y.SprachId == x.GetDefaultLanguage())?.Name);
             set
             {
+                LieferStatusId = Helper.ExecuteService<ProductService, int?>(this, x => x.DeliveryStates.ToArray().FirstOrDefault(y => y.Name == value && y.SprachId == x.GetDefaultLanguage())?.LieferStatusId);
             }
         }
 

@@ -1,0 +1,118 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data.Entity;
+using System.Data.Entity.Infrastructure;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Linq.Expressions;
+using System.Reflection;
+using System.Runtime.Serialization;
+using Catel.IoC;
+using Torlenex.JTLWawi.JtlWawi1_0.Entities;
+using Torlenex.JTLWawi.JtlWawi1_0.Storage;
+using Torlenex.JTLWawi.Modell.Workflow;
+using Xunit;
+
+namespace Torlenex.JTLWawi.JtlWawi1_0.Tests
+{
+    /// <summary>
+    /// The layer's services on a context that never reaches SQL Server: the context is built over the
+    /// compiled model and an unopened connection (its own constructors send a command at once), and the
+    /// sets a job reads hold rows in memory (EF6's DbSet test doubles).
+    /// </summary>
+    public class ServiceTests
+    {
+        private const string ConnectionString = "Data Source=localhost,1;Initial Catalog=eazybusiness;User ID=sa;Password=x;Persist Security Info=True;Connect Timeout=1";
+
+        private static readonly Lazy<DbCompiledModel> Model = new Lazy<DbCompiledModel>(() =>
+        {
+            var builder = new DbModelBuilder();
+            typeof(JtlWawiDbContext).GetMethod("OnModelCreating", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(FormatterServices.GetUninitializedObject(typeof(JtlWawiDbContext)), new object[] { builder });
+            foreach (var set in typeof(JtlWawiDbContext).GetProperties().Where(p => p.PropertyType.IsGenericType && p.PropertyType.GetGenericTypeDefinition() == typeof(DbSet<>)))
+            {
+                builder.RegisterEntityType(set.PropertyType.GetGenericArguments()[0]);
+            }
+
+            // The layer's registrations (context factory, service wrapper, repositories), as the host starts it.
+            var module = typeof(JtlWawiDbContext).Assembly.GetType("SharedJtlWawiDb1_0.DbModule", true);
+            ((IServiceLocatorInitializer)Activator.CreateInstance(module, true)).Initialize(ServiceLocator.Default);
+            return builder.Build(new DbProviderInfo("System.Data.SqlClient", "2012")).Compile();
+        });
+
+        private static T NewContext<T>() where T : JtlWawiDbContext
+        {
+            // No instance constructor runs, so the static one (no database initializer) is run here.
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(T).TypeHandle);
+            var context = (T)FormatterServices.GetUninitializedObject(typeof(T));
+            typeof(DbContext).GetConstructor(new[] { typeof(System.Data.Common.DbConnection), typeof(DbCompiledModel), typeof(bool) })
+                .Invoke(context, new object[] { new SqlConnection(ConnectionString), Model.Value, true });
+            return context;
+        }
+
+        /// <summary>A service of the layer on the given context, as the database service builds it.</summary>
+        private static T NewService<T>(string name, JtlWawiDbContext context)
+            => (T)TypeFactory.Default.CreateInstanceWithParameters(typeof(JtlWawiDbContext).Assembly.GetType("Torlenex.JTLWawi.JtlWawi1_0." + name, true), context);
+
+        private sealed class InMemorySet<T> : DbSet<T>, IQueryable, IEnumerable<T> where T : class
+        {
+            private readonly IQueryable<T> _rows;
+            public InMemorySet(params T[] rows) { _rows = rows.AsQueryable(); }
+            Type IQueryable.ElementType => _rows.ElementType;
+            Expression IQueryable.Expression => _rows.Expression;
+            IQueryProvider IQueryable.Provider => _rows.Provider;
+            IEnumerator<T> IEnumerable<T>.GetEnumerator() => _rows.GetEnumerator();
+            IEnumerator IEnumerable.GetEnumerator() => _rows.GetEnumerator();
+        }
+
+        /// <summary>Records what a save would write instead of sending it.</summary>
+        private class SavingContext : JtlWawiDbContext
+        {
+            // As the context's own static constructor does for its type: no database initializer.
+            static SavingContext() { System.Data.Entity.Database.SetInitializer<SavingContext>(null); }
+            public List<NWorkflowQueueState> Saved;
+            public override int SaveChanges()
+            {
+                Saved = ChangeTracker.Entries<WorkflowQueue>().Where(x => x.State == EntityState.Modified).Select(x => x.Entity.State).ToList();
+                return Saved.Count;
+            }
+        }
+
+        [Fact]
+        public void The_workflow_check_saves_the_queue_entry_it_books()
+        {
+            var context = NewContext<SavingContext>();
+            var entry = new WorkflowQueue { Id = 7, WorkflowId = 3, State = NWorkflowQueueState.Armed };
+            context.Set<WorkflowQueue>().Attach(entry);
+            context.WorkflowQueues = new InMemorySet<WorkflowQueue>(entry);
+            var service = NewService<IWorkflowService>("WorkflowService", context);
+
+            // WorkflowCheckAddin: each armed entry read from the service is booked and handed back.
+            entry.State = NWorkflowQueueState.Booked;
+            service.UpdateWorkflowQueue(entry);
+
+            // The save is reached and writes the entry as booked.
+            Assert.NotNull(context.Saved);
+            Assert.Equal(NWorkflowQueueState.Booked, Assert.Single(context.Saved));
+        }
+
+        [Fact]
+        public void A_product_reads_and_writes_its_delivery_state_by_its_name_in_the_default_language()
+        {
+            var context = NewContext<JtlWawiDbContext>();
+            context.EfLanguages = new InMemorySet<EfLanguage>(new EfLanguage { SprachIdUsed = 1, Iso = "ger", Standard = true }, new EfLanguage { SprachIdUsed = 2, Iso = "eng" });
+            context.DeliveryStates = new InMemorySet<DeliveryState>(
+                new DeliveryState { LieferStatusId = 4, SprachId = 2, Name = "in stock" }, new DeliveryState { LieferStatusId = 4, SprachId = 1, Name = "sofort lieferbar" },
+                new DeliveryState { LieferStatusId = 5, SprachId = 2, Name = "2-3 days" }, new DeliveryState { LieferStatusId = 5, SprachId = 1, Name = "2-3 Tage" });
+            // A product as the product service reads it: a proxy tracked by the context.
+            var product = context.Set<Product>().Create();
+            context.Set<Product>().Attach(product);
+            product.LieferStatusId = 5;
+
+            Assert.Equal("2-3 Tage", product.Lieferstatus);
+            product.Lieferstatus = "sofort lieferbar";
+            Assert.Equal(4, product.LieferStatusId);
+        }
+    }
+}
