@@ -100,7 +100,8 @@ namespace Torlenex.Store
                     Set(SelectCommodityGroup(item.CommodityGroup.ForceGetValue()), () => artikel.WarengruppeId, v => artikel.WarengruppeId = v, nameof(IArtikel.WarengruppeId));
                 if (item.ShipmentClass.HasValue)
                     Set(SelectShipmentClass(item.ShipmentClass.ForceGetValue()), () => artikel.VersandklasseId, v => artikel.VersandklasseId = v, nameof(IArtikel.VersandklasseId));
-                if (item.DeliveryState.HasValue)
+                // The delivery state is looked up through the context that tracks the article; a new one has none before it is stored.
+                if (item.DeliveryState.HasValue && manager.State != ProductState.New)
                     Set(GetDeliveryState(item.DeliveryState.ForceGetValue(), artService), () => artikel.Lieferstatus, v => artikel.Lieferstatus = v, nameof(IArtikel.Lieferstatus));
 
                 // Prices are written for new articles, and for existing ones only with UpdatePrices.
@@ -119,6 +120,14 @@ namespace Torlenex.Store
                 {
                     var id = artService.AddOrUpdateArtikel(artikel);
                     if (artikel.ArtikelId == 0) artikel.ArtikelId = id;
+                }
+
+                if (item.DeliveryState.HasValue && manager.State == ProductState.New)
+                {
+                    var stored = changes.Count;
+                    Set(GetDeliveryState(item.DeliveryState.ForceGetValue(), artService), () => artikel.Lieferstatus, v => artikel.Lieferstatus = v, nameof(IArtikel.Lieferstatus));
+                    if (changes.Count > stored)
+                        artService.AddOrUpdateArtikel(artikel);
                 }
 
                 typo.Product = artikel;
