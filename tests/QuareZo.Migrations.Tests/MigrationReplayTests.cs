@@ -44,13 +44,7 @@ namespace QuareZo.Migrations.Tests
         [MemberData(nameof(MigrationSnapshotTests.Configurations), MemberType = typeof(MigrationSnapshotTests))]
         public void A_new_database_gets_the_tables_and_columns_of_the_model(string configurationType)
         {
-            var configuration = (DbMigrationsConfiguration)Activator.CreateInstance(Type.GetType(configurationType, true), true);
-            Type[] types;
-            try { types = configuration.MigrationsAssembly.GetTypes(); }
-            catch (ReflectionTypeLoadException e) { types = e.Types.Where(t => t != null).ToArray(); }
-            var migrations = types.Where(t => t.Namespace == configuration.MigrationsNamespace && t.IsSubclassOf(typeof(DbMigration)) && typeof(IMigrationMetadata).IsAssignableFrom(t))
-                                  .Select(t => (DbMigration)Activator.CreateInstance(t)).OrderBy(m => ((IMigrationMetadata)m).Id, StringComparer.Ordinal).ToList();
-            Assert.NotEmpty(migrations);
+            var migrations = MigrationSnapshotTests.Migrations((DbMigrationsConfiguration)Activator.CreateInstance(Type.GetType(configurationType, true), true));
 
             var types2 = new ColumnTypes();
             var tables = new Dictionary<string, Table>(StringComparer.OrdinalIgnoreCase);

@@ -58,6 +58,18 @@ namespace QuareZo.Migrations.Tests
             "Torlenex.JTLWawi.JtlWawi1_0.Migrations.Configuration, Torlenex.JTLWawi.JtlWawi1_0"
         }.Select(x => new object[] { x });
 
+        /// <summary>The migrations as EF's migrator finds them, in Id order (Mono lists an assembly with WPF views only in part).</summary>
+        internal static List<DbMigration> Migrations(DbMigrationsConfiguration configuration)
+        {
+            Type[] types;
+            try { types = configuration.MigrationsAssembly.GetTypes(); }
+            catch (ReflectionTypeLoadException e) { types = e.Types.Where(t => t != null).ToArray(); }
+            var migrations = types.Where(t => t.Namespace == configuration.MigrationsNamespace && t.IsSubclassOf(typeof(DbMigration)) && typeof(IMigrationMetadata).IsAssignableFrom(t))
+                                  .Select(t => (DbMigration)Activator.CreateInstance(t)).OrderBy(m => ((IMigrationMetadata)m).Id, StringComparer.Ordinal).ToList();
+            Assert.NotEmpty(migrations);
+            return migrations;
+        }
+
         [SkippableTheory]
         [MemberData(nameof(Configurations))]
         public void Every_migration_carries_its_model_and_the_last_one_is_the_current_model(string configurationType)
@@ -67,13 +79,7 @@ namespace QuareZo.Migrations.Tests
             ServiceLocator.Default.RegisterInstance(typeof(IDatabaseSettingsService), settings.Object);
 
             var configuration = (DbMigrationsConfiguration)Activator.CreateInstance(Type.GetType(configurationType, true), true);
-            // The migrations as EF's migrator finds them (Mono lists an assembly with WPF views only in part).
-            Type[] types;
-            try { types = configuration.MigrationsAssembly.GetTypes(); }
-            catch (ReflectionTypeLoadException e) { types = e.Types.Where(t => t != null).ToArray(); }
-            var migrations = types.Where(t => t.Namespace == configuration.MigrationsNamespace && t.IsSubclassOf(typeof(DbMigration)) && typeof(IMigrationMetadata).IsAssignableFrom(t))
-                                  .Select(t => (DbMigration)Activator.CreateInstance(t)).OrderBy(m => ((IMigrationMetadata)m).Id, StringComparer.Ordinal).ToList();
-            Assert.NotEmpty(migrations);
+            var migrations = Migrations(configuration);
 
             // Read as EF reads them when it applies a migration.
             var getTarget = typeof(DbMigration).GetMethod("GetTargetModel", BindingFlags.Instance | BindingFlags.NonPublic);
