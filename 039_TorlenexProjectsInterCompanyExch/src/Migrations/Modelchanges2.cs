@@ -13,8 +13,8 @@ namespace Torlenex.Projects.InterCompanyExchange.Migrations
         
         public override void Down()
         {
-            // The recreated table has the columns and key from AddingIceShipMapping.Up, not the
-            // EditMode column or the later shape, and it holds no rows.
+            // The recreated table has an older shape of the columns and key, not the EditMode
+            // column or the later shape, and it holds no rows.
             CreateTable(
                 "Torlenex.ICEShippingMethodMapping",
                 c => new
