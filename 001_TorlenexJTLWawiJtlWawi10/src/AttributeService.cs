@@ -271,6 +271,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
 
             //CleanUp
             Context.AttributShops.RemoveRange(Context.AttributShops.Where(x => x.AttributId == attribut.AttributId));
+            ExceptionService.ProcessWithRetry(() => { Context.SaveChanges(); return true; });
 
             // Rows are only added for shops given here. Passing no shop ids leaves the attribute
             // assigned to no shop.
