@@ -57,7 +57,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
 
             // The price header is prepared before any pending entry is replaced, so that a header
             // exists, or is queued, for every entry added below.
-            PrepareAdd(quantity ?? default, shopId ?? default, customerGroupId, customerId);
+            PrepareAdd(quantity ?? default, shopId ?? default, hasGrpId ? customerGroupId : null, hasCustId ? customerId : null);
 
             if (hasGrpId)
             {
@@ -185,7 +185,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
             try
             {
                 // A transaction is opened only when the context is not already in one. Commit,
-                // rollback and dispose below are guarded the same way, so an outer transaction
+                // rollback and dispose below act only on a transaction opened here, so an outer transaction
                 // stays in the caller's hands.
                 if (!_context.IsInTransaction)
                 {
@@ -247,8 +247,8 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
                     orderby t.Quantity // NOTE: This ensures that the records are added of lowest to highest quantity.
                     group t by new {t.EntryType, t.CustomerGroupOrCustomerId, t.ShopId};
 
-                // Headers are added and saved one at a time, so a failure on one header does not
-                // stop the others from being saved.
+                // Headers are added and saved one at a time. A failure on any header aborts the
+                // session.
                 foreach (var entry in _pricesToReAdd)
                 {
                     try
@@ -258,6 +258,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
                     }
                     catch (Exception)
                     {
+                        throw;
                     }
                 }
 
@@ -280,11 +281,14 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
                         var qty = Convert.ToInt32(Math.Abs(item.Quantity));
                         var priceDetail = _context.PriceDetails.Where(t => t.PreisId == existingPrice.PreisId)
                             .Where(t => t.AnzahlAb == qty).SingleOrDefault();
-                        // A null value with an existing tier at that quantity deletes the tier.
+                        // A null value deletes an existing tier at that quantity and never creates one.
                         // Otherwise the tier is created or overwritten.
-                        if (item.PriceOrPercent == null && priceDetail != null)
+                        if (item.PriceOrPercent == null)
                         {
-                            _context.PriceDetails.Remove(priceDetail);
+                            if (priceDetail != null)
+                            {
+                                _context.PriceDetails.Remove(priceDetail);
+                            }
                         }
                         else
                         {
@@ -307,14 +311,14 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
 
                 _context.SaveChanges();
 
-                if (!_context.IsInTransaction)
+                if (transaction != null)
                 {
                     transaction?.Commit();
                 }
             }
             catch (Exception e)
             {
-                if (!_context.IsInTransaction)
+                if (transaction != null)
                 {
                     transaction?.Rollback();
                 }
@@ -324,7 +328,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
             }
             finally
             {
-                if (!_context.IsInTransaction)
+                if (transaction != null)
                 {
                     transaction?.Dispose();
                 }
@@ -433,10 +437,11 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
         {
             var shopCode = shopId;
 
-            // customerGroupId may be null here. In that case the filter compares the group column
-            // against null.
+            // A missing id is read as 0, matching the column that stays 0 for the other type.
+            var groupCode = customerGroupId ?? default;
+            var customerCode = customerId ?? default;
             var existing = _context.Prices.Where(t => t.ArtikelId == _articleId).Where(t => t.ShopId == shopCode)
-                .Where(t => t.KundenGruppeId == customerGroupId).Where(t => t.KundeId == default).FirstOrDefault();
+                .Where(t => t.KundenGruppeId == groupCode).Where(t => t.KundeId == customerCode).FirstOrDefault();
             if (existing == null)
             {
                 if (customerGroupId != null)
