@@ -133,7 +133,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
 
 				#endregion
 
-				var builder = new SqlConnectionStringBuilder(connectionString);
+				var builder = new SqlConnectionStringBuilder(connectionString) { PersistSecurityInfo = true };
 
 				using (var ctx = new JtlDbContext(builder.ConnectionString))
 				{
