@@ -74,13 +74,13 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
         [NotMapped]
         public string? Beschreibung
         {
-            get => this.Sprachen.FirstOrDefault(x => x.Sprache.Standard)?.Name;
+            get => this.Sprachen.FirstOrDefault(x => x.Sprache.Standard)?.Beschreibung;
             set
             {
                 var lang = this.Sprachen.FirstOrDefault(x => x.Sprache.Standard);
                 if (lang != null)
                 {
-                    lang.Name = value;
+                    lang.Beschreibung = value;
                 }
             }
         }
