@@ -68,7 +68,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
     	/// </summary>
     	[NotMapped]
     	[Computed]
-    	bool IGutschriftPos100000.IsBomComponent => GutschriftStuecklisteId != 0 && GutschriftStuecklisteId != GutschriftPosId;
+    	bool IGutschriftPos100000.IsBomComponent => GutschriftStuecklisteId != null && GutschriftStuecklisteId != 0 && GutschriftStuecklisteId != GutschriftPosId;
     
     	/// <summary>
     	/// A bill-of-materials head points at its own key, e.g. GutschriftPosId 7 with
