@@ -147,9 +147,9 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
 
 		/// <summary>
 		/// Equality is by FirmaId alone, so two unsaved companies with FirmaId 0 compare equal,
-		/// while GetHashCode stays per instance.
+		/// and GetHashCode is derived from FirmaId as well.
 		/// </summary>
 		public override bool Equals(object obj) => FirmaId == (obj as EfCompany)?.FirmaId;
-		public override int GetHashCode() => base.GetHashCode() * 2;
+		public override int GetHashCode() => FirmaId.GetHashCode();
 	}
 }
