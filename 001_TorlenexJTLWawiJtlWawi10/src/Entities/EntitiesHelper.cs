@@ -32,10 +32,16 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
         public int Sortierung => _attribut.Attribute.Sortierung;
 
         /// <summary>
-        /// Needs a default-language entry, because the result of GetDefaultLanguage is dereferenced
-        /// without a null check.
+        /// Null when no language is marked as standard.
         /// </summary>
-        public object Value => GetValue(GetDefaultLanguage().SprachId);
+        public object Value
+        {
+            get
+            {
+                var language = GetDefaultLanguage();
+                return language != null ? GetValue(language.SprachId) : null;
+            }
+        }
 
         /// <summary>
         /// Null when no language is marked as standard.
