@@ -45,11 +45,10 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
 		[NotMapped]
 		System.DateTime? IRechnung.Erstellt { get => Erstellt; set => Erstellt = value ?? System.DateTime.Now; }
 		/// <summary>
-		/// Not mapped and separate from the mapped nZahlungsziel column; values set here are never
-		/// persisted.
+		/// Not mapped itself; reads and writes the mapped nZahlungsziel column.
 		/// </summary>
 		[NotMapped]
-		public byte? Zahlungsziel { get; set; }
+		public byte? Zahlungsziel { get => (byte?) nZahlungsziel; set => nZahlungsziel = value; }
 
 		/// <summary>
 		/// Assigning null through the interface stores 0, because the mapped column is not
