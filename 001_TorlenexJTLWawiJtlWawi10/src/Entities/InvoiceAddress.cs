@@ -57,11 +57,10 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
 
 		public virtual Customer Kunde { get; set; }
 		/// <summary>
-		/// Not mapped and separate from the mapped ZHaenden column, so values set here are not
-		/// saved.
+		/// Alias for the mapped ZHaenden column, with writes passed through to it.
 		/// </summary>
 		[NotMapped]
-		public string ZuHaenden { get; set; }
+		public string ZuHaenden { get => ZHaenden; set => ZHaenden = value; }
 
 	}
 }
