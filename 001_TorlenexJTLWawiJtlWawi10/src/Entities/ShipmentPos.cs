@@ -19,11 +19,11 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
         public int ShipmentId { get; set; } // VersandID (Primary key)
         public int DeliverySlipPosId { get; set; } // LieferscheinPosID (Primary key)
         /// <summary>
-        /// Explicit interface property with its own storage; it does not read or set the mapped
-        /// Shipment.
+        /// Explicit interface property that reads and sets the mapped Shipment; setting casts to
+        /// ShipmentPackage.
         /// </summary>
         [NotMapped]
-        IVersand IShipmentPos.Shipment { get; set; }
+        IVersand IShipmentPos.Shipment { get => Shipment; set => Shipment = (ShipmentPackage)value; }
         /// <summary>
         /// Versand (!Kann nicht gelöscht auf 0 gesetzt werden!)
         /// Foreign keys: Versand_Pos_tVersand (VersandID)
