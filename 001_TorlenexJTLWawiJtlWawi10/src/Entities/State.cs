@@ -65,7 +65,11 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
         public virtual SCX_Condition SCX_Condition { get; set; }
 
 
-        [NotMapped] Color IState.ColorValue { get; set; }
+        [NotMapped] Color IState.ColorValue
+        {
+            get => string.IsNullOrEmpty(Color) ? System.Drawing.Color.Empty : ColorTranslator.FromHtml(Color);
+            set => Color = value.IsEmpty ? null : $"#{value.R:X2}{value.G:X2}{value.B:X2}";
+        }
 
         [NotMapped]
         IEnumerable<Torlenex.JTLWawi.Modell.ProductManagement.IStateLanguage> IState.Languages =>
