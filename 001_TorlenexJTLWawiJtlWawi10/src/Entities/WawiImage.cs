@@ -56,7 +56,8 @@ public class WawiImage : EfBaseEntity, IBild
     {
         get
         {
-            using (var ms = new System.IO.MemoryStream(this.BildData))
+            // The stream must stay open for the lifetime of the image.
+            var ms = new System.IO.MemoryStream(this.BildData);
             {
                 return System.Drawing.Image.FromStream(ms);
             }
@@ -87,7 +88,8 @@ public class WawiImage : EfBaseEntity, IBild
     {
         get
         {
-            using (var ms = new System.IO.MemoryStream(this.VorschauBildData))
+            // The stream must stay open for the lifetime of the image.
+            var ms = new System.IO.MemoryStream(this.VorschauBildData);
             {
                 return System.Drawing.Image.FromStream(ms);
             }
