@@ -234,12 +234,16 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Features
                     IEnumerable<int> shopIds = page.GroupBy(t => t.ShopId).Select(grp => grp.Key).ToArray();
                     IEnumerable<int> articleIds = page.GroupBy(t => t.ArticleId).Select(grp => grp.Key).ToArray();
 
-                    // Marks every row in the page's shops that has any of the page's articles,
-                    // across the cross product of the two id sets. The flag must be saved before
-                    // the check below re-queries the database.
+                    // Marks only the rows matching one of the page's (ArtikelId, ShopId) pairs.
+                    // The flag must be saved before the check below re-queries the database.
                     _context.ProductShops
                         .Where(t => shopIds.Contains(t.ShopId))
                         .Where(t => articleIds.Contains(t.ArtikelId))
+                        .ToArray()
+                        .Join(page,
+                            t => new { t.ArtikelId, t.ShopId },
+                            k => new { ArtikelId = k.ArticleId, k.ShopId },
+                            (t, k) => t)
                         .ForEach(x => x.InBearbeitung = true);
                     _context.SaveChanges();
 
@@ -324,6 +328,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Ef
     using System.Data.Entity;
     using System.Data.Entity.Infrastructure;
     using System.Linq;
+    using System.Text.RegularExpressions;
     using Catel;
     using Torlenex.JTLWawi.Modell;
 
@@ -392,10 +397,10 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Ef
 
                 foreach (var sqlBatchFile in sqlBatchFiles)
                 {
-                    // Splits at every occurrence of the exact substrings "GO" and "go", not only
-                    // on separator lines. Mixed case such as "Go" is not a separator.
-                    var statements = sqlBatchFile
-                        .Split(new[] { "GO", "go" }, StringSplitOptions.RemoveEmptyEntries)
+                    // Splits only at lines holding nothing but "GO" or "go". Mixed case such as
+                    // "Go" is not a separator.
+                    var statements = Regex
+                        .Split(sqlBatchFile, @"^\s*(?:GO|go)\s*$", RegexOptions.Multiline)
                         .Where(x => !string.IsNullOrWhiteSpace(x));
 
                     foreach (var statement in statements)
