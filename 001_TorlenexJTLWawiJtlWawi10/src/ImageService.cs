@@ -48,7 +48,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
                 // Sixty-second timeout for FTP; GetImageDataFromUrl keeps the default WebRequest
                 // timeout.
                 request.Timeout = 60000;
-                request.Method = "GET";
+                request.Method = System.Net.WebRequestMethods.Ftp.DownloadFile;
 
                 var responseStream = request.GetResponse().GetResponseStream();
 
