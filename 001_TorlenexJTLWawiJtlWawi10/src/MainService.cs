@@ -6,6 +6,7 @@ using System.Data.Entity;
 using System.Data.Entity.Migrations;
 using System.Linq;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Threading;
 using System.Threading.Tasks;
 using Catel;
@@ -33,6 +34,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
 		/// <param name="conn">The connection.</param>
 		public MainService(IDbConnection conn) : base(conn)
 		{
+			Hintergrunddienst = new HintergrunddienstController(conn);
 		}
 
 		public MainService(DbContext conn)
@@ -524,7 +526,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
 
 				foreach (var script in scripts)
 				{
-					foreach (var split in script.Split(new string[] { "GO" }, StringSplitOptions.RemoveEmptyEntries))
+					foreach (var split in Regex.Split(script, @"^\s*GO\s*$", RegexOptions.Multiline).Where(s => !string.IsNullOrWhiteSpace(s)))
 					{
 						using (var dbCommand = this.Context.Database.Connection.CreateCommand())
 						{
@@ -1017,7 +1019,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
 			{
 				return;
 			}
-			var platform = await Context.EfPlatforms.AsNoTracking().SingleOrDefaultAsync(t => t.PlattformId == identity, cancellationToken);
+			var platform = await Context.EfPlatforms.SingleOrDefaultAsync(t => t.PlattformId == identity, cancellationToken);
 			var existing = await Context.EfPlatforms.AsNoTracking().Where(t => t.PlattformId == identity).SingleOrDefaultAsync(t => t.Ident == ident, cancellationToken);
 			if (platform == null)
 			{
