@@ -193,7 +193,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Maps
         private void InitializePartial()
         {
             // Foreign keys
-            this.HasRequired(x => x.Country)
+            this.HasOptional(x => x.Country)
                 .WithMany()
                 .HasForeignKey(x => x.Iso);
         }
