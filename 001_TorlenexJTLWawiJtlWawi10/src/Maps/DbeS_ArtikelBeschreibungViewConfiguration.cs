@@ -5,8 +5,8 @@ using Torlenex.JTLWawi.JtlWawi1_0.Entities;
 namespace Torlenex.JTLWawi.JtlWawi1_0.Maps
 {
     /// <summary>
-    /// Maps item descriptions per shop; the key has no language, so each item and shop pair yields
-    /// one entity.
+    /// Maps item descriptions per shop; the key includes the language, so each item, shop and
+    /// language yields one entity.
     /// </summary>
     public class DbeS_ArtikelBeschreibungViewConfiguration : EntityTypeConfiguration<DbeS_ArtikelBeschreibungView>
     {
@@ -18,13 +18,12 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Maps
         public DbeS_ArtikelBeschreibungViewConfiguration(string schema)
         {
             ToTable(schema + ".vArtikelBeschreibung");
-            // SpracheId is optional and left out of the key; if the view returns several languages
-            // for one item and shop, they share a key and the context resolves them to a single
-            // entity.
-            HasKey(x => new { x.ArtikelId, x.ShopId });
+            // SpracheId is part of the key, so several languages for one item and shop are kept
+            // as separate entities.
+            HasKey(x => new { x.ArtikelId, x.ShopId, x.SpracheId });
 
             Property(x => x.ArtikelId).HasColumnName("kArtikel").IsRequired().HasColumnType("int");
-            Property(x => x.SpracheId).HasColumnName("kSprache").IsOptional().HasColumnType("int");
+            Property(x => x.SpracheId).HasColumnName("kSprache").IsRequired().HasColumnType("int");
             Property(x => x.ShopId).HasColumnName("kShop").IsRequired().HasColumnType("int");
             Property(x => x.Name).HasColumnName("cName").IsOptional().HasColumnType("nvarchar").HasMaxLength(255);
             // Columns without a maximum length map to unbounded nvarchar, while the title and
