@@ -14,14 +14,13 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Maps
         public DbeS_KategorieDeleteViewConfiguration(string schema)
         {
             ToTable(schema + ".vKategorieDelete");
-            // Only the type column is the key, so rows sharing a type value are treated as the
-            // same entity even when category or shop differ.
-            HasKey(x => x.Type);
+            // Category, shop and type together form the key, so each row is tracked as its own entity.
+            HasKey(x => new { x.KategorieId, x.ShopId, x.Type });
 
-            // Category, shop and processing flag are nullable, so callers must handle missing
+            // The processing flag is nullable, so callers must handle missing
             // values.
-            Property(x => x.KategorieId).HasColumnName("kKategorie").IsOptional().HasColumnType("int");
-            Property(x => x.ShopId).HasColumnName("kShop").IsOptional().HasColumnType("int");
+            Property(x => x.KategorieId).HasColumnName("kKategorie").IsRequired().HasColumnType("int");
+            Property(x => x.ShopId).HasColumnName("kShop").IsRequired().HasColumnType("int");
             Property(x => x.InBearbeitung).HasColumnName("nInBearbeitung").IsOptional().HasColumnType("tinyint");
             Property(x => x.Type).HasColumnName("nType").IsRequired().HasColumnType("int");
         }
