@@ -71,7 +71,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Maps
         private void InitializePartial()
         {
             // Foreign keys
-			this.HasRequired(x => x.Country).WithMany().HasForeignKey(x => x.CountryIso);
+			this.HasOptional(x => x.Country).WithMany().HasForeignKey(x => x.CountryIso);
 			// One company has many VAT IDs, and each VAT ID belongs to exactly one company through
 			// kFirma.
 			this.HasMany(x => x.UStIdNrs).WithRequired(x => x.Firma).HasForeignKey(x => x.FirmaId);
