@@ -24,8 +24,8 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Maps
             // Optional here, so an invoice may exist without an order.
             Property(x => x.BestellungId).HasColumnName(@"tBestellung_kBestellung").IsOptional().HasColumnType("int");
             Property(x => x.RechnungsId).HasColumnName(@"kRechnung").IsRequired().HasColumnType("int");
-            // Optional in the column mapping but made required by the User relationship set up in
-            // InitializePartial, so loading the user assumes a matching user row.
+            // Optional in the column mapping and in the User relationship set up in
+            // InitializePartial, so an invoice may exist without a user.
             Property(x => x.BenutzerId).HasColumnName(@"tBenutzer_kBenutzer").IsOptional().HasColumnType("int");
             Property(x => x.KundeId).HasColumnName(@"tKunde_kKunde").IsOptional().HasColumnType("int");
             Property(x => x.RechnungsNr).HasColumnName(@"cRechnungsNr").IsRequired().HasColumnType("nvarchar").HasMaxLength(50);
@@ -52,7 +52,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Maps
         private void InitializePartial()
         {
             //( *Invoice_User )
-            HasRequired(a => a.User).WithMany().HasForeignKey(c => c.BenutzerId);
+            HasOptional(a => a.User).WithMany().HasForeignKey(c => c.BenutzerId);
         }
     }
 }
