@@ -137,10 +137,10 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Maps
             this.HasRequired(x => x.Kunde).WithMany().HasForeignKey(x => x.KundeId);
             this.HasOptional(x => x.LieferAdress).WithMany().HasForeignKey(x => x.LieferAdressId);
             this.HasOptional(x => x.RechnungsAdress).WithMany().HasForeignKey(x => x.RechnungsAdressId);
-            // RechnungsId is configured as optional in the column mapping, yet this relationship
-            // is declared required; changing either side alters what Entity Framework accepts when
+            // RechnungsId is configured as optional in the column mapping, and this relationship
+            // is declared optional to match; changing either side alters what Entity Framework accepts when
             // an order has no invoice, so keep the two in mind together.
-            this.HasRequired(x => x.Rechnung).WithMany().HasForeignKey(x => x.RechnungsId);
+            this.HasOptional(x => x.Rechnung).WithMany().HasForeignKey(x => x.RechnungsId);
             this.HasOptional(x => x.SplitBestellung).WithMany().HasForeignKey(x => x.SplitBestellungsId);
             this.HasOptional(x => x.ShipmentType).WithMany().HasForeignKey(x => x.VersandArtId);
             this.HasOptional(x => x.Shop).WithMany().HasForeignKey(x => x.ShopId);
