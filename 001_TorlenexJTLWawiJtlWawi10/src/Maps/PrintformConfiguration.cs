@@ -19,10 +19,10 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Maps
         public PrintformConfiguration(string schema)
         {
             ToTable(schema + ".tprintform");
-            // The key spans every required column, the row version included, because EF needs a
-            // key and this mapping declares no id column. Changing any of these values changes the
-            // entity's identity, and each rewrite gives the row a new row version.
-            HasKey(x => new { x.KaLinks, x.KaOben, x.FdLinks, x.FdOben, x.GLinks, x.GRechts, x.Funten, x.Fmitte, x.Foben, x.Fbreite, x.Rowversion});
+            // The key spans every required layout column, because EF needs a key and this mapping
+            // declares no id column. Changing any of these values changes the entity's identity.
+            // The row version stays outside the key; each rewrite gives the row a new row version.
+            HasKey(x => new { x.KaLinks, x.KaOben, x.FdLinks, x.FdOben, x.GLinks, x.GRechts, x.Funten, x.Fmitte, x.Foben, x.Fbreite });
 
 
             // Properties
@@ -253,8 +253,8 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Maps
                 .HasColumnType("nvarchar")
                 .HasMaxLength(512);
 
-            // Because this column is in the key as well as being the concurrency token, an entity
-            // read before an update no longer matches the stored row afterwards.
+            // Because this column is the concurrency token, an entity read before another update
+            // no longer matches the stored row afterwards.
             Property(x => x.Rowversion)
                 .HasColumnName(@"bRowversion")
                 .IsRequired()
