@@ -29,18 +29,17 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Maps
         {
             // Maps a view; these rows are meant for reading and EF cannot rely on updates to them.
             ToTable(schema + ".vChannelAttribute");
-            // Composite key over shop and channel columns only; AttributeId is not part of it, so
-            // several attribute rows for the same shop and channel would collapse into one entity
-            // when materialized.
-            HasKey(x => new { x.ShopId, x.ShopScxId, x.ChannelId, x.ChannelDisplayName });
+            // Composite key over shop, channel and attribute columns, so each attribute row of a
+            // shop and channel is materialized as its own entity.
+            HasKey(x => new { x.ShopId, x.ShopScxId, x.ChannelId, x.ChannelDisplayName, x.AttributeId });
 
             Property(x => x.ShopId).HasColumnName("kShop").IsRequired().HasColumnType("int");
             Property(x => x.ShopScxId).HasColumnName("kShopScx").IsRequired().HasColumnType("int");
             Property(x => x.ChannelId).HasColumnName("kChannel").IsRequired().HasColumnType("int");
             Property(x => x.ChannelDisplayName).HasColumnName("cChannelDisplayName").IsRequired().HasColumnType("nvarchar").HasMaxLength(255);
-            // Every attribute column is optional here, unlike the table mapping, so a row can
-            // carry a channel with no attribute data; consumers must check for nulls.
-            Property(x => x.AttributeId).HasColumnName("cAttributeId").IsOptional().HasColumnType("nvarchar").HasMaxLength(512);
+            // Every attribute column except the key part AttributeId is optional here, unlike the
+            // table mapping; consumers must check for nulls.
+            Property(x => x.AttributeId).HasColumnName("cAttributeId").IsRequired().HasColumnType("nvarchar").HasMaxLength(512);
             Property(x => x.DisplayName).HasColumnName("cDisplayName").IsOptional().HasColumnType("nvarchar").HasMaxLength(150);
             Property(x => x.IsMultipleAllowed).HasColumnName("nIsMultipleAllowed").IsOptional().HasColumnType("bit");
             // Length 100 here against 9 on the table mapping, so values from this view may not fit
