@@ -100,7 +100,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Maps
         private void InitializePartial()
         {
             // Relationships
-            this.HasRequired(t => t.Country)
+            this.HasOptional(t => t.Country)
                 .WithMany()
                 .HasForeignKey(t => t.Iso);
             this.HasRequired(t => t.StandardFirma)
