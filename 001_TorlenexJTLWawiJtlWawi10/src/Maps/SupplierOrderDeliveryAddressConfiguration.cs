@@ -59,7 +59,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Maps
         private void InitializePartial()
         {
             // Foreign keys
-            HasRequired(x => x.Country).WithMany().HasForeignKey(x => x.Iso);
+            HasOptional(x => x.Country).WithMany().HasForeignKey(x => x.Iso);
         }
     }
 }
