@@ -46,8 +46,8 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Maps
         // Foreign keys
         private void InitializePartial()
         {
-            // A required link on Iso, even though the column itself is mapped as optional.
-            HasRequired(a => a.Country).WithMany().HasForeignKey(c => c.Iso);
+            // An optional link on Iso, matching the column, which is mapped as optional.
+            HasOptional(a => a.Country).WithMany().HasForeignKey(c => c.Iso);
         }
     }
 
