@@ -152,7 +152,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Maps
         private void InitializePartial()
         {
             // Relationships
-            this.HasRequired(x => x.Country)
+            this.HasOptional(x => x.Country)
                 .WithMany()
                 .HasForeignKey(x => x.Iso);
 
