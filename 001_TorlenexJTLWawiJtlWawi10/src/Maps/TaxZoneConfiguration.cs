@@ -22,7 +22,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Maps
             this.Property(x => x.SteuerzoneId).HasColumnName("kSteuerzone").IsRequired().HasColumnType("int").HasDatabaseGeneratedOption(DatabaseGeneratedOption.Identity);
             this.Property(x => x.CompanyId).HasColumnName("kFirma").IsRequired().HasColumnType("int");
             this.Property(x => x.Name).HasColumnName("cName").IsOptional().HasColumnType("nvarchar").HasMaxLength(255);
-            // cLandISO is optional here, yet the Country relation below is declared required with
+            // cLandISO is optional here, and the optional Country relation below uses
             // this column as its key.
             this.Property(x => x.CountryIso).HasColumnName("cLandISO").IsOptional().HasColumnType("nvarchar").HasMaxLength(5);
             this.Property(x => x.Rowversion).HasColumnName("bRowversion").IsRequired().IsFixedLength().HasColumnType("timestamp").HasMaxLength(8).IsRowVersion().HasDatabaseGeneratedOption(DatabaseGeneratedOption.Computed);
@@ -41,7 +41,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Maps
             this.HasMany(x => x.Steuersaetze).WithOptional(x => x.Steuerzone).HasForeignKey(x => x.SteuerzoneId);
             // Every zone must point to an existing company through kFirma.
             this.HasRequired(x => x.Company).WithMany().HasForeignKey(x => x.CompanyId);
-            this.HasRequired(x => x.Country).WithMany().HasForeignKey(x => x.CountryIso);
+            this.HasOptional(x => x.Country).WithMany().HasForeignKey(x => x.CountryIso);
         }
     }
 }
