@@ -19,8 +19,8 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Maps
             this.ToTable(schema + ".Tenants");
             this.HasKey(x => x.MandantID);
 
-            // No generated-value option is set on kMandant. The key is a plain int column.
-            this.Property(x => x.MandantID).HasColumnName("kMandant").IsRequired().HasColumnType("int");
+            // kMandant is not database-generated. The key is a plain int column.
+            this.Property(x => x.MandantID).HasColumnName("kMandant").IsRequired().HasColumnType("int").HasDatabaseGeneratedOption(DatabaseGeneratedOption.None);
             // Non-Unicode varchar: characters outside the database code page may not be stored as
             // entered.
             this.Property(x => x.Name).HasColumnName("cName").IsOptional().IsUnicode(false).HasColumnType("varchar").HasMaxLength(255);
