@@ -68,9 +68,8 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Maps
             HasRequired(x => x.BuchungsArt).WithMany().HasForeignKey(x => x.BuchungsArtId);
             HasOptional(x => x.GutschriftPos).WithMany().HasForeignKey(x => x.GutschriftPosId);
             HasOptional(x => x.LieferantenBestellungsPos).WithMany().HasForeignKey(x => x.LieferantenBestellungPosId);
-            // One-to-one in which the outgoing record is the dependent and shares this record's
-            // key. The kWarenLagerAusgang column mapped above is not the foreign key of this link.
-            HasOptional(x => x.WarenLagerAusgang).WithRequired(x => x.WarenLagerEingang);
+            // Optional link to the outgoing record through the kWarenLagerAusgang column mapped above.
+            HasOptional(x => x.WarenLagerAusgang).WithMany().HasForeignKey(x => x.WarenLagerAusgangId);
             // Self-reference to the receipt this one derives from. It stays optional so that a
             // first receipt can exist with a null origin.
             HasOptional(x => x.Ursprung).WithMany().HasForeignKey(x => x.WarenLagerEingangUrsprungId);

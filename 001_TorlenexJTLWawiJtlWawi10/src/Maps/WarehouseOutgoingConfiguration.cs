@@ -38,6 +38,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Maps
             Property(x => x.SessionId).HasColumnName("kSessionID").IsOptional().HasColumnType("int");
 
             // Foreign keys
+            HasRequired(a => a.WarenLagerEingang).WithMany().HasForeignKey(c => c.WarenLagerEingangId);
             HasOptional(a => a.Benutzer).WithMany().HasForeignKey(c => c.BenutzerId);
             HasRequired(a => a.Artikel).WithMany().HasForeignKey(c => c.ArtikelId);
             HasRequired(a => a.BuchungsArt).WithMany().HasForeignKey(c => c.BuchungsArtId);
