@@ -42,7 +42,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Maps
             HasOptional(a => a.Benutzer).WithMany().HasForeignKey(c => c.BenutzerId);
             HasRequired(a => a.Artikel).WithMany().HasForeignKey(c => c.ArtikelId);
             HasRequired(a => a.BuchungsArt).WithMany().HasForeignKey(c => c.BuchungsArtId);
-            HasRequired(a => a.LieferscheinPos).WithMany().HasForeignKey(c => c.LieferscheinPosId);
+            HasOptional(a => a.LieferscheinPos).WithMany().HasForeignKey(c => c.LieferscheinPosId);
             // InitializePartial runs after all mappings, so a partial implementation elsewhere can
             // override them. If no implementation exists, the call is removed at compile time.
             InitializePartial();
