@@ -46,7 +46,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Maps
                 .IsRequired()
                 .HasColumnType("nvarchar");
 
-            // Optional here, yet the relationship below declares the navigation as required; the
+            // Optional here, and the relationship below declares the navigation as optional too; the
             // two settings must be read together when changing nullability.
             Property(x => x.WorkflowPropertyId)
                 .HasColumnName("kWorkflowEigenschaft")
@@ -76,7 +76,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Maps
         {
             // WithMany() without an argument means the property entity exposes no collection back
             // to its conditions.
-            HasRequired(x => x.WorkflowProperty).WithMany().HasForeignKey(x => x.WorkflowPropertyId);
+            HasOptional(x => x.WorkflowProperty).WithMany().HasForeignKey(x => x.WorkflowPropertyId);
         }
     }
 }
