@@ -51,10 +51,9 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
             // With neither customerGroupId nor shopId given, every special price of the article is
             // removed.
             Context.SpecialPrices.RemoveRange(query);
-            // Evaluated after the filters, against the unfiltered join: if any special price
-            // exists for the article, all its article links are removed, not just those tied to
-            // the selected customer group or shop.
-            if (specilaPrices.Any())
+            // Evaluated after the filters, against the unfiltered join: the article links are
+            // removed only when the selected special prices are all that exist for the article.
+            if (specilaPrices.Any() && specilaPrices.Count() == query.Count())
             {
                 Context.ArticleSpecialPrices.RemoveRange(articleSpecialPrices);
             }
