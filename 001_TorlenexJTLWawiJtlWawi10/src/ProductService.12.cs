@@ -96,6 +96,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
 
                 // AnzahlAktuell gets the unreserved remainder, and Anzahl drops by the same amount
                 // that was taken.
+                var taken = original.AnzahlAktuell - original.AnzahlReserviertPickpos - reduceTo;
                 original.AnzahlAktuell = reduceTo;
                 original.Anzahl = originReduceTo;
 
@@ -112,7 +113,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
                         break;
                     }
 
-                    original.Anzahl = original.Anzahl - reduceTo;
+                    original.Anzahl = original.Anzahl - taken;
                     previousWarehouseIncomming = original.WarenLagerEingangUrsprungId.GetValueOrDefault();
                     alreadyManipulated.Add(original);
                 }
