@@ -225,7 +225,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
                     }
 
                     ProductPlattformImage img;
-                    if (( img = Context.ProductPlattformImages.Where(t => t.ArtikelId == articleId && t.PlatformId == key.PlatformId && t.ShopId == key.ShopId && t.Nr == imageNr).FirstOrDefault()) == null)
+                    if (( img = Context.ProductPlattformImages.Where(t => t.ArtikelId == articleId && t.PlatformId == key.PlatformId && t.ShopId == key.ShopId && t.Nr == imageNr).FirstOrDefault()) == null || key.ImageNumber != null)
                     {
                         var lockKey = string.Format(CultureInfo.CurrentCulture, "{0}-{1}-{2}-{3}", articleId, key.PlatformId, key.ShopId, imageNr);
                         var myLockObject = image_save_lock.GetOrAdd(lockKey, x => new SynchronizationContext());
@@ -441,6 +441,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
         {
             DbTransaction transaction = null;
             var lockKey = string.Format(CultureInfo.CurrentCulture, "{0}-{1}-{2}", articleId, attribut.AttributId, shopId);
+            var lockTaken = false;
 
             try
             {
@@ -457,6 +458,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
                         Thread.Sleep(5);
                     }
                     myLockObject.Acquire();
+                    lockTaken = true;
                     // RepeatableRead keeps the re-read row stable until commit; the transaction is
                     // only opened when the row was missing, so updates of an existing row run
                     // without it.
@@ -482,10 +484,9 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
                 if (transaction != null)
                     transaction.Dispose();
 
-                // Runs on every exit, including when no lock was taken because the row already
-                // existed; in that case an entry added by another caller for the same key is
-                // released here.
-                if (specialLock.TryGetValue(lockKey, out var val))
+                // Runs on every exit, but only releases the lock when this call took it; an
+                // entry held by another caller for the same key is left untouched.
+                if (lockTaken && specialLock.TryGetValue(lockKey, out var val))
                 {
                     val.Release();
                     specialLock.TryRemove(lockKey, out var _);
