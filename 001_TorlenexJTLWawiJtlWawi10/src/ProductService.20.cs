@@ -183,11 +183,12 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
                     targetProduct.Artikelnummer = productNumber;
                     targetProduct.Erstelldatum = DateTime.Now;
                     targetProduct.Mod = DateTime.Now;
-                    // The copy is never a father itself and only gets a father when it is created
+                    // The copy is a father only when the source is one and its variants are copied,
+                    // and it only gets a father when it is created
                     // as a child of a copied father. This keeps it from staying attached to the
                     // source's father.
                     targetProduct.VaterArtikelId = null;
-                    targetProduct.IstVater = false;
+                    targetProduct.IstVater = product.IstVater && settings.ProductFeatureCombinations;
 
                     if (targetFatherProduct != null)
                     {
