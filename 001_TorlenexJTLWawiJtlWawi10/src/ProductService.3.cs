@@ -42,11 +42,10 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
 
             if (replace)
             {
-                // With replace set, all links of the article are removed first; the duplicate
-                // check below still queries the database, where those rows exist until
-                // SaveChanges, so with replace a listed category that was already linked gets no
-                // new row.
-                var toRemove = Context.CategoryProducts.Where(t => t.ArtikelId == articleId);
+                // With replace set, the links of the article to categories not in the list are
+                // removed first; links to listed categories stay, and the duplicate check below
+                // adds no second row for them.
+                var toRemove = Context.CategoryProducts.Where(t => t.ArtikelId == articleId && !kategories.Contains(t.KategorieId));
                 Context.CategoryProducts.RemoveRange(toRemove);
             }
             foreach (int kKategorie in kategories)
@@ -364,8 +363,8 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
 
             Context.FeatureCombis.Add(combi);
 
-            // A SQL error on save is logged and swallowed, and the caller still gets the
-            // combination id. The failed entity stays added in the context.
+            // A SQL error on save is logged, the failed entity is removed from the context and
+            // the error is passed on to the caller.
             try
             {
                 Context.SaveChanges();
@@ -373,7 +372,8 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
             catch (System.Data.SqlClient.SqlException ex)
             {
                 logger.Error(ex.Message, ex);
-                return combi.EigenschaftKombiID;
+                Context.FeatureCombis.Remove(combi);
+                throw;
             }
 
             return combi.EigenschaftKombiID;
