@@ -258,7 +258,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
                 .Select(t => new KeyValuePair<KeyValuePair<string, int>, IEnumerable<KeyValuePair<string, int>>>(
                     new KeyValuePair<string, int>(t.pair.Key, t.id),
                     t.pair.Value.Select(val => new KeyValuePair<string, int>(val,
-                        EnsureEigenschaftWert(t.id, val, useSystemLanguage)))))
+                        EnsureEigenschaftWert(t.id, val, useSystemLanguage))).ToArray()))
                 .ToArray();
         }
 
