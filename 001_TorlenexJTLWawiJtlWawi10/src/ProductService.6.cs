@@ -152,7 +152,11 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
             int c;
             try
             {
-                string sql = "SELECT COUNT(*) FROM [dbo].[tArtikel] WHERE ";
+                string sql = "SELECT COUNT(*) FROM [dbo].[tArtikel]";
+                if (filter.Length > 0)
+                {
+                    sql += " WHERE ";
+                }
 
                 foreach (var item in filter)
                 {
@@ -168,7 +172,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
             }
             catch (Exception)
             {
-                c = 0;
+                throw;
             }
             return c;
         }
