@@ -112,7 +112,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
 
             try
             {
-                var sqlStmt = $"SELECT * FROM [dbo].[tArtikel] WHERE ";
+                var sqlStmt = $"SELECT * FROM [dbo].[tArtikel]" + (filter.Length > 0 ? " WHERE " : string.Empty);
                 foreach (var f in filter)
                 {
                     if (f != filter.First())
