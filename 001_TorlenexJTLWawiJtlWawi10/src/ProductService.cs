@@ -281,10 +281,10 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
             get
             {
                 CheckDisposed();
-                // Units without any language row are skipped; SingleOrDefault assumes at most one
-                // language entry per unit and a unit with more would make the query throw.
+                // Units without any language row are skipped; the first language entry of each
+                // unit supplies its name.
                 return Context.Units.Where(x => x.Sprachen.Any())
-                    .Select(x => x.Sprachen.SingleOrDefault().Name).ToArray();
+                    .Select(x => x.Sprachen.FirstOrDefault().Name).ToArray();
             }
         }
 
