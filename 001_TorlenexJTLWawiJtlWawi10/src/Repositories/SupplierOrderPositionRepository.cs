@@ -79,7 +79,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Repositories
                 pos.VpeMenge,
                 out newId);
 
-            pos.LieferantenBestellungId = newId.GetValueOrDefault();
+            pos.LieferantenBestellungPosId = newId.GetValueOrDefault();
         }
 
         /// <summary>
