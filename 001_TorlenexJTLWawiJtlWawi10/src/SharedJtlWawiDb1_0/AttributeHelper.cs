@@ -81,7 +81,7 @@ namespace SharedJtlWawiDb1_0
 
             try
             {
-                if (decimal.TryParse(sValue, NumberStyles.Any, CultureInfo.CurrentCulture, out decimal res))
+                if (decimal.TryParse(sValue, NumberStyles.Any & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture, out decimal res))
                 {
                     decValue = res;
                     parsed = true;
@@ -130,7 +130,7 @@ namespace SharedJtlWawiDb1_0
                     intValue = ires;
                     parsed = true;
                 }
-                else if (int.TryParse(sValue, NumberStyles.Any, CultureInfo.InvariantCulture, out ires))
+                else if (int.TryParse(sValue, NumberStyles.Any & ~NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out ires))
                 {
                     intValue = ires;
                     parsed = true;
@@ -398,7 +398,9 @@ namespace SharedJtlWawiDb1_0
                 case NFreeFieldType.DECIMAL:
                     try
                     {
-                        decValue = value.ToDecimal(CultureInfo.CurrentCulture);
+                        decValue = value is string s
+                            ? decimal.Parse(s, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture)
+                            : value.ToDecimal(CultureInfo.CurrentCulture);
                         parsed = true;
                     }
                     catch (Exception)
