@@ -247,6 +247,7 @@ namespace SharedJtlWawiDb1_0
                 catch (Exception)
                 {
                     transaction.Rollback();
+                    throw;
                 }
             }
         }
