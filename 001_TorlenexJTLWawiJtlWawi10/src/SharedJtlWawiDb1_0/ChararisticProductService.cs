@@ -157,17 +157,15 @@ namespace SharedJtlWawiDb1_0
                                          } equals new { k.MerkmalId, k.SprachId }
                                      where k.Name == chararisticName
                                      select t).SingleOrDefaultAsync(cancellationToken);
-            // The value is looked up by its localized text alone, not within the characteristic
-            // found above, so a value text used by several characteristics in this language
-            // throws, and a value of a different characteristic can be paired with this one.
-            var chararisticValue = await (from t in this.Context.CharacteristicValues
+            // The value is looked up by its localized text within the characteristic found above.
+            var chararisticValue = chararistic == null ? null : await (from t in this.Context.CharacteristicValues
                                           join k in this.Context.CharacteristicValueLanguages on
                                           new
                                               {
                                                   MerkmalWertId = t.MerkmalWertId,
                                                   SprachId = languageId.Value
                                               } equals new { k.MerkmalWertId, k.SprachId }
-                                          where k.Wert == chararisticValueName
+                                          where k.Wert == chararisticValueName && t.MerkmalId == chararistic.MerkmalId
                                           select t).SingleOrDefaultAsync(cancellationToken);
             // Unlike the id-based overload, the article id is not checked against the products
             // table before the relation is added.
