@@ -31,18 +31,12 @@ namespace SharedJtlWawiDb1_0
                 langaugeId = GetDefaultLanguage();
 
 
-            // The name and value lookups both match only on exact text and language. The value
-            // lookup ignores which characteristic owns the value, so the check at the value step
-            // must filter on it.
+            // The name lookup matches only on exact text and language. The value lookup runs once
+            // the characteristic is resolved and also matches on the characteristic that owns it.
             Task<CharacteristicLanguage> existsChararisticTask =
                 Context
                 .CharacteristicLanguages
                 .FirstOrDefaultAsync(x => x.Name == chararistic && x.SprachId == langaugeId);
-
-            Task<CharacteristicValueLanguage> existChararisticValue =
-                Context
-                .CharacteristicValueLanguages
-                .FirstOrDefaultAsync(x => x.Wert == chararisticValue && x.SprachId == langaugeId);
 
 
 
@@ -79,6 +73,13 @@ namespace SharedJtlWawiDb1_0
 
 
 
+            var charTypeId = charType.MerkmalId;
+            Task<CharacteristicValueLanguage> existChararisticValue =
+                Context
+                .CharacteristicValueLanguages
+                .FirstOrDefaultAsync(x => x.Wert == chararisticValue && x.SprachId == langaugeId
+                    && Context.CharacteristicValues.Any(v => v.MerkmalWertId == x.MerkmalWertId && v.MerkmalId == charTypeId));
+
             var existingChararistic = await existChararisticValue;
 
             CharacteristicValueLanguage charValLanguage = existingChararistic;
@@ -99,7 +100,7 @@ namespace SharedJtlWawiDb1_0
 
                 if (charValType == null)
                 {
-                    Context.CharacteristicLanguages.Remove(charValueLanguage);
+                    Context.CharacteristicValueLanguages.Remove(charValLanguage);
                     charValType = await CreateChararisticValueElement(chararisticValue, langaugeId, charType);
                 }
             }
