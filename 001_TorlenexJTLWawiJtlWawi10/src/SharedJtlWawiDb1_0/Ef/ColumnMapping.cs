@@ -60,7 +60,7 @@ namespace SharedJtlWawiDb1_0.Ef
 
             // An explicit TypeName on the attribute takes priority over inferring the SQL type
             // from the property type.
-            return new ColumnMapping(propertyInfo, new ColumnInfo(columnAttribute.Name, string.IsNullOrEmpty(columnAttribute.TypeName) ? SqlDbTypeConvert.FromType(propertyInfo.PropertyType) : SqlDbTypeConvert.FromName(columnAttribute.TypeName), maxLenAttribute?.Length ?? -1, keyOptions, noColumnModes), nestingDepth);
+            return new ColumnMapping(propertyInfo, new ColumnInfo(columnAttribute.Name ?? propertyInfo.Name, string.IsNullOrEmpty(columnAttribute.TypeName) ? SqlDbTypeConvert.FromType(propertyInfo.PropertyType) : SqlDbTypeConvert.FromName(columnAttribute.TypeName), maxLenAttribute?.Length ?? -1, keyOptions, noColumnModes), nestingDepth);
         }
 
         public override string ToString()
