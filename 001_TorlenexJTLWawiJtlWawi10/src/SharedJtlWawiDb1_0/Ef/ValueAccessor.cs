@@ -127,7 +127,8 @@ namespace SharedJtlWawiDb1_0.Ef
 					OpCode loadOpCode;
 					if (LoadStructOpCodeTable.TryGetValue(propertyInfo.PropertyType, out loadOpCode))
 						generator.Emit(loadOpCode);
-					generator.Emit(OpCodes.Ldobj, propertyInfo.PropertyType);
+					else
+						generator.Emit(OpCodes.Ldobj, propertyInfo.PropertyType);
 				}
 			}
 			else
@@ -156,7 +157,8 @@ namespace SharedJtlWawiDb1_0.Ef
 					OpCode loadOpCode;
 					if (LoadStructOpCodeTable.TryGetValue(fieldInfo.FieldType, out loadOpCode))
 						generator.Emit(loadOpCode);
-					generator.Emit(OpCodes.Ldobj, fieldInfo.FieldType);
+					else
+						generator.Emit(OpCodes.Ldobj, fieldInfo.FieldType);
 				}
 			}
 			else
