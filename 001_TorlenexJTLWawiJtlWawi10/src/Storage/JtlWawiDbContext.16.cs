@@ -203,7 +203,8 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
             {
                 ParameterName = "@schema",
                 SqlDbType = System.Data.SqlDbType.VarChar,
-                Direction = System.Data.ParameterDirection.Output
+                Direction = System.Data.ParameterDirection.Output,
+                Size = -1
             };
             // Added last in the list like the others. Because binding is by name, its position has
             // no effect.
@@ -214,11 +215,6 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
                 Direction = System.Data.ParameterDirection.Input,
                 Value = help ?? (object)System.DBNull.Value
             };
-            if (IsSqlParameterNull(schemaParameter))
-                schema = null;
-            else
-                schema = (string)schemaParameter.Value;
-
             // The model is filled only inside the try. If execution throws, the exception
             // propagates and this instance is never returned.
             var procResult = new DBA_SpWhoIsActiveReturnModel();
@@ -270,7 +266,8 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
                 }
                 // The reader stays tied to the open connection. All three result sets are read
                 // before the finally block closes it.
-                var reader = command.ExecuteReader();
+                using (var reader = command.ExecuteReader())
+                {
                 var objectContext = ((IObjectContextAdapter)this).ObjectContext;
                 // Translate maps reader columns to model properties by name, so the model property
                 // names must match the procedure's column names. ToList materialises every row
@@ -282,16 +279,22 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
                 procResult.ResultSet2 = objectContext.Translate<DBA_SpWhoIsActiveReturnModel.ResultSetModel2>(reader).ToList();
                 reader.NextResult();
                 procResult.ResultSet3 = objectContext.Translate<DBA_SpWhoIsActiveReturnModel.ResultSetModel3>(reader).ToList();
+                }
             }
             finally
             {
                 // Runs even when execution or mapping throws, so a connection opened here is not
                 // left open on failure.
+                command.Dispose();
                 if (shouldClose)
                 {
                     Database.Connection.Close();
                 }
             }
+            if (IsSqlParameterNull(schemaParameter))
+                schema = null;
+            else
+                schema = (string)schemaParameter.Value;
             return procResult;
         }
 
