@@ -755,6 +755,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
 			// wasOpen is true only when this method opened the connection itself. A connection the
 			// caller already had open stays open for the caller's own work.
 			var wasOpen = false;
+			DbDataReader reader = null;
 			try
 			{
 				if (Database.Connection.State != ConnectionState.Open)
@@ -765,7 +766,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
 				
 				// Read both result sets inside the try block, so the connection is closed even if
 				// mapping throws.
-				var reader = cmd.ExecuteReader();
+				reader = cmd.ExecuteReader();
 				var context = ((IObjectContextAdapter)this).ObjectContext;
 				
 				// Translate maps reader columns to the model's properties by name, so a renamed
@@ -781,6 +782,8 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
 			finally {
 				// Only a connection opened above is closed here, so an open connection shared with
 				// the context or an outer transaction stays usable.
+				if (reader != null) reader.Dispose();
+				cmd.Dispose();
 				if (wasOpen) Database.Connection.Close();
 			}
 			
