@@ -247,14 +247,6 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
                 SqlDbType = System.Data.SqlDbType.Xml,
                 Direction = System.Data.ParameterDirection.Output
             };
-            if (IsSqlParameterNull(rechnungskorrekturMappingParam))
-            {
-                rechnungskorrekturMapping = default(string);
-            }
-            else
-            {
-                rechnungskorrekturMapping = (string)rechnungskorrekturMappingParam.Value;
-            }
 
             // The result object exists before the command runs. If reading fails part way, the
             // exception escapes and the object is never returned.
@@ -294,6 +286,8 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
                 var context = ((System.Data.Entity.Infrastructure.IObjectContextAdapter)this).ObjectContext;
                 // Read all affected entities
     
+                using (reader)
+                {
                 result.ResultSet1 = context.Translate<Steuern_SpRechnungskorrekturAnlegenReturnModel.ResultSetModel1>(reader).ToList();
 				// NextResult has to be called between the Translate calls. Otherwise the next
 				// model would be filled from the same result set. The four sets are read strictly
@@ -304,9 +298,19 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
                 result.ResultSet3 = context.Translate<Steuern_SpRechnungskorrekturAnlegenReturnModel.ResultSetModel3>(reader).ToList();
 				reader.NextResult();
                 result.ResultSet4 = context.Translate<Steuern_SpRechnungskorrekturAnlegenReturnModel.ResultSetModel4>(reader).ToList();
+                }
+                if (IsSqlParameterNull(rechnungskorrekturMappingParam))
+                {
+                    rechnungskorrekturMapping = default(string);
+                }
+                else
+                {
+                    rechnungskorrekturMapping = (string)rechnungskorrekturMappingParam.Value;
+                }
             }
             finally
             {
+                cmd.Dispose();
                 // The connection is closed in finally only if this method opened it, so it is
                 // released even when execution or mapping throws.
                 if (shouldCloseConnection)
@@ -383,6 +387,8 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
                 var context = ((System.Data.Entity.Infrastructure.IObjectContextAdapter)this).ObjectContext;
                 // Read all affected entities
     
+                using (reader)
+                {
                 result.ResultSet1 = context.Translate<Steuern_SpRechnungskorrekturStornierenReturnModel.ResultSetModel1>(reader).ToList();
 				reader.NextResult();
                 result.ResultSet2 = context.Translate<Steuern_SpRechnungskorrekturStornierenReturnModel.ResultSetModel2>(reader).ToList();
@@ -390,9 +396,11 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
                 result.ResultSet3 = context.Translate<Steuern_SpRechnungskorrekturStornierenReturnModel.ResultSetModel3>(reader).ToList();
 				reader.NextResult();
                 result.ResultSet4 = context.Translate<Steuern_SpRechnungskorrekturStornierenReturnModel.ResultSetModel4>(reader).ToList();
+                }
             }
             finally
             {
+                cmd.Dispose();
                 if (shouldCloseConnection)
                 {
                     Database.Connection.Close();
@@ -466,6 +474,8 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
                 var context = ((System.Data.Entity.Infrastructure.IObjectContextAdapter)this).ObjectContext;
                 // Read all affected entities
     
+                using (reader)
+                {
                 result.ResultSet1 = context.Translate<Steuern_SpRechnungStornierenReturnModel.ResultSetModel1>(reader).ToList();
 				reader.NextResult();
                 result.ResultSet2 = context.Translate<Steuern_SpRechnungStornierenReturnModel.ResultSetModel2>(reader).ToList();
@@ -473,9 +483,11 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
                 result.ResultSet3 = context.Translate<Steuern_SpRechnungStornierenReturnModel.ResultSetModel3>(reader).ToList();
 				reader.NextResult();
                 result.ResultSet4 = context.Translate<Steuern_SpRechnungStornierenReturnModel.ResultSetModel4>(reader).ToList();
+                }
             }
             finally
             {
+                cmd.Dispose();
                 if (shouldCloseConnection)
                 {
                     Database.Connection.Close();
