@@ -49,6 +49,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
                         // connection it opened gets closed. A connection the caller already had
                         // open, for example inside an existing transaction, stays open afterwards.
                         var wasOpened = false;
+                        DbDataReader reader = null;
                         try
                         {
                                 // EF normally manages the connection itself. A raw DbCommand needs
@@ -60,7 +61,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
                                         wasOpened = true;
                                 }
 
-                                var reader = cmd.ExecuteReader();
+                                reader = cmd.ExecuteReader();
                                 var objectContext = ((IObjectContextAdapter)this).ObjectContext;
                                 // Translate streams rows lazily from the open reader, so ToList
                                 // must read this result set to the end before NextResult moves the
@@ -103,6 +104,9 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
                                 // Closing here runs even when a Translate or NextResult call
                                 // throws, so a connection this method opened is never left open by
                                 // a failed read.
+                                if (reader != null)
+                                        reader.Dispose();
+                                cmd.Dispose();
                                 if (wasOpened)
                                         Database.Connection.Close();
                         }
