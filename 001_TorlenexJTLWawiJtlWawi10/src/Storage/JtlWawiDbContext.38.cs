@@ -216,7 +216,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
         {
             // A null string is passed through unchanged, unlike the nullable ints below, which
             // collapse to their default.
-            var externeAuftragsnummerParameter = new ObjectParameter("ExterneAuftragsnummer", externeAuftragsnummer);
+            var externeAuftragsnummerParameter = externeAuftragsnummer != null ? new ObjectParameter("ExterneAuftragsnummer", externeAuftragsnummer) : new ObjectParameter("ExterneAuftragsnummer", typeof(string));
 
             // A null kUser becomes 0 through GetValueOrDefault, so the function receives 0 rather
             // than SQL NULL and cannot tell "no user" from user id 0.
