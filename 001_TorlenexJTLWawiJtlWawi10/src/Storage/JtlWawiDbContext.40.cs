@@ -311,11 +311,11 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
         {
             // All three search strings pass unchanged, so the null or empty handling is left to
             // the database function.
-            var cSucheParameter = new ObjectParameter("cSuche", cSuche);
+            var cSucheParameter = cSuche != null ? new ObjectParameter("cSuche", cSuche) : new ObjectParameter("cSuche", typeof(string));
     
-            var cArtikelParameter = new ObjectParameter("cArtikel", cArtikel);
+            var cArtikelParameter = cArtikel != null ? new ObjectParameter("cArtikel", cArtikel) : new ObjectParameter("cArtikel", typeof(string));
     
-            var cKundeParameter = new ObjectParameter("cKunde", cKunde);
+            var cKundeParameter = cKunde != null ? new ObjectParameter("cKunde", cKunde) : new ObjectParameter("cKunde", typeof(string));
     
             return ((IObjectContextAdapter)this).ObjectContext.CreateQuery<Torlenex.JTLWawi.JtlWawi1_0.Entities.RM_IfGetAuftraegeFuerRetourenReturnModel>("[JtlWawiDbContext].[ifGetAuftraegeFuerRetouren](@cSuche, @cArtikel, @cKunde)", cSucheParameter, cArtikelParameter, cKundeParameter);
         }
@@ -339,7 +339,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
         {
             // The tax ID string is passed unchanged, and the parameter name is capitalised to
             // match @KundeUstId.
-            var kundeUstIdParameter = new ObjectParameter("KundeUstId", kundeUstId);
+            var kundeUstIdParameter = kundeUstId != null ? new ObjectParameter("KundeUstId", kundeUstId) : new ObjectParameter("KundeUstId", typeof(string));
     
             return ((IObjectContextAdapter)this).ObjectContext.CreateQuery<Torlenex.JTLWawi.JtlWawi1_0.Entities.Steuern_ValidateUstIdReturnModel>("[JtlWawiDbContext].[ValidateUstId](@KundeUstId)", kundeUstIdParameter);
         }
