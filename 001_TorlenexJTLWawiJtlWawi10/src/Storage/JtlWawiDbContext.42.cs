@@ -119,9 +119,10 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
                 Scale = 0
             };
 
-            var cmd = Database.Connection.CreateCommand();
+            using var cmd = Database.Connection.CreateCommand();
             cmd.CommandType = System.Data.CommandType.StoredProcedure;
             cmd.CommandText = "[dbo].[spGetNextNummer]";
+            cmd.Transaction = Database.CurrentTransaction?.UnderlyingTransaction;
 
             cmd.Parameters.Add(parCName);
             cmd.Parameters.Add(parKFirma);
@@ -140,7 +141,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
                 }
 
                 // Only the first column of the first row is read; any further rows are ignored.
-                var reader = cmd.ExecuteReader();
+                using var reader = cmd.ExecuteReader();
                 if (reader.Read() && !reader.IsDBNull(0))
                 {
                     return reader.GetString(0);
@@ -196,9 +197,10 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
             };
 
 
-            var cmd = Database.Connection.CreateCommand();
+            using var cmd = Database.Connection.CreateCommand();
             cmd.CommandType = System.Data.CommandType.StoredProcedure;
             cmd.CommandText = "[dbo].[spGetNextNummer]";
+            cmd.Transaction = Database.CurrentTransaction?.UnderlyingTransaction;
 
             cmd.Parameters.Add(parCName);
             cmd.Parameters.Add(parKFirma);
@@ -214,7 +216,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
                     opened = true;
                 }
 
-                var reader = await cmd.ExecuteReaderAsync(cancellationToken);
+                using var reader = await cmd.ExecuteReaderAsync(cancellationToken);
                 if (await reader.ReadAsync(cancellationToken) && !reader.IsDBNull(0))
                 {
                     return reader.GetString(0);
