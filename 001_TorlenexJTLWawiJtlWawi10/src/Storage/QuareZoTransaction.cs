@@ -35,19 +35,18 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
 
         public override void Commit()
         {
-            // Exceptions from the commit are swallowed, so callers get no signal that the commit
-            // failed.
+            // A failed commit runs the rollback callback instead, so the context stops treating
+            // itself as inside a transaction, and the exception propagates to the caller.
             try
             {
                 _underlyingTransaction.Commit();
             }
             catch (Exception)
             {
-
+                _onRollback.Invoke();
+                throw;
             }
 
-            // Runs whether or not the commit succeeded, so the context stops treating itself as
-            // inside a transaction.
             _onCommit.Invoke();
         }
 
