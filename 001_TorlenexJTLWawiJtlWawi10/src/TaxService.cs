@@ -74,6 +74,11 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
                                  .SingleOrDefault();
             }
 
+            if (taxZone == null)
+            {
+                return null;
+            }
+
             // Get tax rate object with defined rate and tax zone
             var rateOfTax = Context.RateOfTaxes
                                    .Join(Context.TaxClasses,
@@ -84,8 +89,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
                                    .Where(h => h.t.SteuerzoneId == taxZone.SteuerzoneId)
                                    .Select(h => h.tc)
                                    .FirstOrDefault();
-            // If neither zone query matched, taxZone is null and the rate query above throws a
-            // NullReferenceException when it reads SteuerzoneId, rather than returning null.
+            // If neither zone query matched, null is returned before the rate query runs.
             return rateOfTax;
         }
 
