@@ -28,8 +28,8 @@ namespace Torlenex.QuadeDor.QuadeDor1_0.Maps
                 .HasColumnType("int")
                 .HasDatabaseGeneratedOption(DatabaseGeneratedOption.Identity);
     
-            // CompanyId and CustomerGroupId are mapped as optional columns, while the
-            // relationships below declare Company and CustomerGroup as required.
+            // CompanyId and CustomerGroupId are mapped as optional columns, and the
+            // relationships below declare Company and CustomerGroup as optional.
             Property(x => x.CompanyId)
                 .HasColumnName(@"kFirma")
                 .IsOptional()
@@ -95,11 +95,11 @@ namespace Torlenex.QuadeDor.QuadeDor1_0.Maps
         private void InitializePartial()
         {
             // Relationships
-            this.HasRequired(x => x.Company)
+            this.HasOptional(x => x.Company)
                 .WithMany()
                 .HasForeignKey(x => x.CompanyId);
     
-            this.HasRequired(x => x.CustomerGroup)
+            this.HasOptional(x => x.CustomerGroup)
                 .WithMany()
                 .HasForeignKey(x => x.CustomerGroupId);
         }
