@@ -414,7 +414,10 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
             Context.FeatureCombis.RemoveRange(varCombies);
 
             // The father may be gone already; then nothing is updated.
-            if (!CheckVariationCombinationExists(fatherId) && fatherId != 0)
+            if (fatherId != 0 && !Context.Features.Join(Context.FeatureCombis,
+                        t => t.EigenschaftId,
+                                  k => k.EigenschaftID,
+                                  (t, k) => new { t, k }).Where(h => h.t.ArtikelId == fatherId && h.k.EigenschaftKombiID != varCombiId).Any())
             {
                 var fatherProduct = Context.Products.SingleOrDefault(x => x.ArtikelId == fatherId);
                 if (fatherProduct != null)
@@ -618,7 +621,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
                 var productsFromCombinations = Context.FeatureCombis.Join(Context.Features,
                         t => t.EigenschaftID,
                               k => k.EigenschaftId,
-                              (t, k) => new { t, k }).Where(h => h.t.EigenschaftKombiID == combination.FeatureCombinationId).Select(h => h.k.ArtikelId).SingleOrDefault();
+                              (t, k) => new { t, k }).Where(h => h.t.EigenschaftKombiID == combination.FeatureCombinationId).Select(h => h.k.ArtikelId).Distinct().SingleOrDefault();
 
                 if (productsFromCombinations != 0 && !containedProducts.Contains(productsFromCombinations))
                 {
