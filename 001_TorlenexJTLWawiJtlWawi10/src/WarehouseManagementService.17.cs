@@ -46,19 +46,19 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
             var areaPlaces = new List<WarehouseAreaPlace>();
             foreach (var place in existingPlaces)
             {
-                // Pairs already linked in the database are skipped, so an existing link is not
-                // inserted again.
-                var exists = await Context.WarehouseAreaPlaces.AnyAsync(x => x.WmsLagerBereichId == areaId && x.WarenLagerPlatzId == place.WarenLagerPlatzId, cancellationToken);
-                if (!exists)
+                // Only pairs linked in the database are collected, so a missing link is not
+                // removed.
+                var links = await Context.WarehouseAreaPlaces.Where(x => x.WmsLagerBereichId == areaId && x.WarenLagerPlatzId == place.WarenLagerPlatzId).ToListAsync(cancellationToken);
+                if (links.Any())
                 {
-                    areaPlaces.Add(new WarehouseAreaPlace {WarenLagerPlatzId = place.WarenLagerPlatzId, WmsLagerBereichId = areaId});
+                    areaPlaces.AddRange(links);
                 }
             }
 
-            // Nothing is saved when every given place is already linked.
+            // Nothing is saved when none of the given places is linked.
             if (areaPlaces.Any())
             {
-                Context.WarehouseAreaPlaces.AddRange(areaPlaces);
+                Context.WarehouseAreaPlaces.RemoveRange(areaPlaces);
                 await ExceptionService.ProcessWithRetryAsync(async () =>
                 {
                     await Context.SaveChangesAsync(cancellationToken).ConfigureAwait(false);
@@ -141,7 +141,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
                 PosNr = -1337,
                 StorageId = stockAreaPlace.WarenLagerId,
                 StoragePlaceId = stockAreaPlace.WarenLagerPlatzId,
-                ChangeQuantity = (Int32)quantity,
+                ChangeQuantity = (Int32)quantity.GetValueOrDefault(),
                 Reason1 = comment1,
                 Reason2 = comment2,
                 PreBookingTimestamp = DateTime.Now
