@@ -127,17 +127,14 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
                             {
                                 stockInUpdates.Add(ls.Id, 0);
                                 change = diff;
-                                // This subtracts each touched row's full incoming quantity, even
-                                // when the row is only partly consumed. Example: rows of 4 and 10
-                                // give -14.
+                                // A fully consumed row subtracts its full incoming quantity.
                                 stockInChange -= ls.fZulauf;
                             }
                             else
                             {
                                 stockInUpdates.Add(ls.Id, ls.fZulauf - (int)change);
-                                // The same total is later added to fWarenbestandGesamt of every
-                                // updated row.
-                                stockInChange -= ls.fZulauf;
+                                // Only the consumed part of this row is subtracted.
+                                stockInChange -= (int)change;
                                 change = 0;
                             }
                         }
@@ -155,10 +152,11 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
 
                     foreach (var kvp in stockInUpdates)
                     {
-                        // Every row touched by the loop gets its new incoming quantity and the
-                        // shared stockInChange. In the difference branch, stockInChange stays 0.
+                        // Every row touched by the loop gets its new incoming quantity and its own
+                        // consumed amount off the total. In the difference branch, the total stays.
+                        var rowStockChange = book.HasDifference ? 0m : kvp.Value - locationStock.First(l => l.Id == kvp.Key).fZulauf;
                         await Context.WarehouseIncomming.Query().Where(p => p.Id == kvp.Key)
-                            .UpdateAsync(p => new WarehouseIncomming() { fZulauf = (int)kvp.Value, fWarenbestandGesamt = (int)(p.fWarenbestandGesamt + stockInChange) }, cancellationToken);
+                            .UpdateAsync(p => new WarehouseIncomming() { fZulauf = (int)kvp.Value, fWarenbestandGesamt = (int)(p.fWarenbestandGesamt + rowStockChange) }, cancellationToken);
                     }
                 }
             }
