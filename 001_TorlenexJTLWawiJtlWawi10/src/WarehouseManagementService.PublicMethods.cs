@@ -334,10 +334,8 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
 
                 // Complete is called only after the save task finishes; if the save fails or is
                 // cancelled, the scope is disposed without completing and rolls back.
-                await Context.SaveChangesAsync(cancellationToken).ContinueWith(delegate
-                {
-                    transactionScope.Complete();
-                }, cancellationToken);
+                await Context.SaveChangesAsync(cancellationToken);
+                transactionScope.Complete();
 
                 // Observers are notified while the scope is still open, so their database work
                 // joins this transaction.
