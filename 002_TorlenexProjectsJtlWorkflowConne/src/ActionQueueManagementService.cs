@@ -69,7 +69,7 @@ namespace Torlenex.Projects.JtlWorkflow.Connector
         /// </summary>
         private const string WorkflowActionWebRequest12 = "<jtlAktion xmlns=\"jtlCore.Workflows.Aktionen\" xmlns:i=\"http://www.w3.org/2001/XMLSchema-instance\" xmlns:a=\"http://schemas.datacontract.org/2004/07/jtlCore.Workflows.Aktionen\" i:type=\"a:jtlAktionWebCall\">  <CancelOnError>false</CancelOnError>  <WawiVersion>{0}</WawiVersion>  <a:Parameters i:nil=\"true\" />  <a:UseDotLiquidParameters>false</a:UseDotLiquidParameters>  <a:PostParameter i:nil=\"true\" />  <a:Url>{1}</a:Url>  <a:UseDotLiquidPostParameter>false</a:UseDotLiquidPostParameter>  <a:UseDotLiquidUrl>true</a:UseDotLiquidUrl></jtlAktion>";
         /// <summary>
-        /// Action payload for versions above 1.3.0: a web request with the listener address in
+        /// Action payload for versions from 1.3.0 on: a web request with the listener address in
         /// UriString and WaitForResponse false. Same placeholders as the 1.2 payload.
         /// </summary>
         private const string WorkflowActionWebRequest13 = "<jtlAktion xmlns=\"jtlCore.Workflows.Aktionen\" xmlns:i=\"http://www.w3.org/2001/XMLSchema-instance\" xmlns:a=\"http://schemas.datacontract.org/2004/07/jtlCore.Workflows.Aktionen\" i:type=\"a:jtlAktionWebRequest\">  <CancelOnError>false</CancelOnError>  <WawiVersion>{0}</WawiVersion>  <a:Parameters i:nil=\"true\" />  <a:UseDotLiquidParameters>false</a:UseDotLiquidParameters>  <a:Body i:nil=\"true\" />  <a:Header i:nil=\"true\" />  <a:Method>2</a:Method>  <a:NodePath />  <a:SetWert>false</a:SetWert>  <a:UriString>{1}</a:UriString>  <a:UseDotLiquidBody>false</a:UseDotLiquidBody>  <a:UseDotLiquidHeader>false</a:UseDotLiquidHeader>  <a:UseDotLiquidUriString>true</a:UseDotLiquidUriString>  <a:WaitForResponse>false</a:WaitForResponse></jtlAktion>";
@@ -81,8 +81,8 @@ namespace Torlenex.Projects.JtlWorkflow.Connector
             // RemoveWorkflowAsync, or entries will no longer be found.
             var key = string.Format(CultureInfo.InvariantCulture, "{0}-{1}-{2}", objektType, @event, identifier);
 
-            // Returns true only when it already existed; a fresh install falls through and returns
-            // false at the end.
+            // Returns true right away when it already exists; a fresh install falls through and
+            // returns true at the end.
             if (await IsWorkflowInstalledAsync(objektType, @event, identifier, cancellationToken))
             {
                 return true;
@@ -162,12 +162,12 @@ namespace Torlenex.Projects.JtlWorkflow.Connector
 
                 var uriText = this._actionQueueService.GenerateListenerUriText(this._loginManager.LogtinTenant.DB, null, objektType, @event, WebMessageFormat.Json, identifier);
 
-                // Exactly 1.3.0 matches neither open range, so Data stays unset for that version.
+                // Exactly 1.3.0 falls into the second range, which includes its lower bound.
                 if (VersionRange.Parse("(1.2.0,1.3.0)").Satisfies(workflowService.Version))
                 {
                     workflowAction.Data = string.Format(CultureInfo.InvariantCulture, WorkflowActionWebRequest12, workflowService.Version, uriText);
                 }
-                else if (VersionRange.Parse("(1.3.0,]").Satisfies(workflowService.Version))
+                else if (VersionRange.Parse("[1.3.0,]").Satisfies(workflowService.Version))
                 {
                     workflowAction.Data = string.Format(CultureInfo.InvariantCulture, WorkflowActionWebRequest13, workflowService.Version, uriText);
                 }
@@ -181,7 +181,7 @@ namespace Torlenex.Projects.JtlWorkflow.Connector
 
                 Settings.Default.Save();
             }
-            return false;
+            return true;
         }
 
         public override async Task<bool> IsWorkflowInstalledAsync(EventObjektType objektType, int @event, Guid? identifier = null, CancellationToken cancellationToken = new CancellationToken())
