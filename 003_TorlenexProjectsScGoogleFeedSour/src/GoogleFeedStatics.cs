@@ -18,9 +18,9 @@ namespace Torlenex.Projects.ScGoogleFeedSource {
             public static readonly System.Xml.Linq.XName ImageLink = GoogleBaseNamespace + "image_link";
             public static readonly System.Xml.Linq.XName Condition = GoogleBaseNamespace + "condition";
             public static readonly System.Xml.Linq.XName AvailabilityDate = GoogleBaseNamespace + "availablitity_date";
-            public static readonly System.Xml.Linq.XName Availability = GoogleBaseNamespace + "availablitity";
+            public static readonly System.Xml.Linq.XName Availability = GoogleBaseNamespace + "availability";
             public static readonly System.Xml.Linq.XName Price = GoogleBaseNamespace + "price";
-            public static readonly System.Xml.Linq.XName SalesPrice = GoogleBaseNamespace + "sales_price";
+            public static readonly System.Xml.Linq.XName SalesPrice = GoogleBaseNamespace + "sale_price";
             public static readonly System.Xml.Linq.XName SalesPriceInterval = GoogleBaseNamespace + "sale_price_effective_date";
             public static readonly System.Xml.Linq.XName ShippingWeight = GoogleBaseNamespace + "shipping_weight";
             public static readonly System.Xml.Linq.XName Shipping = GoogleBaseNamespace + "shipping";
