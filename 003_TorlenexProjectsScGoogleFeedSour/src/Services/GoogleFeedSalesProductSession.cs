@@ -262,10 +262,12 @@ namespace Torlenex.Projects.ScGoogleFeedSource.Services
             }
 
             // The price text is stripped of "EUR" and parsed with the invariant culture, so "19.99
-            // EUR" becomes 19.99; a comma decimal such as "19,99" is read by the currency style as
-            // a thousands separator and yields 1999, and any other currency suffix makes the parse
-            // fail and leaves no price.
-            if (decimal.TryParse(detail.Element(GoogleFeedStatics.Single.Price)?.Value.Replace("EUR", "").Trim(), NumberStyles.Currency, CultureInfo.InvariantCulture,
+            // EUR" becomes 19.99; when a comma is the last separator, as in "19,99", it is read as
+            // the decimal separator with the German culture, and any other currency suffix makes
+            // the parse fail and leaves no price.
+            var priceText = detail.Element(GoogleFeedStatics.Single.Price)?.Value.Replace("EUR", "").Trim();
+            var priceCulture = priceText != null && priceText.LastIndexOf(',') > priceText.LastIndexOf('.') ? CultureInfo.GetCultureInfo("de-DE") : CultureInfo.InvariantCulture;
+            if (decimal.TryParse(priceText, NumberStyles.Currency, priceCulture,
                 out var basePrice))
             {
                 var price = _priceGenerator.CreatePrice(basePrice, PricePurity.Net, null);
