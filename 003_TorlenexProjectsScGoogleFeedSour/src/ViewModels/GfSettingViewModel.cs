@@ -252,8 +252,8 @@ namespace Torlenex.Projects.ScGoogleFeedSource.ViewModels
                     hidePleaseWait?.Invoke();
                     connectedInvoke.Invoke(shopName, true);
 
-                    // Failures while crawling or merging categories end up in the empty catch, so
-                    // the connection still counts as successful and no ErrorMessage is set.
+                    // Failures while crawling or merging categories set ErrorMessage and make the
+                    // test return false.
                     try
                     {
                         var xProducts = xChannel.Elements(GoogleFeedStatics.Multi.Item).ToArray();
@@ -349,8 +349,10 @@ namespace Torlenex.Projects.ScGoogleFeedSource.ViewModels
                                     null));
                         }
                     }
-                    catch (Exception)
+                    catch (Exception exception)
                     {
+                        ErrorMessage = exception.Message;
+                        return false;
                     }
                     IsDirty = false;
                     return true;
