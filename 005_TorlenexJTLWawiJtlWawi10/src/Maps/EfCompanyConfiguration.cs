@@ -70,7 +70,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Maps {
 		/// </summary>
 		private void InitializePartial() {
 			// Foreign keys
-			HasRequired(a => a.Country).WithMany().HasForeignKey(c => c.CountryIso);
+			HasOptional(a => a.Country).WithMany().HasForeignKey(c => c.CountryIso);
 			// Deleting a company is constrained by its required VAT number rows.
 			HasMany(t => t.UStIdNrs).WithRequired(t => t.Firma).HasForeignKey(t => t.FirmaId);
 		}
