@@ -19,10 +19,10 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Maps
         public InetzahlungsinfoConfiguration(string schema)
         {
             ToTable(schema + ".tinetzahlungsinfo");
-            // The key includes the row version, so any update changes the entity's identity as EF
+            // The key leaves out the row version, so an update keeps the entity's identity as EF
             // sees it; InetZahlungsInfoId alone is not treated as unique, only together with
             // ShopId.
-            HasKey(x => new { x.InetZahlungsInfoId, x.ShopId, x.Rowversion });
+            HasKey(x => new { x.InetZahlungsInfoId, x.ShopId });
 
             Property(x => x.InetZahlungsInfoId).HasColumnName(@"kInetZahlungsInfo").IsRequired().HasColumnType("int");
             Property(x => x.InetBestellungId).HasColumnName(@"kInetBestellung").IsOptional().HasColumnType("int");
