@@ -34,8 +34,8 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Maps
                 .IsRequired()
                 .HasColumnType("int")
                 .HasDatabaseGeneratedOption(DatabaseGeneratedOption.Identity);
-            // RechnungsId is optional here, yet the Rechnung relationship below is declared as
-            // required on this same key.
+            // RechnungsId is optional here, and the Rechnung relationship below is declared as
+            // optional on this same key.
             Property(x => x.RechnungsId)
 				.HasColumnName(@"tRechnung_kRechnung")
                 .IsOptional()
@@ -437,8 +437,8 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Maps
             HasRequired(x => x.Kunde).WithMany().HasForeignKey(x => x.KundeId);
             HasOptional(x => x.LieferAdress).WithMany().HasForeignKey(x => x.LieferAdressId);
             HasOptional(x => x.RechnungsAdress).WithMany().HasForeignKey(x => x.RechnungsAdressId);
-            // Declared as required although the RechnungsId column is optional.
-            HasRequired(x => x.Rechnung).WithMany().HasForeignKey(x => x.RechnungsId);
+            // Declared as optional, matching the optional RechnungsId column.
+            HasOptional(x => x.Rechnung).WithMany().HasForeignKey(x => x.RechnungsId);
             // An order may reference another order of the same table through the split key.
             HasOptional(x => x.SplitBestellung).WithMany().HasForeignKey(x => x.SplitBestellungsId);
             HasOptional(x => x.ShipmentType).WithMany().HasForeignKey(x => x.VersandArtId);
