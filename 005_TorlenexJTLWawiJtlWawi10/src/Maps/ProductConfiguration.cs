@@ -145,7 +145,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Maps
             // Required, with no back-collection on the tax class. SteuerklasseId must name an
             // existing tax class, or the insert fails on the foreign key.
             HasRequired(x => x.Steuerklasse).WithMany().HasForeignKey(x => x.SteuerklasseId);
-            HasRequired(x => x.CommodityGroup).WithMany().HasForeignKey(x => x.WarengruppeId);
+            HasOptional(x => x.CommodityGroup).WithMany().HasForeignKey(x => x.WarengruppeId);
             // An optional link: a null HerstellerId means no manufacturer, and loading the product
             // does not fail.
             HasOptional(x => x.Hersteller).WithMany().HasForeignKey(x => x.HerstellerId);
