@@ -42,7 +42,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Maps
 
         private void InitializePartial()
         {
-            HasRequired(x => x.Country).WithMany().HasForeignKey(x => x.Iso);
+            HasOptional(x => x.Country).WithMany().HasForeignKey(x => x.Iso);
             HasRequired(x => x.Lieferant).WithMany().HasForeignKey(x => x.LieferantId);
         }
     }
