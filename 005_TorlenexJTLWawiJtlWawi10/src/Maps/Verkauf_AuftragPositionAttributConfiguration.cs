@@ -14,14 +14,12 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Maps
         public Verkauf_AuftragPositionAttributConfiguration(string schema)
         {
             ToTable(schema + ".tAuftragPositionAttribut");
-            // The key includes the row version, which the server changes on every update. An
-            // update therefore changes the entity's identity as seen by EF, and it cannot be found
-            // again by its earlier key.
+            // The key leaves out the row version, which the server changes on every update, so an
+            // update keeps the entity's identity as seen by EF.
             this.HasKey(x => new {
                 x.AuftragPositionId,
                 x.Typ,
-                x.Archiv,
-                x.Rowversion
+                x.Archiv
             });
             
             // Properties
