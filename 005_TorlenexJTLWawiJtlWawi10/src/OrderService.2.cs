@@ -79,9 +79,9 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
                     case 2:
                         return false;
                     default:
-                        // For these types, delivery is allowed only when FStatus is exactly 2.
+                        // For these types, delivery is allowed only when FStatus is exactly 1.
                         // Every other status value gives false.
-                        return payment.FStatus == 2;
+                        return payment.FStatus == 1;
                 }
             }
 
