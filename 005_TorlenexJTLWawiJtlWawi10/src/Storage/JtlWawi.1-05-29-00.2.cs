@@ -601,16 +601,19 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
 				// materialised into ResultSet1, then NextResult moves to the second for
 				// ResultSet2. Swapping the two Translate calls would map each set onto the wrong
 				// model.
-				var sqlReader = command.ExecuteReader();
-				var objectContext = ((System.Data.Entity.Infrastructure.IObjectContextAdapter)this).ObjectContext;
-				// ToList is needed before NextResult. Translate streams from the reader, so the
-				// rows have to be fully read while the reader is still on the first set.
-				result.ResultSet1 = objectContext.Translate<Torlenex.JTLWawi.JtlWawi1_0.Entities.Auslieferung_SpPicklistenAusliefernUmlagerungenReturnModel.ResultSetModel1>(sqlReader).ToList();
-				sqlReader.NextResult();
-				result.ResultSet2 = objectContext.Translate<Torlenex.JTLWawi.JtlWawi1_0.Entities.Auslieferung_SpPicklistenAusliefernUmlagerungenReturnModel.ResultSetModel2>(sqlReader).ToList();
+				using (var sqlReader = command.ExecuteReader())
+				{
+					var objectContext = ((System.Data.Entity.Infrastructure.IObjectContextAdapter)this).ObjectContext;
+					// ToList is needed before NextResult. Translate streams from the reader, so the
+					// rows have to be fully read while the reader is still on the first set.
+					result.ResultSet1 = objectContext.Translate<Torlenex.JTLWawi.JtlWawi1_0.Entities.Auslieferung_SpPicklistenAusliefernUmlagerungenReturnModel.ResultSetModel1>(sqlReader).ToList();
+					sqlReader.NextResult();
+					result.ResultSet2 = objectContext.Translate<Torlenex.JTLWawi.JtlWawi1_0.Entities.Auslieferung_SpPicklistenAusliefernUmlagerungenReturnModel.ResultSetModel2>(sqlReader).ToList();
+				}
 			}
 			finally
 			{
+				command.Dispose();
 				if (closeConnection)
 				{
 					this.Database.Connection.Close();
