@@ -426,10 +426,6 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
                 Scale = 0
             };
 
-            if(IsSqlParameterNull(nRetParam))
-                nRet = null;
-            else
-                nRet = (int)nRetParam.Value;
             // The command is created on the context's own connection. This lets
             // ObjectContext.Translate below materialise rows from its reader.
             var result = new SpPickposNeuReservierenReturnModel();
@@ -469,6 +465,13 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
                 //Iterates to the next set of results in the query
                 reader.NextResult();
                 result.ResultSet2 = obj.Translate<SpPickposNeuReservierenReturnModel.ResultSetModel2>(reader).ToList();
+
+                // OUTPUT values are only filled once the reader is closed.
+                reader.Close();
+                if(IsSqlParameterNull(nRetParam))
+                    nRet = null;
+                else
+                    nRet = (int)nRetParam.Value;
             }
             finally
             {
