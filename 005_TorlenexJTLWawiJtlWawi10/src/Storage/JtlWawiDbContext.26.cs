@@ -60,7 +60,8 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
                         Database.Connection.Open();
                     }
 
-                    var reader = cmd.ExecuteReader();
+                    using (var reader = cmd.ExecuteReader())
+                    {
                     var objectContext = ((IObjectContextAdapter)this).ObjectContext;
 
                 
@@ -108,6 +109,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
                     reader.NextResult();
 
                     result.ResultSet10 = objectContext.Translate<Entities.WMS_SpHoleDailyWmsTestServerAuswertungReturnModel.ResultSetModel10>(reader).ToList();
+                    }
 
                 }
                 finally
