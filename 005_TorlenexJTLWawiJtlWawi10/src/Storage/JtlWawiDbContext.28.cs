@@ -338,8 +338,8 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
             // SingleOrDefault throws if more than one is found.
             var tableAttr = entityType.GetCustomAttributes<System.Data.Linq.Mapping.TableAttribute>(true).SingleOrDefault();
             var efTableAttr = entityType.GetCustomAttribute<System.ComponentModel.DataAnnotations.Schema.TableAttribute>();
-            // The entity-set lookup uses the original type, not the unwrapped entityType.
-            var ecEntitySet = ((DbContext)this).GetEntitySet(type);
+            // The entity-set lookup uses the unwrapped entityType, like the attribute lookups.
+            var ecEntitySet = ((DbContext)this).GetEntitySet(entityType);
             // At least one mapping source must exist. Otherwise no table name can be derived and
             // the call fails before touching the database.
             if (tableAttr == null && efTableAttr == null && ecEntitySet == null)
@@ -350,7 +350,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
             // Precedence is the LINQ-to-SQL name, then the EF Table name, then the entity set's
             // table, then an empty string. Only the last dot-separated segment of the LINQ-to-SQL
             // name is kept. For example, "[dbo].[tArtikel]" becomes "[tArtikel]".
-            var tabName = tableAttr?.Name.Split('.').Last() ?? efTableAttr?.Name ?? ecEntitySet.Table ?? string.Empty;
+            var tabName = tableAttr?.Name?.Split('.').Last() ?? efTableAttr?.Name ?? ecEntitySet?.Table ?? string.Empty;
             // Brackets are stripped, so "[tArtikel]" becomes "tArtikel" before the lookup.
             tabName = tabName?.Replace("[", "").Replace("]", "");      
             return GetAndUpdatePk(tabName);
