@@ -464,6 +464,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
             cmd.Parameters.Add(noUpdateParam);
 
             var closeConn = false;
+            DbDataReader reader = null;
             try
             {
                 if (Database.Connection.State != System.Data.ConnectionState.Open)
@@ -472,7 +473,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
                     closeConn = true;
                 }
 
-                var reader = cmd.ExecuteReader();
+                reader = cmd.ExecuteReader();
 
                 if (reader.Read())
                 {
@@ -482,6 +483,8 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
             }
             finally
             {
+                reader?.Dispose();
+                cmd.Dispose();
                 if (closeConn)
                 {
                     Database.Connection.Close();
@@ -541,6 +544,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
             cmd.Parameters.Add(noUpdateParam);
 
             var closeConn = false;
+            DbDataReader reader = null;
             try
             {
                 if (Database.Connection.State != System.Data.ConnectionState.Open)
@@ -549,7 +553,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
                     closeConn = true;
                 }
 
-                var reader = await cmd.ExecuteReaderAsync(cancellationToken);
+                reader = await cmd.ExecuteReaderAsync(cancellationToken);
                     
                 if (await reader.ReadAsync(cancellationToken))
                 {
@@ -559,6 +563,8 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
             }
             finally
             {
+                reader?.Dispose();
+                cmd.Dispose();
                 if (closeConn)
                 {
                     Database.Connection.Close();
@@ -749,10 +755,14 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
         {
             try
             {
-                // Exceptions from the commit are swallowed, so _onCommit always runs afterwards.
+                // If the commit fails, _onRollback runs and the exception is passed on.
                 _underlyingTransaction.Commit();
             }
-            catch (Exception) { }
+            catch (Exception)
+            {
+                _onRollback();
+                throw;
+            }
 
             _onCommit();
         }
