@@ -34,11 +34,6 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
                 Scale = 0
             };
 
-            if (IsSqlParameterNull(kIdParam))
-                kId = null;
-            else
-                kId = (int)kIdParam.Value;
-
             var result = new SpGetAndUpdatePkReturnModel();
             var proc = this.Database.Connection.CreateCommand();
             proc.CommandType = System.Data.CommandType.StoredProcedure;
@@ -60,23 +55,31 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
                 // The two result sets are read strictly in order. Translate consumes the first
                 // set, and NextResult moves to the second, so swapping the two Translate calls
                 // would map rows onto the wrong model.
-                var reader = proc.ExecuteReader();
+                using (var reader = proc.ExecuteReader())
+                {
+                    // Translate maps reader columns onto the model by name through the ObjectContext
+                    // of this DbContext. The rows are not tracked as entities.
+                    var objectContext = ((System.Data.Entity.Infrastructure.IObjectContextAdapter)this).ObjectContext;
 
-                // Translate maps reader columns onto the model by name through the ObjectContext
-                // of this DbContext. The rows are not tracked as entities.
-                var objectContext = ((System.Data.Entity.Infrastructure.IObjectContextAdapter)this).ObjectContext;
-
-                result.ResultSet1 = objectContext.Translate<SpGetAndUpdatePkReturnModel.ResultSetModel1>(reader).ToList();
-                reader.NextResult();
-                result.ResultSet2 = objectContext.Translate<SpGetAndUpdatePkReturnModel.ResultSetModel2>(reader).ToList();
+                    result.ResultSet1 = objectContext.Translate<SpGetAndUpdatePkReturnModel.ResultSetModel1>(reader).ToList();
+                    reader.NextResult();
+                    result.ResultSet2 = objectContext.Translate<SpGetAndUpdatePkReturnModel.ResultSetModel2>(reader).ToList();
+                }
             }
             finally
             {
+                proc.Dispose();
                 if (closeConnection)
                 {
                     this.Database.Connection.Close();
                 }
             }
+
+            if (IsSqlParameterNull(kIdParam))
+                kId = null;
+            else
+                kId = (int)kIdParam.Value;
+
             return result;
         }
         /// <summary>
@@ -158,16 +161,18 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
                     this.Database.Connection.Open();
                     closeConnection = true;
                 }
-                var reader = proc.ExecuteReader();
+                using (var reader = proc.ExecuteReader())
+                {
+                    var objectContext = ((System.Data.Entity.Infrastructure.IObjectContextAdapter)this).ObjectContext;
 
-                var objectContext = ((System.Data.Entity.Infrastructure.IObjectContextAdapter)this).ObjectContext;
-
-                result.ResultSet1 = objectContext.Translate<SpGetKategorienForLieferantReturnModel.ResultSetModel1>(reader).ToList();
-                reader.NextResult();
-                result.ResultSet2 = objectContext.Translate<SpGetKategorienForLieferantReturnModel.ResultSetModel2>(reader).ToList();
+                    result.ResultSet1 = objectContext.Translate<SpGetKategorienForLieferantReturnModel.ResultSetModel1>(reader).ToList();
+                    reader.NextResult();
+                    result.ResultSet2 = objectContext.Translate<SpGetKategorienForLieferantReturnModel.ResultSetModel2>(reader).ToList();
+                }
             }
             finally
             {
+                proc.Dispose();
                 if (closeConnection)
                 {
                     this.Database.Connection.Close();
@@ -435,11 +440,6 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
                 Direction = System.Data.ParameterDirection.Output
             };
 
-            if (IsSqlParameterNull(cNeueNummerParam))
-                cNeueNummer = null;
-            else
-                cNeueNummer = (string)cNeueNummerParam.Value;
-
             var result = new SpGetNextNummerReturnModel();
             var proc = this.Database.Connection.CreateCommand();
             proc.CommandType = System.Data.CommandType.StoredProcedure;
@@ -456,21 +456,29 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
                     this.Database.Connection.Open();
                     closeConnection = true;
                 }
-                var reader = proc.ExecuteReader();
+                using (var reader = proc.ExecuteReader())
+                {
+                    var objectContext = ((System.Data.Entity.Infrastructure.IObjectContextAdapter)this).ObjectContext;
 
-                var objectContext = ((System.Data.Entity.Infrastructure.IObjectContextAdapter)this).ObjectContext;
-
-                result.ResultSet1 = objectContext.Translate<SpGetNextNummerReturnModel.ResultSetModel1>(reader).ToList();
-                reader.NextResult();
-                result.ResultSet2 = objectContext.Translate<SpGetNextNummerReturnModel.ResultSetModel2>(reader).ToList();
+                    result.ResultSet1 = objectContext.Translate<SpGetNextNummerReturnModel.ResultSetModel1>(reader).ToList();
+                    reader.NextResult();
+                    result.ResultSet2 = objectContext.Translate<SpGetNextNummerReturnModel.ResultSetModel2>(reader).ToList();
+                }
             }
             finally
             {
+                proc.Dispose();
                 if (closeConnection)
                 {
                     this.Database.Connection.Close();
                 }
             }
+
+            if (IsSqlParameterNull(cNeueNummerParam))
+                cNeueNummer = null;
+            else
+                cNeueNummer = (string)cNeueNummerParam.Value;
+
             return result;
         }
         public List<SpGetSubCategoriesReturnModel> SpGetSubCategories(int? kRoot)
