@@ -30,11 +30,12 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.UserDefinedTypes
         [Required]
         public int ObjektPkId { get; set; }
 
+        [NotMapped]
         [Column("cHinweis", TypeName = "nvarchar")]
         [Required]
         public string Hinweis1 { get; set; }
 
-        [Column("cHinweis", TypeName = "sysname")]
+        [Column("cHinweis", TypeName = "nvarchar")]
         [Required]
         public string Hinweis { get; set; }
 
