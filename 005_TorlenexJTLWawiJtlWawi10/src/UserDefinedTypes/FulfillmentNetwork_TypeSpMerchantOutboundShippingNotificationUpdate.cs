@@ -41,14 +41,15 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.UserDefinedTypes
         public string Batch { get; set; }
 
         /// <summary>
-        /// Both this property and Serialnumbers map to the column name cSerialnumbers, with
-        /// different type names.
+        /// This property is not mapped; Serialnumbers alone maps to the column name
+        /// cSerialnumbers.
         /// </summary>
+        [NotMapped]
         [Column("cSerialnumbers", TypeName = "nvarchar")]
         [Required]
         public string Serialnumbers1 { get; set; }
 
-        [Column("cSerialnumbers", TypeName = "sysname")]
+        [Column("cSerialnumbers", TypeName = "nvarchar")]
         [Required]
         public string Serialnumbers { get; set; }
 
