@@ -183,6 +183,13 @@ namespace Torlenex.JTLWawi.JtlWawi1_0 {
                     // below refer to it.
                     await Context.SaveChangesAsync(cancellationToken).ConfigureAwait(false);
 
+                    foreach (var packItem in pair.Value.Keys) {
+                        var deliverySlipPosition = deliverySlipPositions.FirstOrDefault(x => x.ArtikelId == packItem.ArtikelId);
+                        if (deliverySlipPosition != null) {
+                            packItem.LieferscheinPosID = deliverySlipPosition.LieferscheinPosID;
+                        }
+                    }
+
                     // Pack items on the same delivery slip position are merged into one shipment
                     // position whose quantity is the sum of their ArtikelAnzahl.
                     foreach (var positions in pair.Value.Keys.GroupBy(x => new { x.LieferscheinPosID })) {
