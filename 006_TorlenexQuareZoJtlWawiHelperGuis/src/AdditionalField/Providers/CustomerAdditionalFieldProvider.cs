@@ -95,6 +95,10 @@ namespace Torlenex.QuareZo.JtlWawiHelperGuis.AdditionalField.Providers
 			// A customer record supplies its id directly; otherwise the id comes from the lookup,
 			// which can yield 0.
 			int productId = (entity as IKunde)?.KundeId ?? FetchCustomerId(entity, productService.CreateService<ICustomerService>());
+			if (entity is string && productId == 0)
+			{
+				throw new ArgumentException("Der Kunde konnte nicht eindeutig ermittelt werden", nameof(entity));
+			}
 			// Convertible values are written as they are; other objects are serialized to a string
 			// first.
 			if (value is IConvertible convertible)
