@@ -165,7 +165,7 @@ END";
 
         /// <summary>
         /// Returns true only when the store already marks this version as initialized; a fresh run
-        /// or a failed run returns false.
+        /// returns false and a failed run throws.
         /// </summary>
         public override async Task<bool> InitializeIfNeededAsync(CancellationToken cancellationToken = default)
         {
@@ -215,10 +215,11 @@ END";
                 }
                 catch (Exception ex)
                 {
-                    // Errors are logged and swallowed; earlier batches that already ran are not
+                    // Errors are logged and rethrown; earlier batches that already ran are not
                     // rolled back.
                     logger.ErrorFormat(CultureInfo.CurrentCulture, "Fehler bei der Initialisierung. Message: {0}",
                         ex, ex.Flatten());
+                    throw;
                 }
             }
 
