@@ -184,7 +184,7 @@ namespace Torlenex.QuareZo.JtlWawiHelperGuis.ViewModels
                     // Always asks for the first 150 matches (skip 0, take 150); there is no
                     // paging.
                     var result = await _asyncFetcher.Invoke(SearchPattern, 0, 150, cancellationToken)
-                        .ConfigureAwait(false);
+                        .ConfigureAwait(true);
                     // Clear and AddRange run under the scope so that two finished searches do not
                     // interleave their items.
                     using (_synchronizationContext.AcquireScope())
