@@ -84,9 +84,10 @@ namespace Torlenex.Projects.ScUnkownProductResetter
                         supProducts.Remove(supplierProduct);
                         if (supplierProduct.IsDirty)
                         {
-                            // The changed product is yielded once as it stands before it is reset
-                            // and yielded again.
+                            // The changed product was delivered in this import, so it is yielded
+                            // once as it stands and its stock is not reset.
                             yield return supplierProduct;
+                            continue;
                         }
                     }
 
