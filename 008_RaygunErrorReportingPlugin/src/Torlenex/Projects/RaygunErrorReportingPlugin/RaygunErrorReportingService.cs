@@ -151,12 +151,15 @@ namespace Torlenex.Projects.RaygunErrorReportingPlugin
                 }
             }
             // Environment data is added after the caller's entries. A key that is already there
-            // makes Add throw, and that aborts the whole report.
+            // keeps the caller's value.
             if (envA != null)
             {
                 foreach (var dictKey in envA.GetEnvironmentData())
                 {
-                    customData.Add(dictKey.Key, dictKey.Value);
+                    if (!customData.Contains(dictKey.Key))
+                    {
+                        customData.Add(dictKey.Key, dictKey.Value);
+                    }
                 }
             }
 
