@@ -115,7 +115,7 @@ namespace Torlenex.Projects.V3VcHartjeImageCrawler
                 CreateRequest($"http://www5.eosweb.de/eosweb/index.php?hirID=-1&typ=artikel&q={productId}&seite=off&func=suche");
             try
             {
-                sWebRequest.GetResponse();
+                sWebRequest.GetResponse().Close();
             }
             catch (WebException ex)
             {
@@ -244,7 +244,8 @@ namespace Torlenex.Projects.V3VcHartjeImageCrawler
 
                     // Saved as JPEG regardless of the downloaded format, so the ".jpg" name
                     // matches the content.
-                    image.ToBitmap(ImageFormat.Jpeg).Save(fi.FullName);
+                    using (var bitmap = image.ToBitmap(ImageFormat.Jpeg))
+                        bitmap.Save(fi.FullName);
                 }
 
                 article.Images.Add(fi.FullName);
