@@ -74,10 +74,13 @@ namespace Torlenex.Projects.V3VcHartjeImageCrawler
         {
             try
             {
-                LoadArticlePictures(article);
+                lock (_webClient)
+                {
+                    LoadArticlePictures(article);
 
-                foreach (var pfc in article.ProductFeatureCombinations)
-                    LoadArticlePictures(pfc.Product);
+                    foreach (var pfc in article.ProductFeatureCombinations)
+                        LoadArticlePictures(pfc.Product);
+                }
             }
             catch (Exception ex)
             {
