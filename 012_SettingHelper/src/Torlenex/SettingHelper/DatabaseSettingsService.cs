@@ -106,6 +106,7 @@ namespace Torlenex.SettingHelper
                         SettingsFile.LastProfilName = value.ProfileName;
                     Save();
                 }
+                _isValidated = false;
                 _lastProfile = value;
             }
         }
