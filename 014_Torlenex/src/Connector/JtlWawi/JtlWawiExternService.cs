@@ -6,6 +6,7 @@ using System.IO;
 using System.Linq;
 using System.Linq.Expressions;
 using System.Reflection;
+using System.Runtime.ExceptionServices;
 using System.Security.Policy;
 using System.Threading;
 using System.Threading.Tasks;
@@ -223,8 +224,8 @@ namespace Torlenex.Connector.JtlWawi
             }
             finally
             {
-                synchronization_context.Release();
                 Directory.SetCurrentDirectory(wawiFolder);
+                synchronization_context.Release();
             }
         }
 
@@ -262,22 +263,19 @@ namespace Torlenex.Connector.JtlWawi
                 }
                 else
                 {
-                    foreach (var argument in args)
+                    if (skipCount + i < args.Length)
                     {
+                        var argument = args[skipCount + i];
                         i++;
 
-                        if (i > skipCount)
+                        if (argument != null && argument.GetType().IsEnum)
                         {
-                            if (argument != null && argument.GetType().IsEnum)
-                            {
-                                arguments.Add(Convert.ChangeType(argument, argument.GetType().UnderlyingSystemType));
-                            }
-                            else
-                            {
-                                arguments.Add(argument);
-                            }
+                            arguments.Add(Convert.ChangeType(argument, argument.GetType().UnderlyingSystemType));
                         }
-
+                        else
+                        {
+                            arguments.Add(argument);
+                        }
                     }
                 }
             }
@@ -285,24 +283,35 @@ namespace Torlenex.Connector.JtlWawi
 
         private void Init()
         {
+            var tcs = new TaskCompletionSource<object>();
             try
             {
-                var tcs = new TaskCompletionSource<object>();
                 if (this._appDomainLoaderTask != null && this._appDomainLoaderTask.IsCompleted)
                 {
                     this._appDomainLoaderTask = tcs.Task;
                 }
+                ExceptionDispatchInfo threadException = null;
                 var thread = new Thread(() =>
                 {
+                    try
+                    {
                     var replSetup = new AppDomainSetup() {ApplicationBase = this.WawiFolder};
                     var evd = AppDomain.CurrentDomain.Evidence;
                     this._appDomain = AppDomain.CreateDomain("WawiWrapper_" + Guid.NewGuid(), evd, replSetup);
 
+                    var resolving = new ThreadLocal<bool>();
                     AppDomain.CurrentDomain.AssemblyResolve += delegate(object sender, ResolveEventArgs args)
                     {
+                        if (resolving.Value)
+                        {
+                            return null;
+                        }
+
                         try
                         {
+                            resolving.Value = true;
                             var assembly = Assembly.Load(args.Name);
+                            resolving.Value = false;
                             if (assembly != null)
                             {
                                 return assembly;
@@ -310,6 +319,7 @@ namespace Torlenex.Connector.JtlWawi
                         }
                         catch
                         {
+                            resolving.Value = false;
                             var arr = args.Name.Split(',');
                             return Assembly.LoadFrom(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\" + arr[0].Trim() + ".dll");
                         }
@@ -326,6 +336,11 @@ namespace Torlenex.Connector.JtlWawi
                     this._wawiProxy.LocalFolder = this._localFolder;
                     this._wawiProxy.WawiFolder = this.WawiFolder;
                     this._cJtlWawiVersion = this._wawiProxy.GetVersion();
+                    }
+                    catch (Exception ex)
+                    {
+                        threadException = ExceptionDispatchInfo.Capture(ex);
+                    }
 
                 });
                 thread.SetApartmentState(ApartmentState.STA);
@@ -333,6 +348,7 @@ namespace Torlenex.Connector.JtlWawi
 
                 thread.Start();
                 thread.Join();
+                threadException?.Throw();
                 this.WawiFounded = this._wawiProxy.WawiFounded;
                 log.DebugFormat("Wawi wurde in '{0}' gefunden. Installiert ist Version '{1}'", this.WawiFolder, this.InstalledWawiVersion);
                 tcs.SetResult(null);
@@ -340,6 +356,7 @@ namespace Torlenex.Connector.JtlWawi
             catch (Exception e)
             {
                 log.Error("Fehler beim ermitteln des Wawi Wrappers", e);
+                tcs.TrySetException(e);
             }
         }
 
