@@ -77,7 +77,16 @@ namespace Torlenex.Connector.JtlWawi
                 {
                     var httpContent = new ByteArrayContent(body);
                     var task = httpClient.PostAsync(address, httpContent);
-                    var response = await task;
+                    HttpResponseMessage response;
+                    try
+                    {
+                        response = await task;
+                    }
+                    catch (HttpRequestException ex)
+                    {
+                        logger.Warn(string.Format("QuareZo Proxy Weiterleitung an \"{0}\" nicht möglich", address), ex);
+                        continue;
+                    }
                     success |= response.IsSuccessStatusCode;
 
                     if (!broadcast && !allRegisteredClients)
