@@ -57,6 +57,8 @@ namespace Torlenex.Connector.JtlWawi.Services
 		
 		private readonly SynchronizationContext _synchronizationContext = new SynchronizationContext();
 
+		private bool _loadFailed;
+
         #endregion Attributes (private)
         
         private readonly IPathService _pathService;
@@ -81,8 +83,9 @@ namespace Torlenex.Connector.JtlWawi.Services
 						this._installations.Add(new WawiInstallation(installedPath, wawiProxy.InstalledWawiVersion));
 					}
 
-					// Saves even when nothing was found, which writes an empty array.
-					Save();
+					// Unless the saved file could not be read, saves even when nothing was found, which writes an empty array.
+					if (!_loadFailed)
+						Save();
 				}
 				catch (Exception e)
 				{
@@ -112,6 +115,7 @@ namespace Torlenex.Connector.JtlWawi.Services
             _synchronizationContext.Acquire();
             try
             {
+				_loadFailed = false;
 				string[] paths;
 				try
 				{
@@ -126,6 +130,8 @@ namespace Torlenex.Connector.JtlWawi.Services
 				catch (Exception ex)
 				{
 					// An unreadable or malformed file leaves the current list unchanged.
+					_loadFailed = true;
+					logger.Error("Fehler", ex);
 					return;
 				}
 
