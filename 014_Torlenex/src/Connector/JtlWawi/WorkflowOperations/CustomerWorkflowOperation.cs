@@ -33,7 +33,14 @@ namespace Torlenex.Connector.JtlWawi.WorkflowOperations
 
             ThreadPool.QueueUserWorkItem(state =>
             {
-                service.WorkflowKunde(dataSource, dbn, userName, password, request.UserId, request.ObjectId, request.Event);
+                try
+                {
+                    service.WorkflowKunde(dataSource, dbn, userName, password, request.UserId, request.ObjectId, request.Event);
+                }
+                catch (System.Exception ex)
+                {
+                    logger.Error("WorkflowKunde failed", ex);
+                }
             });
         }
     }
