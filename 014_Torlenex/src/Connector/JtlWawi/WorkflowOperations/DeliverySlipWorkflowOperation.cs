@@ -28,7 +28,14 @@ namespace Torlenex.Connector.JtlWawi.WorkflowOperations
             }
             ThreadPool.QueueUserWorkItem(state =>
             {
-                service.WorkflowLieferschein(dataSource, dbn, userName, password, request.UserId, request.ObjectId, request.Event);
+                try
+                {
+                    service.WorkflowLieferschein(dataSource, dbn, userName, password, request.UserId, request.ObjectId, request.Event);
+                }
+                catch (System.Exception ex)
+                {
+                    logger.Error("WorkflowLieferschein fehlgeschlagen für ObjectId: " + request.ObjectId, ex);
+                }
             });
         }
     }
