@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -55,7 +56,17 @@ namespace Torlenex.Connector.JtlWawi.WorkflowOperations
             // The ERP call runs on a pool thread, so Process returns before the work finishes and
             // any exception it throws never reaches this caller.
             ThreadPool.QueueUserWorkItem(
-                delegate (object state) { ((dynamic)service).WorkflowArtikel(dataSource, dbn, userName, password, request.UserId, request.ObjectId, request.Event); }
+                delegate (object state)
+                {
+                    try
+                    {
+                        ((dynamic)service).WorkflowArtikel(dataSource, dbn, userName, password, request.UserId, request.ObjectId, request.Event);
+                    }
+                    catch (Exception ex)
+                    {
+                        logger.Error("WorkflowArtikel failed", ex);
+                    }
+                }
                 );
         }
 
