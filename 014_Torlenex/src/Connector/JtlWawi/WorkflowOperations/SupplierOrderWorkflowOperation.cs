@@ -47,7 +47,17 @@ namespace Torlenex.Connector.JtlWawi.WorkflowOperations
             // Queued rather than awaited, so the caller gets no result or error from the ERP and
             // the request object is captured until the work item runs.
             ThreadPool.QueueUserWorkItem(
-                delegate (object state) { ((dynamic)service).WorkflowLieferantenbestellung(dataSource, dbn, userName, password, request.UserId, request.ObjectId, request.Event); }
+                delegate (object state)
+                {
+                    try
+                    {
+                        ((dynamic)service).WorkflowLieferantenbestellung(dataSource, dbn, userName, password, request.UserId, request.ObjectId, request.Event);
+                    }
+                    catch (System.Exception ex)
+                    {
+                        logger.Error("WorkflowLieferantenbestellung failed", ex);
+                    }
+                }
                 );
         }
 
