@@ -209,8 +209,7 @@ namespace Torlenex.QuareZo.SettingsController.ViewModels
             else
             {
                // Clicking a group node selects its first page. The flag keeps the resulting
-               // IsSelected message from re-entering this method, and SetValue skips the setter's
-               // initialization and tree sync.
+               // IsSelected message from re-entering this method.
                var selectedObject =
                     ((obj as SettingsViewModel).Children
                      .FirstOrDefault() as SettingsPageViewModel);
@@ -220,12 +219,11 @@ namespace Torlenex.QuareZo.SettingsController.ViewModels
                     _ignoreEvent = true;
                     selectedObject.IsSelected = true;
                     _ignoreEvent = false;
-                    SetValue(SelectedItemProperty, selectedObject.SettingsViewModel);
+                    SelectedItem = selectedObject.SettingsViewModel;
                 }
             }
 
-            // SetValue above bypasses the setter, so the properties that depend on the selection
-            // are raised here by hand.
+            // The properties that depend on the selection are raised here by hand.
             RaisePropertyChanged(() => IsLast);
             RaisePropertyChanged(() => NextText);
             RaisePropertyChanged(() => IsFirst);
