@@ -158,7 +158,7 @@ namespace Torlenex.Projects.NetStock.Provider
         /// </summary>
         private string GetGroupInfo(IWarenLager entity)
         {
-            return string.Format(CultureInfo.CurrentCulture, "{1}_{0}", entity.Firma.Name, entity.LagerplatzVerwaltung ? "WMS" : entity.Fulfillment.ToString());
+            return string.Format(CultureInfo.CurrentCulture, "{1}_{0}", entity.Firma?.Name, entity.LagerplatzVerwaltung ? "WMS" : entity.Fulfillment.ToString());
         }
 
         #endregion Methods
