@@ -219,6 +219,7 @@ namespace Torlenex.Projects.NetStock.Provider
                     catch (Exception ex)
                     {
                         logger.Fatal("Exception in Stock-Fetcher # " + ex.Message);
+                        throw;
                     }
                     finally
                     {
@@ -317,10 +318,13 @@ namespace Torlenex.Projects.NetStock.Provider
                 // product 7.
                 if (!Stock.Any(x => x.ProductId == Math.Abs(thisEntry.SuccessorArticle.Value) && x.Location == thisEntry.Location))
                 {
-                    // If the successor has no row in any warehouse, copyFromThis is null and
-                    // MatchAndMap is called on it. The catch block then logs the exception and no
-                    // CSV is written for the whole run.
+                    // If the successor has no row in any warehouse, there is nothing to copy and
+                    // the entry is skipped.
                     var copyFromThis = Stock.FirstOrDefault(x => x.ProductId == Math.Abs(thisEntry.SuccessorArticle.Value));
+                    if (copyFromThis == null)
+                    {
+                        continue;
+                    }
 
                     var clonedEntity = new StockByLocationRequest();
                     copyFromThis.MatchAndMap(clonedEntity);
