@@ -182,9 +182,12 @@ namespace Torlenex.Projects.NetStock.Services
 
                 // The file is recorded only after a successful write; a repeat write for the same
                 // type keeps the first entry.
-                if (!this._writenFiles.ContainsKey(t))
+                lock (this._writenFiles)
                 {
-                    this._writenFiles.Add(t, file);
+                    if (!this._writenFiles.ContainsKey(t))
+                    {
+                        this._writenFiles.Add(t, file);
+                    }
                 }
 
             }
