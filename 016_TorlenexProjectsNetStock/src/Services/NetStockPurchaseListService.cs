@@ -89,6 +89,7 @@ namespace Torlenex.Projects.NetStock.Services
                 catch (Exception ex)
                 {
                     Logger.ErrorFormat(CultureInfo.CurrentCulture, "Fehler beim Speichern der Änderungen in der Einkaufsliste. Message: {0}", ex, ex.Flatten());
+                    throw;
                 }
             }
         }
