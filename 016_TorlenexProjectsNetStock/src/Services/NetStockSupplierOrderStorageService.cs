@@ -169,9 +169,9 @@ namespace Torlenex.Projects.NetStock.Services
             // a null id matched.
             suppOrder.FirmaId = supplierEntity.StandardFirmaId ?? 1;
             suppOrder.InternerKommentar = string.Format(_languageService.GetString("NetStock_SupOrderCreatedBy"), orderNumber);
-            // The order's warehouse is taken from the supplier's standard warehouse, not from the
-            // warehouse resolved above, which is used only for the delivery address.
-            suppOrder.LagerId = supplierEntity.StandardLagerId;
+            // The order's warehouse is the warehouse resolved above, which also supplies the
+            // delivery address.
+            suppOrder.LagerId = werehouseId;
             suppOrder.UserId = userId;
             suppOrder.WaehrungIso = "EUR";
             suppOrder.DruckAnmerkung = string.Empty;
