@@ -129,7 +129,7 @@ namespace Torlenex.Projects.NetStock
 	            .GetAvailableFieldsAsync(loginManager.LogtinTenant, EntityType.Product, CancellationToken.None, EntityAdditionalFieldType.All).ConfigureAwait(false);
 
 	        var superSessionAttributeField =
-	            availableFieldsAsync.SingleOrDefault(x => x.GetOriginalIdentifier<int>() == superSessionAttributeId);
+	            availableFieldsAsync.SingleOrDefault(x => superSessionAttributeId != 0 && x.GetOriginalIdentifier<int>() == superSessionAttributeId);
 	        if (superSessionAttributeField != null)
 	        {
                 Settings.Default.SupersessionsEntityField = superSessionAttributeField.Identifier;
@@ -137,7 +137,7 @@ namespace Torlenex.Projects.NetStock
             }
 
 	        var eolAttributeField =
-	            availableFieldsAsync.SingleOrDefault(x => x.GetOriginalIdentifier<int>() == eolAttributeId);
+	            availableFieldsAsync.SingleOrDefault(x => eolAttributeId != 0 && x.GetOriginalIdentifier<int>() == eolAttributeId);
 	        if (eolAttributeField != null)
             {
                 Settings.Default.EndOfLifeEntityField = eolAttributeField.Identifier;
@@ -221,7 +221,7 @@ namespace Torlenex.Projects.NetStock
                 counter++;
 				parrent = parrent != null ? parrent?.Parent : new System.IO.DirectoryInfo(Path.GetDirectoryName(folderPath));
 				var assemblyName = new System.Reflection.AssemblyName(args.Name).Name + ".dll";
-				assemblyPath = Path.Combine(parrent != null ? parrent.FullName : null, assemblyName);
+				assemblyPath = parrent != null ? Path.Combine(parrent.FullName, assemblyName) : null;
                 if (!File.Exists(assemblyPath) && parrent != null)
                 {
                     var parent = parrent;
