@@ -128,6 +128,10 @@ namespace Torlenex.Projects.NetStock.ViewModels
                 {
                     ExportPath = browseFolderDialogService.SelectedPath;
                 }
+                else
+                {
+                    return;
+                }
             }
             else
             {
@@ -137,6 +141,10 @@ namespace Torlenex.Projects.NetStock.ViewModels
                     // Only the directory of the picked file is kept. The file name itself is
                     // ignored and serves only to choose a folder.
                     ExportPath = new FileInfo(saveFileService.FileName).Directory.FullName;
+                }
+                else
+                {
+                    return;
                 }
             }
 
