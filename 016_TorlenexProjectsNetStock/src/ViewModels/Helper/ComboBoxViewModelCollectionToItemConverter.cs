@@ -33,7 +33,7 @@ public abstract class ComboBoxViewModelCollectionToItemConverter<TItemType, TIte
         return type == viewModelType
             && propertyInfo != null
             && propertyInfo.CanRead
-            && propertyInfo.PropertyType.IsAssignableFrom(typeof(IEnumerable<>).MakeGenericType(comboBoxViewModelType))
+            && typeof(IEnumerable<>).MakeGenericType(comboBoxViewModelType).IsAssignableFrom(propertyInfo.PropertyType)
             && outType == typeof(ComboBoxViewModel<TItemType>) && types.Length == 1 && types[0] == typeof(TItemIdentifier);
     }
 
