@@ -38,9 +38,10 @@ namespace Torlenex.Projects.NetStock.ViewModels.Helper
 
         private void UpdateTransfer(object items)
         {
+            ComboBox.SelectionChanged -= ComboSelectionChanged;
             Transfer(items as IList, ComboBox.SelectedItems);
-            // Each assignment of SelectedItems subscribes to SelectionChanged again, so repeated
-            // assignments add further handlers.
+            // SelectionChanged is detached while copying and attached once afterwards, so repeated
+            // assignments keep a single handler.
             ComboBox.SelectionChanged += ComboSelectionChanged;
         }
 
