@@ -25,6 +25,7 @@ namespace Torlenex.Projects.NetStock.ViewModels
         protected const int FieldTypeShortText = 12;
         private readonly IList<Tuple<JTLWawi.Modell.AttributeUsage.IAttribut, string, int>> _attributes = new List<Tuple<JTLWawi.Modell.AttributeUsage.IAttribut, string, int>>();
         private readonly string[] _availableDelimiters = new[] { "|", ";", ":", "#", "~" };
+        private bool _attributesLoadFailed;
         private readonly JTLWawi.IJtlWawiDatabaseService _jtlWawiDatabaseService;
         private readonly ILanguageService _languageService;
         private readonly IMessageService _messageService;
@@ -269,8 +270,10 @@ namespace Torlenex.Projects.NetStock.ViewModels
                     AvailableComponentFields.AddItems(_attributes.Where(x => field_type_string.Contains(x.Item3)).Select(_selector));
                 }
             }
-            catch (Exception)
+            catch (Exception e)
             {
+                _attributesLoadFailed = true;
+                logger.Error("Error on loading attributes for NetStock Settings.", e);
             }
 
             using (var whs = _jtlWawiDatabaseService.GetElementByLogtinTenant<JTLWawi.IWareHouseManagementService>())
@@ -325,7 +328,10 @@ namespace Torlenex.Projects.NetStock.ViewModels
 
             // Joined with ", " so that the Split and Trim in InitializeAsync read it back
             // unchanged.
-            Torlenex.Projects.NetStock.Properties.Settings.Default.QuareZoPpsBomFields = string.Join(", ", SelectedComponentAttributes.Select(x => x.Title));
+            if (!_attributesLoadFailed)
+            {
+                Torlenex.Projects.NetStock.Properties.Settings.Default.QuareZoPpsBomFields = string.Join(", ", SelectedComponentAttributes.Select(x => x.Title));
+            }
             try
             {
                 this.Model.Save();
