@@ -112,8 +112,9 @@ namespace Torlenex.Projects.V3ImageCheck
                         WebRequest.Create(url).GetResponse().Close();
                         return true; // Auch bei Fehler noch erreichbar (Status 403)
                     }
-                    catch
+                    catch (Exception retryEx)
                     {
+                        (retryEx as WebException)?.Response?.Close();
                         return false; // Die Seite ist unerreichbar
                     }
                 }
