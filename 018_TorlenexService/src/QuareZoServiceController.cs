@@ -316,12 +316,14 @@ namespace Torlenex.Service {
             var initializerService = this.GetDependencyResolver().Resolve<ICorePluginInitializerService>();
             try {
                 CancellationTokenSource tokenSource = new CancellationTokenSource();
-                // The watchdog ends the process with exit code 1 after 10 seconds; cancelling the
-                // token after Task.Run has begun does not stop it.
+                // The watchdog ends the process with the requested exit code after 10 seconds unless
+                // the token is cancelled first.
                 Task.Run(() =>
                 {
                     // Cancel all plugins when hanging to force shutdown
-                    ForceShutdown();
+                    if ( !tokenSource.Token.WaitHandle.WaitOne(10000) ) {
+                        ForceShutdown();
+                    }
                 }, tokenSource.Token);
                 // Waits for plugin shutdown; if it hangs, the watchdog above ends the process.
                 initializerService.Shutdown().Wait(tokenSource.Token);
@@ -334,8 +336,7 @@ namespace Torlenex.Service {
         }
 
         private void ForceShutdown() {
-            System.Threading.Thread.Sleep(10000);
-            Environment.Exit(1);
+            Environment.Exit(ExitCode);
         }
 
         private delegate void RequestedShutdownEventHandler(object sender, int exitCode, string errMsg);
