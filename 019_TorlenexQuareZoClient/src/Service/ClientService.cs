@@ -247,7 +247,7 @@ namespace Torlenex.QuareZo.Client.Service
             }
         }
 
-        public override IClient Current => _appInstance;
+        public override IClient Current => _appInstance ?? _thisInstance;
 
         #endregion Public Properties
 
