@@ -55,6 +55,7 @@ namespace Torlenex.QuareZo.Licensing
                 _synchronizationContext.Acquire();
                 if (_initialized)
                 {
+                    _synchronizationContext.Release();
                     return;
                 }
 
