@@ -131,7 +131,7 @@ namespace Torlenex.Core.Controls.ViewModels
             }).ConfigureAwait(false);
             
             //no new result
-            if(elementsBefore == _cacheStaStorage.Keys.Count() && count == 0)
+            if(elementsBefore == _cacheStaStorage.Keys.Count() && count == 0 && AvailableAttributes.SequenceEqual(result))
                 return;
 
             try
@@ -221,7 +221,17 @@ namespace Torlenex.Core.Controls.ViewModels
         /// </summary>
         private async void OnItemsMustChange(AdvancedPropertyChangedEventArgs e)
         {
-            await InitItems().ConfigureAwait(false);
+            try
+            {
+                // Cached lists belong to one entity type.
+                if (e.PropertyName == nameof(EntityType))
+                    _cacheStaStorage.Clear();
+                await InitItems().ConfigureAwait(false);
+            }
+            catch (Exception)
+            {
+                // The list keeps its last state.
+            }
         }
     }
 }
