@@ -285,11 +285,27 @@ public partial class SingleSelectAdditionalFieldControl : UserControl
         if (_cachedIdentitySets.HasValue)
         {
             // The value goes first; the field, if also cached, is then applied and overrides it.
-            SetCurrentValue(SelectedValueProperty, _cachedIdentitySets.ForceGetValue());
+            var cachedValue = _cachedIdentitySets.ForceGetValue();
+            if (SelectedValue == cachedValue)
+            {
+                SelectedValueChanged(this, new DependencyPropertyChangedEventArgs(SelectedValueProperty, cachedValue, cachedValue));
+            }
+            else
+            {
+                SetCurrentValue(SelectedValueProperty, cachedValue);
+            }
         }
         if (_cachedSets.HasValue)
         {
-            SetCurrentValue(SelectedFieldEntityProperty, _cachedSets.ForceGetValue());
+            var cachedField = _cachedSets.ForceGetValue();
+            if (Equals(SelectedFieldEntity, cachedField))
+            {
+                SelectedFieldEntityChanged(this, new DependencyPropertyChangedEventArgs(SelectedFieldEntityProperty, cachedField, cachedField));
+            }
+            else
+            {
+                SetCurrentValue(SelectedFieldEntityProperty, cachedField);
+            }
         }
     }
 }
