@@ -59,7 +59,7 @@ namespace Torlenex.Core
             }
             private set
             {
-                if (this._ProxyAdress == value)
+                if (object.Equals(this._ProxyAdress, value))
                 {
                     return;
                 }
