@@ -353,8 +353,8 @@ namespace Torlenex.Core.Database
         /// <summary>
         /// This resolves the tenant the same way as GetElementByTenant(object): first the id, then
         /// the IMandant, then a database name ("mandant_" or "eazybusiness"), then a string
-        /// containing ";". Unlike GetElementByTenant, both string forms go to the database-name
-        /// overload and are passed through GetTenantBasedConnectionString.
+        /// containing ";". As in GetElementByTenant, a database name is passed through
+        /// GetTenantBasedConnectionString, while a connection string is used directly.
         /// </summary>
         public static IWawiConnectService GetPossibleConnectService(this IJtlWawiDatabaseService databaseService, object tenantIdentifier)
         {
@@ -380,7 +380,8 @@ namespace Torlenex.Core.Database
             else if (tenantId == 0 && !string.IsNullOrEmpty(tenantDbOrConnectionString) &&
                 tenantDbOrConnectionString.Contains(";"))
             {
-                operation = (x) => GetPossibleConnectService(x, tenantDbOrConnectionString);
+                operation = (x) => x.GetPossibleConnectorService(tenantDbOrConnectionString,
+                    x.GetDependencyResolver().Resolve<IWawiConnectorConfigurationService>().EndpointAdress);
             }
 
             return operation.Invoke(databaseService);
