@@ -167,6 +167,8 @@ namespace Torlenex.Core.EntityAnalyzer {
                 else if (propertyInfo.IsChildEntityProperty() || (propertyInfo.IsEntityProperty() && propertyTypeIsEntity)) {
                     // Each branch copies the path before adding to it, so sibling branches and the
                     // leaves already yielded never share a list. At the root the path is null.
+                    // A type already on the current path is not opened again.
+                    if (propertyType == _entityType || (parentPropertyInfo != null && parentPropertyInfo.Any(p => p.PropertyType == propertyType))) continue;
                     var newList = parentPropertyInfo == null ? new List<PropertyInfo>() : new List<PropertyInfo>(parentPropertyInfo);
                     newList.Add(propertyInfo);
                     foreach (var flattenEntityPropertyMetaData in WalkPropertyTree(propertyType, newList)) {
