@@ -13,7 +13,7 @@ namespace Torlenex.Core
         public EntityState(State state, TType entity)
         {
             this.State = state;
-            this.Entity = entity;
+            this._entity = entity;
         }
 
         /// <summary>
@@ -35,8 +35,8 @@ namespace Torlenex.Core
             {
                 this._entity = value;
                 // Any assignment, including one with the same value, marks the state as Changed.
-                // The constructor also assigns Entity, so a new instance always ends up Changed
-                // whatever state was passed in.
+                // The constructor sets the backing field directly, so a new instance keeps
+                // the state that was passed in.
                 this.State = State.Changed;
             }
         }
