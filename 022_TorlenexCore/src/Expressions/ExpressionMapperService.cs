@@ -219,17 +219,18 @@ namespace Torlenex.Core.Expressions
         internal void SetMemberValue<TEntity, T>(TEntity entity, LambdaExpression expression, T value)
         {
             // The last member in the path is the one written; setting x.A.B assigns B on the
-            // object passed as entity, not on A.
+            // object reached through A.
             var memberExpression = _expressionService.FindLastMemberExpression(expression);
             if (memberExpression != null)
             {
+                var target = memberExpression.Expression == null || memberExpression.Expression is ParameterExpression ? (object)entity : System.Linq.Expressions.Expression.Lambda(memberExpression.Expression, expression.Parameters).Compile().DynamicInvoke(entity);
                 if (memberExpression.Member is PropertyInfo prop)
                 {
-                    prop.SetValue(entity, value);
+                    prop.SetValue(target, value);
                 }
                 else if (memberExpression.Member is FieldInfo field)
                 {
-                    field.SetValue(entity, value);
+                    field.SetValue(target, value);
                 }
             }
             else
@@ -249,6 +250,7 @@ namespace Torlenex.Core.Expressions
             {
                 var prop = memberExpression.Member as PropertyInfo;
                 var field = memberExpression.Member as FieldInfo;
+                var target = memberExpression.Expression == null || memberExpression.Expression is ParameterExpression ? (object)entity : System.Linq.Expressions.Expression.Lambda(memberExpression.Expression, entityField.Parameters).Compile().DynamicInvoke(entity);
 
                 T1 newValue = value;
 
@@ -256,11 +258,11 @@ namespace Torlenex.Core.Expressions
                 {
                     // Throws if the member's value cannot be cast to T1, for example null into a
                     // non-nullable value type.
-                    oldValue = (T1)prop.GetValue(entity);
+                    oldValue = (T1)prop.GetValue(target);
                 }
                 else if (field != null)
                 {
-                    oldValue = (T1)field.GetValue(entity);
+                    oldValue = (T1)field.GetValue(target);
                 }
                 else
                 {
