@@ -3,6 +3,7 @@ using Catel.Services;
 using Common.Logging;
 
 using System;
+using System.Text.RegularExpressions;
 using System.Linq;
 using System.Linq.Dynamic.Core;
 using System.Linq.Expressions;
@@ -95,8 +96,8 @@ namespace Torlenex.Core.Expressions
             if (paramEx != null)
             {
                 // Strips the parameter prefix, so "x.Address.City" becomes "Address.City"; every
-                // occurrence of "x." is removed, not only the leading one.
-                fullpath = fullpath.Replace($"{paramEx.Name}.", "");
+                // standalone occurrence of "x." is removed, not only the leading one.
+                fullpath = Regex.Replace(fullpath, $@"(?<![\w.]){Regex.Escape(paramEx.Name)}\.", "");
             }
             return fullpath;
         }
