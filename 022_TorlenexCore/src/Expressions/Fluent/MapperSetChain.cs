@@ -222,7 +222,7 @@ namespace Torlenex.Core.Expressions.Fluent
             {
                 var dbValue = transferExpression.Main.Compile()(_transferEntity);
                 var dbMappedValue = transferExpression.Additional.Compile()(dbValue);
-                if (dbValue.HasValue)
+                if (dbMappedValue.HasValue)
                 {
                     value = May.ForceGetValue(dbMappedValue);
                     valueExists = true;
