@@ -28,9 +28,15 @@ namespace Torlenex.Core.Extensions
 
 			// The default goes through an invariant string and back, so a missing key returns it
 			// unchanged. Stored values must use invariant format, for example "1.5" and not "1,5".
+			var value = @this.GetOrDefault(key, Convert.ToString(@default, CultureInfo.InvariantCulture));
+			if (typeof(TType).IsEnum)
+			{
+				return (TType)Enum.Parse(typeof(TType), value);
+			}
+
 			return (TType)Convert.ChangeType
 				(
-					@this.GetOrDefault(key, Convert.ToString(@default, CultureInfo.InvariantCulture)),
+					value,
 					typeof(TType),
 					CultureInfo.InvariantCulture
 				);
