@@ -143,7 +143,7 @@ namespace Torlenex.Core
 
             // Leading zeros are stripped while the shorter string would still be a full-length
             // code, e.g. a 14-digit input starting with "0" drops to 13 digits; initialLength
-            // keeps the original count and still decides the format below.
+            // keeps the original count, while the remaining length decides the format below.
             var first = number.StartsWith("0");
             while (first && lengths_with_pz.Contains(number.Length - 1))
             {
@@ -173,7 +173,7 @@ namespace Torlenex.Core
             var input = lengths_with_pz.Join(lengths_without_pz, a => a, b => b, (a, b) => a).Contains(initialLength);
             if (pz != null)
             {
-                switch (initialLength)
+                switch (number.Length)
                 {
                     case LengthGtin13:
                         format = NumberFormat.Gtin13;
@@ -200,12 +200,17 @@ namespace Torlenex.Core
 
                 var pruefziffer = CalcChecksum(entryWithoutPz);
 
-                // For 8- and 14-digit inputs a mismatching check digit throws, and this happens
-                // even on the TryParse path.
+                // For 8- and 14-digit inputs a mismatching check digit is rejected.
                 if (pz != pruefziffer && !input)
                 {
-                    throw new FormatException(string.Format(CultureInfo.CurrentCulture,
-                        "Die Prüfziffer ist bei der Nummer inkorrekt."));
+                    if (!tryParse)
+                    {
+                        throw new FormatException(string.Format(CultureInfo.CurrentCulture,
+                            "Die Prüfziffer ist bei der Nummer inkorrekt."));
+                    }
+
+                    value = default(GtinUpc);
+                    return false;
                 }
 
                 // Ambiguous length with mismatching digit: discard it so the block below treats
@@ -213,6 +218,7 @@ namespace Torlenex.Core
                 if (pz != pruefziffer)
                 {
                     pz = null;
+                    entryWithoutPz = number;
                 }
             }
 
@@ -220,7 +226,7 @@ namespace Torlenex.Core
             // did not check; here 12 maps to GTIN-13 and 13 to GTIN-14.
             if (pz == null)
             {
-                switch (initialLength)
+                switch (number.Length)
                 {
                     case LengthGtin13OPz:
                         format = NumberFormat.Gtin13;
