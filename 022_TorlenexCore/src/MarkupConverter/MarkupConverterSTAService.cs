@@ -44,6 +44,7 @@ namespace Torlenex.Core.MarkupConverter
 			// disposal resets the field to null.
 			if (this._htmlToRtfThread == null)
 			{
+				this._htmlToRtfThreadAlive = true;
 				this._htmlToRtfThread = new Thread(this.ConvertHtmlToRtfInSTAThread);
 				this._htmlToRtfThread.IsBackground = true;
 				this._htmlToRtfThread.SetApartmentState(ApartmentState.STA);
@@ -70,6 +71,7 @@ namespace Torlenex.Core.MarkupConverter
 		{
 			if (this._rtfToHtmlThread == null)
 			{
+				this._rtfToHtmlThreadAlive = true;
 				this._rtfToHtmlThread = new Thread(this.ConvertRtfToHtmlInSTAThread);
 				this._rtfToHtmlThread.IsBackground = true;
 				this._rtfToHtmlThread.SetApartmentState(ApartmentState.STA);
@@ -108,14 +110,25 @@ namespace Torlenex.Core.MarkupConverter
 					x.Instance._htmlToRtfThreadAlive = false;
 					x.Instance._htmlToRtfThread.Abort();
 					x.Instance._htmlToRtfThread = null;
+					ReleasePending(x.Instance._htmlToRtfThreadDatas);
 				}
 				if (x.Instance._rtfToHtmlThread != null)
 				{
 					x.Instance._rtfToHtmlThreadAlive = false;
 					x.Instance._rtfToHtmlThread.Abort();
 					x.Instance._rtfToHtmlThread = null;
+					ReleasePending(x.Instance._rtfToHtmlThreadDatas);
 				}
 			}, null);
+		}
+
+		private static void ReleasePending(ConcurrentQueue<ConvertThreadData> queue)
+		{
+			ConvertThreadData pending;
+			while (queue.TryDequeue(out pending))
+			{
+				pending.Output = string.Empty;
+			}
 		}
 		#endregion
 		#region Threadmethoden
