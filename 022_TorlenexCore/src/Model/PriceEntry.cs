@@ -99,10 +99,10 @@ namespace Torlenex.Core.Model
         public static implicit operator decimal(PriceEntry entry) => entry.Value;
 
         public static bool operator ==(PriceEntry potentialValue1, PriceEntry potentialValue2)
-            => potentialValue1.Equals(potentialValue2);
+            => potentialValue1 is null ? potentialValue2 is null : potentialValue1.Equals(potentialValue2);
 
         public static bool operator !=(PriceEntry potentialValue1, PriceEntry potentialValue2)
-            => !potentialValue1.Equals(potentialValue2);
+            => !(potentialValue1 == potentialValue2);
 
 
         public override bool Equals(object obj)
