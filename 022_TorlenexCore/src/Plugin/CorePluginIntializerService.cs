@@ -79,9 +79,9 @@ namespace Torlenex.Core.Plugin
 
    if (sorterService != null)
    {
-    // The error dictionary passed to the sorter is a fresh one, so dependency errors it records
-    // are not copied into the caller's errors argument.
-    sortedPlugins = sorterService.SortPlugins(resolvePlugins, new Dictionary<ICorePlugin, IList<string>>());
+    // The caller's errors argument is passed to the sorter, so dependency errors it records
+    // reach the caller.
+    sortedPlugins = sorterService.SortPlugins(resolvePlugins, errors ?? new Dictionary<ICorePlugin, IList<string>>());
    }
 
    // Without a registered sorter, plugins start in export order, with no dependency or priority
