@@ -16,8 +16,7 @@ namespace Torlenex.Core.Plugin
   /// <returns>true if equal, false if not equal</returns>
   public bool Equals(IDesktopPlugin x, IDesktopPlugin y)
   {
-   // Equality rests only on Identity, but the hash code also mixes in Name. Two plugins with the
-   // same Identity and different Names compare equal yet hash differently.
+   // Equality rests only on Identity, as does the hash code.
    if (ReferenceEquals(x, y))
    {
     return true;
@@ -38,9 +37,8 @@ namespace Torlenex.Core.Plugin
   /// <returns>hash code of the plugin</returns>
   public int GetHashCode(IDesktopPlugin plugin)
   {
-   // Multiplying by 397 before the XOR spreads the Identity hash so it does not simply cancel
-   // against the Name hash. Name must not be null here.
-   return (plugin != null ? plugin.Identity.GetHashCode() : 0) * 397 ^ (plugin != null ? plugin.Name.GetHashCode() : 0);
+   // The hash code rests only on Identity, matching Equals.
+   return plugin != null ? plugin.Identity.GetHashCode() : 0;
   }
  }
 }
