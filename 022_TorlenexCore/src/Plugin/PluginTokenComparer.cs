@@ -7,7 +7,7 @@ using Torlenex.Utils.PluginSystem;
 namespace Torlenex.Core.Plugin
 {
  /// <summary>
- /// Tokens are equal when their Identity matches; Name is used only in the hash.
+ /// Tokens are equal when their Identity matches; Name is not used.
  /// </summary>
  public class PluginTokenComparer : IEqualityComparer<IPluginToken>
  {
@@ -28,8 +28,8 @@ namespace Torlenex.Core.Plugin
 
   public int GetHashCode(IPluginToken plugin)
   {
-   // This throws if a token has a null Name.
-   return (plugin != null ? plugin.Identity.GetHashCode() : 0) * 397 ^ (plugin != null ? plugin.Name.GetHashCode() : 0);
+   // The hash uses only Identity, matching Equals.
+   return plugin != null ? plugin.Identity.GetHashCode() : 0;
   }
  }
 }
