@@ -58,10 +58,11 @@ namespace Torlenex.Core
             }
 
             var t = inputContext.GetType();
-            FieldInfo fdata = t.GetField("data");
-            FieldInfo fjobDataMap = t.GetField("jobDataMap");
+            FieldInfo fdata = t.GetField("data", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+            FieldInfo fjobDataMap = t.GetField("jobDataMap", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
 
-            if (fdata != null)
+            // Quartz 3 does not serialize "data", so the returned context may have none to copy.
+            if (fdata != null && fdata.GetValue(returnedContext) != null)
             {
                 var ret_val = (IDictionary<object, object>)fdata.GetValue(returnedContext);
                 var val = (IDictionary<object, object>)fdata.GetValue(inputContext);
