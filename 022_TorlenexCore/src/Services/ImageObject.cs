@@ -82,7 +82,7 @@ namespace Torlenex.Core.Services
 
             try
             {
-                _image.Dispose();
+                _image?.Dispose();
             }
             catch (AccessViolationException ea)
             {
@@ -155,7 +155,7 @@ namespace Torlenex.Core.Services
                 return null;
             }
 
-            var thumbnail = _image.Clone();
+            using var thumbnail = _image.Clone();
             try
             {
                 thumbnail.Thumbnail(200, 200);
