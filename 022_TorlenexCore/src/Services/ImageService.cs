@@ -49,8 +49,8 @@ namespace Torlenex.Core.Services
                 request.Timeout = 60000;
                 request.Method = WebRequestMethods.Ftp.DownloadFile;
 
-                var response = request.GetResponse();
-                var responseStream = response.GetResponseStream() ?? throw new InvalidOperationException("Kein Response Stream vorhanden");
+                using var response = request.GetResponse();
+                using var responseStream = response.GetResponseStream() ?? throw new InvalidOperationException("Kein Response Stream vorhanden");
 
                 using var memoryStream = new MemoryStream();
                 responseStream.CopyTo(memoryStream);
@@ -142,8 +142,8 @@ namespace Torlenex.Core.Services
             try
             {
                 var sourceRequest = WebRequest.Create(url);
-                var response = sourceRequest.GetResponse();
-                var responseStream = response.GetResponseStream() ?? throw new InvalidOperationException("Kein Response Stream vorhanden");
+                using var response = sourceRequest.GetResponse();
+                using var responseStream = response.GetResponseStream() ?? throw new InvalidOperationException("Kein Response Stream vorhanden");
                 using var memoryStream = new MemoryStream();
                 responseStream.CopyTo(memoryStream);
                 return new ImageObject(memoryStream.ToArray(), ImageObjectOrigin.Download);
