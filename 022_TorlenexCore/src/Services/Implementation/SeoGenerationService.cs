@@ -78,6 +78,7 @@ namespace Torlenex.Core.Services.Implementation
             if(configuration.ProtectForDuplicatedReplaceChars) {
                 var duplicates = configuration.Replacements
                                               .Select( x => x.Value )
+                                              .Where( x => !string.IsNullOrEmpty( x ) )
                                               .GroupBy( x => x )
                                               .Where( x => x.Count() > 1 ) 
                                               .Select( x => x.Key ) 
