@@ -115,8 +115,8 @@ namespace Torlenex.Core.Services.Model
             sb.Append('>');
             using (var sha1 = SHA1.Create())
             {
-                // Non-ASCII characters become '?' before hashing, so they are not told apart.
-                return System.Convert.ToBase64String(sha1.ComputeHash(Encoding.ASCII.GetBytes(sb.ToString())));
+                // UTF-8 keeps non-ASCII characters distinct and yields the same bytes as ASCII for ASCII text.
+                return System.Convert.ToBase64String(sha1.ComputeHash(Encoding.UTF8.GetBytes(sb.ToString())));
             }
         }
     }
