@@ -116,9 +116,9 @@ namespace Torlenex.Core.Services.Model
         /// <inheritdoc />
         public override int GetHashCode()
         {
-            // This is case-sensitive while Equals ignores case, so "Abc" and "abc" are equal but
-            // can hash differently and break dictionary lookups. A null Identifier throws here.
-            return this.Identifier.GetHashCode();
+            // This ignores case in the same way as Equals, so "Abc" and "abc" hash alike.
+            // A null Identifier throws here.
+            return StringComparer.InvariantCultureIgnoreCase.GetHashCode(this.Identifier);
         }
 
         /// <inheritdoc cref="object.Equals(object,object)" />
