@@ -44,6 +44,7 @@ namespace Torlenex.Core.Services.NumberCircle.ViewModels
         /// </summary>
         private readonly INumberCircleGenerationService _service;
         private readonly int _numberEntityType;
+        private readonly INumberCircleConfiguration _configuration;
 
         /// <summary>
         /// Initialisiert eine neue Instanz des <see cref="NumberCircleGenerationViewModel"/> 
@@ -53,6 +54,7 @@ namespace Torlenex.Core.Services.NumberCircle.ViewModels
         {
             _service = service;
             _numberEntityType = numberCircleEntityType;
+            _configuration = configuration;
 
             if (configuration != null)
             {
@@ -98,7 +100,7 @@ namespace Torlenex.Core.Services.NumberCircle.ViewModels
             Generators =
                 _service
                     .GetAvailableGenerators()
-                    .Select(x => new KeyValuePair<INumberCircleGenerator, INumberCircleViewModel>(x, x.GetConfigurationViewModel(null, _numberEntityType))).ToList();
+                    .Select(x => new KeyValuePair<INumberCircleGenerator, INumberCircleViewModel>(x, x.GetConfigurationViewModel(_configuration != null && x.Identity == _configuration.GeneratorIdentity ? _configuration : null, _numberEntityType))).ToList();
 
             // Falls der bereits gesetzte Type Null ist (weil das Service dies nicht verwalten kann)
             if (_currentType == null)
