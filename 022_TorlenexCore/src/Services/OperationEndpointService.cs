@@ -13,8 +13,8 @@ namespace Torlenex.Core.Services
     internal class OperationEndpointService : OperationEndpointServiceBase, IOperationEndpointService
     {
         /// <summary>
-        /// Operation names compare without regard to case. GetHashCode, however, uses the
-        /// case-sensitive string hash, so "Get" and "get" are equal but may hash differently.
+        /// Operation names compare without regard to case. GetHashCode likewise ignores
+        /// case, so "Get" and "get" are equal and hash alike.
         /// </summary>
         private struct OperationIdentifier : IEquatable<OperationIdentifier>, IOperationIdentifier
         {
@@ -35,7 +35,7 @@ namespace Torlenex.Core.Services
 
             public override int GetHashCode()
             {
-                return OperationName.GetHashCode() * Method.GetHashCode();
+                return StringComparer.InvariantCultureIgnoreCase.GetHashCode(OperationName) * Method.GetHashCode();
             }
 
             public override bool Equals(object obj)
