@@ -83,9 +83,9 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
         [NotMapped] IBestellPos100000 IBestellPos100000.BomMainPosition => Helper.GetDbContext<JtlWawiDbContext>(this)?.OrderPositions.AsNoTracking().SingleOrDefault(arg => arg.BestellPosId == BestellStuecklistenId);
         /// <summary>
         /// A line is a BOM component when it points at a different line. A null
-        /// BestellStuecklistenId also gives true here, because null != 0.
+        /// BestellStuecklistenId gives false, as 0 does.
         /// </summary>
-        [NotMapped, DelegateDecompiler.Computed] bool IBestellPos100000.IsBomComponent => BestellStuecklistenId != 0 && BestellStuecklistenId != BestellPosId;
+        [NotMapped, DelegateDecompiler.Computed] bool IBestellPos100000.IsBomComponent => BestellStuecklistenId != null && BestellStuecklistenId != 0 && BestellStuecklistenId != BestellPosId;
         /// <summary>
         /// A BOM main article carries its own id as BestellStuecklistenId. Zero means the line
         /// belongs to no bill of materials.
