@@ -1007,7 +1007,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
 	        if (shopId != null) priceQueryable = priceQueryable.Where(x => x.ShopId == shopId.Value);
 	        var price = priceQueryable.FirstOrDefault();
 	        if (price == null) return null;
-	        return coreDataContext.PriceDetails.Where(x => x.PreisId == price.PreisId && x.AnzahlAb == quantity).Select(x => x.NettoPreis).FirstOrDefault();
+	        return coreDataContext.PriceDetails.Where(x => x.PreisId == price.PreisId && x.AnzahlAb <= quantity).OrderByDescending(x => x.AnzahlAb).Select(x => (decimal?)x.NettoPreis).FirstOrDefault();
         }
 
 
