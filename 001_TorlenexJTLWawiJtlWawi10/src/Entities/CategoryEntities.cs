@@ -169,6 +169,8 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
             }
             return base.Equals(obj);
         }
+
+        public override int GetHashCode() => KategorieId.GetHashCode();
         #endregion
 
         [NotMapped]
