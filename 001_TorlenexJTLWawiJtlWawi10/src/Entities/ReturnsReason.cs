@@ -108,9 +108,14 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
         #endregion
 
     	/// <summary>
-    	/// Not marked NotMapped here, unlike the string Color it sits beside.
+    	/// Reads and writes the hex text of the mapped Color column.
     	/// </summary>
-    	public Color ColorValue { get; set; }
+    	[NotMapped]
+    	public Color ColorValue
+    	{
+    		get => string.IsNullOrEmpty(Color) ? System.Drawing.Color.Empty : ColorTranslator.FromHtml(Color);
+    		set => Color = value.IsEmpty ? null : $"#{value.R:X2}{value.G:X2}{value.B:X2}";
+    	}
 
     #region Initialize Collections
 
