@@ -1037,7 +1037,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
             if (article.SupportsFeature<IArtikel100000>())
             {
                 var articleFeature = article.GetFeatureSet<IArtikel100000>();
-                return articleFeature.GetDefaultLanguage().Name;
+                return articleFeature.GetDefaultLanguage()?.Name;
             }
 
             return article.Artikelname;
