@@ -111,7 +111,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
         [NotMapped, DelegateDecompiler.Computed]
         bool IBestellPos100000.IsBomComponent
         {
-            get { return BestellStuecklistenId != 0 && BestellStuecklistenId != BestellPosId; }
+            get { return BestellStuecklistenId != null && BestellStuecklistenId != 0 && BestellStuecklistenId != BestellPosId; }
         }
 
         [NotMapped, DelegateDecompiler.Computed]
