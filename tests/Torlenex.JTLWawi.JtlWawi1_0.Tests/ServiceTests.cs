@@ -114,5 +114,19 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Tests
             product.Lieferstatus = "sofort lieferbar";
             Assert.Equal(4, product.LieferStatusId);
         }
+
+        [Fact]
+        public void A_customer_group_price_for_a_quantity_between_tiers_is_the_tier_price()
+        {
+            var context = NewContext<JtlWawiDbContext>();
+            context.Prices = new InMemorySet<Price>(new Price { PreisId = 3, ArtikelId = 9, KundenGruppeId = 1 });
+            context.PriceDetails = new InMemorySet<PriceDetail>(new PriceDetail { PreisId = 3, AnzahlAb = 0, NettoPreis = 10m }, new PriceDetail { PreisId = 3, AnzahlAb = 10, NettoPreis = 8m });
+            var product = context.Set<Product>().Create();
+            product.ArtikelId = 9;
+            context.Set<Product>().Attach(product);
+
+            Assert.Equal(10m, product.GetCustomerGroupPrice(1, 1));
+            Assert.Equal(8m, product.GetCustomerGroupPrice(1, 12));
+        }
     }
 }
