@@ -109,7 +109,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Maps
                 .IsRequired();
 
             // Relationships
-            this.HasRequired(x => x.User)
+            this.HasOptional(x => x.User)
                 .WithMany()
                 .HasForeignKey(c => c.BenutzerId);
             // InitializePartial runs last, so a partial implementation can override any mapping
