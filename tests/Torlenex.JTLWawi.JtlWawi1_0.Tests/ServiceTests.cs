@@ -128,5 +128,32 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Tests
             Assert.Equal(10m, product.GetCustomerGroupPrice(1, 1));
             Assert.Equal(8m, product.GetCustomerGroupPrice(1, 12));
         }
+
+        [Fact]
+        public void The_company_list_keeps_a_company_without_a_country()
+        {
+            var context = NewContext<JtlWawiDbContext>();
+            var service = NewService<IMainService>("MainService", context);
+
+            // The query sent for the list: a company whose cLandISO is empty stays in it only when
+            // tland is joined as optional.
+            var sql = service.Companys.ToString();
+            Assert.Contains("LEFT OUTER JOIN [dbo].[tland]", sql);
+            Assert.DoesNotContain("INNER JOIN [dbo].[tland]", sql);
+        }
+
+        [Fact]
+        public void A_stock_entry_and_a_stock_removal_link_through_their_id_columns()
+        {
+            var context = NewContext<JtlWawiDbContext>();
+            // Entry 5 was booked from removal 9 (kWarenLagerAusgang); removal 9 took its stock from entry 5 (kWarenLagerEingang).
+            var entry = new WarehouseIncomming { WarenLagerEingangId = 5, WarenLagerAusgangId = 9 };
+            var removal = new WarehouseOutgoing { WarenLagerAusgangId = 9, WarenLagerEingangId = 5 };
+            context.Set<WarehouseIncomming>().Attach(entry);
+            context.Set<WarehouseOutgoing>().Attach(removal);
+
+            Assert.Same(removal, entry.WarenLagerAusgang);
+            Assert.Same(entry, removal.WarenLagerEingang);
+        }
     }
 }
