@@ -55,15 +55,49 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Tests
         private static T NewService<T>(string name, JtlWawiDbContext context)
             => (T)TypeFactory.Default.CreateInstanceWithParameters(typeof(JtlWawiDbContext).Assembly.GetType("Torlenex.JTLWawi.JtlWawi1_0." + name, true), context);
 
-        private sealed class InMemorySet<T> : DbSet<T>, IQueryable, IEnumerable<T> where T : class
+        private interface IInMemoryTable
         {
+            void Save(IEnumerable<DbEntityEntry> entries);
+        }
+
+        private sealed class InMemorySet<T> : DbSet<T>, IQueryable, IEnumerable<T>, IInMemoryTable where T : class
+        {
+            private readonly List<T> _list;
             private readonly IQueryable<T> _rows;
-            public InMemorySet(params T[] rows) { _rows = rows.AsQueryable(); }
+            private readonly DbContext _context;
+            public InMemorySet(params T[] rows) { _list = rows.ToList(); _rows = _list.AsQueryable(); }
+
+            /// <summary>
+            /// A table that the context writes: adds and removes are tracked by the context and reach
+            /// the rows only when it saves (<see cref="StoreContext"/>), as with the database.
+            /// </summary>
+            public InMemorySet(DbContext context, params T[] rows) : this(rows)
+            {
+                _context = context;
+                foreach (var row in rows)
+                {
+                    context.Set<T>().Attach(row);
+                }
+            }
+
             Type IQueryable.ElementType => _rows.ElementType;
             Expression IQueryable.Expression => _rows.Expression;
             IQueryProvider IQueryable.Provider => _rows.Provider;
             IEnumerator<T> IEnumerable<T>.GetEnumerator() => _rows.GetEnumerator();
             IEnumerator IEnumerable.GetEnumerator() => _rows.GetEnumerator();
+            public override T Create() => _context.Set<T>().Create();
+            public override T Add(T entity) => _context.Set<T>().Add(entity);
+            public override T Remove(T entity) => _context.Set<T>().Remove(entity);
+            public override IEnumerable<T> RemoveRange(IEnumerable<T> entities) => _context.Set<T>().RemoveRange(entities.ToList());
+
+            void IInMemoryTable.Save(IEnumerable<DbEntityEntry> entries)
+            {
+                foreach (var entry in entries.Where(x => x.Entity is T))
+                {
+                    if (entry.State == EntityState.Added) _list.Add((T)entry.Entity);
+                    if (entry.State == EntityState.Deleted) _list.Remove((T)entry.Entity);
+                }
+            }
         }
 
         /// <summary>Records what a save would write instead of sending it.</summary>
@@ -76,6 +110,28 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Tests
             {
                 Saved = ChangeTracker.Entries<WorkflowQueue>().Where(x => x.State == EntityState.Modified).Select(x => x.Entity.State).ToList();
                 return Saved.Count;
+            }
+        }
+
+        /// <summary>Saves into the in-memory tables that it writes.</summary>
+        private class StoreContext : JtlWawiDbContext
+        {
+            static StoreContext() { System.Data.Entity.Database.SetInitializer<StoreContext>(null); }
+            public override int SaveChanges()
+            {
+                var entries = ChangeTracker.Entries().Where(x => x.State == EntityState.Added || x.State == EntityState.Deleted).ToList();
+                foreach (var table in typeof(JtlWawiDbContext).GetProperties().Where(p => p.PropertyType.IsGenericType && p.PropertyType.GetGenericTypeDefinition() == typeof(DbSet<>))
+                                                              .Select(p => p.GetValue(this)).OfType<IInMemoryTable>())
+                {
+                    table.Save(entries);
+                }
+
+                foreach (var entry in entries)
+                {
+                    entry.State = entry.State == EntityState.Added ? EntityState.Unchanged : EntityState.Detached;
+                }
+
+                return entries.Count;
             }
         }
 
@@ -154,6 +210,21 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Tests
 
             Assert.Same(removal, entry.WarenLagerAusgang);
             Assert.Same(entry, removal.WarenLagerEingang);
+        }
+
+        [Fact]
+        public void Setting_an_attribute_s_shops_keeps_a_shop_it_already_has()
+        {
+            var context = NewContext<StoreContext>();
+            var attribute = new Attribut { AttributId = 4 };
+            context.Attributs = new InMemorySet<Attribut>(attribute);
+            var shops = new InMemorySet<AttributShop>(context, new AttributShop { AttributId = 4, ShopId = 2 });
+            context.AttributShops = shops;
+            var service = NewService<IAttributeService>("AttributeService", context);
+
+            service.SetAttributeShops(attribute, 2, 3);
+
+            Assert.Equal(new[] { 2, 3 }, shops.Where(x => x.AttributId == 4).Select(x => x.ShopId).OrderBy(x => x));
         }
     }
 }
