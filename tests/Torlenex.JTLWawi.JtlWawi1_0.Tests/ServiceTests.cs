@@ -226,5 +226,24 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Tests
 
             Assert.Equal(new[] { 2, 3 }, shops.Where(x => x.AttributId == 4).Select(x => x.ShopId).OrderBy(x => x));
         }
+
+        [Fact]
+        public void A_child_joins_its_father_by_a_combination_of_two_features()
+        {
+            var context = NewContext<SavingContext>();
+            var father = new Product { ArtikelId = 100 };
+            var child = new Product { ArtikelId = 101 };
+            context.Products = new InMemorySet<Product>(father, child);
+            context.Features = new InMemorySet<Feature>(new Feature { EigenschaftId = 1, ArtikelId = 100 }, new Feature { EigenschaftId = 2, ArtikelId = 100 });
+            context.FeatureCombis = new InMemorySet<FeatureCombi>(new FeatureCombi { EigenschaftKombiID = 11, EigenschaftID = 1, EigenschaftWertID = 5 },
+                                                                  new FeatureCombi { EigenschaftKombiID = 11, EigenschaftID = 2, EigenschaftWertID = 8 });
+            var service = NewService<IVariationCombinationService>("VariationService", context);
+
+            service.JoinChildsWithFather(100, new Torlenex.JTLWawi.Helper.ProductFeatureCombination(101, 11));
+
+            Assert.Equal(100, child.VaterArtikelId);
+            Assert.Equal(11, child.EigenschaftKombiId);
+            Assert.True(father.IstVater);
+        }
     }
 }
