@@ -245,5 +245,23 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Tests
             Assert.Equal(11, child.EigenschaftKombiId);
             Assert.True(father.IstVater);
         }
+
+        [Fact]
+        public void Ensuring_a_product_s_features_stores_their_values()
+        {
+            var context = NewContext<StoreContext>();
+            context.EfLanguages = new InMemorySet<EfLanguage>(new EfLanguage { SprachIdUsed = 1, Iso = "ger", Standard = true });
+            context.Features = new InMemorySet<Feature>(context);
+            context.FeatureLanguages = new InMemorySet<FeatureLanguage>(context);
+            context.FeatureValues = new InMemorySet<FeatureValue>(context);
+            var valueNames = new InMemorySet<FeatureValueLanguage>(context);
+            context.FeatureValueLanguages = valueNames;
+            var service = NewService<IProductService>("ProductService", context);
+
+            // As the store's feature import calls it: the returned ids are not read.
+            service.EnsureEigenschaften(7, false, new KeyValuePair<string, IEnumerable<string>>("Farbe", new[] { "rot" }));
+
+            Assert.Contains(valueNames, x => x.Name == "rot");
+        }
     }
 }
