@@ -125,7 +125,7 @@ namespace SharedJtlWawiDb1_0
             {
                 // NumberStyles.Any lets "1,5" in a comma-decimal culture fail as an int but
                 // succeed as the decimal 1.5 above.
-                if (int.TryParse(sValue, NumberStyles.Any, CultureInfo.CurrentCulture, out int ires))
+                if (int.TryParse(sValue, NumberStyles.Any & ~NumberStyles.AllowThousands, CultureInfo.CurrentCulture, out int ires))
                 {
                     intValue = ires;
                     parsed = true;
