@@ -229,7 +229,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
         [DbFunctionDetails(DatabaseSchema = "Amazon")]
         public IQueryable<Amazon_IfUnsplitAuftragspositionenReturnModel> Amazon_IfUnsplitAuftragspositionen(string externeAuftragsnummer)
         {
-            var externeAuftragsnummerParameter = new ObjectParameter("ExterneAuftragsnummer", externeAuftragsnummer);
+            var externeAuftragsnummerParameter = externeAuftragsnummer != null ? new ObjectParameter("ExterneAuftragsnummer", externeAuftragsnummer) : new ObjectParameter("ExterneAuftragsnummer", typeof(string));
 
             return ((IObjectContextAdapter)this).ObjectContext.CreateQuery<Amazon_IfUnsplitAuftragspositionenReturnModel>("[JtlWawiDbContext].[ifUnsplitAuftragspositionen](@ExterneAuftragsnummer)", externeAuftragsnummerParameter);
         }
@@ -284,7 +284,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
         {
             // The category ids travel as one string; the function reads the list from that string,
             // so its format must match what the function expects.
-            var kKategorienListParameter = new ObjectParameter("kKategorienList", kKategorienList);
+            var kKategorienListParameter = kKategorienList != null ? new ObjectParameter("kKategorienList", kKategorienList) : new ObjectParameter("kKategorienList", typeof(string));
 
             return ((IObjectContextAdapter)this).ObjectContext.CreateQuery<ErweiterteArtikelSucheKategorienReturnModel>("[JtlWawiDbContext].[ErweiterteArtikelSucheKategorien](@kKategorienList)", kKategorienListParameter);
         }
@@ -297,7 +297,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
             // including null.
             var kKundengruppeParameter = new ObjectParameter("kKundengruppe", kKundengruppe.GetValueOrDefault());
 
-            var cLandIsoParameter = new ObjectParameter("cLandISO", cLandIso);
+            var cLandIsoParameter = cLandIso != null ? new ObjectParameter("cLandISO", cLandIso) : new ObjectParameter("cLandISO", typeof(string));
 
             var kShopParameter = new ObjectParameter("kShop", kShop.GetValueOrDefault());
 
@@ -360,7 +360,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
         {
             // The language code string is passed as given, and a null item id is sent as 0; the
             // same applies to the other description and stock functions below.
-            var cIso2Parameter = new ObjectParameter("cISO2", cIso2);
+            var cIso2Parameter = cIso2 != null ? new ObjectParameter("cISO2", cIso2) : new ObjectParameter("cISO2", typeof(string));
 
             var kArtikelParameter = new ObjectParameter("kArtikel", kArtikel.GetValueOrDefault());
 
@@ -371,7 +371,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
         [DbFunctionDetails(DatabaseSchema = "dbo")]
         public IQueryable<IfItemDescriptionsReturnModel> IfItemDescriptions(string cIso2, int? kArtikel)
         {
-            var cIso2Parameter = new ObjectParameter("cISO2", cIso2);
+            var cIso2Parameter = cIso2 != null ? new ObjectParameter("cISO2", cIso2) : new ObjectParameter("cISO2", typeof(string));
 
             var kArtikelParameter = new ObjectParameter("kArtikel", kArtikel.GetValueOrDefault());
 
@@ -401,7 +401,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
         [DbFunctionDetails(DatabaseSchema = "dbo")]
         public IQueryable<IfMeasurementUnitDescriptionsReturnModel> IfMeasurementUnitDescriptions(string cIso2, int? kMassEinheit)
         {
-            var cIso2Parameter = new ObjectParameter("cISO2", cIso2);
+            var cIso2Parameter = cIso2 != null ? new ObjectParameter("cISO2", cIso2) : new ObjectParameter("cISO2", typeof(string));
 
             var kMassEinheitParameter = new ObjectParameter("kMassEinheit", kMassEinheit.GetValueOrDefault());
 
@@ -412,7 +412,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
         [DbFunctionDetails(DatabaseSchema = "dbo")]
         public IQueryable<IfSalesUnitDescriptionsReturnModel> IfSalesUnitDescriptions(string cIso2, int? kEinheit)
         {
-            var cIso2Parameter = new ObjectParameter("cISO2", cIso2);
+            var cIso2Parameter = cIso2 != null ? new ObjectParameter("cISO2", cIso2) : new ObjectParameter("cISO2", typeof(string));
 
             var kEinheitParameter = new ObjectParameter("kEinheit", kEinheit.GetValueOrDefault());
 
@@ -423,7 +423,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
         [DbFunctionDetails(DatabaseSchema = "dbo")]
         public IQueryable<IfStockAccountsReturnModel> IfStockAccounts(string cIso2, int? kArtikel)
         {
-            var cIso2Parameter = new ObjectParameter("cISO2", cIso2);
+            var cIso2Parameter = cIso2 != null ? new ObjectParameter("cISO2", cIso2) : new ObjectParameter("cISO2", typeof(string));
 
             var kArtikelParameter = new ObjectParameter("kArtikel", kArtikel.GetValueOrDefault());
 
@@ -436,9 +436,9 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
         {
             // Both strings are passed unchanged; the parameter name deliminator has to keep this
             // spelling because it is referenced by name in the query text.
-            var myStringParameter = new ObjectParameter("myString", myString);
+            var myStringParameter = myString != null ? new ObjectParameter("myString", myString) : new ObjectParameter("myString", typeof(string));
 
-            var deliminatorParameter = new ObjectParameter("deliminator", deliminator);
+            var deliminatorParameter = deliminator != null ? new ObjectParameter("deliminator", deliminator) : new ObjectParameter("deliminator", typeof(string));
 
             return ((IObjectContextAdapter)this).ObjectContext.CreateQuery<SplitStringReturnModel>("[JtlWawiDbContext].[SplitString](@myString, @deliminator)", myStringParameter, deliminatorParameter);
         }
