@@ -325,7 +325,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
     
             // Unlike every other parameter here, cSessionId is passed without GetValueOrDefault,
             // so the reference given by the caller is used as is.
-            var cSessionIdParameter = new ObjectParameter("cSessionId", cSessionId);
+            var cSessionIdParameter = cSessionId != null ? new ObjectParameter("cSessionId", cSessionId) : new ObjectParameter("cSessionId", typeof(string));
 
             // The argument order is preview, then cSessionId, matching the function signature.
             return ((IObjectContextAdapter)this).ObjectContext.CreateQuery<FulfillmentNetwork_IfPreisProLagerplatzReturnModel>("[JtlWawiDbContext].[ifPreisProLagerplatz](@preview, @cSessionId)", previewParameter, cSessionIdParameter);
