@@ -129,7 +129,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
         {
             // Unlike the nullable keys, the string goes to ObjectParameter as it is, with no
             // default applied.
-            var itemNumberParameter = new ObjectParameter("itemNumber", itemNumber);
+            var itemNumberParameter = itemNumber != null ? new ObjectParameter("itemNumber", itemNumber) : new ObjectParameter("itemNumber", typeof(string));
     
             return ((IObjectContextAdapter)this).ObjectContext.CreateQuery<Torlenex.JTLWawi.JtlWawi1_0.Entities.pps_IfExpandItemDetailsByItemNumberReturnModel>("[JtlWawiDbContext].[ifExpandItemDetailsByItemNumber](@itemNumber)", itemNumberParameter);
         }
@@ -180,7 +180,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
         public IQueryable<Torlenex.JTLWawi.JtlWawi1_0.Entities.pps_IfGetCategoriesReturnModel> pps_IfGetCategories(string cIso)
         {
             // The language code passes as it is, with no default.
-            var cIsoParameter = new ObjectParameter("cIso", cIso);
+            var cIsoParameter = cIso != null ? new ObjectParameter("cIso", cIso) : new ObjectParameter("cIso", typeof(string));
     
             return ((IObjectContextAdapter)this).ObjectContext.CreateQuery<Torlenex.JTLWawi.JtlWawi1_0.Entities.pps_IfGetCategoriesReturnModel>("[JtlWawiDbContext].[ifGetCategories](@cIso)", cIsoParameter);
         }
@@ -203,7 +203,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
         {
             // The parameter name "cISO2" differs in case from the C# argument cIso2. It must stay
             // exactly as written in the query text below.
-            var cISO2Parameter = new ObjectParameter("cISO2", cIso2);
+            var cISO2Parameter = cIso2 != null ? new ObjectParameter("cISO2", cIso2) : new ObjectParameter("cISO2", typeof(string));
     
             // Null workbench and article keys become 0.
             var kWorkbenchResourceParameter = new ObjectParameter("kWorkbenchResource", kWorkbenchResource.GetValueOrDefault());
