@@ -138,7 +138,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
         public IQueryable<WMS_LvArtikelMobileReturnModel> WMS_LvArtikelMobile(string cIso)
         {
             // cIso is passed unchanged, so null is not replaced by a default.
-            var cIsoParameter = new ObjectParameter("cIso", cIso);
+            var cIsoParameter = cIso != null ? new ObjectParameter("cIso", cIso) : new ObjectParameter("cIso", typeof(string));
 
             return ((IObjectContextAdapter)this).ObjectContext.CreateQuery<WMS_LvArtikelMobileReturnModel>(
                 "[JtlWawiDbContext].[lvArtikelMobile](@cIso)", cIsoParameter);
