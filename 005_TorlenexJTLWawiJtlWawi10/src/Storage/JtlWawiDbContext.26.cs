@@ -319,7 +319,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
         [CodeFirstStoreFunctions.DbFunctionDetails(DatabaseSchema="Amazon")]
         public IQueryable<Amazon_IfUnsplitAmazonPositionenReturnModel> Amazon_IfUnsplitAmazonPositionen(string externeAuftragsnummer, int? kUser)
         {
-            var ExterneAuftragsnummerParameter = new ObjectParameter("ExterneAuftragsnummer", externeAuftragsnummer);
+            var ExterneAuftragsnummerParameter = externeAuftragsnummer != null ? new ObjectParameter("ExterneAuftragsnummer", externeAuftragsnummer) : new ObjectParameter("ExterneAuftragsnummer", typeof(string));
             // GetValueOrDefault turns a missing id into 0, so null is passed as kUser = 0 rather
             // than SQL NULL. The store function then filters on 0.
             var kUserParameter = new ObjectParameter("kUser", kUser.GetValueOrDefault());
@@ -335,7 +335,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
         [CodeFirstStoreFunctions.DbFunctionDetails(DatabaseSchema="Amazon")]
         public IQueryable<Amazon_IfUnsplitAuftragspositionenReturnModel> Amazon_IfUnsplitAuftragspositionen(string externeAuftragsnummer, int? kUser)
         {
-            var ExterneAuftragsnummerParameter = new ObjectParameter("ExterneAuftragsnummer", externeAuftragsnummer);
+            var ExterneAuftragsnummerParameter = externeAuftragsnummer != null ? new ObjectParameter("ExterneAuftragsnummer", externeAuftragsnummer) : new ObjectParameter("ExterneAuftragsnummer", typeof(string));
             var kUserParameter = new ObjectParameter("kUser", kUser.GetValueOrDefault());
             return ((IObjectContextAdapter)this).ObjectContext.CreateQuery<Amazon_IfUnsplitAuftragspositionenReturnModel>("[JtlWawiDbContext].[ifUnsplitAuftragspositionen](@ExterneAuftragsnummer, @kUser)", ExterneAuftragsnummerParameter, kUserParameter);
         }
@@ -368,7 +368,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
         [CodeFirstStoreFunctions.DbFunctionDetails(DatabaseSchema="dbo")]
         public IQueryable<ErweiterteArtikelSucheKategorienReturnModel> ErweiterteArtikelSucheKategorien(string kKategorienList)
         {
-            var kKategorienListParameter = new ObjectParameter("kKategorienList", kKategorienList);
+            var kKategorienListParameter = kKategorienList != null ? new ObjectParameter("kKategorienList", kKategorienList) : new ObjectParameter("kKategorienList", typeof(string));
             return ((IObjectContextAdapter)this).ObjectContext.CreateQuery<ErweiterteArtikelSucheKategorienReturnModel>("[JtlWawiDbContext].[ErweiterteArtikelSucheKategorien](@kKategorienList)", kKategorienListParameter);
         }
 
@@ -380,7 +380,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
             // Null numeric arguments become 0. For example, kShop = null and kArtikel = 5 queries
             // prices for shop 0 and article 5.
             var kKundengruppeParameter = new ObjectParameter("kKundengruppe", kKundengruppe.GetValueOrDefault());
-            var cLandIsoParameter = new ObjectParameter("cLandISO", cLandIso);
+            var cLandIsoParameter = cLandIso != null ? new ObjectParameter("cLandISO", cLandIso) : new ObjectParameter("cLandISO", typeof(string));
             var kShopParameter = new ObjectParameter("kShop", kShop.GetValueOrDefault());
             var kArtikelParameter = new ObjectParameter("kArtikel", kArtikel.GetValueOrDefault());
             return ((IObjectContextAdapter)this).ObjectContext.CreateQuery<FctGetPreiseReturnModel>("[JtlWawiDbContext].[fctGetPreise](@kKundengruppe, @cLandISO, @kShop, @kArtikel)", kKundengruppeParameter, cLandIsoParameter, kShopParameter, kArtikelParameter);
