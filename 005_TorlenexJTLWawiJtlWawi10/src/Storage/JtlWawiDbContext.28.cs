@@ -32,7 +32,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
             // NULL here. cSessionId is passed as given, null included.
             var previewParameter = new ObjectParameter("preview", preview.GetValueOrDefault());
 
-            var cSessionIdParameter = new ObjectParameter("cSessionId", cSessionId);
+            var cSessionIdParameter = cSessionId != null ? new ObjectParameter("cSessionId", cSessionId) : new ObjectParameter("cSessionId", typeof(string));
 
 
             // CreateQuery only builds a composable query. The function runs when the result is
@@ -217,11 +217,11 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
         {
             // The search strings are passed unchanged, so null reaches the function as a null
             // parameter value rather than an empty string.
-            var cSucheParameter = new ObjectParameter("cSuche", cSuche);
+            var cSucheParameter = cSuche != null ? new ObjectParameter("cSuche", cSuche) : new ObjectParameter("cSuche", typeof(string));
 
-            var cArtikelParameter = new ObjectParameter("cArtikel", cArtikel);
+            var cArtikelParameter = cArtikel != null ? new ObjectParameter("cArtikel", cArtikel) : new ObjectParameter("cArtikel", typeof(string));
 
-            var cKundeParameter = new ObjectParameter("cKunde", cKunde);
+            var cKundeParameter = cKunde != null ? new ObjectParameter("cKunde", cKunde) : new ObjectParameter("cKunde", typeof(string));
 
 
             return ((IObjectContextAdapter)this).ObjectContext.CreateQuery<Torlenex.JTLWawi.JtlWawi1_0.Entities.RM_IfGetAuftraegeFuerRetourenReturnModel>("[JtlWawiDbContext].[ifGetAuftraegeFuerRetouren](@cSuche, @cArtikel, @cKunde)", cSucheParameter, cArtikelParameter, cKundeParameter);
