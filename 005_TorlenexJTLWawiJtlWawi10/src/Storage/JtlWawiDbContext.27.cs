@@ -56,9 +56,9 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
         {
             // Unlike the numeric arguments, a null string is passed as given rather than replaced
             // by a default value.
-            var myStringParameter = new ObjectParameter("myString", myString);
+            var myStringParameter = myString != null ? new ObjectParameter("myString", myString) : new ObjectParameter("myString", typeof(string));
 
-            var deliminatorParameter = new ObjectParameter("deliminator", deliminator);
+            var deliminatorParameter = deliminator != null ? new ObjectParameter("deliminator", deliminator) : new ObjectParameter("deliminator", typeof(string));
 
             return ((IObjectContextAdapter)this).ObjectContext
                 .CreateQuery<Torlenex.JTLWawi.JtlWawi1_0.Entities.SplitStringReturnModel>(
