@@ -711,6 +711,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
                 returnModel.ResultSet3 = objectContext.Translate<Torlenex.JTLWawi.JtlWawi1_0.Entities.Steuern_SpRechnungskorrekturStornierenReturnModel.ResultSetModel3>(reader).ToList();
                 reader.NextResult();
                 returnModel.ResultSet4 = objectContext.Translate<Torlenex.JTLWawi.JtlWawi1_0.Entities.Steuern_SpRechnungskorrekturStornierenReturnModel.ResultSetModel4>(reader).ToList();
+                reader.Close();
             }
             finally
             {
