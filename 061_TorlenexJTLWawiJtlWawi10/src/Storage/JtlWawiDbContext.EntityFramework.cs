@@ -50,8 +50,8 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
 					closeConnection = true;
 				}
 
-				// The reader is never disposed here; it stays open until the connection closes, so
-				// the finally block must run only after every result set has been read.
+				// The reader is closed once every result set has been read, so the connection is free
+				// for the caller's next command.
 				var reader = command.ExecuteReader();
 				var objectContext = ((System.Data.Entity.Infrastructure.IObjectContextAdapter)this).ObjectContext;
 				result.ResultSet1 = objectContext.Translate<Maintenance_SpShrinkTransactionFileReturnModel.ResultSetModel1>(reader).ToList();
@@ -67,6 +67,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
 
 				reader.NextResult();
 				result.ResultSet4 = objectContext.Translate<Maintenance_SpShrinkTransactionFileReturnModel.ResultSetModel4>(reader).ToList();
+				reader.Close();
 			}
 			finally
 			{
