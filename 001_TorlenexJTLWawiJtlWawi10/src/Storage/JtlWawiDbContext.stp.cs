@@ -323,6 +323,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage {
             // With CommandType.StoredProcedure, parameters bind by name rather than by position,
             // so the order of Parameters.Add does not need to match the declaration.
             command.CommandText = "[dbo].[spGetNextNummer]";
+            command.Transaction = Database.CurrentTransaction?.UnderlyingTransaction;
 
             command.Parameters.Add(cNameSqlParameter);
             command.Parameters.Add(kFirmaSqlParameter);
