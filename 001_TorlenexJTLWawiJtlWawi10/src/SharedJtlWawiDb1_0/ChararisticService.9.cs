@@ -27,11 +27,6 @@ namespace SharedJtlWawiDb1_0
             CharacteristicLanguage charLanguage =
                 await Context.CharacteristicLanguages.FirstOrDefaultAsync(x => x.Name == chararistic && x.SprachId == langaugeId);
 
-            // This lookup matches value text and language across all characteristics. Which
-            // characteristic it belongs to is checked further down.
-            CharacteristicValueLanguage charValLanguage =
-                await Context.CharacteristicValueLanguages.FirstOrDefaultAsync(x => x.Wert == chararisticValue && x.SprachId == langaugeId);
-
             Characteristic charType;  
 
             if (charLanguage == null)
@@ -61,6 +56,12 @@ namespace SharedJtlWawiDb1_0
                 }
             }
 
+            // This lookup matches value text and language within the characteristic resolved above.
+            int charTypeId = charType.MerkmalId;
+            CharacteristicValueLanguage charValLanguage =
+                await Context.CharacteristicValueLanguages.FirstOrDefaultAsync(x => x.Wert == chararisticValue && x.SprachId == langaugeId
+                    && Context.CharacteristicValues.Any(v => v.MerkmalWertId == x.MerkmalWertId && v.MerkmalId == charTypeId));
+
             CharacteristicValue charValue;
 
             if (charValLanguage == null)
@@ -77,7 +78,7 @@ namespace SharedJtlWawiDb1_0
 
                 if (charValue == null)
                 {
-                    Context.CharacteristicLanguages.Remove(charLanguage); 
+                    Context.CharacteristicValueLanguages.Remove(charValLanguage);
                     charValue = await CreateChararisticValueElement(chararisticValue, langaugeId, charType);
                 }
             }
