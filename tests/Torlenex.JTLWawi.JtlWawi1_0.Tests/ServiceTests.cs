@@ -263,5 +263,16 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Tests
 
             Assert.Contains(valueNames, x => x.Name == "rot");
         }
+
+        [Fact]
+        public void A_table_function_takes_a_null_string_argument()
+        {
+            var context = NewContext<JtlWawiDbContext>();
+
+            // No external order number: the function is given SQL NULL for it.
+            var query = context.Amazon_IfUnsplitAmazonPositionen(null, 1);
+
+            Assert.NotNull(query);
+        }
     }
 }
