@@ -23,10 +23,9 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Maps
         public InetzahlungsinfoConfiguration(string schema)
         {
             ToTable(schema + ".tinetzahlungsinfo");
-            // The key includes the rowversion column, so EF treats a row whose stamp has changed
-            // as a different entity. A tracked instance cannot keep its identity across updates
-            // that change bRowversion.
-            HasKey(x => new { x.InetZahlungsInfoId, x.ShopId, x.Rowversion });
+            // The key leaves out the rowversion column, so a tracked instance keeps its identity
+            // across updates that change bRowversion.
+            HasKey(x => new { x.InetZahlungsInfoId, x.ShopId });
             Property(x => x.InetZahlungsInfoId).HasColumnName(@"kInetZahlungsInfo").IsRequired().HasColumnType("int");
             Property(x => x.InetBestellungId).HasColumnName(@"kInetBestellung").IsOptional().HasColumnType("int");
             Property(x => x.BankName).HasColumnName(@"cBankName").IsOptional().HasColumnType("nvarchar").HasMaxLength(255);
