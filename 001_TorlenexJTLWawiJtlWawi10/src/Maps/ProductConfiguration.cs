@@ -174,9 +174,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Maps
         {
             // Foreign keys
             HasRequired(a => a.Steuerklasse).WithMany().HasForeignKey(c => c.SteuerklasseId); //many-to-one
-            // Required relation on an optional foreign key; loading a product whose kWarengruppe
-            // is null can make inner joins drop that row.
-            HasRequired(a => a.CommodityGroup).WithMany().HasForeignKey(c => c.WarengruppeId); //many-to-one
+            HasOptional(a => a.CommodityGroup).WithMany().HasForeignKey(c => c.WarengruppeId); //many-to-one
             HasOptional(a => a.Hersteller).WithMany().HasForeignKey(c => c.HerstellerId); //many-to-one
             // Deleting a product requires its category links to be removed first or cascaded,
             // because each category link must have a product.
