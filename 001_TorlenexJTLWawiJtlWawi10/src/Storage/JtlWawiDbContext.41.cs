@@ -175,15 +175,15 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
 
             // The type must carry a LINQ or a DataAnnotations table attribute, or be mapped as an
             // entity set. Otherwise key generation is not supported.
-            if (table == null && dbAttribute == null && this.GetEntitySet(type) == null)
+            if (table == null && dbAttribute == null && this.GetEntitySet(setType) == null)
             {
                 throw new NotSupportedException(string.Format(Helper.GetStringRes("BaseService_GetAndUpdatePK_Der_Type___0___unterstützt_keine_PrimaryKey_generierung"), type));
             }
 
             // With a LINQ table attribute only the part after the last dot is kept, so
             // "dbo.Artikel" becomes "Artikel".
-            string tabName = table != null ? table.Name.Split(new[] { '.' }).Last() : null;
-            tabName = tabName ?? dbAttribute?.Name ?? this.GetEntitySet(type).Table ?? string.Empty;
+            string tabName = table != null ? table.Name?.Split(new[] { '.' }).Last() : null;
+            tabName = tabName ?? dbAttribute?.Name ?? this.GetEntitySet(setType)?.Table ?? string.Empty;
 
             // Brackets are removed as well, so "[Artikel]" is looked up as "Artikel".
             tabName = tabName?.Replace("[", "").Replace("]", "");/*Since we need plain Name Without Brackets or Schema Name*/
