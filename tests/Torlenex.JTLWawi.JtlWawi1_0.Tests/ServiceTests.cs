@@ -274,5 +274,17 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Tests
 
             Assert.NotNull(query);
         }
+
+        [Fact]
+        public void Products_read_with_their_commodity_group_keep_those_without_a_group()
+        {
+            var context = NewContext<JtlWawiDbContext>();
+
+            // The query the context sends for products with their group: a product whose kWarengruppe
+            // is null is kept, with no group, and not joined away.
+            var sql = context.Products.Include(x => x.CommodityGroup).ToString();
+
+            Assert.Contains("LEFT OUTER JOIN [dbo].[tWarengruppe]", sql);
+        }
     }
 }
