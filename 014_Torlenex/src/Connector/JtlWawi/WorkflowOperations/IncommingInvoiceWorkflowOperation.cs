@@ -28,7 +28,14 @@ namespace Torlenex.Connector.JtlWawi.WorkflowOperations
             }
             ThreadPool.QueueUserWorkItem(state =>
             {
-                service.WorkflowEingangsrechnung(dataSource, dbn, userName, password, request.UserId, request.ObjectId, request.Event);
+                try
+                {
+                    service.WorkflowEingangsrechnung(dataSource, dbn, userName, password, request.UserId, request.ObjectId, request.Event);
+                }
+                catch (System.Exception ex)
+                {
+                    logger.Error("WorkflowEingangsrechnung failed", ex);
+                }
             });
         }
     }

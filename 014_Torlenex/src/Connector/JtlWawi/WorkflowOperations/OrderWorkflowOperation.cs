@@ -40,7 +40,16 @@ namespace Torlenex.Connector.JtlWawi.WorkflowOperations
             // Process returns before the call runs. The method name is bound at runtime, so a
             // rename on the service is not caught at compile time.
             ThreadPool.QueueUserWorkItem(state => 
-                ((dynamic)service).WorkflowAuftrag(dataSource, dbn, userName, password, request.UserId, request.ObjectId, request.Event)
+            {
+                try
+                {
+                    ((dynamic)service).WorkflowAuftrag(dataSource, dbn, userName, password, request.UserId, request.ObjectId, request.Event);
+                }
+                catch (System.Exception ex)
+                {
+                    logger.Error("WorkflowAuftrag failed", ex);
+                }
+            }
             );
         }
     }
