@@ -242,15 +242,11 @@ namespace Torlenex.QuareZo3.ConnectorHost.Implementations {
                     continue;
                 }
 
-                // Caution: this loop runs once per non-connection parameter and appends all
-                // remaining args each time. Because x is never reset, only the first such
-                // parameter gets them; later ones add nothing. The count check afterwards rejects
-                // the call if the totals differ.
-                foreach (var argument in args) {
+                // Each non-connection parameter takes the next caller argument after the skipped
+                // ones. The count check afterwards rejects the call if the totals differ.
+                if (skipCount + x < args.Length) {
+                    var argument = args[skipCount + x];
                     x++;
-                    if (x <= skipCount) {
-                        continue;
-                    }
 
                     if (argument != null && argument.GetType().IsEnum) {
                         arguments.Add(Convert.ChangeType(argument, argument.GetType().UnderlyingSystemType));
