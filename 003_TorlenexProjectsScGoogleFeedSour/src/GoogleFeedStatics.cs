@@ -17,7 +17,7 @@ namespace Torlenex.Projects.ScGoogleFeedSource {
             public static readonly System.Xml.Linq.XName IdentifierExists = GoogleBaseNamespace + "identifier_exists";
             public static readonly System.Xml.Linq.XName ImageLink = GoogleBaseNamespace + "image_link";
             public static readonly System.Xml.Linq.XName Condition = GoogleBaseNamespace + "condition";
-            public static readonly System.Xml.Linq.XName AvailabilityDate = GoogleBaseNamespace + "availablitity_date";
+            public static readonly System.Xml.Linq.XName AvailabilityDate = GoogleBaseNamespace + "availability_date";
             public static readonly System.Xml.Linq.XName Availability = GoogleBaseNamespace + "availability";
             public static readonly System.Xml.Linq.XName Price = GoogleBaseNamespace + "price";
             public static readonly System.Xml.Linq.XName SalesPrice = GoogleBaseNamespace + "sale_price";
