@@ -86,6 +86,15 @@ namespace SupplyConnect.Sources.Tests
         }
 
         [Fact]
+        public async Task GoogleFeed_PriceWithDecimalComma_IsReadAsTheRetailPrice()
+        {
+            var product = await FetchSingleSupplierProductAsync("<rss xmlns:g=\"http://base.google.com/ns/1.0\"><channel><title>Shop</title><item><title>Rad</title>"
+                                                                + "<g:id>A-1</g:id><g:quantity>12</g:quantity><g:price>19,99 EUR</g:price></item></channel></rss>");
+
+            Assert.Equal(19.99m, product.RecommdedRetailPrice.ElseDefault().Value);
+        }
+
+        [Fact]
         public void VeloConnect_CatalogJobInSyncMode_FindsTheSalesProductFetchSource()
         {
             var supplier = new SupplierModel { Id = Guid.NewGuid(), Name = "Velo", SupplierId = 3 };
@@ -96,6 +105,44 @@ namespace SupplyConnect.Sources.Tests
             Assert.NotNull(source);
             using (var session = source.FetchProducts(Calculation(), null))
                 Assert.Equal("VeloConnectSalesProductSession", session.GetType().Name);
+        }
+
+        /// <summary>Serves the feed once, as the supplier's endpoint, and reads its one supplier product in fetch mode.</summary>
+        private static async Task<SupplierProduct> FetchSingleSupplierProductAsync(string feed)
+        {
+            var listener = new HttpListener();
+            var probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            var url = $"http://127.0.0.1:{((IPEndPoint)probe.LocalEndpoint).Port}/";
+            probe.Stop();
+            listener.Prefixes.Add(url);
+            listener.Start();
+            var serve = Task.Run(() =>
+            {
+                var context = listener.GetContext();
+                var body = Encoding.UTF8.GetBytes(feed);
+                context.Response.ContentType = "application/xml";
+                context.Response.OutputStream.Write(body, 0, body.Length);
+                context.Response.Close();
+            });
+            try
+            {
+                var supplier = new SupplierModel { Id = Guid.NewGuid(), Name = "Feed", EndpointUrl = url, SupplierId = 7 };
+                await new GoogleFeedSourcePlugin().RegisterPlugin(supplier.Id, supplier, null, new LogSession(), null);
+
+                var source = supplier.GetDependencyResolver().TryResolve<ISupplierProductSourceService>(supplier.Id);
+                using (var session = source.FetchProducts(Calculation(), (IAvailabilityRepository)new NoAvailabilities().GetTransparentProxy()))
+                {
+                    Assert.True(await session.InitializeSessionAsync());
+                    var product = Assert.Single(session.Fetch());
+                    await serve;
+                    return product;
+                }
+            }
+            finally
+            {
+                listener.Close();
+            }
         }
 
         /// <summary>The job's availability repository (database); the feed gives quantities, so it is not read.</summary>
