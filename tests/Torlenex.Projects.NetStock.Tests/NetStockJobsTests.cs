@@ -142,6 +142,20 @@ namespace Torlenex.Projects.NetStock.Tests
         }
 
         [Fact]
+        public async Task PurchaseList_service_reports_a_failed_save_to_its_caller()
+        {
+            const string connectionString = "Data Source=erp;Initial Catalog=eazybusiness";
+            var repository = new Mock<ISupplierServiceRepository> { DefaultValue = DefaultValue.Mock };
+            repository.Setup(x => x.GetFeatureSet<ISupplierServiceRepository>()).Returns(repository.Object);
+            repository.Setup(x => x.SaveChangesAsync(It.IsAny<CancellationToken>())).ThrowsAsync(new InvalidOperationException("ERP down"));
+            var database = Mock.Of<IJtlWawiDatabaseService>(x => x.GetElement<ISupplierServiceRepository>(connectionString) == repository.Object);
+            var service = (INetStockPurchaseListService)Activator.CreateInstance(
+                typeof(NetStockCorePlugin).Assembly.GetType("Torlenex.Projects.NetStock.Services.NetStockPurchaseListService"), database, Mock.Of<Catel.Services.ILanguageService>());
+
+            await Assert.ThrowsAsync<InvalidOperationException>(() => service.AddToPurchaseListAsync(connectionString, 5));
+        }
+
+        [Fact]
         public async Task PurchaseOrderFetcher_runs_its_shipped_script_and_exports_the_rows_of_an_unconfigured_warehouse()
         {
             SaveSettings(("PoDateFromPosition", true));
