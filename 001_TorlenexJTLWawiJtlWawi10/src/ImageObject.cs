@@ -80,7 +80,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
             _binaryData = new byte[0];
             try
             {
-                _image.Dispose();
+                _image?.Dispose();
             }
             catch (AccessViolationException ex)
             {
@@ -151,7 +151,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
                 return null;
             }
 
-            var thumbnail = _image.Clone();
+            using var thumbnail = _image.Clone();
 
             try
             {
