@@ -50,7 +50,8 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
                 request.Timeout = 60000;
                 request.Method = System.Net.WebRequestMethods.Ftp.DownloadFile;
 
-                var responseStream = request.GetResponse().GetResponseStream();
+                using var response = request.GetResponse();
+                using var responseStream = response.GetResponseStream();
 
                 if (responseStream == null)
                     throw new InvalidOperationException("Kein Response Stream vorhanden");
@@ -151,7 +152,8 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
             try
             {
                 var request = System.Net.WebRequest.Create(url);
-                var responseStream = request.GetResponse().GetResponseStream();
+                using var response = request.GetResponse();
+                using var responseStream = response.GetResponseStream();
 
                 if (responseStream == null)
                     throw new InvalidOperationException("Kein Response Stream vorhanden");
