@@ -119,10 +119,9 @@ namespace Torlenex.Core.Services.Model
             sb.Append('>');
             using (var sha1 = SHA1.Create())
             {
-                // ASCII encoding turns every non-ASCII character into '?', so values that differ
-                // only in such characters hash the same. The result is a Base64 SHA-1 string, 28
-                // characters long.
-                return System.Convert.ToBase64String(sha1.ComputeHash(Encoding.ASCII.GetBytes(sb.ToString())));
+                // UTF-8 keeps non-ASCII characters distinct and yields the same bytes as ASCII for
+                // ASCII text. The result is a Base64 SHA-1 string, 28 characters long.
+                return System.Convert.ToBase64String(sha1.ComputeHash(Encoding.UTF8.GetBytes(sb.ToString())));
             }
         }
     }
