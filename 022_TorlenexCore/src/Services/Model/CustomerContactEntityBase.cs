@@ -58,9 +58,8 @@ namespace Torlenex.Core.Services.Model
             sb.Append('>');
             using (var sha1 = SHA1.Create())
             {
-                // ASCII encoding maps non-ASCII characters to '?', so names that differ only in
-                // such characters give the same hash.
-                return System.Convert.ToBase64String(sha1.ComputeHash(Encoding.ASCII.GetBytes(sb.ToString())));
+                // UTF-8 keeps non-ASCII characters distinct and yields the same bytes as ASCII for ASCII text.
+                return System.Convert.ToBase64String(sha1.ComputeHash(Encoding.UTF8.GetBytes(sb.ToString())));
             }
         }
     }
