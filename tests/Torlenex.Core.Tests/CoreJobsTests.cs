@@ -82,6 +82,21 @@ namespace Torlenex.Core.Tests
         }
 
         [Fact]
+        public void Gtin13_without_check_digit_keeps_all_its_digits()
+        {
+            // The last digit is no UPC check digit, so it belongs to the number and the check digit is added.
+            Assert.Equal("4006381333931", GtinUpc.Parse("400638133393").Number);
+        }
+
+        [Fact]
+        public void Zero_padded_gtin14_converts_to_gtin13_and_back()
+        {
+            var gtin = GtinUpc.Parse("04006381333931");
+            Assert.Equal("4006381333931", gtin.GetNumberIn(GtinUpc.NumberFormat.Gtin13));
+            Assert.Equal("04006381333931", gtin.GetNumberIn(GtinUpc.NumberFormat.Gtin14));
+        }
+
+        [Fact]
         public void Gtin_prefix_names_the_issuing_countries()
         {
             var service = new GtinLocationService();
