@@ -12,6 +12,7 @@ using Torlenex.Core.Services;
 using Torlenex.Core.Services.Implementation;
 using Torlenex.Core.Services.Model;
 using Torlenex.Core.Services.NumberCircle;
+using Torlenex.Core.Store.Extensions;
 using Torlenex.Core.Store.Model;
 using Torlenex.Licensing.Core;
 using Torlenex.Licensing.Core.Data;
@@ -217,6 +218,20 @@ namespace Torlenex.Core.Tests
             Assert.Equal(identifier.TypeId, read.TypeId);
             Assert.Equal(42, read.GetIdentifier<int>());
             Assert.Throws<Newtonsoft.Json.JsonSerializationException>(() => new GenericIdentifierResolver().ResolveFromJson<IProductIdentifier>("{\"$type\":\"No.Such.Type, Nowhere\",\"Identifier\":1}"));
+        }
+    }
+
+    public class SalesProcessTests
+    {
+        [Fact]
+        public void A_new_position_that_is_removed_again_is_dropped()
+        {
+            var positions = new Dictionary<Guid, EntityState<Torlenex.Core.Store.Builder.Impl.SalesProcessPositionBuilder>>();
+            positions.AddPosition(x => { }, out var reference);
+
+            positions.RemovePosition(reference);
+
+            Assert.Empty(positions);
         }
     }
 
