@@ -235,6 +235,19 @@ namespace Torlenex.Core.Tests
         }
     }
 
+    public class SeoTests
+    {
+        [Fact]
+        public void Characters_replaced_by_nothing_are_removed()
+        {
+            var configuration = new Torlenex.Core.Saver.SeoConfiguration();
+            configuration.Set('!', null);
+            configuration.Set('?', null);
+
+            Assert.Equal("Hallo-Welt", new SeoGenerationService().TransformSeoData(configuration, "Hallo Welt!?"));
+        }
+    }
+
     public class VariationTests
     {
         [Fact]
