@@ -160,6 +160,18 @@ namespace Torlenex.Core.Tests
         }
 
         [Fact]
+        public async Task A_missing_dependency_is_reported_to_the_caller()
+        {
+            var locator = ServiceLocator.Default;
+            locator.RegisterInstance<IMefModuleService>(new HostMefModuleService(typeof(MissingDependencyPlugin)));
+            var errors = new Dictionary<ICorePlugin, IList<string>>();
+
+            await new CorePluginIntializerService().Initialize(locator, (p, name) => { }, errors);
+
+            Assert.IsType<MissingDependencyPlugin>(Assert.Single(errors).Key);
+        }
+
+        [Fact]
         public void Sorter_reports_a_missing_dependency_and_keeps_the_newest_version_once()
         {
             var errors = new Dictionary<RecordingCorePlugin, IList<string>>();
