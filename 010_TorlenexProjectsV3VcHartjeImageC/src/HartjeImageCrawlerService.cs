@@ -225,7 +225,8 @@ namespace Torlenex.Projects.V3VcHartjeImageCrawler
                     return;
                 }
 
-                using (var image = new MagickImage(CreateRequest(url).GetResponse().GetResponseStream()))
+                using (var response = CreateRequest(url).GetResponse())
+                using (var image = new MagickImage(response.GetResponseStream()))
                 {
                     // A square image counts as landscape; the longer side is raised to at least
                     // 501 px keeping the ratio, e.g. 300x200 becomes 501x335. Images already 501
