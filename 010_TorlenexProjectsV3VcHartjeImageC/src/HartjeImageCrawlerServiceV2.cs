@@ -184,7 +184,8 @@ namespace Torlenex.Projects.V3VcHartjeImageCrawler
                         image.Resize(501, Convert.ToUInt32(Math.Round(Convert.ToDecimal(501) * imageSeitenVerhaeltnis, 0)));
                     }
 
-                    image.ToBitmap(ImageFormat.Jpeg).Save(fi.FullName);
+                    using (var bitmap = image.ToBitmap(ImageFormat.Jpeg))
+                        bitmap.Save(fi.FullName);
                 }
 
                 article.Images.Add(fi.FullName);
