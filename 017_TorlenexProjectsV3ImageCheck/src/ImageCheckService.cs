@@ -98,7 +98,9 @@ namespace Torlenex.Projects.V3ImageCheck
             catch (WebException ex)
             {
                 // A 404 is final and is not retried.
-                if ((ex.Response as HttpWebResponse)?.StatusCode == HttpStatusCode.NotFound)
+                var statusCode = (ex.Response as HttpWebResponse)?.StatusCode;
+                ex.Response?.Close();
+                if (statusCode == HttpStatusCode.NotFound)
                     return false; // Seite nicht gefunden (404)
 
                 // Other HTTP error statuses get a second try with the default GET method, because
@@ -123,7 +125,8 @@ namespace Torlenex.Projects.V3ImageCheck
             }
             finally
             {
-                // The response is null when GetResponse threw, so there is nothing to close.
+                // The response is null when GetResponse threw; the error response is closed in the
+                // catch.
                 if (response != null)
                 {
                     response.Close(); // Beende die Verbindung
