@@ -60,5 +60,28 @@ namespace Torlenex.QuareZo.JtlWawiHelperGuis.Tests
             Assert.Equal("JTL-ERP.Product.FR.ATTR.42", field.Identifier);
             Assert.True(field.IsMultiValue);
         }
+
+        /// <summary>A customer number that matches no customer is refused; nothing is written for customer id 0.</summary>
+        [Fact]
+        public async Task CustomerField_UnknownCustomerNumber_IsRefusedAndNothingIsWritten()
+        {
+            const string tenant = "Data Source=srv;Initial Catalog=Mandant_2";
+            var customers = new Mock<ICustomerService>();
+            customers.Setup(x => x.Customers).Returns(new Torlenex.JTLWawi.Modell.IKunde[0]);
+            var customerService = new Mock<Torlenex.JTLWawi.Features.ICustomerServiceV2>();
+            customerService.Setup(x => x.CreateService<ICustomerService>()).Returns(customers.Object);
+            var database = new Mock<IJtlWawiDatabaseService>();
+            database.Setup(x => x.GetElement<Torlenex.JTLWawi.Features.ICustomerServiceV2>(tenant)).Returns(customerService.Object);
+            ServiceLocator.Default.RegisterInstance(database.Object);
+            var fields = ServiceLocator.Default.ResolveType<IEntityAdditionalFieldService>();
+            fields.RegisterType<CustomerAdditionalFieldProvider>();
+            var field = new Mock<IEntityAdditionalField>();
+            field.Setup(x => x.EntityType).Returns(EntityType.Customer);
+            field.Setup(x => x.Name).Returns("Bonus");
+
+            await Assert.ThrowsAsync<ArgumentException>(() => fields.SetValueAsync(tenant, "K-404", field.Object, "Gold"));
+
+            customerService.Verify(x => x.SetAttributeValueAsync(It.IsAny<int>(), It.IsAny<string>(), It.IsAny<IConvertible>(), It.IsAny<System.Threading.CancellationToken>()), Times.Never);
+        }
     }
 }
