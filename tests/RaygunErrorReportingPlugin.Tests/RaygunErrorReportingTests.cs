@@ -94,6 +94,19 @@ namespace RaygunErrorReportingPlugin.Tests
         }
 
         [Fact]
+        public void ReportingAnError_WithAKeyTheEnvironmentAlsoSends_IsStillSent_WithTheCallersValue()
+        {
+            using (var endpoint = new LocalEndpoint())
+            {
+                var service = LoadPlugin(endpoint);
+
+                service.ProcessErrorAsync(new InvalidOperationException("boom"), null, new Hashtable { { "Files", "Lieferschein.pdf" } }).GetAwaiter().GetResult();
+
+                Assert.Equal("Lieferschein.pdf", (string)Assert.Single(endpoint.Reports)["Details"]["UserCustomData"]["Files"]);
+            }
+        }
+
+        [Fact]
         public void ErrorFilters_DropExceptions_AndAFailingFilterIsSkipped()
         {
             using (var endpoint = new LocalEndpoint())
