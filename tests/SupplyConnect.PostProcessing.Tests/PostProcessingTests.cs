@@ -143,6 +143,38 @@ namespace SupplyConnect.PostProcessing.Tests
                 Directory.Delete(cache, true);
             }
         }
+
+        [Fact]
+        public void HartjeCrawler_TwoArticlesAtOnce_EachFindsItsImage()
+        {
+            var requested = new System.Collections.Concurrent.ConcurrentQueue<string>();
+            string baseUrl = null;
+            using (var server = new TestHttpServer(req =>
+            {
+                requested.Enqueue(req.Url.AbsolutePath);
+                // A slow portal, so that the two crawls overlap.
+                Thread.Sleep(200);
+                return req.QueryString["func"] == "gruppenuebersicht"
+                    ? (200, TestHttpServer.Text($"<html><body><div class=\"picture_img\"><a href=\"{baseUrl}bilder/{req.QueryString["q"].Trim()}.jpg\">Bild</a></div></body></html>"), "text/html")
+                    : (200, TestHttpServer.Text("<html></html>"), "text/html");
+            }))
+            {
+                baseUrl = server.Url;
+                var cache = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+                var service = new HartjeImageCrawlerServiceV2(new SupplierModel { UserName = "u" },
+                    new[] { Prop("BaseUrl", server.Url), Prop("CachePath", cache) }, Log, null);
+                var first = Product("Rad");
+                ((IProductIdentifier)first).SupplierProductNumber = "4711";
+                var second = Product("Helm");
+                ((IProductIdentifier)second).SupplierProductNumber = "4712";
+
+                System.Threading.Tasks.Task.WaitAll(service.CrawlImages(first), service.CrawlImages(second));
+
+                Assert.Contains("/bilder/4711.jpg", requested);
+                Assert.Contains("/bilder/4712.jpg", requested);
+                Directory.Delete(cache, true);
+            }
+        }
     
         [Fact]
         public void DeliveryStateCalculator_TakesLowestStockEntry_AndAppliesLastMatchingRule()
