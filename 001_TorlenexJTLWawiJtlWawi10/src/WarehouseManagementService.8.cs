@@ -35,7 +35,6 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
             var stockChange = await ReadCurrentAvailableStockFromDbAsync(configuration, cancellationToken);
 
             decimal availableStockChange = 0m;
-            decimal stockInChange = 0m;
             var stockInUpdates = new Dictionary<int, decimal>();
 
             var book = configuration.Book;
@@ -127,14 +126,10 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
                             {
                                 stockInUpdates.Add(ls.Id, 0);
                                 change = diff;
-                                // A fully consumed row subtracts its full incoming quantity.
-                                stockInChange -= ls.fZulauf;
                             }
                             else
                             {
                                 stockInUpdates.Add(ls.Id, ls.fZulauf - (int)change);
-                                // Only the consumed part of this row is subtracted.
-                                stockInChange -= (int)change;
                                 change = 0;
                             }
                         }
