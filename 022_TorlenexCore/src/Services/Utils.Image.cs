@@ -40,9 +40,12 @@ namespace Torlenex.Core.Services
                     // able to read.
                     using (var target = new MemoryStream(source.ToByteArray()))
                     {
-                        // GDI+ expects the stream to stay open for the Bitmap's lifetime, yet this
-                        // one is disposed when the using block ends.
-                        return new Bitmap(target);
+                        // GDI+ expects the stream to stay open for the Bitmap's lifetime, so a copy
+                        // that does not depend on the stream is returned.
+                        using (var loaded = new Bitmap(target))
+                        {
+                            return new Bitmap(loaded);
+                        }
                     }
                 }
             }
@@ -71,7 +74,10 @@ namespace Torlenex.Core.Services
                 {
                     using (var target = new MemoryStream(source.ToByteArray()))
                     {
-                        return new Bitmap(target);
+                        using (var loaded = new Bitmap(target))
+                        {
+                            return new Bitmap(loaded);
+                        }
                     }
                 }
             }
