@@ -35,9 +35,9 @@ namespace Torlenex.Core.Services.Views
 
         private void _dispatcherTimer_Tick(object sender, System.EventArgs e)
         {
-            // FindParent returns null when the control is not in a window, which would make the
-            // IsActive call throw.
-            if (!CodeTextBox.IsFocused && FindParent<Window>(this).IsActive &&
+            // FindParent returns null when the control is not in a window, so IsActive is only
+            // read when a window was found.
+            if (!CodeTextBox.IsFocused && FindParent<Window>(this)?.IsActive == true &&
                 IsEnabledCore && IsEnabled && Visibility == Visibility.Visible)
             {
                 // Nur beim zweiten Mal focus setzen.
