@@ -147,7 +147,8 @@ namespace Torlenex.Core.SettingsProvider
             }
             catch (Exception e)
             {
-                logger.Error("Fehler beim Abhollen der Einstellungen", e);                
+                logger.Error("Fehler beim Abhollen der Einstellungen", e);
+                throw;
             }
            
             return collectionRet;
@@ -206,6 +207,7 @@ namespace Torlenex.Core.SettingsProvider
             catch (Exception e)
             {
                 logger.Error("Fehler beim Speichern der Einstellungen", e);
+                throw;
             }
         }
 
