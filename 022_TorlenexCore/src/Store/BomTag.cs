@@ -46,8 +46,8 @@ namespace Torlenex.Core.Store
         /// </returns>
         public bool Equals(BomTag other)
         {
-            // Throws NullReferenceException when Tenant is null, for example on default(BomTag).
-            return Tenant.Equals(other.Tenant) ? Type.Equals(other.Type) : false;
+            // Tenant may be null, for example on default(BomTag).
+            return string.Equals(Tenant, other.Tenant) ? Type.Equals(other.Type) : false;
         }
         /// <summary>
         /// Serves as a hash function for a particular type. 
@@ -59,7 +59,7 @@ namespace Torlenex.Core.Store
         {
             // Multiplying the hashes means that any part hashing to zero makes the whole hash
             // zero.
-            return Tenant.GetHashCode() * Type.GetHashCode() * 2;
+            return (Tenant?.GetHashCode() ?? 0) * Type.GetHashCode() * 2;
         }
         #endregion
     }
