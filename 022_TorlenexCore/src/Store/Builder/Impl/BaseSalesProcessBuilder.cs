@@ -86,9 +86,15 @@ namespace Torlenex.Core.Store.Builder.Impl
         }
 
         /// <summary>
-        /// Never assigned in the shown code, so it stays null unless a subclass sets it.
+        /// Builds a fresh snapshot on every read, in the same way as Positions.
         /// </summary>
-        public IReadOnlyDictionary<Guid, EntityState<ISalesProcessPaymentEntry>> Payments { get; }
+        public IReadOnlyDictionary<Guid, EntityState<ISalesProcessPaymentEntry>> Payments
+        {
+            get
+            {
+                return new ReadOnlyDictionary<Guid, EntityState<ISalesProcessPaymentEntry>>(_paymentBuilders.ToDictionary(x => x.Key, x => new EntityState<ISalesProcessPaymentEntry>(x.Value.State, x.Value.Entity)));
+            }
+        }
 
         public SalesProcessType Type { get; private set; }
 
