@@ -23,9 +23,10 @@ namespace Torlenex.Core.Store.Filter
         public bool CheckFilter<T>(IEnumerable<T> fieldValue, string filterValue, ExpressionType expressionType)
         {
             // A filter value that is not an integer makes every expression type return false,
-            // including Empty and NotEmpty.
+            // except Empty and NotEmpty, which need no filter value.
             int countToCompare;
-            if (!int.TryParse(filterValue, out countToCompare))
+            if (!int.TryParse(filterValue, out countToCompare)
+                && expressionType != ExpressionType.Empty && expressionType != ExpressionType.NotEmpty)
                 return false;
 
             switch (expressionType)
@@ -34,9 +35,9 @@ namespace Torlenex.Core.Store.Filter
                 case ExpressionType.Empty:
                     // Any() stops at the first element. The counting branches below walk the whole
                     // sequence.
-                    return fieldValue.Any();
-                case ExpressionType.NotEmpty:
                     return !fieldValue.Any();
+                case ExpressionType.NotEmpty:
+                    return fieldValue.Any();
                 case ExpressionType.Equals:
                     // Compares the number of elements, not their content. With filter "3", a list
                     // of three items matches.
