@@ -42,14 +42,14 @@ namespace Torlenex.Core.Store.Filter
 
                 case ExpressionType.Contains:
                     // Ordinal and case-sensitive: "Shirt" does not contain "shirt".
-                    return fieldValueConverted.ElseDefault().Contains(filterValue);
+                    return fieldValueConverted.ElseDefault()?.Contains(filterValue) == true;
                 case ExpressionType.NotContains:
-                    return !fieldValueConverted.ElseDefault().Contains(filterValue);
+                    return fieldValueConverted.ElseDefault()?.Contains(filterValue) != true;
                 case ExpressionType.Equals:
                     // Exact, case-sensitive match with no trimming.
-                    return fieldValueConverted.ElseDefault().Equals(filterValue);
+                    return fieldValueConverted.ElseDefault()?.Equals(filterValue) == true;
                 case ExpressionType.NotEquals:
-                    return !fieldValueConverted.ElseDefault().Equals(filterValue);
+                    return fieldValueConverted.ElseDefault()?.Equals(filterValue) != true;
                 case ExpressionType.GreaterThan:
                     // Ordinal order compares character codes, so "B" sorts before "a" and "10"
                     // before "9".
