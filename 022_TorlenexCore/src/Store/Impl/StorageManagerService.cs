@@ -82,10 +82,9 @@ namespace Torlenex.Core.Store.Impl
                         if ((pluginIdentifier.HasValue && plugin.Identity == pluginIdentifier.Value) || !pluginIdentifier.HasValue)
                         {
                             var result = plugin.RegisterServices(registrationTag);
-                            // Waits at most one second for registration to finish. The plugin
-                            // still counts as loaded after that, even if registration is still
-                            // running.
-                            result.Wait(1000);
+                            // Waits for registration to finish. A registration error is thrown
+                            // here and recorded like a load error.
+                            result.Wait();
                             success = true;
                             // Only one plugin is ever registered. Later exports are not looked at.
                             break;
@@ -102,9 +101,9 @@ namespace Torlenex.Core.Store.Impl
                 {
                     errors.Add(new InvalidOperationException($"Es konnte kein Storage Plugin für die Plugin Identity \"{pluginIdentifier}\" gefunden werden."));
                 }
-                // Errors from plugins tried before the match are still in the list, so a
-                // successful registration can still end in this exception.
-                if (errors.Any())
+                // Errors from plugins tried before the match are only reported when no plugin
+                // was registered.
+                if (!success && errors.Any())
                 {
                     throw new AggregateException("Fehler beim Initialisieren der Storage Plugins", errors);
                 }
