@@ -171,9 +171,8 @@ namespace Torlenex.Core.Store.Model
 		public bool Equals(IProductIdentifier other)
 		{
 			if (other == null) return false;
-			// Matches on the first equal key. Two unset values also compare equal here, so two
-			// identifiers with no ProductId match at once.
-			if (ProductId == other.ProductId) return true;
+			// Matches on the first equal key. Unset values never count as a match.
+			if (ProductId.HasValue && ProductId == other.ProductId) return true;
 
 			var options = other as ProductIdentifier;
 			if (options != null)
@@ -183,15 +182,16 @@ namespace Torlenex.Core.Store.Model
 				if (_uniqueInstanceIdentifier.Equals(options._uniqueInstanceIdentifier)) return true;
 			}
 
-			if (other.Ean == Ean) return true;
-			if (other.ProductNumber == ProductNumber) return true;
+			if (Ean.HasValue && other.Ean == Ean) return true;
+			if (ProductNumber.HasValue && other.ProductNumber == ProductNumber) return true;
 			// A part number only counts as a match together with an equal supplier or maker.
-			if (other.SupplierProductNumber == SupplierProductNumber && other.Supplier == Supplier) return true;
-			if (other.ManufactorProductNumber == ManufactorProductNumber && other.Manufactor == Manufactor) return true;
-			if (other.Upc == Upc) return true;
-			if (other.Asin == Asin) return true;
-			if (other.Isbn == Isbn) return true;
-			if (other.Epid == Epid) return true;
+			if (IsSpnUsable &&
+			    other.SupplierProductNumber == SupplierProductNumber && other.Supplier == Supplier) return true;
+			if (IsMpnUsable && other.ManufactorProductNumber == ManufactorProductNumber && other.Manufactor == Manufactor) return true;
+			if (Upc.HasValue && other.Upc == Upc) return true;
+			if (Asin.HasValue && other.Asin == Asin) return true;
+			if (Isbn.HasValue && other.Isbn == Isbn) return true;
+			if (Epid.HasValue && other.Epid == Epid) return true;
 
 			return false;
 		}
