@@ -42,7 +42,7 @@ namespace Torlenex.Core.Store.Model
                 return false;
             }
 
-            return base.Equals((BillOfMaterialEntry)obj);
+            return Equals((BillOfMaterialEntry)obj);
         }
 
         public override int GetHashCode()
