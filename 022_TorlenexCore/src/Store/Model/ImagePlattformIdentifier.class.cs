@@ -78,13 +78,16 @@ namespace Torlenex.Core.Store.Model
         }
 
         /// <summary>
-        /// Parsing is case-sensitive on the enum name, unlike the text identifier; a null string
-        /// yields an empty array and throws InvalidCastException. Because it splits on '-', a
+        /// Parsing ignores case on the enum name, like the text identifier; a null string
+        /// yields an empty array and throws InvalidCastException. Because it splits on the last '-', a
         /// platform such as "JTL-Wawi" splits into two parts, and "Wawi" becomes a ShopName.
         /// </summary>
         public static implicit operator ImagePlattformIdentifier(string value)
         {
-            var splittedValue = value?.Split('-') ?? Enumerable.Empty<string>().ToArray();
+            var lastDash = value?.LastIndexOf('-') ?? -1;
+            var splittedValue = value == null ? Enumerable.Empty<string>().ToArray()
+                : lastDash < 0 ? new[] { value }
+                : new[] { value.Substring(0, lastDash), value.Substring(lastDash + 1) };
             if (splittedValue.Length < 1 || splittedValue.Length > 2)
             {
                 throw new InvalidCastException();
@@ -92,9 +95,13 @@ namespace Torlenex.Core.Store.Model
 
             var identifier = new ImagePlattformIdentifier();
 
-            if (Enum.TryParse(splittedValue[0], out SpecialPlattform specialPlattform))
+            if (Enum.TryParse(splittedValue[0], true, out SpecialPlattform specialPlattform))
             {
                 identifier.SetSpecialPlattform(specialPlattform);
+            }
+            else if (string.Equals(splittedValue[0], "JTL-Wawi", StringComparison.OrdinalIgnoreCase))
+            {
+                identifier.SetSpecialPlattform(Model.SpecialPlattform.JtlWawi);
             }
             else
             {
@@ -110,7 +117,7 @@ namespace Torlenex.Core.Store.Model
                 {
                     identifier.ShopId = result;
                 }
-                else
+                else if (!string.IsNullOrEmpty(rest))
                 {
                     identifier.ShopName = rest;
                 }
