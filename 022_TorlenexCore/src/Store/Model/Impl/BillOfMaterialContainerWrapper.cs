@@ -76,7 +76,21 @@ namespace Torlenex.Core.Store.Model.Impl
         }
 
         /// <inheritdoc />
-        public ICollection<BillOfMaterialType> Keys => this._billOfMaterialContainers.Keys;
+        public ICollection<BillOfMaterialType> Keys
+        {
+            get
+            {
+                try
+                {
+                    this._lock.EnterReadLock();
+                    return this._billOfMaterialContainers.Keys.ToArray();
+                }
+                finally
+                {
+                    this._lock.ExitReadLock();
+                }
+            }
+        }
 
         /// <inheritdoc />
         public bool ContainsKey(BillOfMaterialType key)
