@@ -348,9 +348,9 @@ namespace Torlenex.Core.Store.Model
                 prDefaultName = productDefault.ForceGetValue();
             }
 
-            // Looks up the chosen name among the dimension's values, so an existing value with
-            // that text is reused.
-            itemDefault = item.FirstOrDefault(x => x.Value == prDefaultName);
+            // Keeps the dimension's DefaultValue when it has one; otherwise looks up the chosen
+            // name among the dimension's values, so an existing value with that text is reused.
+            itemDefault = itemDefault ?? item.FirstOrDefault(x => x.Value == prDefaultName);
             if (itemDefault == null)
             {
                 itemDefault = new ProductFeatureEntryValue()
