@@ -73,6 +73,14 @@ namespace Torlenex.Core.Store.Model
                         "Ein Artikel, welches selber Variationskombinationen besitzt darf keiner weiteren hinzugefügt werden.");
                 }
 
+                // Products with dimensions that define values are refused; products with only
+                // free-field dimensions are allowed.
+                if (value?.ProductFeatures?.Any() == true && value.ProductFeatures.HasDefinedValuesFeatures)
+                {
+                    throw new NotSupportedException(
+                        "Es darf kein Artikel als Kind hinzugefügt werden, welches selber über Variationen Verfügt (ausgenommen Freifeld Variationen)");
+                }
+
                 // Detaches the previous product from this entry before attaching the new one.
                 if (this._product?.ProductFeatureCombination != null)
                 {
@@ -82,14 +90,6 @@ namespace Torlenex.Core.Store.Model
                 if (value != null)
                 {
                     value.ProductFeatureCombination = this;
-                }
-
-                // Products with dimensions that define values are refused; products with only
-                // free-field dimensions are allowed.
-                if (value?.ProductFeatures?.Any() == true && value.ProductFeatures.HasDefinedValuesFeatures)
-                {
-                    throw new NotSupportedException(
-                        "Es darf kein Artikel als Kind hinzugefügt werden, welches selber über Variationen Verfügt (ausgenommen Freifeld Variationen)");
                 }
 
                 this._product = value;
@@ -126,7 +126,7 @@ namespace Torlenex.Core.Store.Model
             {
                 return this.FeatureMappings.Values
                     .Select(x => x.Value)
-                    .Union(this._internDictionary.Values)
+                    .Concat(this._internDictionary.Values)
                     .ToList()
                     .AsReadOnly();
             }
@@ -182,7 +182,10 @@ namespace Torlenex.Core.Store.Model
         /// <inheritdoc />
         public void CopyTo(KeyValuePair<string, string>[] array, int arrayIndex)
         {
-            ((ICollection<KeyValuePair<string, string>>) this._internDictionary).CopyTo(array, arrayIndex);
+            foreach (var pair in this)
+            {
+                array[arrayIndex++] = pair;
+            }
         }
 
         /// <inheritdoc />
@@ -228,7 +231,10 @@ namespace Torlenex.Core.Store.Model
         /// <inheritdoc />
         public IEnumerator<KeyValuePair<string, string>> GetEnumerator()
         {
-            return this._internDictionary.GetEnumerator();
+            return this.FeatureMappings
+                .Select(x => new KeyValuePair<string, string>(x.Key.Name, x.Value.Value))
+                .Concat(this._internDictionary)
+                .GetEnumerator();
         }
 
         #endregion
