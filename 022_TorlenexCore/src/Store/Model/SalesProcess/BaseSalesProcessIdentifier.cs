@@ -83,10 +83,10 @@ namespace Torlenex.Core.Store.Model.SalesProcess
             var baseSalesIdentifier = other as BaseSalesProcessIdentifier;
             // Any one matching key makes the identifiers equal; origin data must match in all
             // three fields together.
-            Func<bool> checkOtherProps = () => (other.ObjectId == this.ObjectId) ||
-                                               (other.DocumentNumber == this.DocumentNumber) ||
-                                               (other.ExternalDocumentNumber == this.ExternalDocumentNumber) ||
-                                               ((other.OriginObjectId == this.OriginObjectId) &&
+            Func<bool> checkOtherProps = () => (this.ObjectId.HasValue && other.ObjectId == this.ObjectId) ||
+                                               (this.DocumentNumber.HasValue && other.DocumentNumber == this.DocumentNumber) ||
+                                               (this.ExternalDocumentNumber.HasValue && other.ExternalDocumentNumber == this.ExternalDocumentNumber) ||
+                                               (this.IsOriginInformationUsable && (other.OriginObjectId == this.OriginObjectId) &&
                                                 (other.OriginPlatformId == this.OriginPlatformId) &&
                                                 (other.OriginPlatformAdditionalId == this.OriginPlatformAdditionalId));
 
