@@ -259,6 +259,7 @@ namespace Torlenex.Core.Store.Model
         /// <value>
         ///     The end of life.
         /// </value>
+        [EntityProperty]
         public May<DateTime?> EndOfLife
         {
             get { return _endOfLife; }
