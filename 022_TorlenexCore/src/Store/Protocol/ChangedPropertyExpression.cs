@@ -305,14 +305,14 @@ namespace Torlenex.Core.Store.Protocol
             if (_dbProperty == null)
                 return false;
 
-            // _dbInit is set before the display info is read, so if TryGetDisplayInfo fails, the
-            // cached _displayDataEntity may hold its default value.
-            _dbInit = true;
-
+            // _dbInit is set only after the display info has been read, so a property without
+            // display info is reported as unknown.
             DisplayData data;
-            _dbProperty.TryGetDisplayInfo(out data, DisplayAttributeExtension.AttributeId);
+            if (!_dbProperty.TryGetDisplayInfo(out data, DisplayAttributeExtension.AttributeId))
+                return false;
 
             _displayDataEntity = data;
+            _dbInit = true;
 
             return true;
         }
@@ -326,11 +326,12 @@ namespace Torlenex.Core.Store.Protocol
             if (_modelProperty == null)
                 return false;
 
-            _modelInit = true;
             DisplayData data;
-            _modelProperty.TryGetDisplayInfo(out data, DisplayAttributeExtension.AttributeId);
+            if (!_modelProperty.TryGetDisplayInfo(out data, DisplayAttributeExtension.AttributeId))
+                return false;
 
             _displayDataModel = data;
+            _modelInit = true;
 
             return true;
         }
