@@ -69,7 +69,7 @@ namespace Torlenex.Core.TriggerManagement
         /// <param name="triggerConfiguration">The trigger configuration.</param>
         public ITrigger CreateTrigger(Type moduleType, ITriggerIdentity triggerIdentity, IJobIdentity jobIdentity, Action<ITriggerData> triggerDatAction = null, object triggerConfiguration = null, object tenantIdentifier = null)
         {
-            return this.CreateTriggerInternal(moduleType, triggerIdentity, jobIdentity, triggerDatAction, triggerConfiguration);
+            return this.CreateTriggerInternal(moduleType, triggerIdentity, jobIdentity, triggerDatAction, triggerConfiguration, tenantIdentifier);
         }
 
         /// <summary>
