@@ -60,7 +60,7 @@ namespace Torlenex.Core.UndoRedo
                     _modifyCallback(
                         () => { _Value = value; },
                         () => { _Value = oldValue; },
-                        () => { _notifyAction(_PropertyName); }
+                        () => { if (_notifyAction != null) _notifyAction(_PropertyName); }
                         );
                 }
             }
