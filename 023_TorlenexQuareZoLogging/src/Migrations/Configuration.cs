@@ -99,7 +99,7 @@ namespace Torlenex.QuareZo.Logging.Migrations
             }
             catch (Exception)
             {
-                // ignored
+                throw;
             }
         }
     }
