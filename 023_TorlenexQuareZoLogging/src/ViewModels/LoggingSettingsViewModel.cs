@@ -344,8 +344,10 @@ namespace Torlenex.QuareZo.Logging.ViewModels
                     db.SaveChanges();
                 }
             }
-            catch (Exception)
+            catch (Exception e)
             {
+                logger.Error("Fehler beim Speichern der Log-Regeln.", e);
+                _messageService.ShowErrorAsync(e);
             }
         }
         /// <summary>
