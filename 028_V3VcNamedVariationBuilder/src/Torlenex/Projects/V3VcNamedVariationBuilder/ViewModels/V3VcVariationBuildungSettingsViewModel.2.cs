@@ -203,10 +203,9 @@ namespace Torlenex.Projects.V3VcNamedVariationBuilder.ViewModels
                     this.SelectedSimilarityMode = this.AvailableSimilarityModes.ElementFor((SimilarityMode)similarityMode);
                 }
 
-                // The decimal is parsed with the current culture, but it is saved and the fallback
-                // is built with the invariant culture. In a comma-decimal culture, "0.95" does not
-                // parse as 0.95.
-                if(decimal.TryParse(this.GetProperty(nameof(this.SimilarityRatio), this.Supplier.Variation.SimilarityRatio.ToString(CultureInfo.InvariantCulture)), out decimal similarityRatio))
+                // The decimal is parsed, saved and its fallback built with the invariant culture,
+                // so in a comma-decimal culture "0.95" still parses as 0.95.
+                if(decimal.TryParse(this.GetProperty(nameof(this.SimilarityRatio), this.Supplier.Variation.SimilarityRatio.ToString(CultureInfo.InvariantCulture)), NumberStyles.Number, CultureInfo.InvariantCulture, out decimal similarityRatio))
                 {
                     this.SimilarityRatio = similarityRatio;
                 }
