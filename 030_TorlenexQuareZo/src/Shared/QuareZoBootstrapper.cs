@@ -576,8 +576,8 @@ namespace Torlenex.QuareZo.Shared
                     return;
                 }
 
-                await this.ProcessException(e.Exception).ConfigureAwait(false);
                 e.Handled = true;
+                await this.ProcessException(e.Exception).ConfigureAwait(false);
             }
             catch (Exception ex)
             {
@@ -606,9 +606,9 @@ namespace Torlenex.QuareZo.Shared
                 var needConfig = new Dictionary<ICorePlugin, IList<string>>();
                 corePluginService.Initialize(servLcoator, (x, y) => { disp.InvokeIfRequired(() => k?.UpdateStatus(y, Convert.ToInt32(Math.Round(x, 0)))); }, needConfig, ApplicationContext.DesktopApplicationContext).Wait();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                // ignored
+                logger.ErrorFormat("Fehler beim Initialisieren der Core Plugins. Message: {0}", ex, ex.Flatten());
             }
         }       
 
@@ -966,10 +966,8 @@ namespace Torlenex.QuareZo.Shared
 
                 var autoStart = this.GetDependencyResolver().TryResolve<IAppAutostartService>();
 
-                if (autoStart == null)
-                    return;
-
-                autoStart.ExecuteAutoStart(CancellationToken.None);
+                if (autoStart != null)
+                    autoStart.ExecuteAutoStart(CancellationToken.None);
                 Application.Current.ShutdownMode = ShutdownMode.OnMainWindowClose;
                 this.PostInitializePlugins().ContinueWith(this.AfterPostInit);
                 this.Container.ResolveType<IMenuController>().Refresh();
