@@ -39,7 +39,7 @@ namespace Torlenex.QuareZo.ViewModels
             var cachedUserName = UserName;
             if (_loginManager.LoginUser(cachedUserName, Password))
             {
-                if (_loginManager.LoginTenant(Tenant.GetValue()))
+                if (Tenant != null && _loginManager.LoginTenant(Tenant.GetValue()))
                 {
                     // The last user and tenant are saved only after both logins succeed.
                     Settings.Default.WawiLastUser = cachedUserName;
@@ -52,7 +52,7 @@ namespace Torlenex.QuareZo.ViewModels
                 // The error and the password reset are posted to the dispatcher because SaveAsync
                 // may run off the UI thread. Clearing Password forces it to be entered again after
                 // a failed attempt.
-                _dispatcherService.BeginInvokeIfRequired(()=>_messageService.ShowErrorAsync(string.Format(CultureInfo.CurrentCulture, "Der Benutzer hat kein Zugriff zu Mandant \"{0}\"", Tenant.Title), "Torlenex Desktop"));
+                _dispatcherService.BeginInvokeIfRequired(()=>_messageService.ShowErrorAsync(string.Format(CultureInfo.CurrentCulture, "Der Benutzer hat kein Zugriff zu Mandant \"{0}\"", Tenant?.Title), "Torlenex Desktop"));
                 _dispatcherService.BeginInvokeIfRequired(()=>Password = string.Empty);
                 return false;
             }
