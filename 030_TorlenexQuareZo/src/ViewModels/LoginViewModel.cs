@@ -190,7 +190,12 @@ namespace Torlenex.QuareZo.ViewModels
                 if (anzBenutzt == 1)
                 {
                     benutze = _loginManager.AvailableTenants.SingleOrDefault();
-                    _loginManager.LoginTenant(benutze);
+                    if (!_loginManager.LoginTenant(benutze))
+                    {
+                        _dispatcherService.BeginInvokeIfRequired(() => _messageService.ShowErrorAsync("Anmeldung am Mandanten fehlgeschlagen", "Torlenex Desktop"));
+                        _dispatcherService.BeginInvokeIfRequired(()=>Password=string.Empty);
+                        return false;
+                    }
                 }
 
                 // The user name is saved even when no tenant was chosen; the stored last tenant
