@@ -18,7 +18,7 @@ namespace Torlenex.Projects.SupplyConnect.Data
         protected SupplyConnectBaseModel() {}
 
         /// <summary>
-        /// Compares hash codes only, so two models count as equal exactly when their non-empty Ids
+        /// Compares the identifying Guids, so two models count as equal exactly when their non-empty Ids
         /// match or they are the same unsaved instance.
         /// </summary>
         public bool Equals(SupplyConnectBaseModel other)
@@ -26,7 +26,7 @@ namespace Torlenex.Projects.SupplyConnect.Data
             if (other == null)
                 return false;
 
-            return GetHashCode() == other.GetHashCode();
+            return (Id != Guid.Empty ? Id : _instanceId) == (other.Id != Guid.Empty ? other.Id : other._instanceId);
         }
 
         /// <summary>
