@@ -114,7 +114,7 @@ namespace Torlenex.Projects.SupplyConnect.Plugins
             // This uses the same recursion key as TrackProcessingFinish, so the helper treats both
             // entry points as one operation.
             _stopwatch.Stop();
-            return _deprecationContextHelper.ExecuteRecursionSafeAsync(nameof(TrackProcessingFinish), async () => await TrackProcessingFinishAsync(CancellationToken.None).ConfigureAwait(false));
+            return _deprecationContextHelper.ExecuteRecursionSafeAsync(nameof(TrackProcessingFinish), async () => await TrackProcessingFinish().ConfigureAwait(false));
         }
 
         /// <summary>
