@@ -41,9 +41,11 @@ namespace Torlenex.Projects.SupplyConnect.SupplierTab
             this.InvalidateCommandsOnPropertyChanged = true;
             this.DispatchPropertyChangedEvent = true;
 
-            // Only the multi-supplier flag is taken at construction; the quick sync and catalog
-            // flags stay false until the session helper raises a change.
+            // The capability flags are taken from the session helper at construction and refreshed
+            // when the session helper raises a change.
             this.IsMultiSupplierSource = sessionHelper.HasMultiSupplierSupport;
+            this.HasQuickSync = sessionHelper.SupportsQuickSync;
+            this.HasCatalogDataExchange = sessionHelper.SupportsCatalogImport;
         }
 
         public bool IsVisible
