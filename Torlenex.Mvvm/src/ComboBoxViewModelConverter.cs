@@ -66,9 +66,9 @@ namespace Torlenex.Mvvm
             // SingleOrDefault throws when more than one model property is mapped, so this
             // converter supports exactly one source property.
             Type type = types.SingleOrDefault();
-            // Compared against the open generic type, whose GenericTypeArguments is empty, so the
-            // second condition holds only when type is null as well.
-            return outType == typeof(ComboBoxViewModel<>)
+            // Compared against the generic type definition; the type argument must match the
+            // model property type.
+            return outType.IsGenericType && outType.GetGenericTypeDefinition() == typeof(ComboBoxViewModel<>)
                    && outType.GenericTypeArguments.FirstOrDefault() == type && containsProperty;
         }
         /// <summary>
@@ -92,7 +92,7 @@ namespace Torlenex.Mvvm
             }
             // Same single-property rule as in CanConvert, applied to the model side.
             Type type = outTypes.SingleOrDefault();
-            return inType == typeof(ComboBoxViewModel<>)
+            return inType.IsGenericType && inType.GetGenericTypeDefinition() == typeof(ComboBoxViewModel<>)
                    && inType.GenericTypeArguments.FirstOrDefault() == type && containsProperty;
         }
         /// <summary>
@@ -103,13 +103,15 @@ namespace Torlenex.Mvvm
         /// <returns>View model representing the model instance.</returns>
         public override object Convert(object[] values, IViewModel viewModel)
         {
+            var value = base.Convert(values, viewModel);
             if (!string.IsNullOrWhiteSpace(_availableProperty))
             {
-                // The value read here is not passed on; conversion is left to the base class.
+                // The available entry that stands for the model value is shown.
                 // GetProperty returning null throws here if the configured name does not exist.
                 var available=(IEnumerable)viewModel.GetType().GetProperty(_availableProperty).GetValue(viewModel);
+                return available?.Cast<object>().FirstOrDefault(x => Equals(GetEntryValue(x), value));
             }
-            return base.Convert(values, viewModel);
+            return value;
         }
         /// <summary>
         /// Converts the specified instance to an array of new instances of the models.
@@ -119,7 +121,9 @@ namespace Torlenex.Mvvm
         /// <returns>Instance representing the view model as model instances.</returns>
         public override object[] ConvertBack(object value, IViewModel viewModel)
         {
-            return base.ConvertBack(value, viewModel);
+            return base.ConvertBack(GetEntryValue(value), viewModel);
         }
+
+        private static object GetEntryValue(object entry) => entry?.GetType().GetMethod(nameof(ComboBoxViewModel<object>.GetValue), Type.EmptyTypes)?.Invoke(entry, null);
     }
 }
