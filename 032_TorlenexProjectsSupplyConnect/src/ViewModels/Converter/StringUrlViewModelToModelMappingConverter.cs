@@ -26,9 +26,9 @@ namespace Torlenex.Projects.SupplyConnect.ViewModels.Converter
         public override object Convert(object[] values, IViewModel viewModel)
         {
             var uri = values.OfType<string>().FirstOrDefault();
-            // Only null gives no Uri; an empty or malformed string makes the Uri constructor
-            // throw.
-            return uri == null ? default(Uri) : new Uri(uri);
+            // A null, empty or malformed string gives no Uri.
+            Uri result;
+            return uri != null && Uri.TryCreate(uri, UriKind.Absolute, out result) ? result : default(Uri);
         }
 
         public override object[] ConvertBack(object value, IViewModel viewModel)
