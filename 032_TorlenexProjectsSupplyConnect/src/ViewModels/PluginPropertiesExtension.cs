@@ -141,7 +141,7 @@ namespace Torlenex.Projects.SupplyConnect.ViewModels
                 else if (typeof(T).IsEnum)
                     property.Value = value.ToString();
                 else
-                    property.Value = Convert.ToString(value);
+                    property.Value = Convert.ToString(value, CultureInfo.InvariantCulture);
 
                 return property;
             }
