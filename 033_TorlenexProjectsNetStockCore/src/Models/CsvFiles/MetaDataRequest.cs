@@ -41,20 +41,19 @@ namespace Torlenex.Projects.NetStock.Core.Models.CsvFiles
         };
 
         /// <summary>
-        /// Computed once when the type initializes, not per call; a long-running process keeps
-        /// writing the first day's date, e.g. "2024/03/07".
+        /// Computed on each access, so every export writes the current date, e.g. "2024/03/07".
         /// </summary>
-        public static readonly MetaDataRequest ExtractionDate = new MetaDataRequest
+        public static MetaDataRequest ExtractionDate => new MetaDataRequest
         {
             Key = "EXTRACTION_DATE", 
             Value = string.Format(CultureInfo.InvariantCulture, "{0:yyyy/MM/dd}", DateTime.Today)
         };
 
         /// <summary>
-        /// Also fixed at type initialization, and formatted with the current culture rather than
+        /// Also computed on each access, and formatted with the current culture rather than
         /// the invariant one used for the date.
         /// </summary>
-        public static readonly MetaDataRequest ExtractionTime = new MetaDataRequest
+        public static MetaDataRequest ExtractionTime => new MetaDataRequest
         {
             Key = "EXTRACTION_TIME", 
             Value = DateTime.Now.ToString(@"HH:mm:ss")
