@@ -517,10 +517,11 @@ internal class SoftCarrierFetcherService : DisposableServiceBase,ISoftCarrierFet
         }
 
         // With SkipArchivDownload on, whatever is already in the folder from an earlier run is
-        // used as it is. The folder may not exist.
+        // used as it is. A missing folder is created empty.
         if (SkipArchivDownload)
         {
             Logger.WarnFormat(CultureInfo.CurrentCulture, $"PDFs Archiv Download wird übersprungen");
+            directory.Create();
             return directory;
         }
 
@@ -587,6 +588,7 @@ internal class SoftCarrierFetcherService : DisposableServiceBase,ISoftCarrierFet
         if (SkipArchivDownload)
         {
             Logger.WarnFormat(CultureInfo.CurrentCulture, $"RTFs Archiv Download wird übersprungen");
+            directory.Create();
             return directory;
         }
 
@@ -652,6 +654,7 @@ internal class SoftCarrierFetcherService : DisposableServiceBase,ISoftCarrierFet
         if (SkipArchivDownload)
         {
             Logger.WarnFormat(CultureInfo.CurrentCulture, $"Bilder Archiv Download wird übersprungen");
+            directory.Create();
             return directory;
         }
 
