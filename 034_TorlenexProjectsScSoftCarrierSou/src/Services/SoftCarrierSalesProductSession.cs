@@ -440,11 +440,12 @@ namespace Torlenex.Projects.ScSoftCarrierSource.Services
 					{
 						Logger.WarnFormat(CultureInfo.CurrentCulture,
 						"Fehler beim Verarbeiten eines Artikels. Message: {0}", ex, ex.Flatten());
+						product = null;
 					}
 
 					// The yield sits outside the try because C# forbids yield return inside a try
-					// block that has a catch. A product that failed part-way is still yielded,
-					// because it was created before the failing step.
+					// block that has a catch. A product that failed part-way is dropped in the
+					// catch and not yielded.
 					if (product != null)
 						yield return new SalesProductItem(product, item, Task.FromResult<object>(null));
 				}
