@@ -141,7 +141,7 @@ namespace Torlenex.Projects.ScSoftCarrierSource.Sessions
             // products are left out. This runs only when the result is enumerated.
             foreach (var product in existingProducts)
             {
-                if (resultList.TryGetValue(product.SupplierProductNumber.ElseDefault(),
+                if (resultList.TryGetValue(product.SupplierProductNumber.ElseDefault() ?? string.Empty,
                         out Tuple<DataRow, DataRow> data))
                 {
                     var (stockTable, priceTable) = data;
