@@ -113,7 +113,7 @@ namespace Torlenex.Projects.ScSoftCarrierSource.Sessions
             return true;
         }
 
-        public override int TotalItems => _products?.Count ?? 0;
+        public override int TotalItems => _products?.Count ?? (_stockTable == null || _priceTable == null ? 0 : _stockTable.AsEnumerable().Join(_priceTable.AsEnumerable(), gd => gd.Field<long>("ProductNumber"), fd => fd.Field<long>("ProductNumber"), (gd, fd) => gd).Count());
 
         public override IEnumerable<SupplierProduct> Fetch()
         {
