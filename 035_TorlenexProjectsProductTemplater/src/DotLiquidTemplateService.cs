@@ -217,7 +217,7 @@ namespace Torlenex.Projects.ProductTemplater
                 logger.TraceFormat("Template Times. Parse Time: {0}, Render Time: {1}, Overall Time {2}", parseTime, templatingTime, parseTime + templatingTime);
 
                 // collect all changes
-                replacements.Add(templateToken.Property, replacement);
+                replacements[templateToken.Property] = replacement;
             }
 
             // Replacements are collected first and applied afterwards, so every template renders
