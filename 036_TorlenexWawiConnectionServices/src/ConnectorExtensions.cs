@@ -135,7 +135,7 @@ namespace Torlenex.WawiConnection.Services
         }
 
         /// <summary>
-        /// Fire-and-forget variant: the response stream from func is neither read nor disposed.
+        /// Fire-and-forget variant: the response stream from func is not read, only disposed.
         /// </summary>
         public static void ProcessJson<TInput>(this IConnectorService service, string operationName,
             Func<IConnectorService, string, Stream, Stream> func, TInput input)
@@ -163,7 +163,9 @@ namespace Torlenex.WawiConnection.Services
                 serializer.Serialize(streamWriter, input);
                 streamWriter.Flush();
                 memoryStream.Seek(0, SeekOrigin.Begin);
-                func.Invoke(service, operationName, memoryStream);
+                using (func.Invoke(service, operationName, memoryStream))
+                {
+                }
             }
         }
 
