@@ -53,7 +53,7 @@ namespace Torlenex.WawiConnection.Services
             }
 
             // because of load balancing configuration creates cn/cn --> set something to /
-            if(absoluteUri.EndsWith("cn/"))
+            if(absoluteUri.EndsWith("/cn/"))
             {
                 absoluteUri = absoluteUri.Substring(0, absoluteUri.Length - "cn/".Length);
             }
