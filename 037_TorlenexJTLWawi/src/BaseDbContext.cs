@@ -17,7 +17,7 @@ namespace Torlenex.JTLWawi
     public abstract class BaseDbContext : DbContext
     {
         protected BaseDbContext()
-            : base(@"data source=.\SQLEXPRESS;initial catalog=QuareZo;user id=sa;Password=<password>;")
+            : base(GetConnectionString(0))
         {
         }
         protected BaseDbContext(DbConnectionStringBuilder connectionStringBuilder) : base(connectionStringBuilder.ConnectionString)
