@@ -48,15 +48,12 @@ namespace Torlenex.JTLWawi.Domain
         }
 
         /// <summary>
-        /// Hashes on FinalPositionId once positive, else on PositionTempId, matching the branch
-        /// Equals takes for this instance.
+        /// Returns a constant, because Equals may match on either FinalPositionId or PositionTempId,
+        /// and FinalPositionId can change once the position is resolved.
         /// </summary>
         public override int GetHashCode()
         {
-            if (FinalPositionId <= 0)
-                return PositionTempId.GetHashCode();
-
-            return FinalPositionId.GetHashCode();
+            return 0;
         }
     }
 }
