@@ -14,10 +14,10 @@ namespace Torlenex.JTLWawi.Exceptions
     public class VersionNotSupportedException : NotSupportedException
     {
         /// <summary>
-        /// The service is resolved from the Catel default resolver on every construction, including
-        /// deserialization, so each constructor fails if no IJtlWawiDatabaseService is registered.
+        /// The service is resolved from the Catel default resolver when a supported version is read,
+        /// so only those properties fail if no IJtlWawiDatabaseService is registered.
         /// </summary>
-        private readonly IJtlWawiDatabaseService _service = DependencyResolverManager.Default.GetDependencyResolverForType(typeof(VersionNotSupportedException)).Resolve<IJtlWawiDatabaseService>();
+        private IJtlWawiDatabaseService _service => DependencyResolverManager.Default.GetDependencyResolverForType(typeof(VersionNotSupportedException)).Resolve<IJtlWawiDatabaseService>();
         #region Properties
         /// <summary>
         /// Gibt erhalten oder setzt da die DB Version im Ausnahmefall
