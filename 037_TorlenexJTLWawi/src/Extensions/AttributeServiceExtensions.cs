@@ -283,8 +283,8 @@ namespace Torlenex.JTLWawi.Extensions
 				throw new NotSupportedException("Es können auf Globalen keine Freifeld Attribute definiert werden.");
 
 			var attribut = service.CreateInstance<IAttribut>();
-			// The outputWay argument is never read; every freefield gets the normal output way.
-			attribut.Ausgabeweg = NAttributeOutputWay.Normal;
+			// The freefield gets the output way passed in outputWay.
+			attribut.Ausgabeweg = outputWay;
 			attribut.Beschreibung = description;
 			attribut.Bezugstyp = referenceType;
 			attribut.GruppeName = groupName;
@@ -436,8 +436,8 @@ namespace Torlenex.JTLWawi.Extensions
 
 			service.AddOrUpdateAttribute(attribut);
 
-			// The name argument is never stored as a localized entry, and values for the default
-			// language are skipped, so that language gets no value from this method.
+			// The name argument is never stored as a localized entry; each value in
+			// localizedValues, including one for the default language, is stored as given.
 			int defaultLanguageId = service.GetDefaultLanguage();
 
 			// Activated languages that get no value from localizedValues are given an empty string
@@ -445,10 +445,10 @@ namespace Torlenex.JTLWawi.Extensions
 			// languages 1, 2 and 3 activated, default 1 and a value only for 2, language 3 gets an
 			// empty entry.
 			IList<int> languageIdsOfActivatedLanguages = service.ActivatedSprachen.Select(x => x.SprachIdUsed).ToList();
-			foreach (var localizedName in localizedValues.Where(x => x.LanguageId != defaultLanguageId))
+			foreach (var localizedName in localizedValues)
 			{
-				// Because the default language is filtered out above, it stays in this list and
-				// gets an empty entry as well.
+				// Languages given a value are removed from this list, so only languages without a
+				// value get an empty entry.
 				languageIdsOfActivatedLanguages.Remove(localizedName.LanguageId); // Ensure an illegal empty entry is not be loaded
 				service.SetGlobalAttributesValues(attribut, localizedName);
 			}
