@@ -247,9 +247,9 @@ namespace Torlenex.JTLWawi.Extensions
             if (service is IProductService923 productService)
                 return productService.FindProductByUpc(upc);
 
-            // Unlike the ID lookup, a UPC need not be unique in the data, and SingleOrDefault
-            // throws as soon as two products share it.
-            return service.Products.AsQueryable().SingleOrDefault(x => x.UPC == upc);
+            // Unlike the ID lookup, a UPC need not be unique in the data, so FirstOrDefault
+            // returns the first product that carries it.
+            return service.Products.AsQueryable().FirstOrDefault(x => x.UPC == upc);
         }
 
         /// <summary>
@@ -284,13 +284,13 @@ namespace Torlenex.JTLWawi.Extensions
             if (service == null)
                 throw new ArgumentNullException(nameof(service));
 
-            // Only the feature path filters on Aktiv.
+            // The feature path filters on Aktiv in the service.
             if (service.SupportsFeature<IProductQueryableService>())
                 return service.GetFeatureSet<IProductQueryableService>().QueryProducts(x => x.Aktiv);
 
-            // This fallback applies no filter, so without the feature inactive products are
-            // returned too.
-            return service.Products.AsQueryable();
+            // This fallback filters on Aktiv itself, so without the feature only active products
+            // are returned as well.
+            return service.Products.AsQueryable().Where(x => x.Aktiv);
         }
     }
 }
