@@ -177,7 +177,7 @@ namespace Torlenex.JTLWawi.Extensions
                 throw new ArgumentNullException(nameof(feature));
 
             // Any() is true when the variation is still used in a combination.
-            return @this.GetFeatureValueCombinations(x => x.EigenschaftID == feature.EigenschaftId)
+            return !@this.GetFeatureValueCombinations(x => x.EigenschaftID == feature.EigenschaftId)
                 .Select(t => t).Any();
         }
 
@@ -199,7 +199,7 @@ namespace Torlenex.JTLWawi.Extensions
 
             // Matches on both the variation and the value ID, so the same value ID under another
             // variation does not count.
-            return @this.GetFeatureValueCombinations(x => x.EigenschaftID == featureValue.EigenschaftId
+            return !@this.GetFeatureValueCombinations(x => x.EigenschaftID == featureValue.EigenschaftId
                                                           && x.EigenschaftWertID == featureValue.EigenschaftWertId)
                 .Select(t => t).Any();
         }
