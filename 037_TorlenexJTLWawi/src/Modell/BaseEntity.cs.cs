@@ -111,7 +111,7 @@ namespace Torlenex.JTLWawi.Modell {
                     return propertyDescriptor.Name;
                 }
 
-                if (propertyDescriptor.Name.Equals(propertyName + "Id", StringComparison.InvariantCultureIgnoreCase))
+                if (propertyDescriptor.Name.Equals(parsedPropertyName + "Id", StringComparison.InvariantCultureIgnoreCase))
                 {
                     return propertyDescriptor.Name;
                 }
