@@ -363,8 +363,7 @@ namespace Torlenex.JTLWawi.Modell
         /// </summary>
         protected BaseItem(TimeSpan enumCachingTime, TimeSpan referenceCachingTime)
         {
-            // Each cache expires after its duration, or on the next check after InvalidateCache
-            // has set the flag.
+            // Each cache expires after its duration; InvalidateCache empties both caches at once.
             var enumCompPolicy = new CompositeExpirationPolicy();
             enumCompPolicy.Add(ExpirationPolicy.Custom(IsExpired));
             enumCompPolicy.Add(ExpirationPolicy.Duration(enumCachingTime));
@@ -386,9 +385,9 @@ namespace Torlenex.JTLWawi.Modell
         /// </summary>
         public void InvalidateCache()
         {
-            // Sets the flag only. IsExpired resets it on its first read, so only the first
-            // expiration check afterwards sees true.
-            _expired = true;
+            // Empties both caches, so every entry is fetched again on its next access.
+            _enumarableAttributeCache.Clear();
+            _referenceAttributeCache.Clear();
         }
 
         /// <summary>
