@@ -105,9 +105,9 @@ namespace Torlenex.JTLWawi
             // them is replaced by the generated name below.
             if (!query.Contains("<#TRIGGERNAME#>") && !query.Contains(trigger.Name)) { throw new InvalidOperationException("Der Trigger enthält für den Trigger namen nicht den Platzhalter <#TRIGGERNAME#>"); }
 
-            // Matches every installed version of this trigger, for example "vmTgr_Stock
+            // Matches every installed version of this trigger, for example "vmTgr_Stock_
             // Sync____%".
-            var searchPattern = string.Format(FormatPattern, trigger.Name, "%");
+            var searchPattern = string.Format(FormatPattern, trigger.Name.Replace(" ", "_").Replace(".", "_"), "%");
 
             if (connection.State != ConnectionState.Open)
             {
@@ -134,10 +134,9 @@ namespace Torlenex.JTLWawi
                             if (name == trigger.GeneratedName)
                                 return false;
 
-                            // Strips the prefix to leave the version part; a name using
-                            // underscores instead of dots fails to parse and is not considered for
-                            // dropping.
-                            if (Version.TryParse(name.Replace(string.Format(FormatPattern, trigger.Name, ""), ""), out var version))
+                            // Strips the prefix to leave the version part; underscores in it are
+                            // turned back into dots before parsing.
+                            if (Version.TryParse(name.Replace(string.Format(FormatPattern, trigger.Name, "").Replace(" ", "_").Replace(".", "_"), "").Replace("_", "."), out var version))
                             {
                                 // Hier muss man einen Trigger lösen und einen neuen anlegen!
                                 if (version < trigger.Version)
@@ -194,7 +193,7 @@ namespace Torlenex.JTLWawi
 
             if (!query.Contains("<#TRIGGERNAME#>") && !query.Contains(trigger.Name)) { throw new InvalidOperationException("Der Trigger enthält für den Trigger namen nicht den Platzhalter <#TRIGGERNAME#>"); }
 
-            var searchPattern = string.Format(FormatPattern, trigger.Name, "%");
+            var searchPattern = string.Format(FormatPattern, trigger.Name.Replace(" ", "_").Replace(".", "_"), "%");
 
             if (connection.State != ConnectionState.Open)
             {
