@@ -78,6 +78,7 @@ namespace Torlenex.JTLWawi.Services
                             return null;
                         }
                     })
+                    .Where(x => x != null)
                     .OrderByDescending(x => x.Version, new VersionComparer(VersionComparison.VersionOnly, true))
                     .Select<IDbLayer, IDbLayer>(val =>
                     {
@@ -292,10 +293,10 @@ namespace Torlenex.JTLWawi.Services
             if (!TenantsNameRegex.IsMatch(catalogName))
                 throw new UnkownTenantNameException();
 
-            // Versions are cached by catalog name for five minutes, so a tenant updated within
+            // Versions are cached by server and catalog name for five minutes, so a tenant updated within
             // that window still reports its old version until the entry expires.
-            var eazybusinessVersion = _versionCache.GetFromCacheOrFetch(MainTenantName, () => EazybusinessWrapper.GetVersion(ebConnectionStringBuilder));
-            var catalogVersion = _versionCache.GetFromCacheOrFetch(catalogName, () => EazybusinessWrapper.GetVersion(catalogConnectionStringBuilder));
+            var eazybusinessVersion = _versionCache.GetFromCacheOrFetch(ebConnectionStringBuilder.DataSource + "|" + MainTenantName, () => EazybusinessWrapper.GetVersion(ebConnectionStringBuilder));
+            var catalogVersion = _versionCache.GetFromCacheOrFetch(catalogConnectionStringBuilder.DataSource + "|" + catalogName, () => EazybusinessWrapper.GetVersion(catalogConnectionStringBuilder));
 
             // The catalog must carry the same version as the main tenant; a tenant left behind
             // after an update is refused rather than served by a mismatched plugin.
