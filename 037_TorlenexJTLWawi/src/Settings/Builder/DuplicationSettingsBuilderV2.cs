@@ -429,7 +429,7 @@ namespace Torlenex.JTLWawi.Settings.Builder
         /// </summary>
         /// <param name="value">gibt ob  kopiert werden sollen.</param>
         /// <returns>Der IDuplicationSettingsBuilder um weitere aktionen an zu hängen</returns>
-        public IDuplicationSettingsBuilder WithProductFeatureCombinations(bool value = false)
+        public IDuplicationSettingsBuilder WithProductFeatureCombinations(bool value = true)
         {
             _productFeatureCombinations = value;
             return this;
@@ -529,10 +529,9 @@ namespace Torlenex.JTLWawi.Settings.Builder
         /// <returns>Die DuplicationSettings für den aufruf des Duplicate.</returns>
         public IDuplicationSettings Build()
         {
-            // Blocks the calling thread until BuildAsync finishes. Because BuildAsync yields
-            // first, the rest of it runs after that yield, either on the captured context or on
-            // the thread pool.
-            return BuildAsync().ConfigureAwait(false).GetAwaiter().GetResult();
+            // Blocks the calling thread until BuildAsync finishes. BuildAsync is started on the
+            // thread pool, so the rest of it after its first yield also runs on the thread pool.
+            return Task.Run(() => BuildAsync()).ConfigureAwait(false).GetAwaiter().GetResult();
         }
 
         /// <summary>

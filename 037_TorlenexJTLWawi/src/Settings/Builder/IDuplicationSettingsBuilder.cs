@@ -66,11 +66,7 @@ namespace Torlenex.JTLWawi.Settings.Builder
 
         IDuplicationSettingsBuilder WithOwnFields(bool value = true);
 
-        /// <summary>
-        /// Unlike the other With methods, this one defaults to false, so a call without an argument
-        /// turns the option off.
-        /// </summary>
-        IDuplicationSettingsBuilder WithProductFeatureCombinations(bool value = false);
+        IDuplicationSettingsBuilder WithProductFeatureCombinations(bool value = true);
 
         IDuplicationSettingsBuilder WithProductFeatures(bool value = true);
 
