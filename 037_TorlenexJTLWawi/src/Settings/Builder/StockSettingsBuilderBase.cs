@@ -51,7 +51,7 @@ namespace Torlenex.JTLWawi.Settings.Builder
         {
             // Blocks on the async build. An exception arrives wrapped in an AggregateException,
             // not thrown directly as the documented types.
-            return BuildAsync().Result;
+            return Task.Run(() => BuildAsync()).Result;
         }
 
         /// <inheritdoc />
