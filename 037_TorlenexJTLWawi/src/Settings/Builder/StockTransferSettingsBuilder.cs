@@ -56,7 +56,7 @@ namespace Torlenex.JTLWawi.Settings.Builder
         public IStockTransferSettings Build()
         {
             // Blocks on the async build; failures surface wrapped in an AggregateException.
-            return BuildAsync().Result;
+            return Task.Run(() => BuildAsync()).Result;
         }
 
         /// <inheritdoc />
