@@ -32,9 +32,9 @@ namespace Torlenex.Projects.InterCompanyExchange
         public override bool Enabled => Properties.Settings.Default.CatalogDataSyncEnabled;
 
         /// <summary>
-        /// Being async void, the rethrow after awaiting the report is not seen by Execute's catch.
+        /// The rethrow after the report has completed is seen by Execute's catch.
         /// </summary>
-        protected override async void ExecuteInternal(SchedulerContextData context, Task dbInitTsk)
+        protected override void ExecuteInternal(SchedulerContextData context, Task dbInitTsk)
         {
             try
             {
@@ -54,7 +54,7 @@ namespace Torlenex.Projects.InterCompanyExchange
                 var srv = this.GetDependencyResolver().TryResolve<IErrorReportingService>();
                 if (srv != null)
                 {
-                    await srv.ProcessErrorAsync(ex, new[] { "Ice", "ArticleDataSync", "Unkown" }).ConfigureAwait(false);
+                    srv.ProcessErrorAsync(ex, new[] { "Ice", "ArticleDataSync", "Unkown" }).ConfigureAwait(false).GetAwaiter().GetResult();
                 }
 
                 throw;
