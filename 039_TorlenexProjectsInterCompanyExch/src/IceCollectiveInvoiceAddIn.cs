@@ -36,10 +36,10 @@ namespace Torlenex.Projects.InterCompanyExchange
         }
 
         /// <summary>
-        /// Being async void, an exception rethrown after the await is not observed by the caller's
+        /// Runs synchronously, so an exception rethrown here is observed by the caller's
         /// catch in Execute.
         /// </summary>
-        protected override async void ExecuteInternal(SchedulerContextData context, Task dbInitTsk)
+        protected override void ExecuteInternal(SchedulerContextData context, Task dbInitTsk)
         {
             try
             {
@@ -62,7 +62,7 @@ namespace Torlenex.Projects.InterCompanyExchange
                 if (srv != null)
                 {
                     // The error tags identify this job when the report is filed.
-                    await srv.ProcessErrorAsync(ex, new[] { "Ice", "CollectiveInvoice", "Unkown" }).ConfigureAwait(false);
+                    srv.ProcessErrorAsync(ex, new[] { "Ice", "CollectiveInvoice", "Unkown" }).ConfigureAwait(false).GetAwaiter().GetResult();
                 }
 
                 throw;
