@@ -111,8 +111,10 @@ namespace Torlenex.Projects.InterCompanyExchange
                 stopwatch.Stop();
                 Logger.DebugFormat(CultureInfo.CurrentCulture, "Processing finished in '{0}'", stopwatch.Elapsed);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                Logger.ErrorFormat(CultureInfo.CurrentCulture, "Fehler bei der Verarbeitung. Message: {0}", ex, CoreExceptionFlattenExtensions.Flatten(ex, string.Empty, false));
+                throw;
             }
         }
     }
