@@ -114,8 +114,8 @@ namespace Torlenex.Projects.InterCompanyExchange
                 foreach (var by in ris)
                 {
                     shouldSave = true;
-                    // The first relationship of a group supplies the supplier tenant and the
-                    // customer id for every price query in that group.
+                    // The first relationship of a group supplies the supplier tenant, and each
+                    // member's own customer id is used for its price query.
                     TenantRelationshipModel tenantRelationshipModel = by.First();
                     using IProductService productService = jtlWawiDatabaseService.GetElementByTenant<IProductService>(tenantRelationshipModel.TenantSupplierId);
                     // This is a break, not a continue, so a shop without change listening ends
@@ -128,7 +128,7 @@ namespace Torlenex.Projects.InterCompanyExchange
                     TenantRelationshipModel[] fcts = by.ToArray();
                     foreach (TenantRelationshipModel model in fcts)
                     {
-                        IEnumerable<IArticlePriceInformation> articlePriceInformation = productChangeListenerEx.GetArticlePriceInformation(model.SyncShopId, null, tenantRelationshipModel.CustomerId);
+                        IEnumerable<IArticlePriceInformation> articlePriceInformation = productChangeListenerEx.GetArticlePriceInformation(model.SyncShopId, null, model.CustomerId);
                         // Changes are read separately for each member of the group, and an empty
                         // working set skips only that member.
                         if (!productChangeListenerEx.BeginWorkingSet(articlePriceInformation.ToArray(), out var workingSet, true))
