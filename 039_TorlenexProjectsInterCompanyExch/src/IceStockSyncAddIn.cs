@@ -152,7 +152,8 @@ public class IceStockSyncAddIn : IcePriceStockSyncBaseAddin
                                         var data = articleDataWorkingSet.Select(x =>
                                             new DataUpdateModel
                                             {
-                                                ArticleNumber = x.ArticleNumber, Stock = x.Quantity,
+                                                ArticleNumber = x.ArticleNumber, Stock = x.StockInformation?.Available ?? x.Quantity,
+                                                RealStock = x.StockInformation?.Stock,
                                                 AvailableLocked = x.StockInformation?.AvailableLocked,
                                                 Incoming = x.StockInformation?.Incoming,
                                                 Reserved = x.StockInformation?.InOrders,
@@ -174,7 +175,7 @@ public class IceStockSyncAddIn : IcePriceStockSyncBaseAddin
                                                 }
                                                 else
                                                 {
-                                                    relationShipToSync.StockUpdateModels.Add(updateModel);
+                                                    relationShipToSync.StockUpdateModels.Add(CopyForRelationShip(updateModel, relationShipToSync));
                                                 }
                                             }
 
@@ -190,6 +191,10 @@ public class IceStockSyncAddIn : IcePriceStockSyncBaseAddin
                         if ((SemVersion)dataSupplierService.Version <= (SemVersion)"1.6.0")
                         {
                             var priceCatalogData = changeListenerContext.GetArticleCatalogInformation(model.SyncShopId, customerId: model.CustomerId);
+                            // Prices depend on the customer, so a member with another customer id
+                            // gets the prices read for its own customer.
+                            var customerPrices = enumerable.Select(x => x.CustomerId).Where(x => x != model.CustomerId).Distinct()
+                                .ToDictionary(x => x, x => changeListenerContext.GetArticleCatalogInformation(model.SyncShopId, customerId: x).ToLookup(p => p.ArticleNumber, p => (decimal?)p.Price));
 
                             if (changeListenerContext.BeginWorkingSet(priceCatalogData.ToArray(), out var dataWorkingSet, true))
                             {
@@ -218,13 +223,16 @@ public class IceStockSyncAddIn : IcePriceStockSyncBaseAddin
                                             {
                                                 foreach (var updateModel in data)
                                                 {
-                                                    // Price is cleared on the shared update object
-                                                    // itself, so a relationship without price sync also
-                                                    // clears the price already added for earlier
-                                                    // relationships in the group.
+                                                    // Price is cleared on this relationship's own copy
+                                                    // of the update object only.
+                                                    var relationShipUpdateModel = CopyForRelationShip(updateModel, relationShipToSync);
                                                     if(!relationShipToSync.PriceSyncEnabled)
                                                     {
-                                                        updateModel.Price = null;
+                                                        relationShipUpdateModel.Price = null;
+                                                    }
+                                                    else if (customerPrices.TryGetValue(relationShipToSync.CustomerId, out var prices))
+                                                    {
+                                                        relationShipUpdateModel.Price = prices[updateModel.ArticleNumber].FirstOrDefault();
                                                     }
 
                                                     var entry = relationShipToSync.StockUpdateModels.SingleOrDefault(x => x.ArticleNumber == updateModel.ArticleNumber && x.RelationShipId == updateModel.RelationShipId);
@@ -235,7 +243,7 @@ public class IceStockSyncAddIn : IcePriceStockSyncBaseAddin
                                                     }
                                                     else
                                                     {
-                                                        relationShipToSync.StockUpdateModels.Add(updateModel);
+                                                        relationShipToSync.StockUpdateModels.Add(relationShipUpdateModel);
                                                     }
                                                 }
 
@@ -567,6 +575,23 @@ public class IceStockSyncAddIn : IcePriceStockSyncBaseAddin
                 }
             }
         }
+    }
+
+    private static DataUpdateModel CopyForRelationShip(DataUpdateModel source, TenantRelationshipModel relationShip)
+    {
+        return new DataUpdateModel
+        {
+            ArticleNumber = source.ArticleNumber,
+            Stock = source.Stock,
+            AvailableLocked = source.AvailableLocked,
+            Incoming = source.Incoming,
+            Reserved = source.Reserved,
+            OwnStock = source.OwnStock,
+            Divisible = source.Divisible,
+            RealStock = source.RealStock,
+            Price = source.Price,
+            RelationShip = relationShip
+        };
     }
 
     private static bool CheckDivisible([NotNull] TenantRelationshipModel model, ILieferArtikel supplyArticle, DataUpdateModel data, IProductService service, ref decimal quantity)
