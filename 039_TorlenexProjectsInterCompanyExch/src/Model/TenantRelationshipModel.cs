@@ -286,9 +286,8 @@ namespace Torlenex.Projects.InterCompanyExchange.Model
 				// field, which is null until a query has run.
 				if (_tenantCustomerId != TenantCustomerId)
 				{
-					// The key is stored before the query, so when the query fails an empty map is
-					// returned now, and until the customer id changes again later reads get the
-					// old cached value, or null.
+					// The key is stored before the query and cleared again when the query fails,
+					// so the error reaches the caller and the next read queries again.
 					_tenantCustomerId = TenantCustomerId;
 					using (var uow = new UnitOfWork<IceDbContext>())
 					{
@@ -307,6 +306,8 @@ namespace Torlenex.Projects.InterCompanyExchange.Model
 						}
 						catch (Exception)
 						{
+							_tenantCustomerId = 0;
+							throw;
 						}
 					}
 				}
