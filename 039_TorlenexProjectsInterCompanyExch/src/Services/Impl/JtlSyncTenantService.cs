@@ -91,6 +91,8 @@ internal class JtlSyncTenantService(IJtlWawiDatabaseService jtlWawiDatabaseServi
         // Nothing prevents adding the same id twice.
         _activeTenantIds.Add(tenant.Id);
         _newIds.Add(tenant.Id);
+        _activeTenants.Clear();
+        _availableTenants.Clear();
 
         // Activating again after a deactivation cancels the pending removal, so RefreshAsync does
         // not drop the id.
@@ -105,6 +107,8 @@ internal class JtlSyncTenantService(IJtlWawiDatabaseService jtlWawiDatabaseServi
         await Task.Yield();
         _activeTenantIds.Remove(tenant.Id);
         _deletedIds.Add(tenant.Id);
+        _activeTenants.Clear();
+        _availableTenants.Clear();
 
         // Deactivating an unsaved activation drops it, so RefreshAsync does not re-add it.
         if (_newIds.Contains(tenant.Id))
