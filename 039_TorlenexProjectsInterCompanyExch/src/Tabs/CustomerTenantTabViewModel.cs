@@ -84,7 +84,7 @@ namespace Torlenex.Projects.InterCompanyExchange.Tabs
 				});
 			}
 
-			// Set even when no company was selected, so a later save dereferences SelectedTenant.
+			// Set even when no company was selected.
 			_isInitialized = true;
 		}
 
@@ -92,7 +92,8 @@ namespace Torlenex.Projects.InterCompanyExchange.Tabs
 		{
 			if(!_isInitialized)
 				return base.SaveAsync();
-			Model.TenantCustomerId = SelectedTenant.GetValue().Id;
+			if(SelectedTenant != null)
+				Model.TenantCustomerId = SelectedTenant.GetValue().Id;
 			// A missing supplier is stored as 0.
 			Model.SupplierId = Supplier?.LieferantId ?? 0;
 
