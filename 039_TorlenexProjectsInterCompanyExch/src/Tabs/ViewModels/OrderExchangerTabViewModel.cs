@@ -10,6 +10,7 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel.DataAnnotations;
 using System.Linq;
+using System.Threading;
 using System.Threading.Tasks;
 using Torlenex.Core.Database;
 using Torlenex.JTLWawi;
@@ -174,13 +175,11 @@ namespace Torlenex.Projects.InterCompanyExchange.Tabs.ViewModels
 
         private Task FetchShippingMethods(ISyncTenant tenant)
         {
+            var generation = Interlocked.Increment(ref _fetchGeneration2);
             return Task.Run(() =>
             {
-                 // A request that arrives while a customer shipment fetch is still running returns
-                 // without loading anything; it is not queued and not retried afterwards.
-                 if (_isDataFetching2)
-                     return;
-
+                 // Every request loads its tenant's methods; only the results of the latest
+                 // request are applied, so an earlier tenant never overwrites a later one.
                  _isDataFetching2 = true;
 
                 try
@@ -213,6 +212,10 @@ namespace Torlenex.Projects.InterCompanyExchange.Tabs.ViewModels
                     // runs on a pool thread started by Task.Run.
                     dispatcherService.BeginInvokeIfRequired(() =>
                     {
+                        if (generation != Volatile.Read(ref _fetchGeneration2))
+                            return;
+
+                        AvailableCustomerShipmentMethods.Clear();
                         AvailableCustomerShipmentMethods.AddRange(shipmentTypes);
                         // The entry whose id matches the stored one is selected. A stored null id
                         // matches the "Keine" entry, since its null value yields a null
@@ -339,5 +342,6 @@ namespace Torlenex.Projects.InterCompanyExchange.Tabs.ViewModels
         /// </summary>
         private volatile bool _isDataFetching;
         private volatile bool _isDataFetching2;
+        private int _fetchGeneration2;
     }
 }
