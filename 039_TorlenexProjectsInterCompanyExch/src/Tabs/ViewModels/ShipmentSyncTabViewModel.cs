@@ -335,10 +335,10 @@ namespace Torlenex.Projects.InterCompanyExchange.Tabs.ViewModels
                     RecieverTenantId = Recievers[0].GetValue().TenantId,
                     SenderId = vSenderId,
                     CbMappedSenderId = i < SendersCount ? Senders[i] : null,
-                    ReadOnlySender = i <= SendersCount,
+                    ReadOnlySender = i < SendersCount,
                     RecieverId = vRecieverId,
                     CbMappedRecieverId = i < RecieversCount ? Recievers[i] : null,
-                    ReadOnlyReciever = i > SendersCount || vSenderId == 0 && vRecieverId == 0,
+                    ReadOnlyReciever = i >= SendersCount || vSenderId == 0 && vRecieverId == 0,
                 });
             }
         }
@@ -354,6 +354,8 @@ namespace Torlenex.Projects.InterCompanyExchange.Tabs.ViewModels
             {
                 isSaving = true;
 
+                try
+                {
                 using (var repoContext = new UnitOfWork<IceDbContext>())
                 {
                     var myRepo = repoContext.GetRepository<IICEShippingMethodMappingRespository>();
@@ -369,8 +371,11 @@ namespace Torlenex.Projects.InterCompanyExchange.Tabs.ViewModels
 
                     repoContext.SaveChanges();
                 }
-
+                }
+                finally
+                {
                 isSaving = false;
+                }
 
             }
 
