@@ -3,6 +3,7 @@ namespace Torlenex.Projects.InterCompanyExchange.Tabs.Views
     #region
 
     using System.Windows;
+    using System.Windows.Controls;
     using System.Windows.Media;
 
     #endregion
@@ -32,13 +33,15 @@ namespace Torlenex.Projects.InterCompanyExchange.Tabs.Views
                 return;
             }
 
+            e.Cell.ClearValue(Control.BackgroundProperty);
+
             // Only the first two display positions are checked, sender then receiver; moving
             // columns changes which cell is tinted. && binds tighter than ||.
             if (storeEntry.ReadOnlySender == false && e.Cell.Column.DisplayIndex == 0
                 || storeEntry.ReadOnlyReciever == false && e.Cell.Column.DisplayIndex == 1)
             {
-                // Grid cells are recycled, but this handler only sets a background and never
-                // resets it, so a cell can keep an earlier tint.
+                // Grid cells are recycled, so the background is cleared above before any
+                // tint is set here.
                 var brushConverter = new BrushConverter();
                 if (brushConverter.ConvertFromString("#ffaaaa") is Brush highlightBrush)
                 {
