@@ -361,7 +361,7 @@ namespace Torlenex.Projects.InterCompanyExchange.ViewModels
                                               .UsingJobData("UserId", loginManager.LogtinUser.LogOn)
                                               .Build();
 
-                        scheduler.ScheduleJob(orderExchangeTrigger);
+                        scheduler.ScheduleJob(orderExchangeTrigger).GetAwaiter().GetResult();
                     }
                     #endregion
 
@@ -381,7 +381,7 @@ namespace Torlenex.Projects.InterCompanyExchange.ViewModels
                                               .UsingJobData("UserId", loginManager.LogtinUser.LogOn)
                                               .Build();
 
-                        scheduler.ScheduleJob(priceTrigger);
+                        scheduler.ScheduleJob(priceTrigger).GetAwaiter().GetResult();
                     }
                     #endregion
 
@@ -399,7 +399,7 @@ namespace Torlenex.Projects.InterCompanyExchange.ViewModels
                                               .UsingJobData("UserId", loginManager.LogtinUser.LogOn)
                                               .Build();
 
-                        scheduler.ScheduleJob(stockSyncTrigger);
+                        scheduler.ScheduleJob(stockSyncTrigger).GetAwaiter().GetResult();
                     }
                     #endregion
 
@@ -417,7 +417,7 @@ namespace Torlenex.Projects.InterCompanyExchange.ViewModels
                                               .UsingJobData("UserId", loginManager.LogtinUser.LogOn)
                                               .Build();
 
-                        scheduler.ScheduleJob(articleDataSyncTrigger);
+                        scheduler.ScheduleJob(articleDataSyncTrigger).GetAwaiter().GetResult();
                     }
                     #endregion
 
@@ -435,12 +435,13 @@ namespace Torlenex.Projects.InterCompanyExchange.ViewModels
                                               .UsingJobData("UserId", loginManager.LogtinUser.LogOn)
                                               .Build();
 
-                        scheduler.ScheduleJob(collectiveInvoiceTrigger);
+                        scheduler.ScheduleJob(collectiveInvoiceTrigger).GetAwaiter().GetResult();
                     }
                     #endregion
                 }
                 catch (Exception)
                 {
+                    return false;
                 }
             }
 
