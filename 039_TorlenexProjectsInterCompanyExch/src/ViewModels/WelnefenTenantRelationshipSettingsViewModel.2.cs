@@ -245,9 +245,12 @@ namespace Torlenex.Projects.InterCompanyExchange.ViewModels
         {
             if (SelectedTenantRelationship == null) return;
             var modelToDelete = SelectedTenantRelationship.Model;
-            // The model is queued for removal at save time; until then it is only taken off the
-            // list.
-            _modelsToRemove.Add(modelToDelete);
+            // A saved model is queued for removal at save time; until then it is only taken off the
+            // list. An unsaved one is dropped from the pending additions; the pending updates of
+            // either, one per confirmed change, are dropped.
+            while (_modelsToUpdate.Remove(modelToDelete)) { }
+            if (!_modelsToAdd.Remove(modelToDelete))
+                _modelsToRemove.Add(modelToDelete);
             _ = TenantRelationships.Remove(SelectedTenantRelationship);
             SelectedTenantRelationship = null;
         }
@@ -269,8 +272,7 @@ namespace Torlenex.Projects.InterCompanyExchange.ViewModels
                     if (!autoCreateSuccess) return false;
 
                     // With no pending additions, removals or changes the relationship tables are
-                    // left untouched, but auto-created records and the flags cleared on the models
-                    // are still not written here.
+                    // left untouched; models changed by auto-creation count as pending changes.
                     if (!_modelsToUpdate.Any() && !_modelsToAdd.Any() && !_modelsToRemove.Any())
                         return await base.SaveAsync();
 
@@ -406,6 +408,8 @@ namespace Torlenex.Projects.InterCompanyExchange.ViewModels
                     model.SupplierId = supplier.LieferantId;
                     model.SupplierAuto = false;
                 }
+
+                if (!_modelsToUpdate.Contains(model)) _modelsToUpdate.Add(model);
             }
 
             return true;
