@@ -190,8 +190,8 @@ namespace Torlenex.Projects.InterCompanyExchange.ViewModels
 		{
 			if(!_isInit)
 				return await base.SaveAsync().ConfigureAwait(false);
-			// A failed service save is only logged; the base save still runs and its result is
-			// returned.
+			// A failed service save is logged and reported as a failed save; otherwise the base
+			// save runs and its result is returned.
 			try
 			{
 				await _syncTenantService.SaveAsync().ConfigureAwait(false);
@@ -199,6 +199,7 @@ namespace Torlenex.Projects.InterCompanyExchange.ViewModels
 			catch(Exception e)
 			{
 				logger.Error("Fehler beim Speichern der Aktiven Mandanten", e);
+				return false;
 			}
 
 			return await base.SaveAsync().ConfigureAwait(false);
