@@ -249,7 +249,7 @@ namespace QuareZo.Plugin.AddIn
 
                 if (int.TryParse(context.Tenant, out tenantId) == false)
                 {
-                    var regex = new Regex("eazybusiness|mandant_[0-9]+", RegexOptions.IgnoreCase);
+                    var regex = new Regex("^(eazybusiness|mandant_[0-9]+)$", RegexOptions.IgnoreCase);
                     if (regex.IsMatch(context.Tenant))
                     {
                         tenant = context.Tenant;
