@@ -484,7 +484,8 @@ namespace Torlenex.Projects.ScMassPriceCalculationPlugin.ViewModels
             // Only a model with an empty SupplierId is added, which is the one created in
             // OpenPriceDialog. A model taken from Supplier.PriceCalculations is not added again,
             // so the collection never gets a duplicate entry for it.
-            if (vcViewModel.Model.SupplierId == System.Guid.Empty)
+            if (vcViewModel.Model.SupplierId == System.Guid.Empty &&
+                !Supplier.PriceCalculations.Any(x => ReferenceEquals(x, vcViewModel.Model)))
             {
                 Supplier.PriceCalculations.Add(vcViewModel.Model);
             }
