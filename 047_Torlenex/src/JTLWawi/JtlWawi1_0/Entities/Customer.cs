@@ -277,6 +277,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
             _strasse = null;
             _vorname = null;
             _name = null;
+            _ustId = null;
         }
  
         private Lazy<Address> _address;
@@ -555,7 +556,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
         }
  
         [NotMapped]
-        public ILand Country => Helper.GetDbContext<JtlWawiDbContext>(this).EfCountries.SingleOrDefault(x=> x.ISO == Iso);    
+        public ILand Country => Helper.GetDbContext<JtlWawiDbContext>(this)?.EfCountries.SingleOrDefault(x=> x.ISO == Iso);    
         
         [NotMapped]
         public string CountryIso
