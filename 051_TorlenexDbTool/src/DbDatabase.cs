@@ -48,7 +48,7 @@ namespace Torlenex.DbTool
       {
         try
         {
-          return 1;
+          return (int)_database.CompatibilityLevel;
         }
         catch
         {
@@ -57,6 +57,7 @@ namespace Torlenex.DbTool
       }
       set
       {
+        _database.CompatibilityLevel = (Microsoft.SqlServer.Management.Smo.CompatibilityLevel)value;
       }
     }
 
