@@ -18,7 +18,7 @@ namespace Torlenex.DbTool.DbMigration
 
             if (string.IsNullOrWhiteSpace(versionInfo))
             {
-                versionInfo = migrationVersion.ToString(4);
+                versionInfo = migrationVersion.ToString();
             }
 
             ModuleId = moduleId;
