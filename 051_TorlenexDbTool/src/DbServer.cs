@@ -371,7 +371,7 @@ namespace Torlenex.DbTool
         using (var cCmd = cConn.CreateCommand())
         {
           cCmd.CommandText = !excludeOwnConnections ? "SELECT hostname, program_name, hostprocess, HOST_NAME() AS localhost FROM [master].[dbo].[sysprocesses] WHERE db_name(dbid) = @dbName AND dbid <> 0 AND spid<>@@SPID;" :
-                                                        "SELECT hostname, program_name, hostprocess, HOST_NAME() AS localhost FROM [master].[dbo].[sysprocesses] WHERE db_name(dbid) = @dbname AND dbid <> 0 AND (hostprocess <> @processId OR hostname <> HOST_NAME()) AND spid<>@@SPID;";
+                                                        "SELECT hostname, program_name, hostprocess, HOST_NAME() AS localhost FROM [master].[dbo].[sysprocesses] WHERE db_name(dbid) = @dbName AND dbid <> 0 AND (hostprocess <> @processId OR hostname <> HOST_NAME()) AND spid<>@@SPID;";
 
           var cDBName = new SqlParameter("@dbName", SqlDbType.VarChar, 100) { Value = databaseName };
           cCmd.Parameters.Add(cDBName);
