@@ -59,9 +59,9 @@ namespace Torlenex.DbTool.History
             {
                 if (entry.Entity is System.Data.Entity.Migrations.History.HistoryRow row)
                 {
-                    // The original entry is marked Unchanged so it is not inserted. Only the
+                    // The original entry is detached so it is not inserted. Only the
                     // replacement VmHistoryRow is saved.
-                    entry.State = EntityState.Unchanged;
+                    entry.State = EntityState.Detached;
                     this.History.Add(new VmHistoryRow()
                                          {
                                              ContextKey = row.ContextKey,
