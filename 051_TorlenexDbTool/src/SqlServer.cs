@@ -132,7 +132,24 @@ namespace Torlenex.DbTool
                                                                               instance,
                                                                               version,
                                                                               isClustered,
-                                                                              false));
+                                                                              false), new ServerInstanceComparer());
+        }
+
+        private sealed class ServerInstanceComparer : IEqualityComparer<SqlServer>
+        {
+            public bool Equals(SqlServer x, SqlServer y)
+            {
+                if (ReferenceEquals(x, y)) return true;
+                if (x == null || y == null) return false;
+                return string.Equals(x.Server, y.Server, StringComparison.OrdinalIgnoreCase)
+                       && string.Equals(x.Instance, y.Instance, StringComparison.OrdinalIgnoreCase);
+            }
+
+            public int GetHashCode(SqlServer obj)
+            {
+                return StringComparer.OrdinalIgnoreCase.GetHashCode(obj.Server ?? string.Empty) ^
+                       StringComparer.OrdinalIgnoreCase.GetHashCode(obj.Instance ?? string.Empty);
+            }
         }
     }
 }
