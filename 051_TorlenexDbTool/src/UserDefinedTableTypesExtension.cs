@@ -226,7 +226,7 @@ namespace Torlenex.DbTool
                 }
                 else if (Nullable.GetUnderlyingType(rawType)?.IsEnum == true)
                 {
-                    columnMetaData.ColumnType = Enum.GetUnderlyingType(Nullable.GetUnderlyingType(rawType));
+                    columnMetaData.ColumnType = typeof(Nullable<>).MakeGenericType(Enum.GetUnderlyingType(Nullable.GetUnderlyingType(rawType)));
                 }
                 else if (May.GetUnderlyingType(rawType) != null)
                 {
