@@ -30,13 +30,11 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Maps
 			// "Amazon.tVcsHistory". The value is used as given: an empty or null schema leaves a
 			// leading dot in the table name.
 			ToTable(schema + ".tVcsHistory");
-			// The key spans every required column, including the bit flags and the creation
-			// timestamp. Key values act as identity in Entity Framework, so changing InProgress,
-			// Processed, IsInvoiceCorrected or IsAmazonInvoiced on a loaded entity is a key change
-			// and cannot be saved as an ordinary update; the row has to be removed and added
-			// again. All seven values must be set before adding, and a row that differs from
-			// another only in a flag counts as a separate record.
-			HasKey(x => new { x.MessageId, x.UserId, x.InProgress, x.Processed, x.IsInvoiceCorrected, x.CreatedAtUtc, x.IsAmazonInvoiced});
+			// The key spans the message, the user and the creation timestamp. The bit flags are
+			// not part of it, so changing InProgress, Processed, IsInvoiceCorrected or
+			// IsAmazonInvoiced on a loaded entity is saved as an ordinary update. All three key
+			// values must be set before adding.
+			HasKey(x => new { x.MessageId, x.UserId, x.CreatedAtUtc});
 
 			// Properties
 			Property(x => x.MessageId).HasColumnName("kMessageId").IsRequired().HasColumnType("int");
@@ -115,8 +113,8 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Maps
 			// invoice or credit note is linked.
 			Property(x => x.RechnungId).HasColumnName("kRechnung").IsOptional().HasColumnType("int");
 			Property(x => x.GutschriftId).HasColumnName("kGutschrift").IsOptional().HasColumnType("int");
-			// The nInProgress and nProcessed bit flags are required and belong to the key, so
-			// every row must have an explicit true or false for both.
+			// The nInProgress and nProcessed bit flags are required, so every row must have an
+			// explicit true or false for both.
 			Property(x => x.InProgress).HasColumnName("nInProgress").IsRequired().HasColumnType("bit");
 			Property(x => x.Processed).HasColumnName("nProcessed").IsRequired().HasColumnType("bit");
 			Property(x => x.TaxReportingScheme).HasColumnName("TaxReportingScheme").IsOptional().HasColumnType("nvarchar").HasMaxLength(30);
@@ -142,7 +140,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Maps
 			Property(x => x.ProcessedAtUtc).HasColumnName("dProcessedAtUtc").IsOptional().HasColumnType("datetime");
 			Property(x => x.BuyerTaxRegistrationType).HasColumnName("BuyerTaxRegistrationType").IsOptional().HasColumnType("nvarchar").HasMaxLength(30);
 			Property(x => x.BuyerEInvoiceAccountId).HasColumnName("BuyerEInvoiceAccountId").IsOptional().HasColumnType("nvarchar").HasMaxLength(30);
-			// IsAmazonInvoiced is required and part of the key, like the other flags.
+			// IsAmazonInvoiced is required, like the other flags.
 			Property(x => x.IsAmazonInvoiced).HasColumnName("IsAmazonInvoiced").IsRequired().HasColumnType("bit");
 			Property(x => x.EInvoiceUrl).HasColumnName("EInvoiceUrl").IsOptional().HasColumnType("nvarchar").HasMaxLength(500);
 			Property(x => x.AmazonBestellungPosId).HasColumnName("kAmazonBestellungPos").IsOptional().HasColumnType("int");
