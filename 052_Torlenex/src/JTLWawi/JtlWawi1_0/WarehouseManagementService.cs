@@ -172,6 +172,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
 
             var checkOut = bookAmountOut > 0;
             var checkIn = bookAmountIn > 0;
+            var booked = false;
 
             try
             {
@@ -185,12 +186,14 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
                             ? Db.pr_lgr_BestandEinbuchen(bookAmountIn, gebinde.GebindeID, product.kArtikel, place.kLagerplatz, warehouseIncomming.WarehouseId, warehouseIncomming.GetReferenceName(), bookingTypeIn.BuchungsArtId)
                             : Task.FromResult(0))
                 );
+                booked = true;
             }
             finally
             {
-                // The cached stock level is adjusted in the finally block, so it also changes when
-                // a procedure call throws, and the entry is then still marked as failed by the
+                // The cached stock level is adjusted in the finally block only when the procedure
+                // calls completed; if one throws, the entry is then still marked as failed by the
                 // caller.
+                if (booked)
                 lock (Db)
                 {
                     place.fBestand -= bookAmountOut;
@@ -231,6 +234,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
             // remainder.
             var bookableAmount = bookablePlaces.TryGetValue(place.kLagerplatz, out var bookablePlace) ? Math.Min(bookableItems, bookablePlace) : bookableItems;
             amount -= bookableAmount;
+            var booked = false;
 
             try
             {
@@ -244,6 +248,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
                     var depositBevBox = await Task.Run(() => place?.kLagerplatz != null
                         ? Db.pr_lgr_BestandEinbuchen(bookableAmount * -1, gebinde.GebindeID, product.kArtikel, place.kLagerplatz, warehouseIncomming.WarehouseId, warehouseIncomming.GetReferenceName(), bookingTypeOut.BuchungsArtId)
                         : Task.FromResult(0));
+                    booked = place?.kLagerplatz != null;
                     var withdrawTransport = await Task.Run(() => amount != 0 && transport != null ? Db.JtlConnectorLagerAusbuchen(amount * -1, gebinde.GebindeID, product.kArtikel, warehouseIncomming.WarehouseId, transport.Value, bookingTypeOut.BuchungsArtId, builder) : Task.FromResult(0));
                 }
                 else
@@ -252,14 +257,16 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
                     // found; a missing place is allowed here because this lookup uses
                     // SingleOrDefault.
                     var results = await Task.WhenAll(Task.Run(() => place?.kLagerplatz != null && bookableAmount > 0 ? Db.pr_lgr_BestandEinbuchen(bookableAmount * -1, gebinde.GebindeID, product.kArtikel, place.kLagerplatz, warehouseIncomming.WarehouseId, warehouseIncomming.GetReferenceName(), bookingTypeOut.BuchungsArtId) : Task.FromResult(0)));
+                    booked = place?.kLagerplatz != null && bookableAmount > 0;
                 }
             }
             finally
             {
+                if (booked)
                 lock (Db)
                 {
-                    // The local stock level always drops by the bookable amount, even when the
-                    // procedure call above failed or was skipped.
+                    // The local stock level drops by the bookable amount only when the
+                    // procedure call above ran and completed.
                     place.fBestand += bookableAmount * -1;
                     Db.SaveChanges();
                 }
