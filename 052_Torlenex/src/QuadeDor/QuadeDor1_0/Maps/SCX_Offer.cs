@@ -145,14 +145,14 @@ namespace Torlenex.QuadeDor.QuadeDor1_0.Maps
         public SCX_OfferProductAttributeViewConfiguration(string schema)
         {
             this.ToTable(schema + ".vOfferProductAttribute");
-            // Attribute is optional and so stays out of the key; rows that share shop, article,
-            // shop-scx, value and flag but differ in Attribute resolve to a single tracked entity.
-            this.HasKey(x => new { x.ShopId, x.ArtikelId, x.ShopScxId, x.Value, x.IsDotLiquidValue });
+            // Attribute is part of the key, so rows that share shop, article, shop-scx, value and
+            // flag but differ in Attribute resolve to separate tracked entities.
+            this.HasKey(x => new { x.ShopId, x.ArtikelId, x.ShopScxId, x.Attribute, x.Value, x.IsDotLiquidValue });
 
             this.Property(x => x.ShopId).HasColumnName(@"kShop").IsRequired().HasColumnType("int");
             this.Property(x => x.ArtikelId).HasColumnName(@"kArtikel").IsRequired().HasColumnType("int");
             this.Property(x => x.ShopScxId).HasColumnName(@"kShopScx").IsRequired().HasColumnType("int");
-            this.Property(x => x.Attribute).HasColumnName(@"cAttribute").IsOptional().HasColumnType("nvarchar").HasMaxLength(128);
+            this.Property(x => x.Attribute).HasColumnName(@"cAttribute").IsRequired().HasColumnType("nvarchar").HasMaxLength(128);
             // Part of the key, so the value must never be null for any view row.
             this.Property(x => x.Value).HasColumnName(@"cValue").IsRequired().HasColumnType("nvarchar");
             this.Property(x => x.IsDotLiquidValue).HasColumnName(@"nIsDotLiquidValue").IsRequired().HasColumnType("bit");
