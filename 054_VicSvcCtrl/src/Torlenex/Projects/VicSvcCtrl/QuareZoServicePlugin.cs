@@ -143,7 +143,7 @@ namespace Torlenex.Projects.VicSvcCtrl
             using (this._synchronizationContext.AcquireScope())
             {
                 if (!this._loginManager.IsLogtin || !this._loginManager.TenantSelected ||
-                    this._selfControlledWindowsServiceController.IsRunning != true)
+                    this._selfControlledWindowsServiceController?.IsRunning != true)
                 {
                     return;
                 }
