@@ -76,8 +76,8 @@ namespace Torlenex.Projects.TriggerSystem.Jobs
 
             if (type == typeof(short))
             {
-                // A short is returned boxed as int, so unboxing the result as short fails.
-                return _jobDataMap.GetIntValue(key);
+                // The stored value is read as int and narrowed, so the result unboxes as short.
+                return (short)_jobDataMap.GetIntValue(key);
             }
 
             if (type == typeof(int))
