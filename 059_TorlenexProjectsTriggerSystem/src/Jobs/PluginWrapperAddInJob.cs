@@ -161,6 +161,18 @@ namespace Torlenex.Projects.TriggerSystem.Jobs
 					{
 						logger.ErrorFormat("Zuviele passende AddIns zum Key '{0}' der Gruppe '{1}' gefunden", context.JobDetail.Key.Name, context.JobDetail.Key.Group);
 
+						foreach(var source in selectedAddIns)
+						{
+							try
+							{
+								source.Item1.Destroy(source.Item2, tag);
+							}
+							catch(Exception destroy_ex)
+							{
+								logger.ErrorFormat(CultureInfo.CurrentCulture, "Fehler bei beenden des AddIns. Message {0}", destroy_ex, destroy_ex.Flatten());
+							}
+						}
+
 						throw new JobExecutionException();
 					}
 
