@@ -137,6 +137,17 @@ namespace Torlenex.Projects.TriggerSystem.Jobs
                         {
                             Logger.ErrorFormat("Zuviele passende AddIns zum Key '{0}' der Gruppe '{1}' gefunden",
                                 context.JobDetail.Key.Name, context.JobDetail.Key.Group);
+                            foreach (var tuple in itemsToTest)
+                            {
+                                try
+                                {
+                                    tuple.Item1.Destroy(tuple.Item2, tag);
+                                }
+                                catch (Exception e)
+                                {
+                                    Logger.ErrorFormat(CultureInfo.CurrentCulture, "Fehler bei beenden des AddIns. Message {0}", e, e.Flatten());
+                                }
+                            }
                             throw new JobExecutionException();
                         }
 
