@@ -23,7 +23,7 @@ namespace Torlenex.Projects.TriggerSystem.Jobs
 
         public async Task Execute(IJobExecutionContext context)
         {
-            Tuple<AddInItem, WorkflowJobHostView> item;
+            Tuple<AddInItem, WorkflowJobHostView> item = null;
             // The shared logger instance serves as the lock, so add-in discovery and host creation
             // run one job at a time.
             lock (logger)
@@ -34,9 +34,30 @@ namespace Torlenex.Projects.TriggerSystem.Jobs
                            select new Tuple<AddInItem, WorkflowJobHostView>(x, jobHost);
                 // SingleOrDefault throws if two enabled add-ins claim the same name and group;
                 // with no enabled match the job returns and does nothing.
-                item = (from t in data
-                        where t.Item2.JobName == context.JobDetail.Key.Name && t.Item2.JobGroup == context.JobDetail.Key.Group
-                        select t).SingleOrDefault(t => t.Item2.Enabled);
+                var created = data.ToArray();
+                try
+                {
+                    item = (from t in created
+                            where t.Item2.JobName == context.JobDetail.Key.Name && t.Item2.JobGroup == context.JobDetail.Key.Group
+                            select t).SingleOrDefault(t => t.Item2.Enabled);
+                }
+                finally
+                {
+                    foreach (var t in created)
+                    {
+                        if (!ReferenceEquals(t, item))
+                        {
+                            try
+                            {
+                                t.Item1.Destroy(t.Item2);
+                            }
+                            catch (Exception ex)
+                            {
+                                logger.Warn("Das AddIn konnte nicht beendet werden", ex);
+                            }
+                        }
+                    }
+                }
             }
 
             if (item == null)
