@@ -434,10 +434,8 @@ namespace Torlenex.Projects.TriggerSystem.ServiceImpl
 
             config.Save(memoryStream, SerializationMode.Binary, new SerializationConfiguration());
 
-            // GetBuffer returns the whole internal buffer, which can be longer than the written
-            // data and padded with zero bytes. The binary loaders in GetConfig have to tolerate
-            // that trailing padding.
-            return memoryStream.GetBuffer();
+            // ToArray returns only the written data, without any unused buffer capacity.
+            return memoryStream.ToArray();
         }
 
         /// <inheritdoc />
