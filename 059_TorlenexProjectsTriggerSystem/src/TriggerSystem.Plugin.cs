@@ -232,10 +232,9 @@ namespace Torlenex.Projects.TriggerSystem
                             if (!addinView.Setup())
                             {
                                 Logger.Debug($"StaticService '{serviceName}' konnte nicht Initialisiert werden neu eingerichtet");
-                                // break, not continue: a failed Setup ends this tick for all
-                                // remaining static services, and they are tried again on the next
-                                // tick.
-                                break;
+                                // continue: a failed Setup skips only this service, which is
+                                // tried again on the next tick.
+                                continue;
                             }
                             _setupedViews.Add(identity);
                         }
