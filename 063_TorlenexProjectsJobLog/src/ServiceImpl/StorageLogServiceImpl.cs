@@ -199,11 +199,17 @@ namespace Torlenex.Projects.JobLog.ServiceImpl {
     public void StoreJob(JobEntry job) {
       if (job == null) throw new ArgumentNullException("job");
 
-      using (var context = this._jobLogContextFactory.Create()) {
-        job.LastUpdate = DateTime.UtcNow;
-        job.EndDate = DateTime.UtcNow;
-        context.Entry(job).State = EntityState.Modified;
-        context.SaveChanges();
+      this._dbStoreSynchronizationContext.Acquire();
+
+      try {
+        using (var context = this._jobLogContextFactory.Create()) {
+          job.LastUpdate = DateTime.UtcNow;
+          job.EndDate = DateTime.UtcNow;
+          context.Entry(job).State = EntityState.Modified;
+          context.SaveChanges();
+        }
+      } finally {
+        this._dbStoreSynchronizationContext.Release();
       }
     }
 
