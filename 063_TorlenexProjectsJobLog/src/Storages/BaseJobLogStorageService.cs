@@ -73,7 +73,12 @@ namespace Torlenex.Projects.JobLog.Storages
 					toAdd.Add(typeFactory.CreateInstanceWithParametersAndAutoCompletion<JobLogEntryView>());
 				// Changes to the bound collection go through the dispatcher so the view is touched
 				// only on the UI thread.
-				dispatcherService.InvokeIfRequired(() => _messages.AddItems(toAdd));
+				var offset = 0;
+				dispatcherService.InvokeIfRequired(() =>
+				{
+					offset = _messages.Count;
+					_messages.AddItems(toAdd);
+				});
 				dispatcherService.InvokeIfRequired(() => collectionView = CollectionViewSource.GetDefaultView(_messages));
 				var logEntry = result.Result.ToArray();
 				// The task is not awaited, so the method returns before the placeholders are
@@ -82,7 +87,9 @@ namespace Torlenex.Projects.JobLog.Storages
 				{
 					for (var i = 0; i < logEntry.Length; i++)
 					{
-						_messages[i] = new JobLogEntryView
+						dispatcherService.InvokeIfRequired(() =>
+						{
+						_messages[offset + i] = new JobLogEntryView
 						{
 							Id = logEntry[i].Id,
 							ElapsedTicks = logEntry[i].ElapsedTicks,
@@ -97,31 +104,32 @@ namespace Torlenex.Projects.JobLog.Storages
 						switch (logEntry[i])
 						{
 							case JobLogEntryCategoryData categoryData:
-								_messages[i].LogType = LogType.CategoryData;
-								_messages[i].CategoryState = categoryData.State;
+								_messages[offset + i].LogType = LogType.CategoryData;
+								_messages[offset + i].CategoryState = categoryData.State;
 								break;
 
 							case JobLogEntryProductData productData:
-								_messages[i].LogType = LogType.ProductData;
-								_messages[i].ProductState = productData.State;
+								_messages[offset + i].LogType = LogType.ProductData;
+								_messages[offset + i].ProductState = productData.State;
 								break;
 
 							case JobLogEntryProductFilter productFilter:
-								_messages[i].LogType = LogType.ProductFilter;
+								_messages[offset + i].LogType = LogType.ProductFilter;
 								break;
 
 							case JobLogEntryAnonymousObject anonymousData:
-								_messages[i].LogType = LogType.Anonymousdata;
+								_messages[offset + i].LogType = LogType.Anonymousdata;
 								break;
 
 							case JobLogEntryError error:
-								_messages[i].LogType = LogType.Error;
+								_messages[offset + i].LogType = LogType.Error;
 								break;
 
 							default:
-								_messages[i].LogType = LogType.Message;
+								_messages[offset + i].LogType = LogType.Message;
 								break;
 						}
+						});
 					}
 				});
 			}
