@@ -353,9 +353,9 @@ namespace Torlenex.Projects.JobLog.ViewModels
         protected override void ValidateFields(List<IFieldValidationResult> validationResults)
         {
 
-            // This checks the saved setting, not the current UseCustomDatabase value, so the rule
-            // follows what was last stored rather than the checkbox just changed.
-            if (Settings.Default.UseCustomDatabase && string.IsNullOrWhiteSpace(DatabaseName))
+            // This checks the current UseCustomDatabase value, so the rule follows the checkbox
+            // as it is now rather than what was last stored.
+            if (UseCustomDatabase && string.IsNullOrWhiteSpace(DatabaseName))
                 validationResults.Add(FieldValidationResult.CreateError(DatabaseNameProperty, "Bitte Datenbank Name angeben"));
 
 
