@@ -35,6 +35,7 @@ internal class VeloConnectSupplierProductFetchSession: SupplierProductFetchBaseS
     private readonly string? _supplierName;
     private readonly int _supplierNumber;
     private IVeloConnectSession _session;
+    private bool _searchFailed;
 
     public VeloConnectSupplierProductFetchSession(SourceBaseService service, ICalculationService calculationService, IAvailabilityRepository availabilityRepository,[NotNull] IObfuscateService obfuscateService) : base(service, calculationService, availabilityRepository)
     {
@@ -81,6 +82,7 @@ internal class VeloConnectSupplierProductFetchSession: SupplierProductFetchBaseS
         foreach (var product in products)
         {
             var founded = false;
+            _searchFailed = false;
 
             // Lookups run in this order: supplier number, EAN, name, UPC, ASIN. Once one yields a
             // result, founded is true and every later lookup returns nothing at once.
@@ -115,7 +117,7 @@ internal class VeloConnectSupplierProductFetchSession: SupplierProductFetchBaseS
             
             // Only products already assigned to this supplier are returned with zero stock when no
             // lookup matched, so unmatched stock from other suppliers is left untouched.
-            if (!founded && Service.JtlSupplier.LieferantId == product.ProductIdentifier.SupplierId.ElseDefault())
+            if (!founded && !_searchFailed && Service.JtlSupplier != null && Service.JtlSupplier.LieferantId == product.ProductIdentifier.SupplierId.ElseDefault())
             {
                 product.SupplierStock = 0m;
                 yield return product;
@@ -160,6 +162,7 @@ internal class VeloConnectSupplierProductFetchSession: SupplierProductFetchBaseS
         }
         catch (Exception ex)
         {
+            _searchFailed = true;
             Service.LogSession.Log(LogLevel.Error, "Fehler bei der Produktsuche", ex);
             logger.ErrorFormat("Fehler bei der Produktsuche. Message : {0}", ex, ex.Flatten());
         }
@@ -169,7 +172,7 @@ internal class VeloConnectSupplierProductFetchSession: SupplierProductFetchBaseS
         {
             // A single hit updates the existing product in place when it belongs to this supplier;
             // otherwise a new supplier article is created from the hit.
-            if (product.ProductIdentifier.SupplierId == (May<int>)Service.JtlSupplier.LieferantId)
+            if (Service.JtlSupplier != null && product.ProductIdentifier.SupplierId == (May<int>)Service.JtlSupplier.LieferantId)
             {
                 VeloConnectHelpers.ChangeSupplierArticle(_service, items.First(), recommendedRetailPriceNet, product, _calculationService, _supplierNumber, _supplierName, _availabilityRepository);
                 yield return (_service.ChangeSupplierProduct(product));
