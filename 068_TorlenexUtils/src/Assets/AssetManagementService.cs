@@ -22,6 +22,7 @@ namespace Torlenex.Utils.Assets
 
         private readonly IProviderResolverService _providerResolverService;
         private readonly IDictionary<Type, Tuple<string, bool>> _registeredTypes = new Dictionary<Type, Tuple<string, bool>>();
+        private readonly IDictionary<IAssetProvider, Tuple<string, bool>> _providerSettings = new Dictionary<IAssetProvider, Tuple<string, bool>>();
         #endregion Fields
 
         #region Constructors
@@ -55,9 +56,9 @@ namespace Torlenex.Utils.Assets
             // The provider is initialized with the cache reset before it is registered. If the
             // folder is missing, this throws and nothing is recorded or registered.
             await versionScriptAssetProvider.InitializeAsync(assetStoragePath, includeSubDirectories, true, cancellationToken);
-            // Only the first path and flag stored for a declaring type are kept. A later
-            // registration with a different path is still initialized and registered, but
-            // ReloadAsync uses the first stored path.
+            // Only the first path and flag stored for a declaring type are kept there. Each
+            // provider also keeps its own path and flag, which ReloadAsync uses.
+            _providerSettings[versionScriptAssetProvider] = new Tuple<string, bool>(assetStoragePath, includeSubDirectories);
             if (!_registeredTypes.ContainsKey(declaringType))
             {
                 _registeredTypes.Add(declaringType, new Tuple<string, bool>(assetStoragePath, includeSubDirectories));
@@ -97,7 +98,12 @@ namespace Torlenex.Utils.Assets
             {
                 // Each delegate re-initializes one provider with the stored path and sub-folder
                 // flag. The reset flag and token are supplied only when the delegate runs.
-                yield return (x, y) => provider.InitializeAsync(item.Value.Item1, item.Value.Item2, x, y);
+                Tuple<string, bool> settings;
+                if (!_providerSettings.TryGetValue(provider, out settings))
+                {
+                    settings = item.Value;
+                }
+                yield return (x, y) => provider.InitializeAsync(settings.Item1, settings.Item2, x, y);
             }
         }
         #endregion IAssetProviderService Members
