@@ -84,8 +84,8 @@ namespace Torlenex.Utils.Caching
         #endregion
 
         /// <summary>
-        /// Looking up and adding are separate steps, so two threads can both miss the key; the
-        /// dictionary's Add throws for the second one.
+        /// Looking up and adding are separate steps, so two threads can both miss the key; only
+        /// the first storage added is kept and both get that one.
         /// </summary>
         private ICacheStorage<object, object> GetStorage<TKey, TValue>()
         {
@@ -95,7 +95,7 @@ namespace Torlenex.Utils.Caching
                 ICacheStorage<object, object> newCache = new CacheStorage<object, object>(default_policy);
                 newCache.DisposeValuesOnRemoval = _disposeValuesOnRemoval;
                 newCache.ExpirationTimerInterval = _expirationTimerInterval;
-                _cacheStorages.Add(key, newCache);
+                ((ConcurrentDictionary<Tuple<Type, Type>, ICacheStorage<object, object>>)_cacheStorages).TryAdd(key, newCache);
             }
             return _cacheStorages[key];
         }
