@@ -39,7 +39,7 @@ namespace Torlenex.Utils
 				hashMethod = DefaultHashAlgorithm;
 			}
 			HashAlgorithm hashAlgorithm;
-			switch (hashMethod.ToUpper())
+			switch (hashMethod.ToUpperInvariant())
 			{
 				case Sha512:
 					hashAlgorithm = SHA512.Create();
@@ -56,9 +56,11 @@ namespace Torlenex.Utils
 				case Ripemd160:
 					hashAlgorithm = RIPEMD160.Create();
 					break;
-				default:
+				case Md5:
 					hashAlgorithm = System.Security.Cryptography.MD5.Create();
 					break;
+				default:
+					throw new ArgumentException("Unsupported hash algorithm: " + hashMethod, "hashMethod");
 			}
 
 			Byte[] hash = hashAlgorithm.ComputeHash(saltedPasswordBytes);
