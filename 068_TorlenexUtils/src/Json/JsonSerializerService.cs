@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Text;
 using Newtonsoft.Json;
 using Torlenex.Utils.Service;
 using Catel.IoC;
@@ -55,7 +56,7 @@ namespace Torlenex.Utils.Json
         public override void Serialize(object obj, Stream target)
         {
             var serializer = JsonSerializer.Create(_settings);
-            using (var sw = new StreamWriter(target))
+            using (var sw = new StreamWriter(target, new UTF8Encoding(false, true), 1024, true))
             {
                 if (obj == null)
                 {
