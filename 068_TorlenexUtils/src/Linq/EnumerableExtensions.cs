@@ -495,7 +495,7 @@ namespace Torlenex.Utils.Linq
             Task<IEnumerable<T>> task;
             if (debugMode) // loop normal for debug mode (to get the exception in the right place (in stead of in a dotnet app loop.
             {
-                task = Task.Run(() => ParallelHelper.RunSynchrone(items, action, exceptions));
+                task = Task.Run<IEnumerable<T>>(() => ParallelHelper.RunSynchrone(items, action, exceptions).ToList());
             }
             else
             {
@@ -503,14 +503,17 @@ namespace Torlenex.Utils.Linq
 
                 // http://stackoverflow.com/questions/5238205/running-multiple-tasks-in-parallel-and-waiting-for-all-to-return/29276792#29276792
 
-                var partitions = new Queue<Task<IEnumerable<T>>>(orderablePartitioner.Select(partition => Task.Run(() => ParallelHelper.RunParallel(partition, action, exceptions))));
-                task = Task.Run(() => ParallelHelper.Combine(partitions));
+                var partitions = new Queue<Task<IEnumerable<T>>>(orderablePartitioner.Select(partition => Task.Run<IEnumerable<T>>(() => ParallelHelper.RunParallel(partition, action, exceptions).ToList())).ToList());
+                task = Task.Run<IEnumerable<T>>(() => ParallelHelper.Combine(partitions).ToList());
             }
-            if (exceptions.Any())
+            return task.ContinueWith(t =>
             {
-                throw new AggregateException(exceptions);
-            }
-            return task;
+                if (exceptions.Any())
+                {
+                    throw new AggregateException(exceptions);
+                }
+                return t.Result;
+            }, TaskScheduler.Default);
         }
 
         #endregion
