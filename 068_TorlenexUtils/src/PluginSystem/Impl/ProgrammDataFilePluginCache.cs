@@ -139,8 +139,8 @@ namespace Torlenex.Utils.PluginSystem.Impl
 		}
 
 		/// <summary>
-		/// Both modes require the cache file to exist already, because Open and Truncate never
-		/// create it. Truncate empties the file before the new content is written. The last
+		/// Both modes create the cache file when it does not exist yet. Create empties an
+		/// existing file before the new content is written. The last
 		/// argument opens the stream for asynchronous I/O.
 		/// </summary>
 		private Stream CreateStream(bool truncate = false)
@@ -148,8 +148,8 @@ namespace Torlenex.Utils.PluginSystem.Impl
 			return new FileStream( new FileInfo( Path.Combine( _pathService.ProgramDataPath
 				                              , CacheFile ) ).FullName
 			                     , truncate
-									 ? FileMode.Truncate
-									 : FileMode.Open
+									 ? FileMode.Create
+									 : FileMode.OpenOrCreate
 			                     , truncate
 				                         ? FileAccess.Write
 				                         : FileAccess.Read
