@@ -36,8 +36,9 @@ namespace Torlenex.Utils.PrecisionMath
                 expression = precisionService.GetExpression();
 
             return source
+                .Select(selector)
                 .Select(expression)
-                .Average(selector);
+                .Average();
         }
 
         public static decimal PrecSum(this IQueryable<decimal> source)
@@ -64,8 +65,9 @@ namespace Torlenex.Utils.PrecisionMath
                 expression = precisionService.GetExpression();
 
             return source
+                .Select(selector)
                 .Select(expression)
-                .Sum(selector);
+                .Sum();
         }
     }
 }
