@@ -12,12 +12,12 @@ namespace Torlenex.Utils.Service
     {
         protected BaseProgressTrackerService()
         {
-            // Both timers are created stopped, since a due time of -1 ms means never. The report
-            // timer runs only once NotifyTimeSpan is set.
+            // The report timer is created stopped, since a due time of -1 ms means never. It
+            // runs only once NotifyTimeSpan is set. The average timer starts at once.
             this._reportProgressTimer = new System.Threading.Timer(ReportProgress, null, TimeSpan.FromMilliseconds(-1),
                 TimeSpan.FromSeconds(1));
 
-            this._calculateAverageTimer = new System.Threading.Timer(CalculateAveragePerTickValue, null, TimeSpan.FromMilliseconds(-1),
+            this._calculateAverageTimer = new System.Threading.Timer(CalculateAveragePerTickValue, null, TimeSpan.Zero,
                 this._averageCalculationPeriod);
         }
 
@@ -65,7 +65,8 @@ namespace Torlenex.Utils.Service
         {
             IProgressTracking tracking = CreateTracker(actionName, progressHandler);
             // Trackings are kept here so the timer callbacks can reach them.
-            _trackings.Add(tracking);
+            lock (_trackings)
+                _trackings.Add(tracking);
             return tracking;
         }
 
@@ -97,7 +98,10 @@ namespace Torlenex.Utils.Service
         {
             // Only BaseProgressTracking instances are averaged. Other IProgressTracking types are
             // listed in Entries but skipped.
-            foreach (BaseProgressTracking t in _trackings.OfType<BaseProgressTracking>())
+            List<BaseProgressTracking> trackings;
+            lock (_trackings)
+                trackings = _trackings.OfType<BaseProgressTracking>().ToList();
+            foreach (BaseProgressTracking t in trackings)
                 t.CalculateAverage();
         }
 
@@ -110,7 +114,10 @@ namespace Torlenex.Utils.Service
             this._reportProgressSynchronizationContext.Acquire();
             try
             {
-                foreach (BaseProgressTracking t in _trackings.OfType<BaseProgressTracking>())
+                List<BaseProgressTracking> trackings;
+                lock (_trackings)
+                    trackings = _trackings.OfType<BaseProgressTracking>().ToList();
+                foreach (BaseProgressTracking t in trackings)
                     t.ReportProgress();
             }
             finally
