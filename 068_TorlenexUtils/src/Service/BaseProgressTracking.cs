@@ -203,7 +203,9 @@ namespace Torlenex.Utils.Service
 
                 // Mean time per finished action. For example, 10 s overall after 4 actions gives
                 // 2.5 s.
+                _overallTime = _stopwatch.Elapsed;
                 var averageTime = new TimeSpan(Convert.ToInt64(new long[] {_overallTime.Ticks / FinishedActions}.Average()));
+                AverageTime = averageTime;
 
                 TimeSpan remainingTime = TimeSpan.Zero;
                 // No throughput measured yet. The event reports zero remaining time, and
@@ -336,10 +338,10 @@ namespace Torlenex.Utils.Service
                 var count = FinishedActions - _lastCount;
                 _lastCount = FinishedActions;
 
-                // Uses the Seconds component of both spans. A 15 s interval over a 1 s period
+                // Uses the total seconds of both spans. A 15 s interval over a 1 s period
                 // keeps at most 15 samples, including the new one.
-                while (_itemsPerTickQueue.Count >= BaseTracker.AverageActionsPerSecondIntervall.Seconds /
-                       _averageCalculationPeriod.Seconds)
+                while (_itemsPerTickQueue.Count >= BaseTracker.AverageActionsPerSecondIntervall.TotalSeconds /
+                       _averageCalculationPeriod.TotalSeconds)
                 {
                     _itemsPerTickQueue.Dequeue();
                 }
