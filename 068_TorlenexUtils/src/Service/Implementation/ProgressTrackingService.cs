@@ -222,10 +222,10 @@ namespace Torlenex.Utils.Service.Implementation
                 _lastCount = FinishedActions;
 
                 // Keeps at most interval/period entries; with a 5 s interval and a 1 s period the
-                // queue holds the last 5 ticks. Only the Seconds component is used, so periods
-                // below one second would divide by zero.
-                while (_itemsPerTickQueue.Count >=
-                       AverageActionsPerSecondIntervall.Seconds / _averageCalculationPeriod.Seconds)
+                // queue holds the last 5 ticks. The whole durations are used, so intervals of a
+                // minute or more are counted in full.
+                while (_itemsPerTickQueue.Count > 0 && _itemsPerTickQueue.Count >=
+                       AverageActionsPerSecondIntervall.TotalSeconds / _averageCalculationPeriod.TotalSeconds)
                 {
                     _itemsPerTickQueue.Dequeue();
                 }
