@@ -143,6 +143,7 @@ namespace Torlenex.Utils.Service.Implementation
                 // created.
                 if (totalActions == 0)
                 {
+                    IsStarted = false;
                     taskCompletionSource.SetResult(null);
                     return taskCompletionSource.Task;
                 }
@@ -269,6 +270,8 @@ namespace Torlenex.Utils.Service.Implementation
                     if (_mainProcessingQueue.IsEmpty
                         && _bufferProcessingQueue.IsEmpty
                         && _runningThreadsExecution.Any(x => x.Value.AtWork) == false
+                        && _mainProcessingQueue.IsEmpty
+                        && _bufferProcessingQueue.IsEmpty
                         && ContinuousProcessing == false)
                     {
                         Logger.DebugFormat(CultureInfo.CurrentCulture,
@@ -512,6 +515,8 @@ namespace Torlenex.Utils.Service.Implementation
 
                 try
                 {
+                    _runningThreadsExecution[Thread.CurrentThread].AtWork = true;
+
                     // An empty buffer while the main queue still holds items means the refill
                     // timer has not run yet, so the worker waits 200 ms instead of spinning.
                     if (_bufferProcessingQueue.TryDequeue(out var action) == false)
@@ -525,8 +530,6 @@ namespace Torlenex.Utils.Service.Implementation
 
                         continue;
                     }
-
-                    _runningThreadsExecution[Thread.CurrentThread].AtWork = true;
 
                     // A failed item is either put back on the main queue for a retry or recorded
                     // as an error; in both cases its children are not scheduled.
