@@ -32,12 +32,13 @@ namespace Torlenex.Utils.Service.Messages
             // Images are downloaded into these temp files, which are deleted in finally whatever
             // the outcome.
             IList<string> tempFiles = new List<string>();
+            MailMessage mMessage = null;
 
             try
             {
                 // An invalid From or To address throws here; that path is logged and rethrown
                 // rather than returning false.
-                var mMessage = new MailMessage { From = new MailAddress(From), Subject = Subject, Body = PlainTextMessage };
+                mMessage = new MailMessage { From = new MailAddress(From), Subject = Subject, Body = PlainTextMessage };
                 foreach (var to in To)
                 {
                     mMessage.To.Add(new MailAddress(to));
@@ -71,7 +72,7 @@ namespace Torlenex.Utils.Service.Messages
                                 // content id is the temp file name without ".tmp".
                                 var li = new LinkedResource(combinedPath, MediaTypeNames.Image.Jpeg)
                                 {
-                                    ContentId = tempFile.Replace(".tmp", string.Empty),
+                                    ContentId = Path.GetFileNameWithoutExtension(tempFile),
                                     TransferEncoding = TransferEncoding.Base64
                                 };
 
@@ -79,7 +80,7 @@ namespace Torlenex.Utils.Service.Messages
 
                                 // Replaces every occurrence of the source URL, so repeated images
                                 // all point to the same embedded resource.
-                                s = s.Replace(erg, $"cid:{tempFile.Replace(".tmp", string.Empty)}");
+                                s = s.Replace(erg, $"cid:{Path.GetFileNameWithoutExtension(tempFile)}");
                             }
                             catch (Exception)
                             {
@@ -127,6 +128,7 @@ namespace Torlenex.Utils.Service.Messages
             }
             finally
             {
+                mMessage?.Dispose();
                 foreach (var file in tempFiles)
                 {
                     try
