@@ -118,7 +118,7 @@ namespace Torlenex.Utils.Service
                 var missingTypeHandler = MissingType;
                 if (missingTypeHandler is not null)
                 {
-                    var args = new MissingTypeEventArgs(serviceType);
+                    var args = new MissingTypeEventArgs(serviceType, tag);
                     // The handler may set either ImplementingInstance or ImplementingType. If it
                     // sets both, the instance wins.
                     missingTypeHandler(this, args);
@@ -128,8 +128,8 @@ namespace Torlenex.Utils.Service
                         logger.DebugFormat("Late registering type '{0}' to instance of type '{1}' via MissingTypeEventArgs.ImplementingInstance", serviceType.FullName,
                             args.ImplementingInstance.GetType().FullName);
 
-                        // Late registration is stored under args.Tag, not the tag that was asked
-                        // for.
+                        // Late registration is stored under args.Tag, which starts as the tag
+                        // that was asked for.
                         RegisterProviderInstance(serviceType, args.ImplementingInstance, args.Tag, this);
                         return true;
                     }
@@ -381,7 +381,11 @@ namespace Torlenex.Utils.Service
 
                 var searchKey = new ServiceInfo(serviceType, tag);
 
-                var registeredTypeInfo = _registeredTypes[searchKey];
+                if (!_registeredTypes.TryGetValue(searchKey, out var registeredTypeInfo))
+                {
+                    yield break;
+                }
+
                 foreach (var instanceRegistrationInfo in registeredTypeInfo.InstanceRegistrationInfos)
                 {
                     var isSingletonCreated = (instanceRegistrationInfo.RegistrationType == RegistrationType.Singleton) && instanceRegistrationInfo.IsValueCreated;
@@ -545,7 +549,7 @@ namespace Torlenex.Utils.Service
                     return false;
                 }
 
-                return searchKey.Hash == Hash;
+                return searchKey.Type == Type && Equals(searchKey.Tag, Tag);
             }
             #endregion
         }
