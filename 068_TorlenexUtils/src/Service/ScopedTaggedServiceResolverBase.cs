@@ -54,14 +54,14 @@ public abstract class ScopedTaggedServiceResolverBase : TaggedServiceResolverBas
     {
         var combined = new CombinedTag<TTagType>(tag, useCombinedTag ? parentTag : null);
         var searchKey = new Tuple<Type, object>(typeof(TScopedTaggedService), combined);
-        // The scope is removed before any service lookup, so later TryResolve calls for this key
-        // return default.
+        // The service is looked up while the scope is still open; after removal, later TryResolve
+        // calls for this key return default.
+        var foundService = this.TryResolve<TScopedTaggedService, TTagType>(tag, parentTag, useCombinedTag);
+
         if (_scopes.Contains(searchKey))
         {
             _scopes.Remove(searchKey);
         }
-
-        var foundService = this.TryResolve<TScopedTaggedService, TTagType>(tag);
 
         if (foundService != null)
         {
@@ -77,7 +77,7 @@ public abstract class ScopedTaggedServiceResolverBase : TaggedServiceResolverBas
     public override TService TryResolve<TService, TTagType>(TTagType tag, object parentTag = null, bool useCombinedTag = false)
     {
         // Returns default unless the parent registration exists and the scope is open.
-        if (CanResolveTagged<TService, TTagType>(tag, parentTag))
+        if (CanResolveTagged<TService, TTagType>(tag, parentTag, useCombinedTag))
         {
             return base.TryResolve<TService, TTagType>(tag, parentTag, useCombinedTag);
         }
@@ -88,7 +88,7 @@ public abstract class ScopedTaggedServiceResolverBase : TaggedServiceResolverBas
     public override TService TryResolve<TService>(object tag, object parentTag = null, bool useCombinedTag = false)
     {
         // Same rule for untyped tags: both the registration and an open scope are required.
-        if (CanResolveTagged<TService>(tag, parentTag))
+        if (CanResolveTagged<TService>(tag, parentTag, useCombinedTag))
         {
             return base.TryResolve<TService>(tag, parentTag, useCombinedTag);
         }
