@@ -82,6 +82,7 @@ public class WfAppContainer : Panel
                 throw new InvalidOperationException("Ohne Prozess kann es nicht weiter gehen");
             }
 
+            ExecProcess.EnableRaisingEvents = true;
             ExecProcess.Exited += this.ExecProcess_Exited;
             components!.Add(ExecProcess);
             ExecProcess.WaitForInputIdle();
@@ -155,6 +156,7 @@ public class WfAppContainer : Panel
         
         if (ExecProcess != null && !ExecProcess.HasExited)
         {
+            ExecProcess.Refresh();
             return ExecProcess.MainWindowTitle;
         }
 
