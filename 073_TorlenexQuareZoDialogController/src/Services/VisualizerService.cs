@@ -41,7 +41,7 @@ namespace Torlenex.QuareZo.DialogController.Services
             // factory, and the message payload type decides which one handles it.
             mediator.Register<ViewModelBase>(this, x => ShowWindow(x), "showDialogWindow");
             mediator.Register<DialogTupple>(this, x => SwitchWindow(x.OldViewModel, x.NewViewModel), "showNextWindow");
-            mediator.Register<ViewModelBase>(this, x => CloseWindow(x), "closeDialogWindow");
+            mediator.Register<ViewModelBase>(this, x => CloseWindowAsync(x), "closeDialogWindow");
             mediator.Register<WorkspaceViewModel>(this, ChangeWorkspace, "changeWorkspace");
             mediator.Register<Func<WorkspaceViewModel>>(this, ChangeWorkspace, "changeWorkspace");
         }
@@ -386,6 +386,12 @@ namespace Torlenex.QuareZo.DialogController.Services
             // The old key is removed before closing, and the window is re-added under the new view
             // model's type once the content has changed.
             _dialogWindows.Remove(oldViewModel.GetType().ToString());
+            // A dialog of the new type is already open in another window; this one stays as it is.
+            if (this._dialogWindows.ContainsKey(newViewModel.GetType().ToString()))
+            {
+                this._dialogWindows.Add(oldViewModel.GetType().ToString(), window);
+                return false;
+            }
 
             try
             {
@@ -404,14 +410,20 @@ namespace Torlenex.QuareZo.DialogController.Services
                     window.ResizeMode = ResizeMode.NoResize;
                 }
                 await this._dispatcherService.InvokeAsync(() => window.DialogControl = newViewModel).ConfigureAwait(false);
-                // Add throws if a dialog of the new type is already registered. Exceptions from
-                // any step are logged in the catch below rather than rethrown.
+                // Exceptions from any step are logged in the catch below, which registers the
+                // window again under the type it shows.
                 this._dialogWindows.Add(newViewModel.GetType().ToString(), window);
             }
             catch (Exception ex)
             {
                 Logger.ErrorFormat("Fehler beim Wechseln des Dialogs. Message: {0}", ex,
                     ex.Flatten());
+                var key = window.DialogControl?.GetType().ToString() ?? oldViewModel.GetType().ToString();
+                if (!this._dialogWindows.ContainsKey(key))
+                {
+                    this._dialogWindows.Add(key, window);
+                }
+                return false;
             }
 
             return true;
