@@ -146,7 +146,7 @@ namespace Torlenex.QuareZo.DialogController.ViewModels {
             if (DialogControl is IRequireWait) {
                 // The busy indicator is hidden once both tasks end, even if one of them fails,
                 // because ContinueWith runs either way.
-                return allTasks.ContinueWith(x => _pleaseWaitService.Hide());
+                return allTasks.ContinueWith(x => { _pleaseWaitService.Hide(); return x; }).Unwrap();
             }
 
             return allTasks;
