@@ -155,7 +155,7 @@ namespace Torlenex.Projects.CrossEventEndpoint
                         FaultExceptionEnabled = true
                     });
 
-            this._host.Description.Behaviors.Find<ServiceDebugBehavior>().IncludeExceptionDetailInFaults = true;
+            this._host.Description.Behaviors.Find<ServiceDebugBehavior>().IncludeExceptionDetailInFaults = false;
             this._host.Open();
 
             logger.InfoFormat("Webservice startet at \"{0}\"", baseaddress);
