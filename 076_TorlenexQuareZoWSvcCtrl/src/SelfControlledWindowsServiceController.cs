@@ -124,9 +124,9 @@ namespace Torlenex.QuareZo.WSvcCtrl {
                                 break;
                         }
                     }
-                    // Any process whose name contains the executable name without ".exe" counts as
-                    // running, so one sharing that name fragment also sets IsRunning to true.
-                    var process = Process.GetProcesses().ToArray().FirstOrDefault(x => x.ProcessName.Contains(this.InternTag.ServiceExecutable.Replace(".exe", "")));
+                    // Any process whose name equals the executable name without ".exe" counts as
+                    // running.
+                    var process = Process.GetProcesses().ToArray().FirstOrDefault(x => string.Equals(x.ProcessName, this.InternTag.ServiceExecutable.Replace(".exe", ""), StringComparison.OrdinalIgnoreCase));
                     this.IsRunning = process != null;
                 } finally {
                     // Listeners are notified on every path, including when the lookup throws.
@@ -139,9 +139,10 @@ namespace Torlenex.QuareZo.WSvcCtrl {
             if (string.IsNullOrWhiteSpace(action)) { throw new ArgumentException("Argument is null or whitespace", nameof(action)); }
 
             // Pauses timer checks while the executable runs, so polling does not report a
-            // half-finished install or stop; Suspend stays true if an exception skips the reset
-            // below.
+            // half-finished install or stop; the reset below also runs when an exception
+            // occurs.
             this.Suspend = true;
+            try {
             await Task.Run(() => {
                 var sleep = true;
                 var processService = this.GetDependencyResolver().Resolve<IProcessService>();
@@ -162,7 +163,9 @@ namespace Torlenex.QuareZo.WSvcCtrl {
             }).ConfigureAwait(false);
             // Refreshes state right away instead of waiting for the next timer tick.
             await this.CheckInstallation().ConfigureAwait(false);
+            } finally {
             this.Suspend = false;
+            }
         }
         #endregion
         #endregion
