@@ -86,10 +86,14 @@ namespace Torlenex.Projects.SupplyConnect.V3ScStockImporter.ViewModels
 
         protected override async Task<bool> SaveAsync()
         {
-            await base.SaveAsync().ConfigureAwait(false);
+            if (!await base.SaveAsync().ConfigureAwait(false))
+                return false;
 
             UpdateExplicitViewModelToModelMappings();
-            await Task.WhenAll(Availibilities.Select(x=>x.SaveViewModelAsync())).ConfigureAwait(false);
+            var rows = Availibilities.ToArray();
+            var results = await Task.WhenAll(rows.Select(x=>x.SaveViewModelAsync())).ConfigureAwait(false);
+            if (rows.Where((x, i) => !results[i] && !x.IsEmptyInstance).Any())
+                return false;
 
             var data = Availibilities.Where(x=>!x.IsEmptyInstance).Select(x=>x.Model.WrappedData).ToArray();
 
