@@ -165,9 +165,11 @@ namespace Torlenex.Projects.SupplyConnect.ProductGroupingVariationBuilder
                     // the same feature.
                     if (_cleanSingleValueFeatures)
                     {
+                        var seenCombinations = new HashSet<string>();
                         foreach (var product in productGroup)
                         {
-                            var found = false;
+                            var combination = string.Join("\n", product.ProductGrouping.Select(x => x.Key.Trim() + "=" + x.Value.Trim()).OrderBy(x => x, StringComparer.Ordinal));
+                            var found = combination.Length > 0 && seenCombinations.Add(combination);
                             // count all appearing variations
                             foreach (var productGroupingPair in product.ProductGrouping)
                             {
@@ -183,8 +185,8 @@ namespace Torlenex.Projects.SupplyConnect.ProductGroupingVariationBuilder
                                 }
                             }
 
-                            // If a product adds no new key/value pair, it duplicates an earlier
-                            // sibling. The whole group is then rejected.
+                            // If a product's set of key/value pairs matches an earlier sibling's,
+                            // it is a duplicate. The whole group is then rejected.
                             if (!found)
                             {
                                 var message = string.Format(CultureInfo.CurrentCulture, "Produkt {0} hat keine neue Variation mit gebracht", product.ProductIdentifier);
@@ -211,9 +213,11 @@ namespace Torlenex.Projects.SupplyConnect.ProductGroupingVariationBuilder
                         // collide.
                         IDictionary<string, IList<string>> newDict = new Dictionary<string, IList<string>>();
                         // find all products with a new variation appearance
+                        var seenReducedCombinations = new HashSet<string>();
                         foreach (var product in productGroup)
                         {
-                            var found = false;
+                            var reducedCombination = string.Join("\n", product.ProductGrouping.Where(x => !settedPropertyKeys.Contains(x.Key.Trim())).Select(x => x.Key.Trim() + "=" + x.Value.Trim()).OrderBy(x => x, StringComparer.Ordinal));
+                            var found = reducedCombination.Length > 0 && seenReducedCombinations.Add(reducedCombination);
                             // count all appearing variations
                             foreach (var productGroupingPair in product.ProductGrouping)
                             {
@@ -267,8 +271,8 @@ namespace Torlenex.Projects.SupplyConnect.ProductGroupingVariationBuilder
                                     example = product;
                                 }
 
-                                // A child whose combination add throws is only logged. It is in
-                                // neither a parent nor the result.
+                                // A child whose combination add throws is logged and kept as a
+                                // standalone product in the result.
                                 ProductFeatureCombinationEntry newVariation = new ProductFeatureCombinationEntry(product);
                                 foreach (var productGroupingPair in product.ProductGrouping)
                                 {
@@ -306,6 +310,7 @@ namespace Torlenex.Projects.SupplyConnect.ProductGroupingVariationBuilder
                                 // shows the exception and the message text is not used by the
                                 // format.
                                 logger.WarnFormat("Fehler beim Hinzufügen einer Variation vom Produkt: {0}, Message: {1}", e, product.ProductName.ElseDefault(), e.Message);
+                                result.Add(product);
                             }
                         }
                         May<string> productName;
@@ -321,8 +326,12 @@ namespace Torlenex.Projects.SupplyConnect.ProductGroupingVariationBuilder
                                               ?? productGroup.Key;
                                 break;
                             case ProductNameGenerationPattern.ByExtraction:
-                                // First() would throw if every child was rejected. Because of the
-                                // try/catch, that error aborts the whole run through the rethrow.
+                                // If every child was rejected, no parent is built for this group.
+                                if (!variationProduct.ProductFeatureCombinations.Any())
+                                {
+                                    continue;
+                                }
+
                                 var example2 = variationProduct.ProductFeatureCombinations.First();
                                 // Each variation value is removed case-insensitively from the
                                 // first child's name. For example, "Shirt Rot XL" with values Rot
