@@ -365,11 +365,13 @@ namespace Torlenex.Projects.SupplyConnect.ProductGroupingVariationBuilder.ViewMo
                 )
                     return false;
 
-                // Identifiers are lowercased before becoming keys, so two mappings that differ
-                // only by case produce duplicate keys and ToDictionary throws.
-                var mappings = AvailableVariationMappings.ToDictionary(
-                    x => x.Identifier.ToLower(),
-                    x => x.Text
+                // Identifiers are lowercased before becoming keys; where two mappings share a
+                // key, the first one in the list is kept.
+                var mappings = AvailableVariationMappings
+                    .GroupBy(x => x.Identifier.ToLower())
+                    .ToDictionary(
+                    g => g.Key,
+                    g => g.First().Text
                 );
 
                 var serializerService = this.GetDependencyResolver().Resolve<ISerializerService>();
