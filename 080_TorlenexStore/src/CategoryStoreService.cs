@@ -55,9 +55,8 @@ namespace Torlenex.Store
 
         private static void UploadImage(IProductService artService, IKategorieItem iItem, KategoryItem item)
         {
-            // Returns unless the image is exactly the null May value, so no upload happens for any
-            // other image value.
-            if (iItem.WawiID == null || item.Image != (May<Uri>) null || !item.Image.HasValue)
+            // Returns when there is no id or no image value, so only a present image is uploaded.
+            if (iItem.WawiID == null || item.Image == (May<Uri>) null || !item.Image.HasValue)
                 return;
             var path = item.Image.Else((Uri) null);
             // The single-image feature is preferred when both are supported.
