@@ -768,10 +768,11 @@ namespace Torlenex.Store
 
 			// Stored features are only removed when the product brings its own combinations.
 			if (!mustCreateVarCombis) return false;
-			while (notMatchedFeatures.Any(x => x.Feature.IsValueFeature()))
+			while (notMatchedFeatures.Any())
 			{
 				var feature = notMatchedFeatures.Dequeue();
-				service.RemoveFeature(feature.Feature);
+				if (feature.Feature.IsValueFeature())
+					service.RemoveFeature(feature.Feature);
 			}
 
 			return false;
