@@ -560,12 +560,12 @@ namespace Torlenex.Store
             if (!string.IsNullOrWhiteSpace(supplierArticleNumberMay.ElseDefault()))
             {
                 var supplierArtNo = supplierArticleNumberMay.ForceGetValue();
-                // If the exact supplier number misses, the lookup is retried with '0' trimmed from
-                // both ends. For example, "00123400" is retried as "1234". A number made only of
+                // If the exact supplier number misses, the lookup is retried with leading '0'
+                // trimmed. For example, "00123400" is retried as "123400". A number made only of
                 // zeros becomes empty on the retry.
                 artikel =
                     productService.GetLieferArtikelByArtikelnummer(supplierArtNo, supplierId).FirstOrDefault() ??
-                    productService.GetLieferArtikelByArtikelnummer(supplierArtNo.Trim('0'), supplierId).FirstOrDefault();
+                    productService.GetLieferArtikelByArtikelnummer(supplierArtNo.TrimStart('0'), supplierId).FirstOrDefault();
                 return artikel != null;
             }
 
