@@ -110,6 +110,7 @@ namespace Torlenex.Store
                     }
                 }
 
+                transaction?.Commit();
                 return savedArticles;
             }
             catch (Exception e)
@@ -198,6 +199,8 @@ namespace Torlenex.Store
                         throw assertException;
                     }
                 }
+
+                transaction?.Commit();
             }
             catch (Exception e)
             {
