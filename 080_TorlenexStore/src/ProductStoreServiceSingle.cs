@@ -237,7 +237,7 @@ namespace Torlenex.Store
                     }, cancellationToken),
                     Task.Run(variationTask, cancellationToken).ContinueWith((x, y) => prepareStandalone(), null, cancellationToken).ContinueWith((x, y) => prepareFathers(), null, cancellationToken)
 
-            }).ContinueWith(x => StartProcessing(cancellationToken), cancellationToken).Unwrap();
+            }).ContinueWith(x => { x.GetAwaiter().GetResult(); return StartProcessing(cancellationToken); }, cancellationToken).Unwrap();
         }
 
         private void PrepareProductStateCache()
@@ -272,9 +272,9 @@ namespace Torlenex.Store
             }).ToArray();
 
             // The && binds tighter than ||. The check reads as "(a single tier that has a count)
-            // or (the first tier starts at zero)". When data is empty, data.First() throws
-            // InvalidOperationException.
-            if (data.Length == 1 && data.First().Key.HasCountFrom || data.First().Key.CountFrom == decimal.Zero)
+            // or (the first tier starts at zero)". When data is empty, the method returns before
+            // data.First() is reached.
+            if (data.Length == 0 || data.Length == 1 && data.First().Key.HasCountFrom || data.First().Key.CountFrom == decimal.Zero)
                 return;
 
             // Tiers without a value are skipped. The remaining tiers replace every existing volume
