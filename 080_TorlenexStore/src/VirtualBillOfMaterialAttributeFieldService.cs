@@ -114,6 +114,11 @@ namespace Torlenex.Store
                             break;
 
                         case BomStoreFormat.Xml:
+                            if (string.IsNullOrWhiteSpace(bomTextBlob))
+                            {
+                                break;
+                            }
+
                             var serializer = new XmlSerializer(typeof(BomList), new[] { typeof(BomTag) });
                             using (var strReader = new StringReader(bomTextBlob))
                             {
@@ -139,7 +144,7 @@ namespace Torlenex.Store
                             using (var jsonReader = new StringReader(bomTextBlob))
                             {
                                 var deserialized = jsonSerializer.Deserialize<BomList>(new JsonTextReader(jsonReader));
-                                foreach (var component in deserialized.Components)
+                                foreach (var component in deserialized?.Components ?? new BomToken[0])
                                 {
                                     var product = service.Products.AsQueryable().SingleOrDefault(x => x.Artikelnummer == component.ProductNumber);
                                     if (product == null)
