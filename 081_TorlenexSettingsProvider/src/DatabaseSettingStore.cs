@@ -313,6 +313,10 @@ namespace Torlenex.SettingsProvider
                     logger.WarnFormat("", error); // Tritt auf, wenn die Migration nicht erfolgreich war
                 }
             }
+            catch (Exception ex)
+            {
+                logger.ErrorFormat("Fehler bei der Migration", ex);
+            }
         }
 
         /// <summary>
