@@ -208,6 +208,7 @@ namespace Torlenex.SettingsProvider
 				catch (Exception ex)
 				{
 					logger.Warn("Fehler beim Speichern der String Serialisierten Einstellungen", ex);
+					throw;
 				}
 				try
 				{
@@ -219,6 +220,7 @@ namespace Torlenex.SettingsProvider
 				catch (Exception ex)
 				{
 					logger.Warn("Fehler beim Speichern der Binär Serialisierten Einstellungen", ex);
+					throw;
 				}
 				logger.DebugFormat("Settings Gespeichert");
 			}
