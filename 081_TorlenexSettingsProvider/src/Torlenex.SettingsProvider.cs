@@ -132,6 +132,7 @@ namespace Torlenex.SettingsProvider
 					if (temp == null && defaultValue != null)
 					{
 						_store.SetSetting(ApplicationName, section, scope, name, host, null, null, description, defaultValue, version);
+						temp = defaultValue;
 					}
 					return temp;
 
@@ -180,6 +181,7 @@ namespace Torlenex.SettingsProvider
 						{
 							_store.SetSetting(ApplicationName, section, setting.Scope, setting.Name, host, null, null, setting.Description,
 											  setting.Data, version);
+							temp = setting.Data;
 						}
 						setting.Data = temp;
 						if (setting.Data != null)
@@ -236,6 +238,7 @@ namespace Torlenex.SettingsProvider
 						{
 							_store.SetSetting(ApplicationName, section, setting.Scope, setting.Name, host, null, null, setting.Description,
 											  setting.Data, version);
+							temp = setting.Data;
 						}
 						setting.Data = temp;
 						if (setting.Data != null)
@@ -290,6 +293,7 @@ namespace Torlenex.SettingsProvider
 					if (temp == null && defaultValue != null)
 					{
 						_store.SetSetting(ApplicationName, section, scope, name, host, null, null, description, defaultValue, version);
+						temp = defaultValue;
 					}
 					return temp;
 
