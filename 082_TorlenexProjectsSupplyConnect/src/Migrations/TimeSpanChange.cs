@@ -28,14 +28,17 @@ namespace Torlenex.Projects.SupplyConnect.Migrations
 
         public override void Down()
         {
-            // Down keeps the tick columns and only changes their type, so the stored values are
-            // not converted back from ticks.
-            AlterColumn("Torlenex.ScSuppliers", "QuickSyncIntervalTicks", c => c.Time(precision: 7));
-            AlterColumn("Torlenex.ScSuppliers", "MainIntervalTicks", c => c.Time(precision: 7));
-            AlterColumn("Torlenex.ScSuppliers", "MaxWaitTimeForPluginTicks", c => c.Time(nullable: false, precision: 7));
-            RenameColumn("Torlenex.ScSuppliers", "QuickSyncIntervalTicks", "SupplierInterval");
-            RenameColumn("Torlenex.ScSuppliers", "MainIntervalTicks", "MainInterval");
-            RenameColumn("Torlenex.ScSuppliers", "MaxWaitTimeForPluginTicks", "MaxWaitTimeForPlugins");
+            // Down adds the time columns again and converts the stored ticks back to time values
+            // before dropping the tick columns.
+            AddColumn("Torlenex.ScSuppliers", "SupplierInterval", c => c.Time(precision: 7));
+            Sql("UPDATE Torlenex.ScSuppliers SET SupplierInterval = DATEADD(MILLISECOND, CAST([QuickSyncIntervalTicks] / " + TimeSpan.TicksPerMillisecond + " as int), CAST('00:00:00' as time(7))) WHERE QuickSyncIntervalTicks IS NOT NULL");
+            DropColumn("Torlenex.ScSuppliers", "QuickSyncIntervalTicks");
+            AddColumn("Torlenex.ScSuppliers", "MainInterval", c => c.Time(precision: 7));
+            Sql("UPDATE Torlenex.ScSuppliers SET MainInterval = DATEADD(MILLISECOND, CAST([MainIntervalTicks] / " + TimeSpan.TicksPerMillisecond + " as int), CAST('00:00:00' as time(7))) WHERE MainIntervalTicks IS NOT NULL");
+            DropColumn("Torlenex.ScSuppliers", "MainIntervalTicks");
+            AddColumn("Torlenex.ScSuppliers", "MaxWaitTimeForPlugins", c => c.Time(nullable: false, precision: 7));
+            Sql("UPDATE Torlenex.ScSuppliers SET MaxWaitTimeForPlugins = DATEADD(MILLISECOND, CAST([MaxWaitTimeForPluginTicks] / " + TimeSpan.TicksPerMillisecond + " as int), CAST('00:00:00' as time(7)))");
+            DropColumn("Torlenex.ScSuppliers", "MaxWaitTimeForPluginTicks");
         }
     }
 }
