@@ -88,9 +88,9 @@ namespace Torlenex.Projects.SupplyConnect.Services
                 else
                 {
                     // Foreign mapping info is deduplicated by its supplier id within this plugin,
-                    // so a second call with the same supplier adds nothing and does not update the
-                    // queued entry.
-                    if (!_modelsToAdd.Any(x => x.SupplierId == this.InternalTag.Id && x.JtlSupplierId == mappingInfo.SupplierId))
+                    // so a second call with the same supplier updates the queued entry.
+                    var queued = _modelsToAdd.FirstOrDefault(x => x.SupplierId == this.InternalTag.Id && x.JtlSupplierId == mappingInfo.SupplierId);
+                    if (queued == null)
                     {
                         _modelsToAdd.Add(new MappedSupplierModel
                                            {
@@ -101,6 +101,13 @@ namespace Torlenex.Projects.SupplyConnect.Services
                                                StockData = mappingInfo.StockExchange,
                                                SourceIdentity = mappingInfo.Identity
                                            });
+                    }
+                    else
+                    {
+                        queued.CatalogData = mappingInfo.CatalogExchange;
+                        queued.OrderExchangeActive = mappingInfo.OrderExchange;
+                        queued.StockData = mappingInfo.StockExchange;
+                        queued.SourceIdentity = mappingInfo.Identity;
                     }
                 }
             }
@@ -120,9 +127,12 @@ namespace Torlenex.Projects.SupplyConnect.Services
 
                 if (entity != null)
                 {
-                    // Each call loads a new instance, so this reference check does not stop the
-                    // same mapping being queued twice.
-                    if (!_modelsToRemove.Contains(entity))
+                    // A queued edit of the same row is dropped, so only one instance per key is
+                    // attached on save.
+                    foreach (var pending in _modelsToAdd.Where(x => x.Id == mappingId).ToList())
+                        _modelsToAdd.Remove(pending);
+                    // Each call loads a new instance, so duplicates are found by Id.
+                    if (!_modelsToRemove.Any(x => x.Id == entity.Id))
                         _modelsToRemove.Add(entity);
                 }
             }
