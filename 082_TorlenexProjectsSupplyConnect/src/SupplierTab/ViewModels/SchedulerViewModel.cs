@@ -164,7 +164,10 @@ namespace Torlenex.Projects.SupplyConnect.SupplierTab.ViewModels
                 ByMainManuel = true;
             }
             else
+            {
+                ByMainManuel = false;
                 ByMainScheduler = true;
+            }
 
             RaisePropertyChanged(() => QuickSyncImportable);
             RaisePropertyChanged(() => SalesProductImportable);
