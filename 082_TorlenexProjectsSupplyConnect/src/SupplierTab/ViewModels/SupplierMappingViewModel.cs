@@ -41,9 +41,10 @@ namespace Torlenex.Projects.SupplyConnect.SupplierTab.ViewModels
             if (supplier is null) throw new ArgumentNullException(nameof(supplier));
             Supplier = supplier;
             Model = model;
-            // Identity starts as the supplier number, overwriting any value the model already
-            // holds for SourceIdentity.
-            Identity = supplier.LieferantNummer;
+            // Identity starts as the supplier number only when the model holds no value yet
+            // for SourceIdentity.
+            if (string.IsNullOrEmpty(model.SourceIdentity))
+                Identity = supplier.LieferantNummer;
         }
 
         [Model]
