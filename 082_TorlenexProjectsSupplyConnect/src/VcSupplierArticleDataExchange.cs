@@ -560,7 +560,8 @@ namespace Torlenex.Projects.SupplyConnect
 							{
 								logger.InfoFormat("Keine Artikel zur Speicherung vorhanden. Abbruch");
 								logSession.LogWarning($"Keine Artikel zur Speicherung vorhanden, daher Abbruch der Verarbeitung");
-								await sourceService.TrackProcessingFinishAsync(cancellationToken).ConfigureAwait(false);
+								if (sourceService != null)
+									await sourceService.TrackProcessingFinishAsync(cancellationToken).ConfigureAwait(false);
 								return;
 							}
 
