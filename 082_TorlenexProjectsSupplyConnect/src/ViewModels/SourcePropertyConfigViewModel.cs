@@ -77,7 +77,7 @@ namespace Torlenex.Projects.SupplyConnect.ViewModels
         private string GetName(PropertyInfo propertyInfo)
         {
             var displayAttribute = propertyInfo.GetCustomAttribute<System.ComponentModel.DataAnnotations.DisplayAttribute>();
-            if (displayAttribute != null)
+            if (displayAttribute?.GetName() != null)
                 return displayAttribute.GetName();
 
             var displayNameAttribute = propertyInfo.GetCustomAttribute<Catel.ComponentModel.DisplayNameAttribute>();
