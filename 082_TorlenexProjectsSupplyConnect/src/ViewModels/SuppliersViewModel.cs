@@ -292,6 +292,7 @@ namespace Torlenex.Projects.SupplyConnect.ViewModels
                 return;
             }
 
+            foreach (var pending in _modelsToSave.Where(x => x.Id == model.Id).ToList()) _modelsToSave.Remove(pending);
             _modelsToDelete.Add(model);
             Vendors.Remove(SelectedVendor);
             SelectedVendor = null;
@@ -330,8 +331,8 @@ namespace Torlenex.Projects.SupplyConnect.ViewModels
         /// <summary>
         /// Child rows are marked as deleted before the supplier itself is removed, so the single
         /// SaveChanges removes the whole graph. The first failure is rethrown, which leaves that
-        /// model and the ones after it queued. Models already deleted in this pass are not removed
-        /// from the queue in that case.
+        /// model and the ones after it queued. Models already deleted in this pass are removed
+        /// from the queue in that case too.
         /// </summary>
         private async Task<bool> SaveAsyncDeletes(CancellationToken cancellationToken)
         {
@@ -369,6 +370,7 @@ namespace Torlenex.Projects.SupplyConnect.ViewModels
                     {
                         logger.ErrorFormat("Fehler beim Löschen des Lieferanten", ex);
                         result = false;
+                        foreach (var item in saved) _modelsToDelete.Remove(item);
                         throw;
                     }
 
@@ -583,8 +585,8 @@ namespace Torlenex.Projects.SupplyConnect.ViewModels
         }
         
         /// <summary>
-        /// Starts the add, change and delete saves at once, but reads their results in that order.
-        /// A false result skips the later results, the service save, the rescheduling and the base
+        /// Runs the add, change and delete saves one after another, in that order.
+        /// A false result skips the later saves, the service save, the rescheduling and the base
         /// save. An exception in any awaited task lands in the catch, where it is logged, reported
         /// and shown, and the method returns false. The three tasks share _context, so they are not
         /// isolated from each other.
@@ -595,16 +597,16 @@ namespace Torlenex.Projects.SupplyConnect.ViewModels
             // can be cancelled.
             var cancellationToken = new CancellationToken();
             var addTsk = SaveAsyncAdds(cancellationToken);
-            var changeTsk = SaveAsyncChanges(cancellationToken);
-            var deleteTsk = SaveAsyncDeletes(cancellationToken);
+            Func<Task<bool>> changeTsk = () => SaveAsyncChanges(cancellationToken);
+            Func<Task<bool>> deleteTsk = () => SaveAsyncDeletes(cancellationToken);
             var result = false;
             try
             {
                 var r = await addTsk.ConfigureAwait(false);
-                // Awaited only when the adds returned true. If the adds threw, this task is never
-                // observed, and any exception it holds is lost.
-                if (r) r = await changeTsk.ConfigureAwait(false);
-                if (r) r = await deleteTsk.ConfigureAwait(false);
+                // Run only when the adds returned true. If the adds threw, the later saves are
+                // not started.
+                if (r) r = await changeTsk().ConfigureAwait(false);
+                if (r) r = await deleteTsk().ConfigureAwait(false);
                 result = r;
                 if (result)
                 {
