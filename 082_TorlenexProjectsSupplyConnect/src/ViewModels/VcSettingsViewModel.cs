@@ -438,6 +438,7 @@ namespace Torlenex.Projects.SupplyConnect.ViewModels
             catch (Exception ex)
             {
                 logger.ErrorFormat(CultureInfo.CurrentCulture, "Fehler beim Setzen der Trigger. Message: {0}", ex, ex.Flatten());
+                return false;
             }
             return true;
         }
