@@ -122,9 +122,14 @@ namespace Torlenex.Liquid.Drops
             return IndexOf(value) >= 0;
         }
 
+        bool IDictionary.Contains(object key)
+        {
+            return Array.IndexOf(_elements.Keys.OfType<object>().ToArray(), key) >= 0;
+        }
+
         public int IndexOf(object value)
         {
-            return Array.IndexOf(_elements.Keys.OfType<object>().ToArray(), value);
+            return Array.IndexOf(_elements.Values.Select(x => x()).ToArray(), value);
         }
 
         public void Insert(int index, object value)
@@ -209,7 +214,8 @@ namespace Torlenex.Liquid.Drops
             {
                 throw new IndexOutOfRangeException("Index out of range");
             }
-            return Dropify(this._elements[index.ToString()]());
+            var element = this._elements.TryGetValue(index.ToString(), out var byKey) ? byKey : this._elements.ElementAt(index).Value;
+            return Dropify(element());
         }
 
         private object FindMember(in string method)
