@@ -99,7 +99,7 @@ namespace Torlenex.Liquid.Drops
                             var cnt = dr.GetValues(vals);
                             for (var x = 0; x < cnt; x++)
                             {
-                                dic.Add(colNames[x], vals[x] == DBNull.Value ? null : vals[x]);
+                                dic[colNames[x]] = vals[x] == DBNull.Value ? null : vals[x];
                             }
 
                             Daten.Add(dic);
