@@ -89,7 +89,7 @@ namespace Torlenex.Liquid.Filters
         [PredefinedFilter(Code = "'N2', 'en-US'", Description = "Formatiert eine Zahl amerikanisch mit zwei Nachkommastellen", Name = "Zahl amerikanisch, zweistellig")]
         [PredefinedFilter(Code = "'N2', 'de-DE'", Description = "Formatiert eine Zahl deutsch mit zwei Nachkommastellen", Name = "Zahl deutsch, zweistellig")]
         [DisplayName("Nummer")]
-        public static string FormatNumber(Context context, double fValue, string cFormatString = "N", string cCultureName = "")
+        public static string FormatNumber(Context context, double fValue, string cFormatString = "", string cCultureName = "")
         {
             return fValue.ToString(GetNumberFormat(context, cFormatString), GetCultureInfo(context, cCultureName));
         }
@@ -98,7 +98,7 @@ namespace Torlenex.Liquid.Filters
         [PredefinedFilter(Code = "'N2', 'en-US'", Description = "Formatiert eine Zahl amerikanisch mit zwei Nachkommastellen", Name = "Zahl amerikanisch, zweistellig")]
         [PredefinedFilter(Code = "'N2', 'de-DE'", Description = "Formatiert eine Zahl deutsch mit zwei Nachkommastellen", Name = "Zahl deutsch, zweistellig")]
         [DisplayName("Nummer")]
-        public static string FormatNumber(Context context, int fValue, string cFormatString = "N", string cCultureName = "")
+        public static string FormatNumber(Context context, int fValue, string cFormatString = "", string cCultureName = "")
         {
             return fValue.ToString(GetNumberFormat(context, cFormatString), GetCultureInfo(context, cCultureName));
         }
@@ -107,7 +107,7 @@ namespace Torlenex.Liquid.Filters
         [PredefinedFilter(Code = "'N2', 'en-US'", Description = "Formatiert eine Zahl amerikanisch mit zwei Nachkommastellen", Name = "Zahl amerikanisch, zweistellig")]
         [PredefinedFilter(Code = "'N2', 'de-DE'", Description = "Formatiert eine Zahl deutsch mit zwei Nachkommastellen", Name = "Zahl deutsch, zweistellig")]
         [DisplayName("Nummer")]
-        public static string FormatNumber(Context context, float fValue, string cFormatString = "N", string cCultureName = "")
+        public static string FormatNumber(Context context, float fValue, string cFormatString = "", string cCultureName = "")
         {
             return fValue.ToString(GetNumberFormat(context, cFormatString), GetCultureInfo(context, cCultureName));
         }
@@ -116,7 +116,7 @@ namespace Torlenex.Liquid.Filters
         [PredefinedFilter(Code = "'N2', 'en-US'", Description = "Formatiert eine Zahl amerikanisch mit zwei Nachkommastellen", Name = "Zahl amerikanisch, zweistellig")]
         [PredefinedFilter(Code = "'N2', 'de-DE'", Description = "Formatiert eine Zahl deutsch mit zwei Nachkommastellen", Name = "Zahl deutsch, zweistellig")]
         [DisplayName("Nummer")]
-        public static string FormatNumber(Context context, string fValue, string cFormatString = "N", string cCultureName = "")
+        public static string FormatNumber(Context context, string fValue, string cFormatString = "", string cCultureName = "")
         {
             double d;
             if (double.TryParse(fValue, out d))
