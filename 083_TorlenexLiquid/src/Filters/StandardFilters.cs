@@ -18,7 +18,7 @@ namespace Torlenex.Liquid.Filters
 
         public static int Size(string input)
         {
-            return input.Length;
+            return input == null ? 0 : input.Length;
         }
         [DisplayName("Länge")]
         [PredefinedFilter(Name = "Live")]
