@@ -85,7 +85,7 @@ namespace Torlenex.Liquid.Filters
             string quote = !string.IsNullOrEmpty(cQuoteCharacter) ? cQuoteCharacter : SetDefaultTag.Get(SetDefaultTag.Names.QuoteChar, context) ?? "\"";
             if (!string.IsNullOrEmpty(quote))
             {
-                return quote + cValue.Replace(quote, @"\" + quote) + quote;
+                return quote + cValue?.Replace(quote, @"\" + quote) + quote;
             }
             return cValue;
         }
@@ -283,7 +283,7 @@ namespace Torlenex.Liquid.Filters
         [PredefinedFilter(Name = "Live")]
         public static string Trim(string value)
         {
-            return value.Trim();
+            return value?.Trim();
         }
 
         [Description("Entfernt alle ungültigen Zeichen aus dem Dateinamen.")]
