@@ -148,7 +148,19 @@ namespace Torlenex.Projects.TriggerSystem.Jobs
 						                   context.JobDetail.Key.Name,
 						                   context.JobDetail.Key.Group);
 						// With more than one match and the setting on, the run aborts before any
-						// add-in executes. The matched instances are not destroyed here.
+						// add-in executes, and the matched instances are destroyed.
+						foreach (var src in addammper)
+						{
+							try
+							{
+								src.Item1.Destroy(src.Item2, addinTag);
+							}
+							catch (Exception e)
+							{
+								Logger.ErrorFormat(CultureInfo.CurrentCulture, "Fehler bei beenden des AddIns. Message {0}", e, e.Flatten());
+							}
+						}
+
 						throw new JobExecutionException();
 					}
 
