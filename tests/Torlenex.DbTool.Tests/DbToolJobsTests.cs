@@ -24,6 +24,12 @@ namespace Torlenex.DbTool.Tests
         [NotMapped] public object Extra { get; set; }
     }
 
+    public class PaintRow
+    {
+        public int Id { get; set; }
+        public Colour? Colour { get; set; }
+    }
+
     public class UnsupportedRow
     {
         public List<int> Items { get; set; }
@@ -73,6 +79,16 @@ namespace Torlenex.DbTool.Tests
             Assert.False(table.Columns["Sku"].AllowDBNull);
             Assert.Equal(new object[] { 1, "A-1", (short)2, 9.5m, true, "x" }, table.Rows[0].ItemArray);
             Assert.Equal(new object[] { 2, "A-2", (short)1, DBNull.Value, false, DBNull.Value }, table.Rows[1].ItemArray);
+        }
+
+        [Fact]
+        public void GetDataTable_TakesAnUnsetNullableEnumAsNull()
+        {
+            var table = new[] { new PaintRow { Id = 1, Colour = Colour.Red }, new PaintRow { Id = 2 } }.GetDataTable();
+
+            Assert.Equal(typeof(short), table.Columns["Colour"].DataType);
+            Assert.Equal(new object[] { 1, (short)1 }, table.Rows[0].ItemArray);
+            Assert.Equal(new object[] { 2, DBNull.Value }, table.Rows[1].ItemArray);
         }
 
         [Fact]
