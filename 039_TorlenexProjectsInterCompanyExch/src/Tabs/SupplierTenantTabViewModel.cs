@@ -268,9 +268,10 @@ namespace Torlenex.Projects.InterCompanyExchange.Tabs
                 return base.SaveAsync();
             }
 
-            // Throws if initialization completed without a matching tenant and the user selected
-            // none.
-            this.Model.TenantSupplierId = this.SelectedTenant.GetValue().Id;
+            // Kept as stored when initialization completed without a matching tenant and the user
+            // selected none.
+            if (this.SelectedTenant != null)
+                this.Model.TenantSupplierId = this.SelectedTenant.GetValue().Id;
             // 0 is written when no customer or shop is chosen.
             this.Model.CustomerId = this.Customer?.KundeId ?? 0;
 
