@@ -163,9 +163,9 @@ namespace QuareZo.Plugin.AddIn
                     if (int.TryParse(tenantIdentifier, out tenantId) == false)
                     {
                         // Accepts database names matched case-insensitively, such as
-                        // "eazybusiness" or "mandant_3". The match is not anchored, so any string
-                        // containing one of these passes and must then equal a DB value exactly.
-                        var regex = new Regex("eazybusiness|mandant_[0-9]+", RegexOptions.IgnoreCase);
+                        // "eazybusiness" or "mandant_3". The match is anchored, so a connection
+                        // string naming one of these goes on to the catalog branch below.
+                        var regex = new Regex("^(eazybusiness|mandant_[0-9]+)$", RegexOptions.IgnoreCase);
                         if (regex.IsMatch(tenantIdentifier))
                         {
                             tenant = tenantIdentifier;
