@@ -241,14 +241,11 @@ namespace Torlenex.Projects.InterCompanyExchange.Tabs.ViewModels
 
         private Task FetchPaymentMethods(ISyncTenant tenant)
         {
+            var generation = Interlocked.Increment(ref _fetchGeneration);
             return Task.Run(() =>
             {
-                // Same rule as the customer fetch: a call made while this fetch is running is
-                // dropped, not queued. The two fetches use separate flags, so neither blocks the
-                // other.
-                if (_isDataFetching)
-                    return;
-
+                // Same rule as the customer fetch: every request loads its tenant's methods; only
+                // the results of the latest request are applied.
                 _isDataFetching = true;
 
                 try
@@ -280,6 +277,11 @@ namespace Torlenex.Projects.InterCompanyExchange.Tabs.ViewModels
                     // These lines run on the pool thread, not through the dispatcher. The
                     // collections were created with AutomaticallyDispatchChangeNotifications so
                     // their change events still reach the UI.
+                    if (generation != Volatile.Read(ref _fetchGeneration))
+                        return;
+
+                    AvailableShipmentTypes.Clear();
+                    AvailablePaymentMethods.Clear();
                     AvailableShipmentTypes.AddRange(shipmentTypes);
                     // If the stored id is not among the active methods, the selection becomes
                     // null. With Enabled set, ValidateFields then reports the field as required.
@@ -343,5 +345,6 @@ namespace Torlenex.Projects.InterCompanyExchange.Tabs.ViewModels
         private volatile bool _isDataFetching;
         private volatile bool _isDataFetching2;
         private int _fetchGeneration2;
+        private int _fetchGeneration;
     }
 }
