@@ -495,7 +495,7 @@ namespace Torlenex.AddinManager
 				host1 = new ServiceDebugBehavior();
 				host.Description.Behaviors.Add(host1);
 			}
-			host1.IncludeExceptionDetailInFaults = true;
+			host1.IncludeExceptionDetailInFaults = false;
 			host.Open();
 		}
 
