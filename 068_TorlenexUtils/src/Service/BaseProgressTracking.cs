@@ -168,7 +168,8 @@ namespace Torlenex.Utils.Service
             var result = CreateTracker(actionName, progressHandler);
             identifier = Guid.NewGuid();
             // Each child gets a fresh Guid. Callers need it for GetSubTracking.
-            _trackings.Add(identifier, result);
+            lock (_trackings)
+                _trackings.Add(identifier, result);
             return result;
         }
 
@@ -307,9 +308,12 @@ namespace Torlenex.Utils.Service
             OnProgressChanged(new ProgressChangedEventArgs(Convert.ToDecimal((object)Percent), null, AverageTime, _overallTime,
                 RemainingTime, null, Convert.ToDecimal(AverageActionsPerSecond.GetValueOrDefault())));
 
-            foreach (var keyValuePair in _trackings)
+            IProgressTracking[] subTrackings;
+            lock (_trackings)
+                subTrackings = _trackings.Values.ToArray();
+            foreach (var subTracking in subTrackings)
             {
-                if (keyValuePair.Value is BaseProgressTracking baseTracking)
+                if (subTracking is BaseProgressTracking baseTracking)
                 {
                     baseTracking.ReportProgress();
                 }
