@@ -206,6 +206,27 @@ namespace Torlenex.Utils.Tests
             }
         }
 
+        [Fact]
+        public void ProgressTracker_MeasuresMeanTimeAndThroughputOverAOneMinuteWindow()
+        {
+            var tracker = CreateLocator().ResolveType<IProgressTrackerService>();
+            tracker.AverageActionsPerSecondIntervall = TimeSpan.FromMinutes(1);
+            using ((IDisposable)tracker)
+            using (var tracking = tracker.StartTracking(10, "Import"))
+            {
+                Thread.Sleep(20);
+                tracking.Increase("eins");
+                Assert.True(tracking.AverageTime > TimeSpan.Zero);
+
+                var deadline = DateTime.Now.AddSeconds(10);
+                while (tracking.AverageActionsPerSecond == null && DateTime.Now < deadline)
+                {
+                    Thread.Sleep(50);
+                }
+                Assert.NotNull(tracking.AverageActionsPerSecond);
+            }
+        }
+
         public class GreetingSettings : System.Configuration.ApplicationSettingsBase
         {
             [System.Configuration.UserScopedSetting, System.Configuration.DefaultSettingValue("Anna")]
