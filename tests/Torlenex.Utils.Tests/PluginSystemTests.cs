@@ -103,6 +103,37 @@ namespace DemoPlugins
             Assert.Equal(beta.Identity, loader.Load(beta).Instance.Value.Identity);
         }
 
+        private sealed class FolderPathService : PathServiceBase
+        {
+            private readonly string _folder;
+
+            public FolderPathService(string folder) => _folder = folder;
+
+            public override string ProgramDataPath => _folder;
+            public override string LogPath => throw new NotSupportedException();
+            public override string BaseProgramPath => throw new NotSupportedException();
+            public override string LicensePath => throw new NotSupportedException();
+            public override string GetDropboxFolder() => throw new NotSupportedException();
+            public override string GetOneDriveFolder() => throw new NotSupportedException();
+            public override IDisposable WithTempDirectory(out DirectoryInfo path, string localAppDirectory = null) => throw new NotSupportedException();
+            public override IDisposable WithTempFile(out FileInfo path, string localAppDirectory = null) => throw new NotSupportedException();
+        }
+
+        [Fact]
+        public async Task PluginResolver_KeepsThePluginsInTheFileCacheOfAFreshInstallation()
+        {
+            var file = CompilePlugin(_folder);
+            var locator = new ServiceLocator();
+            locator.RegisterInstance<IPathService>(new FolderPathService(_folder.CreateSubdirectory("ProgramData").FullName));
+            locator.UseUtils();
+            locator.UsePluginSystem();
+
+            var resolver = locator.ResolveType<IPluginResolver>();
+            await resolver.ResolvePluginsAsync(file);
+
+            Assert.Equal(new[] { "Alpha", "Beta" }, (await resolver.GetKnownPluginsAsync()).Select(x => x.Name).OrderBy(x => x));
+        }
+
         [Fact]
         public async Task PluginResolver_KeepsAFileWithoutCatalogOutOfTheResultAndTheLoader()
         {
