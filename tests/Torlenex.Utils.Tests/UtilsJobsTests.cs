@@ -227,6 +227,18 @@ namespace Torlenex.Utils.Tests
             }
         }
 
+        [Fact]
+        public async Task ThreadPool_StartsAgainAfterARunWithNothingQueued()
+        {
+            using (var pool = CreateLocator().ResolveType<IThreadPoolService>())
+            {
+                await pool.StartProcessing();
+
+                await pool.StartProcessing();
+                Assert.False(pool.IsStarted);
+            }
+        }
+
         public class GreetingSettings : System.Configuration.ApplicationSettingsBase
         {
             [System.Configuration.UserScopedSetting, System.Configuration.DefaultSettingValue("Anna")]
