@@ -239,6 +239,29 @@ namespace Torlenex.Utils.Tests
             }
         }
 
+        public class ScopedWorker : TaggedServiceBase<string>, IScopedTaggedService<string>, IDisposable
+        {
+            public bool Disposed { get; private set; }
+
+            public void Dispose() => Disposed = true;
+        }
+
+        [Fact]
+        public void ScopedTaggedServices_ReleaseDisposesTheInstance_AndTheNextScopeGetsAFreshOne()
+        {
+            var locator = CreateLocator();
+            locator.RegisterType<ScopedWorker, ScopedWorker>(registrationType: RegistrationType.Transient);
+            var resolver = locator.ResolveType<IScopedTaggedServiceResolver>();
+
+            resolver.AquireScope<ScopedWorker, string>("Lieferant A");
+            var first = resolver.TryResolve<ScopedWorker, string>("Lieferant A");
+            resolver.ReleaseScope<ScopedWorker, string>("Lieferant A");
+
+            Assert.True(first.Disposed);
+            resolver.AquireScope<ScopedWorker, string>("Lieferant A");
+            Assert.NotSame(first, resolver.TryResolve<ScopedWorker, string>("Lieferant A"));
+        }
+
         public class GreetingSettings : System.Configuration.ApplicationSettingsBase
         {
             [System.Configuration.UserScopedSetting, System.Configuration.DefaultSettingValue("Anna")]
