@@ -56,13 +56,13 @@ namespace Torlenex.Projects.SupplyConnect.ViewModels
         }
 
         /// <summary>
-        /// A DisplayAttribute takes precedence even if its description is null; otherwise
+        /// A DisplayAttribute that sets a description takes precedence; otherwise
         /// DescriptionAttribute is used, and null is returned when neither is present.
         /// </summary>
         private string GetDescription(System.Reflection.PropertyInfo propertyInfo)
         {
             var displayAttribute = propertyInfo.GetCustomAttribute<System.ComponentModel.DataAnnotations.DisplayAttribute>();
-            if (displayAttribute != null)
+            if (displayAttribute?.GetDescription() != null)
                 return displayAttribute.GetDescription();
 
             var descriptionAttribute = propertyInfo.GetCustomAttribute<System.ComponentModel.DescriptionAttribute>();
