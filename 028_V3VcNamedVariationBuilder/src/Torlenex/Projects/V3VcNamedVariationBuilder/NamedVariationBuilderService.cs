@@ -46,7 +46,7 @@ namespace Torlenex.Projects.V3VcNamedVariationBuilder
             // it matches no defined mode.
             if (byte.TryParse(GetProperty("SimilarityMode", Supplier.Variation.SimilarityMode.ToString(CultureInfo.InvariantCulture)), out byte similarityMode))
                 _selectedSimilarityMode = (SimilarityMode)similarityMode;
-            if (decimal.TryParse(GetProperty("SimilarityRatio", Supplier.Variation.SimilarityRatio.ToString(CultureInfo.InvariantCulture)), out decimal similarityRatio))
+            if (decimal.TryParse(GetProperty("SimilarityRatio", Supplier.Variation.SimilarityRatio.ToString(CultureInfo.InvariantCulture)), NumberStyles.Number, CultureInfo.InvariantCulture, out decimal similarityRatio))
                 _similarityRatio = similarityRatio;
             if (bool.TryParse(GetProperty("FirstBlockAsLcs", Supplier.Variation.FirstBlockAsLcs.ToString(CultureInfo.InvariantCulture)),
                 out bool firstBlockAsLcs)) _firstBlockAsLcs = firstBlockAsLcs;
