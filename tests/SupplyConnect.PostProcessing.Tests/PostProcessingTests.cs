@@ -77,6 +77,49 @@ namespace SupplyConnect.PostProcessing.Tests
             Assert.Equal(2, parent.ProductFeatureCombinations.Count());
         }
 
+        private static SalesProduct Grouped(string name, string key, params (string Key, string Value)[] pairs)
+        {
+            var p = Product(name);
+            p.ProductGrouping.Key = key;
+            foreach (var pair in pairs)
+                p.ProductGrouping[pair.Key] = pair.Value;
+            return p;
+        }
+
+        [Fact]
+        public void GroupingBuilder_ChildCombiningColourAndSizeOfTwoSiblings_IsANewVariation()
+        {
+            var service = new GroupInfoVariationBuilderService(new SupplierModel(), new PluginPropertiesModel[0], Log, null);
+            var products = new[]
+            {
+                Grouped("Trikot Rot S", "G1", ("Farbe", "Rot"), ("Größe", "S")),
+                Grouped("Trikot Blau M", "G1", ("Farbe", "Blau"), ("Größe", "M")),
+                Grouped("Trikot Rot M", "G1", ("Farbe", "Rot"), ("Größe", "M")),
+            };
+
+            var result = service.CreateVariations(products).Result.ToList();
+
+            var parent = Assert.Single(result);
+            Assert.Equal(3, parent.ProductFeatureCombinations.Count());
+        }
+
+        [Fact]
+        public void GroupingBuilder_ByExtraction_ChildrenWhoseCombinationFailsStayStandalone()
+        {
+            // Two grouping keys mapped onto one variation name: adding such a child's combination throws.
+            var properties = new[] { Prop("Mappings", "[{\"Key\":\"farbe\",\"Value\":\"Farbe\"},{\"Key\":\"colour\",\"Value\":\"Farbe\"}]"), Prop("ProductNamePattern", "2") };
+            var service = new GroupInfoVariationBuilderService(new SupplierModel(), properties, Log, null);
+            var products = new[]
+            {
+                Grouped("Trikot Rot", "G1", ("Farbe", "Rot"), ("Colour", "Red")),
+                Grouped("Trikot Blau", "G1", ("Farbe", "Blau"), ("Colour", "Blue")),
+            };
+
+            var result = service.CreateVariations(products).Result.ToList();
+
+            Assert.Equal(products, result);
+        }
+
         [Fact]
         public void ImageCheck_KeepsReachableImages_RemovesMissingOnes()
         {
