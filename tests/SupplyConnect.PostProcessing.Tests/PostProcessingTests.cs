@@ -159,6 +159,22 @@ namespace SupplyConnect.PostProcessing.Tests
         }
 
         [Fact]
+        public void Templater_TwoTemplatesForOneProperty_LastOneIsApplied()
+        {
+            new V3ScDotLiquidTemplaterPlugin();
+            var templates = "{\"Tokens\":[{\"Property\":\"Description\",\"Template\":\"Modell {{ Quelle.Title }}\"},{\"Property\":\"Description\",\"Template\":\"Rad {{ Quelle.Title }}\"}]}";
+            var serializer = ServiceLocator.Default.ResolveType<Torlenex.Utils.Service.ISerializerService>();
+            var serviceType = typeof(V3ScDotLiquidTemplaterPlugin).Assembly.GetType("Torlenex.Projects.ProductTemplater.DotLiquidTemplateService");
+            var service = (Torlenex.Projects.SupplyConnect.Plugins.IDataService)Activator.CreateInstance(serviceType,
+                new SupplierModel(), new[] { Prop("TemplatesProperty", templates) }, Log, null, serializer);
+            var article = Product("Rad");
+
+            service.FetchAdditionalProductInformation(article, new Source { Title = "Cruiser" }).Wait();
+
+            Assert.Equal("Rad Cruiser", article.Description.ElseDefault());
+        }
+
+        [Fact]
         public void HartjeCrawler_FindsImageUrlInResultPage_AndFetchesIt()
         {
             var requested = new System.Collections.Concurrent.ConcurrentQueue<string>();
