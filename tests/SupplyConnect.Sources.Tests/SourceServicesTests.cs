@@ -107,6 +107,31 @@ namespace SupplyConnect.Sources.Tests
                 Assert.Equal("VeloConnectSalesProductSession", session.GetType().Name);
         }
 
+        [Fact]
+        public async Task VeloConnect_StockJobInFetchMode_FailedSearchKeepsTheSupplierStock()
+        {
+            // The supplier's endpoint does not answer, so every product search fails.
+            var probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            var url = $"http://127.0.0.1:{((IPEndPoint)probe.LocalEndpoint).Port}/";
+            probe.Stop();
+            var supplier = new SupplierModel { Id = Guid.NewGuid(), Name = "Velo", EndpointUrl = url, SupplierId = 3 };
+            var jtlSupplier = (Torlenex.JTLWawi.Modell.ILieferant)new Supplier(3).GetTransparentProxy();
+            await new VeloConnectSourcePlugin().RegisterPlugin(supplier.Id, supplier, null, new LogSession(), jtlSupplier);
+            var product = new SupplierProduct { SupplierStock = 5m };
+            product.ProductIdentifier.SupplierId = 3;
+            product.ProductIdentifier.SupplierProductNumber = "A-1";
+
+            var source = supplier.GetDependencyResolver().TryResolve<ISupplierProductFetchSourceService>(supplier.Id);
+            using (var session = source.FetchProducts(Calculation(), (IAvailabilityRepository)new NoAvailabilities().GetTransparentProxy()))
+            {
+                Assert.True(await session.InitializeSessionAsync());
+                Assert.Empty(session.Fetch(new[] { product }));
+            }
+
+            Assert.Equal(5m, product.SupplierStock.ElseDefault());
+        }
+
         /// <summary>Serves the feed once, as the supplier's endpoint, and reads its one supplier product in fetch mode.</summary>
         private static async Task<SupplierProduct> FetchSingleSupplierProductAsync(string feed)
         {
@@ -152,6 +177,22 @@ namespace SupplyConnect.Sources.Tests
 
             public override IMessage Invoke(IMessage msg)
                 => new ReturnMessage(null, null, 0, ((IMethodCallMessage)msg).LogicalCallContext, (IMethodCallMessage)msg);
+        }
+
+        /// <summary>The linked ERP supplier; only its id is read.</summary>
+        private sealed class Supplier : RealProxy
+        {
+            private readonly int _id;
+
+            public Supplier(int id) : base(typeof(Torlenex.JTLWawi.Modell.ILieferant)) { _id = id; }
+
+            public override IMessage Invoke(IMessage msg)
+            {
+                var call = (IMethodCallMessage)msg;
+                var type = (call.MethodBase as System.Reflection.MethodInfo)?.ReturnType;
+                var value = call.MethodName == "get_LieferantId" ? _id : type != null && type.IsValueType && type != typeof(void) ? Activator.CreateInstance(type) : null;
+                return new ReturnMessage(value, null, 0, call.LogicalCallContext, call);
+            }
         }
 
         private sealed class LogSession : IStorageLogSession
