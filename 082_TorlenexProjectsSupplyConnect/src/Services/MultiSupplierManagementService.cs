@@ -80,10 +80,10 @@ namespace Torlenex.Projects.SupplyConnect.Services
 
                 if (entity != null)
                 {
-                    // Duplicates are found by reference, so an equal but separate instance is
-                    // queued again.
-                    if (!_modelsToAdd.Contains(entity))
-                        _modelsToAdd.Add(entity);
+                    // A queued instance of the same mapping is replaced, so the latest values
+                    // are saved.
+                    _modelsToAdd.Remove(entity);
+                    _modelsToAdd.Add(entity);
                 }
                 else
                 {
