@@ -40,6 +40,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
 			// The connection is closed afterwards only if this method opened it, so a connection
 			// the caller already had open, for example inside a transaction, stays open.
 			var closeConnection = false;
+			System.Data.Common.DbDataReader reader = null;
 			try
 			{
 				// Translate needs an open connection, so this opens one when the context has not,
@@ -50,9 +51,9 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
 					closeConnection = true;
 				}
 
-				// The reader is closed once every result set has been read, so the connection is free
-				// for the caller's next command.
-				var reader = command.ExecuteReader();
+				// The reader and the command are disposed in the finally block, so the connection is
+				// free for the caller's next command, even when reading fails.
+				reader = command.ExecuteReader();
 				var objectContext = ((System.Data.Entity.Infrastructure.IObjectContextAdapter)this).ObjectContext;
 				result.ResultSet1 = objectContext.Translate<Maintenance_SpShrinkTransactionFileReturnModel.ResultSetModel1>(reader).ToList();
 
@@ -67,10 +68,11 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
 
 				reader.NextResult();
 				result.ResultSet4 = objectContext.Translate<Maintenance_SpShrinkTransactionFileReturnModel.ResultSetModel4>(reader).ToList();
-				reader.Close();
 			}
 			finally
 			{
+				reader?.Dispose();
+				command.Dispose();
 				if (closeConnection)
 					Database.Connection.Close();
 			}
