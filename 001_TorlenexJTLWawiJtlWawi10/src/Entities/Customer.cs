@@ -309,6 +309,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
             _strasse = null;
             _vorname = null;
             _name = null;
+            _ustId = null;
         }
 
         private T GetMainAddress<T>(Func<Address, T> function)
@@ -622,7 +623,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
         }
 
         [NotMapped]
-        public ILand Country => Helper.GetDbContext<JtlWawiDbContext>(this).EfCountries.SingleOrDefault(x => x.ISO == Iso);
+        public ILand Country => Helper.GetDbContext<JtlWawiDbContext>(this)?.EfCountries.SingleOrDefault(x => x.ISO == Iso);
 
         [NotMapped]
         public string CountryIso

@@ -329,7 +329,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
 		}
 
         [NotMapped]
-        public ILand Country => Helper.GetDbContext<JtlWawiDbContext>(this).EfCountries.SingleOrDefault(x => x.ISO == Iso);
+        public ILand Country => Helper.GetDbContext<JtlWawiDbContext>(this)?.EfCountries.SingleOrDefault(x => x.ISO == Iso);
 
 		[NotMapped]
 		private May<string> _countryIso;
@@ -505,6 +505,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
 	        _strasse = null;
 	        _vorname = null;
 	        _name = null;
+	        _ustId = null;
         }
 
         private T GetMainAddress<T>(Func<Address, T> function)

@@ -297,6 +297,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
 			_strasse = (May<string>) null;
 			_vorname = (May<string>) null;
 			_name = (May<string>) null;
+			_ustId = (May<string>) null;
 		}
 
 		[CanBeNull]
