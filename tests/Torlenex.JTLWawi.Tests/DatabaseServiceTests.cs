@@ -55,7 +55,8 @@ namespace Torlenex.JTLWawi.Tests
             public void Initialize(params string[] paths) { }
             public void Initialize(bool includeAppBasePath, params string[] paths) { }
             public void Refresh() { }
-            public IEnumerable<Lazy<T>> GetExports<T>(string contractName = null) => _exports.OfType<T>().Select(x => new Lazy<T>(() => x)).ToArray();
+            // An exception stands for a plugin whose instantiation throws.
+            public IEnumerable<Lazy<T>> GetExports<T>(string contractName = null) => _exports.Where(x => x is T || x is Exception).Select(x => new Lazy<T>(() => x is Exception e ? throw e : (T)x)).ToArray();
             public IEnumerable<T> GetExportedValues<T>(string contractName = null) => _exports.OfType<T>();
             public T GetExportedValue<T>(string contractName = null) => _exports.OfType<T>().First();
             public void Dispose() { }
@@ -81,6 +82,16 @@ namespace Torlenex.JTLWawi.Tests
                 new Layer("1.0.0.5", "[1.0.0,1.1.0)", "[1.0.0,1.2.0)"));
 
             Assert.Equal(new[] { "2.0.0", "1.0.0.5" }, service.Layers.Select(x => x.Version.ToString()));
+        }
+
+        [Fact]
+        public void A_plugin_that_throws_while_instantiated_leaves_the_other_layers_working()
+        {
+            var service = Start(
+                new Layer("1.0.0", "[1.0.0,1.1.0)", "[1.0.0,1.2.0)"),
+                new InvalidOperationException("broken plugin"));
+
+            Assert.Equal(new[] { "1.0.0" }, service.Layers.Select(x => x.Version.ToString()));
         }
 
         [Fact]
