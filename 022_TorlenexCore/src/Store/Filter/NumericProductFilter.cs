@@ -41,9 +41,9 @@ namespace Torlenex.Core.Store.Filter
             {
 
                 case ExpressionType.Empty:
-                    return fieldValueConverted.HasValue;
-                case ExpressionType.NotEmpty:
                     return !fieldValueConverted.HasValue;
+                case ExpressionType.NotEmpty:
+                    return fieldValueConverted.HasValue;
                 // From here on, a missing field value counts as 0. Filter "0" with Equals
                 // therefore matches products that have no value.
                 case ExpressionType.Equals:
