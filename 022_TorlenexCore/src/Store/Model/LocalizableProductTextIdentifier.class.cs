@@ -72,13 +72,17 @@ namespace Torlenex.Core.Store.Model
 
         /// <summary>
         /// A null value yields an empty array, so reading index 0 throws IndexOutOfRangeException
-        /// instead of InvalidCastException. The string is split on '-' as well, so "de-JTL-Wawi"
-        /// splits into three parts.
+        /// instead of InvalidCastException. The string is split on '-', so the two parts of
+        /// "JTL-Wawi" are joined again into the JtlWawi platform.
         /// </summary>
         public static implicit operator LocalizableProductTextIdentifier(string value)
         {
             // value sample 01-Webshop-1
             var splittedValue = value?.Split('-') ?? Enumerable.Empty<string>().ToArray();
+            if (splittedValue.Length > 2 && string.Equals(splittedValue[1] + "-" + splittedValue[2], "JTL-Wawi", StringComparison.OrdinalIgnoreCase))
+            {
+                splittedValue = new[] { splittedValue[0], nameof(Model.SpecialPlattform.JtlWawi) }.Concat(splittedValue.Skip(3)).ToArray();
+            }
 
             if (splittedValue.Length > 3)
             {
