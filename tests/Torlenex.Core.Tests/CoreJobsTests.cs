@@ -219,6 +219,16 @@ namespace Torlenex.Core.Tests
             Assert.Equal(42, read.GetIdentifier<int>());
             Assert.Throws<Newtonsoft.Json.JsonSerializationException>(() => new GenericIdentifierResolver().ResolveFromJson<IProductIdentifier>("{\"$type\":\"No.Such.Type, Nowhere\",\"Identifier\":1}"));
         }
+
+        [Fact]
+        public void Identifiers_of_different_products_are_not_equal_when_both_lack_a_key()
+        {
+            var first = new ProductIdentifier { ProductNumber = "A-1" };
+            var second = new ProductIdentifier { ProductNumber = "B-2" };
+
+            Assert.False(first.Equals((IProductIdentifier)second));
+            Assert.True(first.Equals((IProductIdentifier)new ProductIdentifier { ProductNumber = "A-1" }));
+        }
     }
 
     public class SalesProcessTests
