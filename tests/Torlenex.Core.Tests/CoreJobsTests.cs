@@ -229,6 +229,20 @@ namespace Torlenex.Core.Tests
             Assert.False(first.Equals((IProductIdentifier)second));
             Assert.True(first.Equals((IProductIdentifier)new ProductIdentifier { ProductNumber = "A-1" }));
         }
+
+        [Fact]
+        public void Jtl_wawi_platform_keys_are_read_back_from_their_text()
+        {
+            var image = new ImagePlattformIdentifier();
+            image.SetSpecialPlattform(SpecialPlattform.JtlWawi);
+            ImagePlattformIdentifier imageRead = image.ToString();
+            Assert.True(image.Equals(imageRead));
+
+            var text = new LocalizableProductTextIdentifier { LanguageCode = "de", ShopId = 2 };
+            text.SetSpecialPlattform(SpecialPlattform.JtlWawi);
+            LocalizableProductTextIdentifier textRead = text.ToString();
+            Assert.True(text.Equals(textRead));
+        }
     }
 
     public class SalesProcessTests
