@@ -243,6 +243,19 @@ namespace Torlenex.Core.Tests
             LocalizableProductTextIdentifier textRead = text.ToString();
             Assert.True(text.Equals(textRead));
         }
+
+        [Fact]
+        public void Combination_of_an_added_child_lists_its_pairs()
+        {
+            var father = new SalesProduct();
+            father.ProductFeatureCombinations.AutoCreateVariationIfNotExists = true;
+            var entry = new ProductFeatureCombinationEntry(new SalesProduct()) { { "Farbe", "rot" }, { "Größe", "rot" } };
+
+            father.ProductFeatureCombinations.Add(entry);
+
+            Assert.Equal(new[] { "Farbe=rot", "Größe=rot" }, entry.ToArray().Select(x => x.Key + "=" + x.Value));
+            Assert.Equal(2, entry.Values.Count);
+        }
     }
 
     public class SalesProcessTests
