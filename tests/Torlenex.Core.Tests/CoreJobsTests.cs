@@ -256,6 +256,14 @@ namespace Torlenex.Core.Tests
             Assert.Equal(new[] { "Farbe=rot", "Größe=rot" }, entry.ToArray().Select(x => x.Key + "=" + x.Value));
             Assert.Equal(2, entry.Values.Count);
         }
+
+        [Fact]
+        public void Bill_of_material_tag_without_tenant_finds_its_entry()
+        {
+            var services = new Dictionary<Torlenex.Core.Store.BomTag, string> { [new Torlenex.Core.Store.BomTag(BillOfMaterialType.Virtual, null)] = "virtual" };
+
+            Assert.Equal("virtual", services[new Torlenex.Core.Store.BomTag(BillOfMaterialType.Virtual, null)]);
+        }
     }
 
     public class SalesProcessTests
