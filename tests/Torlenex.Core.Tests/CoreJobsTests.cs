@@ -18,6 +18,7 @@ using Torlenex.Licensing.Core;
 using Torlenex.Licensing.Core.Data;
 using Torlenex.Licensing.Core.Exceptions;
 using Torlenex.Licensing.Core.Validation.ValidationFailures;
+using Torlenex.Utils.Value;
 using Xunit;
 
 namespace Torlenex.Core.Tests
@@ -263,6 +264,18 @@ namespace Torlenex.Core.Tests
             var services = new Dictionary<Torlenex.Core.Store.BomTag, string> { [new Torlenex.Core.Store.BomTag(BillOfMaterialType.Virtual, null)] = "virtual" };
 
             Assert.Equal("virtual", services[new Torlenex.Core.Store.BomTag(BillOfMaterialType.Virtual, null)]);
+        }
+
+        [Fact]
+        public void Empty_and_not_empty_filters_match_by_presence()
+        {
+            var array = new Torlenex.Core.Store.Filter.ArrayProductFilter();
+            Assert.True(array.CheckFilter(new int[0], "", Torlenex.Core.Store.Filter.ExpressionType.Empty));
+            Assert.True(array.CheckFilter(new[] { 1 }, "", Torlenex.Core.Store.Filter.ExpressionType.NotEmpty));
+
+            var numeric = new Torlenex.Core.Store.Filter.NumericProductFilter();
+            Assert.True(numeric.CheckFilter(May<int>.NoValue, "", Torlenex.Core.Store.Filter.ExpressionType.Empty));
+            Assert.True(numeric.CheckFilter((May<int>)3, "", Torlenex.Core.Store.Filter.ExpressionType.NotEmpty));
         }
     }
 
