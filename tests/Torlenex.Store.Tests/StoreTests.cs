@@ -102,6 +102,24 @@ namespace Torlenex.Store.Tests
         }
     
         [Fact]
+        public void VirtualBillOfMaterialSyncReadsAJsonFieldThatClearEmptied()
+        {
+            var (service, v1) = VirtualBom(string.Empty, Article(1, "OWNER"), Article(2, "A100"));
+            service.StoreFormat = BomStoreFormat.Json;
+            var owner = new SalesProduct();
+            owner.ProductIdentifier.ProductNumber = "OWNER";
+            var part = new SalesProduct();
+            part.ProductIdentifier.ProductNumber = "A100";
+            var container = owner.BillOfMaterialContainers[BillOfMaterialType.Virtual];
+            container.CreationMode = ActionCreationMode.Sync;
+            container.Add(part.ProductIdentifier, 2m);
+
+            service.StoreBillOfMaterial(owner, container);
+
+            v1.Verify(x => x.SetAttributeValue(1, "PartsList", It.Is<string>(blob => blob.Contains("A100")), 0, 0));
+        }
+
+        [Fact]
         public void FeatureMatchingRejectsARatioOutsideZeroToOne()
         {
             var settings = new Mock<IDatabaseSettingsService>();
