@@ -1,3 +1,4 @@
+using System.Data.Common;
 using System.Linq;
 using Catel.IoC;
 using Moq;
@@ -10,6 +11,7 @@ using Torlenex.JTLWawi.Modell;
 using Torlenex.JTLWawi.Services;
 using Torlenex.SettingHelper;
 using Torlenex.Store;
+using Torlenex.Utils.Service;
 using Xunit;
 
 namespace Torlenex.Store.Tests
@@ -117,6 +119,34 @@ namespace Torlenex.Store.Tests
             service.StoreBillOfMaterial(owner, container);
 
             v1.Verify(x => x.SetAttributeValue(1, "PartsList", It.Is<string>(blob => blob.Contains("A100")), 0, 0));
+        }
+
+        [Fact]
+        public void ProductStorageCommitsTheChildLinksOfItsOwnTransaction()
+        {
+            var transaction = new Mock<DbTransaction>();
+            var ps = new Mock<IProductService>();
+            ps.Setup(x => x.BeginTransaction()).Returns(transaction.Object);
+            ps.Setup(x => x.GetArtikelByArtikelnummer("VATER", It.IsAny<bool?>())).Returns(Article(1, "VATER"));
+            ps.Setup(x => x.GetArtikelByArtikelnummer("KIND", It.IsAny<bool?>())).Returns(Article(2, "KIND"));
+            var settings = new Mock<IDatabaseSettingsService>();
+            settings.Setup(x => x.GetTenantBasedConnectionString(Tenant)).Returns("Server=127.0.0.1;Database=" + Tenant);
+            ServiceLocator.Default.RegisterInstance(typeof(IDatabaseSettingsService), settings.Object);
+            var db = new Mock<IJtlWawiDatabaseService>();
+            db.Setup(x => x.GetElement<IProductService>("Server=127.0.0.1;Database=" + Tenant)).Returns(() => ps.Object);
+            var storage = new ProductStorage(db.Object, Mock.Of<ITaggedServiceResolver>())
+            {
+                Configuration = Mock.Of<IStorageConfiguration>(x => x.Tenant == Tenant && x.IdentifierFields == new[] { IdentityToFind.Artikelnummer })
+            };
+            var father = new SalesProduct();
+            father.ProductIdentifier.ProductNumber = "VATER";
+            father.ProductIdentifier.ProductId = 1;
+            var child = new SalesProduct();
+            child.ProductIdentifier.ProductNumber = "KIND";
+
+            Assert.Equal(1, storage.SaveProductFeatureReferences(father, new ProductFeatureCombinationEntry(child)));
+
+            transaction.Verify(x => x.Commit(), Times.Once);
         }
 
         [Fact]
