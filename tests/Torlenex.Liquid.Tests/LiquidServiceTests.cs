@@ -145,6 +145,15 @@ namespace Torlenex.Liquid.Tests
         }
 
         [Fact]
+        public void Quote_and_trim_take_a_nil_value()
+        {
+            var kunde = NewKunde();
+            kunde.Name = null;
+
+            Assert.Equal("\"\"|", Render("{{ Vorgang.Name | Quote }}|{{ Vorgang.Name | Trim }}", kunde));
+        }
+
+        [Fact]
         public void Visible_block_and_render_filter_render_against_the_issue()
         {
             Assert.Equal("[ja][3]", Render(
