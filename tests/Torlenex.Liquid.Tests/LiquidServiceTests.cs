@@ -22,6 +22,11 @@ namespace Torlenex.Liquid.Tests
         public string Geheim { get; set; }
     }
 
+    public class Lager
+    {
+        [LiquidVisible] public Dictionary<string, int> Bestand { get; set; }
+    }
+
     public class Huelle
     {
         [LiquidVisible] public Kunde Kunde { get; set; }
@@ -183,6 +188,15 @@ namespace Torlenex.Liquid.Tests
             var huelle = new Huelle { Kunde = new Kunde { Name = "Max", Datum = new DateTime(2024, 1, 31) } };
             Assert.Contains("\"Name\": \"Max\"", Render("{{ Vorgang | ToJson }}", huelle));
             Assert.StartsWith("<Kunde><Name>Max</Name>", Render("{{ Vorgang | ToXml }}", huelle));
+        }
+
+        [Fact]
+        public void Dropified_dictionary_takes_a_position_and_keeps_its_keys()
+        {
+            var lager = new Lager { Bestand = new Dictionary<string, int> { { "Nord", 5 }, { "Sued", 7 } } };
+
+            Assert.Equal("5|7|ja", Render(
+                "{{ Vorgang.Bestand.0 }}|{{ Vorgang.Bestand.Sued }}|{% if Vorgang.Bestand hasKey 'Nord' %}ja{% endif %}", lager));
         }
 
         [Fact]
