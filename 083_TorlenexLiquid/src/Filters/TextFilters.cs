@@ -205,7 +205,7 @@ namespace Torlenex.Liquid.Filters
         [PredefinedFilter(Name = "Live")]
         public static string DeleteDigits(string cValue)
         {
-            return Regex.Replace(cValue, @"\d", "");
+            return cValue == null ? null : Regex.Replace(cValue, @"\d", "");
         }
 
         [Description("Entfernt alle Zeichen aus einer Zeichenfolge, welche keine Zahlen sind.")]
@@ -213,7 +213,7 @@ namespace Torlenex.Liquid.Filters
         [DisplayName("Extrahiere Zahlen")]
         public static string DeleteNonDigits(string cValue)
         {
-            return Regex.Replace(cValue, @"\D", "");
+            return cValue == null ? null : Regex.Replace(cValue, @"\D", "");
         }
 
         #endregion DeleteNonDigits / DeleteDigits
