@@ -162,8 +162,8 @@ namespace Torlenex.QuareZo.Logging
 
             if (isAddin)
             {
-                // The endpoint path has the form profile/parentPid, for example
-                // ".../Default/4711/nlog/nlog.svc". It is skipped when no parent process id is
+                // The endpoint path has the form parentPid/profile, as the host's log receiver listens, for
+                // example ".../4711/Default/nlog/nlog.svc". It is skipped when no parent process id is
                 // found (0).
                 var processId = FetchParentProcessId();
 
