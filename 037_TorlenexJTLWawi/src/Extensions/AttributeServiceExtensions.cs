@@ -438,7 +438,6 @@ namespace Torlenex.JTLWawi.Extensions
 
 			// The name argument is never stored as a localized entry; each value in
 			// localizedValues, including one for the default language, is stored as given.
-			int defaultLanguageId = service.GetDefaultLanguage();
 
 			// Activated languages that get no value from localizedValues are given an empty string
 			// below, so every activated language ends up with an entry. For example, with

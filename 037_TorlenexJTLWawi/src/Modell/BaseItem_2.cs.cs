@@ -336,8 +336,6 @@ namespace Torlenex.JTLWawi.Modell
         #region Klassenvariablen
         private readonly CacheStorage<string, IEnumerable> _enumarableAttributeCache;
         private readonly CacheStorage<string, object> _referenceAttributeCache;
-
-        private bool _expired;
         #endregion Klassenvariablen
 
         #region Konstruktoren
@@ -365,11 +363,9 @@ namespace Torlenex.JTLWawi.Modell
         {
             // Each cache expires after its duration; InvalidateCache empties both caches at once.
             var enumCompPolicy = new CompositeExpirationPolicy();
-            enumCompPolicy.Add(ExpirationPolicy.Custom(IsExpired));
             enumCompPolicy.Add(ExpirationPolicy.Duration(enumCachingTime));
 
             var refCompPolicy = new CompositeExpirationPolicy();
-            refCompPolicy.Add(ExpirationPolicy.Custom(IsExpired));
             refCompPolicy.Add(ExpirationPolicy.Duration(referenceCachingTime));
 
             // The factory returns the same composite policy instance for every cache entry.
@@ -418,25 +414,6 @@ namespace Torlenex.JTLWawi.Modell
             return this as TFeature != null;
         }
         #endregion Schnittstellen
-
-        /// <summary>
-        /// Returns the flag and clears it in the same call, so the value is true at most once per
-        /// InvalidateCache.
-        /// </summary>
-        private bool IsExpired()
-        {
-            try
-            {
-                return _expired;
-            }
-            finally
-            {
-                if (_expired)
-                {
-                    _expired = false;
-                }
-            }
-        }
 
         /// <summary>
         /// Prüft und cachet Datenbankabfragen als Rückgabewert einer Funktion

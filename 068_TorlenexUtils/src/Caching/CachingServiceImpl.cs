@@ -15,7 +15,7 @@ namespace Torlenex.Utils.Caching
     internal sealed class CachingServiceImpl : BaseCachingService
     {
         private static readonly Func<ExpirationPolicy> default_policy = () => ExpirationPolicy.Duration(TimeSpan.FromMinutes(10));
-        private readonly IDictionary<Tuple<Type, Type>, ICacheStorage<object, object>> _cacheStorages = new ConcurrentDictionary<Tuple<Type, Type>, ICacheStorage<object, object>>();
+        private readonly ConcurrentDictionary<Tuple<Type, Type>, ICacheStorage<object, object>> _cacheStorages = new ConcurrentDictionary<Tuple<Type, Type>, ICacheStorage<object, object>>();
 
         #region Fields
         private bool _disposeValuesOnRemoval;
@@ -95,7 +95,7 @@ namespace Torlenex.Utils.Caching
                 ICacheStorage<object, object> newCache = new CacheStorage<object, object>(default_policy);
                 newCache.DisposeValuesOnRemoval = _disposeValuesOnRemoval;
                 newCache.ExpirationTimerInterval = _expirationTimerInterval;
-                ((ConcurrentDictionary<Tuple<Type, Type>, ICacheStorage<object, object>>)_cacheStorages).TryAdd(key, newCache);
+                _cacheStorages.TryAdd(key, newCache);
             }
             return _cacheStorages[key];
         }

@@ -80,7 +80,7 @@ namespace Torlenex.Core.Store.Model
         /// <summary>
         /// Parsing ignores case on the enum name, like the text identifier; a null string
         /// yields an empty array and throws InvalidCastException. Because it splits on the last '-', a
-        /// platform such as "JTL-Wawi" splits into two parts, and "Wawi" becomes a ShopName.
+        /// platform such as "JTL-Wawi" stays whole and reads back as JtlWawi.
         /// </summary>
         public static implicit operator ImagePlattformIdentifier(string value)
         {

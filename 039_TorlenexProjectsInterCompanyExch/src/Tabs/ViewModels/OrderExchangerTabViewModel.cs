@@ -178,57 +178,46 @@ namespace Torlenex.Projects.InterCompanyExchange.Tabs.ViewModels
             var generation = Interlocked.Increment(ref _fetchGeneration2);
             return Task.Run(() =>
             {
-                 // Every request loads its tenant's methods; only the results of the latest
-                 // request are applied, so an earlier tenant never overwrites a later one.
-                 _isDataFetching2 = true;
+                // Every request loads its tenant's methods; only the results of the latest
+                // request are applied, so an earlier tenant never overwrites a later one.
+                var dependencyResolver = this.GetDependencyResolver();
+                var jtlWawiDatabaseService = dependencyResolver.Resolve<IJtlWawiDatabaseService>();
+                var dispatcherService = dependencyResolver.Resolve<IDispatcherService>();
 
-                try
+                IList<ComboBoxViewModel<IShipmentType>> shipmentTypes = new List<ComboBoxViewModel<IShipmentType>>();
+                // The first entry, "Keine", carries a null value and stands for "no customer
+                // shipment method". Choosing it saves a null id, because SaveAsync reads the
+                // id with null-conditional access.
+                shipmentTypes.Add(new ComboBoxViewModel<IShipmentType>("Keine", null));
+
+                // The order service is disposed once the data has been read. The lists are
+                // filled from the collected items only after this block ends.
+                using (var orderService = jtlWawiDatabaseService.GetElementByTenant<IOrderService>(tenant.Id))
                 {
-                    AvailableCustomerShipmentMethods.Clear();
-
-                    var dependencyResolver = this.GetDependencyResolver();
-                    var jtlWawiDatabaseService = dependencyResolver.Resolve<IJtlWawiDatabaseService>();
-                    var dispatcherService = dependencyResolver.Resolve<IDispatcherService>();
-
-                    IList<ComboBoxViewModel<IShipmentType>> shipmentTypes = new List<ComboBoxViewModel<IShipmentType>>();
-                    // The first entry, "Keine", carries a null value and stands for "no customer
-                    // shipment method". Choosing it saves a null id, because SaveAsync reads the
-                    // id with null-conditional access.
-                    shipmentTypes.Add(new ComboBoxViewModel<IShipmentType>("Keine", null));
-
-                    // The order service is disposed once the data has been read. The lists are
-                    // filled from the collected items only after this block ends.
-                    using (var orderService = jtlWawiDatabaseService.GetElementByTenant<IOrderService>(tenant.Id))
+                    // ToArray loads all methods first, so the Active filter runs in memory,
+                    // not in the query. Only active methods are offered.
+                    foreach (var shipmentType in orderService.ShipmentMethods.AsQueryable().ToArray().Where((x) => x.Active))
                     {
-                        // ToArray loads all methods first, so the Active filter runs in memory,
-                        // not in the query. Only active methods are offered.
-                        foreach (var shipmentType in orderService.ShipmentMethods.AsQueryable().ToArray().Where((x) => x.Active))
-                        {
-                            shipmentTypes.Add(this.GetTypeFactory().CreateInstanceWithParametersAndAutoCompletion<ComboBoxViewModel<IShipmentType>>(shipmentType.Name, shipmentType));
-                        }
+                        shipmentTypes.Add(this.GetTypeFactory().CreateInstanceWithParametersAndAutoCompletion<ComboBoxViewModel<IShipmentType>>(shipmentType.Name, shipmentType));
                     }
-
-                    // The list and the selection are changed on the UI thread, because this code
-                    // runs on a pool thread started by Task.Run.
-                    dispatcherService.BeginInvokeIfRequired(() =>
-                    {
-                        if (generation != Volatile.Read(ref _fetchGeneration2))
-                            return;
-
-                        AvailableCustomerShipmentMethods.Clear();
-                        AvailableCustomerShipmentMethods.AddRange(shipmentTypes);
-                        // The entry whose id matches the stored one is selected. A stored null id
-                        // matches the "Keine" entry, since its null value yields a null
-                        // ShipmentId. An id that is no longer active falls back to the first
-                        // entry, which is always "Keine". SingleOrDefault throws if two entries
-                        // share the stored id.
-                        CustomerShipmentMethod = shipmentTypes.SingleOrDefault(x => x.GetValue()?.ShipmentId == Model.CustomerShipmentMethodId) ?? shipmentTypes.First(); ;
-                    });
                 }
-                finally
+
+                // The list and the selection are changed on the UI thread, because this code
+                // runs on a pool thread started by Task.Run.
+                dispatcherService.BeginInvokeIfRequired(() =>
                 {
-                    _isDataFetching2 = false;
-                }
+                    if (generation != Volatile.Read(ref _fetchGeneration2))
+                        return;
+
+                    AvailableCustomerShipmentMethods.Clear();
+                    AvailableCustomerShipmentMethods.AddRange(shipmentTypes);
+                    // The entry whose id matches the stored one is selected. A stored null id
+                    // matches the "Keine" entry, since its null value yields a null
+                    // ShipmentId. An id that is no longer active falls back to the first
+                    // entry, which is always "Keine". SingleOrDefault throws if two entries
+                    // share the stored id.
+                    CustomerShipmentMethod = shipmentTypes.SingleOrDefault(x => x.GetValue()?.ShipmentId == Model.CustomerShipmentMethodId) ?? shipmentTypes.First(); ;
+                });
             });
         }
 
@@ -246,55 +235,43 @@ namespace Torlenex.Projects.InterCompanyExchange.Tabs.ViewModels
             {
                 // Same rule as the customer fetch: every request loads its tenant's methods; only
                 // the results of the latest request are applied.
-                _isDataFetching = true;
+                var dependencyResolver = this.GetDependencyResolver();
+                var jtlWawiDatabaseService = dependencyResolver.Resolve<IJtlWawiDatabaseService>();
 
-                try
+                IList<ComboBoxViewModel<IShipmentType>> shipmentTypes = new List<ComboBoxViewModel<IShipmentType>>();
+                IList<ComboBoxViewModel<IZahlungsArt>> paymentTypes = new List<ComboBoxViewModel<IZahlungsArt>>();
+
+                using (var orderService = jtlWawiDatabaseService.GetElementByTenant<IOrderService>(tenant.Id))
                 {
-                    AvailableShipmentTypes.Clear();
-                    AvailablePaymentMethods.Clear();
-
-                    var dependencyResolver = this.GetDependencyResolver();
-                    var jtlWawiDatabaseService = dependencyResolver.Resolve<IJtlWawiDatabaseService>();
-
-                    IList<ComboBoxViewModel<IShipmentType>> shipmentTypes = new List<ComboBoxViewModel<IShipmentType>>();
-                    IList<ComboBoxViewModel<IZahlungsArt>> paymentTypes = new List<ComboBoxViewModel<IZahlungsArt>>();
-
-                    using (var orderService = jtlWawiDatabaseService.GetElementByTenant<IOrderService>(tenant.Id))
+                    foreach (var shipmentType in orderService.ShipmentMethods.AsQueryable().ToArray().Where((x) => x.Active))
                     {
-                        foreach (var shipmentType in orderService.ShipmentMethods.AsQueryable().ToArray().Where((x) => x.Active))
-                        {
-                            shipmentTypes.Add(this.GetTypeFactory().CreateInstanceWithParametersAndAutoCompletion<ComboBoxViewModel<IShipmentType>>(shipmentType.Name, shipmentType));
-                        }
-
-                        // Payment methods are not filtered, so every payment method of the partner
-                        // is offered.
-                        foreach (var paymentType in orderService.Zahlungsarten.AsQueryable())
-                        {
-                            paymentTypes.Add(this.GetTypeFactory().CreateInstanceWithParametersAndAutoCompletion<ComboBoxViewModel<IZahlungsArt>>(paymentType.Name, paymentType));
-                        }
+                        shipmentTypes.Add(this.GetTypeFactory().CreateInstanceWithParametersAndAutoCompletion<ComboBoxViewModel<IShipmentType>>(shipmentType.Name, shipmentType));
                     }
 
-                    // These lines run on the pool thread, not through the dispatcher. The
-                    // collections were created with AutomaticallyDispatchChangeNotifications so
-                    // their change events still reach the UI.
-                    if (generation != Volatile.Read(ref _fetchGeneration))
-                        return;
-
-                    AvailableShipmentTypes.Clear();
-                    AvailablePaymentMethods.Clear();
-                    AvailableShipmentTypes.AddRange(shipmentTypes);
-                    // If the stored id is not among the active methods, the selection becomes
-                    // null. With Enabled set, ValidateFields then reports the field as required.
-                    DefaultShipmentMethod = shipmentTypes.SingleOrDefault((x) => x.GetValue().ShipmentId == Model.DefaultShipmentMethodId);
-                    DropshippingShipmentMethod = shipmentTypes.SingleOrDefault((x) => x.GetValue().ShipmentId == Model.DropshippingShipmentMethodId);
-
-                    AvailablePaymentMethods.AddRange(paymentTypes);
-                    PaymentMethod = paymentTypes.SingleOrDefault((x) => x.GetValue().ZahlungsArtId == Model.PaymentMethodId);
+                    // Payment methods are not filtered, so every payment method of the partner
+                    // is offered.
+                    foreach (var paymentType in orderService.Zahlungsarten.AsQueryable())
+                    {
+                        paymentTypes.Add(this.GetTypeFactory().CreateInstanceWithParametersAndAutoCompletion<ComboBoxViewModel<IZahlungsArt>>(paymentType.Name, paymentType));
+                    }
                 }
-                finally
-                {
-                    _isDataFetching = false;
-                }
+
+                // These lines run on the pool thread, not through the dispatcher. The
+                // collections were created with AutomaticallyDispatchChangeNotifications so
+                // their change events still reach the UI.
+                if (generation != Volatile.Read(ref _fetchGeneration))
+                    return;
+
+                AvailableShipmentTypes.Clear();
+                AvailablePaymentMethods.Clear();
+                AvailableShipmentTypes.AddRange(shipmentTypes);
+                // If the stored id is not among the active methods, the selection becomes
+                // null. With Enabled set, ValidateFields then reports the field as required.
+                DefaultShipmentMethod = shipmentTypes.SingleOrDefault((x) => x.GetValue().ShipmentId == Model.DefaultShipmentMethodId);
+                DropshippingShipmentMethod = shipmentTypes.SingleOrDefault((x) => x.GetValue().ShipmentId == Model.DropshippingShipmentMethodId);
+
+                AvailablePaymentMethods.AddRange(paymentTypes);
+                PaymentMethod = paymentTypes.SingleOrDefault((x) => x.GetValue().ZahlungsArtId == Model.PaymentMethodId);
             });
         }
         protected override void ValidateFields(List<IFieldValidationResult> validationResults)
@@ -339,11 +316,6 @@ namespace Torlenex.Projects.InterCompanyExchange.Tabs.ViewModels
         [ViewModelToModel("Model", nameof(TenantRelationshipModel.TaxGroup), ViewModelToModelMode.TwoWay)]
         public bool IsTaxGroup { get => GetValue<bool>(IsTaxGroupProperty); set => SetValue(IsTaxGroupProperty, value); }
 
-        /// <summary>
-        /// These flags are volatile because they are read and written from pool threads.
-        /// </summary>
-        private volatile bool _isDataFetching;
-        private volatile bool _isDataFetching2;
         private int _fetchGeneration2;
         private int _fetchGeneration;
     }

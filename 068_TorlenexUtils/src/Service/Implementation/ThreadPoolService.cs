@@ -270,6 +270,7 @@ namespace Torlenex.Utils.Service.Implementation
                     if (_mainProcessingQueue.IsEmpty
                         && _bufferProcessingQueue.IsEmpty
                         && _runningThreadsExecution.Any(x => x.Value.AtWork) == false
+                        // Checked again: a worker queues its children before it clears AtWork.
                         && _mainProcessingQueue.IsEmpty
                         && _bufferProcessingQueue.IsEmpty
                         && ContinuousProcessing == false)
