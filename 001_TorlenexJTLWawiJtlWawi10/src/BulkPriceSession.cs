@@ -251,15 +251,8 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
                 // session.
                 foreach (var entry in _pricesToReAdd)
                 {
-                    try
-                    {
-                        _context.Prices.Add(entry);
-                        _context.SaveChanges();
-                    }
-                    catch (Exception)
-                    {
-                        throw;
-                    }
+                    _context.Prices.Add(entry);
+                    _context.SaveChanges();
                 }
 
                 foreach (var price in prices)
@@ -311,27 +304,18 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
 
                 _context.SaveChanges();
 
-                if (transaction != null)
-                {
-                    transaction?.Commit();
-                }
+                transaction?.Commit();
             }
             catch (Exception e)
             {
-                if (transaction != null)
-                {
-                    transaction?.Rollback();
-                }
+                transaction?.Rollback();
 
                 logger.ErrorFormat("Fehler bei der BulkPriceSession", e);
                 throw;
             }
             finally
             {
-                if (transaction != null)
-                {
-                    transaction?.Dispose();
-                }
+                transaction?.Dispose();
             }
         }
 

@@ -149,32 +149,23 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
         public override int FilteredArtikelCount(params Filter[] filter)
         {
             CheckDisposed();
-            int c;
-            try
+            string sql = "SELECT COUNT(*) FROM [dbo].[tArtikel]";
+            if (filter.Length > 0)
             {
-                string sql = "SELECT COUNT(*) FROM [dbo].[tArtikel]";
-                if (filter.Length > 0)
+                sql += " WHERE ";
+            }
+
+            foreach (var item in filter)
+            {
+                if ((object)item != (object)filter.First())
                 {
-                    sql += " WHERE ";
+                    sql += " AND ";
                 }
 
-                foreach (var item in filter)
-                {
-                    if ((object)item != (object)filter.First())
-                    {
-                        sql += " AND ";
-                    }
-
-                    sql += item.GetStatement(this);
-                }
-
-                c = Context.Database.SqlQuery<int>(sql).FirstOrDefault();
+                sql += item.GetStatement(this);
             }
-            catch (Exception)
-            {
-                throw;
-            }
-            return c;
+
+            return Context.Database.SqlQuery<int>(sql).FirstOrDefault();
         }
 
         public override IQueryable<IArtikel> GetAllArtikelByProvider(Type tp)

@@ -414,10 +414,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
             Context.FeatureCombis.RemoveRange(varCombies);
 
             // The father may be gone already; then nothing is updated.
-            if (fatherId != 0 && !Context.Features.Join(Context.FeatureCombis,
-                        t => t.EigenschaftId,
-                                  k => k.EigenschaftID,
-                                  (t, k) => new { t, k }).Where(h => h.t.ArtikelId == fatherId && h.k.EigenschaftKombiID != varCombiId).Any())
+            if (fatherId != 0 && !CheckVariationCombinationExists(fatherId, varCombiId))
             {
                 var fatherProduct = Context.Products.SingleOrDefault(x => x.ArtikelId == fatherId);
                 if (fatherProduct != null)
@@ -494,14 +491,15 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
 
 
         /// <summary>
-        /// True when any combination row refers to a feature of the given product.
+        /// True when any combination row other than the excepted one refers to a feature of the
+        /// given product.
         /// </summary>
-        private bool CheckVariationCombinationExists(int productId)
+        private bool CheckVariationCombinationExists(int productId, int exceptCombinationId)
         {
             return Context.Features.Join(Context.FeatureCombis,
                         t => t.EigenschaftId,
                                   k => k.EigenschaftID,
-                                  (t, k) => new { t, k }).Where(h => h.t.ArtikelId == productId).Select(h => h.t).Any();
+                                  (t, k) => new { t, k }).Where(h => h.t.ArtikelId == productId && h.k.EigenschaftKombiID != exceptCombinationId).Select(h => h.t).Any();
         }
         /// <summary>
         /// True when a product's combination contains this feature. Combination rows not linked to

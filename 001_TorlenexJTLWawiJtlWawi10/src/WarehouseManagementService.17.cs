@@ -48,11 +48,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
             {
                 // Only pairs linked in the database are collected, so a missing link is not
                 // removed.
-                var links = await Context.WarehouseAreaPlaces.Where(x => x.WmsLagerBereichId == areaId && x.WarenLagerPlatzId == place.WarenLagerPlatzId).ToListAsync(cancellationToken);
-                if (links.Any())
-                {
-                    areaPlaces.AddRange(links);
-                }
+                areaPlaces.AddRange(await Context.WarehouseAreaPlaces.Where(x => x.WmsLagerBereichId == areaId && x.WarenLagerPlatzId == place.WarenLagerPlatzId).ToListAsync(cancellationToken));
             }
 
             // Nothing is saved when none of the given places is linked.

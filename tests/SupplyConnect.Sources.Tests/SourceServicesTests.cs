@@ -45,44 +45,13 @@ namespace SupplyConnect.Sources.Tests
         [Fact]
         public async Task GoogleFeed_StockJobInFetchMode_ReadsSupplierProductsFromTheFeed()
         {
-            var feed = "<rss xmlns:g=\"http://base.google.com/ns/1.0\"><channel><title>Shop</title><item><title>Rad</title>"
-                       + "<g:id>A-1</g:id><g:gtin>4001234567890</g:gtin><g:brand>Acme</g:brand><g:quantity>12</g:quantity></item></channel></rss>";
-            var listener = new HttpListener();
-            var probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            var url = $"http://127.0.0.1:{((IPEndPoint)probe.LocalEndpoint).Port}/";
-            probe.Stop();
-            listener.Prefixes.Add(url);
-            listener.Start();
-            var serve = Task.Run(() =>
-            {
-                var context = listener.GetContext();
-                var body = Encoding.UTF8.GetBytes(feed);
-                context.Response.ContentType = "application/xml";
-                context.Response.OutputStream.Write(body, 0, body.Length);
-                context.Response.Close();
-            });
-            try
-            {
-                var supplier = new SupplierModel { Id = Guid.NewGuid(), Name = "Feed", EndpointUrl = url, SupplierId = 7 };
-                await new GoogleFeedSourcePlugin().RegisterPlugin(supplier.Id, supplier, null, new LogSession(), null);
+            var product = await FetchSingleSupplierProductAsync("<rss xmlns:g=\"http://base.google.com/ns/1.0\"><channel><title>Shop</title><item><title>Rad</title>"
+                                                                + "<g:id>A-1</g:id><g:gtin>4001234567890</g:gtin><g:brand>Acme</g:brand><g:quantity>12</g:quantity></item></channel></rss>");
 
-                var source = supplier.GetDependencyResolver().TryResolve<ISupplierProductSourceService>(supplier.Id);
-                using (var session = source.FetchProducts(Calculation(), (IAvailabilityRepository)new NoAvailabilities().GetTransparentProxy()))
-                {
-                    Assert.True(await session.InitializeSessionAsync());
-                    var product = Assert.Single(session.Fetch());
-                    Assert.Equal("A-1", product.ProductIdentifier.SupplierProductNumber.ElseDefault());
-                    Assert.Equal("4001234567890", product.ProductIdentifier.Ean.ElseDefault());
-                    Assert.Equal(7, product.ProductIdentifier.SupplierId.ElseDefault());
-                    Assert.Equal(12m, product.SupplierStock.ElseDefault());
-                }
-                await serve;
-            }
-            finally
-            {
-                listener.Close();
-            }
+            Assert.Equal("A-1", product.ProductIdentifier.SupplierProductNumber.ElseDefault());
+            Assert.Equal("4001234567890", product.ProductIdentifier.Ean.ElseDefault());
+            Assert.Equal(7, product.ProductIdentifier.SupplierId.ElseDefault());
+            Assert.Equal(12m, product.SupplierStock.ElseDefault());
         }
 
         [Fact]

@@ -57,10 +57,7 @@ public class WawiImage : EfBaseEntity, IBild
         get
         {
             // The stream must stay open for the lifetime of the image.
-            var ms = new System.IO.MemoryStream(this.BildData);
-            {
-                return System.Drawing.Image.FromStream(ms);
-            }
+            return System.Drawing.Image.FromStream(new System.IO.MemoryStream(this.BildData));
         }
 
         set
@@ -89,10 +86,7 @@ public class WawiImage : EfBaseEntity, IBild
         get
         {
             // The stream must stay open for the lifetime of the image.
-            var ms = new System.IO.MemoryStream(this.VorschauBildData);
-            {
-                return System.Drawing.Image.FromStream(ms);
-            }
+            return System.Drawing.Image.FromStream(new System.IO.MemoryStream(this.VorschauBildData));
         }
 
         set

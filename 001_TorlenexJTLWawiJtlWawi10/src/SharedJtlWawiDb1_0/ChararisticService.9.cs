@@ -70,17 +70,9 @@ namespace SharedJtlWawiDb1_0
             }
             else
             {
-                // The found value text is reused only if it belongs to this characteristic. The
-                // same text under another characteristic leads to a new value being created for
-                // this one.
+                // The found value text belongs to this characteristic, so its value is reused.
                 charValue =
                     await Context.CharacteristicValues.SingleOrDefaultAsync(x => x.MerkmalWertId == charValLanguage.MerkmalWertId && x.MerkmalId == charType.MerkmalId);
-
-                if (charValue == null)
-                {
-                    Context.CharacteristicValueLanguages.Remove(charValLanguage);
-                    charValue = await CreateChararisticValueElement(chararisticValue, langaugeId, charType);
-                }
             }
 
             return new KeyValuePair<IMerkmal, IMerkmalWert>(charType, charValue);

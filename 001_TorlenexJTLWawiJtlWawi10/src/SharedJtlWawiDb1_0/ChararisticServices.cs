@@ -74,15 +74,12 @@ namespace SharedJtlWawiDb1_0
 
 
             var charTypeId = charType.MerkmalId;
-            Task<CharacteristicValueLanguage> existChararisticValue =
-                Context
+            CharacteristicValueLanguage charValLanguage =
+                await Context
                 .CharacteristicValueLanguages
                 .FirstOrDefaultAsync(x => x.Wert == chararisticValue && x.SprachId == langaugeId
                     && Context.CharacteristicValues.Any(v => v.MerkmalWertId == x.MerkmalWertId && v.MerkmalId == charTypeId));
 
-            var existingChararistic = await existChararisticValue;
-
-            CharacteristicValueLanguage charValLanguage = existingChararistic;
             CharacteristicValue charValType;
             if (charValLanguage == null)
             {
@@ -90,19 +87,12 @@ namespace SharedJtlWawiDb1_0
             }
             else
             {
-                // The value row must belong to the characteristic resolved above. A text match
-                // that sits under another characteristic gives null here, and a new value is then
-                // created for this characteristic.
+                // The found value text belongs to the characteristic resolved above, so its value
+                // row is reused.
                 charValType =
                     await Context
                     .CharacteristicValues
                     .SingleOrDefaultAsync(x => x.MerkmalWertId == charValLanguage.MerkmalWertId && x.MerkmalId == charType.MerkmalId);
-
-                if (charValType == null)
-                {
-                    Context.CharacteristicValueLanguages.Remove(charValLanguage);
-                    charValType = await CreateChararisticValueElement(chararisticValue, langaugeId, charType);
-                }
             }
 
 

@@ -216,6 +216,14 @@ namespace Torlenex.Core.Expressions
             this.SetMemberValue(entity, entityExpression, value);
         }
 
+        /// <summary>
+        /// The object that holds the member: the entity itself for x.B, the value of x.A for x.A.B.
+        /// </summary>
+        private static object GetMemberOwner(MemberExpression memberExpression, LambdaExpression expression, object entity)
+        {
+            return memberExpression.Expression == null || memberExpression.Expression is ParameterExpression ? entity : System.Linq.Expressions.Expression.Lambda(memberExpression.Expression, expression.Parameters).Compile().DynamicInvoke(entity);
+        }
+
         internal void SetMemberValue<TEntity, T>(TEntity entity, LambdaExpression expression, T value)
         {
             // The last member in the path is the one written; setting x.A.B assigns B on the
@@ -223,7 +231,7 @@ namespace Torlenex.Core.Expressions
             var memberExpression = _expressionService.FindLastMemberExpression(expression);
             if (memberExpression != null)
             {
-                var target = memberExpression.Expression == null || memberExpression.Expression is ParameterExpression ? (object)entity : System.Linq.Expressions.Expression.Lambda(memberExpression.Expression, expression.Parameters).Compile().DynamicInvoke(entity);
+                var target = GetMemberOwner(memberExpression, expression, entity);
                 if (memberExpression.Member is PropertyInfo prop)
                 {
                     prop.SetValue(target, value);
@@ -250,7 +258,7 @@ namespace Torlenex.Core.Expressions
             {
                 var prop = memberExpression.Member as PropertyInfo;
                 var field = memberExpression.Member as FieldInfo;
-                var target = memberExpression.Expression == null || memberExpression.Expression is ParameterExpression ? (object)entity : System.Linq.Expressions.Expression.Lambda(memberExpression.Expression, entityField.Parameters).Compile().DynamicInvoke(entity);
+                var target = GetMemberOwner(memberExpression, entityField, entity);
 
                 T1 newValue = value;
 

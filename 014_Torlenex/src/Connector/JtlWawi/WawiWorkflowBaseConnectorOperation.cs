@@ -2,6 +2,7 @@ using Common.Logging;
 using System;
 using System.Net;
 using System.ServiceModel.Web;
+using System.Threading;
 using Torlenex.WawiConnection.Services.Operations.Requests;
 
 namespace Torlenex.Connector.JtlWawi
@@ -14,6 +15,25 @@ namespace Torlenex.Connector.JtlWawi
         protected abstract void Process(dynamic service, string dataSource, string dbn, string userName, string password, TRequestType request);
 
         protected virtual string FromVersion => "1.0.7.0";
+
+        /// <summary>
+        /// Runs the ERP's workflow call on a pool thread. No caller waits for it, so a failure
+        /// there is logged.
+        /// </summary>
+        protected static void QueueWorkflowCall(TRequestType request, string callName, Action call)
+        {
+            ThreadPool.QueueUserWorkItem(state =>
+            {
+                try
+                {
+                    call();
+                }
+                catch (Exception ex)
+                {
+                    logger.ErrorFormat("{0} fehlgeschlagen für ObjectId: {1}", ex, callName, request.ObjectId);
+                }
+            });
+        }
 
         protected sealed override object Process(TRequestType request)
         {

@@ -1,7 +1,6 @@
 using Catel.Reflection;
 using Common.Logging;
 using System.Linq;
-using System.Threading;
 using Torlenex.WawiConnection.Services;
 using Torlenex.WawiConnection.Services.Operations.Requests;
 
@@ -31,17 +30,7 @@ namespace Torlenex.Connector.JtlWawi.WorkflowOperations
                     request.ProfileName, dbn, request.UserId, request.ObjectId, request.Event, this.RemoteEndpointAddress);
             }
 
-            ThreadPool.QueueUserWorkItem(state =>
-            {
-                try
-                {
-                    service.WorkflowKunde(dataSource, dbn, userName, password, request.UserId, request.ObjectId, request.Event);
-                }
-                catch (System.Exception ex)
-                {
-                    logger.Error("WorkflowKunde failed", ex);
-                }
-            });
+            QueueWorkflowCall(request, "WorkflowKunde", () => service.WorkflowKunde(dataSource, dbn, userName, password, request.UserId, request.ObjectId, request.Event));
         }
     }
 }

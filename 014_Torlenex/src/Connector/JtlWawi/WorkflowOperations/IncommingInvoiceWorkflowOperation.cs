@@ -1,5 +1,4 @@
 using Common.Logging;
-using System.Threading;
 using Torlenex.WawiConnection.Services;
 using Torlenex.WawiConnection.Services.Operations.Requests;
 
@@ -26,17 +25,7 @@ namespace Torlenex.Connector.JtlWawi.WorkflowOperations
                     "Request: {5}, Profile: {0}, auf Mandant: {1}, für UserId: {2}, ObjectId: {3}, EventId: {4}",
                     request.ProfileName, dbn, request.UserId, request.ObjectId, request.Event, this.RemoteEndpointAddress);
             }
-            ThreadPool.QueueUserWorkItem(state =>
-            {
-                try
-                {
-                    service.WorkflowEingangsrechnung(dataSource, dbn, userName, password, request.UserId, request.ObjectId, request.Event);
-                }
-                catch (System.Exception ex)
-                {
-                    logger.Error("WorkflowEingangsrechnung failed", ex);
-                }
-            });
+            QueueWorkflowCall(request, "WorkflowEingangsrechnung", () => service.WorkflowEingangsrechnung(dataSource, dbn, userName, password, request.UserId, request.ObjectId, request.Event));
         }
     }
 }

@@ -1,5 +1,4 @@
 using Common.Logging;
-using System.Threading;
 using Torlenex.WawiConnection.Services;
 using Torlenex.WawiConnection.Services.Operations;
 using Torlenex.WawiConnection.Services.Operations.Requests;
@@ -39,18 +38,7 @@ namespace Torlenex.Connector.JtlWawi.WorkflowOperations
 
             // Process returns before the call runs. The method name is bound at runtime, so a
             // rename on the service is not caught at compile time.
-            ThreadPool.QueueUserWorkItem(state => 
-            {
-                try
-                {
-                    ((dynamic)service).WorkflowAuftrag(dataSource, dbn, userName, password, request.UserId, request.ObjectId, request.Event);
-                }
-                catch (System.Exception ex)
-                {
-                    logger.Error("WorkflowAuftrag failed", ex);
-                }
-            }
-            );
+            QueueWorkflowCall(request, "WorkflowAuftrag", () => ((dynamic)service).WorkflowAuftrag(dataSource, dbn, userName, password, request.UserId, request.ObjectId, request.Event));
         }
     }
 }

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Reflection;
-using System.Threading;
 using Common.Logging;
 using Torlenex.WawiConnection.Services;
 using Torlenex.WawiConnection.Services.Operations.Requests;
@@ -55,19 +54,7 @@ namespace Torlenex.Connector.JtlWawi.WorkflowOperations
 
             // The ERP call runs on a pool thread, so Process returns before the work finishes and
             // any exception it throws never reaches this caller.
-            ThreadPool.QueueUserWorkItem(
-                delegate (object state)
-                {
-                    try
-                    {
-                        ((dynamic)service).WorkflowArtikel(dataSource, dbn, userName, password, request.UserId, request.ObjectId, request.Event);
-                    }
-                    catch (Exception ex)
-                    {
-                        logger.Error("WorkflowArtikel failed", ex);
-                    }
-                }
-                );
+            QueueWorkflowCall(request, "WorkflowArtikel", () => ((dynamic)service).WorkflowArtikel(dataSource, dbn, userName, password, request.UserId, request.ObjectId, request.Event));
         }
 
         #endregion Methods (protected)

@@ -1,4 +1,3 @@
-using System.Threading;
 using Common.Logging;
 using Torlenex.WawiConnection.Services;
 using Torlenex.WawiConnection.Services.Operations.Requests;
@@ -46,19 +45,7 @@ namespace Torlenex.Connector.JtlWawi.WorkflowOperations
 
             // Queued rather than awaited, so the caller gets no result or error from the ERP and
             // the request object is captured until the work item runs.
-            ThreadPool.QueueUserWorkItem(
-                delegate (object state)
-                {
-                    try
-                    {
-                        ((dynamic)service).WorkflowLieferantenbestellung(dataSource, dbn, userName, password, request.UserId, request.ObjectId, request.Event);
-                    }
-                    catch (System.Exception ex)
-                    {
-                        logger.Error("WorkflowLieferantenbestellung failed", ex);
-                    }
-                }
-                );
+            QueueWorkflowCall(request, "WorkflowLieferantenbestellung", () => ((dynamic)service).WorkflowLieferantenbestellung(dataSource, dbn, userName, password, request.UserId, request.ObjectId, request.Event));
         }
 
         #endregion Methods (protected)
