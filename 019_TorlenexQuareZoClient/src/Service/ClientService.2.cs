@@ -1,6 +1,0 @@
-namespace Torlenex.QuareZo.Client.Service
-{
-    using Torlenex.Core.Services;
-    using Torlenex.Core.Services.Model;
-    using Torlenex.Utils.PluginSystem;
-}
