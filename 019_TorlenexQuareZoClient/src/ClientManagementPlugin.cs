@@ -54,7 +54,7 @@ namespace Torlenex.QuareZo.Client
         {
             get
             {
-                yield return new PluginDependencyIdentifier(PluginGroups.SystemIdentifierPlugin, (VersionRange)null, false);
+                yield return new PluginDependencyIdentifier(PluginGroups.SystemIdentifierPlugin, null, false);
             }
         }
 
@@ -68,7 +68,7 @@ namespace Torlenex.QuareZo.Client
         {
             // The factory is registered before the client service so that the service's
             // constructor can resolve it.
-            var fac = serviceLocator.RegisterTypeAndInstantiate<IClientDbContextFactory, ClientDbContextFactory>();
+            var dbContextFactory = serviceLocator.RegisterTypeAndInstantiate<IClientDbContextFactory, ClientDbContextFactory>();
 
             var serviceRegistered = this.GetDependencyResolver().Resolve<IDatabaseSettingsService>().IsValidated;
             // The database model is initialised only when the settings service is not yet
@@ -77,7 +77,7 @@ namespace Torlenex.QuareZo.Client
             {
                 try
                 {
-                    using (var dbContext = fac.Create())
+                    using (var dbContext = dbContextFactory.Create())
                     {
                         dbContext.Database.Initialize(true);
                     }
@@ -129,8 +129,8 @@ namespace Torlenex.QuareZo.Client
         {
             // This resolves the instance registered during initialisation. If initialisation
             // failed before that registration, resolving here fails.
-            var cp = this.GetDependencyResolver().Resolve<IClientService>();
-            cp.InstanceStopped();
+            var clientService = this.GetDependencyResolver().Resolve<IClientService>();
+            clientService.InstanceStopped();
             return base.ShutdownAsync(cancellationToken);
         }
 

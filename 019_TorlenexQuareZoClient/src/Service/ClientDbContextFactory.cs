@@ -47,9 +47,9 @@ namespace Torlenex.QuareZo.Client.Service
         {
             if (_loginManager == null)
             {
-                var connectionString2 = new SqlConnectionStringBuilder("Server=.\\SQLEXPRESS;Persist Security Info=true;Initial Catalog=QuareZo;User=sa;Password=PASSWORD_PLACEHOLDER");
+                var connectionStringBuilder = new SqlConnectionStringBuilder("Server=.\\SQLEXPRESS;Persist Security Info=true;Initial Catalog=QuareZo;User=sa;Password=PASSWORD_PLACEHOLDER");
 
-                return new ClientDbContext(connectionString2.ConnectionString);
+                return new ClientDbContext(connectionStringBuilder.ConnectionString);
             }
 
             return new ClientDbContext(_loginManager.ConnectionString);
