@@ -38,7 +38,7 @@ namespace Torlenex.QuareZo.Client.Models
         public DateTime LastOnline { get; set; }
 
         /// <summary>
-        /// ProcessId 0 marks the shared InContext entry, which is never removed by stale cleanup.
+        /// ProcessId 0 marks the shared Multi entry, which is never removed by stale cleanup.
         /// </summary>
         [Required]
         [Column("ProfileName", Order = 6)]
@@ -49,8 +49,8 @@ namespace Torlenex.QuareZo.Client.Models
         public int ProcessId { get; set; }
 
         /// <summary>
-        /// StartDate is nullable because the shared entry created at line 78 never receives a start
-        /// date.
+        /// StartDate is nullable because the shared entry created by ClientService never receives a
+        /// start date.
         /// </summary>
         [Column("StartDate", Order = 8)]
         public DateTime? StartDate { get; set; }

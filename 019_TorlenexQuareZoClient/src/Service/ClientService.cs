@@ -31,7 +31,7 @@ namespace Torlenex.QuareZo.Client.Service
         #region Private Fields
 
         /// <summary>
-        /// Set only for UniqueState.InContext: one shared entry with ProcessId 0 that stands for
+        /// Set only for UniqueState.Multi: one shared entry with ProcessId 0 that stands for
         /// the application as a whole, next to the per-process entry.
         /// </summary>
         private readonly Models.Client _appInstance;
@@ -85,8 +85,8 @@ namespace Torlenex.QuareZo.Client.Service
                         switch (_uniqueState)
                         {
                             case UniqueState.Multi:
-                                // InContext allows many copies, so the match includes the process
-                                // id. Each process gets its own row and the check at line 109 is
+                                // Multi allows many copies, so the match includes the process
+                                // id. Each process gets its own row and the online check below is
                                 // skipped.
                                 expression = x => x.ApplicationContextId == context.Identity && x.FingerPrint == FingerPrint && x.ProfileName == profileName && x.ProcessId == processId;
                                 // The shared entry is found by ProcessId 0. SingleOrDefault throws
@@ -95,8 +95,8 @@ namespace Torlenex.QuareZo.Client.Service
                                 if (_appInstance == null)
                                 {
                                     _appInstance = CreateInstance(dbContext, context, profileName);
-                                    // ProcessId 0 marks the shared entry, and the cleanup at line
-                                    // 326 excludes it. The assignment repeats the int default to
+                                    // ProcessId 0 marks the shared entry, and the stale cleanup in
+                                    // DoWork excludes it. The assignment repeats the int default to
                                     // make that explicit.
                                     _appInstance.ProcessId = 0;
                                     _appInstance.LastOnline = DateTime.UtcNow;
@@ -117,8 +117,8 @@ namespace Torlenex.QuareZo.Client.Service
                                 break;
                         }
 
-                        // SingleOrDefault throws when the broader filters (InProfile,
-                        // SingleInstance, InitialContext) match more than one row, and the
+                        // SingleOrDefault throws when the broader filters (ProfileUnique,
+                        // HostUnique, SystemUnique) match more than one row, and the
                         // constructor then rethrows.
                         _thisInstance = dbContext.Clients.Include(x => x.InternalIpAddresses).SingleOrDefault(expression);
 
@@ -284,7 +284,7 @@ namespace Torlenex.QuareZo.Client.Service
 
         public override void InstanceStopped()
         {
-            // Only InContext rows are per-process and are removed on a clean exit. Other modes
+            // Only Multi rows are per-process and are removed on a clean exit. Other modes
             // keep the row so the next start reuses it, and the ProcessId check then lets it
             // through.
             if (_uniqueState == UniqueState.Multi)

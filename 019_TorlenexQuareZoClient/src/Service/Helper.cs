@@ -6,8 +6,8 @@ namespace Torlenex.QuareZo.Client.Service
     using System.Management;
 
     /// <summary>
-    /// Process helpers for the client registration; written from its caller ClientService
-    /// (the parent process id it records). Declared in the service's namespace, so it is found
+    /// Process helpers for the client registration: ClientService records the parent
+    /// process id. Declared in the service's namespace, so it is found
     /// before Torlenex.Core.Helper.
     /// </summary>
     internal static class Helper
