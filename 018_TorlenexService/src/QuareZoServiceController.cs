@@ -182,8 +182,8 @@ namespace Torlenex.Service {
         private static async void CurrentDomainUnhandledException(object sender, UnhandledExceptionEventArgs e) {
             logger.Fatal("Unbekannter Fehler in der Anwendung", (Exception)e.ExceptionObject);
 
-            var errorSerive = DependencyResolverManager.Default.GetDependencyResolverForType( typeof(QuareZoServiceController)).TryResolve<IErrorReportingService>();
-            if ( errorSerive is not null ) { await errorSerive.ProcessErrorAsync((Exception)e.ExceptionObject); }
+            var errorService = DependencyResolverManager.Default.GetDependencyResolverForType( typeof(QuareZoServiceController)).TryResolve<IErrorReportingService>();
+            if ( errorService is not null ) { await errorService.ProcessErrorAsync((Exception)e.ExceptionObject); }
 
         }
 
