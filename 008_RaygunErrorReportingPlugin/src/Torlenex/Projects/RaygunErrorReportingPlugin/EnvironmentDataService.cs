@@ -30,13 +30,13 @@ namespace Torlenex.Projects.RaygunErrorReportingPlugin
         /// </summary>
         private void FetchFiles(Dictionary<string, string> files, string path)
         {
-            var dic = new DirectoryInfo(path);
-            if (!dic.Exists) return;
+            var directory = new DirectoryInfo(path);
+            if (!directory.Exists) return;
 
-            foreach (var infos in dic.GetFileSystemInfos())
+            foreach (var info in directory.GetFileSystemInfos())
             {
-                var file = infos as FileInfo;
-                var dirInfo = infos as DirectoryInfo;
+                var file = info as FileInfo;
+                var dirInfo = info as DirectoryInfo;
 
                 if (file != null)
                 {

@@ -139,26 +139,26 @@ namespace Torlenex.Projects.RaygunErrorReportingPlugin
         {
             var exceptionsList = FilterExceptionsNotNeeded(exception);
 
-            var envA = this.GetDependencyResolver().TryResolve<IEnvironmentDataService>();
+            var environmentDataService = this.GetDependencyResolver().TryResolve<IEnvironmentDataService>();
             var userInfo = this.GetDependencyResolver().TryResolve<IUserInfoResolverService>()?.GetCurrentUser();
 
             IDictionary customData = new Dictionary<Object, Object>();
             if (userCustomData != null)
             {
-                foreach (DictionaryEntry dictKey in userCustomData)
+                foreach (DictionaryEntry entry in userCustomData)
                 {
-                    customData.Add(dictKey.Key, dictKey.Value);
+                    customData.Add(entry.Key, entry.Value);
                 }
             }
             // Environment data is added after the caller's entries. A key that is already there
             // keeps the caller's value.
-            if (envA != null)
+            if (environmentDataService != null)
             {
-                foreach (var dictKey in envA.GetEnvironmentData())
+                foreach (var entry in environmentDataService.GetEnvironmentData())
                 {
-                    if (!customData.Contains(dictKey.Key))
+                    if (!customData.Contains(entry.Key))
                     {
-                        customData.Add(dictKey.Key, dictKey.Value);
+                        customData.Add(entry.Key, entry.Value);
                     }
                 }
             }
