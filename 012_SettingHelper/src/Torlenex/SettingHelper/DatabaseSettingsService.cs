@@ -380,7 +380,7 @@ namespace Torlenex.SettingHelper
                 if (Contains(item))
                 {
                     // Removes every element with a matching name, so duplicates go together.
-                    var profiles = _document.Elements("SettingsProfile").Select(x => new { Obj = new SettingsProfile(x), x }).Where(x => x.Obj.ProfileName == item.Key).Select(x => x.x);
+                    var profiles = _document.Elements("SettingsProfile").Select(x => new { Profile = new SettingsProfile(x), Element = x }).Where(x => x.Profile.ProfileName == item.Key).Select(x => x.Element);
                     profiles.Remove();
                     return true;
                 }
@@ -404,7 +404,7 @@ namespace Torlenex.SettingHelper
             {
                 if (ContainsKey(key))
                 {
-                    var profiles = _document.Elements("SettingsProfile").Select(x => new {Obj = new SettingsProfile(x), x }).Where(x => x.Obj.ProfileName == key).Select(x => x.x);
+                    var profiles = _document.Elements("SettingsProfile").Select(x => new {Profile = new SettingsProfile(x), Element = x }).Where(x => x.Profile.ProfileName == key).Select(x => x.Element);
                     profiles.Remove();
                     return true;
                 }
