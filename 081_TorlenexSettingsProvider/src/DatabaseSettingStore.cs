@@ -96,9 +96,7 @@ namespace Torlenex.SettingsProvider
         {
             var item = GetSettingItem(appName, section, scope, name, host, userId, tenantId, version);
 
-            var obj = item?.BinValue;
-
-            return obj?.ToArray();
+            return item?.BinValue?.ToArray();
         }
 
         /// <summary>
@@ -183,9 +181,9 @@ namespace Torlenex.SettingsProvider
             {
                 // If no row has the old name, the method returns early and no connection is opened
                 // for the update.
-                var query = db.SettingsItems.Any(x => x.ApplicationName == oldName);
+                var hasOldName = db.SettingsItems.Any(x => x.ApplicationName == oldName);
 
-                if (!query)
+                if (!hasOldName)
                 {
                     return;
                 }
@@ -222,12 +220,12 @@ namespace Torlenex.SettingsProvider
                     newNameParameter.ParameterName = "@newName";
                     // Null names are sent as an empty string, because a null parameter value would
                     // not be sent to the server.
-                    newNameParameter.Value = (object)newName ?? string.Empty;
+                    newNameParameter.Value = newName ?? string.Empty;
                     cmd.Parameters.Add(newNameParameter);
 
                     var oldNameParameter = cmd.CreateParameter();
                     oldNameParameter.ParameterName = "@oldName";
-                    oldNameParameter.Value = (object)oldName ?? string.Empty;
+                    oldNameParameter.Value = oldName ?? string.Empty;
                     cmd.Parameters.Add(oldNameParameter);
 
                     cmd.ExecuteNonQuery();
@@ -292,15 +290,15 @@ namespace Torlenex.SettingsProvider
                         using (var db = new SettingsDbContext(dbService.ConnectionString))
                         {
                             db.Database.Connection.Open();
-                            var t = db.Database.Connection.CreateCommand();
+                            var command = db.Database.Connection.CreateCommand();
 
                             // The migration id, context key and model must match the Migration
                             // configuration exactly. Otherwise Entity Framework will try to create
                             // the table again.
                             const string sql =
                                 "INSERT INTO [dbo].[__MigrationHistory] ([MigrationId],[ContextKey],[Model],[ProductVersion]) VALUES ('201411012100420_ManData','Torlenex.SettingsProvider.SettingsDbContext',0x1F8B0800000000000400CD58DB6EE336107D2FD07F10F4D40259D3769A451AC8BB489C6437682E8B5592775A1A3B44294A4B5281F56D7DE827F5173AD4FDE28B94F5167D93869C333367A8198EFEF9EB6FE7E33AE0D62B48C54231B327A3B16D81F0429F89D5CC8EF5F2DDA9FDF1C3CF3F39577EB0B69E8B7DC7661F6A0A35B35FB48ECE0851DE0B04548D02E6C950854B3DF2C280503F24D3F1F87732991040081BB12CCBF91A0BCD02485FF0751E0A0F221D537E17FAC0552EC7153745B5EE69002AA21ECCEC67A6980EC06774E482D6E8A7FA22C357E683B4AD73CE28BAE4025FDA161522D454A3C3674F0A5C2D43B172231450FE984480FB96942BC80339ABB6F78D693C3531914AB180F262A5C36020E0E4382789B4D5DF44B55D9288345E21DD3A3151A7541A8652EA6E3404B6D5B67736E7D2ECDD49F6A8067164EDD878541E1B3C5DA3E3E393D1E4FDF8F4C89AC75CC7126602622D293FB2BEC40BCEBC3F20790CFF04311331E7F520300C5C6B0850845622903AF90ACB3CB41BDFB648538FB4154BB59A4E16F1A798E1F33DDAA60B0EE511213BD5CFA3083D4FB93382020B8F1C12615B77747D0B62A55F66F6F4E4BD6D5DB335F8852437F024187E75A8A4650C831D70C1CB0ECA56C32793E98F319C26DBF5505A58BF48F470A0CFA1D207E06DB7112C03B24AF58DD0C7D37D2A7BF2F98368BD04E54916EDC9E974FCDBE90158C9909F298F77458A8F07B075C144C310BE5399F433B41BF94A187ECBE45E8421072A06337F4B957E8A7CAA4B172FF1F99105FB92E890AAC8764B2F76384D9900D9FC6ED4E5C2ACC05A6FA8C2785AF342AC72729B9E67C888B4A9A657CE64ED70D458DDE478E962D57D49D67E8B364DB6F469E78E469189A6D2CC25969B35EDF93B7778130B320CE2A90DBDACF4B6B4A4434957D05A45D3E8E935934A631EE9829AB4CDFDA0B3AD9B902D6417F6BA9CB75B53958242C73C677A3D1B6B1BB362F61A830D40E8346E28BDDBE951AAEF7A9453B9A1FFCD431E07625B0FDDA5DD697F75A8CE627FDCB2ABD5F14AE1109C7A936A82D557FA2366DDAA8E9449FA2314ADA88E51C8FAA374E91ECA71A3D3D4811A0B03B8AE379306D5F585FE7855C3A88355D2FE486583A80395C2FE38F50E5187AACBBB680E697DB8ED6A413AE5A275876D57A05D25BCBDA5B45E96F256C976F2F2B97FFEEAD4D36C8B6D15F50B539D28AC3E23B361E47EE373CE30DE6AC31D156C094A67D77CBCC5983B546372FBFF4C5144299FF71FA5FEF3712516EC5B0CC82A7AB56466043ECCE8225EA9F45EA8EC5EC2BF6F32D9889B5EA20F3078A02061E6A47DC7ECD127F0E1A346CBAB3E007BB3F116D636CC159B034E278B610E6F18230AEC5F02BAFE75285E7B5440AC453A2DBC09AD351E2CD8F063D21D0DCCB33EF468D0BDB01EECDA9F956AF47B11620899BFAFC17371034DAF926F1E0EBA1DC421F5FF7C0E1E3EB6AA20CC5F3F9155870AB4D873239661413FBA57F7A8D8D2CACE1D688AF9A0E7122B21F5342E7BA0543AC6A6E708CF40B000FF463CC43A8AF5B952102C78528FD721BBEDA71350D367E721FD9AD4214240379939520FE22266DC2FFDBEDE70A4B64098C3F309509E5674FC24116E959448F7A1E80994D377091108D35D1E21883882A907E1D257788B6F58126F6145BDA4FA5FBB0D647F229AB43B978CAE240D548E51E99B7FD7C4FCBCFEF02F2CF459DAEE160000,'6.1.1-30610');";
-                            t.CommandText = sql;
-                            t.ExecuteNonQuery();
+                            command.CommandText = sql;
+                            command.ExecuteNonQuery();
                         }
                     }
                     else

@@ -13,8 +13,8 @@ public static class ModuleInitializer
     {
         var serviceLocator = Catel.IoC.ServiceLocator.Default;
         // Registers the default ISettingStore before any code in the assembly runs.
-        var obj = new ServiceLocatorInit();
+        var initializer = new ServiceLocatorInit();
 
-        obj.Initialize(serviceLocator);
+        initializer.Initialize(serviceLocator);
     }       
 }

@@ -11,11 +11,9 @@ namespace Torlenex.SettingsProvider
     {
         public static bool IsRoaming(this SettingsProperty item)
         {
-            var query = item.Attributes.Cast<DictionaryEntry>()
+            return item.Attributes.Cast<DictionaryEntry>()
                                        .Select(d => d.Value as SettingsManageabilityAttribute)
                                        .Any(a => a != null && a.Manageability == SettingsManageability.Roaming);
-
-            return query;
         }
 
         /// <summary>

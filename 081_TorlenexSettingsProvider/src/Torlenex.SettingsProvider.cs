@@ -69,7 +69,7 @@ namespace Torlenex.SettingsProvider
 					NetNamedPipeBinding binding = new NetNamedPipeBinding(PipeTransportSecurity);
 					binding.ReaderQuotas.MaxStringContentLength = int.MaxValue;
 					binding.MaxReceivedMessageSize = Int32.MaxValue;
-					EndpointAddress address = new EndpointAddress(new Uri($"{binding.Scheme}://{"localhost"}/{"QuareZo"}/{_endpoint}"),
+					EndpointAddress address = new EndpointAddress(new Uri($"{binding.Scheme}://localhost/QuareZo/{_endpoint}"),
 																  EndpointIdentity.CreateDnsIdentity("VMService"));
 					ChannelFactory<IIpcSettingsService> factory = new ChannelFactory<IIpcSettingsService>(binding, address);
 					X509Certificate2 clientCert = GetCertificate();
@@ -506,21 +506,20 @@ namespace Torlenex.SettingsProvider
 			{
 				return null;
 			}
-			Assembly assembly = Assembly.LoadFrom(path);
-			return assembly;
+			return Assembly.LoadFrom(path);
 		}
 
 		private static X509Certificate2 GetCertificate()
 		{
 			byte[] certificate;
 
-			Assembly assd = LoadFromSameFolder(null, new ResolveEventArgs(CertificateFile));
-			if (assd == null)
+			Assembly certificateAssembly = LoadFromSameFolder(null, new ResolveEventArgs(CertificateFile));
+			if (certificateAssembly == null)
 			{
 				return null;
 			}
 
-			using (Stream stream = assd.GetManifestResourceStream(Certificate))
+			using (Stream stream = certificateAssembly.GetManifestResourceStream(Certificate))
 			{
 				if (stream == null)
 				{
