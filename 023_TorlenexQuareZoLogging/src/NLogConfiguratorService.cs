@@ -28,10 +28,7 @@ using Torlenex.Utils.Service;
 using Torlenex.QuareZo.Logging.Models;
 using Torlenex.QuareZo.Logging.Storage;
 using Torlenex.QuareZo.Logging.Views;
-using Dbt = NLog.Targets.DatabaseTarget;
-using Lc = NLog.Config.LoggingConfiguration;
-using LdRule = NLog.Config.LoggingRule;
-using Ll = NLog.LogLevel;
+using LogLevel = NLog.LogLevel;
 using ILog = Common.Logging.ILog;
 using LogManager = NLog.LogManager;
 using NameValueCollection = System.Collections.Specialized.NameValueCollection;
@@ -105,18 +102,18 @@ namespace Torlenex.QuareZo.Logging
                 }
             }
 
-            Lc logConfig = new Lc();
+            LoggingConfiguration logConfig = new LoggingConfiguration();
 
             // The UDP broadcaster is added first and is always present, whatever the file or
             // database settings say.
             AddNlogBroadcasterTarget(logConfig, "localhost:16541");
 
-            var p = Process.GetCurrentProcess();
+            var process = Process.GetCurrentProcess();
             var isAddin = false;
             var isApp = false;
             // Add-in detection uses the process name, not configMod. An add-in therefore gets the
             // database target and the host receiver even when UseDatabase is false.
-            if (p.ProcessName.ToLowerInvariant().Contains("addin"))
+            if (process.ProcessName.ToLowerInvariant().Contains("addin"))
             {
                 isAddin = true;
                 isApp = false;
@@ -278,16 +275,16 @@ namespace Torlenex.QuareZo.Logging
         /// Adds an Info-and-above rule for every named target. The debug and trace targets already
         /// have Trace rules of their own, so they end up with two rules each.
         /// </summary>
-        private void ConfigureFallbackRules(Lc logConfig)
+        private void ConfigureFallbackRules(LoggingConfiguration logConfig)
         {
             foreach (var target in logConfig.ConfiguredNamedTargets)
             {
-                var loggerRule = new LdRule("*", Ll.Info, target);
+                var loggerRule = new LoggingRule("*", LogLevel.Info, target);
                 logConfig.LoggingRules.Add(loggerRule);
             }
         }
 
-        private void ConfigureRulesByDatabase(Lc logConfig)
+        private void ConfigureRulesByDatabase(LoggingConfiguration logConfig)
         {
             using (var db = this.GetDependencyResolver().Resolve<ILoggingDbContextFactory>().Create())
             {
@@ -297,7 +294,7 @@ namespace Torlenex.QuareZo.Logging
                 {
                     var allLevelDisabled = true;
                     var allTargetDisabled = true;
-                    var loggerRule = new LdRule
+                    var loggerRule = new LoggingRule
                     {
                         LoggerNamePattern = rule.Pattern,
                         Final = rule.Final
@@ -307,20 +304,20 @@ namespace Torlenex.QuareZo.Logging
                     // enables Info through Fatal.
                     if (rule.MinLevel != null || rule.MaxLevel != null)
                     {
-                        for (int i = rule.MinLevel ?? 0; i <= (rule.MaxLevel ?? Ll.Fatal.Ordinal); i++)
+                        for (int i = rule.MinLevel ?? 0; i <= (rule.MaxLevel ?? LogLevel.Fatal.Ordinal); i++)
                         {
-                            loggerRule.EnableLoggingForLevel(Ll.FromOrdinal(i));
+                            loggerRule.EnableLoggingForLevel(LogLevel.FromOrdinal(i));
                             allLevelDisabled = false;
                         }
                     }
                     else if (rule.Levels.HasValue)
                     {
-                        if (rule.Levels.Trace == true) loggerRule.EnableLoggingForLevel(Ll.Trace);
-                        if (rule.Levels.Debug == true) loggerRule.EnableLoggingForLevel(Ll.Debug);
-                        if (rule.Levels.Info == true) loggerRule.EnableLoggingForLevel(Ll.Info);
-                        if (rule.Levels.Warn == true) loggerRule.EnableLoggingForLevel(Ll.Warn);
-                        if (rule.Levels.Error == true) loggerRule.EnableLoggingForLevel(Ll.Error);
-                        if (rule.Levels.Fatal == true) loggerRule.EnableLoggingForLevel(Ll.Fatal);
+                        if (rule.Levels.Trace == true) loggerRule.EnableLoggingForLevel(LogLevel.Trace);
+                        if (rule.Levels.Debug == true) loggerRule.EnableLoggingForLevel(LogLevel.Debug);
+                        if (rule.Levels.Info == true) loggerRule.EnableLoggingForLevel(LogLevel.Info);
+                        if (rule.Levels.Warn == true) loggerRule.EnableLoggingForLevel(LogLevel.Warn);
+                        if (rule.Levels.Error == true) loggerRule.EnableLoggingForLevel(LogLevel.Error);
+                        if (rule.Levels.Fatal == true) loggerRule.EnableLoggingForLevel(LogLevel.Fatal);
                         // A Levels value counts as enabling levels even when every flag is false.
                         allLevelDisabled = false;
                     }
@@ -330,10 +327,10 @@ namespace Torlenex.QuareZo.Logging
                         // Database targets are matched by name against the targets configured
                         // above. Unknown names are skipped, and a rule that matches no target is
                         // dropped.
-                        var nTarget = logConfig.ConfiguredNamedTargets.FirstOrDefault(x => x.Name == target.Name);
-                        if (nTarget != null)
+                        var namedTarget = logConfig.ConfiguredNamedTargets.FirstOrDefault(x => x.Name == target.Name);
+                        if (namedTarget != null)
                         {
-                            loggerRule.Targets.Add(nTarget);
+                            loggerRule.Targets.Add(namedTarget);
                             allTargetDisabled = false;
                         }
                     }
@@ -343,19 +340,19 @@ namespace Torlenex.QuareZo.Logging
             }
         }
 
-        private static void ConfigTraceOutput(Lc logConfig, NameValueCollection config)
+        private static void ConfigTraceOutput(LoggingConfiguration logConfig, NameValueCollection config)
         {
-            var esrc = new DebuggerTarget("debug") { Layout = "QuareZo ${longdate}|${level:uppercase=true}|${logger}|${message}" };
-            logConfig.AddTarget("debug", esrc);
-            logConfig.LoggingRules.Add(new LdRule("*", Ll.Trace, esrc));
+            var debuggerTarget = new DebuggerTarget("debug") { Layout = "QuareZo ${longdate}|${level:uppercase=true}|${logger}|${message}" };
+            logConfig.AddTarget("debug", debuggerTarget);
+            logConfig.LoggingRules.Add(new LoggingRule("*", LogLevel.Trace, debuggerTarget));
 
-            var src = new TraceTarget("trace") { Layout = "QuareZo ${longdate}|${level:uppercase=true}|${logger}|${message}" };
-            logConfig.AddTarget("trace", src);
-            logConfig.LoggingRules.Add(new LdRule("*", Ll.Trace, src));
+            var traceTarget = new TraceTarget("trace") { Layout = "QuareZo ${longdate}|${level:uppercase=true}|${logger}|${message}" };
+            logConfig.AddTarget("trace", traceTarget);
+            logConfig.LoggingRules.Add(new LoggingRule("*", LogLevel.Trace, traceTarget));
         }
-        private static void ConfigConsoleTarget(Lc logConfig, NameValueCollection config)
+        private static void ConfigConsoleTarget(LoggingConfiguration logConfig, NameValueCollection config)
         {
-            var csrc = new ColoredConsoleTarget("console")
+            var consoleTarget = new ColoredConsoleTarget("console")
             {
                 Layout =
                     config.GetOrDefault("ConsoleLayout",
@@ -364,15 +361,15 @@ namespace Torlenex.QuareZo.Logging
             };
             // The console target is registered only under its async wrapper name. It gets no rule
             // of its own here, so only database rules that name it send output to it.
-            var asrc = new AsyncTargetWrapper(csrc) { Name = "consoleAsync" };
-            logConfig.AddTarget("consoleAsync", asrc);
+            var asyncTarget = new AsyncTargetWrapper(consoleTarget) { Name = "consoleAsync" };
+            logConfig.AddTarget("consoleAsync", asyncTarget);
         }
 
         /// <summary>
         /// Values in the config collection override the connection settings from the settings
         /// service.
         /// </summary>
-        private void ConfigDbTarget(Lc logConfig, NameValueCollection config)
+        private void ConfigDbTarget(LoggingConfiguration logConfig, NameValueCollection config)
         {
             var settingsService = this.GetDependencyResolver().Resolve<IDatabaseSettingsService>();
             if (settingsService.IsValidated)
@@ -423,12 +420,12 @@ namespace Torlenex.QuareZo.Logging
 
 
                 // Use AsyncWrapper to ignore connection loss to SQL
-                var asrc = new AsyncTargetWrapper(target) { Name = "databaseAsync" };
-                logConfig.AddTarget("databaseAsync", asrc);
+                var asyncTarget = new AsyncTargetWrapper(target) { Name = "databaseAsync" };
+                logConfig.AddTarget("databaseAsync", asyncTarget);
             }
         }
 
-        private void AddNlogServiceClient(Lc logConfig, string endpointAddress, string clientId = null)
+        private void AddNlogServiceClient(LoggingConfiguration logConfig, string endpointAddress, string clientId = null)
         {
             var quareZoTarget = new LogReceiverWebServiceTarget("logReceiverService")
             {
@@ -438,12 +435,12 @@ namespace Torlenex.QuareZo.Logging
             // The client id is set only when it is non-blank, so a blank value keeps the target's
             // default.
             if (!string.IsNullOrWhiteSpace(clientId)) quareZoTarget.ClientId = clientId;
-            var asrc = new AsyncTargetWrapper(quareZoTarget) { Name = "logReceiverServiceAsync" };
-            logConfig.AddTarget("logReceiverServiceAsync", asrc);
-            logConfig.LoggingRules.Add(new LoggingRule("*", Ll.Trace, asrc));
+            var asyncTarget = new AsyncTargetWrapper(quareZoTarget) { Name = "logReceiverServiceAsync" };
+            logConfig.AddTarget("logReceiverServiceAsync", asyncTarget);
+            logConfig.LoggingRules.Add(new LoggingRule("*", LogLevel.Trace, asyncTarget));
         }
 
-        private void AddNlogBroadcasterTarget(Lc logConfig, string endpointAddress)
+        private void AddNlogBroadcasterTarget(LoggingConfiguration logConfig, string endpointAddress)
         {
             var udpNetworkTarget = new NetworkTarget("networkTarget")
             {
@@ -493,7 +490,7 @@ namespace Torlenex.QuareZo.Logging
             };
             var asyncBroadcaster = new AsyncTargetWrapper(udpNetworkTarget) { Name = "networkTargetAsync" };
             logConfig.AddTarget("networkTargetAsync", asyncBroadcaster);
-            logConfig.LoggingRules.Add(new LoggingRule("*", Ll.Trace, asyncBroadcaster));
+            logConfig.LoggingRules.Add(new LoggingRule("*", LogLevel.Trace, asyncBroadcaster));
         }
 
         /// <summary>
