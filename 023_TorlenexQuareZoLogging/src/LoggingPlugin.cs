@@ -59,10 +59,10 @@ namespace Torlenex.QuareZo.Logging
                 // Cutoff is midnight today minus maxAge days, because CONVERT(date, ...) drops the
                 // time part; with maxAge 30, rows logged before the start of the day 30 days ago
                 // are deleted. A maxAge of 0 deletes everything before today.
-                string q = "USE eazybusiness;DELETE FROM [Torlenex].[LogEntries] where logged < CONVERT(date, DATEADD(day,@keepDays,GETDATE()))";
+                string sql = "USE eazybusiness;DELETE FROM [Torlenex].[LogEntries] where logged < CONVERT(date, DATEADD(day,@keepDays,GETDATE()))";
                 // The age is passed negated so DATEADD moves back in time; passing it positive
                 // would set the cutoff in the future and delete every row.
-                await ctx.Database.ExecuteSqlCommandAsync(q, cancellationToken, new SqlParameter("@keepDays", -maxAge)).ConfigureAwait(false);
+                await ctx.Database.ExecuteSqlCommandAsync(sql, cancellationToken, new SqlParameter("@keepDays", -maxAge)).ConfigureAwait(false);
             }
         }
     }
