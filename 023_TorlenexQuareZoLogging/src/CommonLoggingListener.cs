@@ -6,8 +6,7 @@ namespace Torlenex.QuareZo.Logging
 
     /// <summary>
     /// Hands Catel's log events on to Common.Logging (and so to the NLog configuration of this plug-in).
-    /// Written from its caller LoggingFrameworkClientPlugin and the CatelOutput*Log settings beside it:
-    /// each Catel level is passed on only while its setting is on; with <c>ignoreCatelLogging</c> the
+    /// Each Catel level is passed on only while its CatelOutput*Log setting is on; with <c>ignoreCatelLogging</c> the
     /// messages Catel writes about itself (loggers of Catel.* types) are dropped.
     /// </summary>
     public class CommonLoggingListener : ILogListener

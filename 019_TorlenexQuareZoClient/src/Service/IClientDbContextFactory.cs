@@ -1,8 +1,8 @@
 namespace Torlenex.QuareZo.Client.Service
 {
     /// <summary>
-    /// Creates the client store's context; written from its callers (ClientManagementPlugin, ClientService)
-    /// and its implementer ClientDbContextFactory. The caller owns and disposes each context.
+    /// Creates the client store's context for ClientManagementPlugin and ClientService; ClientDbContextFactory
+    /// implements it. The caller owns and disposes each context.
     /// </summary>
     public interface IClientDbContextFactory
     {

@@ -7,8 +7,7 @@ namespace Torlenex.QuareZo.Logging.Models
 
     /// <summary>
     /// A named NLog target the rules send to (table "LoggingTarget" of schema "Torlenex", see the Initial
-    /// migration). Written from its callers: the Seed in Configuration, LoggingDbContext, the rule loading of
-    /// NLogConfiguratorService and LoggingSettingsViewModel. Name matches the name a target is configured under.
+    /// migration). Name matches the name a target is configured under.
     /// </summary>
     [Table("LoggingTarget", Schema = "Torlenex")]
     public class LogTarget

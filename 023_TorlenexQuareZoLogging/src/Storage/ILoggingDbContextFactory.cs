@@ -1,8 +1,8 @@
 namespace Torlenex.QuareZo.Logging.Storage
 {
     /// <summary>
-    /// Creates logging contexts; written from its callers (the plug-ins, NLogConfiguratorService,
-    /// LoggingSettingsViewModel) and its implementer LoggingDbContextFactory. The caller disposes each context.
+    /// Creates logging contexts for the plug-ins, NLogConfiguratorService and LoggingSettingsViewModel;
+    /// LoggingDbContextFactory implements it. The caller disposes each context.
     /// </summary>
     public interface ILoggingDbContextFactory
     {

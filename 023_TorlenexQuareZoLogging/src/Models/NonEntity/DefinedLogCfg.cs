@@ -4,7 +4,7 @@ namespace Torlenex.QuareZo.Logging.Models.NonEntity
 
     /// <summary>
     /// One row of the rule grid on the logging settings page: a rule as linked to one target, with its level
-    /// flags flattened. Written from its caller LoggingSettingsViewModel (LoadRulesFromDb / SaveLogRules).
+    /// flags flattened. LoggingSettingsViewModel fills it in LoadRulesFromDb and writes it back in SaveLogRules.
     /// </summary>
     public class DefinedLogCfg
     {
