@@ -170,10 +170,10 @@ namespace Torlenex.Projects.CrossEventEndpoint
                     return false;
                 }
 
-                foreach (var t in entries)
+                foreach (var registration in entries)
                 {
                     var entry = ctx.RegistrationQueues.Create();
-                    entry.Registration = t;
+                    entry.Registration = registration;
                     // Created is stored as UTC, the same clock the dequeue cutoff uses.
                     entry.Created = DateTime.UtcNow;
                     entry.Tenant = tenant;
@@ -209,10 +209,10 @@ namespace Torlenex.Projects.CrossEventEndpoint
                     return false;
                 }
 
-                foreach (var t in entries)
+                foreach (var registration in entries)
                 {
                     var entry = ctx.RegistrationQueues.Create();
-                    entry.Registration = t;
+                    entry.Registration = registration;
                     entry.Created = DateTime.UtcNow;
                     entry.Tenant = tenant;
                     entry.ObjectId = objectId;

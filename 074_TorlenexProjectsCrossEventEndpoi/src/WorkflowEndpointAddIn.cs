@@ -131,8 +131,8 @@ namespace Torlenex.Projects.CrossEventEndpoint
             catch (Exception exception)
             {
                 Logger.ErrorFormat(CultureInfo.CurrentCulture, "Fehler bei der Core Plugin Initialisierung. Message: {0}", exception, exception.Flatten());
-                var resolver = this.GetDependencyResolver().TryResolve<IErrorReportingService>();
-                resolver?.ProcessErrorAsync(exception, new[] { "WfEndpoint", "PluginInitialisierung" });
+                var errorReportingService = this.GetDependencyResolver().TryResolve<IErrorReportingService>();
+                errorReportingService?.ProcessErrorAsync(exception, new[] { "WfEndpoint", "PluginInitialisierung" });
             }
 
             return true;

@@ -307,8 +307,8 @@ namespace Torlenex.Projects.CrossEventEndpoint
         {
             EventObjektType objektType;
 
-            int num;
-            var intVersion = int.TryParse(objectType, out num);
+            int objectTypeNumber;
+            var intVersion = int.TryParse(objectType, out objectTypeNumber);
             var parsed = Enum.TryParse(objectType, true, out objektType);
 
             if (!intVersion && !parsed)
@@ -316,18 +316,18 @@ namespace Torlenex.Projects.CrossEventEndpoint
                 throw new WebFaultException(HttpStatusCode.BadRequest);
             }
 
-            if (intVersion && !Enum.IsDefined(typeof(EventObjektType), num))
+            if (intVersion && !Enum.IsDefined(typeof(EventObjektType), objectTypeNumber))
             {
-                var sreason = string.Format(CultureInfo.CurrentCulture, "Fehler beim Umwandeln des ObjectTypes {0}.", objectType);
-                logger.Error(sreason);
-                throw new WebFaultException<string>(sreason, HttpStatusCode.BadRequest);
+                var reason = string.Format(CultureInfo.CurrentCulture, "Fehler beim Umwandeln des ObjectTypes {0}.", objectType);
+                logger.Error(reason);
+                throw new WebFaultException<string>(reason, HttpStatusCode.BadRequest);
             }
 
             try
             {
                 if (intVersion)
                 {
-                    objektType = (EventObjektType)num;
+                    objektType = (EventObjektType)objectTypeNumber;
                 }
             }
             catch (Exception exc)
