@@ -41,9 +41,9 @@ namespace Torlenex.Utils.Versioning
 				throw new ArgumentNullException(nameof(versions));
 			}
 
-			// The cast relies on IEnumerable<T> covariance, so XSemVersion must be a SemVersion.
-			// It also selects the SemVersion overload of Combine.
-			return VersionRange.Combine((IEnumerable<SemVersion>)versions);
+			// XSemVersion is a SemVersion, so IEnumerable<T> covariance hands the sequence to the
+			// SemVersion overload of Combine.
+			return VersionRange.Combine(versions);
 		}
 
 		public static VersionRange CombineVersions(this IEnumerable<XSemVersion> versions, IVersionComparer comparer)
@@ -58,7 +58,7 @@ namespace Torlenex.Utils.Versioning
 				throw new ArgumentNullException(nameof(comparer));
 			}
 
-			return VersionRange.Combine((IEnumerable<SemVersion>)versions, comparer);
+			return VersionRange.Combine(versions, comparer);
 		}
 	}
 }
