@@ -21,47 +21,47 @@ namespace Torlenex.Utils
         public static string AssemblyCompany(this Assembly ass)
         {
             Argument.IsNotNull(() => ass);
-            var atrr = ass.GetAttribute<AssemblyCompanyAttribute>();
+            var attr = ass.GetAttribute<AssemblyCompanyAttribute>();
             // A missing attribute gives an empty string, never null, so callers can format the
             // result directly.
-            return atrr == null ? string.Empty : atrr.Company;
+            return attr == null ? string.Empty : attr.Company;
         }
 
         public static string AssemblyCopyright(this Assembly ass)
         {
             Argument.IsNotNull(() => ass);
-            var atrr = ass.GetAttribute<AssemblyCopyrightAttribute>();
-            return atrr == null ? string.Empty : atrr.Copyright;
+            var attr = ass.GetAttribute<AssemblyCopyrightAttribute>();
+            return attr == null ? string.Empty : attr.Copyright;
         }
 
         public static string AssemblyDescription(this Assembly ass)
         {
             Argument.IsNotNull(() => ass);
-            var atrr = ass.GetAttribute<AssemblyDescriptionAttribute>();
-            return atrr == null ? string.Empty : atrr.Description;
+            var attr = ass.GetAttribute<AssemblyDescriptionAttribute>();
+            return attr == null ? string.Empty : attr.Description;
         }
 
         public static string AssemblyProduct(this Assembly ass)
         {
             Argument.IsNotNull(() => ass);
-            var atrr = ass.GetAttribute<AssemblyProductAttribute>();
-            return atrr == null ? string.Empty : atrr.Product;
+            var attr = ass.GetAttribute<AssemblyProductAttribute>();
+            return attr == null ? string.Empty : attr.Product;
         }
 
         public static string AssemblyTitle(this Assembly ass)
         {
             Argument.IsNotNull(() => ass);
-            var atrr = ass.GetAttribute<AssemblyTitleAttribute>();
+            var attr = ass.GetAttribute<AssemblyTitleAttribute>();
             // A missing or blank title falls back to the file name of CodeBase without its
             // extension, so this method always returns something to show.
-            return atrr != null && !string.IsNullOrWhiteSpace(atrr.Title) ? atrr.Title : Path.GetFileNameWithoutExtension(ass.CodeBase);
+            return attr != null && !string.IsNullOrWhiteSpace(attr.Title) ? attr.Title : Path.GetFileNameWithoutExtension(ass.CodeBase);
         }
 
         public static string AssemblyTrademark(this Assembly ass)
         {
             Argument.IsNotNull(() => ass);
-            var atrr = ass.GetAttribute<AssemblyTrademarkAttribute>();
-            return atrr == null ? string.Empty : atrr.Trademark;
+            var attr = ass.GetAttribute<AssemblyTrademarkAttribute>();
+            return attr == null ? string.Empty : attr.Trademark;
         }
 
         /// <summary>Gets the Version of the assembly that is set</summary>
@@ -157,15 +157,15 @@ namespace Torlenex.Utils
         {
             Argument.IsNotNull(() => ass);
 
-            var atrr = ass.GetAttribute<GuidAttribute>();
-            if (atrr == null)
+            var attr = ass.GetAttribute<GuidAttribute>();
+            if (attr == null)
             {
                 return Guid.Empty;
             }
 
             // A GuidAttribute whose value does not parse leaves guid as Guid.Empty, the same
             // result as a missing attribute.
-            Guid.TryParse(atrr.Value, out var guid);
+            Guid.TryParse(attr.Value, out var guid);
             return guid;
         }
 

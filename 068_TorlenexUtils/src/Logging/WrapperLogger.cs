@@ -31,17 +31,17 @@ namespace Torlenex.Utils.Logging
 				return _toWrapping.WrappedLogger.GetLogger( _name );
 			}
 
-			var temp = LogManager.Adapter.GetLogger( _name );
+			var logger = LogManager.Adapter.GetLogger( _name );
 			// The first call after another adapter was installed releases the buffer once;
 			// _realLogger only records that this happened. Later calls still ask the current
 			// adapter each time.
 			if ( _realLogger == null )
 			{
 				_toWrapping.ReleaseBuffer();
-				_realLogger = temp;
+				_realLogger = logger;
 			}
 
-			return temp;
+			return logger;
 		}
 
 		public override bool IsTraceEnabled

@@ -52,8 +52,8 @@ namespace Torlenex.Utils.PrecisionMath
             // implicit conversion exists.
             if (!(value.GetType() == typeof(PrecisionDecimal)))
                 throw new ArgumentException("Type ist kein Decimal");
-            var num = (PrecisionDecimal)value;
-            return PrecisionValue.CompareTo(num.PrecisionValue);
+            var other = (PrecisionDecimal)value;
+            return PrecisionValue.CompareTo(other.PrecisionValue);
         }
 
         public TypeCode GetTypeCode()
@@ -156,8 +156,8 @@ namespace Torlenex.Utils.PrecisionMath
             // A boxed decimal is not equal here, even with the same rounded value.
             if (!(value is PrecisionDecimal))
                 return false;
-            var num = (PrecisionDecimal)value;
-            return this.PrecisionValue.Equals(num.PrecisionValue);
+            var other = (PrecisionDecimal)value;
+            return this.PrecisionValue.Equals(other.PrecisionValue);
         }
 
         public override int GetHashCode()

@@ -26,12 +26,12 @@ namespace Torlenex.Utils.Value
 			if (may.HasValue)
 			{
 				// The value is read from the private field "_value" by name, so renaming that
-				// field in May<T> would make f null and write "Value": null.
-				var f = type.GetField("_value", BindingFlags.NonPublic | BindingFlags.Instance);
-				var v = f?.GetValue(may);
+				// field in May<T> would make valueField null and write "Value": null.
+				var valueField = type.GetField("_value", BindingFlags.NonPublic | BindingFlags.Instance);
+				var fieldValue = valueField?.GetValue(may);
 
 				writer.WritePropertyName("Value");
-				serializer.Serialize(writer, v);
+				serializer.Serialize(writer, fieldValue);
 			}
 
 			writer.WriteEndObject();

@@ -49,7 +49,7 @@ namespace Torlenex.Utils.PluginSystem.Impl
         {
             // The version range, version and licence object are assigned by reference, so the copy
             // shares those instances with the source.
-            var r = new PluginMetaData()
+            var metaData = new PluginMetaData()
             {
                 PluginFile = arg.PluginFile,
                 Name = arg.Name,
@@ -70,14 +70,14 @@ namespace Torlenex.Utils.PluginSystem.Impl
             // object already owns, because the container properties have no setters. Each argument
             // sequence is enumerated here, so a null sequence would throw and a lazy one is
             // evaluated only once.
-            r.CompatibleContextsContainer.AddRange(arg.CompatibleContexts);
-            r.DependenciesContainer.AddRange(arg.Dependencies);
+            metaData.CompatibleContextsContainer.AddRange(arg.CompatibleContexts);
+            metaData.DependenciesContainer.AddRange(arg.Dependencies);
             // Sub-plug-in entries are added as the same references the source holds and are not
             // copied into new descriptions, so a later change to a sub-plug-in is seen through
             // both descriptions.
-            r.SubPluginContainer.AddRange(arg.SubPlugins);
+            metaData.SubPluginContainer.AddRange(arg.SubPlugins);
             
-            return r;
+            return metaData;
         }
 
         #endregion

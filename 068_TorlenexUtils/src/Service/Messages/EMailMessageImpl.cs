@@ -44,17 +44,17 @@ namespace Torlenex.Utils.Service.Messages
                     mMessage.To.Add(new MailAddress(to));
                 }
 
-                IList<LinkedResource> lr = new List<LinkedResource>();
-                string s = null;
+                IList<LinkedResource> linkedResources = new List<LinkedResource>();
+                string html = null;
                 if (HtmlTextMessage.HasContent())
                 {
-                    s = HtmlTextMessage;
+                    html = HtmlTextMessage;
 
-                    if (s.ToLower().Contains("<img"))
+                    if (html.ToLower().Contains("<img"))
                     {
                         // ToArray takes a snapshot of the matches before the string is rewritten
                         // inside the loop.
-                        foreach (string erg in s.ExtractImgFromHtml().ToArray())
+                        foreach (string imageUrl in html.ExtractImgFromHtml().ToArray())
                         {
                             try
                             {
@@ -65,7 +65,7 @@ namespace Torlenex.Utils.Service.Messages
                                 tempFiles.Add(combinedPath);
                                 using (WebClient client = new WebClient())
                                 {
-                                    client.DownloadFile(new Uri(erg), combinedPath);
+                                    client.DownloadFile(new Uri(imageUrl), combinedPath);
                                 }
 
                                 // Every image is declared as JPEG whatever its real format. The
@@ -76,11 +76,11 @@ namespace Torlenex.Utils.Service.Messages
                                     TransferEncoding = TransferEncoding.Base64
                                 };
 
-                                lr.Add(li);
+                                linkedResources.Add(li);
 
                                 // Replaces every occurrence of the source URL, so repeated images
                                 // all point to the same embedded resource.
-                                s = s.Replace(erg, $"cid:{Path.GetFileNameWithoutExtension(tempFile)}");
+                                html = html.Replace(imageUrl, $"cid:{Path.GetFileNameWithoutExtension(tempFile)}");
                             }
                             catch (Exception)
                             {
@@ -96,10 +96,10 @@ namespace Torlenex.Utils.Service.Messages
 
                 // The HTML view is only added when there is HTML; otherwise the message is plain
                 // text only.
-                if (!string.IsNullOrWhiteSpace(s) && s.HasContent())
+                if (!string.IsNullOrWhiteSpace(html) && html.HasContent())
                 {
-                    var avHtml = AlternateView.CreateAlternateViewFromString(s, new ContentType("text/html"));
-                    foreach (LinkedResource li in lr)
+                    var avHtml = AlternateView.CreateAlternateViewFromString(html, new ContentType("text/html"));
+                    foreach (LinkedResource li in linkedResources)
                     {
                         avHtml.LinkedResources.Add(li);
                     }
