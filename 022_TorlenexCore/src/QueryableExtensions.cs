@@ -16,18 +16,18 @@ namespace Torlenex.Core
         {
             if (predicate != null)
             {
-                string str1 = predicate.Body.ToString();
-                string str2 = ((IEnumerable<ParameterExpression>)predicate.Parameters).First<ParameterExpression>().ToString();
-                ParameterExpression parameterExpression = Expression.Parameter(typeof(TInterface), ((IEnumerable<ParameterExpression>)predicate.Parameters).First<ParameterExpression>().ToString());
-                string body = str1.Replace(str2 + ".", string.Empty).Replace("AndAlso", "&&").Replace("OrElse", "||");
-                Expression<System.Func<TEntity, bool>> predicate1 = DynamicExpressionParser.ParseLambda<TEntity, bool>(new ParsingConfig(), false, body, new object[1]
+                string bodyText = predicate.Body.ToString();
+                string parameterName = predicate.Parameters.First().ToString();
+                ParameterExpression parameterExpression = Expression.Parameter(typeof(TInterface), parameterName);
+                string body = bodyText.Replace(parameterName + ".", string.Empty).Replace("AndAlso", "&&").Replace("OrElse", "||");
+                Expression<System.Func<TEntity, bool>> entityPredicate = DynamicExpressionParser.ParseLambda<TEntity, bool>(new ParsingConfig(), false, body, new object[1]
                 {
-          (object) parameterExpression
+          parameterExpression
                 });
-                entities = entities.Where<TEntity>(predicate1);
+                entities = entities.Where<TEntity>(entityPredicate);
             }
-            foreach (TEntity mandantenSetting in entities)
-                yield return mandantenSetting as TInterface;
+            foreach (TEntity entity in entities)
+                yield return entity as TInterface;
         }
     }
 }
