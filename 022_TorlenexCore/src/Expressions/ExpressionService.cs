@@ -196,13 +196,13 @@ namespace Torlenex.Core.Expressions
                 var param = memberExpression?.Expression as ParameterExpression;
                 var lambda = memberExpression?.Expression as LambdaExpression;
                 var member = memberExpression?.Expression as MemberExpression;
-                MemberExpression method2 = null;
+                MemberExpression objectMember = null;
                 var expMethod = memberExpression?.Expression as MethodCallExpression;
                 while (expMethod?.Object != null)
                 {
-                    method2 = expMethod?.Object as MemberExpression;
+                    objectMember = expMethod?.Object as MemberExpression;
                     expMethod = expMethod?.Object as MethodCallExpression;
-                    if (method2 != null) break;
+                    if (objectMember != null) break;
                 }
 
                 if (param != null)
@@ -220,9 +220,9 @@ namespace Torlenex.Core.Expressions
                     memberExpression = member;
                     continue;
                 }
-                else if (method2 != null)
+                else if (objectMember != null)
                 {
-                    memberExpression = method2;
+                    memberExpression = objectMember;
                     continue;
                 }
 

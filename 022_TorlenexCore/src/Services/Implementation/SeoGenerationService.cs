@@ -71,7 +71,7 @@ namespace Torlenex.Core.Services.Implementation
             // The filter walks over a copy, because value is rewritten while it is scanned.
             // Example with no replacements: "ä b" gives "b".
             value = ( (string)value.Clone() ).Where( t => !validChars.Contains( t ) )
-                                             .Aggregate( value, ( current1, t ) => current1.Replace( t.ToString(), "" ) );
+                                             .Aggregate( value, ( current, t ) => current.Replace( t.ToString(), "" ) );
 
             // Runs only for values that more than one replacement produces. Example with " " and
             // "_" both mapped to "-": "-a--b-" gives "a-b".

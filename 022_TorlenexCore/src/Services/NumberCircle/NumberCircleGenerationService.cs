@@ -94,10 +94,10 @@ namespace Torlenex.Core.Services.NumberCircle
                     // Daten veruschen zu deserialisieren.
                     var ncDefinition = ModelBase.Load<GenerationModel>(bStream, SerializationMode.Xml, new XmlSerializationConfiguration() { Culture = CultureInfo.InvariantCulture });
 
-                    var ncDefinition2 = ncDefinition?.Config;
-                    if (ncDefinition2 != null)
+                    var storedConfig = ncDefinition?.Config;
+                    if (storedConfig != null)
                     {
-                        return ncDefinition2;
+                        return storedConfig;
                     }
                 }
             }
@@ -108,10 +108,10 @@ namespace Torlenex.Core.Services.NumberCircle
                     // Daten veruschen zu deserialisieren.
                     var ncDefinition = ModelBase.Load<GenerationModel>(bStream, SerializationMode.Binary, new SerializationConfiguration());
 
-                    var ncDefinition2 = ncDefinition?.Config;
-                    if (ncDefinition2 != null)
+                    var storedConfig = ncDefinition?.Config;
+                    if (storedConfig != null)
                     {
-                        return ncDefinition2;
+                        return storedConfig;
                     }
                 }
             }

@@ -435,11 +435,11 @@ namespace Torlenex.Core.Store.Model
         /// </summary>
         public IList<string> AddChararistic(string name)
         {
-            if (this.InternalProductChararistics.TryGetValue(name, out IList<string> stringList))
-                return stringList;
-            IList<string> stringList1 = new List<string>();
-            this.InternalProductChararistics.Add(name, stringList1);
-            return stringList1;
+            if (this.InternalProductChararistics.TryGetValue(name, out IList<string> existingValues))
+                return existingValues;
+            IList<string> characteristicValues = new List<string>();
+            this.InternalProductChararistics.Add(name, characteristicValues);
+            return characteristicValues;
         }
 
         /// <summary>
