@@ -25,11 +25,11 @@ namespace Torlenex.Liquid
                 // still offers the types that did load.
                 types = ex.Types.Where(x => x != null).ToArray();
             }
-            return types.Where(obj =>
+            return types.Where(type =>
             {
                 try
                 {
-                    return typeof(T) != obj && typeof(T).IsAssignableFrom(obj);
+                    return typeof(T) != type && typeof(T).IsAssignableFrom(type);
                 }
                 catch (TypeLoadException)
                 {
@@ -50,8 +50,8 @@ namespace Torlenex.Liquid
         public static IEnumerable<T> InstanciateAllImplementationsOf<T>(this Assembly assembly)
         {
             return assembly.GetTypes()
-                .Where(obj => !obj.IsAbstract && !obj.IsInterface && !obj.IsGenericType && typeof(T).IsAssignableFrom(obj))
-                .Select((Type obj) => (T)Activator.CreateInstance(obj, true));
+                .Where(type => !type.IsAbstract && !type.IsInterface && !type.IsGenericType && typeof(T).IsAssignableFrom(type))
+                .Select(type => (T)Activator.CreateInstance(type, true));
         }
     }
 }

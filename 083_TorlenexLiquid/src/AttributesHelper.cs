@@ -33,15 +33,15 @@ namespace Torlenex.Liquid
             return memberInfo.GetCustomAttributes<T>(inherit, fromInterface).FirstOrDefault();
         }
 
-        private static IEnumerable<T> GetCustomAttributesFromInterfaceProperty<T>(PropertyInfo obj) where T : Attribute
+        private static IEnumerable<T> GetCustomAttributesFromInterfaceProperty<T>(PropertyInfo property) where T : Attribute
         {
-            var classType = obj.DeclaringType;
+            var classType = property.DeclaringType;
             if (classType == null)
                 return Enumerable.Empty<T>();
             // For an interface property, attributes are taken by name from the interfaces it
             // inherits.
             if (classType.IsInterface)
-                return classType.GetInterfaces().SelectMany(iface => iface.GetProperties().Where(iprop => iprop.Name == obj.Name).SelectMany(t => t.GetCustomAttributes(typeof(T), true).Cast<T>()));
+                return classType.GetInterfaces().SelectMany(iface => iface.GetProperties().Where(iprop => iprop.Name == property.Name).SelectMany(t => t.GetCustomAttributes(typeof(T), true).Cast<T>()));
 
             // For a class property, an interface property matches when its accessors map to this
             // property's accessors through the interface map.
@@ -50,8 +50,8 @@ namespace Torlenex.Liquid
                                                                                          {
 
                                                                                              var map = classType.GetInterfaceMap(iface);
-                    var isInterfaceGetter = Array.IndexOf(map.TargetMethods, obj.GetGetMethod());
-                    var isInterfaceSetter = Array.IndexOf(map.TargetMethods, obj.GetSetMethod());
+                    var isInterfaceGetter = Array.IndexOf(map.TargetMethods, property.GetGetMethod());
+                    var isInterfaceSetter = Array.IndexOf(map.TargetMethods, property.GetSetMethod());
                     var isClassGetter = Array.IndexOf(map.InterfaceMethods, x.GetGetMethod());
                     var isClassSetter = Array.IndexOf(map.InterfaceMethods, x.GetSetMethod());
                     // A missing accessor gives index -1 on both sides, so a get-only property can
@@ -69,42 +69,42 @@ namespace Torlenex.Liquid
         /// Finds the interface method that this method implements and returns its attributes. A
         /// method that implements nothing gives an empty sequence.
         /// </summary>
-        private static IEnumerable<T> GetCustomAttributesFromInterfaceMethod<T>(MethodInfo obj) where T : Attribute
+        private static IEnumerable<T> GetCustomAttributesFromInterfaceMethod<T>(MethodInfo method) where T : Attribute
         {
-            var classType = obj.DeclaringType;
+            var classType = method.DeclaringType;
             if (classType != null)
             {
                 return
                     classType.GetInterfaces()
                         .Select(classType.GetInterfaceMap)
-                        .Select(map => new { map, index = Array.IndexOf(map.TargetMethods, obj) })
+                        .Select(map => new { map, index = Array.IndexOf(map.TargetMethods, method) })
                         .Where(t => t.index > -1)
                         .SelectMany(t => t.map.InterfaceMethods[t.index].GetCustomAttributes(typeof(T), true).Cast<T>());
             }
             return Enumerable.Empty<T>();
         }
 
-        private static IEnumerable<T> GetCustomAttributesFromInterfaceType<T>(Type obj) where T : Attribute
+        private static IEnumerable<T> GetCustomAttributesFromInterfaceType<T>(Type type) where T : Attribute
         {
             return
-                obj.GetInterfaces()
+                type.GetInterfaces()
                     .SelectMany(x => x.GetCustomAttributes<T>(true));
         }
 
         /// <summary>
         /// Fields, events and other members have no interface counterpart and yield nothing.
         /// </summary>
-        private static IEnumerable<T> GetCustomAttributesFromInterface<T>(this MemberInfo obj) where T : Attribute
+        private static IEnumerable<T> GetCustomAttributesFromInterface<T>(this MemberInfo memberInfo) where T : Attribute
         {
-            var property = obj as PropertyInfo;
+            var property = memberInfo as PropertyInfo;
             if (property != null)
                 return GetCustomAttributesFromInterfaceProperty<T>(property);
 
-            var method = obj as MethodInfo;
+            var method = memberInfo as MethodInfo;
             if (method != null)
                 return GetCustomAttributesFromInterfaceMethod<T>(method);
 
-            var type = obj as Type;
+            var type = memberInfo as Type;
             if (type != null)
                 return GetCustomAttributesFromInterfaceType<T>(type);
 

@@ -50,14 +50,14 @@ namespace Torlenex.Liquid.Filters
             {
                 using (var ms = new MemoryStream(imageData))
                 {
-                    using (var ms2 = new MemoryStream())
+                    using (var resizedStream = new MemoryStream())
                     {
                         var img = Image.FromStream(ms);
                         // The image is scaled to exactly width by height, so the aspect ratio is
                         // not preserved.
                         var resized = new Bitmap(img, width, height);
-                        resized.Save(ms2, iFormat);
-                        return ms2.ToArray();
+                        resized.Save(resizedStream, iFormat);
+                        return resizedStream.ToArray();
                     }
                 }
             }

@@ -178,7 +178,7 @@ namespace Torlenex.Liquid.Filters
             if (!aInput.Any()) return aInput;
             // Dictionary lookup is used only when every element is a dictionary; the key check
             // looks at the first element alone.
-            if (aInput.All((obj0) => obj0 is IDictionary) && ((IDictionary) aInput.First()).Contains(property))
+            if (aInput.All((o) => o is IDictionary) && ((IDictionary) aInput.First()).Contains(property))
                 return aInput.Select(e => ((IDictionary) e)[property]);
             // Otherwise every element must expose the property through DotLiquid's reflection
             // helpers. A single element without it skips the projection entirely.

@@ -28,10 +28,10 @@ namespace Torlenex.Liquid.Filters
             if (string.IsNullOrWhiteSpace(cValue))
                 return cValue;
 
-            int length = cValue.IndexOfAny(numeric);
+            int index = cValue.IndexOfAny(numeric);
 
-            if (length >= 0)
-                return cValue.Substring(length).Trim();
+            if (index >= 0)
+                return cValue.Substring(index).Trim();
             return string.Empty;
         }
 
@@ -50,25 +50,25 @@ namespace Torlenex.Liquid.Filters
 
             cValue = cValue.Trim();
 
-            foreach (string str in area_codes_regex)
+            foreach (string pattern in area_codes_regex)
             {
-                MatchCollection matchCollection = Regex.Matches(cValue, str);
+                MatchCollection matchCollection = Regex.Matches(cValue, pattern);
                 if (matchCollection.Count > 0)
                     return CleanPhoneNumber(matchCollection[0].Groups[2].Value);
             }
 
             cValue = CleanPhoneNumber(cValue);
 
-            int lenght = cValue.Length;
-            if (lenght > 4)
-                return cValue.Substring(4, lenght - 4);
+            int length = cValue.Length;
+            if (length > 4)
+                return cValue.Substring(4, length - 4);
             return cValue;
 
         }
 
-        private static string CleanPhoneNumber(string obj0)
+        private static string CleanPhoneNumber(string phoneNumber)
         {
-            return Regex.Replace(obj0.Replace("+", "00"), "[^\\d]", "");
+            return Regex.Replace(phoneNumber.Replace("+", "00"), "[^\\d]", "");
         }
 
         #endregion Street
