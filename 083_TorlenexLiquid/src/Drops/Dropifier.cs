@@ -81,7 +81,7 @@ namespace Torlenex.Liquid.Drops
             set => throw new NotSupportedException();
         }
 
-        public ICollection Values => _elements.Concat(_objectTree).ToDictionary(x => x.Key, x => (object)BeforeMethod(x.Key)).Values;
+        public ICollection Values => _elements.Concat(_objectTree).ToDictionary(x => x.Key, x => BeforeMethod(x.Key)).Values;
 
         public bool IsReadOnly => true;
 
@@ -114,7 +114,7 @@ namespace Torlenex.Liquid.Drops
 
         IDictionaryEnumerator IDictionary.GetEnumerator()
         {
-            return _elements.Concat(_objectTree).ToDictionary(x => x.Key, x => (object)BeforeMethod(x.Key)).GetEnumerator();
+            return _elements.Concat(_objectTree).ToDictionary(x => x.Key, x => BeforeMethod(x.Key)).GetEnumerator();
         }
 
         public bool Contains(object value)
@@ -142,7 +142,7 @@ namespace Torlenex.Liquid.Drops
             throw new NotSupportedException();
         }
 
-        public ICollection Keys => _elements.Concat(_objectTree).ToDictionary(x => x.Key, x => (object)BeforeMethod(x.Key)).Keys;
+        public ICollection Keys => _elements.Concat(_objectTree).ToDictionary(x => x.Key, x => BeforeMethod(x.Key)).Keys;
 
         public void RemoveAt(int index)
         {
