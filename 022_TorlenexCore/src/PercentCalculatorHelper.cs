@@ -13,11 +13,11 @@ namespace Torlenex.Core
             {
                 case PercentCalculatorHelper.PercentCalculation.AufHundert:
                     if (percent < -1M || percent > 1M)
-                        throw new ArgumentOutOfRangeException(nameof(percent), (object)percent, Torlenex.Core.Properties.Resources.ProzentRechnungsHelper_CalcProzentwert_Der_Wert_muss_zwischen__100_und_100_liegen_);
+                        throw new ArgumentOutOfRangeException(nameof(percent), percent, Torlenex.Core.Properties.Resources.ProzentRechnungsHelper_CalcProzentwert_Der_Wert_muss_zwischen__100_und_100_liegen_);
                     return value * (1M + percent);
                 case PercentCalculatorHelper.PercentCalculation.ImHundert:
                     if (percent < -1M || percent > 1M)
-                        throw new ArgumentOutOfRangeException(nameof(percent), (object)percent, Torlenex.Core.Properties.Resources.ProzentRechnungsHelper_CalcProzentwert_Der_Wert_muss_zwischen__100_und_100_liegen_);
+                        throw new ArgumentOutOfRangeException(nameof(percent), percent, Torlenex.Core.Properties.Resources.ProzentRechnungsHelper_CalcProzentwert_Der_Wert_muss_zwischen__100_und_100_liegen_);
                     return value / (1M + percent);
                 default:
                     return value * percent;

@@ -24,7 +24,7 @@ namespace Torlenex.Core
                 {
           parameterExpression
                 });
-                entities = entities.Where<TEntity>(entityPredicate);
+                entities = entities.Where(entityPredicate);
             }
             foreach (TEntity entity in entities)
                 yield return entity as TInterface;

@@ -136,7 +136,7 @@ namespace Torlenex.Core.SettingsProvider
                         var description = SettingsHelper.GetDescription(value.Property);
                         _databaseSettingStore.SetSetting(this.ApplicationName,
                             sectionName, scope, setting.Name,
-                          hostname, (string)null, (string)null, description, setting.DefaultValue);
+                          hostname, null, null, description, setting.DefaultValue);
                     }
 
                     // Loaded values are marked clean so a following save does not write them

@@ -40,7 +40,7 @@ namespace Torlenex.Core.ViewModels
                 throw new ArgumentNullException(nameof(tenants));
 
             this.AvailableTenants.Clear();
-            this.AvailableTenants.AddRange<IMandant>(tenants);
+            this.AvailableTenants.AddRange(tenants);
         }
 
         public void SetLastTenant(IMandant lastTenant)
@@ -67,12 +67,12 @@ namespace Torlenex.Core.ViewModels
                 try
                 {
                     if (this._lastTenant == null)
-                        this.Tenant = this.AvailableTenants.FirstOrDefault<IMandant>();
+                        this.Tenant = this.AvailableTenants.FirstOrDefault();
                     else
-                        this.Tenant = this.AvailableTenants.Where<IMandant>((System.Func<IMandant, bool>)(t => t.MandantID == this._lastTenant.MandantID)).FirstOrDefault<IMandant>();
+                        this.Tenant = this.AvailableTenants.Where(t => t.MandantID == this._lastTenant.MandantID).FirstOrDefault();
 
                     if (this.Tenant == null)
-                        this.Tenant = this.AvailableTenants.FirstOrDefault<IMandant>();
+                        this.Tenant = this.AvailableTenants.FirstOrDefault();
                 }
                 catch (Exception ex)
                 {

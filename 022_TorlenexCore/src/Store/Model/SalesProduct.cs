@@ -598,7 +598,7 @@ namespace Torlenex.Core.Store.Model
                 throw new ArgumentNullException(nameof(langCode));
             // Only codes of 2 or 3 characters are accepted. The content is not checked further.
             if (langCode.Length < 2 || langCode.Length > 3)
-                throw new ArgumentOutOfRangeException(nameof(langCode), (object)langCode, Resources.StammArtikel_AddOrGetLocalized_Der_Language_Code_muss_entweder_2_oder_3_Stellig_sein);
+                throw new ArgumentOutOfRangeException(nameof(langCode), langCode, Resources.StammArtikel_AddOrGetLocalized_Der_Language_Code_muss_entweder_2_oder_3_Stellig_sein);
             // Lower-casing the code makes "DE" and "de" share one entry instead of creating two.
             LocalizableProductTextIdentifier key = new LocalizableProductTextIdentifier()
             {
@@ -634,7 +634,7 @@ namespace Torlenex.Core.Store.Model
             if (langCode == null)
                 throw new ArgumentNullException(nameof(langCode));
             if (langCode.Length < 2 || langCode.Length > 3)
-                throw new ArgumentOutOfRangeException(nameof(langCode), (object)langCode, Resources.StammArtikel_AddOrGetLocalized_Der_Language_Code_muss_entweder_2_oder_3_Stellig_sein);
+                throw new ArgumentOutOfRangeException(nameof(langCode), langCode, Resources.StammArtikel_AddOrGetLocalized_Der_Language_Code_muss_entweder_2_oder_3_Stellig_sein);
             LocalizableProductTextIdentifier key = new LocalizableProductTextIdentifier()
             {
                 LanguageCode = (May<string>)langCode.ToLowerInvariant(),
@@ -665,7 +665,7 @@ namespace Torlenex.Core.Store.Model
             if (langCode == null)
                 throw new ArgumentNullException(nameof(langCode));
             if (langCode.Length < 2 || langCode.Length > 3)
-                throw new ArgumentOutOfRangeException(nameof(langCode), (object)langCode, Resources.StammArtikel_AddOrGetLocalized_Der_Language_Code_muss_entweder_2_oder_3_Stellig_sein);
+                throw new ArgumentOutOfRangeException(nameof(langCode), langCode, Resources.StammArtikel_AddOrGetLocalized_Der_Language_Code_muss_entweder_2_oder_3_Stellig_sein);
             LocalizableProductTextIdentifier key = new LocalizableProductTextIdentifier()
             {
                 LanguageCode = (May<string>)langCode.ToLowerInvariant(),
