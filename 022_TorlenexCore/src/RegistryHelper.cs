@@ -12,8 +12,7 @@ namespace Torlenex.Core
           RegistryHive registryHive,
           RegistryView? registryView = null)
         {
-            RegistryView? nullable = registryView;
-            RegistryView view = nullable.HasValue ? nullable.GetValueOrDefault() : (Environment.Is64BitOperatingSystem ? RegistryView.Registry64 : RegistryView.Registry32);
+            RegistryView view = registryView.HasValue ? registryView.GetValueOrDefault() : (Environment.Is64BitOperatingSystem ? RegistryView.Registry64 : RegistryView.Registry32);
             return RegistryKey.OpenBaseKey(registryHive, view);
         }
 
@@ -24,14 +23,14 @@ namespace Torlenex.Core
                 RegistryKey registryKey = hive.OpenSubKey(path);
                 if (registryKey != null)
                 {
-                    object obj = registryKey.GetValue(key, (object)@default);
-                    if (obj is T)
-                        return (T)obj;
+                    object value = registryKey.GetValue(key, @default);
+                    if (value is T)
+                        return (T)value;
                 }
             }
             catch (Exception ex)
             {
-                RegistryHelper.log.Error((object)"Unbekannter fehler beim Abruf der Einstellung", ex);
+                RegistryHelper.log.Error("Unbekannter fehler beim Abruf der Einstellung", ex);
             }
             return @default;
         }
