@@ -62,7 +62,7 @@ namespace Torlenex.Core
         /// </summary>
         public static IList<string> GetDisplayValues(Enum value)
         {
-            return GetNames(value).Select(obj => EnumHelper<T>.GetDisplayValue(EnumHelper<T>.Parse(obj))).ToList();
+            return GetNames(value).Select(name => EnumHelper<T>.GetDisplayValue(EnumHelper<T>.Parse(name))).ToList();
         }
         
         /// <summary>
