@@ -1,4 +1,3 @@
-// Written from its caller (ServiceBrokerWarehouseActionListener): the first commit lacks this class.
 // Watches the rows an EF6 query selects through a SQL Server query notification (Service Broker)
 // and raises Changed with the query's new results each time the database reports a change.
 namespace Torlenex.DbChangeNotify
@@ -45,7 +44,7 @@ namespace Torlenex.DbChangeNotify
         private readonly string _connectionString;
         private bool _disposed;
 
-        /// <summary>Watches all rows of the entity set and starts listening at once (023's log targets).</summary>
+        /// <summary>Watches all rows of the entity set and starts listening at once.</summary>
         public EntityChangeNotifier(TDbContext context)
             : this(context, x => true, true)
         {

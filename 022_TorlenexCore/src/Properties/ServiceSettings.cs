@@ -1,4 +1,4 @@
-// Settings of the QuareZo service that plug-ins read (the first commit reads this class but held no file).
+// Settings of the QuareZo service that plug-ins read.
 namespace Torlenex.Core.Properties
 {
     /// <summary>
