@@ -54,15 +54,15 @@ namespace Torlenex.Core.Services.Implementation
             }
             if( !configuration.RemoveOtherChars ) {
                 logger.TraceFormat("Andere Zeichen werden nicht herausgefiltert");
-                return value.Replace( '\u001C', '/' );
+                return value.Replace( KategoryItem.FileSeparator, '/' );
             }
             logger.TraceFormat( "Andere Ungültige Zeichen werden herausgefiltert" );
             // Despite the variable name, this builds the whitelist: the default characters, the
             // internal marker characters, and every replacement value.
             var invalidChars = new StringBuilder( DefaultChars );
-            invalidChars.Append( '\u001C' );
-            invalidChars.Append( '\u001D' );
-            invalidChars.Append( '\u001F' );
+            invalidChars.Append( KategoryItem.FileSeparator );
+            invalidChars.Append( KategoryItem.GroupSeparator );
+            invalidChars.Append( KategoryItem.UnitSeparator );
             foreach( var replaceKeyValue in configuration.Replacements.Select( x => x.Value ) ) {
                 invalidChars.Append( replaceKeyValue );
             }
@@ -97,7 +97,7 @@ namespace Torlenex.Core.Services.Implementation
                     }
                 }
             }
-            return value.Replace( '\u001C', '/' );
+            return value.Replace( KategoryItem.FileSeparator, '/' );
         }
 
         /// <summary>
@@ -115,14 +115,14 @@ namespace Torlenex.Core.Services.Implementation
             var path = category.Name;
             if( configuration.BuildPath ) {
                 path = configuration.ValidateEveryLevel
-                    ? (category.GenerateSeoPath( this, configuration ) ?? "").Replace( '/', '\u001C' )
-                    : (category.SeoPath ?? "").Replace( '/', '\u001C' );
+                    ? (category.GenerateSeoPath( this, configuration ) ?? "").Replace( '/', KategoryItem.FileSeparator )
+                    : (category.SeoPath ?? "").Replace( '/', KategoryItem.FileSeparator );
                 // An additional path is appended here only when it is not meant to recurse. It is
                 // filtered on its own only when every level is validated.
                 if( !string.IsNullOrWhiteSpace( category.AdditionalSeoPath ) && !category.RecurseAdditionalSeoPath ) {
                     path = configuration.ValidateEveryLevel
-                       ? $"{path}{'\u001C'}{this.TransformSeoData(configuration, category.AdditionalSeoPath).Replace('/', '\u001C') }"
-                       : $"{path}{'\u001C'}{category.AdditionalSeoPath.Replace('/', '\u001C')}";
+                       ? $"{path}{KategoryItem.FileSeparator}{this.TransformSeoData(configuration, category.AdditionalSeoPath).Replace('/', KategoryItem.FileSeparator) }"
+                       : $"{path}{KategoryItem.FileSeparator}{category.AdditionalSeoPath.Replace('/', KategoryItem.FileSeparator)}";
                 }
 
                 logger.TraceFormat( "Statt '{0}' wird der Pfad '{1}' genommen.", category.Name, path );
