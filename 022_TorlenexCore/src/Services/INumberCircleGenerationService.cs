@@ -19,7 +19,7 @@ namespace Torlenex.Core.Services
 
         IEnumerable<INumberCircleGenerator> GetAvailableGenerators();
 
-        INumberCircleViewModel GetConfigurationViewModel(INumberCircleConfiguration config = null, int numberEntityType = 0);
+        INumberCircleViewModel GetConfigurationViewModel(INumberCircleConfiguration config = null, int numberEntityType = NumberCircleEntityTypes.Unkown);
 
         /// <summary>
         /// The configuration determines which generator produces the number.

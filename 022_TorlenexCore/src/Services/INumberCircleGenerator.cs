@@ -14,7 +14,7 @@ namespace Torlenex.Core.Services
         string Identity { get; }
         string Name { get; }
 
-        INumberCircleViewModel GetConfigurationViewModel(INumberCircleConfiguration config = null, int numberEntityType = 0);
+        INumberCircleViewModel GetConfigurationViewModel(INumberCircleConfiguration config = null, int numberEntityType = NumberCircleEntityTypes.Unkown);
 
         Type ConfigurationType { get; }
 
