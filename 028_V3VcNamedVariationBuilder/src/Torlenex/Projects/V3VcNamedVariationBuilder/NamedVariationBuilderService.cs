@@ -80,8 +80,6 @@ namespace Torlenex.Projects.V3VcNamedVariationBuilder
 
         private IEnumerable<SalesProduct> ProcessVariation(IEnumerable<SalesProduct> articles)
         {
-            var supplier = Supplier;
-
             var varService = this.GetDependencyResolver().Resolve<IVariationService>();
 
             varService.FirstBlockAsLcs = _firstBlockAsLcs;
