@@ -37,8 +37,8 @@ namespace Torlenex.Projects.V3VcNamedVariationBuilder
                 // here.
                 InitializeLanguagesAsync(x =>
                 {
-                    var launageService = this.GetDependencyResolver().Resolve<ILanguageService>();
-                    launageService.RegisterLanguageSource(x);
+                    var languageService = this.GetDependencyResolver().Resolve<ILanguageService>();
+                    languageService.RegisterLanguageSource(x);
                 }, System.Threading.CancellationToken.None);
             }
             catch (Exception ex)
