@@ -206,7 +206,7 @@ namespace Torlenex.Core.Store.Model
         {
             // When nothing is set, the getter creates and keeps a parent identifier with no
             // product, so it never returns null.
-            get => _productParent ?? (_productParent = (IProductIdentifier)new ProductIdentifier((BaseProduct)null));
+            get => _productParent ?? (_productParent = new ProductIdentifier(null));
             set => _productParent = value;
         }
 
