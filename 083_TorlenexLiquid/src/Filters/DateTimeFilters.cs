@@ -37,9 +37,8 @@ namespace Torlenex.Liquid.Filters
             {
                 culture = (SetDefaultTag.Get(SetDefaultTag.Names.DatumLocale, context) ?? "de-DE");
             }
-            var cultureName = culture;
-            if (!string.IsNullOrEmpty(cultureName))
-                return CultureInfo.GetCultureInfo(cultureName);
+            if (!string.IsNullOrEmpty(culture))
+                return CultureInfo.GetCultureInfo(culture);
             return Thread.CurrentThread.CurrentCulture;
         }
 

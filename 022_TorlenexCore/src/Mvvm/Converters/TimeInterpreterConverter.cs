@@ -31,14 +31,13 @@ namespace Torlenex.Core.Mvvm.Converters
         {
             ITimeInterpreterService timeInterpreterService = this.GetDependencyResolver()
                 .TryResolve<ITimeInterpreterService>();
-            var inputVal = value;
             TimeSpan? result = null;
-            if (!string.IsNullOrWhiteSpace(inputVal))
+            if (!string.IsNullOrWhiteSpace(value))
                 try
                 {
                     // Unparseable text and a missing service both leave the result null, so the
                     // bound TimeSpan? is cleared.
-                    result = timeInterpreterService?.GetTimeSpan(inputVal);
+                    result = timeInterpreterService?.GetTimeSpan(value);
                 }
                 catch (Exception)
                 {
