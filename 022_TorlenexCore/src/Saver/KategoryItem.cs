@@ -435,14 +435,14 @@ namespace Torlenex.Core.Saver
                 if (product == null) continue;
                 foreach (var path in product.CategoriesAsArray)
                 {
-                    var tmp = baseCat;
+                    var node = baseCat;
                     foreach (var category in path)
                     {
                         if (!string.IsNullOrWhiteSpace(category))
                         {
                             // Splits on UnitSeparator: the part before is the name, the part after
                             // the additional SEO path.
-                            var categoryComponents = category.Split('\x001F');
+                            var categoryComponents = category.Split(UnitSeparator);
                             var name = categoryComponents.First();
                             string additionalSeoPath = null;
                             var isStaticComponent = false;
@@ -452,20 +452,20 @@ namespace Torlenex.Core.Saver
                                 // A RecordSeparator in the additional part marks it as static,
                                 // which enables RecurseAdditionalSeoPath; the marker stays in the
                                 // stored path.
-                                isStaticComponent = categoryComponents[1].Contains('\x001E');
+                                isStaticComponent = categoryComponents[1].Contains(RecordSeparator);
                             }
 
                             // An existing child with the same name is reused, so its first-seen
                             // additional SEO path wins over later ones.
-                            if (tmp[name] != null)
+                            if (node[name] != null)
                             {
-                                tmp = tmp[name];
+                                node = node[name];
                             }
                             else
                             {
                                 var item = new KategoryItem(name) { AdditionalSeoPath = additionalSeoPath, RecurseAdditionalSeoPath = isStaticComponent };
-                                tmp.Add(item);
-                                tmp = item;
+                                node.Add(item);
+                                node = item;
                             }
                         }
                     }
