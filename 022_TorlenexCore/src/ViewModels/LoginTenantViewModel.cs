@@ -87,7 +87,7 @@ namespace Torlenex.Core.ViewModels
             {
                 if (!this._tenantValidationCallback(this.Tenant))
                 {
-                    this.DispatcherService.BeginInvokeIfRequired((Action)(() => Service.ShowErrorAsync(string.Format("Der Benutzer hat kein Zugriff zu Mandant \"{0}\"", (object)this.Tenant.Name), "Torlenex Desktop")));
+                    this.DispatcherService.BeginInvokeIfRequired((Action)(() => Service.ShowErrorAsync(string.Format("Der Benutzer hat kein Zugriff zu Mandant \"{0}\"", this.Tenant.Name), "Torlenex Desktop")));
                     this.DispatcherService.BeginInvokeIfRequired((Action)(() => this.Password = string.Empty));
                     return false;
                 }
