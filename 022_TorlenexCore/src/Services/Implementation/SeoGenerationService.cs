@@ -57,16 +57,16 @@ namespace Torlenex.Core.Services.Implementation
                 return value.Replace( KategoryItem.FileSeparator, '/' );
             }
             logger.TraceFormat( "Andere Ungültige Zeichen werden herausgefiltert" );
-            // Despite the variable name, this builds the whitelist: the default characters, the
+            // Builds the whitelist: the default characters, the
             // internal marker characters, and every replacement value.
-            var invalidChars = new StringBuilder( DefaultChars );
-            invalidChars.Append( KategoryItem.FileSeparator );
-            invalidChars.Append( KategoryItem.GroupSeparator );
-            invalidChars.Append( KategoryItem.UnitSeparator );
+            var validCharsBuilder = new StringBuilder( DefaultChars );
+            validCharsBuilder.Append( KategoryItem.FileSeparator );
+            validCharsBuilder.Append( KategoryItem.GroupSeparator );
+            validCharsBuilder.Append( KategoryItem.UnitSeparator );
             foreach( var replaceKeyValue in configuration.Replacements.Select( x => x.Value ) ) {
-                invalidChars.Append( replaceKeyValue );
+                validCharsBuilder.Append( replaceKeyValue );
             }
-            var validChars = invalidChars.ToString();
+            var validChars = validCharsBuilder.ToString();
 
             // The filter walks over a copy, because value is rewritten while it is scanned.
             // Example with no replacements: "ä b" gives "b".
