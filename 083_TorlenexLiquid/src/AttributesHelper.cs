@@ -50,13 +50,13 @@ namespace Torlenex.Liquid
                                                                                          {
 
                                                                                              var map = classType.GetInterfaceMap(iface);
-                    var isInterfaceGetter = Array.IndexOf(map.TargetMethods, property.GetGetMethod());
-                    var isInterfaceSetter = Array.IndexOf(map.TargetMethods, property.GetSetMethod());
-                    var isClassGetter = Array.IndexOf(map.InterfaceMethods, x.GetGetMethod());
-                    var isClassSetter = Array.IndexOf(map.InterfaceMethods, x.GetSetMethod());
+                    var classGetterIndex = Array.IndexOf(map.TargetMethods, property.GetGetMethod());
+                    var classSetterIndex = Array.IndexOf(map.TargetMethods, property.GetSetMethod());
+                    var interfaceGetterIndex = Array.IndexOf(map.InterfaceMethods, x.GetGetMethod());
+                    var interfaceSetterIndex = Array.IndexOf(map.InterfaceMethods, x.GetSetMethod());
                     // A missing accessor gives index -1 on both sides, so a get-only property can
                     // still match a get-only interface property.
-                    if (isInterfaceGetter == isClassGetter && isInterfaceSetter == isClassSetter)
+                    if (classGetterIndex == interfaceGetterIndex && classSetterIndex == interfaceSetterIndex)
                             {
                                 return x.GetCustomAttributes<T>(true);
                             }
