@@ -17,7 +17,7 @@ namespace Torlenex.Core.Expressions
 		/// <summary>
 		/// Returns the nodes in reverse visit order, with children before parents and the root
 		/// last. For a + b the visit order is the binary node, a, then b, so the result is b, a, a
-		/// + b. A null input gives an empty result. Because expl is typed as IList, this calls the
+		/// + b. A null input gives an empty result. Because _expressions is typed as IList, this calls the
 		/// LINQ Reverse, which returns a new sequence, not List.Reverse, which reverses in place
 		/// and returns void.
 		/// </summary>
@@ -25,8 +25,7 @@ namespace Torlenex.Core.Expressions
 		{
 			var visitor = new ExpressionExplorerVisitor();
 			visitor.Visit(expression);
-			var expl = visitor._expressions;
-			return expl.Reverse();
+			return visitor._expressions.Reverse();
 		}
 
 		protected override Expression VisitBinary(BinaryExpression node)
