@@ -15,10 +15,10 @@ namespace Torlenex.Core.Services.Model
         {
             get
             {
-                var aisV = this.GetAis();
+                var ais = this.GetAis();
                 // GetAis is called once and reused. Returns null when the code is absent; Single
                 // throws if two keys share the same AI code.
-                return aisV.All(x => x.Key.AI != ai) ? null : aisV[aisV.Keys.Single(x => x.AI == ai)];
+                return ais.All(x => x.Key.AI != ai) ? null : ais[ais.Keys.Single(x => x.AI == ai)];
             }
         }
 
