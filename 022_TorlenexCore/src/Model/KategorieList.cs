@@ -95,7 +95,7 @@ namespace Torlenex.Core.Model
         public void Add(string item)
         {
             Argument.IsNotNull(() => item);
-            ((ICollection<IList<string>>)this).Add(item.Split(new[] { KategoryItem.KategorieSplitter },
+            Add(item.Split(new[] { KategoryItem.KategorieSplitter },
                 StringSplitOptions.None)
                 .ToList());
         }

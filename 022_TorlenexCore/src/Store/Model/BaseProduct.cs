@@ -107,7 +107,7 @@ namespace Torlenex.Core.Store.Model
 				var cur = value.Select(x => x);
 				// Setting an equal value leaves IsDirty unchanged.
 				if (PriceContainer[PriceType.RecommdedRetailPrice] == cur) return;
-				((IDictionary<PriceType, May<MoneyItem>>) PriceContainer)[PriceType.RecommdedRetailPrice] = cur;
+				PriceContainer[PriceType.RecommdedRetailPrice] = cur;
 				SetDirty();
 			}
 		}
@@ -121,7 +121,7 @@ namespace Torlenex.Core.Store.Model
 			{
 				var cur = value.Select(x => (MoneyItem) x);
 				if (PriceContainer[PriceType.DefaultAmazonSalesPrice] == cur) return;
-				((IDictionary<PriceType, May<MoneyItem>>) PriceContainer)[PriceType.DefaultAmazonSalesPrice] = cur;
+				PriceContainer[PriceType.DefaultAmazonSalesPrice] = cur;
 				SetDirty();
 			}
 		}
@@ -135,7 +135,7 @@ namespace Torlenex.Core.Store.Model
 			{
 				var cur = value.Select(x => (MoneyItem) x);
 				if (PriceContainer[PriceType.DefaulteBaySalesPrice] == cur) return;
-				((IDictionary<PriceType, May<MoneyItem>>) PriceContainer)[PriceType.DefaulteBaySalesPrice] = cur;
+				PriceContainer[PriceType.DefaulteBaySalesPrice] = cur;
 				SetDirty();
 			}
 		}
@@ -149,7 +149,7 @@ namespace Torlenex.Core.Store.Model
 			{
 				var cur = value.Select(x => (MoneyItem) x);
 				if (PriceContainer[PriceType.RetailPrice] == cur) return;
-				((IDictionary<PriceType, May<MoneyItem>>) PriceContainer)[PriceType.RetailPrice] = cur;
+				PriceContainer[PriceType.RetailPrice] = cur;
 				SetDirty();
 			}
 		}

@@ -537,7 +537,7 @@ namespace Torlenex.Core.Store.Model
             // rather than cleared. This check also keeps the division below from dividing by zero.
             if (count == 0M)
                 return;
-            ((IDictionary<PriceType, May<MoneyItem>>)this.PriceContainer)[PriceType.AveragePurchasePrice] = (May<MoneyItem>)this.GetDependencyResolver().Resolve<IPriceGeneratorService>().CreatePrice(sum / count, PricePurity.Net, new TaxClass?(), new Currency?());
+            this.PriceContainer[PriceType.AveragePurchasePrice] = (May<MoneyItem>)this.GetDependencyResolver().Resolve<IPriceGeneratorService>().CreatePrice(sum / count, PricePurity.Net, new TaxClass?(), new Currency?());
         }
 
         /// <summary>
