@@ -41,76 +41,70 @@ public static class MainServiceExtension
             throw new ArgumentNullException("this");
         }
 
-        int[] num;
-        int? num2;
+        int[] languageIds;
+        int? defaultLanguageId;
         if (languages == null)
         {
-            num = null;
+            languageIds = null;
         }
         else
         {
-            var source = languages;
-            num = (from x in source
+            languageIds = (from x in languages
                 select x.SprachIdUsed).ToArray();
         }
 
         if (defaultLanguage == null)
         {
-            num2 = null;
+            defaultLanguageId = null;
         }
         else
         {
-            var sprachIdUsed = defaultLanguage.SprachIdUsed;
-            num2 = sprachIdUsed;
+            defaultLanguageId = defaultLanguage.SprachIdUsed;
         }
 
-        int[] num3;
+        int[] currencyIds;
         if (currencies == null)
         {
-            num3 = null;
+            currencyIds = null;
         }
         else
         {
-            var source2 = currencies;
-            num3 = (from x in source2
+            currencyIds = (from x in currencies
                 select x.Id).ToArray();
         }
 
-        int? num4;
+        int? defaultCurrencyId;
         if (defaultCurrency == null)
         {
-            num4 = null;
+            defaultCurrencyId = null;
         }
         else
         {
-            var id = defaultCurrency.Id;
-            num4 = id;
+            defaultCurrencyId = defaultCurrency.Id;
         }
 
-        int[] num5;
+        int[] customerGroupIds;
         if (customerGroups == null)
         {
-            num5 = null;
+            customerGroupIds = null;
         }
         else
         {
-            var source3 = customerGroups;
-            num5 = (from x in source3
+            customerGroupIds = (from x in customerGroups
                 select x.KundenGruppenId).ToArray();
         }
 
-        int? num6;
+        int? defaultCustomerGroupId;
         if (defaultCustomerGroup == null)
         {
-            num6 = null;
+            defaultCustomerGroupId = null;
         }
         else
         {
-            var kundenGruppenId = defaultCustomerGroup.KundenGruppenId;
-            num6 = kundenGruppenId;
+            defaultCustomerGroupId = defaultCustomerGroup.KundenGruppenId;
         }
         // Unlike CreateShop, a null name is not rejected here and is passed on.
-        return @this.CreateShop(name, 0, num, num2, num3, num4, num5, num6);
+        return @this.CreateShop(name, 0, languageIds, defaultLanguageId, currencyIds, defaultCurrencyId, customerGroupIds, defaultCustomerGroupId);
     }
 
     public static IShop CreateShopEx(this IMainService @this, string name, IKategorie rootCategory, ISpracheUsed[] languages = null, ISpracheUsed defaultLanguage = null,
@@ -127,76 +121,70 @@ public static class MainServiceExtension
             throw new ArgumentNullException(nameof(rootCategory));
         }
 
-        int[] array;
-        int? num;
-        int[] array2;
-        int? num2;
-        int[] array3;
-        int? num3;
+        int[] languageIds;
+        int? defaultLanguageId;
+        int[] currencyIds;
+        int? defaultCurrencyId;
+        int[] customerGroupIds;
+        int? defaultCustomerGroupId;
         if (languages == null)
         {
-            array = null;
+            languageIds = null;
         }
         else
         {
-            var source = languages;
-            array = (from x in source
+            languageIds = (from x in languages
                 select x.SprachIdUsed).ToArray();
         }
 
         if (defaultLanguage == null)
         {
-            num = null;
+            defaultLanguageId = null;
         }
         else
         {
-            var sprachIdUsed = defaultLanguage.SprachIdUsed;
-            num = sprachIdUsed;
+            defaultLanguageId = defaultLanguage.SprachIdUsed;
         }
 
         if (currencies == null)
         {
-            array2 = null;
+            currencyIds = null;
         }
         else
         {
-            var source2 = currencies;
-            array2 = (from x in source2
+            currencyIds = (from x in currencies
                 select x.Id).ToArray();
         }
 
         if (defaultCurrency == null)
         {
-            num2 = null;
+            defaultCurrencyId = null;
         }
         else
         {
-            var id = defaultCurrency.Id;
-            num2 = id;
+            defaultCurrencyId = defaultCurrency.Id;
         }
 
         if (customerGroups == null)
         {
-            array3 = null;
+            customerGroupIds = null;
         }
         else
         {
-            var source3 = customerGroups;
-            array3 = (from x in source3
+            customerGroupIds = (from x in customerGroups
                 select x.KundenGruppenId).ToArray();
         }
 
         if (defaultCustomerGroup == null)
         {
-            num3 = null;
+            defaultCustomerGroupId = null;
         }
         else
         {
-            var kundenGruppenId = defaultCustomerGroup.KundenGruppenId;
-            num3 = kundenGruppenId;
+            defaultCustomerGroupId = defaultCustomerGroup.KundenGruppenId;
         }
-        return @this.CreateShop(name, rootCategory.KategorieId, array, num, array2, num2,
-            array3, num3);
+        return @this.CreateShop(name, rootCategory.KategorieId, languageIds, defaultLanguageId, currencyIds, defaultCurrencyId,
+            customerGroupIds, defaultCustomerGroupId);
     }
 
     /// <summary>
@@ -334,12 +322,12 @@ public static class MainServiceExtension
             throw new ArgumentNullException(nameof(mainService));
         }
 
-        if (!(mainService is IMainServiceV2 mainService2))
+        if (!(mainService is IMainServiceV2 mainServiceV2))
         {
             throw new NotSupportedException();
         }
 
-        return mainService2.NumberCicles;
+        return mainServiceV2.NumberCicles;
     }
 
     /// <summary>
@@ -364,9 +352,9 @@ public static class MainServiceExtension
 
         // Without IMainServiceV2 this silently does nothing, whereas GetNumberCicles and
         // AddNumberCicle throw NotSupportedException.
-        if (mainService is IMainServiceV2 mainServiceV)
+        if (mainService is IMainServiceV2 mainServiceV2)
         {
-            mainServiceV.AddOrUpdateNumberCicle(numberCicle);
+            mainServiceV2.AddOrUpdateNumberCicle(numberCicle);
         }
     }
 
@@ -392,19 +380,19 @@ public static class MainServiceExtension
             throw new ArgumentNullException(nameof(mainService));
         }
 
-        if (!(mainService is IMainServiceV2 mainServiceV))
+        if (!(mainService is IMainServiceV2 mainServiceV2))
         {
             throw new NotSupportedException();
         }
 
         // A null company id and 0 count as the same company, so name "Invoice" with null and with
         // 0 collide.
-        if (mainServiceV.NumberCicles.Any(x => x.Name == name && (x.FirmaId ?? 0) == (companyId ?? 0)))
+        if (mainServiceV2.NumberCicles.Any(x => x.Name == name && (x.FirmaId ?? 0) == (companyId ?? 0)))
         {
             throw new InvalidOperationException("Cicle Allreay exist");
         }
 
-        var number = ((IBaseService)mainServiceV).CreateInstance<INumberCicle>();
+        var number = ((IBaseService)mainServiceV2).CreateInstance<INumberCicle>();
         number.Name = name;
         // A new sequence always starts at 1, and null optional text fields are stored as empty
         // strings, never null.
@@ -414,7 +402,7 @@ public static class MainServiceExtension
         number.Suffix = suffix ?? string.Empty;
         number.Table = table ?? string.Empty;
         number.Column = column ?? string.Empty;
-        mainServiceV.AddOrUpdateNumberCicle(number);
+        mainServiceV2.AddOrUpdateNumberCicle(number);
         return number;
     }
 
@@ -439,9 +427,9 @@ public static class MainServiceExtension
         }
 
         // Silently does nothing when the service is not an IMainServiceV2.
-        if (mainService is IMainServiceV2 mainServiceV)
+        if (mainService is IMainServiceV2 mainServiceV2)
         {
-            mainServiceV.RemoveNumberCicle(numberCicle);
+            mainServiceV2.RemoveNumberCicle(numberCicle);
         }
     }
 
