@@ -392,7 +392,7 @@ public static class MainServiceExtension
             throw new InvalidOperationException("Cicle Allreay exist");
         }
 
-        var number = ((IBaseService)mainServiceV2).CreateInstance<INumberCicle>();
+        var number = mainServiceV2.CreateInstance<INumberCicle>();
         number.Name = name;
         // A new sequence always starts at 1, and null optional text fields are stored as empty
         // strings, never null.
