@@ -11,9 +11,9 @@ namespace Torlenex.Connector.JtlWawi
 
         public override object Process(QuareZoIdentityProxyModel request)
         {
-            ((IQuareZoProxyService)this.GetDependencyResolver().Resolve(typeof(IQuareZoProxyService), (object)null))
+            ((IQuareZoProxyService)this.GetDependencyResolver().Resolve(typeof(IQuareZoProxyService), null))
               .Unregister(request.EndpointAddress);
-            return (object)null;
+            return null;
         }
     }
 }

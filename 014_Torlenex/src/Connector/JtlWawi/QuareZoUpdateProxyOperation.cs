@@ -11,9 +11,9 @@ namespace Torlenex.Connector.JtlWawi
 
         public override object Process(QuareZoIdentityDetailsProxyModel request)
         {
-            ((IQuareZoProxyService)this.GetDependencyResolver().Resolve(typeof(IQuareZoProxyService), (object)null))
+            ((IQuareZoProxyService)this.GetDependencyResolver().Resolve(typeof(IQuareZoProxyService), null))
               .SetDetails(request.EndpointAddress, request.Tenant, request.UserId, request.Profile);
-            return (object)null;
+            return null;
         }
     }
 }

@@ -20,7 +20,7 @@ namespace Torlenex.Connector.JtlWawi
         private static readonly ILog logger = LogManager.GetLogger(typeof(WawiBaseConnectorOperation));
 
         protected WawiBaseConnectorOperation() =>
-            this._settingsService = (IDatabaseSettingsService) this.GetDependencyResolver().Resolve(typeof (IDatabaseSettingsService), (object) null);
+            this._settingsService = (IDatabaseSettingsService) this.GetDependencyResolver().Resolve(typeof (IDatabaseSettingsService), null);
 
         protected string DbDataSource => this._settingsService.DataSource;
 
@@ -28,7 +28,7 @@ namespace Torlenex.Connector.JtlWawi
 
         protected string DbPassword => this._settingsService.Password;
 
-        protected IJtlWawiExternService GetWawiExternService(XSemVersion version) => !this.GetDependencyResolver().CanResolve(typeof (IJtlWawiExternService), (object) version) ? throw new WebFaultException(HttpStatusCode.Conflict) : (IJtlWawiExternService) this.GetDependencyResolver().Resolve(typeof (IJtlWawiExternService), (object) version);
+        protected IJtlWawiExternService GetWawiExternService(XSemVersion version) => !this.GetDependencyResolver().CanResolve(typeof (IJtlWawiExternService), version) ? throw new WebFaultException(HttpStatusCode.Conflict) : (IJtlWawiExternService) this.GetDependencyResolver().Resolve(typeof (IJtlWawiExternService), version);
 
         protected void CheckWawi(XSemVersion version)
         {
@@ -37,8 +37,8 @@ namespace Torlenex.Connector.JtlWawi
                 return;
             WawiBaseConnectorOperation.logger.ErrorFormat("Konnte keine Wawi in \"{0}\" finden. Request von: {1}", new object[2]
             {
-                ((object) wawiExternService.WawiFolder),
-                ((object) this.RemoteEndpointAddress)
+                wawiExternService.WawiFolder,
+                this.RemoteEndpointAddress
             });
             throw new WebFaultException(HttpStatusCode.ServiceUnavailable);
         }
@@ -54,8 +54,8 @@ namespace Torlenex.Connector.JtlWawi
             {
                 WawiBaseConnectorOperation.logger.WarnFormat("Profile {0} ist unbekannt. Request von: {1}", new object[2]
                 {
-                    ((object) profileName),
-                    ((object) this.RemoteEndpointAddress)
+                    profileName,
+                    this.RemoteEndpointAddress
                 });
                 throw new WebFaultException<ErrorData>(new ErrorData("Unbekanntes Datenbankprofile benutzt. Bitte Instanzname Korrigieren, oder Profile in der Konfiguration Registrieren"), HttpStatusCode.BadRequest);
             }
@@ -82,7 +82,7 @@ namespace Torlenex.Connector.JtlWawi
                         using (IDbCommand command = connection.CreateCommand())
                         {
                             command.CommandText = "SELECT [cDB] FROM [eazybusiness].[dbo].[tMandant] WHERE [kMandant] = @tenantId";
-                            command.Parameters.Add((object)new SqlParameter("@tenantId", (object)result));
+                            command.Parameters.Add(new SqlParameter("@tenantId", result));
                             using (IDataReader dataReader = command.ExecuteReader())
                             {
                                 if (dataReader.Read())
@@ -95,14 +95,14 @@ namespace Torlenex.Connector.JtlWawi
                 {
                     WawiBaseConnectorOperation.logger.ErrorFormat("Fehler beim Auflösen des Mandanten Request von: {0}", ex, new object[1]
                     {
-                        ((object) this.RemoteEndpointAddress)
+                        this.RemoteEndpointAddress
                     });
                     throw new WebFaultException<ErrorData>(new ErrorData("Fehler beim abruf des Mandanten " + ex.Message), HttpStatusCode.InternalServerError);
                 }
                 WawiBaseConnectorOperation.logger.WarnFormat("Unbekannter Mandant mit der ID: {0}, Request von: {1}", new object[2]
                 {
-                    ((object) result),
-                    ((object) this.RemoteEndpointAddress)
+                    result,
+                    this.RemoteEndpointAddress
                 });
                 throw new WebFaultException<ErrorData>(new ErrorData("Mandant Identifikation Unbekannt"), HttpStatusCode.BadRequest);
             }
@@ -110,8 +110,8 @@ namespace Torlenex.Connector.JtlWawi
                 return tenant;
             WawiBaseConnectorOperation.logger.WarnFormat("Fehler beim Auflösen des Mandanten Db Name: {0}, Request von: {1}", new object[2]
             {
-                ((object) tenant),
-                ((object) this.RemoteEndpointAddress)
+                tenant,
+                this.RemoteEndpointAddress
             });
             throw new WebFaultException<ErrorData>(new ErrorData("Mandant Identifikation Unbekannt"), HttpStatusCode.BadRequest);
         }
@@ -122,8 +122,8 @@ namespace Torlenex.Connector.JtlWawi
           string maxVersion = null)
         {
             IJtlWawiExternService wawiExternService = this.GetWawiExternService(version);
-            XSemVersion xsemVersion1 = minVersion != null ? new XSemVersion(minVersion) : (XSemVersion) null;
-            XSemVersion xsemVersion2 = maxVersion != null ? new XSemVersion(maxVersion) : (XSemVersion) null;
+            XSemVersion xsemVersion1 = minVersion != null ? new XSemVersion(minVersion) : null;
+            XSemVersion xsemVersion2 = maxVersion != null ? new XSemVersion(maxVersion) : null;
             if (xsemVersion1 != null && xsemVersion2 != null)
             {
                 if (wawiExternService.InstalledWawiVersion < xsemVersion1)

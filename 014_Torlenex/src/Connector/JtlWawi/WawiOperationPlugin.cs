@@ -52,7 +52,7 @@ namespace Torlenex.Connector.JtlWawi
             if (this._loaded)
                 return;
             this._loaded = true;
-            Task.Run((Action) (() => this.GetDependencyResolver().Resolve(typeof (IWawiInstallationService), (object) null)));
+            Task.Run((Action) (() => this.GetDependencyResolver().Resolve(typeof (IWawiInstallationService), null)));
         }
     }
 }

@@ -43,9 +43,9 @@ namespace Torlenex.Connector.JtlWawi
             try
             {
                 if (request.ProfileData != null)
-                    WawiOutputOperation.logger.DebugFormat("Request: {7}, Db DataSource: {0}, Db UserName {8}, Db Password ******, auf Mandant: {1}, für UserId: {2}, FormularId: {3}, PrimaryKey: [{4}], TemplateType : {5}, Ausgabe Modus: {6}", (object)dataSource, (object)database, (object)request.UserId, (object)request.FormularId, (object)string.Join<int>(", ", request.PrimaryKeys), (object)request.TemplateType, (object)request.OutputMode, (object)this.RemoteEndpointAddress, (object)userName);
+                    WawiOutputOperation.logger.DebugFormat("Request: {7}, Db DataSource: {0}, Db UserName {8}, Db Password ******, auf Mandant: {1}, für UserId: {2}, FormularId: {3}, PrimaryKey: [{4}], TemplateType : {5}, Ausgabe Modus: {6}", dataSource, database, request.UserId, request.FormularId, string.Join<int>(", ", request.PrimaryKeys), request.TemplateType, request.OutputMode, this.RemoteEndpointAddress, userName);
                 else
-                    WawiOutputOperation.logger.DebugFormat("Request: {7}, Profile: {0}, auf Mandant: {1}, für UserId: {2}, FormularId: {3}, PrimaryKey: [{4}], TemplateType : {5}, Ausgabe Modus: {6}", (object)request.ProfileName, (object)database, (object)request.UserId, (object)request.FormularId, (object)string.Join<int>(", ", request.PrimaryKeys), (object)request.TemplateType, (object)request.OutputMode, (object)this.RemoteEndpointAddress);
+                    WawiOutputOperation.logger.DebugFormat("Request: {7}, Profile: {0}, auf Mandant: {1}, für UserId: {2}, FormularId: {3}, PrimaryKey: [{4}], TemplateType : {5}, Ausgabe Modus: {6}", request.ProfileName, database, request.UserId, request.FormularId, string.Join<int>(", ", request.PrimaryKeys), request.TemplateType, request.OutputMode, this.RemoteEndpointAddress);
                 ((dynamic)wawiExternService).Ausgabe(dataSource, database, userName, password, request.UserId, request.FormularId, request.PrimaryKeys.ToList<int>(), (int)request.TemplateType, (int)request.OutputMode);
             }
             catch (Exception ex)
@@ -53,7 +53,7 @@ namespace Torlenex.Connector.JtlWawi
                 WawiOutputOperation.logger.ErrorFormat("Unbekanter Fehler", ex, Array.Empty<object>());
                 throw new WebFaultException(HttpStatusCode.InternalServerError);
             }
-            return (object)true;
+            return true;
         }
     }
 }

@@ -56,7 +56,7 @@ namespace Torlenex.Connector.JtlWawi
                     {
                         methodInfo.Invoke(this._cJtlWawiInstance, arguments);
                         System.Diagnostics.Trace.WriteLine(
-                            $"Execute Method: {method}, with Arguments: {string.Join("^", (object[]) array)}");
+                            $"Execute Method: {method}, with Arguments: {string.Join("^", array)}");
                         result = null;
                     }
                     else
@@ -81,18 +81,18 @@ namespace Torlenex.Connector.JtlWawi
             {
                 result = ex;
                 System.Diagnostics.Trace.WriteLine(
-                    $"Method Execution Failed: {method}, with Arguments: {string.Join("^", (object[]) array)}, Error Message: {ex.Message}");
+                    $"Method Execution Failed: {method}, with Arguments: {string.Join("^", array)}, Error Message: {ex.Message}");
             }
         }
 
-        public bool ExistsMethod(string method) => this.GetMethodInfo(method) != (MethodInfo)null;
+        public bool ExistsMethod(string method) => this.GetMethodInfo(method) != null;
 
         public ParameterData[] GetParameters(string method) => this.GetMethodInfo(method).GetParameters()
-            .Select<ParameterInfo, ParameterData>((Func<ParameterInfo, ParameterData>)(x => new ParameterData()
+            .Select(x => new ParameterData()
             {
                 IsOut = x.IsOut,
                 Name = x.Name
-            })).ToArray<ParameterData>();
+            }).ToArray();
 
         public Version GetVersion()
         {
@@ -105,7 +105,7 @@ namespace Torlenex.Connector.JtlWawi
             {
                 var type = arg1?.GetType();
                 if (type == typeof(string))
-                    return (object) new string(Enumerable.ToArray<char>((IEnumerable<char>) Enumerable.Repeat<char>('*', arg1.ToString().Length)));
+                    return new string(Enumerable.Repeat('*', arg1.ToString().Length).ToArray());
             }
             return arg1;
         }
@@ -113,17 +113,17 @@ namespace Torlenex.Connector.JtlWawi
         private MethodInfo GetMethodInfo(string method)
         {
             MethodInfo methodInfo = this._cJtlWawiType.GetMethod("JTL_" + method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-            if (methodInfo == (MethodInfo)null)
+            if (methodInfo == null)
                 methodInfo = this._cJtlWawiType.GetMethod(method ?? "", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
             return methodInfo;
         }
 
-        public override object InitializeLifetimeService() => (object)null;
+        public override object InitializeLifetimeService() => null;
 
         private void Init()
         {
             AppDomain.CurrentDomain.AssemblyResolve += new ResolveEventHandler(this.CurrentDomainAssemblyResolve);
-            this._cJtlWawiInstance = (object)null;
+            this._cJtlWawiInstance = null;
             if (!string.IsNullOrEmpty(this.WawiFolder))
             {
                 // JTLwawiExtern.dll Lesen
@@ -131,7 +131,7 @@ namespace Torlenex.Connector.JtlWawi
                 // Klasse JTLwawiExtern.CJTLwawiExtern holen
                 this._cJtlWawiType = assembly.GetType("JTLwawiExtern.CJTLwawiExtern");
             }
-            if (this._cJtlWawiType != (Type)null)
+            if (this._cJtlWawiType != null)
                 // COM Objekt instanzieiren
                 this._cJtlWawiInstance = Activator.CreateInstance(this._cJtlWawiType);
             if (this._cJtlWawiInstance == null)
