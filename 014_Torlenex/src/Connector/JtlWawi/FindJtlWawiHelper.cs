@@ -40,14 +40,14 @@ namespace Torlenex.Connector.JtlWawi
         {
             if (baseKey == null) throw new ArgumentNullException(nameof(baseKey));
 
-            var oKey = Registry.LocalMachine.OpenSubKey(baseKey);
-            if (oKey == null)
+            var uninstallKey = Registry.LocalMachine.OpenSubKey(baseKey);
+            if (uninstallKey == null)
                 return null;
-            var subkeyname = from subKey in (from subKeyName in oKey.GetSubKeyNames()
-                                             select oKey.OpenSubKey(subKeyName))
-                             where "JTL-Wawi" == (string)subKey.GetValue("DisplayName")
-                             select Convert.ToString(subKey.GetValue("InstallLocation"));
-            return subkeyname.FirstOrDefault();
+            var installLocations = from subKey in (from subKeyName in uninstallKey.GetSubKeyNames()
+                                                   select uninstallKey.OpenSubKey(subKeyName))
+                                   where "JTL-Wawi" == (string)subKey.GetValue("DisplayName")
+                                   select Convert.ToString(subKey.GetValue("InstallLocation"));
+            return installLocations.FirstOrDefault();
         }
 
         public static string GetInstallDirectory()

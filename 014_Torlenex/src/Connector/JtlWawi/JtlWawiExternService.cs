@@ -201,7 +201,7 @@ namespace Torlenex.Connector.JtlWawi
             }
 
             synchronization_context.Acquire();
-            var wawiFolder = Directory.GetCurrentDirectory();
+            var previousDirectory = Directory.GetCurrentDirectory();
             try
             {
                 Directory.SetCurrentDirectory(this.WawiFolder);
@@ -224,7 +224,7 @@ namespace Torlenex.Connector.JtlWawi
             }
             finally
             {
-                Directory.SetCurrentDirectory(wawiFolder);
+                Directory.SetCurrentDirectory(previousDirectory);
                 synchronization_context.Release();
             }
         }

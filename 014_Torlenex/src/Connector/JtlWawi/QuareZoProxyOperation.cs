@@ -19,14 +19,14 @@ namespace Torlenex.Connector.JtlWawi
             dynamic bodyAsObject = request;
 
             // A null request yields no response body and no status code is set.
-            if (( bodyAsObject) == null)
+            if (bodyAsObject == null)
                 return null;
 
             // Blocks the calling thread until the proxy call finishes, since Process is
             // synchronous. A true result means the message was forwarded.
-            var ret = this.GetDependencyResolver().Resolve<IQuareZoProxyService>().ProxyMessageAsync(bodyAsObject).GetAwaiter().GetResult();
+            var forwarded = this.GetDependencyResolver().Resolve<IQuareZoProxyService>().ProxyMessageAsync(bodyAsObject).GetAwaiter().GetResult();
 
-            if (ret)
+            if (forwarded)
             {
                 SetResponseCode(HttpStatusCode.Accepted);
             }

@@ -36,11 +36,11 @@ namespace Torlenex.Connector.JtlWawi
         {
             var body = new byte[] { };
 
-            string code = content?.Tenant ?? string.Empty;
+            string tenant = content?.Tenant ?? string.Empty;
             string profile = content?.Profile ?? string.Empty;
             int userId = content?.UserId ?? 0;
-            bool allRegisteredClients = content?.ReplyToAll ?? false;
-            bool broadcast = content?.ReplyToAllRegistered ?? false;
+            bool replyToAll = content?.ReplyToAll ?? false;
+            bool replyToAllRegistered = content?.ReplyToAllRegistered ?? false;
             var payload = content?.Content ?? content?.Body ?? content?.Message ?? content;
 
             if (payload != null)
@@ -67,7 +67,7 @@ namespace Torlenex.Connector.JtlWawi
             foreach (var url in _processes.Keys)
             {
                 var tuple = _processes.Get(url);
-                if (Check(tuple, userId, code, profile, broadcast))
+                if (Check(tuple, userId, tenant, profile, replyToAllRegistered))
                 {
                     continue;
                 }
@@ -89,7 +89,7 @@ namespace Torlenex.Connector.JtlWawi
                     }
                     success |= response.IsSuccessStatusCode;
 
-                    if (!broadcast && !allRegisteredClients)
+                    if (!replyToAllRegistered && !replyToAll)
                     {
                         break;
                     }

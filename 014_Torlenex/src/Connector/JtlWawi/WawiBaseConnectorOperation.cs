@@ -67,8 +67,8 @@ namespace Torlenex.Connector.JtlWawi
           string password,
           string tenant)
         {
-            int result;
-            if (int.TryParse(tenant, out result))
+            int tenantId;
+            if (int.TryParse(tenant, out tenantId))
             {
                 try
                 {
@@ -82,7 +82,7 @@ namespace Torlenex.Connector.JtlWawi
                         using (IDbCommand command = connection.CreateCommand())
                         {
                             command.CommandText = "SELECT [cDB] FROM [eazybusiness].[dbo].[tMandant] WHERE [kMandant] = @tenantId";
-                            command.Parameters.Add(new SqlParameter("@tenantId", result));
+                            command.Parameters.Add(new SqlParameter("@tenantId", tenantId));
                             using (IDataReader dataReader = command.ExecuteReader())
                             {
                                 if (dataReader.Read())
@@ -101,7 +101,7 @@ namespace Torlenex.Connector.JtlWawi
                 }
                 WawiBaseConnectorOperation.logger.WarnFormat("Unbekannter Mandant mit der ID: {0}, Request von: {1}", new object[2]
                 {
-                    result,
+                    tenantId,
                     this.RemoteEndpointAddress
                 });
                 throw new WebFaultException<ErrorData>(new ErrorData("Mandant Identifikation Unbekannt"), HttpStatusCode.BadRequest);
@@ -122,18 +122,18 @@ namespace Torlenex.Connector.JtlWawi
           string maxVersion = null)
         {
             IJtlWawiExternService wawiExternService = this.GetWawiExternService(version);
-            XSemVersion xsemVersion1 = minVersion != null ? new XSemVersion(minVersion) : null;
-            XSemVersion xsemVersion2 = maxVersion != null ? new XSemVersion(maxVersion) : null;
-            if (xsemVersion1 != null && xsemVersion2 != null)
+            XSemVersion minimumVersion = minVersion != null ? new XSemVersion(minVersion) : null;
+            XSemVersion maximumVersion = maxVersion != null ? new XSemVersion(maxVersion) : null;
+            if (minimumVersion != null && maximumVersion != null)
             {
-                if (wawiExternService.InstalledWawiVersion < xsemVersion1)
+                if (wawiExternService.InstalledWawiVersion < minimumVersion)
                     throw new WebFaultException(HttpStatusCode.NotImplemented);
-                if (wawiExternService.InstalledWawiVersion > xsemVersion2)
+                if (wawiExternService.InstalledWawiVersion > maximumVersion)
                     throw new WebFaultException(HttpStatusCode.NotImplemented);
             }
-            if (xsemVersion1 != null && wawiExternService.InstalledWawiVersion < xsemVersion1)
+            if (minimumVersion != null && wawiExternService.InstalledWawiVersion < minimumVersion)
                 throw new WebFaultException(HttpStatusCode.NotImplemented);
-            if (xsemVersion2 != null && wawiExternService.InstalledWawiVersion > xsemVersion2)
+            if (maximumVersion != null && wawiExternService.InstalledWawiVersion > maximumVersion)
                 throw new WebFaultException(HttpStatusCode.NotImplemented);
         }
     }

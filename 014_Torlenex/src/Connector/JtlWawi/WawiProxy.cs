@@ -40,7 +40,7 @@ namespace Torlenex.Connector.JtlWawi
 
         public void Execute(string method, object[] arguments, out object result)
         {
-            object[] array = arguments.Select(Selector).ToArray();
+            object[] maskedArguments = arguments.Select(MaskArgument).ToArray();
 
             try
             {
@@ -56,7 +56,7 @@ namespace Torlenex.Connector.JtlWawi
                     {
                         methodInfo.Invoke(this._cJtlWawiInstance, arguments);
                         System.Diagnostics.Trace.WriteLine(
-                            $"Execute Method: {method}, with Arguments: {string.Join("^", array)}");
+                            $"Execute Method: {method}, with Arguments: {string.Join("^", maskedArguments)}");
                         result = null;
                     }
                     else
@@ -81,7 +81,7 @@ namespace Torlenex.Connector.JtlWawi
             {
                 result = ex;
                 System.Diagnostics.Trace.WriteLine(
-                    $"Method Execution Failed: {method}, with Arguments: {string.Join("^", array)}, Error Message: {ex.Message}");
+                    $"Method Execution Failed: {method}, with Arguments: {string.Join("^", maskedArguments)}, Error Message: {ex.Message}");
             }
         }
 
@@ -99,15 +99,15 @@ namespace Torlenex.Connector.JtlWawi
             return this._cJtlWawiType.Assembly.GetName().Version;
         }
 
-        private object Selector(object arg1, int arg2)
+        private object MaskArgument(object argument, int index)
         {
-            if (arg2 == 3)
+            if (index == 3)
             {
-                var type = arg1?.GetType();
+                var type = argument?.GetType();
                 if (type == typeof(string))
-                    return new string(Enumerable.Repeat('*', arg1.ToString().Length).ToArray());
+                    return new string(Enumerable.Repeat('*', argument.ToString().Length).ToArray());
             }
-            return arg1;
+            return argument;
         }
 
         private MethodInfo GetMethodInfo(string method)
