@@ -74,8 +74,7 @@ namespace Torlenex.Connector.JtlWawi
 
             if (File.Exists(wawiFile))
             {
-                var result = Assembly.LoadFile(wawiFile);
-                return result;
+                return Assembly.LoadFile(wawiFile);
             }
 
             if (!localFolder.Contains(@"Windows\system32"))
