@@ -29,8 +29,8 @@ namespace Torlenex.WawiConnection.Services
             {
                 // WebOperationContext.Current is null outside a web-bound call, so the method
                 // returns an empty dictionary rather than throwing.
-                var requestHeaders = WebOperationContext.Current;
-                if (requestHeaders == null)
+                var context = WebOperationContext.Current;
+                if (context == null)
                 {
                     return new Dictionary<string, string>();
                 }
@@ -38,9 +38,9 @@ namespace Torlenex.WawiConnection.Services
                 var dictionary = new Dictionary<string, string>();
                 // Keys come from a header collection, so none repeat and Add cannot throw on a
                 // duplicate.
-                foreach (var all in requestHeaders.IncomingRequest.Headers.AllKeys)
+                foreach (var key in context.IncomingRequest.Headers.AllKeys)
                 {
-                    dictionary.Add(all, requestHeaders.IncomingRequest.Headers[all]);
+                    dictionary.Add(key, context.IncomingRequest.Headers[key]);
                 }
                 return dictionary;
             }
