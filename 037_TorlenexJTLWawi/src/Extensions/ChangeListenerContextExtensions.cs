@@ -52,7 +52,7 @@ namespace Torlenex.JTLWawi.Extensions
 
 			// The customer group is passed as null so only the customer's behaviour is applied in
 			// addition to the shop's.
-			return @this.GetArticleStockInformation(shop.ShopId, null, (int?)customer.KundeId);
+			return @this.GetArticleStockInformation(shop.ShopId, null, customer.KundeId);
 		}
 
 		/// <summary>
@@ -140,7 +140,7 @@ namespace Torlenex.JTLWawi.Extensions
 				throw new ArgumentNullException("customer");
 
 			// The null group keeps the customer group unfiltered while the customer id is applied.
-			return @this.GetArticlePriceInformation(shop.ShopId, null, (int?)customer.KundeId);
+			return @this.GetArticlePriceInformation(shop.ShopId, null, customer.KundeId);
 		}
 
 		/// <summary>
@@ -227,7 +227,7 @@ namespace Torlenex.JTLWawi.Extensions
 				throw new ArgumentNullException("customer");
 
 			// The null customer group leaves only the shop and customer filters in effect.
-			return @this.GetArticleCatalogInformation(shop.ShopId, null, (int?)customer.KundeId);
+			return @this.GetArticleCatalogInformation(shop.ShopId, null, customer.KundeId);
 		}
 
 		/// <summary>

@@ -55,12 +55,12 @@ namespace Torlenex.JTLWawi.Settings.Builder
 
             if (_massUnitId.HasValue)
             {
-                settings.MassUnitReferenceId = (int?)_massUnitId.ForceGetValue();
+                settings.MassUnitReferenceId = _massUnitId.ForceGetValue();
             }
 
             if (_unitId.HasValue)
             {
-                settings.UnitId = (int?)_unitId.ForceGetValue();
+                settings.UnitId = _unitId.ForceGetValue();
             }
 
             if (_visible.HasValue)
