@@ -55,11 +55,11 @@ namespace Torlenex.JTLWawi
             if (arrayIndex < 0)
                 throw new ArgumentOutOfRangeException("arrayIndex");
             // Sized like the target so the base copy can use the same index.
-            var a = new TEntity[array.Length];
-            _baseCollection.CopyTo(a, arrayIndex);
+            var entities = new TEntity[array.Length];
+            _baseCollection.CopyTo(entities, arrayIndex);
             // Copies only the filled range back into the target.
             for (var i = arrayIndex; i < arrayIndex + _baseCollection.Count; i++)
-                array[i] = a[i];
+                array[i] = entities[i];
         }
 
         public bool Remove(TInterface item)

@@ -37,12 +37,12 @@ namespace Torlenex.JTLWawi
 
             // A fresh builder per call; the callback receives it and must return the fluent stage
             // whose BuildAsync yields the settings, otherwise nothing gets built.
-            var br = OrderManagementPositionBuilder.Create();
-            var bri = builderCallback(br);
+            var builder = OrderManagementPositionBuilder.Create();
+            var fluentBuilder = builderCallback(builder);
 
             // Settings are fully built before the protected overload runs, so a derived class only
             // ever sees finished settings, never a partially configured builder.
-            var settings = await bri.BuildAsync().ConfigureAwait(false);
+            var settings = await fluentBuilder.BuildAsync().ConfigureAwait(false);
             // Dispatches to the protected virtual overload, which throws NotImplementedException
             // unless a derived context overrides it.
             return await AddPositionAsync(settings, cancellationToken).ConfigureAwait(false);
@@ -60,10 +60,10 @@ namespace Torlenex.JTLWawi
 
             // Each call starts from a new release settings builder, so options from an earlier
             // call never carry over.
-            var br = WarehouseOrderReleaseSettingsBuilder.Create();
-            var bri = settingsCallback(br);
+            var builder = WarehouseOrderReleaseSettingsBuilder.Create();
+            var fluentBuilder = settingsCallback(builder);
 
-            var settings = await bri.BuildAsync().ConfigureAwait(false);
+            var settings = await fluentBuilder.BuildAsync().ConfigureAwait(false);
             // The built settings go to the protected overload, which throws
             // NotImplementedException here; derived contexts must override it for WMS release to
             // work.
@@ -122,36 +122,36 @@ namespace Torlenex.JTLWawi
             // Blocks synchronously on the async path; ConfigureAwait(false) keeps the continuation
             // off the caller's synchronization context, which lowers the risk of a deadlock when
             // called from a UI thread.
-            var position = AddPositionAsync(br =>
+            var position = AddPositionAsync(builder =>
             {
-                var bri = br.AsProductPosition(articleId);
-                bri.WithQuantity(quantity);
+                var positionBuilder = builder.AsProductPosition(articleId);
+                positionBuilder.WithQuantity(quantity);
 
                 // Null and empty names are both skipped, so the builder keeps its own default name
                 // instead of getting an empty one.
                 if (!string.IsNullOrEmpty(positionName))
                 {
-                    bri.WithPositionName(positionName);
+                    positionBuilder.WithPositionName(positionName);
                 }
 
                 // Tax is passed only together with a net price; a tax value given without
                 // salesPriceNet is ignored.
                 if (salesPriceNet.HasValue)
                 {
-                    bri.WithSalesPrice(salesPriceNet.Value, tax);
+                    positionBuilder.WithSalesPrice(salesPriceNet.Value, tax);
                 }
 
                 if (discount.HasValue)
                 {
-                    bri.WithDiscount(discount.Value);
+                    positionBuilder.WithDiscount(discount.Value);
                 }
 
                 if (!string.IsNullOrEmpty(comment))
                 {
-                    bri.WithComment(comment);
+                    positionBuilder.WithComment(comment);
                 }
 
-                return bri;
+                return positionBuilder;
             }).ConfigureAwait(false).GetAwaiter().GetResult();
 
             // The old int return value is the Sort index of the new position's reference, not a
@@ -166,32 +166,32 @@ namespace Torlenex.JTLWawi
         {
             // Same mapping as the id overload; only the product lookup uses the article number
             // instead.
-            var position = AddPositionAsync(br =>
+            var position = AddPositionAsync(builder =>
             {
-                var bri = br.AsProductPosition(articleNumber);
-                bri.WithQuantity(quantity);
+                var positionBuilder = builder.AsProductPosition(articleNumber);
+                positionBuilder.WithQuantity(quantity);
 
                 if (!string.IsNullOrEmpty(positionName))
                 {
-                    bri.WithPositionName(positionName);
+                    positionBuilder.WithPositionName(positionName);
                 }
 
                 if (salesPriceNet.HasValue)
                 {
-                    bri.WithSalesPrice(salesPriceNet.Value, tax);
+                    positionBuilder.WithSalesPrice(salesPriceNet.Value, tax);
                 }
 
                 if (discount.HasValue)
                 {
-                    bri.WithDiscount(discount.Value);
+                    positionBuilder.WithDiscount(discount.Value);
                 }
 
                 if (!string.IsNullOrEmpty(comment))
                 {
-                    bri.WithComment(comment);
+                    positionBuilder.WithComment(comment);
                 }
 
-                return bri;
+                return positionBuilder;
             }).ConfigureAwait(false).GetAwaiter().GetResult();
 
             return position.Reference.Sort;
@@ -203,32 +203,32 @@ namespace Torlenex.JTLWawi
         public virtual int AddArticlePosition(IArtikel article, decimal quantity, string positionName = null, decimal? salesPriceNet = null, decimal? tax = null, decimal? discount = null, string comment = null)
         {
             // Same mapping as the id overload; here the product is given as an IArtikel instance.
-            var position = AddPositionAsync(br =>
+            var position = AddPositionAsync(builder =>
             {
-                var bri = br.AsProductPosition(article);
-                bri.WithQuantity(quantity);
+                var positionBuilder = builder.AsProductPosition(article);
+                positionBuilder.WithQuantity(quantity);
 
                 if (!string.IsNullOrEmpty(positionName))
                 {
-                    bri.WithPositionName(positionName);
+                    positionBuilder.WithPositionName(positionName);
                 }
 
                 if (salesPriceNet.HasValue)
                 {
-                    bri.WithSalesPrice(salesPriceNet.Value, tax);
+                    positionBuilder.WithSalesPrice(salesPriceNet.Value, tax);
                 }
 
                 if (discount.HasValue)
                 {
-                    bri.WithDiscount(discount.Value);
+                    positionBuilder.WithDiscount(discount.Value);
                 }
 
                 if (!string.IsNullOrEmpty(comment))
                 {
-                    bri.WithComment(comment);
+                    positionBuilder.WithComment(comment);
                 }
 
-                return bri;
+                return positionBuilder;
             }).ConfigureAwait(false).GetAwaiter().GetResult();
 
             return position.Reference.Sort;
@@ -241,32 +241,32 @@ namespace Torlenex.JTLWawi
         {
             // A free position has no product link; the article number is only stored as a text
             // field, and the net price is required rather than optional.
-            var position = AddPositionAsync(br =>
+            var position = AddPositionAsync(builder =>
             {
-                var bri = br.AsFreePosition();
-                bri.WithQuantity(quantity);
-                bri.WithProductNumber(articleNumber);
+                var positionBuilder = builder.AsFreePosition();
+                positionBuilder.WithQuantity(quantity);
+                positionBuilder.WithProductNumber(articleNumber);
 
                 if (!string.IsNullOrEmpty(positionName))
                 {
-                    bri.WithPositionName(positionName);
+                    positionBuilder.WithPositionName(positionName);
                 }
 
                 // Applied unconditionally because salesPriceNet is not nullable here; tax may
                 // still be null.
-                bri.WithSalesPrice(salesPriceNet, tax);
+                positionBuilder.WithSalesPrice(salesPriceNet, tax);
 
                 if (discount.HasValue)
                 {
-                    bri.WithDiscount(discount.Value);
+                    positionBuilder.WithDiscount(discount.Value);
                 }
 
                 if (!string.IsNullOrEmpty(comment))
                 {
-                    bri.WithComment(comment);
+                    positionBuilder.WithComment(comment);
                 }
 
-                return bri;
+                return positionBuilder;
             }).ConfigureAwait(false).GetAwaiter().GetResult();
 
             return position.Reference.Sort;

@@ -67,18 +67,18 @@ public static class DbMigrationExtensions
         // Parameter1 = p.Int() becomes parameter Parameter1.
         parameterTypes.GetType().GetNonIndexerProperties().Each((p, i) =>
         {
-            var x = p.GetValue(parameterTypes, null) as ParameterModel;
-            if (x != null)
+            var parameter = p.GetValue(parameterTypes, null) as ParameterModel;
+            if (parameter != null)
             {
-                if (string.IsNullOrWhiteSpace(x.Name))
+                if (string.IsNullOrWhiteSpace(parameter.Name))
                 {
-                    x.Name = p.Name;
+                    parameter.Name = p.Name;
                 }
 
                 // Parameters are added after the alter operation is registered; this still works
                 // because the same operation object is filled before the migration generates its
                 // SQL.
-                alterOperation.Parameters.Add(x);
+                alterOperation.Parameters.Add(parameter);
             }
         });
     }
