@@ -223,9 +223,9 @@ namespace Torlenex.JTLWawi.BaseServices
             return this.GetTypeFactory().CreateInstance<T>();
         }
 
-        public override TService1 CreateService<TService1>()
+        public override TCreatedService CreateService<TCreatedService>()
         {
-            var service = this.GetDependencyResolver().Resolve<IJtlWawiDatabaseService>().GetElement<TService1>(this.Context);
+            var service = this.GetDependencyResolver().Resolve<IJtlWawiDatabaseService>().GetElement<TCreatedService>(this.Context);
             return service;
         }
 
