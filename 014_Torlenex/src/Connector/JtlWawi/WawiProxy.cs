@@ -127,7 +127,7 @@ namespace Torlenex.Connector.JtlWawi
             if (!string.IsNullOrEmpty(this.WawiFolder))
             {
                 // JTLwawiExtern.dll Lesen
-                Assembly assembly = Assembly.LoadFile(System.IO.Path.Combine(this.WawiFolder, "JTLwawiExtern.dll"));
+                Assembly assembly = Assembly.LoadFile(System.IO.Path.Combine(this.WawiFolder, JtlWawiFile));
                 // Klasse JTLwawiExtern.CJTLwawiExtern holen
                 this._cJtlWawiType = assembly.GetType("JTLwawiExtern.CJTLwawiExtern");
             }
