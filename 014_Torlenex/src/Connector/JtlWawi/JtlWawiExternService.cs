@@ -295,9 +295,9 @@ namespace Torlenex.Connector.JtlWawi
                 {
                     try
                     {
-                    var replSetup = new AppDomainSetup() {ApplicationBase = this.WawiFolder};
-                    var evd = AppDomain.CurrentDomain.Evidence;
-                    this._appDomain = AppDomain.CreateDomain("WawiWrapper_" + Guid.NewGuid(), evd, replSetup);
+                    var domainSetup = new AppDomainSetup() {ApplicationBase = this.WawiFolder};
+                    var evidence = AppDomain.CurrentDomain.Evidence;
+                    this._appDomain = AppDomain.CreateDomain("WawiWrapper_" + Guid.NewGuid(), evidence, domainSetup);
 
                     var resolving = new ThreadLocal<bool>();
                     AppDomain.CurrentDomain.AssemblyResolve += delegate(object sender, ResolveEventArgs args)
@@ -320,8 +320,8 @@ namespace Torlenex.Connector.JtlWawi
                         catch
                         {
                             resolving.Value = false;
-                            var arr = args.Name.Split(',');
-                            return Assembly.LoadFrom(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\" + arr[0].Trim() + ".dll");
+                            var nameParts = args.Name.Split(',');
+                            return Assembly.LoadFrom(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\" + nameParts[0].Trim() + ".dll");
                         }
 
                         return null;
@@ -362,8 +362,8 @@ namespace Torlenex.Connector.JtlWawi
 
         private Assembly CurrentDomainAssemblyResolve(object sender, ResolveEventArgs args)
         {
-            var arr = args.Name.Split(',');
-            var file = Path.GetDirectoryName(this._localFolder) + "\\" + arr[0].Trim() + ".dll";
+            var nameParts = args.Name.Split(',');
+            var file = Path.GetDirectoryName(this._localFolder) + "\\" + nameParts[0].Trim() + ".dll";
             if (File.Exists(file))
             {
                 return Assembly.LoadFrom(file);
