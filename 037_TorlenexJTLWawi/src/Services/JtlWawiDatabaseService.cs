@@ -407,21 +407,21 @@ namespace Torlenex.JTLWawi.Services
 
             try
             {
-                var pDbLayer = dbLayer.GetType();
+                var layerType = dbLayer.GetType();
                 // Initialization is serialized so that two threads never run Initialize and
                 // RegisterServices twice for the same plugin type and connection string.
                 lock (_registeredInits)
                 {
-                    if (!_registeredInits.ContainsKey(pDbLayer))
+                    if (!_registeredInits.ContainsKey(layerType))
                     {
-                        _registeredInits.Add(pDbLayer, new Dictionary<string, DateTime>());
+                        _registeredInits.Add(layerType, new Dictionary<string, DateTime>());
                     }
 
-                    if (!_registeredInits[pDbLayer].ContainsKey(connectionString))
+                    if (!_registeredInits[layerType].ContainsKey(connectionString))
                     {
                         dbLayer.Initialize(connectionString);
                         dbLayer.RegisterServices(this.GetServiceLocator(), version);
-                        _registeredInits[pDbLayer].Add(connectionString, DateTime.Now);
+                        _registeredInits[layerType].Add(connectionString, DateTime.Now);
                     }
                 }
             }

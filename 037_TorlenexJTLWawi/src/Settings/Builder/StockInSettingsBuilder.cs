@@ -51,58 +51,58 @@ namespace Torlenex.JTLWawi.Settings.Builder
         {
             // The base call runs the mandatory-field checks and creates the instance, so any
             // MissingInformationException is thrown before the inbound fields are touched.
-            var builded = (StockInSettings) await base.BuildAsync();
+            var settings = (StockInSettings) await base.BuildAsync();
 
             // Each optional value is copied only if set, which keeps the settings object's own
             // default for every field left untouched.
             if (_bbfDate.HasValue)
             {
-                builded.BbfDate = _bbfDate.ForceGetValue();
+                settings.BbfDate = _bbfDate.ForceGetValue();
             }
 
             if (_chargenNumber.HasValue)
             {
-                builded.LotNumber = _chargenNumber.ForceGetValue();
+                settings.LotNumber = _chargenNumber.ForceGetValue();
             }
 
             if (_creditNotePosId.HasValue)
             {
-                builded.CreditNotePosId = _creditNotePosId.ForceGetValue();
+                settings.CreditNotePosId = _creditNotePosId.ForceGetValue();
             }
 
             if (_deliverySlipNumber.HasValue)
             {
-                builded.DeliverySlipNumber = _deliverySlipNumber.ForceGetValue();
+                settings.DeliverySlipNumber = _deliverySlipNumber.ForceGetValue();
             }
 
             if (_orderPosRearrangementId.HasValue)
             {
-                builded.OrderPosRearrangementId = _orderPosRearrangementId.ForceGetValue();
+                settings.OrderPosRearrangementId = _orderPosRearrangementId.ForceGetValue();
             }
 
             if (_returnsPosId.HasValue)
             {
-                builded.ReturnsPosId = _returnsPosId.ForceGetValue();
+                settings.ReturnsPosId = _returnsPosId.ForceGetValue();
             }
 
             if (_supplierOrderPosId.HasValue)
             {
-                builded.SupplierOrderPosId = _supplierOrderPosId.ForceGetValue();
+                settings.SupplierOrderPosId = _supplierOrderPosId.ForceGetValue();
             }
 
             // A purchase price set explicitly to null still counts as set, so
             // WithPurchasePrice(null) writes null instead of leaving the default.
             if (_purchasePrice.HasValue)
             {
-                builded.PurchasePrice = _purchasePrice.ForceGetValue();
+                settings.PurchasePrice = _purchasePrice.ForceGetValue();
             }
 
             if (_inboundDate.HasValue)
             {
-                builded.InboundDate = _inboundDate.ForceGetValue();
+                settings.InboundDate = _inboundDate.ForceGetValue();
             }
 
-            return builded;
+            return settings;
         }
 
         /// <inheritdoc />

@@ -44,21 +44,21 @@ namespace Torlenex.JTLWawi.Settings.Builder
         {
             // The base call validates the mandatory fields and creates the instance before the
             // stock-out fields are applied.
-            var builded = (StockOutSettings) await base.BuildAsync();
+            var settings = (StockOutSettings) await base.BuildAsync();
 
             // Unlike the stock-in source positions, these two values are independent and may both
             // be set.
             if (_deliverySlipPosId.HasValue)
             {
-                builded.DeliverySlipPosId = _deliverySlipPosId.ForceGetValue();
+                settings.DeliverySlipPosId = _deliverySlipPosId.ForceGetValue();
             }
 
             if (_specialWarehouseInbound.HasValue)
             {
-                builded.SpecialWarehouseInboundId = _specialWarehouseInbound.ForceGetValue();
+                settings.SpecialWarehouseInboundId = _specialWarehouseInbound.ForceGetValue();
             }
 
-            return builded;
+            return settings;
         }
 
        /// <inheritdoc />
