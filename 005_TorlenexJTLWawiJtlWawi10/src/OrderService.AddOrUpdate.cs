@@ -103,9 +103,9 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
             {
                 // Unlike order positions, string fields go to the procedure as they are, with no
                 // empty-string replacement. Lager is sent as the byte 1 or 0.
-                Context.Gutschrift_SpGutschriftposAnlegen(pos.ArtikelId, pos.GutschriftId, pos.VKPreis, pos.MwSt, pos.Anzahl, pos.Rabatt, pos.Bezeichnung, pos.VKNetto, pos.ArtikelNummer, (byte)(pos.Lager ? 1 : 0), pos.BestellPosId, pos.GutschriftStuecklisteId, out var create_gutschriftpos_id);
-                pos.GutschriftPosId = create_gutschriftpos_id.GetValueOrDefault();
-                return create_gutschriftpos_id.GetValueOrDefault();
+                Context.Gutschrift_SpGutschriftposAnlegen(pos.ArtikelId, pos.GutschriftId, pos.VKPreis, pos.MwSt, pos.Anzahl, pos.Rabatt, pos.Bezeichnung, pos.VKNetto, pos.ArtikelNummer, (byte)(pos.Lager ? 1 : 0), pos.BestellPosId, pos.GutschriftStuecklisteId, out var newCreditNotePositionId);
+                pos.GutschriftPosId = newCreditNotePositionId.GetValueOrDefault();
+                return newCreditNotePositionId.GetValueOrDefault();
             }
 
             Context.Gutschrift_SpGutschriftposAendern(null, pos.GutschriftPosId, pos.ArtikelId, pos.GutschriftId, pos.VKPreis, pos.MwSt, pos.Anzahl, pos.Rabatt, pos.Bezeichnung, pos.VKNetto, pos.ArtikelNummer, (byte)(pos.Lager ? 1 : 0), pos.GutschriftStuecklisteId, pos.BestellPosId);

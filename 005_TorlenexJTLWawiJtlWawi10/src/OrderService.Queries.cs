@@ -108,7 +108,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
                 .SingleOrDefault();
 
             var timestamp = DateTime.Now;
-            var releaseQuery2 = new OrderReleaseInformation
+            var newRelease = new OrderReleaseInformation
             {
                 OrderId = orderId,
                 Active = true,
@@ -122,33 +122,33 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
             {
                 oldRes.Active = false;
 
-                releaseQuery2.WmsDeliveryLocked = oldRes.WmsDeliveryLocked;
-                releaseQuery2.PartDeliveryAllowed = oldRes.PartDeliveryAllowed;
-                releaseQuery2.PrePickingEnabled = oldRes.PrePickingEnabled;
+                newRelease.WmsDeliveryLocked = oldRes.WmsDeliveryLocked;
+                newRelease.PartDeliveryAllowed = oldRes.PartDeliveryAllowed;
+                newRelease.PrePickingEnabled = oldRes.PrePickingEnabled;
             }
 
             // A null setting means "leave as is": the inherited or default value stays, and only
             // non-null settings override it.
             if (settings.PrePickingEnabled != null)
             {
-                releaseQuery2.PrePickingEnabled = settings.PrePickingEnabled.Value;
+                newRelease.PrePickingEnabled = settings.PrePickingEnabled.Value;
             }
 
             if (settings.PartialDeliveryAllowed != null)
             {
-                releaseQuery2.PartDeliveryAllowed = settings.PartialDeliveryAllowed.Value;
+                newRelease.PartDeliveryAllowed = settings.PartialDeliveryAllowed.Value;
             }
 
             if (settings.DeliveryLocked != null)
             {
-                releaseQuery2.WmsDeliveryLocked = settings.DeliveryLocked.Value;
+                newRelease.WmsDeliveryLocked = settings.DeliveryLocked.Value;
             }
 
             // The new row and the deactivated old one are saved in one SaveChangesAsync, so there
             // is never a moment with two active rows or none.
-            Context.OrderReleaseInformations.Add(releaseQuery2);
+            Context.OrderReleaseInformations.Add(newRelease);
             await Context.SaveChangesAsync(cancellationToken).ConfigureAwait(false);
-            return releaseQuery2;
+            return newRelease;
         }
     }
 }
