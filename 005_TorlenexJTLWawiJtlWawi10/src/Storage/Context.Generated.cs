@@ -24,8 +24,8 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage {
         SqlDbType = System.Data.SqlDbType.Int,
         Direction = System.Data.ParameterDirection.Input,
         Value = kRechnung ?? (object)DBNull.Value,
-        Precision = ((byte)(10)),
-        Scale = ((byte)(0)),
+        Precision = 10,
+        Scale = 0,
       };
       if ((kRechnung.HasValue == false))
       {
@@ -36,8 +36,8 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage {
         SqlDbType = System.Data.SqlDbType.Int,
         Direction = System.Data.ParameterDirection.Input,
         Value = kBenutzer ?? (object)DBNull.Value,
-        Precision = ((byte)(10)),
-        Scale = ((byte)(0)),
+        Precision = 10,
+        Scale = 0,
       };
       if ((kBenutzer.HasValue == false))
       {
@@ -48,8 +48,8 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage {
         SqlDbType = System.Data.SqlDbType.Int,
         Direction = System.Data.ParameterDirection.Input,
         Value = kAdresse ?? (object)DBNull.Value,
-        Precision = ((byte)(10)),
-        Scale = ((byte)(0)),
+        Precision = 10,
+        Scale = 0,
       };
       if ((kAdresse.HasValue == false))
       {
@@ -60,8 +60,8 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage {
         SqlDbType = System.Data.SqlDbType.Int,
         Direction = System.Data.ParameterDirection.Input,
         Value = kText ?? (object)DBNull.Value,
-        Precision = ((byte)(10)),
-        Scale = ((byte)(0)),
+        Precision = 10,
+        Scale = 0,
       };
       if ((kText.HasValue == false))
       {
@@ -72,8 +72,8 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage {
         SqlDbType = System.Data.SqlDbType.Int,
         Direction = System.Data.ParameterDirection.Input,
         Value = kKunde ?? (object)DBNull.Value,
-        Precision = ((byte)(10)),
-        Scale = ((byte)(0)),
+        Precision = 10,
+        Scale = 0,
       };
       if ((kKunde.HasValue == false))
       {
@@ -135,8 +135,8 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage {
         SqlDbType = System.Data.SqlDbType.TinyInt,
         Direction = System.Data.ParameterDirection.Input,
         Value = nZahlungsziel ?? (object)DBNull.Value,
-        Precision = ((byte)(3)),
-        Scale = ((byte)(0)),
+        Precision = 3,
+        Scale = 0,
       };
       if ((nZahlungsziel.HasValue == false))
       {
@@ -147,8 +147,8 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage {
         SqlDbType = System.Data.SqlDbType.Int,
         Direction = System.Data.ParameterDirection.Input,
         Value = kVersandArt ?? (object)DBNull.Value,
-        Precision = ((byte)(10)),
-        Scale = ((byte)(0)),
+        Precision = 10,
+        Scale = 0,
       };
       if ((kVersandArt.HasValue == false))
       {
@@ -163,8 +163,8 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage {
         SqlDbType = System.Data.SqlDbType.Decimal,
         Direction = System.Data.ParameterDirection.Input,
         Value = fVersandBruttoPreis ?? (object)DBNull.Value,
-        Precision = ((byte)(28)),
-        Scale = ((byte)(14)),
+        Precision = 28,
+        Scale = 14,
       };
       if ((fVersandBruttoPreis.HasValue == false))
       {
@@ -175,8 +175,8 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage {
         SqlDbType = System.Data.SqlDbType.Decimal,
         Direction = System.Data.ParameterDirection.Input,
         Value = fRabatt ?? (object)DBNull.Value,
-        Precision = ((byte)(28)),
-        Scale = ((byte)(14)),
+        Precision = 28,
+        Scale = 14,
       };
       if ((fRabatt.HasValue == false))
       {
@@ -187,8 +187,8 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage {
         SqlDbType = System.Data.SqlDbType.Int,
         Direction = System.Data.ParameterDirection.Input,
         Value = kInetBestellung ?? (object)DBNull.Value,
-        Precision = ((byte)(10)),
-        Scale = ((byte)(0)),
+        Precision = 10,
+        Scale = 0,
       };
       if ((kInetBestellung.HasValue == false))
       {
@@ -265,8 +265,8 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage {
         SqlDbType = System.Data.SqlDbType.Int,
         Direction = System.Data.ParameterDirection.Input,
         Value = kBestellHinweis ?? (object)DBNull.Value,
-        Precision = ((byte)(10)),
-        Scale = ((byte)(0)),
+        Precision = 10,
+        Scale = 0,
       };
       if ((kBestellHinweis.HasValue == false))
       {
@@ -300,8 +300,8 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage {
         SqlDbType = System.Data.SqlDbType.Decimal,
         Direction = System.Data.ParameterDirection.Input,
         Value = fFaktor ?? (object)DBNull.Value,
-        Precision = ((byte)(28)),
-        Scale = ((byte)(14)),
+        Precision = 28,
+        Scale = 14,
       };
       if ((fFaktor.HasValue == false))
       {
@@ -312,8 +312,8 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage {
         SqlDbType = System.Data.SqlDbType.Int,
         Direction = System.Data.ParameterDirection.Input,
         Value = kShop ?? (object)DBNull.Value,
-        Precision = ((byte)(10)),
-        Scale = ((byte)(0)),
+        Precision = 10,
+        Scale = 0,
       };
       if ((kShop.HasValue == false))
       {
@@ -324,8 +324,8 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage {
         SqlDbType = System.Data.SqlDbType.Int,
         Direction = System.Data.ParameterDirection.Input,
         Value = kFirma ?? (object)DBNull.Value,
-        Precision = ((byte)(10)),
-        Scale = ((byte)(0)),
+        Precision = 10,
+        Scale = 0,
       };
       if ((kFirma.HasValue == false))
       {
@@ -336,8 +336,8 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage {
         SqlDbType = System.Data.SqlDbType.Int,
         Direction = System.Data.ParameterDirection.Input,
         Value = kLogistik ?? (object)DBNull.Value,
-        Precision = ((byte)(10)),
-        Scale = ((byte)(0)),
+        Precision = 10,
+        Scale = 0,
       };
       if ((kLogistik.HasValue == false))
       {
@@ -348,8 +348,8 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage {
         SqlDbType = System.Data.SqlDbType.Int,
         Direction = System.Data.ParameterDirection.Input,
         Value = nPlatform ?? (object)DBNull.Value,
-        Precision = ((byte)(10)),
-        Scale = ((byte)(0)),
+        Precision = 10,
+        Scale = 0,
       };
       if ((nPlatform.HasValue == false))
       {
@@ -360,8 +360,8 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage {
         SqlDbType = System.Data.SqlDbType.Int,
         Direction = System.Data.ParameterDirection.Input,
         Value = kSprache ?? (object)DBNull.Value,
-        Precision = ((byte)(10)),
-        Scale = ((byte)(0)),
+        Precision = 10,
+        Scale = 0,
       };
       if ((kSprache.HasValue == false))
       {
@@ -372,8 +372,8 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage {
         SqlDbType = System.Data.SqlDbType.Decimal,
         Direction = System.Data.ParameterDirection.Input,
         Value = fGutschein ?? (object)DBNull.Value,
-        Precision = ((byte)(28)),
-        Scale = ((byte)(14)),
+        Precision = 28,
+        Scale = 14,
       };
       if ((fGutschein.HasValue == false))
       {
@@ -416,8 +416,8 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage {
         SqlDbType = System.Data.SqlDbType.Int,
         Direction = System.Data.ParameterDirection.Input,
         Value = kZahlungsArt ?? (object)DBNull.Value,
-        Precision = ((byte)(10)),
-        Scale = ((byte)(0)),
+        Precision = 10,
+        Scale = 0,
       };
       if ((kZahlungsArt.HasValue == false))
       {
@@ -428,8 +428,8 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage {
         SqlDbType = System.Data.SqlDbType.Int,
         Direction = System.Data.ParameterDirection.Input,
         Value = kLieferAdresse ?? (object)DBNull.Value,
-        Precision = ((byte)(10)),
-        Scale = ((byte)(0)),
+        Precision = 10,
+        Scale = 0,
       };
       if ((kLieferAdresse.HasValue == false))
       {
@@ -440,8 +440,8 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage {
         SqlDbType = System.Data.SqlDbType.Int,
         Direction = System.Data.ParameterDirection.Input,
         Value = kRechnungsAdresse ?? (object)DBNull.Value,
-        Precision = ((byte)(10)),
-        Scale = ((byte)(0)),
+        Precision = 10,
+        Scale = 0,
       };
       if ((kRechnungsAdresse.HasValue == false))
       {
@@ -454,8 +454,8 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage {
         SqlDbType = System.Data.SqlDbType.TinyInt,
         Direction = System.Data.ParameterDirection.Input,
         Value = nIgl ?? (object)DBNull.Value,
-        Precision = ((byte)(3)),
-        Scale = ((byte)(0)),
+        Precision = 3,
+        Scale = 0,
       };
       if ((nIgl.HasValue == false))
       {
@@ -466,8 +466,8 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage {
         SqlDbType = System.Data.SqlDbType.TinyInt,
         Direction = System.Data.ParameterDirection.Input,
         Value = nUStFrei ?? (object)DBNull.Value,
-        Precision = ((byte)(3)),
-        Scale = ((byte)(0)),
+        Precision = 3,
+        Scale = 0,
       };
       if ((nUStFrei.HasValue == false))
       {
@@ -531,8 +531,8 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage {
         SqlDbType = System.Data.SqlDbType.Decimal,
         Direction = System.Data.ParameterDirection.Input,
         Value = fSkonto ?? (object)DBNull.Value,
-        Precision = ((byte)(28)),
-        Scale = ((byte)(14)),
+        Precision = 28,
+        Scale = 14,
       };
       if ((fSkonto.HasValue == false))
       {
@@ -543,8 +543,8 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage {
         SqlDbType = System.Data.SqlDbType.Int,
         Direction = System.Data.ParameterDirection.Input,
         Value = kColor ?? (object)DBNull.Value,
-        Precision = ((byte)(10)),
-        Scale = ((byte)(0)),
+        Precision = 10,
+        Scale = 0,
       };
       if ((kColor.HasValue == false))
       {
@@ -555,8 +555,8 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage {
         SqlDbType = System.Data.SqlDbType.TinyInt,
         Direction = System.Data.ParameterDirection.Input,
         Value = nStorno ?? (object)DBNull.Value,
-        Precision = ((byte)(3)),
-        Scale = ((byte)(0)),
+        Precision = 3,
+        Scale = 0,
       };
       if ((nStorno.HasValue == false))
       {
@@ -580,8 +580,8 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage {
         SqlDbType = System.Data.SqlDbType.Int,
         Direction = System.Data.ParameterDirection.Input,
         Value = nZahlungsTyp ?? (object)DBNull.Value,
-        Precision = ((byte)(10)),
-        Scale = ((byte)(0)),
+        Precision = 10,
+        Scale = 0,
       };
       if ((nZahlungsTyp.HasValue == false))
       {
@@ -592,8 +592,8 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage {
         SqlDbType = System.Data.SqlDbType.Int,
         Direction = System.Data.ParameterDirection.Input,
         Value = nHatUpload ?? (object)DBNull.Value,
-        Precision = ((byte)(10)),
-        Scale = ((byte)(0)),
+        Precision = 10,
+        Scale = 0,
       };
       if ((nHatUpload.HasValue == false))
       {
@@ -604,8 +604,8 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage {
         SqlDbType = System.Data.SqlDbType.Decimal,
         Direction = System.Data.ParameterDirection.Input,
         Value = fZusatzGewicht ?? (object)DBNull.Value,
-        Precision = ((byte)(28)),
-        Scale = ((byte)(14)),
+        Precision = 28,
+        Scale = 14,
       };
       if ((fZusatzGewicht.HasValue == false))
       {
@@ -616,8 +616,8 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage {
         SqlDbType = System.Data.SqlDbType.TinyInt,
         Direction = System.Data.ParameterDirection.Input,
         Value = nKomplettAusgeliefert ?? (object)DBNull.Value,
-        Precision = ((byte)(3)),
-        Scale = ((byte)(0)),
+        Precision = 3,
+        Scale = 0,
       };
       if ((nKomplettAusgeliefert.HasValue == false))
       {
@@ -638,8 +638,8 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage {
         SqlDbType = System.Data.SqlDbType.Int,
         Direction = System.Data.ParameterDirection.Input,
         Value = kSplitBestellung ?? (object)DBNull.Value,
-        Precision = ((byte)(10)),
-        Scale = ((byte)(0)),
+        Precision = 10,
+        Scale = 0,
       };
       if ((kSplitBestellung.HasValue == false))
       {
@@ -662,8 +662,8 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage {
         SqlDbType = System.Data.SqlDbType.Int,
         Direction = System.Data.ParameterDirection.Input,
         Value = nPrio ?? (object)DBNull.Value,
-        Precision = ((byte)(10)),
-        Scale = ((byte)(0)),
+        Precision = 10,
+        Scale = 0,
       };
       if ((nPrio.HasValue == false))
       {
@@ -698,8 +698,8 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage {
         SqlDbType = System.Data.SqlDbType.TinyInt,
         Direction = System.Data.ParameterDirection.Input,
         Value = nPremium ?? (object)DBNull.Value,
-        Precision = ((byte)(3)),
-        Scale = ((byte)(0)),
+        Precision = 3,
+        Scale = 0,
       };
       if ((nPremium.HasValue == false))
       {
@@ -710,8 +710,8 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage {
         SqlDbType = System.Data.SqlDbType.Int,
         Direction = System.Data.ParameterDirection.Input,
         Value = kRueckhalteGrund ?? (object)DBNull.Value,
-        Precision = ((byte)(10)),
-        Scale = ((byte)(0)),
+        Precision = 10,
+        Scale = 0,
       };
       if ((kRueckhalteGrund.HasValue == false))
       {
@@ -733,8 +733,8 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage {
         SqlDbType = System.Data.SqlDbType.Int,
         Direction = System.Data.ParameterDirection.Input,
         Value = kFulfillmentLieferant ?? (object)DBNull.Value,
-        Precision = ((byte)(10)),
-        Scale = ((byte)(0)),
+        Precision = 10,
+        Scale = 0,
       };
       if ((kFulfillmentLieferant.HasValue == false))
       {
@@ -846,8 +846,8 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage {
         SqlDbType = System.Data.SqlDbType.Int,
         Direction = System.Data.ParameterDirection.Input,
         Value = nMaxLiefertage ?? (object)DBNull.Value,
-        Precision = ((byte)(10)),
-        Scale = ((byte)(0)),
+        Precision = 10,
+        Scale = 0,
       };
       if ((nMaxLiefertage.HasValue == false))
       {
@@ -859,8 +859,8 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage {
         ParameterName = "@kBestellung",
         SqlDbType = System.Data.SqlDbType.Int,
         Direction = System.Data.ParameterDirection.Output,
-        Precision = ((byte)(10)),
-        Scale = ((byte)(0)),
+        Precision = 10,
+        Scale = 0,
       };
       // Receives the value from "EXEC @procResult = ...". It must be Output, otherwise the RETURN
       // value is not copied back.
