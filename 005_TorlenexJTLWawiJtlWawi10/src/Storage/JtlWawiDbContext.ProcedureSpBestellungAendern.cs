@@ -25,7 +25,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
             // The value is sent with the Xml type, so the server parses it. A string that is not
             // well-formed XML makes the EXEC fail with an exception instead of returning a result
             // code.
-            System.Data.SqlClient.SqlParameter @xBestellungParam = new System.Data.SqlClient.SqlParameter 
+            System.Data.SqlClient.SqlParameter xBestellungParam = new System.Data.SqlClient.SqlParameter 
 			{
 			    ParameterName = "@xBestellung",
 			    SqlDbType = System.Data.SqlDbType.Xml,
@@ -35,16 +35,16 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
 			// Only null is mapped to DBNull; an empty string passes through unchanged. A null
 			// Value on an input SqlParameter would not be sent as NULL, which is why each
 			// parameter is checked this way before execution.
-			if (@xBestellungParam.Value == null)
+			if (xBestellungParam.Value == null)
 			{
-			    @xBestellungParam.Value = System.DBNull.Value;   
+			    xBestellungParam.Value = System.DBNull.Value;   
             }
             
             // Int parameters carry Precision 10 and Scale 0, which matches the full Int32 range,
             // so no keys are truncated. The "?? DBNull" in the initializer already covers null.
             // The HasValue check after it gives the same result, so both can be kept or removed
             // together without changing behaviour.
-            System.Data.SqlClient.SqlParameter @kBestellungParam = new System.Data.SqlClient.SqlParameter 
+            System.Data.SqlClient.SqlParameter kBestellungParam = new System.Data.SqlClient.SqlParameter 
 			{
 			    ParameterName = "@kBestellung",
 			    SqlDbType = System.Data.SqlDbType.Int,
@@ -57,10 +57,10 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
 			// key is sent as 0, not as NULL.
 			if (!kBestellung.HasValue)
 			{
-			    @kBestellungParam.Value = System.DBNull.Value;   
+			    kBestellungParam.Value = System.DBNull.Value;   
             }
             
-            System.Data.SqlClient.SqlParameter @kRechnungParam = new System.Data.SqlClient.SqlParameter 
+            System.Data.SqlClient.SqlParameter kRechnungParam = new System.Data.SqlClient.SqlParameter 
 			{
 			    ParameterName = "@kRechnung",
 			    SqlDbType = System.Data.SqlDbType.Int,
@@ -71,10 +71,10 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
 			};
 			if (!kRechnung.HasValue)
 			{
-			    @kRechnungParam.Value = System.DBNull.Value;   
+			    kRechnungParam.Value = System.DBNull.Value;   
             }
             
-            System.Data.SqlClient.SqlParameter @kBenutzerParam = new System.Data.SqlClient.SqlParameter 
+            System.Data.SqlClient.SqlParameter kBenutzerParam = new System.Data.SqlClient.SqlParameter 
 			{
 			    ParameterName = "@kBenutzer",
 			    SqlDbType = System.Data.SqlDbType.Int,
@@ -85,10 +85,10 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
 			};
 			if (!kBenutzer.HasValue)
 			{
-			    @kBenutzerParam.Value = System.DBNull.Value;   
+			    kBenutzerParam.Value = System.DBNull.Value;   
             }
             
-            System.Data.SqlClient.SqlParameter @kAdresseParam = new System.Data.SqlClient.SqlParameter 
+            System.Data.SqlClient.SqlParameter kAdresseParam = new System.Data.SqlClient.SqlParameter 
 			{
 			    ParameterName = "@kAdresse",
 			    SqlDbType = System.Data.SqlDbType.Int,
@@ -99,10 +99,10 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
 			};
 			if (!kAdresse.HasValue)
 			{
-			    @kAdresseParam.Value = System.DBNull.Value;   
+			    kAdresseParam.Value = System.DBNull.Value;   
             }
             
-            System.Data.SqlClient.SqlParameter @kTextParam = new System.Data.SqlClient.SqlParameter 
+            System.Data.SqlClient.SqlParameter kTextParam = new System.Data.SqlClient.SqlParameter 
 			{
 			    ParameterName = "@kText",
 			    SqlDbType = System.Data.SqlDbType.Int,
@@ -113,10 +113,10 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
 			};
 			if (!kText.HasValue)
 			{
-			    @kTextParam.Value = System.DBNull.Value;   
+			    kTextParam.Value = System.DBNull.Value;   
             }
             
-            System.Data.SqlClient.SqlParameter @kKundeParam = new System.Data.SqlClient.SqlParameter 
+            System.Data.SqlClient.SqlParameter kKundeParam = new System.Data.SqlClient.SqlParameter 
 			{
 			    ParameterName = "@kKunde",
 			    SqlDbType = System.Data.SqlDbType.Int,
@@ -127,14 +127,14 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
 			};
 			if (!kKunde.HasValue)
 			{
-			    @kKundeParam.Value = System.DBNull.Value;   
+			    kKundeParam.Value = System.DBNull.Value;   
             }
             
             // Size caps the length sent for VarChar. SqlClient cuts longer input values down to
             // Size characters without raising an error. With Size 40, a 45-character order number
             // arrives as its first 40 characters. Any size here should match the procedure's
             // parameter width.
-            System.Data.SqlClient.SqlParameter @cBestellNrParam = new System.Data.SqlClient.SqlParameter 
+            System.Data.SqlClient.SqlParameter cBestellNrParam = new System.Data.SqlClient.SqlParameter 
 			{
 			    ParameterName = "@cBestellNr",
 			    SqlDbType = System.Data.SqlDbType.VarChar,
@@ -142,14 +142,14 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
 			    Value = cBestellNr,
 			    Size = 40
 			};
-			if (@cBestellNrParam.Value == null)
+			if (cBestellNrParam.Value == null)
 			{
-			    @cBestellNrParam.Value = System.DBNull.Value;   
+			    cBestellNrParam.Value = System.DBNull.Value;   
             }
             
             // Char with Size 1 is a fixed one-character value. Longer input is cut to its first
             // character, and an empty string arrives padded to one blank by SQL Server.
-            System.Data.SqlClient.SqlParameter @cTypeParam = new System.Data.SqlClient.SqlParameter 
+            System.Data.SqlClient.SqlParameter cTypeParam = new System.Data.SqlClient.SqlParameter 
 			{
 			    ParameterName = "@cType",
 			    SqlDbType = System.Data.SqlDbType.Char,
@@ -157,12 +157,12 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
 			    Value = cType,
 			    Size = 1
 			};
-			if (@cTypeParam.Value == null)
+			if (cTypeParam.Value == null)
 			{
-			    @cTypeParam.Value = System.DBNull.Value;   
+			    cTypeParam.Value = System.DBNull.Value;   
             }
             
-            System.Data.SqlClient.SqlParameter @cAnmerkungParam = new System.Data.SqlClient.SqlParameter 
+            System.Data.SqlClient.SqlParameter cAnmerkungParam = new System.Data.SqlClient.SqlParameter 
 			{
 			    ParameterName = "@cAnmerkung",
 			    SqlDbType = System.Data.SqlDbType.VarChar,
@@ -170,15 +170,15 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
 			    Value = cAnmerkung,
 			    Size = 4500
 			};
-			if (@cAnmerkungParam.Value == null)
+			if (cAnmerkungParam.Value == null)
 			{
-			    @cAnmerkungParam.Value = System.DBNull.Value;   
+			    cAnmerkungParam.Value = System.DBNull.Value;   
             }
             
             // SQL DateTime only accepts dates from 1753-01-01 onward and is rounded to about 3 ms.
             // DateTime.MinValue or any earlier date makes the execution throw, so callers must
             // pass null rather than a placeholder date for "not set".
-            System.Data.SqlClient.SqlParameter @dErstelltParam = new System.Data.SqlClient.SqlParameter 
+            System.Data.SqlClient.SqlParameter dErstelltParam = new System.Data.SqlClient.SqlParameter 
 			{
 			    ParameterName = "@dErstellt",
 			    SqlDbType = System.Data.SqlDbType.DateTime,
@@ -189,12 +189,12 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
 			// decided there.
 			if (!dErstellt.HasValue)
 			{
-			    @dErstelltParam.Value = System.DBNull.Value;   
+			    dErstelltParam.Value = System.DBNull.Value;   
             }
             
             // TinyInt accepts 0 to 255, which is the same range as Byte, so no Byte argument can
             // overflow it.
-            System.Data.SqlClient.SqlParameter @nZahlungszielParam = new System.Data.SqlClient.SqlParameter 
+            System.Data.SqlClient.SqlParameter nZahlungszielParam = new System.Data.SqlClient.SqlParameter 
 			{
 			    ParameterName = "@nZahlungsziel",
 			    SqlDbType = System.Data.SqlDbType.TinyInt,
@@ -205,10 +205,10 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
 			};
 			if (!nZahlungsziel.HasValue)
 			{
-			    @nZahlungszielParam.Value = System.DBNull.Value;   
+			    nZahlungszielParam.Value = System.DBNull.Value;   
             }
             
-            System.Data.SqlClient.SqlParameter @kVersandArtParam = new System.Data.SqlClient.SqlParameter 
+            System.Data.SqlClient.SqlParameter kVersandArtParam = new System.Data.SqlClient.SqlParameter 
 			{
 			    ParameterName = "@kVersandArt",
 			    SqlDbType = System.Data.SqlDbType.Int,
@@ -219,7 +219,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
 			};
 			if (!kVersandArt.HasValue)
 			{
-			    @kVersandArtParam.Value = System.DBNull.Value;   
+			    kVersandArtParam.Value = System.DBNull.Value;   
             }
             
             // Decimal with Precision 28 and Scale 14 leaves 14 digits before and 14 after the
@@ -227,7 +227,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
             // example 0.123456789012345678 becomes 0.12345678901235. A value of 10^14 or more does
             // not fit and makes the execution throw. All monetary and factor values in this method
             // share these settings.
-            System.Data.SqlClient.SqlParameter @fVersandBruttoPreisParam = new System.Data.SqlClient.SqlParameter 
+            System.Data.SqlClient.SqlParameter fVersandBruttoPreisParam = new System.Data.SqlClient.SqlParameter 
 			{
 			    ParameterName = "@fVersandBruttoPreis",
 			    SqlDbType = System.Data.SqlDbType.Decimal,
@@ -238,10 +238,10 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
 			};
 			if (!fVersandBruttoPreis.HasValue)
 			{
-			    @fVersandBruttoPreisParam.Value = System.DBNull.Value;   
+			    fVersandBruttoPreisParam.Value = System.DBNull.Value;   
             }
             
-            System.Data.SqlClient.SqlParameter @fRabattParam = new System.Data.SqlClient.SqlParameter 
+            System.Data.SqlClient.SqlParameter fRabattParam = new System.Data.SqlClient.SqlParameter 
 			{
 			    ParameterName = "@fRabatt",
 			    SqlDbType = System.Data.SqlDbType.Decimal,
@@ -252,10 +252,10 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
 			};
 			if (!fRabatt.HasValue)
 			{
-			    @fRabattParam.Value = System.DBNull.Value;   
+			    fRabattParam.Value = System.DBNull.Value;   
             }
             
-            System.Data.SqlClient.SqlParameter @kInetBestellungParam = new System.Data.SqlClient.SqlParameter 
+            System.Data.SqlClient.SqlParameter kInetBestellungParam = new System.Data.SqlClient.SqlParameter 
 			{
 			    ParameterName = "@kInetBestellung",
 			    SqlDbType = System.Data.SqlDbType.Int,
@@ -266,10 +266,10 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
 			};
 			if (!kInetBestellung.HasValue)
 			{
-			    @kInetBestellungParam.Value = System.DBNull.Value;   
+			    kInetBestellungParam.Value = System.DBNull.Value;   
             }
             
-            System.Data.SqlClient.SqlParameter @cVersandInfoParam = new System.Data.SqlClient.SqlParameter 
+            System.Data.SqlClient.SqlParameter cVersandInfoParam = new System.Data.SqlClient.SqlParameter 
 			{
 			    ParameterName = "@cVersandInfo",
 			    SqlDbType = System.Data.SqlDbType.VarChar,
@@ -277,12 +277,12 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
 			    Value = cVersandInfo,
 			    Size = 255
 			};
-			if (@cVersandInfoParam.Value == null)
+			if (cVersandInfoParam.Value == null)
 			{
-			    @cVersandInfoParam.Value = System.DBNull.Value;   
+			    cVersandInfoParam.Value = System.DBNull.Value;   
             }
             
-            System.Data.SqlClient.SqlParameter @dVersandtParam = new System.Data.SqlClient.SqlParameter 
+            System.Data.SqlClient.SqlParameter dVersandtParam = new System.Data.SqlClient.SqlParameter 
 			{
 			    ParameterName = "@dVersandt",
 			    SqlDbType = System.Data.SqlDbType.DateTime,
@@ -291,10 +291,10 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
 			};
 			if (!dVersandt.HasValue)
 			{
-			    @dVersandtParam.Value = System.DBNull.Value;   
+			    dVersandtParam.Value = System.DBNull.Value;   
             }
             
-            System.Data.SqlClient.SqlParameter @cIdentCodeParam = new System.Data.SqlClient.SqlParameter 
+            System.Data.SqlClient.SqlParameter cIdentCodeParam = new System.Data.SqlClient.SqlParameter 
 			{
 			    ParameterName = "@cIdentCode",
 			    SqlDbType = System.Data.SqlDbType.VarChar,
@@ -302,14 +302,14 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
 			    Value = cIdentCode,
 			    Size = 255
 			};
-			if (@cIdentCodeParam.Value == null)
+			if (cIdentCodeParam.Value == null)
 			{
-			    @cIdentCodeParam.Value = System.DBNull.Value;   
+			    cIdentCodeParam.Value = System.DBNull.Value;   
             }
             
             // This is declared like the other one-character flags, so only the first character of
             // the argument reaches the procedure.
-            System.Data.SqlClient.SqlParameter @cBeschreibungParam = new System.Data.SqlClient.SqlParameter 
+            System.Data.SqlClient.SqlParameter cBeschreibungParam = new System.Data.SqlClient.SqlParameter 
 			{
 			    ParameterName = "@cBeschreibung",
 			    SqlDbType = System.Data.SqlDbType.Char,
@@ -317,12 +317,12 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
 			    Value = cBeschreibung,
 			    Size = 1
 			};
-			if (@cBeschreibungParam.Value == null)
+			if (cBeschreibungParam.Value == null)
 			{
-			    @cBeschreibungParam.Value = System.DBNull.Value;   
+			    cBeschreibungParam.Value = System.DBNull.Value;   
             }
             
-            System.Data.SqlClient.SqlParameter @cInetParam = new System.Data.SqlClient.SqlParameter 
+            System.Data.SqlClient.SqlParameter cInetParam = new System.Data.SqlClient.SqlParameter 
 			{
 			    ParameterName = "@cInet",
 			    SqlDbType = System.Data.SqlDbType.Char,
@@ -330,12 +330,12 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
 			    Value = cInet,
 			    Size = 1
 			};
-			if (@cInetParam.Value == null)
+			if (cInetParam.Value == null)
 			{
-			    @cInetParam.Value = System.DBNull.Value;   
+			    cInetParam.Value = System.DBNull.Value;   
             }
             
-            System.Data.SqlClient.SqlParameter @dLieferdatumParam = new System.Data.SqlClient.SqlParameter 
+            System.Data.SqlClient.SqlParameter dLieferdatumParam = new System.Data.SqlClient.SqlParameter 
 			{
 			    ParameterName = "@dLieferdatum",
 			    SqlDbType = System.Data.SqlDbType.DateTime,
@@ -344,10 +344,10 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
 			};
 			if (!dLieferdatum.HasValue)
 			{
-			    @dLieferdatumParam.Value = System.DBNull.Value;   
+			    dLieferdatumParam.Value = System.DBNull.Value;   
             }
             
-            System.Data.SqlClient.SqlParameter @kBestellHinweisParam = new System.Data.SqlClient.SqlParameter 
+            System.Data.SqlClient.SqlParameter kBestellHinweisParam = new System.Data.SqlClient.SqlParameter 
 			{
 			    ParameterName = "@kBestellHinweis",
 			    SqlDbType = System.Data.SqlDbType.Int,
@@ -358,10 +358,10 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
 			};
 			if (!kBestellHinweis.HasValue)
 			{
-			    @kBestellHinweisParam.Value = System.DBNull.Value;   
+			    kBestellHinweisParam.Value = System.DBNull.Value;   
             }
             
-            System.Data.SqlClient.SqlParameter @cErloeskontoParam = new System.Data.SqlClient.SqlParameter 
+            System.Data.SqlClient.SqlParameter cErloeskontoParam = new System.Data.SqlClient.SqlParameter 
 			{
 			    ParameterName = "@cErloeskonto",
 			    SqlDbType = System.Data.SqlDbType.VarChar,
@@ -369,12 +369,12 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
 			    Value = cErloeskonto,
 			    Size = 64
 			};
-			if (@cErloeskontoParam.Value == null)
+			if (cErloeskontoParam.Value == null)
 			{
-			    @cErloeskontoParam.Value = System.DBNull.Value;   
+			    cErloeskontoParam.Value = System.DBNull.Value;   
             }
             
-            System.Data.SqlClient.SqlParameter @cWaehrungParam = new System.Data.SqlClient.SqlParameter 
+            System.Data.SqlClient.SqlParameter cWaehrungParam = new System.Data.SqlClient.SqlParameter 
 			{
 			    ParameterName = "@cWaehrung",
 			    SqlDbType = System.Data.SqlDbType.VarChar,
@@ -382,14 +382,14 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
 			    Value = cWaehrung,
 			    Size = 20
 			};
-			if (@cWaehrungParam.Value == null)
+			if (cWaehrungParam.Value == null)
 			{
-			    @cWaehrungParam.Value = System.DBNull.Value;   
+			    cWaehrungParam.Value = System.DBNull.Value;   
             }
             
             // Same precision and scale as the prices. A factor with more than 14 decimal places is
             // rounded before it is stored.
-            System.Data.SqlClient.SqlParameter @fFaktorParam = new System.Data.SqlClient.SqlParameter 
+            System.Data.SqlClient.SqlParameter fFaktorParam = new System.Data.SqlClient.SqlParameter 
 			{
 			    ParameterName = "@fFaktor",
 			    SqlDbType = System.Data.SqlDbType.Decimal,
@@ -400,10 +400,10 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
 			};
 			if (!fFaktor.HasValue)
 			{
-			    @fFaktorParam.Value = System.DBNull.Value;   
+			    fFaktorParam.Value = System.DBNull.Value;   
             }
             
-            System.Data.SqlClient.SqlParameter @kShopParam = new System.Data.SqlClient.SqlParameter 
+            System.Data.SqlClient.SqlParameter kShopParam = new System.Data.SqlClient.SqlParameter 
 			{
 			    ParameterName = "@kShop",
 			    SqlDbType = System.Data.SqlDbType.Int,
@@ -414,10 +414,10 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
 			};
 			if (!kShop.HasValue)
 			{
-			    @kShopParam.Value = System.DBNull.Value;   
+			    kShopParam.Value = System.DBNull.Value;   
             }
             
-            System.Data.SqlClient.SqlParameter @kFirmaParam = new System.Data.SqlClient.SqlParameter 
+            System.Data.SqlClient.SqlParameter kFirmaParam = new System.Data.SqlClient.SqlParameter 
 			{
 			    ParameterName = "@kFirma",
 			    SqlDbType = System.Data.SqlDbType.Int,
@@ -428,10 +428,10 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
 			};
 			if (!kFirma.HasValue)
 			{
-			    @kFirmaParam.Value = System.DBNull.Value;   
+			    kFirmaParam.Value = System.DBNull.Value;   
             }
             
-            System.Data.SqlClient.SqlParameter @kLogistikParam = new System.Data.SqlClient.SqlParameter 
+            System.Data.SqlClient.SqlParameter kLogistikParam = new System.Data.SqlClient.SqlParameter 
 			{
 			    ParameterName = "@kLogistik",
 			    SqlDbType = System.Data.SqlDbType.Int,
@@ -442,10 +442,10 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
 			};
 			if (!kLogistik.HasValue)
 			{
-			    @kLogistikParam.Value = System.DBNull.Value;   
+			    kLogistikParam.Value = System.DBNull.Value;   
             }
             
-            System.Data.SqlClient.SqlParameter @nPlatformParam = new System.Data.SqlClient.SqlParameter 
+            System.Data.SqlClient.SqlParameter nPlatformParam = new System.Data.SqlClient.SqlParameter 
 			{
 			    ParameterName = "@nPlatform",
 			    SqlDbType = System.Data.SqlDbType.Int,
@@ -456,10 +456,10 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
 			};
 			if (!nPlatform.HasValue)
 			{
-			    @nPlatformParam.Value = System.DBNull.Value;   
+			    nPlatformParam.Value = System.DBNull.Value;   
             }
             
-            System.Data.SqlClient.SqlParameter @kSpracheParam = new System.Data.SqlClient.SqlParameter 
+            System.Data.SqlClient.SqlParameter kSpracheParam = new System.Data.SqlClient.SqlParameter 
 			{
 			    ParameterName = "@kSprache",
 			    SqlDbType = System.Data.SqlDbType.Int,
@@ -470,10 +470,10 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
 			};
 			if (!kSprache.HasValue)
 			{
-			    @kSpracheParam.Value = System.DBNull.Value;   
+			    kSpracheParam.Value = System.DBNull.Value;   
             }
             
-            System.Data.SqlClient.SqlParameter @fGutscheinParam = new System.Data.SqlClient.SqlParameter 
+            System.Data.SqlClient.SqlParameter fGutscheinParam = new System.Data.SqlClient.SqlParameter 
 			{
 			    ParameterName = "@fGutschein",
 			    SqlDbType = System.Data.SqlDbType.Decimal,
@@ -484,10 +484,10 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
 			};
 			if (!fGutschein.HasValue)
 			{
-			    @fGutscheinParam.Value = System.DBNull.Value;   
+			    fGutscheinParam.Value = System.DBNull.Value;   
             }
             
-            System.Data.SqlClient.SqlParameter @dGedrucktParam = new System.Data.SqlClient.SqlParameter 
+            System.Data.SqlClient.SqlParameter dGedrucktParam = new System.Data.SqlClient.SqlParameter 
 			{
 			    ParameterName = "@dGedruckt",
 			    SqlDbType = System.Data.SqlDbType.DateTime,
@@ -496,10 +496,10 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
 			};
 			if (!dGedruckt.HasValue)
 			{
-			    @dGedrucktParam.Value = System.DBNull.Value;   
+			    dGedrucktParam.Value = System.DBNull.Value;   
             }
             
-            System.Data.SqlClient.SqlParameter @dMailVersandtParam = new System.Data.SqlClient.SqlParameter 
+            System.Data.SqlClient.SqlParameter dMailVersandtParam = new System.Data.SqlClient.SqlParameter 
 			{
 			    ParameterName = "@dMailVersandt",
 			    SqlDbType = System.Data.SqlDbType.DateTime,
@@ -508,10 +508,10 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
 			};
 			if (!dMailVersandt.HasValue)
 			{
-			    @dMailVersandtParam.Value = System.DBNull.Value;   
+			    dMailVersandtParam.Value = System.DBNull.Value;   
             }
             
-            System.Data.SqlClient.SqlParameter @cInetBestellnrParam = new System.Data.SqlClient.SqlParameter 
+            System.Data.SqlClient.SqlParameter cInetBestellnrParam = new System.Data.SqlClient.SqlParameter 
 			{
 			    ParameterName = "@cInetBestellnr",
 			    SqlDbType = System.Data.SqlDbType.VarChar,
@@ -519,12 +519,12 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
 			    Value = cInetBestellnr,
 			    Size = 50
 			};
-			if (@cInetBestellnrParam.Value == null)
+			if (cInetBestellnrParam.Value == null)
 			{
-			    @cInetBestellnrParam.Value = System.DBNull.Value;   
+			    cInetBestellnrParam.Value = System.DBNull.Value;   
             }
             
-            System.Data.SqlClient.SqlParameter @kZahlungsArtParam = new System.Data.SqlClient.SqlParameter 
+            System.Data.SqlClient.SqlParameter kZahlungsArtParam = new System.Data.SqlClient.SqlParameter 
 			{
 			    ParameterName = "@kZahlungsArt",
 			    SqlDbType = System.Data.SqlDbType.Int,
@@ -535,10 +535,10 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
 			};
 			if (!kZahlungsArt.HasValue)
 			{
-			    @kZahlungsArtParam.Value = System.DBNull.Value;   
+			    kZahlungsArtParam.Value = System.DBNull.Value;   
             }
             
-            System.Data.SqlClient.SqlParameter @kLieferAdresseParam = new System.Data.SqlClient.SqlParameter 
+            System.Data.SqlClient.SqlParameter kLieferAdresseParam = new System.Data.SqlClient.SqlParameter 
 			{
 			    ParameterName = "@kLieferAdresse",
 			    SqlDbType = System.Data.SqlDbType.Int,
@@ -549,10 +549,10 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
 			};
 			if (!kLieferAdresse.HasValue)
 			{
-			    @kLieferAdresseParam.Value = System.DBNull.Value;   
+			    kLieferAdresseParam.Value = System.DBNull.Value;   
             }
             
-            System.Data.SqlClient.SqlParameter @kRechnungsAdresseParam = new System.Data.SqlClient.SqlParameter 
+            System.Data.SqlClient.SqlParameter kRechnungsAdresseParam = new System.Data.SqlClient.SqlParameter 
 			{
 			    ParameterName = "@kRechnungsAdresse",
 			    SqlDbType = System.Data.SqlDbType.Int,
@@ -563,12 +563,12 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
 			};
 			if (!kRechnungsAdresse.HasValue)
 			{
-			    @kRechnungsAdresseParam.Value = System.DBNull.Value;   
+			    kRechnungsAdresseParam.Value = System.DBNull.Value;   
             }
             
             // The database parameter is named @nIGL while the method argument is nIgl. The match
             // to the procedure depends on the name in the EXEC text, not on the C# spelling.
-            System.Data.SqlClient.SqlParameter @nIGLParam = new System.Data.SqlClient.SqlParameter 
+            System.Data.SqlClient.SqlParameter nIGLParam = new System.Data.SqlClient.SqlParameter 
 			{
 			    ParameterName = "@nIGL",
 			    SqlDbType = System.Data.SqlDbType.TinyInt,
@@ -579,10 +579,10 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
 			};
 			if (!nIgl.HasValue)
 			{
-			    @nIGLParam.Value = System.DBNull.Value;   
+			    nIGLParam.Value = System.DBNull.Value;   
             }
             
-            System.Data.SqlClient.SqlParameter @nUStFreiParam = new System.Data.SqlClient.SqlParameter 
+            System.Data.SqlClient.SqlParameter nUStFreiParam = new System.Data.SqlClient.SqlParameter 
 			{
 			    ParameterName = "@nUStFrei",
 			    SqlDbType = System.Data.SqlDbType.TinyInt,
@@ -593,10 +593,10 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
 			};
 			if (!nUStFrei.HasValue)
 			{
-			    @nUStFreiParam.Value = System.DBNull.Value;   
+			    nUStFreiParam.Value = System.DBNull.Value;   
             }
             
-            System.Data.SqlClient.SqlParameter @cStatusParam = new System.Data.SqlClient.SqlParameter 
+            System.Data.SqlClient.SqlParameter cStatusParam = new System.Data.SqlClient.SqlParameter 
 			{
 			    ParameterName = "@cStatus",
 			    SqlDbType = System.Data.SqlDbType.VarChar,
@@ -604,12 +604,12 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
 			    Value = cStatus,
 			    Size = 255
 			};
-			if (@cStatusParam.Value == null)
+			if (cStatusParam.Value == null)
 			{
-			    @cStatusParam.Value = System.DBNull.Value;   
+			    cStatusParam.Value = System.DBNull.Value;   
             }
             
-            System.Data.SqlClient.SqlParameter @dVersandMailParam = new System.Data.SqlClient.SqlParameter 
+            System.Data.SqlClient.SqlParameter dVersandMailParam = new System.Data.SqlClient.SqlParameter 
 			{
 			    ParameterName = "@dVersandMail",
 			    SqlDbType = System.Data.SqlDbType.DateTime,
@@ -618,10 +618,10 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
 			};
 			if (!dVersandMail.HasValue)
 			{
-			    @dVersandMailParam.Value = System.DBNull.Value;   
+			    dVersandMailParam.Value = System.DBNull.Value;   
             }
             
-            System.Data.SqlClient.SqlParameter @dZahlungsMailParam = new System.Data.SqlClient.SqlParameter 
+            System.Data.SqlClient.SqlParameter dZahlungsMailParam = new System.Data.SqlClient.SqlParameter 
 			{
 			    ParameterName = "@dZahlungsMail",
 			    SqlDbType = System.Data.SqlDbType.DateTime,
@@ -630,10 +630,10 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
 			};
 			if (!dZahlungsMail.HasValue)
 			{
-			    @dZahlungsMailParam.Value = System.DBNull.Value;   
+			    dZahlungsMailParam.Value = System.DBNull.Value;   
             }
             
-            System.Data.SqlClient.SqlParameter @cUserNameParam = new System.Data.SqlClient.SqlParameter 
+            System.Data.SqlClient.SqlParameter cUserNameParam = new System.Data.SqlClient.SqlParameter 
 			{
 			    ParameterName = "@cUserName",
 			    SqlDbType = System.Data.SqlDbType.VarChar,
@@ -641,12 +641,12 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
 			    Value = cUserName,
 			    Size = 255
 			};
-			if (@cUserNameParam.Value == null)
+			if (cUserNameParam.Value == null)
 			{
-			    @cUserNameParam.Value = System.DBNull.Value;   
+			    cUserNameParam.Value = System.DBNull.Value;   
             }
             
-            System.Data.SqlClient.SqlParameter @cVerwendungszweckParam = new System.Data.SqlClient.SqlParameter 
+            System.Data.SqlClient.SqlParameter cVerwendungszweckParam = new System.Data.SqlClient.SqlParameter 
 			{
 			    ParameterName = "@cVerwendungszweck",
 			    SqlDbType = System.Data.SqlDbType.VarChar,
@@ -654,12 +654,12 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
 			    Value = cVerwendungszweck,
 			    Size = 255
 			};
-			if (@cVerwendungszweckParam.Value == null)
+			if (cVerwendungszweckParam.Value == null)
 			{
-			    @cVerwendungszweckParam.Value = System.DBNull.Value;   
+			    cVerwendungszweckParam.Value = System.DBNull.Value;   
             }
             
-            System.Data.SqlClient.SqlParameter @fSkontoParam = new System.Data.SqlClient.SqlParameter 
+            System.Data.SqlClient.SqlParameter fSkontoParam = new System.Data.SqlClient.SqlParameter 
 			{
 			    ParameterName = "@fSkonto",
 			    SqlDbType = System.Data.SqlDbType.Decimal,
@@ -670,10 +670,10 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
 			};
 			if (!fSkonto.HasValue)
 			{
-			    @fSkontoParam.Value = System.DBNull.Value;   
+			    fSkontoParam.Value = System.DBNull.Value;   
             }
             
-            System.Data.SqlClient.SqlParameter @kColorParam = new System.Data.SqlClient.SqlParameter 
+            System.Data.SqlClient.SqlParameter kColorParam = new System.Data.SqlClient.SqlParameter 
 			{
 			    ParameterName = "@kColor",
 			    SqlDbType = System.Data.SqlDbType.Int,
@@ -684,10 +684,10 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
 			};
 			if (!kColor.HasValue)
 			{
-			    @kColorParam.Value = System.DBNull.Value;   
+			    kColorParam.Value = System.DBNull.Value;   
             }
             
-            System.Data.SqlClient.SqlParameter @nStornoParam = new System.Data.SqlClient.SqlParameter 
+            System.Data.SqlClient.SqlParameter nStornoParam = new System.Data.SqlClient.SqlParameter 
 			{
 			    ParameterName = "@nStorno",
 			    SqlDbType = System.Data.SqlDbType.TinyInt,
@@ -698,12 +698,12 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
 			};
 			if (!nStorno.HasValue)
 			{
-			    @nStornoParam.Value = System.DBNull.Value;   
+			    nStornoParam.Value = System.DBNull.Value;   
             }
             
             // Here too the SQL name (@cModulID) is spelled differently from the argument
             // (cModulId). Keep the EXEC text and this ParameterName identical to each other.
-            System.Data.SqlClient.SqlParameter @cModulIDParam = new System.Data.SqlClient.SqlParameter 
+            System.Data.SqlClient.SqlParameter cModulIDParam = new System.Data.SqlClient.SqlParameter 
 			{
 			    ParameterName = "@cModulID",
 			    SqlDbType = System.Data.SqlDbType.VarChar,
@@ -711,12 +711,12 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
 			    Value = cModulId,
 			    Size = 255
 			};
-			if (@cModulIDParam.Value == null)
+			if (cModulIDParam.Value == null)
 			{
-			    @cModulIDParam.Value = System.DBNull.Value;   
+			    cModulIDParam.Value = System.DBNull.Value;   
             }
             
-            System.Data.SqlClient.SqlParameter @nZahlungsTypParam = new System.Data.SqlClient.SqlParameter 
+            System.Data.SqlClient.SqlParameter nZahlungsTypParam = new System.Data.SqlClient.SqlParameter 
 			{
 			    ParameterName = "@nZahlungsTyp",
 			    SqlDbType = System.Data.SqlDbType.Int,
@@ -727,10 +727,10 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
 			};
 			if (!nZahlungsTyp.HasValue)
 			{
-			    @nZahlungsTypParam.Value = System.DBNull.Value;   
+			    nZahlungsTypParam.Value = System.DBNull.Value;   
             }
             
-            System.Data.SqlClient.SqlParameter @nHatUploadParam = new System.Data.SqlClient.SqlParameter 
+            System.Data.SqlClient.SqlParameter nHatUploadParam = new System.Data.SqlClient.SqlParameter 
 			{
 			    ParameterName = "@nHatUpload",
 			    SqlDbType = System.Data.SqlDbType.Int,
@@ -741,12 +741,12 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
 			};
 			if (!nHatUpload.HasValue)
 			{
-			    @nHatUploadParam.Value = System.DBNull.Value;   
+			    nHatUploadParam.Value = System.DBNull.Value;   
             }
             
             // Uses the same 28/14 decimal settings as the prices, so weights are rounded to 14
             // fractional digits as well.
-            System.Data.SqlClient.SqlParameter @fZusatzGewichtParam = new System.Data.SqlClient.SqlParameter 
+            System.Data.SqlClient.SqlParameter fZusatzGewichtParam = new System.Data.SqlClient.SqlParameter 
 			{
 			    ParameterName = "@fZusatzGewicht",
 			    SqlDbType = System.Data.SqlDbType.Decimal,
@@ -757,10 +757,10 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
 			};
 			if (!fZusatzGewicht.HasValue)
 			{
-			    @fZusatzGewichtParam.Value = System.DBNull.Value;   
+			    fZusatzGewichtParam.Value = System.DBNull.Value;   
             }
             
-            System.Data.SqlClient.SqlParameter @nKomplettAusgeliefertParam = new System.Data.SqlClient.SqlParameter 
+            System.Data.SqlClient.SqlParameter nKomplettAusgeliefertParam = new System.Data.SqlClient.SqlParameter 
 			{
 			    ParameterName = "@nKomplettAusgeliefert",
 			    SqlDbType = System.Data.SqlDbType.TinyInt,
@@ -771,10 +771,10 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
 			};
 			if (!nKomplettAusgeliefert.HasValue)
 			{
-			    @nKomplettAusgeliefertParam.Value = System.DBNull.Value;   
+			    nKomplettAusgeliefertParam.Value = System.DBNull.Value;   
             }
             
-            System.Data.SqlClient.SqlParameter @dBezahltParam = new System.Data.SqlClient.SqlParameter 
+            System.Data.SqlClient.SqlParameter dBezahltParam = new System.Data.SqlClient.SqlParameter 
 			{
 			    ParameterName = "@dBezahlt",
 			    SqlDbType = System.Data.SqlDbType.DateTime,
@@ -783,10 +783,10 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
 			};
 			if (!dBezahlt.HasValue)
 			{
-			    @dBezahltParam.Value = System.DBNull.Value;   
+			    dBezahltParam.Value = System.DBNull.Value;   
             }
             
-            System.Data.SqlClient.SqlParameter @kSplitBestellungParam = new System.Data.SqlClient.SqlParameter 
+            System.Data.SqlClient.SqlParameter kSplitBestellungParam = new System.Data.SqlClient.SqlParameter 
 			{
 			    ParameterName = "@kSplitBestellung",
 			    SqlDbType = System.Data.SqlDbType.Int,
@@ -797,24 +797,24 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
 			};
 			if (!kSplitBestellung.HasValue)
 			{
-			    @kSplitBestellungParam.Value = System.DBNull.Value;   
+			    kSplitBestellungParam.Value = System.DBNull.Value;   
             }
             
             // No Size is set, so the length is taken from the value itself and the string is sent
             // in full. Only the procedure's own parameter width limits it.
-            System.Data.SqlClient.SqlParameter @cPUIZahlungsdatenParam = new System.Data.SqlClient.SqlParameter 
+            System.Data.SqlClient.SqlParameter cPUIZahlungsdatenParam = new System.Data.SqlClient.SqlParameter 
 			{
 			    ParameterName = "@cPUIZahlungsdaten",
 			    SqlDbType = System.Data.SqlDbType.VarChar,
 			    Direction = System.Data.ParameterDirection.Input,
 			    Value = cPuiZahlungsdaten
 			};
-			if (@cPUIZahlungsdatenParam.Value == null)
+			if (cPUIZahlungsdatenParam.Value == null)
 			{
-			    @cPUIZahlungsdatenParam.Value = System.DBNull.Value;   
+			    cPUIZahlungsdatenParam.Value = System.DBNull.Value;   
             }
             
-            System.Data.SqlClient.SqlParameter @nPrioParam = new System.Data.SqlClient.SqlParameter 
+            System.Data.SqlClient.SqlParameter nPrioParam = new System.Data.SqlClient.SqlParameter 
 			{
 			    ParameterName = "@nPrio",
 			    SqlDbType = System.Data.SqlDbType.Int,
@@ -825,11 +825,11 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
 			};
 			if (!nPrio.HasValue)
 			{
-			    @nPrioParam.Value = System.DBNull.Value;   
+			    nPrioParam.Value = System.DBNull.Value;   
             }
             
             // Size 5 holds a country code; longer text is cut to five characters.
-            System.Data.SqlClient.SqlParameter @cVersandlandISOParam = new System.Data.SqlClient.SqlParameter 
+            System.Data.SqlClient.SqlParameter cVersandlandISOParam = new System.Data.SqlClient.SqlParameter 
 			{
 			    ParameterName = "@cVersandlandISO",
 			    SqlDbType = System.Data.SqlDbType.VarChar,
@@ -837,12 +837,12 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
 			    Value = cVersandlandIso,
 			    Size = 5
 			};
-			if (@cVersandlandISOParam.Value == null)
+			if (cVersandlandISOParam.Value == null)
 			{
-			    @cVersandlandISOParam.Value = System.DBNull.Value;   
+			    cVersandlandISOParam.Value = System.DBNull.Value;   
             }
             
-            System.Data.SqlClient.SqlParameter @cUstIdParam = new System.Data.SqlClient.SqlParameter 
+            System.Data.SqlClient.SqlParameter cUstIdParam = new System.Data.SqlClient.SqlParameter 
 			{
 			    ParameterName = "@cUstId",
 			    SqlDbType = System.Data.SqlDbType.VarChar,
@@ -850,12 +850,12 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
 			    Value = cUstId,
 			    Size = 25
 			};
-			if (@cUstIdParam.Value == null)
+			if (cUstIdParam.Value == null)
 			{
-			    @cUstIdParam.Value = System.DBNull.Value;   
+			    cUstIdParam.Value = System.DBNull.Value;   
             }
             
-            System.Data.SqlClient.SqlParameter @nPremiumParam = new System.Data.SqlClient.SqlParameter 
+            System.Data.SqlClient.SqlParameter nPremiumParam = new System.Data.SqlClient.SqlParameter 
 			{
 			    ParameterName = "@nPremium",
 			    SqlDbType = System.Data.SqlDbType.TinyInt,
@@ -866,10 +866,10 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
 			};
 			if (!nPremium.HasValue)
 			{
-			    @nPremiumParam.Value = System.DBNull.Value;   
+			    nPremiumParam.Value = System.DBNull.Value;   
             }
             
-            System.Data.SqlClient.SqlParameter @kRueckhalteGrundParam = new System.Data.SqlClient.SqlParameter 
+            System.Data.SqlClient.SqlParameter kRueckhalteGrundParam = new System.Data.SqlClient.SqlParameter 
 			{
 			    ParameterName = "@kRueckhalteGrund",
 			    SqlDbType = System.Data.SqlDbType.Int,
@@ -880,10 +880,10 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
 			};
 			if (!kRueckhalteGrund.HasValue)
 			{
-			    @kRueckhalteGrundParam.Value = System.DBNull.Value;   
+			    kRueckhalteGrundParam.Value = System.DBNull.Value;   
             }
             
-            System.Data.SqlClient.SqlParameter @cOutboundIdParam = new System.Data.SqlClient.SqlParameter 
+            System.Data.SqlClient.SqlParameter cOutboundIdParam = new System.Data.SqlClient.SqlParameter 
 			{
 			    ParameterName = "@cOutboundId",
 			    SqlDbType = System.Data.SqlDbType.VarChar,
@@ -891,12 +891,12 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
 			    Value = cOutboundId,
 			    Size = 255
 			};
-			if (@cOutboundIdParam.Value == null)
+			if (cOutboundIdParam.Value == null)
 			{
-			    @cOutboundIdParam.Value = System.DBNull.Value;   
+			    cOutboundIdParam.Value = System.DBNull.Value;   
             }
             
-            System.Data.SqlClient.SqlParameter @kFulfillmentLieferantParam = new System.Data.SqlClient.SqlParameter 
+            System.Data.SqlClient.SqlParameter kFulfillmentLieferantParam = new System.Data.SqlClient.SqlParameter 
 			{
 			    ParameterName = "@kFulfillmentLieferant",
 			    SqlDbType = System.Data.SqlDbType.Int,
@@ -907,10 +907,10 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
 			};
 			if (!kFulfillmentLieferant.HasValue)
 			{
-			    @kFulfillmentLieferantParam.Value = System.DBNull.Value;   
+			    kFulfillmentLieferantParam.Value = System.DBNull.Value;   
             }
             
-            System.Data.SqlClient.SqlParameter @cKundenauftragsnummerParam = new System.Data.SqlClient.SqlParameter 
+            System.Data.SqlClient.SqlParameter cKundenauftragsnummerParam = new System.Data.SqlClient.SqlParameter 
 			{
 			    ParameterName = "@cKundenauftragsnummer",
 			    SqlDbType = System.Data.SqlDbType.VarChar,
@@ -918,12 +918,12 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
 			    Value = cKundenauftragsnummer,
 			    Size = 255
 			};
-			if (@cKundenauftragsnummerParam.Value == null)
+			if (cKundenauftragsnummerParam.Value == null)
 			{
-			    @cKundenauftragsnummerParam.Value = System.DBNull.Value;   
+			    cKundenauftragsnummerParam.Value = System.DBNull.Value;   
             }
             
-            System.Data.SqlClient.SqlParameter @cAmazonServiceLevelParam = new System.Data.SqlClient.SqlParameter 
+            System.Data.SqlClient.SqlParameter cAmazonServiceLevelParam = new System.Data.SqlClient.SqlParameter 
 			{
 			    ParameterName = "@cAmazonServiceLevel",
 			    SqlDbType = System.Data.SqlDbType.VarChar,
@@ -931,14 +931,14 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
 			    Value = cAmazonServiceLevel,
 			    Size = 100
 			};
-			if (@cAmazonServiceLevelParam.Value == null)
+			if (cAmazonServiceLevelParam.Value == null)
 			{
-			    @cAmazonServiceLevelParam.Value = System.DBNull.Value;   
+			    cAmazonServiceLevelParam.Value = System.DBNull.Value;   
             }
             
             // Bit maps true to 1 and false to 0. Null stays NULL, so a tri-state value reaches the
             // procedure unchanged.
-            System.Data.SqlClient.SqlParameter @nIstReadOnlyParam = new System.Data.SqlClient.SqlParameter 
+            System.Data.SqlClient.SqlParameter nIstReadOnlyParam = new System.Data.SqlClient.SqlParameter 
 			{
 			    ParameterName = "@nIstReadOnly",
 			    SqlDbType = System.Data.SqlDbType.Bit,
@@ -949,10 +949,10 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
 			// "unknown" from "no".
 			if (!nIstReadOnly.HasValue)
 			{
-			    @nIstReadOnlyParam.Value = System.DBNull.Value;   
+			    nIstReadOnlyParam.Value = System.DBNull.Value;   
             }
             
-            System.Data.SqlClient.SqlParameter @nIstExterneRechnungParam = new System.Data.SqlClient.SqlParameter 
+            System.Data.SqlClient.SqlParameter nIstExterneRechnungParam = new System.Data.SqlClient.SqlParameter 
 			{
 			    ParameterName = "@nIstExterneRechnung",
 			    SqlDbType = System.Data.SqlDbType.Bit,
@@ -961,13 +961,13 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
 			};
 			if (!nIstExterneRechnung.HasValue)
 			{
-			    @nIstExterneRechnungParam.Value = System.DBNull.Value;   
+			    nIstExterneRechnungParam.Value = System.DBNull.Value;   
             }
             
             // The variable is named cKampagneSqlParam because the name cKampagneParam is already
             // taken by a method argument. A variable with that name would not compile. The
             // database name stays @cKampagne.
-            System.Data.SqlClient.SqlParameter @cKampagneSqlParam = new System.Data.SqlClient.SqlParameter 
+            System.Data.SqlClient.SqlParameter cKampagneSqlParam = new System.Data.SqlClient.SqlParameter 
 			{
 			    ParameterName = "@cKampagne",
 			    SqlDbType = System.Data.SqlDbType.VarChar,
@@ -975,14 +975,14 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
 			    Value = cKampagne,
 			    Size = 200
 			};
-			if (@cKampagneSqlParam.Value == null)
+			if (cKampagneSqlParam.Value == null)
 			{
-			    @cKampagneSqlParam.Value = System.DBNull.Value;   
+			    cKampagneSqlParam.Value = System.DBNull.Value;   
             }
             
             // Binds the argument cKampagneParam to the database parameter @cKampagneParam, hence
             // the doubled suffix in the variable name.
-            System.Data.SqlClient.SqlParameter @cKampagneParamParam = new System.Data.SqlClient.SqlParameter 
+            System.Data.SqlClient.SqlParameter cKampagneParamParam = new System.Data.SqlClient.SqlParameter 
 			{
 			    ParameterName = "@cKampagneParam",
 			    SqlDbType = System.Data.SqlDbType.VarChar,
@@ -990,12 +990,12 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
 			    Value = cKampagneParam,
 			    Size = 200
 			};
-			if (@cKampagneParamParam.Value == null)
+			if (cKampagneParamParam.Value == null)
 			{
-			    @cKampagneParamParam.Value = System.DBNull.Value;   
+			    cKampagneParamParam.Value = System.DBNull.Value;   
             }
             
-            System.Data.SqlClient.SqlParameter @cKampagneNameParam = new System.Data.SqlClient.SqlParameter 
+            System.Data.SqlClient.SqlParameter cKampagneNameParam = new System.Data.SqlClient.SqlParameter 
 			{
 			    ParameterName = "@cKampagneName",
 			    SqlDbType = System.Data.SqlDbType.VarChar,
@@ -1003,12 +1003,12 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
 			    Value = cKampagneName,
 			    Size = 200
 			};
-			if (@cKampagneNameParam.Value == null)
+			if (cKampagneNameParam.Value == null)
 			{
-			    @cKampagneNameParam.Value = System.DBNull.Value;   
+			    cKampagneNameParam.Value = System.DBNull.Value;   
             }
             
-            System.Data.SqlClient.SqlParameter @cUserAgentParam = new System.Data.SqlClient.SqlParameter 
+            System.Data.SqlClient.SqlParameter cUserAgentParam = new System.Data.SqlClient.SqlParameter 
 			{
 			    ParameterName = "@cUserAgent",
 			    SqlDbType = System.Data.SqlDbType.VarChar,
@@ -1016,12 +1016,12 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
 			    Value = cUserAgent,
 			    Size = 255
 			};
-			if (@cUserAgentParam.Value == null)
+			if (cUserAgentParam.Value == null)
 			{
-			    @cUserAgentParam.Value = System.DBNull.Value;   
+			    cUserAgentParam.Value = System.DBNull.Value;   
             }
             
-            System.Data.SqlClient.SqlParameter @cReferrerParam = new System.Data.SqlClient.SqlParameter 
+            System.Data.SqlClient.SqlParameter cReferrerParam = new System.Data.SqlClient.SqlParameter 
 			{
 			    ParameterName = "@cReferrer",
 			    SqlDbType = System.Data.SqlDbType.VarChar,
@@ -1029,16 +1029,16 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
 			    Value = cReferrer,
 			    Size = 255
 			};
-			if (@cReferrerParam.Value == null)
+			if (cReferrerParam.Value == null)
 			{
-			    @cReferrerParam.Value = System.DBNull.Value;   
+			    cReferrerParam.Value = System.DBNull.Value;   
             }
 
 
             // This is the last input in the EXEC list. Any new procedure parameter must be
             // appended in the same position in both the EXEC text and the argument list, before
             // the output parameter.
-            System.Data.SqlClient.SqlParameter @nMaxLiefertageParam = new System.Data.SqlClient.SqlParameter 
+            System.Data.SqlClient.SqlParameter nMaxLiefertageParam = new System.Data.SqlClient.SqlParameter 
 			{
 			    ParameterName = "@nMaxLiefertage",
 			    SqlDbType = System.Data.SqlDbType.Int,
@@ -1049,11 +1049,11 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
 			};
 			if (!nMaxLiefertage.HasValue)
 			{
-			    @nMaxLiefertageParam.Value = System.DBNull.Value;   
+			    nMaxLiefertageParam.Value = System.DBNull.Value;   
             }
             
             // Output Parameter initialisieren
-            System.Data.SqlClient.SqlParameter @procResultParam = new System.Data.SqlClient.SqlParameter 
+            System.Data.SqlClient.SqlParameter procResultParam = new System.Data.SqlClient.SqlParameter 
             {
                 ParameterName = "@procResult", 
                 SqlDbType = System.Data.SqlDbType.Int,
@@ -1070,7 +1070,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
             // set. ExecuteSqlCommand returns the affected row count, which this method does not
             // use.
             Database.ExecuteSqlCommand(@"EXEC @procResult = [dbo].[spBestellungAendern] @xBestellung, @kBestellung, @kRechnung, @kBenutzer, @kAdresse, @kText, @kKunde, @cBestellNr, @cType, @cAnmerkung, @dErstellt, @nZahlungsziel, @kVersandArt, @fVersandBruttoPreis, @fRabatt, @kInetBestellung, @cVersandInfo, @dVersandt, @cIdentCode, @cBeschreibung, @cInet, @dLieferdatum, @kBestellHinweis, @cErloeskonto, @cWaehrung, @fFaktor, @kShop, @kFirma, @kLogistik, @nPlatform, @kSprache, @fGutschein, @dGedruckt, @dMailVersandt, @cInetBestellnr, @kZahlungsArt, @kLieferAdresse, @kRechnungsAdresse, @nIGL, @nUStFrei, @cStatus, @dVersandMail, @dZahlungsMail, @cUserName, @cVerwendungszweck, @fSkonto, @kColor, @nStorno, @cModulID, @nZahlungsTyp, @nHatUpload, @fZusatzGewicht, @nKomplettAusgeliefert, @dBezahlt, @kSplitBestellung, @cPUIZahlungsdaten, @nPrio, @cVersandlandISO, @cUstId, @nPremium, @kRueckhalteGrund, @cOutboundId, @kFulfillmentLieferant, @cKundenauftragsnummer, @cAmazonServiceLevel, @nIstReadOnly, @nIstExterneRechnung, @cKampagne, @cKampagneParam, @cKampagneName, @cUserAgent, @cReferrer, @nMaxLiefertage", 
-			@xBestellungParam ,             @kBestellungParam ,             @kRechnungParam ,             @kBenutzerParam ,             @kAdresseParam ,             @kTextParam ,             @kKundeParam ,             @cBestellNrParam ,             @cTypeParam ,             @cAnmerkungParam ,             @dErstelltParam ,             @nZahlungszielParam ,             @kVersandArtParam ,             @fVersandBruttoPreisParam ,             @fRabattParam ,             @kInetBestellungParam ,             @cVersandInfoParam ,             @dVersandtParam ,             @cIdentCodeParam ,             @cBeschreibungParam ,             @cInetParam ,             @dLieferdatumParam ,             @kBestellHinweisParam ,             @cErloeskontoParam ,             @cWaehrungParam ,             @fFaktorParam ,             @kShopParam ,             @kFirmaParam ,             @kLogistikParam ,             @nPlatformParam ,             @kSpracheParam ,             @fGutscheinParam ,             @dGedrucktParam ,             @dMailVersandtParam ,             @cInetBestellnrParam ,             @kZahlungsArtParam ,             @kLieferAdresseParam ,             @kRechnungsAdresseParam ,             @nIGLParam ,             @nUStFreiParam ,             @cStatusParam ,             @dVersandMailParam ,             @dZahlungsMailParam ,             @cUserNameParam ,             @cVerwendungszweckParam ,             @fSkontoParam ,             @kColorParam ,             @nStornoParam ,             @cModulIDParam ,             @nZahlungsTypParam ,             @nHatUploadParam ,             @fZusatzGewichtParam ,             @nKomplettAusgeliefertParam ,             @dBezahltParam ,             @kSplitBestellungParam ,             @cPUIZahlungsdatenParam ,             @nPrioParam ,             @cVersandlandISOParam ,             @cUstIdParam ,             @nPremiumParam ,             @kRueckhalteGrundParam ,             @cOutboundIdParam ,             @kFulfillmentLieferantParam ,             @cKundenauftragsnummerParam ,             @cAmazonServiceLevelParam ,             @nIstReadOnlyParam ,             @nIstExterneRechnungParam ,             @cKampagneSqlParam ,             @cKampagneParamParam ,             @cKampagneNameParam ,             @cUserAgentParam ,             @cReferrerParam ,             @nMaxLiefertageParam ,             @procResultParam
+			xBestellungParam ,             kBestellungParam ,             kRechnungParam ,             kBenutzerParam ,             kAdresseParam ,             kTextParam ,             kKundeParam ,             cBestellNrParam ,             cTypeParam ,             cAnmerkungParam ,             dErstelltParam ,             nZahlungszielParam ,             kVersandArtParam ,             fVersandBruttoPreisParam ,             fRabattParam ,             kInetBestellungParam ,             cVersandInfoParam ,             dVersandtParam ,             cIdentCodeParam ,             cBeschreibungParam ,             cInetParam ,             dLieferdatumParam ,             kBestellHinweisParam ,             cErloeskontoParam ,             cWaehrungParam ,             fFaktorParam ,             kShopParam ,             kFirmaParam ,             kLogistikParam ,             nPlatformParam ,             kSpracheParam ,             fGutscheinParam ,             dGedrucktParam ,             dMailVersandtParam ,             cInetBestellnrParam ,             kZahlungsArtParam ,             kLieferAdresseParam ,             kRechnungsAdresseParam ,             nIGLParam ,             nUStFreiParam ,             cStatusParam ,             dVersandMailParam ,             dZahlungsMailParam ,             cUserNameParam ,             cVerwendungszweckParam ,             fSkontoParam ,             kColorParam ,             nStornoParam ,             cModulIDParam ,             nZahlungsTypParam ,             nHatUploadParam ,             fZusatzGewichtParam ,             nKomplettAusgeliefertParam ,             dBezahltParam ,             kSplitBestellungParam ,             cPUIZahlungsdatenParam ,             nPrioParam ,             cVersandlandISOParam ,             cUstIdParam ,             nPremiumParam ,             kRueckhalteGrundParam ,             cOutboundIdParam ,             kFulfillmentLieferantParam ,             cKundenauftragsnummerParam ,             cAmazonServiceLevelParam ,             nIstReadOnlyParam ,             nIstExterneRechnungParam ,             cKampagneSqlParam ,             cKampagneParamParam ,             cKampagneNameParam ,             cUserAgentParam ,             cReferrerParam ,             nMaxLiefertageParam ,             procResultParam
             );
 
             // A SQL Server procedure's return value is always an int and defaults to 0 when the
@@ -1078,7 +1078,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
             // holds a boxed int and the cast holds. If the procedure raises an error,
             // ExecuteSqlCommand throws before this line is reached, so no code is returned in that
             // case. The meaning of each code is defined by the procedure, not here.
-            return (int)@procResultParam.Value;
+            return (int)procResultParam.Value;
 
         }
         #endregion

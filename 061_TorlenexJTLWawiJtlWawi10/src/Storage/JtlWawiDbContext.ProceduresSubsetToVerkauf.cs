@@ -12,7 +12,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
             // Each nullable input follows the same pattern: GetValueOrDefault supplies a typed
             // placeholder, and the null check below replaces it with DBNull so the procedure
             // receives NULL rather than 0.
-            System.Data.SqlClient.SqlParameter @kArtikelParameter = new System.Data.SqlClient.SqlParameter
+            System.Data.SqlClient.SqlParameter kArtikelParameter = new System.Data.SqlClient.SqlParameter
             {
                 ParameterName = "@kArtikel",
                 SqlDbType = System.Data.SqlDbType.Int,
@@ -23,9 +23,9 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
             };
             if ((kArtikel == null))
             {
-                @kArtikelParameter.Value = global::System.DBNull.Value;
+                kArtikelParameter.Value = global::System.DBNull.Value;
             }
-            System.Data.SqlClient.SqlParameter @kWarenLagerPlatzParameter = new System.Data.SqlClient.SqlParameter
+            System.Data.SqlClient.SqlParameter kWarenLagerPlatzParameter = new System.Data.SqlClient.SqlParameter
             {
                 ParameterName = "@kWarenLagerPlatz",
                 SqlDbType = System.Data.SqlDbType.Int,
@@ -36,9 +36,9 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
             };
             if ((kWarenLagerPlatz == null))
             {
-                @kWarenLagerPlatzParameter.Value = global::System.DBNull.Value;
+                kWarenLagerPlatzParameter.Value = global::System.DBNull.Value;
             }
-            System.Data.SqlClient.SqlParameter @kLieferantenBestellungPosParameter = new System.Data.SqlClient.SqlParameter
+            System.Data.SqlClient.SqlParameter kLieferantenBestellungPosParameter = new System.Data.SqlClient.SqlParameter
             {
                 ParameterName = "@kLieferantenBestellungPos",
                 SqlDbType = System.Data.SqlDbType.Int,
@@ -49,9 +49,9 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
             };
             if ((kLieferantenBestellungPos == null))
             {
-                @kLieferantenBestellungPosParameter.Value = global::System.DBNull.Value;
+                kLieferantenBestellungPosParameter.Value = global::System.DBNull.Value;
             }
-            System.Data.SqlClient.SqlParameter @kBenutzerParameter = new System.Data.SqlClient.SqlParameter
+            System.Data.SqlClient.SqlParameter kBenutzerParameter = new System.Data.SqlClient.SqlParameter
             {
                 ParameterName = "@kBenutzer",
                 SqlDbType = System.Data.SqlDbType.Int,
@@ -62,7 +62,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
             };
             if ((kBenutzer == null))
             {
-                @kBenutzerParameter.Value = global::System.DBNull.Value;
+                kBenutzerParameter.Value = global::System.DBNull.Value;
             }
             // Precision 25 and scale 13 fix the decimal shape sent to the server, so any digits
             // beyond 13 decimal places are rounded away before the procedure sees them.
@@ -81,7 +81,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
             }
             // Size caps the NVarChar parameter at 255 characters; a longer string is truncated to
             // this size by the client rather than rejected.
-            System.Data.SqlClient.SqlParameter @cLieferscheinNrParameter = new System.Data.SqlClient.SqlParameter
+            System.Data.SqlClient.SqlParameter cLieferscheinNrParameter = new System.Data.SqlClient.SqlParameter
             {
                 ParameterName = "@cLieferscheinNr",
                 SqlDbType = System.Data.SqlDbType.NVarChar,
@@ -92,9 +92,9 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
             // String inputs are checked through the parameter's Value after assignment, so a null
             // string becomes DBNull while an empty string is passed on as an empty value, not as
             // NULL.
-            if ((@cLieferscheinNrParameter.Value == null))
+            if ((cLieferscheinNrParameter.Value == null))
             {
-                @cLieferscheinNrParameter.Value = global::System.DBNull.Value;
+                cLieferscheinNrParameter.Value = global::System.DBNull.Value;
             }
             // Despite its prefix, the quantity is declared as Int here, so only whole quantities
             // can be passed through this parameter.
@@ -124,7 +124,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
             {
                 fSubsetFactorParameter.Value = global::System.DBNull.Value;
             }
-            System.Data.SqlClient.SqlParameter @cSubsetNumberParameter = new System.Data.SqlClient.SqlParameter
+            System.Data.SqlClient.SqlParameter cSubsetNumberParameter = new System.Data.SqlClient.SqlParameter
             {
                 ParameterName = "@cSubsetNumber",
                 SqlDbType = System.Data.SqlDbType.NVarChar,
@@ -132,11 +132,11 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
                 Value = cSubsetNumber,
                 Size = 100
             };
-            if ((@cSubsetNumberParameter.Value == null))
+            if ((cSubsetNumberParameter.Value == null))
             {
-                @cSubsetNumberParameter.Value = global::System.DBNull.Value;
+                cSubsetNumberParameter.Value = global::System.DBNull.Value;
             }
-            System.Data.SqlClient.SqlParameter @cChargenNrParameter = new System.Data.SqlClient.SqlParameter
+            System.Data.SqlClient.SqlParameter cChargenNrParameter = new System.Data.SqlClient.SqlParameter
             {
                 ParameterName = "@cChargenNr",
                 SqlDbType = System.Data.SqlDbType.NVarChar,
@@ -144,9 +144,9 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
                 Value = cChargenNr,
                 Size = 255
             };
-            if ((@cChargenNrParameter.Value == null))
+            if ((cChargenNrParameter.Value == null))
             {
-                @cChargenNrParameter.Value = global::System.DBNull.Value;
+                cChargenNrParameter.Value = global::System.DBNull.Value;
             }
             // DateTime maps to SQL datetime, whose range starts in 1753; a DateTime.MinValue
             // passed in would be out of range, though a null input never reaches that because it
@@ -173,7 +173,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
             {
                 dGeliefertAmParameter.Value = global::System.DBNull.Value;
             }
-            System.Data.SqlClient.SqlParameter @cKommentarParameter = new System.Data.SqlClient.SqlParameter
+            System.Data.SqlClient.SqlParameter cKommentarParameter = new System.Data.SqlClient.SqlParameter
             {
                 ParameterName = "@cKommentar",
                 SqlDbType = System.Data.SqlDbType.NVarChar,
@@ -181,11 +181,11 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
                 Value = cKommentar,
                 Size = 255
             };
-            if ((@cKommentarParameter.Value == null))
+            if ((cKommentarParameter.Value == null))
             {
-                @cKommentarParameter.Value = global::System.DBNull.Value;
+                cKommentarParameter.Value = global::System.DBNull.Value;
             }
-            System.Data.SqlClient.SqlParameter @kGutschriftPosParameter = new System.Data.SqlClient.SqlParameter
+            System.Data.SqlClient.SqlParameter kGutschriftPosParameter = new System.Data.SqlClient.SqlParameter
             {
                 ParameterName = "@kGutschriftPos",
                 SqlDbType = System.Data.SqlDbType.Int,
@@ -196,9 +196,9 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
             };
             if ((kGutschriftPos == null))
             {
-                @kGutschriftPosParameter.Value = global::System.DBNull.Value;
+                kGutschriftPosParameter.Value = global::System.DBNull.Value;
             }
-            System.Data.SqlClient.SqlParameter @kLHMParameter = new System.Data.SqlClient.SqlParameter
+            System.Data.SqlClient.SqlParameter kLHMParameter = new System.Data.SqlClient.SqlParameter
             {
                 ParameterName = "@kLHM",
                 SqlDbType = System.Data.SqlDbType.Int,
@@ -209,9 +209,9 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
             };
             if ((kLhm == null))
             {
-                @kLHMParameter.Value = global::System.DBNull.Value;
+                kLHMParameter.Value = global::System.DBNull.Value;
             }
-            System.Data.SqlClient.SqlParameter @kSessionIdParameter = new System.Data.SqlClient.SqlParameter
+            System.Data.SqlClient.SqlParameter kSessionIdParameter = new System.Data.SqlClient.SqlParameter
             {
                 ParameterName = "@kSessionId",
                 SqlDbType = System.Data.SqlDbType.Int,
@@ -222,9 +222,9 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
             };
             if ((kSessionId == null))
             {
-                @kSessionIdParameter.Value = global::System.DBNull.Value;
+                kSessionIdParameter.Value = global::System.DBNull.Value;
             }
-            System.Data.SqlClient.SqlParameter @kBuchungsartParameter = new System.Data.SqlClient.SqlParameter
+            System.Data.SqlClient.SqlParameter kBuchungsartParameter = new System.Data.SqlClient.SqlParameter
             {
                 ParameterName = "@kBuchungsart",
                 SqlDbType = System.Data.SqlDbType.Int,
@@ -235,9 +235,9 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
             };
             if ((kBuchungsart == null))
             {
-                @kBuchungsartParameter.Value = global::System.DBNull.Value;
+                kBuchungsartParameter.Value = global::System.DBNull.Value;
             }
-            System.Data.SqlClient.SqlParameter @kBestellPosUmlagerungParameter = new System.Data.SqlClient.SqlParameter
+            System.Data.SqlClient.SqlParameter kBestellPosUmlagerungParameter = new System.Data.SqlClient.SqlParameter
             {
                 ParameterName = "@kBestellPosUmlagerung",
                 SqlDbType = System.Data.SqlDbType.Int,
@@ -248,9 +248,9 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
             };
             if ((kBestellPosUmlagerung == null))
             {
-                @kBestellPosUmlagerungParameter.Value = global::System.DBNull.Value;
+                kBestellPosUmlagerungParameter.Value = global::System.DBNull.Value;
             }
-            System.Data.SqlClient.SqlParameter @kRMRetourePosParameter = new System.Data.SqlClient.SqlParameter
+            System.Data.SqlClient.SqlParameter kRMRetourePosParameter = new System.Data.SqlClient.SqlParameter
             {
                 ParameterName = "@kRMRetourePos",
                 SqlDbType = System.Data.SqlDbType.Int,
@@ -261,9 +261,9 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
             };
             if ((kRmRetourePos == null))
             {
-                @kRMRetourePosParameter.Value = global::System.DBNull.Value;
+                kRMRetourePosParameter.Value = global::System.DBNull.Value;
             }
-            System.Data.SqlClient.SqlParameter @nHistorieNichtSchreibenParameter = new System.Data.SqlClient.SqlParameter
+            System.Data.SqlClient.SqlParameter nHistorieNichtSchreibenParameter = new System.Data.SqlClient.SqlParameter
             {
                 ParameterName = "@nHistorieNichtSchreiben",
                 SqlDbType = System.Data.SqlDbType.Int,
@@ -274,7 +274,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
             };
             if ((nHistorieNichtSchreiben == null))
             {
-                @nHistorieNichtSchreibenParameter.Value = global::System.DBNull.Value;
+                nHistorieNichtSchreibenParameter.Value = global::System.DBNull.Value;
             }
             // A table-valued parameter must carry the server type name, and the rows supplied by
             // subsets must match that type's column layout, otherwise the server rejects the call
@@ -295,7 +295,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
             }
             // This key has no input value; it is declared Output and is filled only by the
             // procedure.
-            System.Data.SqlClient.SqlParameter @kWarenlagerEingangParameter = new System.Data.SqlClient.SqlParameter
+            System.Data.SqlClient.SqlParameter kWarenlagerEingangParameter = new System.Data.SqlClient.SqlParameter
             {
                 ParameterName = "@kWarenlagerEingang",
                 SqlDbType = System.Data.SqlDbType.Int,
@@ -318,40 +318,40 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
                     "ntar, @kGutschriftPos, @kLHM, @kSessionId, @kBuchungsart, @kBestellPosUmlagerung" +
                     ", @kRMRetourePos, @nHistorieNichtSchreiben, @Subsets, @kWarenlagerEingang OUTPUT" +
                     "", new object[] {
-                        @kArtikelParameter,
-                        @kWarenLagerPlatzParameter,
-                        @kLieferantenBestellungPosParameter,
-                        @kBenutzerParameter,
+                        kArtikelParameter,
+                        kWarenLagerPlatzParameter,
+                        kLieferantenBestellungPosParameter,
+                        kBenutzerParameter,
                         fEkNettoParameter,
-                        @cLieferscheinNrParameter,
+                        cLieferscheinNrParameter,
                         fQuantityParameter,
                         fSubsetFactorParameter,
-                        @cSubsetNumberParameter,
-                        @cChargenNrParameter,
+                        cSubsetNumberParameter,
+                        cChargenNrParameter,
                         dMhdParameter,
                         dGeliefertAmParameter,
-                        @cKommentarParameter,
-                        @kGutschriftPosParameter,
-                        @kLHMParameter,
-                        @kSessionIdParameter,
-                        @kBuchungsartParameter,
-                        @kBestellPosUmlagerungParameter,
-                        @kRMRetourePosParameter,
-                        @nHistorieNichtSchreibenParameter,
+                        cKommentarParameter,
+                        kGutschriftPosParameter,
+                        kLHMParameter,
+                        kSessionIdParameter,
+                        kBuchungsartParameter,
+                        kBestellPosUmlagerungParameter,
+                        kRMRetourePosParameter,
+                        nHistorieNichtSchreibenParameter,
                         subsetsParameter,
-                        @kWarenlagerEingangParameter,
+                        kWarenlagerEingangParameter,
                         procResultParameter});
             // The output key is read only after ExecuteSqlCommand has finished, because output
             // parameter values are populated only once the command completes; DBNull here means
             // the procedure did not assign a key, and it becomes a null int? rather than an
             // invalid cast.
-            if (IsSqlParameterNull(@kWarenlagerEingangParameter))
+            if (IsSqlParameterNull(kWarenlagerEingangParameter))
             {
                 kWarenlagerEingang = default(global::System.Nullable<int>);
             }
             else
             {
-                kWarenlagerEingang = ((int)(@kWarenlagerEingangParameter.Value));
+                kWarenlagerEingang = ((int)(kWarenlagerEingangParameter.Value));
             }
             // The cast assumes the procedure always sets a return value; a procedure that returns
             // without a value still yields 0 in SQL Server, so this unboxing only throws if the
@@ -368,7 +368,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
         {
             // Declared Output only, matching the OUTPUT keyword placed first in the EXEC text
             // below.
-            System.Data.SqlClient.SqlParameter @kWarenLagerEingangParameter = new System.Data.SqlClient.SqlParameter
+            System.Data.SqlClient.SqlParameter kWarenLagerEingangParameter = new System.Data.SqlClient.SqlParameter
             {
                 ParameterName = "@kWarenLagerEingang",
                 SqlDbType = System.Data.SqlDbType.Int,
@@ -376,7 +376,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
                 Precision = 10,
                 Scale = 0
             };
-            System.Data.SqlClient.SqlParameter @kDimensionParameter = new System.Data.SqlClient.SqlParameter
+            System.Data.SqlClient.SqlParameter kDimensionParameter = new System.Data.SqlClient.SqlParameter
             {
                 ParameterName = "@kDimension",
                 SqlDbType = System.Data.SqlDbType.Int,
@@ -387,7 +387,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
             };
             if ((kDimension == null))
             {
-                @kDimensionParameter.Value = global::System.DBNull.Value;
+                kDimensionParameter.Value = global::System.DBNull.Value;
             }
             System.Data.SqlClient.SqlParameter fValueParameter = new System.Data.SqlClient.SqlParameter
             {
@@ -402,7 +402,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
             {
                 fValueParameter.Value = global::System.DBNull.Value;
             }
-            System.Data.SqlClient.SqlParameter @kMassEinheitParameter = new System.Data.SqlClient.SqlParameter
+            System.Data.SqlClient.SqlParameter kMassEinheitParameter = new System.Data.SqlClient.SqlParameter
             {
                 ParameterName = "@kMassEinheit",
                 SqlDbType = System.Data.SqlDbType.Int,
@@ -413,9 +413,9 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
             };
             if ((kMassEinheit == null))
             {
-                @kMassEinheitParameter.Value = global::System.DBNull.Value;
+                kMassEinheitParameter.Value = global::System.DBNull.Value;
             }
-            System.Data.SqlClient.SqlParameter @kBenutzerParameter = new System.Data.SqlClient.SqlParameter
+            System.Data.SqlClient.SqlParameter kBenutzerParameter = new System.Data.SqlClient.SqlParameter
             {
                 ParameterName = "@kBenutzer",
                 SqlDbType = System.Data.SqlDbType.Int,
@@ -426,7 +426,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
             };
             if ((kBenutzer == null))
             {
-                @kBenutzerParameter.Value = global::System.DBNull.Value;
+                kBenutzerParameter.Value = global::System.DBNull.Value;
             }
             System.Data.SqlClient.SqlParameter fQuantityParameter = new System.Data.SqlClient.SqlParameter
             {
@@ -454,7 +454,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
             {
                 fSubsetFactorParameter.Value = global::System.DBNull.Value;
             }
-            System.Data.SqlClient.SqlParameter @cSubsetNumberParameter = new System.Data.SqlClient.SqlParameter
+            System.Data.SqlClient.SqlParameter cSubsetNumberParameter = new System.Data.SqlClient.SqlParameter
             {
                 ParameterName = "@cSubsetNumber",
                 SqlDbType = System.Data.SqlDbType.NVarChar,
@@ -462,9 +462,9 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
                 Value = cSubsetNumber,
                 Size = 100
             };
-            if ((@cSubsetNumberParameter.Value == null))
+            if ((cSubsetNumberParameter.Value == null))
             {
-                @cSubsetNumberParameter.Value = global::System.DBNull.Value;
+                cSubsetNumberParameter.Value = global::System.DBNull.Value;
             }
             System.Data.SqlClient.SqlParameter fSubsetFactorRestParameter = new System.Data.SqlClient.SqlParameter
             {
@@ -479,7 +479,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
             {
                 fSubsetFactorRestParameter.Value = global::System.DBNull.Value;
             }
-            System.Data.SqlClient.SqlParameter @cSubsetNumberRestParameter = new System.Data.SqlClient.SqlParameter
+            System.Data.SqlClient.SqlParameter cSubsetNumberRestParameter = new System.Data.SqlClient.SqlParameter
             {
                 ParameterName = "@cSubsetNumberRest",
                 SqlDbType = System.Data.SqlDbType.NVarChar,
@@ -487,11 +487,11 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
                 Value = cSubsetNumberRest,
                 Size = 100
             };
-            if ((@cSubsetNumberRestParameter.Value == null))
+            if ((cSubsetNumberRestParameter.Value == null))
             {
-                @cSubsetNumberRestParameter.Value = global::System.DBNull.Value;
+                cSubsetNumberRestParameter.Value = global::System.DBNull.Value;
             }
-            System.Data.SqlClient.SqlParameter @kWarenLagerPlatzParameter = new System.Data.SqlClient.SqlParameter
+            System.Data.SqlClient.SqlParameter kWarenLagerPlatzParameter = new System.Data.SqlClient.SqlParameter
             {
                 ParameterName = "@kWarenLagerPlatz",
                 SqlDbType = System.Data.SqlDbType.Int,
@@ -502,9 +502,9 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
             };
             if ((kWarenLagerPlatz == null))
             {
-                @kWarenLagerPlatzParameter.Value = global::System.DBNull.Value;
+                kWarenLagerPlatzParameter.Value = global::System.DBNull.Value;
             }
-            System.Data.SqlClient.SqlParameter @cKommentarParameter = new System.Data.SqlClient.SqlParameter
+            System.Data.SqlClient.SqlParameter cKommentarParameter = new System.Data.SqlClient.SqlParameter
             {
                 ParameterName = "@cKommentar",
                 SqlDbType = System.Data.SqlDbType.NVarChar,
@@ -512,9 +512,9 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
                 Value = cKommentar,
                 Size = 255
             };
-            if ((@cKommentarParameter.Value == null))
+            if ((cKommentarParameter.Value == null))
             {
-                @cKommentarParameter.Value = global::System.DBNull.Value;
+                cKommentarParameter.Value = global::System.DBNull.Value;
             }
             System.Data.SqlClient.SqlParameter procResultParameter = new System.Data.SqlClient.SqlParameter
             {
@@ -528,27 +528,27 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
                     "T, @kDimension, @fValue, @kMassEinheit, @kBenutzer, @fQuantity, @fSubsetFactor, " +
                     "@cSubsetNumber, @fSubsetFactorRest, @cSubsetNumberRest, @kWarenLagerPlatz, @cKom" +
                     "mentar", new object[] {
-                        @kWarenLagerEingangParameter,
-                        @kDimensionParameter,
+                        kWarenLagerEingangParameter,
+                        kDimensionParameter,
                         fValueParameter,
-                        @kMassEinheitParameter,
-                        @kBenutzerParameter,
+                        kMassEinheitParameter,
+                        kBenutzerParameter,
                         fQuantityParameter,
                         fSubsetFactorParameter,
-                        @cSubsetNumberParameter,
+                        cSubsetNumberParameter,
                         fSubsetFactorRestParameter,
-                        @cSubsetNumberRestParameter,
-                        @kWarenLagerPlatzParameter,
-                        @cKommentarParameter,
+                        cSubsetNumberRestParameter,
+                        kWarenLagerPlatzParameter,
+                        cKommentarParameter,
                         procResultParameter});
             // As above, DBNull from the procedure becomes a null int? rather than a failed cast.
-            if (IsSqlParameterNull(@kWarenLagerEingangParameter))
+            if (IsSqlParameterNull(kWarenLagerEingangParameter))
             {
                 kWarenLagerEingang = default(global::System.Nullable<int>);
             }
             else
             {
-                kWarenLagerEingang = ((int)(@kWarenLagerEingangParameter.Value));
+                kWarenLagerEingang = ((int)(kWarenLagerEingangParameter.Value));
             }
             return ((int)(procResultParameter.Value));
         }
@@ -577,7 +577,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
         /// </summary>
         public int Sync_SpSyncLogbuchBereinigen(System.Nullable<int> nIntervall, System.Nullable<int> nTyp)
         {
-            System.Data.SqlClient.SqlParameter @nIntervallParameter = new System.Data.SqlClient.SqlParameter
+            System.Data.SqlClient.SqlParameter nIntervallParameter = new System.Data.SqlClient.SqlParameter
             {
                 ParameterName = "@nIntervall",
                 SqlDbType = System.Data.SqlDbType.Int,
@@ -588,9 +588,9 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
             };
             if ((nIntervall == null))
             {
-                @nIntervallParameter.Value = global::System.DBNull.Value;
+                nIntervallParameter.Value = global::System.DBNull.Value;
             }
-            System.Data.SqlClient.SqlParameter @nTypParameter = new System.Data.SqlClient.SqlParameter
+            System.Data.SqlClient.SqlParameter nTypParameter = new System.Data.SqlClient.SqlParameter
             {
                 ParameterName = "@nTyp",
                 SqlDbType = System.Data.SqlDbType.Int,
@@ -601,7 +601,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
             };
             if ((nTyp == null))
             {
-                @nTypParameter.Value = global::System.DBNull.Value;
+                nTypParameter.Value = global::System.DBNull.Value;
             }
             System.Data.SqlClient.SqlParameter procResultParameter = new System.Data.SqlClient.SqlParameter
             {
@@ -610,8 +610,8 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
                 Direction = System.Data.ParameterDirection.Output
             };
             this.Database.ExecuteSqlCommand("EXEC @procResult = [Sync].[spSyncLogbuchBereinigen] @nIntervall, @nTyp", new object[] {
-                        @nIntervallParameter,
-                        @nTypParameter,
+                        nIntervallParameter,
+                        nTypParameter,
                         procResultParameter});
             return ((int)(procResultParameter.Value));
         }
@@ -795,7 +795,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
         /// </summary>
         public int Verkauf_SpAuftraegeZusammenfassen(System.Nullable<int> kAuftragZiel, SharedJtlWawiDb1_0.Ef.IUserDefinedTableType auftraege, System.Nullable<bool> doppelteVersandpositionEntfernen, System.Nullable<bool> versandkostenfreigrenzeBeachten, System.Nullable<bool> unterschiedlichePlattformenIgnorieren, System.Nullable<bool> ausgelieferteIgnorieren, System.Nullable<bool> rechnungsadresseAusAeltestem, System.Nullable<bool> lieferadresseAusAeltestem, System.Nullable<bool> rueckhaltegrundAusAeltestem, System.Nullable<bool> hoechsteLieferprioritaet)
         {
-            System.Data.SqlClient.SqlParameter @kAuftragZielParameter = new System.Data.SqlClient.SqlParameter
+            System.Data.SqlClient.SqlParameter kAuftragZielParameter = new System.Data.SqlClient.SqlParameter
             {
                 ParameterName = "@kAuftragZiel",
                 SqlDbType = System.Data.SqlDbType.Int,
@@ -806,7 +806,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
             };
             if ((kAuftragZiel == null))
             {
-                @kAuftragZielParameter.Value = global::System.DBNull.Value;
+                kAuftragZielParameter.Value = global::System.DBNull.Value;
             }
             System.Data.SqlClient.SqlParameter auftraegeParameter = new System.Data.SqlClient.SqlParameter
             {
@@ -924,7 +924,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
                     "edlichePlattformenIgnorieren, @ausgelieferteIgnorieren, @rechnungsadresseAusAelt" +
                     "estem, @lieferadresseAusAeltestem, @rueckhaltegrundAusAeltestem, @hoechsteLieferp" +
                     "rioritaet", new object[] {
-                        @kAuftragZielParameter,
+                        kAuftragZielParameter,
                         auftraegeParameter,
                         doppelteVersandpositionEntfernenParameter,
                         versandkostenfreigrenzeBeachtenParameter,
