@@ -26,10 +26,10 @@ public static class ModuleInitializer
         {
             return;
         }
-        var cd = AppDomain.CurrentDomain;
-        cd.AssemblyResolve += LoadFromSameFolder;
-        cd.DomainUnload += currentDomain_DomainUnload;
-        cd.UnhandledException += currentDomain_UnhandledException;
+        var currentDomain = AppDomain.CurrentDomain;
+        currentDomain.AssemblyResolve += LoadFromSameFolder;
+        currentDomain.DomainUnload += currentDomain_DomainUnload;
+        currentDomain.UnhandledException += currentDomain_UnhandledException;
         _initAppDomain = true;
     }
 

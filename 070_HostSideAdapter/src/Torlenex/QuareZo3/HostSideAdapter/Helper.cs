@@ -16,12 +16,12 @@ namespace Torlenex.QuareZo3.HostSideAdapter
             if (context?.JobDetail == null)
                 return;
 
-            var ts = context.GetType();
-            var td = context.JobDetail.GetType();
+            var contextType = context.GetType();
+            var jobDetailType = context.JobDetail.GetType();
 
             foreach (
                 var fieldInfo in
-                    ts.GetFields(BindingFlags.NonPublic | BindingFlags.Instance)
+                    contextType.GetFields(BindingFlags.NonPublic | BindingFlags.Instance)
                         .Where(t => t.FieldType == typeof (IJob)))
             {
                 fieldInfo.SetValue(context, null);
@@ -29,44 +29,44 @@ namespace Torlenex.QuareZo3.HostSideAdapter
 
             foreach (
                 var fieldInfo in
-                    td.GetFields(BindingFlags.NonPublic | BindingFlags.Instance)
+                    jobDetailType.GetFields(BindingFlags.NonPublic | BindingFlags.Instance)
                         .Where(t => t.FieldType == typeof (System.Type)))
             {
                 fieldInfo.SetValue(context.JobDetail, null);
             }
         }
 
-        internal static void SyncContext(IJobExecutionContext context, IJobExecutionContext ctx)
+        internal static void SyncContext(IJobExecutionContext context, IJobExecutionContext returnedContext)
         {
-            var t = context.GetType();
-            var fieldInfoData = t.GetField("data", BindingFlags.NonPublic | BindingFlags.Instance);
-            var fieldInfoMap = t.GetField("jobDataMap", BindingFlags.NonPublic | BindingFlags.Instance);
+            var contextType = context.GetType();
+            var fieldInfoData = contextType.GetField("data", BindingFlags.NonPublic | BindingFlags.Instance);
+            var fieldInfoMap = contextType.GetField("jobDataMap", BindingFlags.NonPublic | BindingFlags.Instance);
 
             // Quartz 3 does not serialize "data": a context that crossed the contract has none to copy.
-            if (fieldInfoData != null && fieldInfoData.GetValue(ctx) != null)
+            if (fieldInfoData != null && fieldInfoData.GetValue(returnedContext) != null)
             {
-                var vars = (IDictionary<object, object>) fieldInfoData.GetValue(ctx);
-                var vars2 = (IDictionary<object, object>) fieldInfoData.GetValue(context);
+                var returnedValues = (IDictionary<object, object>) fieldInfoData.GetValue(returnedContext);
+                var values = (IDictionary<object, object>) fieldInfoData.GetValue(context);
 
-                vars2.Clear();
-                foreach (var item in vars)
-                    vars2.Add(item);
+                values.Clear();
+                foreach (var item in returnedValues)
+                    values.Add(item);
             }
 
             if (fieldInfoMap != null)
             {
-                var vars = (JobDataMap) fieldInfoMap.GetValue(ctx);
-                var vars2 = (JobDataMap) fieldInfoMap.GetValue(context);
+                var returnedValues = (JobDataMap) fieldInfoMap.GetValue(returnedContext);
+                var values = (JobDataMap) fieldInfoMap.GetValue(context);
 
-                if (vars.Dirty)
+                if (returnedValues.Dirty)
                 {
-                    vars2.Clear();
-                    foreach (var item in vars)
-                        vars2.Add(item);
+                    values.Clear();
+                    foreach (var item in returnedValues)
+                        values.Add(item);
                 }
             }
 
-            context.Result = ctx.Result;
+            context.Result = returnedContext.Result;
         }
     }
 }

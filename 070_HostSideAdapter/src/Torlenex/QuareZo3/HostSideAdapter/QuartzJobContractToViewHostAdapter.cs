@@ -71,15 +71,15 @@ namespace Torlenex.QuareZo3.HostSideAdapter
 
             var result = Contract.Execute(bytes);
 
-            IJobExecutionContext ctx;
-            using (var ms3 = new MemoryStream(result))
+            IJobExecutionContext returnedContext;
+            using (var ms = new MemoryStream(result))
             {
-                var cf3 = new BinaryFormatter();
-                ctx = (IJobExecutionContext) cf3.Deserialize(ms3);
+                var bf = new BinaryFormatter();
+                returnedContext = (IJobExecutionContext) bf.Deserialize(ms);
             }
 
             // Sync (from AppDomain to AppDomain)
-            Helper.SyncContext(context, ctx);
+            Helper.SyncContext(context, returnedContext);
         }
 
         public override void Dispose()

@@ -65,17 +65,17 @@ namespace Torlenex.QuareZo3.HostSideAdapter
                 bytes = ms.GetBuffer();
             }
 
-            byte[] bytes2;
-            var result = Contract.CanBeExecuted(bytes, out bytes2, message, (byte) messageFormat);
-            IJobExecutionContext ctx;
-            using (var ms2 = new MemoryStream(bytes2))
+            byte[] returnedBytes;
+            var result = Contract.CanBeExecuted(bytes, out returnedBytes, message, (byte) messageFormat);
+            IJobExecutionContext returnedContext;
+            using (var ms = new MemoryStream(returnedBytes))
             {
                 var bf = new BinaryFormatter();
-                ctx = (IJobExecutionContext) bf.Deserialize(ms2);
+                returnedContext = (IJobExecutionContext) bf.Deserialize(ms);
             }
 
             // Sync (from AppDomain to AppDomain)
-            Helper.SyncContext(context, ctx);
+            Helper.SyncContext(context, returnedContext);
             return result;
         }
 
@@ -98,15 +98,15 @@ namespace Torlenex.QuareZo3.HostSideAdapter
 
             var result = Contract.Execute(bytes, message, (byte) messageFormat);
 
-            IJobExecutionContext ctx;
-            using (var ms2 = new MemoryStream(result))
+            IJobExecutionContext returnedContext;
+            using (var ms = new MemoryStream(result))
             {
                 var bf = new BinaryFormatter();
-                ctx = (IJobExecutionContext) bf.Deserialize(ms2);
+                returnedContext = (IJobExecutionContext) bf.Deserialize(ms);
             }
 
             // Sync (from AppDomain to AppDomain)
-            Helper.SyncContext(context, ctx);
+            Helper.SyncContext(context, returnedContext);
         }
 
         public override void Dispose()
