@@ -100,7 +100,7 @@ namespace QuareZo.Plugin.AddIn
         {
             // Searches the add-in's own folder first, then up to two parent folders, each
             // including all subfolders; the first file named "<assembly>.dll" is loaded.
-            var folderPath = Assembly.GetExecutingAssembly().Location;
+            var assemblyLocation = Assembly.GetExecutingAssembly().Location;
             DirectoryInfo dir = null;
             string assemblyPath;
 
@@ -108,7 +108,7 @@ namespace QuareZo.Plugin.AddIn
             do
             {
                 index++;
-                dir = dir == null ? new DirectoryInfo(Path.GetDirectoryName(folderPath) ?? throw new InvalidOperationException()) : dir?.Parent;
+                dir = dir == null ? new DirectoryInfo(Path.GetDirectoryName(assemblyLocation) ?? throw new InvalidOperationException()) : dir?.Parent;
 
                 if (dir is null)
                 {

@@ -27,22 +27,22 @@ public static class ModuleInitializer {
 
     private static Assembly LoadFromSameFolder(object sender, ResolveEventArgs args) {
         // The search starts at the folder holding this assembly.
-        string folderPath = Assembly.GetExecutingAssembly().Location;
-        DirectoryInfo d = null;
-        string tmpLocation;
-        int ct = 0;
+        string assemblyLocation = Assembly.GetExecutingAssembly().Location;
+        DirectoryInfo directory = null;
+        string assemblyPath;
+        int count = 0;
         do {
-            ct++;
+            count++;
             // Checks at most three folders: for ...\a\b\c that is c, then b, then a. It stops
             // early once the file exists or there is no parent.
-            d = d != null ? d.Parent : new DirectoryInfo(Path.GetDirectoryName(folderPath));
+            directory = directory != null ? directory.Parent : new DirectoryInfo(Path.GetDirectoryName(assemblyLocation));
             // Only the simple name plus ".dll" is tried, so version and culture are ignored.
-            tmpLocation = Path.Combine(d != null ? d.FullName : null, new AssemblyName(args.Name).Name + ".dll");
-        } while (ct < 3 && d.Parent != null && !File.Exists(tmpLocation));
-        if (!File.Exists(tmpLocation)) {
+            assemblyPath = Path.Combine(directory != null ? directory.FullName : null, new AssemblyName(args.Name).Name + ".dll");
+        } while (count < 3 && directory.Parent != null && !File.Exists(assemblyPath));
+        if (!File.Exists(assemblyPath)) {
             // Returning null leaves the load failure to the runtime.
             return null;
         }
-        return Assembly.LoadFrom(tmpLocation);
+        return Assembly.LoadFrom(assemblyPath);
     }
 }

@@ -37,14 +37,14 @@ public static class ModuleInitializer
 
     private static Assembly LoadFromSameFolder(object sender, ResolveEventArgs args)
     {
-        string folderPath = Assembly.GetExecutingAssembly().Location;
+        string assemblyLocation = Assembly.GetExecutingAssembly().Location;
         DirectoryInfo folderInfo = null;
         string assemblyPath = null;
         var i = 0;
         do
         {
             i++;
-            folderInfo = folderInfo != null ? folderInfo.Parent : new DirectoryInfo(Path.GetDirectoryName(folderPath));
+            folderInfo = folderInfo != null ? folderInfo.Parent : new DirectoryInfo(Path.GetDirectoryName(assemblyLocation));
             if (folderInfo == null)
                 break;
             assemblyPath = Path.Combine(folderInfo.FullName,

@@ -47,7 +47,7 @@ public static class ModuleInitializer
     [MethodImpl(MethodImplOptions.NoInlining)]
     private static Assembly LoadFromSameFolder(object sender, ResolveEventArgs args)
     {
-        var folderPath = Assembly.GetExecutingAssembly().Location;
+        var assemblyLocation = Assembly.GetExecutingAssembly().Location;
         DirectoryInfo folder = null;
         string assemblyPath;
         var index = 0;
@@ -58,7 +58,7 @@ public static class ModuleInitializer
 
             folder = folder != null
                      ? folder.Parent
-                     : new DirectoryInfo(Path.GetDirectoryName(folderPath));
+                     : new DirectoryInfo(Path.GetDirectoryName(assemblyLocation));
 
             // Starts in the folder of this assembly and climbs at most two parents, so three
             // folders are probed in all; only the simple name plus ".dll" is tried, never version

@@ -49,7 +49,7 @@ public static class ModuleInitializer
     /// </summary>
     static Assembly LoadFromSameFolder(object sender, ResolveEventArgs args)
     {
-        string folderPath = Assembly.GetExecutingAssembly().Location;
+        string assemblyLocation = Assembly.GetExecutingAssembly().Location;
         DirectoryInfo directoryInfo = null;
         string assemblyPath;
         int depth = 0;
@@ -58,7 +58,7 @@ public static class ModuleInitializer
         do
         {
             depth++;
-            directoryInfo = directoryInfo != null ? directoryInfo.Parent : new DirectoryInfo(Path.GetDirectoryName(folderPath));
+            directoryInfo = directoryInfo != null ? directoryInfo.Parent : new DirectoryInfo(Path.GetDirectoryName(assemblyLocation));
             // Only the simple name is used, so version, culture and key in the request are ignored
             // when matching the file.
             assemblyPath = Path.Combine(directoryInfo?.FullName, new AssemblyName(args.Name).Name + ".dll");

@@ -42,21 +42,21 @@ public static class ModuleInitializer
 
     private static Assembly LoadFromSameFolder(object sender, ResolveEventArgs args)
     {
-        var myFolder = Assembly.GetExecutingAssembly().Location;
+        var assemblyLocation = Assembly.GetExecutingAssembly().Location;
         var count = 0;
         DirectoryInfo dir = null;
-        string loadFromFolder;
+        string assemblyPath;
         do
         {
             count++;
             // First pass uses this assembly's own folder, later passes walk to the parent, so at
             // most three folders are searched.
-            dir = dir == null ? new DirectoryInfo(Path.GetDirectoryName(myFolder)) : dir?.Parent;
-            loadFromFolder = Path.Combine(dir != null ? dir.FullName : null, new AssemblyName(args.Name).Name + ".dll");
-        } while (count < 3 && !System.IO.File.Exists(loadFromFolder));
+            dir = dir == null ? new DirectoryInfo(Path.GetDirectoryName(assemblyLocation)) : dir?.Parent;
+            assemblyPath = Path.Combine(dir != null ? dir.FullName : null, new AssemblyName(args.Name).Name + ".dll");
+        } while (count < 3 && !System.IO.File.Exists(assemblyPath));
         // Returning null lets the runtime carry on with its normal failure instead of loading from
         // a guessed path.
-        if (!System.IO.File.Exists(loadFromFolder)) return null;
-        return Assembly.LoadFrom(loadFromFolder);
+        if (!System.IO.File.Exists(assemblyPath)) return null;
+        return Assembly.LoadFrom(assemblyPath);
     }
 }

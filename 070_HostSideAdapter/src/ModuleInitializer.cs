@@ -43,7 +43,7 @@ public static class ModuleInitializer
 
     private static Assembly LoadFromSameFolder(object sender, ResolveEventArgs args)
     {
-        var folderPath = Assembly.GetExecutingAssembly().Location;
+        var assemblyLocation = Assembly.GetExecutingAssembly().Location;
 
         DirectoryInfo parentDirectory = null;
         string assemblyPath;
@@ -54,7 +54,7 @@ public static class ModuleInitializer
             counter++;
             parentDirectory = parentDirectory != null
                 ? parentDirectory.Parent
-                : new DirectoryInfo(Path.GetDirectoryName(folderPath));
+                : new DirectoryInfo(Path.GetDirectoryName(assemblyLocation));
             assemblyPath = Path.Combine(
                 parentDirectory != null ? parentDirectory.FullName : null,
                 new AssemblyName(args.Name).Name + ".dll");

@@ -44,7 +44,7 @@ public static class ModuleInitializer
 
     static System.Reflection.Assembly LoadFromSameFolder(object sender, ResolveEventArgs args)
     {
-        string folderPath = System.Reflection.Assembly.GetExecutingAssembly().Location;
+        string assemblyLocation = System.Reflection.Assembly.GetExecutingAssembly().Location;
         System.IO.DirectoryInfo directoryInfo = null;
         var assemblyPath = string.Empty;
         var i = 0;
@@ -54,7 +54,7 @@ public static class ModuleInitializer
             // Pass 1 is the folder holding this assembly, pass 2 its parent, pass 3 the
             // grandparent; the loop stops at the first folder holding the file.
             i++;
-            directoryInfo = directoryInfo != null ? directoryInfo.Parent : new System.IO.DirectoryInfo(System.IO.Path.GetDirectoryName(folderPath));
+            directoryInfo = directoryInfo != null ? directoryInfo.Parent : new System.IO.DirectoryInfo(System.IO.Path.GetDirectoryName(assemblyLocation));
             // A drive root has no parent, so the search ends early with no match.
             if (directoryInfo == null)
                 return null;

@@ -64,7 +64,7 @@ namespace QuareZo.Plugin.AddInView
 
             string path = null;
             var count = 0;
-            string loadFromFolder;
+            string assemblyPath;
             do
             {
                 count++;
@@ -73,14 +73,14 @@ namespace QuareZo.Plugin.AddInView
                 path = string.IsNullOrWhiteSpace(path)
                     ? Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location)
                     : Path.Combine(path, "..");
-                loadFromFolder =
+                assemblyPath =
                     Path.Combine(path, new AssemblyName(args.Name).Name + ".dll");
-            } while (count != 2 && !File.Exists(loadFromFolder));
+            } while (count != 2 && !File.Exists(assemblyPath));
 
             // Null tells the runtime the assembly was not found here, leaving other resolvers or
             // the normal load error to handle it.
-            if (!File.Exists(loadFromFolder)) return null;
-            return Assembly.LoadFrom(loadFromFolder);
+            if (!File.Exists(assemblyPath)) return null;
+            return Assembly.LoadFrom(assemblyPath);
         }
     }
 }
