@@ -48,12 +48,12 @@ namespace QuareZo.Plugin.AddIn
         /// <summary>
         /// Initializes the plugin system by loading the required assemblies, etc.
         /// </summary>
-        /// <param name="defaultDefaultDependencyResolver">The default default dependency resolver.</param>
-        private static void InitPluginSystem(IDependencyResolver defaultDefaultDependencyResolver)
+        /// <param name="dependencyResolver">The dependency resolver.</param>
+        private static void InitPluginSystem(IDependencyResolver dependencyResolver)
         {
             // Scans the given folders and wildcard subfolders for plugin assemblies, which must
             // happen before ProcessingAsync looks up exports.
-            defaultDefaultDependencyResolver.Resolve<IMefModuleService>().Initialize("Plugins", "Database", "AddIns\\*", "Plugins\\*");
+            dependencyResolver.Resolve<IMefModuleService>().Initialize("Plugins", "Database", "AddIns\\*", "Plugins\\*");
         }
 
         /// <summary>
