@@ -190,10 +190,7 @@ namespace QuareZo.Plugin.AddIn
                     }
                     else
                     {
-                        // The copy gives the lambda a local value instead of capturing the out
-                        // variable.
-                        var localTenantId = tenantId;
-                        tenant = _tenants.Where(x => x.MandantID == localTenantId).Select(x => x.DB).SingleOrDefault();
+                        tenant = _tenants.Where(x => x.MandantID == tenantId).Select(x => x.DB).SingleOrDefault();
                     }
 
                     // Both the id and the name must resolve; the id lookup returns 0 and the name
