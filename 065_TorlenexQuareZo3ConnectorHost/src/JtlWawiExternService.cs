@@ -107,13 +107,13 @@ namespace Torlenex.QuareZo3.ConnectorHost.Implementations {
         }
 
         public static string GetPath() {
-            string fromFindJtlWawiHelper;
+            string installDirectory;
 
             // A stored path is used only when it exists; otherwise the installation is located
             // through the helper, whose errors are logged and rethrown.
             if (string.IsNullOrWhiteSpace(Settings.Default.PathToWawi) || !Directory.Exists(Settings.Default.PathToWawi)) {
                 try {
-                    fromFindJtlWawiHelper = FindJtlWawiHelper.GetInstallDirectory();
+                    installDirectory = FindJtlWawiHelper.GetInstallDirectory();
                 } catch (Exception ex) {
                     log.Warn("Im RegistryKey für die Installation ist ein Ungültiger Pfad gespeichert, Oder die Wawi ist nicht Installiert", ex);
                     throw;
@@ -122,7 +122,7 @@ namespace Torlenex.QuareZo3.ConnectorHost.Implementations {
                 return Settings.Default.PathToWawi;
             }
 
-            return fromFindJtlWawiHelper;
+            return installDirectory;
         }
 
         private void EnsureInit() {
@@ -203,10 +203,10 @@ namespace Torlenex.QuareZo3.ConnectorHost.Implementations {
                                               MethodInfo mi,
                                               System.Collections.Generic.List<object> arguments,
                                               IDatabaseSettingsService settingsService,
-                                              string dbn,
+                                              string databaseName,
                                               int userId,
                                               int skipCount) {
-            var x = 0;
+            var argumentIndex = 0;
             foreach (var parameterInfo in mi.GetParameters()) {
                 // IsOut is also true for ref parameters declared as out; such methods cannot be
                 // filled by name and are rejected.
@@ -223,7 +223,7 @@ namespace Torlenex.QuareZo3.ConnectorHost.Implementations {
                 }
 
                 if (parameterInfo.Name.Equals("DBN", StringComparison.InvariantCultureIgnoreCase)) {
-                    arguments.Add(dbn);
+                    arguments.Add(databaseName);
                     continue;
                 }
 
@@ -244,9 +244,9 @@ namespace Torlenex.QuareZo3.ConnectorHost.Implementations {
 
                 // Each non-connection parameter takes the next caller argument after the skipped
                 // ones. The count check afterwards rejects the call if the totals differ.
-                if (skipCount + x < args.Length) {
-                    var argument = args[skipCount + x];
-                    x++;
+                if (skipCount + argumentIndex < args.Length) {
+                    var argument = args[skipCount + argumentIndex];
+                    argumentIndex++;
 
                     if (argument != null && argument.GetType().IsEnum) {
                         arguments.Add(Convert.ChangeType(argument, argument.GetType().UnderlyingSystemType));
