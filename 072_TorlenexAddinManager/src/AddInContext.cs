@@ -200,18 +200,18 @@ namespace Torlenex.AddinManager
             //Erste Singleton vorgabe erfassen
             foreach (var segment in tok.OriginalToken.QualificationData.OrderBy(x => x.Key))
             {
-                bool yesterIsSingleton = false;
+                bool singletonFound = false;
                 foreach (var attr in segment.Value)
                     if (attr.Key.ToLower() == "singleton")
                     {
-                        var s = false;
-                        bool.TryParse(attr.Value, out s);
-                        descriptor.Singleton = s;
-                        yesterIsSingleton = true;
+                        var isSingleton = false;
+                        bool.TryParse(attr.Value, out isSingleton);
+                        descriptor.Singleton = isSingleton;
+                        singletonFound = true;
                         break;
                     }
 
-                if (yesterIsSingleton)
+                if (singletonFound)
                     break;
             }
 
@@ -489,13 +489,13 @@ namespace Torlenex.AddinManager
 			smb.HttpGetEnabled = true;
 			smb.HttpGetUrl = httpServerUri; //Nannte Tcp nur wegen Portfreigabe ist ein http handler!
 
-			var host1 = (ServiceDebugBehavior)host.Description.Behaviors.Where(t => t is ServiceDebugBehavior).FirstOrDefault();
-			if (host1 == null)
+			var debugBehavior = (ServiceDebugBehavior)host.Description.Behaviors.Where(t => t is ServiceDebugBehavior).FirstOrDefault();
+			if (debugBehavior == null)
 			{
-				host1 = new ServiceDebugBehavior();
-				host.Description.Behaviors.Add(host1);
+				debugBehavior = new ServiceDebugBehavior();
+				host.Description.Behaviors.Add(debugBehavior);
 			}
-			host1.IncludeExceptionDetailInFaults = false;
+			debugBehavior.IncludeExceptionDetailInFaults = false;
 			host.Open();
 		}
 
@@ -702,11 +702,11 @@ namespace Torlenex.AddinManager
 				foreach (var h in ((IEnumerable)o).Cast<object>().ToList())
 					Destroy(tok, h);
 
-			var ret = new List<int>();
+			var processIds = new List<int>();
             foreach (var va in _startetProcessesData)
             {
 	            if (va.Value == o)
-		            ret.Add(va.Key);
+		            processIds.Add(va.Key);
             }
 
 			var tp = GetTokenType(tok);
@@ -749,7 +749,7 @@ namespace Torlenex.AddinManager
                     _stoppedProcesses.Add(procId.Value);
 				}
 
-				foreach (int t in ret)
+				foreach (int t in processIds)
 				{
                     if (!_stoppedProcesses.Contains(t))
                         _stoppedProcesses.Add(t);
