@@ -76,9 +76,9 @@ namespace Torlenex.QuareZo.VicShell.Services
         /// This maps plugin positions onto controller positions. PluginMenuPosition.EditNode maps to
         /// the Edit menu.
         /// </summary>
-        private MenuPosition ChangeType(PluginMenuPosition positon)
+        private MenuPosition ChangeType(PluginMenuPosition position)
         {
-            switch (positon)
+            switch (position)
             {
                 case PluginMenuPosition.EditNode:
                     return MenuPosition.EditNode;

@@ -51,9 +51,9 @@ namespace Torlenex.QuareZo.VicShell.ViewModels
             // tenant callbacks may arrive on other threads.
             DispatchPropertyChangedEvent = true;
 
-            var serviceLocator = this.GetDependencyResolver();
-            _loginManager = serviceLocator.Resolve<ILoginManager>();
-            _languageService = serviceLocator.Resolve<ILanguageService>();
+            var dependencyResolver = this.GetDependencyResolver();
+            _loginManager = dependencyResolver.Resolve<ILoginManager>();
+            _languageService = dependencyResolver.Resolve<ILanguageService>();
 
             // Hooked to application exit so window geometry is written to settings before the
             // process ends.
@@ -123,27 +123,27 @@ namespace Torlenex.QuareZo.VicShell.ViewModels
         {
             get
             {
-                IBenutzer _user = null;
+                IBenutzer user = null;
                 // A tenant is shown only together with a logged-in user; a tenant without user
                 // falls to the profile-only title.
                 if (_loginManager.IsLogtin)
-                    _user = _loginManager.LogtinUser;
+                    user = _loginManager.LogtinUser;
 
-                IMandant _tenant = null;
+                IMandant tenant = null;
                 if (_loginManager.TenantSelected)
-                    _tenant = _loginManager.LogtinTenant;
+                    tenant = _loginManager.LogtinTenant;
 
-                IDatabaseSettingsService _dbSettings = this.GetDependencyResolver().Resolve<IDatabaseSettingsService>();
+                IDatabaseSettingsService dbSettings = this.GetDependencyResolver().Resolve<IDatabaseSettingsService>();
 
-                if (_user != null && _tenant != null)
+                if (user != null && tenant != null)
                     return string.Format(_languageService.GetString("DesktopMainWindowsViewModel__ApplicationTitle_Quarezo_DesktopUserMandant"),
-                        _user.LogOn, _tenant.Name, _dbSettings.ProfileName).Trim();
-                else if (_user != null)
+                        user.LogOn, tenant.Name, dbSettings.ProfileName).Trim();
+                else if (user != null)
                     return string.Format(_languageService.GetString("DesktopMainWindowsViewModel__ApplicationTitle_Quarezo_DesktopUser"),
-                        _user.LogOn, _dbSettings.ProfileName).Trim();
+                        user.LogOn, dbSettings.ProfileName).Trim();
                 else
                     return string.Format(_languageService.GetString("DesktopMainWindowsViewModel__ApplicationTitle_Quarezo_Desktop"),
-                        _dbSettings.ProfileName).Trim();
+                        dbSettings.ProfileName).Trim();
             }
         }
 
@@ -214,12 +214,12 @@ namespace Torlenex.QuareZo.VicShell.ViewModels
         /// <summary>
         /// Callback registered with the login manager; the tenant itself is read back in Title.
         /// </summary>
-        private void SelectTenant(IMandant obj)
+        private void SelectTenant(IMandant tenant)
         {
             RaisePropertyChanged(() => Title);
         }
 
-        private void LoginUser(IBenutzer obj)
+        private void LoginUser(IBenutzer user)
         {
             RaisePropertyChanged(() => Title);
         }
