@@ -176,7 +176,7 @@ namespace Torlenex.QuareZo.Shared
             ThreadHelper.Sleep(300);
             IMandant[] mandanten;
 
-            var mdl = new List<Exception>();
+            var tenantExceptions = new List<Exception>();
             try
             {
                 using var service = dbService.GetElementByDefaultTenant<IMainService>();
@@ -200,16 +200,16 @@ namespace Torlenex.QuareZo.Shared
                 catch (Exception e)
                 {
                     this._checkDbError = DbError.ProviderError;
-                    mdl.Add(e);
+                    tenantExceptions.Add(e);
                 }
             }
 
-            if (mdl.Count > 1)
+            if (tenantExceptions.Count > 1)
             {
-                this._checkDbException = new AggregateException(String.Format(CultureInfo.CurrentCulture, "Mehrere Fehler bei der Datenbank Prüfung"), mdl);
+                this._checkDbException = new AggregateException(String.Format(CultureInfo.CurrentCulture, "Mehrere Fehler bei der Datenbank Prüfung"), tenantExceptions);
             }
             else
-                this._checkDbException = mdl.SingleOrDefault();
+                this._checkDbException = tenantExceptions.SingleOrDefault();
 
             ThreadHelper.Sleep(50);
             Settings.Default.Reload();
@@ -263,11 +263,11 @@ namespace Torlenex.QuareZo.Shared
 
                 IList<IDesktopPlugin> deskplugins = new List<IDesktopPlugin>();
 
-                foreach (var en in modules)
+                foreach (var export in modules)
                 {
                     try
                     {
-                        deskplugins.Add(en.Value);
+                        deskplugins.Add(export.Value);
                     }
                     catch (Exception e)
                     {
@@ -351,17 +351,17 @@ namespace Torlenex.QuareZo.Shared
         private IDependencyResolver RegisterSpecialDependencyResolver(ISettingsPageController settingsController, out IServiceLocator serviceLocator)
         {
             serviceLocator = new ServiceLocator();
-            var resolveType = this.GetDependencyResolver();
+            var dependencyResolver = this.GetDependencyResolver();
 
             if (!ServiceSettings.Default.RegisterOwnDependencyResolver)
-                return resolveType;
+                return dependencyResolver;
 
-            resolveType = new DependencyResolver(serviceLocator);
+            dependencyResolver = new DependencyResolver(serviceLocator);
             serviceLocator.RegisterInstance(settingsController);
             serviceLocator.RegisterInstance(this.Container.ResolveType<IMenuController>());
 
 
-            return resolveType;
+            return dependencyResolver;
         }
 
         private void BuildMenu(ITaskProgressTracker tracker)
@@ -369,13 +369,13 @@ namespace Torlenex.QuareZo.Shared
             this.Logger.Log("Invoke \"BuildMenu\"", Category.Debug, Priority.Low);
             try
             {
-                var win = this.Container.ResolveType<IMenuController>();
-                win.RegisterSeparator(MenuPosition.FileNode, 20);
-                win.RegisterSeparator(MenuPosition.FileNode, 600);
-                win.RegisterMenuNode(MenuPosition.FileNode, Resources.DesktopMainWindowViewModel_MenuNodeChangeUser, ChangeUser, null, null, 650);
-                win.RegisterMenuNode(MenuPosition.FileNode, Resources.DesktopMainWindowViewModel_MenuNodeChangeTenant, ChangeTenant, CanChangeTenant, null, 700);
-                win.RegisterSeparator(MenuPosition.FileNode, 800);
-                win.RegisterMenuNode(MenuPosition.FileNode, Resources.DesktopMainWindowsViewModel_DesktopMainWindowsViewModel_Beenden, this.Exit, null, null, 99999);
+                var menuController = this.Container.ResolveType<IMenuController>();
+                menuController.RegisterSeparator(MenuPosition.FileNode, 20);
+                menuController.RegisterSeparator(MenuPosition.FileNode, 600);
+                menuController.RegisterMenuNode(MenuPosition.FileNode, Resources.DesktopMainWindowViewModel_MenuNodeChangeUser, ChangeUser, null, null, 650);
+                menuController.RegisterMenuNode(MenuPosition.FileNode, Resources.DesktopMainWindowViewModel_MenuNodeChangeTenant, ChangeTenant, CanChangeTenant, null, 700);
+                menuController.RegisterSeparator(MenuPosition.FileNode, 800);
+                menuController.RegisterMenuNode(MenuPosition.FileNode, Resources.DesktopMainWindowsViewModel_DesktopMainWindowsViewModel_Beenden, this.Exit, null, null, 99999);
 
 
                 ThreadHelper.Sleep(30);
@@ -446,12 +446,12 @@ namespace Torlenex.QuareZo.Shared
             return viewModel;
         }
 
-        private void AfterChangeLoginTenant(Task<bool?> obj)
+        private void AfterChangeLoginTenant(Task<bool?> task)
         {
             this.Container.ResolveType<IDispatcherService>().BeginInvoke(this.ShowShell);
         }
 
-        private void AfterChangeLogin(Task<bool?> obj)
+        private void AfterChangeLogin(Task<bool?> task)
         {
             var loginManager = this.Container.ResolveType<ILoginManager>();
             this.Container.ResolveType<IDispatcherService>().InvokeIfRequired(() =>
@@ -475,7 +475,7 @@ namespace Torlenex.QuareZo.Shared
         }
 
 
-        private void ReloadSettings(ITaskProgressTracker obj)
+        private void ReloadSettings(ITaskProgressTracker tracker)
         {
             this.GetDependencyResolver().TryResolve<ILogConfiguratorService>()?.Configure("desktop", new NameValueCollection { { "UseDatabase", "true" } });
 
@@ -507,7 +507,7 @@ namespace Torlenex.QuareZo.Shared
             return Assembly.LoadFrom(filepath);
         }
 
-        private void InitBase(ITaskProgressTracker obj)
+        private void InitBase(ITaskProgressTracker tracker)
         {
             Application.Current.DispatcherUnhandledException += this.OnUnhandledException;
             var startupInfo = this.Container.ResolveType<IStartUpInfoProvider>();
@@ -586,7 +586,7 @@ namespace Torlenex.QuareZo.Shared
             }
         }
 
-        private void InitMefPluginSystem(ITaskProgressTracker k)
+        private void InitMefPluginSystem(ITaskProgressTracker tracker)
         {
             this.Logger.Log("Initialize the Old Style Plugins", Category.Debug, Priority.Low);
             this.Container.ResolveType<IMefModuleService>().Initialize(true, @"Plugins", "Database", @"AddIns\*", @"Plugins\*");
@@ -594,17 +594,17 @@ namespace Torlenex.QuareZo.Shared
             this.Logger.Log("Initialized the Old Style Plugins", Category.Debug, Priority.Low);
         }
 
-        private void LoadCoreModuls(ITaskProgressTracker k)
+        private void LoadCoreModuls(ITaskProgressTracker tracker)
         {
             var disp = this.Container.ResolveType<IDispatcherService>();
-            var servLcoator = this.Container.ResolveType<IServiceLocator>();
-            servLcoator.RegisterTypeIfNotYetRegistered<ICorePluginInitializerService, CorePluginIntializerService>();
+            var serviceLocator = this.Container.ResolveType<IServiceLocator>();
+            serviceLocator.RegisterTypeIfNotYetRegistered<ICorePluginInitializerService, CorePluginIntializerService>();
             var corePluginService = this.Container.ResolveType<ICorePluginInitializerService>();
 
             try
             {
                 var needConfig = new Dictionary<ICorePlugin, IList<string>>();
-                corePluginService.Initialize(servLcoator, (x, y) => { disp.InvokeIfRequired(() => k?.UpdateStatus(y, Convert.ToInt32(Math.Round(x, 0)))); }, needConfig, ApplicationContext.DesktopApplicationContext).Wait();
+                corePluginService.Initialize(serviceLocator, (progress, message) => { disp.InvokeIfRequired(() => tracker?.UpdateStatus(message, Convert.ToInt32(Math.Round(progress, 0)))); }, needConfig, ApplicationContext.DesktopApplicationContext).Wait();
             }
             catch (Exception ex)
             {
@@ -642,7 +642,7 @@ namespace Torlenex.QuareZo.Shared
             return (this.Container.TryResolveType<IShell>() ?? this.Container.ResolveType<IMefModuleService>().GetExportedValue<IShellPlugin>().CreateShell()) as DependencyObject;
         }
 
-        private static void ShutdownAfterFail(Task<MessageResult> obj)
+        private static void ShutdownAfterFail(Task<MessageResult> task)
         {
             Environment.Exit(236);
         }
@@ -703,7 +703,7 @@ namespace Torlenex.QuareZo.Shared
             }
         }
 
-        private void AfterStart(Task obj)
+        private void AfterStart(Task task)
         {
             ThreadHelper.Sleep(100);
             var disp = this.Container.ResolveType<IDispatcherService>();
@@ -899,11 +899,11 @@ namespace Torlenex.QuareZo.Shared
             }
         }
 
-        private void AfterLogin(Task<bool?> obj)
+        private void AfterLogin(Task<bool?> task)
         {
             var disp = this.Container.ResolveType<IDispatcherService>();
 
-            if (obj.Result.GetValueOrDefault())
+            if (task.Result.GetValueOrDefault())
             {
                 var loginManager = this.Container.ResolveType<ILoginManager>();
 
@@ -913,10 +913,10 @@ namespace Torlenex.QuareZo.Shared
                         loginManager.LoginTenant(loginManager.AvailableTenants.First());
                     if (!loginManager.TenantSelected && !string.IsNullOrEmpty(this._loginOptions.Tenant))
                     {
-                        var mand = loginManager.AvailableTenants.SingleOrDefault(x => x.DB == this._loginOptions.Tenant);
-                        if (mand != null)
+                        var tenant = loginManager.AvailableTenants.SingleOrDefault(x => x.DB == this._loginOptions.Tenant);
+                        if (tenant != null)
                         {
-                            loginManager.LoginTenant(mand);
+                            loginManager.LoginTenant(tenant);
                         }
 
                     }
@@ -935,11 +935,11 @@ namespace Torlenex.QuareZo.Shared
                 disp.BeginInvoke(() => Application.Current.Shutdown(2));
         }
 
-        private void AfterTenantLogin(Task<bool?> obj)
+        private void AfterTenantLogin(Task<bool?> task)
         {
             var disp = this.Container.ResolveType<IDispatcherService>();
 
-            if (obj.Result.GetValueOrDefault())
+            if (task.Result.GetValueOrDefault())
             {
                 disp.BeginInvoke(this.ShowShell);
             }
@@ -974,10 +974,10 @@ namespace Torlenex.QuareZo.Shared
             }
         }
 
-        private void AfterPostInit(Task obj)
+        private void AfterPostInit(Task task)
         {
-            if (obj.IsFaulted)
-                logger.ErrorFormat("Fehler beim Post Init. Message: {0}", obj.Exception, obj.Exception?.Flatten());
+            if (task.IsFaulted)
+                logger.ErrorFormat("Fehler beim Post Init. Message: {0}", task.Exception, task.Exception?.Flatten());
         }
 
         private async Task PostInitializePlugins()

@@ -178,19 +178,19 @@ namespace Torlenex.QuareZo.ViewModels
             {
                 // Tenants available to the user after login. Zero fails the login, one is logged
                 // into directly, and with more no tenant is logged in or saved here.
-                int anzBenutzt = _loginManager.AvailableTenants.Count();
-                if (anzBenutzt == 0)
+                int availableTenantCount = _loginManager.AvailableTenants.Count();
+                if (availableTenantCount == 0)
                 {
                     _dispatcherService.BeginInvokeIfRequired(() => _messageService.ShowErrorAsync("Der Benutzer hat keine Mandanten zugeordnet", "Torlenex Desktop"));
                     _dispatcherService.BeginInvokeIfRequired(()=>Password=string.Empty);
                     return false;
                 }
 
-                IMandant benutze = null;
-                if (anzBenutzt == 1)
+                IMandant tenant = null;
+                if (availableTenantCount == 1)
                 {
-                    benutze = _loginManager.AvailableTenants.SingleOrDefault();
-                    if (!_loginManager.LoginTenant(benutze))
+                    tenant = _loginManager.AvailableTenants.SingleOrDefault();
+                    if (!_loginManager.LoginTenant(tenant))
                     {
                         _dispatcherService.BeginInvokeIfRequired(() => _messageService.ShowErrorAsync("Anmeldung am Mandanten fehlgeschlagen", "Torlenex Desktop"));
                         _dispatcherService.BeginInvokeIfRequired(()=>Password=string.Empty);
@@ -201,8 +201,8 @@ namespace Torlenex.QuareZo.ViewModels
                 // The user name is saved even when no tenant was chosen; the stored last tenant
                 // then stays unchanged.
                 Settings.Default.WawiLastUser = cachedUserName;
-                if (benutze != null)
-                    Settings.Default.WawiLastMandant = benutze.MandantID;
+                if (tenant != null)
+                    Settings.Default.WawiLastMandant = tenant.MandantID;
                 Settings.Default.Save();
                 return true;
             }

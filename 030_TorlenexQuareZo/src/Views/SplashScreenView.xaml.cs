@@ -34,7 +34,7 @@ namespace Torlenex.QuareZo.Views
             };
         }
 
-        private Task ViewModelClosed(object sender, ViewModelClosedEventArgs changedProp)
+        private Task ViewModelClosed(object sender, ViewModelClosedEventArgs e)
         {
             Close();
             return Task.Run(delegate { });
