@@ -245,8 +245,6 @@ namespace Torlenex.QuareZo.VicShell.Services
         /// </summary>
         public void Refresh()
         {
-            var stackFrame = new StackFrame(1);
-
             // Registered nodes are refreshed first, then every top menu refreshes and raises
             // CanExecuteChanged, so enabled states are reevaluated against the current state.
             foreach (var node in this._nodes)
