@@ -49,14 +49,14 @@ namespace Torlenex.QuareZo.JtlWawiHelperGuis
 
             if (res == MessageResult.Yes)
             {
-                IList<Exception> exceps = new List<Exception>();
-                var ran = new Random(DateTime.Now.Millisecond);
+                IList<Exception> exceptions = new List<Exception>();
+                var random = new Random(DateTime.Now.Millisecond);
                 // The upper bound is drawn again on every pass, so the count is not a single fixed
                 // draw from 400 to 1499.
-                for (var i = 0; i < ran.Next(400, 1500); i++) exceps.Add(new Exception());
+                for (var i = 0; i < random.Next(400, 1500); i++) exceptions.Add(new Exception());
 
 
-                throw new AggregateException(exceps);
+                throw new AggregateException(exceptions);
             }
         }
     }

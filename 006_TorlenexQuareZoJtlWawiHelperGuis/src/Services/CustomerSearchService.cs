@@ -81,7 +81,7 @@ namespace Torlenex.QuareZo.JtlWawiHelperGuis.Services
                             {
                                 // A category or group of 0 means no filter; newest customers come
                                 // first.
-                                var x = from t in _service.SearchCustomers(keyword, false)
+                                var customers = from t in _service.SearchCustomers(keyword, false)
                                         where (category == 0 || t.KundenKategorieId == category) &&
                                               (@group == 0 || t.KundengruppenId == @group)
                                         orderby t.Erstellt descending
@@ -89,7 +89,7 @@ namespace Torlenex.QuareZo.JtlWawiHelperGuis.Services
 
                                 // Skip and Take are applied to the ordered query, so paging
                                 // follows creation date.
-                                return x.Skip(skip)
+                                return customers.Skip(skip)
                                         .Take(take)
                                         .ToArray()
                                         .Select(t => { _ = t.Name?.ToString(); return t; })

@@ -85,7 +85,7 @@ internal class SupplierSearchService : BaseSupplierSearchService
         this._service = this.Tenant is not null ? this._databaseService.GetElementByTenant<ISupplierService>(this.Tenant) : this._databaseService.GetElementByLogtinTenant<ISupplierService>();
     }
 
-    private Task<IEnumerable<ILieferant>> FetchSuppliers(string arg, int skip, int take, CancellationToken cancellationToken)
+    private Task<IEnumerable<ILieferant>> FetchSuppliers(string searchText, int skip, int take, CancellationToken cancellationToken)
     {
         return Task.Run(() =>
         {
@@ -93,8 +93,8 @@ internal class SupplierSearchService : BaseSupplierSearchService
             // company, last name and first name; results come newest first and are paged with skip
             // and take, e.g. skip 20, take 10 returns the third page of ten.
             return (IEnumerable<ILieferant>) this._service!.ActiveSuppliers.AsQueryable().
-                                                            Where(x => x.LieferantNummer.Contains(arg) || x.CustomerNumberAtSupplier.Contains(arg) || x.Firma.Contains(arg) || x.Nachname.Contains(arg) ||
-                                                                       x.Vorname.Contains(arg)).OrderByDescending(x => x.Erstellt).Skip(skip).Take(take).ToArray();
+                                                            Where(x => x.LieferantNummer.Contains(searchText) || x.CustomerNumberAtSupplier.Contains(searchText) || x.Firma.Contains(searchText) || x.Nachname.Contains(searchText) ||
+                                                                       x.Vorname.Contains(searchText)).OrderByDescending(x => x.Erstellt).Skip(skip).Take(take).ToArray();
         }, cancellationToken);
     }
 

@@ -29,11 +29,11 @@ namespace Torlenex.QuareZo.JtlWawiHelperGuis.ViewModels
 {
 	internal class CustomerSearchViewModel : ViewModelBase, IFixedDialogWindow, IOkCancelModeViewModel
 	{
-		public static readonly PropertyData SelectedSupplierProperty = RegisterProperty<CustomerSearchViewModel, IKunde>(x => x.SelectedCustomer);
+		public static readonly PropertyData SelectedCustomerProperty = RegisterProperty<CustomerSearchViewModel, IKunde>(x => x.SelectedCustomer);
 		/// <summary>
 		/// Kunden Properties
 		/// </summary>
-		public static readonly PropertyData SuppliersProperty = RegisterProperty<CustomerSearchViewModel, ObservableCollection<IKunde>>(x => x.Customers, () => new FastObservableCollection<IKunde> { AutomaticallyDispatchChangeNotifications = true });
+		public static readonly PropertyData CustomersProperty = RegisterProperty<CustomerSearchViewModel, ObservableCollection<IKunde>>(x => x.Customers, () => new FastObservableCollection<IKunde> { AutomaticallyDispatchChangeNotifications = true });
 
 		/// <summary>
 		/// SearchPatternProperty Properties
@@ -92,11 +92,11 @@ namespace Torlenex.QuareZo.JtlWawiHelperGuis.ViewModels
 
 		public IKunde SelectedCustomer
 		{
-			get { return GetValue<IKunde>(SelectedSupplierProperty); }
-			set { SetValue(SelectedSupplierProperty, value); }
+			get { return GetValue<IKunde>(SelectedCustomerProperty); }
+			set { SetValue(SelectedCustomerProperty, value); }
 		}
 
-		public FastObservableCollection<IKunde> Customers => GetValue<FastObservableCollection<IKunde>>(SuppliersProperty);
+		public FastObservableCollection<IKunde> Customers => GetValue<FastObservableCollection<IKunde>>(CustomersProperty);
 
 		public String SearchPattern
 		{

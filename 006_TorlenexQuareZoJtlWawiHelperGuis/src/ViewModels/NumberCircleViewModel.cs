@@ -157,8 +157,8 @@ namespace Torlenex.QuareZo.JtlWawiHelperGuis.ViewModels;
 
         private async Task OnCreateCommandExecute()
         {
-            string propertyName;
-            string propertyPattern;
+            string columnName;
+            string tableName;
             // Maps the document type code to the column and table the new sequence is created for;
             // codes without a mapping (for example 12) end the command without opening a dialog.
             switch (_numberType)
@@ -166,45 +166,45 @@ namespace Torlenex.QuareZo.JtlWawiHelperGuis.ViewModels;
                 case 0:
                 case 4:
                 case 5:
-                    propertyName = "cBestellNr";
-                    propertyPattern = "tBestellung";
+                    columnName = "cBestellNr";
+                    tableName = "tBestellung";
                     break;
                 case 7:
                 case 8:
                 case 10:
-                    propertyName = "cEigeneBestellnummer";
-                    propertyPattern = "tLieferantenBestellung";
+                    columnName = "cEigeneBestellnummer";
+                    tableName = "tLieferantenBestellung";
                     break;
                 case 2:
-                    propertyName = "cGutschriftNr";
-                    propertyPattern = "tgutschrift";
+                    columnName = "cGutschriftNr";
+                    tableName = "tgutschrift";
                     break;
                 case 3:
-                    propertyName = "cRechnungsNr";
-                    propertyPattern = "trechnung";
+                    columnName = "cRechnungsNr";
+                    tableName = "trechnung";
                     break;
                 case 9:
-                    propertyName = "cEigeneRechnungsnummer";
-                    propertyPattern = "tEingangsrechnung";
+                    columnName = "cEigeneRechnungsnummer";
+                    tableName = "tEingangsrechnung";
                     break;
                 case 1:
-                    propertyName = "cArtNr";
-                    propertyPattern = "tArtikel";
+                    columnName = "cArtNr";
+                    tableName = "tArtikel";
                     break;
                 case 11:
-                    propertyName = "cRetoureNr";
-                    propertyPattern = "tRMRetoure";
+                    columnName = "cRetoureNr";
+                    tableName = "tRMRetoure";
                     break;
                 case 6:
-                    propertyName = "cKundenNr";
-                    propertyPattern = "tkunde";
+                    columnName = "cKundenNr";
+                    tableName = "tkunde";
                     break;
                 default:
                     return;
             }
 
             var viewModel = this.GetTypeFactory()
-                                .CreateInstanceWithParametersAndAutoCompletion<CreateNumberCircleViewModel>(propertyPattern, propertyName, "", "");
+                                .CreateInstanceWithParametersAndAutoCompletion<CreateNumberCircleViewModel>(tableName, columnName, "", "");
             var result = await _visualizerService.ShowWindowDialogAsync(viewModel);
             // A null dialog result (window closed) is treated like Cancel.
             if (result.GetValueOrDefault())

@@ -61,20 +61,20 @@ namespace Torlenex.QuareZo.JtlWawiHelperGuis.AdditionalField.Providers
 				throw new NotSupportedException($"Die Übergebende Entität wird nicht unterstützt");
 			}
 
-			using ICategoryService productService = DatabaseService.GetElementByTenant<ICategoryService>(Tag.TenantIdentifier);
+			using ICategoryService categoryService = DatabaseService.GetElementByTenant<ICategoryService>(Tag.TenantIdentifier);
 
-			int productId = ((IKategorie)entity).KategorieId;
+			int categoryId = ((IKategorie)entity).KategorieId;
 			// Convertible values go to the service as they are; any other object is stored as its
 			// serialized string form.
 			if (value is IConvertible convertible)
 			{
-				productService.SetAttributeValue(productId, field.Name, convertible);
+				categoryService.SetAttributeValue(categoryId, field.Name, convertible);
 			}
 			else
 			{
 				ISerializerService serializerService = this.GetDependencyResolver().Resolve<ISerializerService>();
 				string serializedObject = serializerService.Serialize(value);
-				productService.SetAttributeValue(productId, field.Name, serializedObject);
+				categoryService.SetAttributeValue(categoryId, field.Name, serializedObject);
 			}
 		}
 
@@ -92,11 +92,11 @@ namespace Torlenex.QuareZo.JtlWawiHelperGuis.AdditionalField.Providers
 			// never opens a tenant connection.
 			int language = FetchLanguage(languageCode);
 
-			using ICategoryService productService = DatabaseService.GetElementByTenant<ICategoryService>(Tag.TenantIdentifier);
+			using ICategoryService categoryService = DatabaseService.GetElementByTenant<ICategoryService>(Tag.TenantIdentifier);
 
-			int productId = ((IKategorie)entity).KategorieId;
+			int categoryId = ((IKategorie)entity).KategorieId;
 
-			productService.SetAttributeValue(productId, field.Name, value, language);
+			categoryService.SetAttributeValue(categoryId, field.Name, value, language);
 		}
 
 		public override async Task<string> GetValueAsync(object entity, IEntityAdditionalField field, string languageCode,
@@ -109,13 +109,13 @@ namespace Torlenex.QuareZo.JtlWawiHelperGuis.AdditionalField.Providers
 
 			int language = FetchLanguage(languageCode);
 
-			using ICategoryService productService = DatabaseService.GetElementByTenant<ICategoryService>(Tag.TenantIdentifier);
+			using ICategoryService categoryService = DatabaseService.GetElementByTenant<ICategoryService>(Tag.TenantIdentifier);
 
-			int productId = ((IKategorie)entity).KategorieId;
+			int categoryId = ((IKategorie)entity).KategorieId;
 
 			// The value is always read as text for the resolved language, whatever type the field
 			// has.
-			return productService.GetAttributeValue<string>(productId, field.Name, NAttributeArt.Any, language);
+			return categoryService.GetAttributeValue<string>(categoryId, field.Name, NAttributeArt.Any, language);
 
 		}
 
@@ -131,13 +131,13 @@ namespace Torlenex.QuareZo.JtlWawiHelperGuis.AdditionalField.Providers
 				throw new NotSupportedException($"Die Übergebende Entität wird nicht unterstützt");
 			}
 
-			using ICategoryService productService = DatabaseService.GetElementByTenant<ICategoryService>(Tag.TenantIdentifier);
+			using ICategoryService categoryService = DatabaseService.GetElementByTenant<ICategoryService>(Tag.TenantIdentifier);
 
-			int productId = ((IKategorie)entity).KategorieId;
+			int categoryId = ((IKategorie)entity).KategorieId;
 
 			// The stored value is read as a string and converted afterwards, so TValue must
 			// round-trip through that string form.
-			string value = productService.GetAttributeValue<string>(productId, field.Name);
+			string value = categoryService.GetAttributeValue<string>(categoryId, field.Name);
 
 			// Convertible targets use Convert.ChangeType; all other types are rebuilt by the
 			// serializer, matching how SetValueAsync wrote them.

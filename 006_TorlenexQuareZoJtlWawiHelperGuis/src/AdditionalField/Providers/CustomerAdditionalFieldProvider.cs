@@ -61,7 +61,7 @@ namespace Torlenex.QuareZo.JtlWawiHelperGuis.AdditionalField.Providers
 		/// Resolves an id from an int or a customer number; returns 0 when the number matches no
 		/// customer or more than one, and for any other input.
 		/// </summary>
-		private int FetchCustomerId(object entity, ICustomerService productService)
+		private int FetchCustomerId(object entity, ICustomerService customerService)
 		{
 			if (entity is int customerId)
 			{
@@ -72,7 +72,7 @@ namespace Torlenex.QuareZo.JtlWawiHelperGuis.AdditionalField.Providers
 			{
 				// The match must be unique; duplicate customer numbers are treated as not found
 				// rather than picking one.
-				IKunde[] customers = productService.Customers.AsQueryable().Where(x => x.Kundennummer == entity.ToString()).ToArray();
+				IKunde[] customers = customerService.Customers.AsQueryable().Where(x => x.Kundennummer == entity.ToString()).ToArray();
 				if (customers.Length == 1)
 				{
 					return customers.Single().KundeId;
@@ -90,12 +90,12 @@ namespace Torlenex.QuareZo.JtlWawiHelperGuis.AdditionalField.Providers
 				throw new NotSupportedException($"Die Übergebende Entität wird nicht unterstützt");
 			}
 
-			using ICustomerServiceV2 productService = DatabaseService.GetElementByTenant<ICustomerServiceV2>(Tag.TenantIdentifier);
+			using ICustomerServiceV2 customerService = DatabaseService.GetElementByTenant<ICustomerServiceV2>(Tag.TenantIdentifier);
 
 			// A customer record supplies its id directly; otherwise the id comes from the lookup,
 			// which can yield 0.
-			int productId = (entity as IKunde)?.KundeId ?? FetchCustomerId(entity, productService.CreateService<ICustomerService>());
-			if (entity is string && productId == 0)
+			int customerId = (entity as IKunde)?.KundeId ?? FetchCustomerId(entity, customerService.CreateService<ICustomerService>());
+			if (entity is string && customerId == 0)
 			{
 				throw new ArgumentException("Der Kunde konnte nicht eindeutig ermittelt werden", nameof(entity));
 			}
@@ -103,13 +103,13 @@ namespace Torlenex.QuareZo.JtlWawiHelperGuis.AdditionalField.Providers
 			// first.
 			if (value is IConvertible convertible)
 			{
-				await productService.SetAttributeValueAsync(productId, field.Name, convertible, cancellationToken).ConfigureAwait(false);
+				await customerService.SetAttributeValueAsync(customerId, field.Name, convertible, cancellationToken).ConfigureAwait(false);
 			}
 			else
 			{
 				ISerializerService serializerService = this.GetDependencyResolver().Resolve<ISerializerService>();
 				string serializedObject = serializerService.Serialize(value);
-				await productService.SetAttributeValueAsync(productId, field.Name, serializedObject, cancellationToken).ConfigureAwait(false);
+				await customerService.SetAttributeValueAsync(customerId, field.Name, serializedObject, cancellationToken).ConfigureAwait(false);
 			}
 		}
 
@@ -131,7 +131,7 @@ namespace Torlenex.QuareZo.JtlWawiHelperGuis.AdditionalField.Providers
 			// value is read.
 			int language = FetchLanguage(languageCode);
 
-			using ICustomerServiceV2 productService = DatabaseService.GetElementByTenant<ICustomerServiceV2>(Tag.TenantIdentifier);
+			using ICustomerServiceV2 customerService = DatabaseService.GetElementByTenant<ICustomerServiceV2>(Tag.TenantIdentifier);
 
 			return null;
 		}
@@ -143,11 +143,11 @@ namespace Torlenex.QuareZo.JtlWawiHelperGuis.AdditionalField.Providers
 				throw new NotSupportedException($"Die Übergebende Entität wird nicht unterstützt");
 			}
 
-			using ICustomerServiceV2 productService = DatabaseService.GetElementByTenant<ICustomerServiceV2>(Tag.TenantIdentifier);
+			using ICustomerServiceV2 customerService = DatabaseService.GetElementByTenant<ICustomerServiceV2>(Tag.TenantIdentifier);
 
 			if (!(entity is IKunde customer))
 			{
-				FetchCustomerId(entity, productService.CreateService<ICustomerService>());
+				FetchCustomerId(entity, customerService.CreateService<ICustomerService>());
 			}
 			else
 			{
