@@ -54,7 +54,7 @@ namespace Torlenex.QuareZo.JtlWawiHelperGuis.ViewModels;
         {
             // A passed configuration may only be reused for the same type; a zero on either side
             // counts as "not fixed yet" and is accepted.
-            if (config != null && numberType != 0 && config.NumberCircleType != 0 && config.NumberCircleType != numberType)
+            if (config != null && numberType != NumberCircleEntityTypes.Unkown && config.NumberCircleType != NumberCircleEntityTypes.Unkown && config.NumberCircleType != numberType)
             {
                 throw new InvalidOperationException("Die Übergebende Konfiguration ist für einen anderen Nummernkreis Type bestimmt");
             }
@@ -163,39 +163,39 @@ namespace Torlenex.QuareZo.JtlWawiHelperGuis.ViewModels;
             // codes without a mapping (for example 12) end the command without opening a dialog.
             switch (_numberType)
             {
-                case 0:
-                case 4:
-                case 5:
+                case NumberCircleEntityTypes.Unkown:
+                case NumberCircleEntityTypes.Order:
+                case NumberCircleEntityTypes.Offer:
                     columnName = "cBestellNr";
                     tableName = "tBestellung";
                     break;
-                case 7:
-                case 8:
-                case 10:
+                case NumberCircleEntityTypes.SupplierOrder:
+                case NumberCircleEntityTypes.PriceInformation:
+                case NumberCircleEntityTypes.Rearrangement:
                     columnName = "cEigeneBestellnummer";
                     tableName = "tLieferantenBestellung";
                     break;
-                case 2:
+                case NumberCircleEntityTypes.CreditNotes:
                     columnName = "cGutschriftNr";
                     tableName = "tgutschrift";
                     break;
-                case 3:
+                case NumberCircleEntityTypes.Invoices:
                     columnName = "cRechnungsNr";
                     tableName = "trechnung";
                     break;
-                case 9:
+                case NumberCircleEntityTypes.IncommingInvoice:
                     columnName = "cEigeneRechnungsnummer";
                     tableName = "tEingangsrechnung";
                     break;
-                case 1:
+                case NumberCircleEntityTypes.Products:
                     columnName = "cArtNr";
                     tableName = "tArtikel";
                     break;
-                case 11:
+                case NumberCircleEntityTypes.Returns:
                     columnName = "cRetoureNr";
                     tableName = "tRMRetoure";
                     break;
-                case 6:
+                case NumberCircleEntityTypes.Customer:
                     columnName = "cKundenNr";
                     tableName = "tkunde";
                     break;
