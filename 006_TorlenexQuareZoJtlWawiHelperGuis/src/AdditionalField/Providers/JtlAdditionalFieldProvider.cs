@@ -139,7 +139,7 @@ namespace Torlenex.QuareZo.JtlWawiHelperGuis.AdditionalField.Providers
                     if (result.Identifier != fieldIdentifier)
                         throw new EntityAdditionalFieldIdentifierMismatchException();
 
-                    return (IEntityAdditionalField)result;
+                    return result;
                 }
             }
             catch (Exception ex)
