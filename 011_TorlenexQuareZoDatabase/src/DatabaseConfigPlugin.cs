@@ -101,17 +101,17 @@ namespace Torlenex.QuareZo.Database
         /// initialization has already returned, and exceptions after the first await are not
         /// observed.
         /// </summary>
-        private async void SetProfileData(ISettingsProfile profile, DbOptions x, IDatabaseSettingsService dbSettingsService)
+        private async void SetProfileData(ISettingsProfile profile, DbOptions options, IDatabaseSettingsService dbSettingsService)
         {
             Argument.IsNotNull(nameof(profile), profile);
-            profile.Catalog = x.Database;
-            profile.Port = x.Port;
-            profile.DecryptedPassword = x.Password;
-            profile.ProfileName = x.Profilename;
-            profile.Server = x.HostName;
-            profile.User = x.Username;
+            profile.Catalog = options.Database;
+            profile.Port = options.Port;
+            profile.DecryptedPassword = options.Password;
+            profile.ProfileName = options.Profilename;
+            profile.Server = options.HostName;
+            profile.User = options.Username;
 
-            profile.Instance = x.InstanceName;
+            profile.Instance = options.InstanceName;
 
 
             // The profile is stored only if a connection can actually be opened; otherwise the
@@ -129,9 +129,9 @@ namespace Torlenex.QuareZo.Database
         private async Task<bool> ValidateConnection(ISettingsProfile profile)
         {
             var languageService = this.GetDependencyResolver().Resolve<ILanguageService>();
-            SqlConnectionStringBuilder settingHelper = new SqlConnectionStringBuilder(profile.ConnectionString);
+            SqlConnectionStringBuilder connectionStringBuilder = new SqlConnectionStringBuilder(profile.ConnectionString);
             string connectionError = languageService.GetString("DatabaseConfigurator_ErrorConnection");
-            using (System.Data.IDbConnection sqlConnection = new SqlConnection(settingHelper.ConnectionString))
+            using (System.Data.IDbConnection sqlConnection = new SqlConnection(connectionStringBuilder.ConnectionString))
             {
                 try
                 {
