@@ -186,7 +186,7 @@ namespace Torlenex.QuareZo.SettingsController.ViewModels
             await base.CloseAsync();
         }
 
-        private void SelectedItemChanged(TreeViewItemViewModel obj)
+        private void SelectedItemChanged(TreeViewItemViewModel node)
         {
             if (_ignoreEvent)
             {
@@ -195,14 +195,14 @@ namespace Torlenex.QuareZo.SettingsController.ViewModels
 
             // Only page nodes and group nodes move the selection; every other node type is
             // ignored.
-            if (!(obj is SettingsPageViewModel)
-                && !(obj is SettingsViewModel))
+            if (!(node is SettingsPageViewModel)
+                && !(node is SettingsViewModel))
             {
                 return;
             }
 
-            DeSelectAll(obj);
-            if (obj is SettingsPageViewModel vm)
+            DeSelectAll(node);
+            if (node is SettingsPageViewModel vm)
             {
                 SelectedItem = vm.SettingsViewModel;
             }
@@ -211,7 +211,7 @@ namespace Torlenex.QuareZo.SettingsController.ViewModels
                // Clicking a group node selects its first page. The flag keeps the resulting
                // IsSelected message from re-entering this method.
                var selectedObject =
-                    ((obj as SettingsViewModel).Children
+                    ((node as SettingsViewModel).Children
                      .FirstOrDefault() as SettingsPageViewModel);
                 if (selectedObject != null && (SelectedItem != selectedObject.SettingsViewModel
                                                || selectedObject.IsSelected != true))
