@@ -24,10 +24,10 @@ namespace Torlenex.QuareZo.SimpleHelp
         {
             // Services come from the dependency resolver on each call rather than through the
             // constructor.
-            var l = this.GetDependencyResolver().Resolve<ILanguageService>();
+            var languageService = this.GetDependencyResolver().Resolve<ILanguageService>();
 
-            var bs = this.GetDependencyResolver().Resolve<IBrowserService>();
-            await bs.OpenBrowserWindow(l.GetString("QuareZo_SimpleHelpTabTitle"), helpLink, CancellationToken.None).ConfigureAwait(false);
+            var browserService = this.GetDependencyResolver().Resolve<IBrowserService>();
+            await browserService.OpenBrowserWindow(languageService.GetString("QuareZo_SimpleHelpTabTitle"), helpLink, CancellationToken.None).ConfigureAwait(false);
         }
     }
 }
