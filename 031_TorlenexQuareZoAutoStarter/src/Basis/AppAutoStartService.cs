@@ -21,7 +21,7 @@ namespace Torlenex.QuareZo.AutoStarter.Basis
 
 			// Wraps the synchronous action so that it runs on the thread pool and shares the
 			// asynchronous registration path.
-			return RegisterAutoStartTargetAsync(identifier, name, description, (x, _) => Task.Run(() => startAction(x), _), cancellationToken);
+			return RegisterAutoStartTargetAsync(identifier, name, description, (information, token) => Task.Run(() => startAction(information), token), cancellationToken);
 		}
 
 		public override Task RegisterAutoStartTargetAsync(Guid identifier, string name, string description, Func<IStartUpInformation, CancellationToken, Task> startFunction, CancellationToken cancellationToken)
