@@ -38,12 +38,12 @@ namespace Torlenex.QuareZo.Support
 
         public override async Task Initialize(IMenuControllerContext menuController, ISettingsPagePluginContext settingsPageController)
         {
-            var ls = this.GetDependencyResolver().Resolve<ILanguageService>();
+            var languageService = this.GetDependencyResolver().Resolve<ILanguageService>();
 
-            var mC = this.GetDependencyResolver().Resolve<IMenuController>();
+            var menu = this.GetDependencyResolver().Resolve<IMenuController>();
             // The enablement check is passed as a delegate, so the file is probed each time the
             // menu queries it rather than once at startup.
-            mC.RegisterMenuNode(MenuPosition.RootNode, ls.GetString(nameof(Properties.Resources.SupportModule_QuickSupport_Menu_Title)), OpenTv, () => CanOpenTv(), null, 8888);
+            menu.RegisterMenuNode(MenuPosition.RootNode, languageService.GetString(nameof(Properties.Resources.SupportModule_QuickSupport_Menu_Title)), OpenTv, () => CanOpenTv(), null, 8888);
 
             // Base initialization runs after the menu node is registered.
             await base.Initialize(menuController, settingsPageController);
@@ -73,17 +73,17 @@ namespace Torlenex.QuareZo.Support
         /// </summary>
         void OpenTv()
         {
-            var ps = this.GetDependencyResolver().Resolve<IProcessService>();
+            var processService = this.GetDependencyResolver().Resolve<IProcessService>();
             try
             {
-                ps.StartProcess(@".\Plugins\SupportPlugin\TeamViewerQS_de-idc26j8jr7.exe");
+                processService.StartProcess(@".\Plugins\SupportPlugin\TeamViewerQS_de-idc26j8jr7.exe");
             }
             catch(Exception ex)
             {
                 Logger.ErrorFormat(CultureInfo.CurrentCulture, "Fehler beim Starten des Quick Supports", ex, ex.Flatten());
-                var ms = this.GetDependencyResolver().Resolve<IMessageService>();
+                var messageService = this.GetDependencyResolver().Resolve<IMessageService>();
                 // The warning task is discarded on purpose so the menu callback stays synchronous.
-                _ = ms.ShowWarningAsync("Fehler beim Starten des TeamViewers.");
+                _ = messageService.ShowWarningAsync("Fehler beim Starten des TeamViewers.");
             }
         }
 
