@@ -79,13 +79,13 @@ namespace Torlenex.QuareZo.BrowserPlugin {
 			if ( args.Name.StartsWith( "CefSharp" ) ) {
 				// The simple name is the part before the first comma, so "CefSharp.Core,
 				// Version=..." becomes "CefSharp.Core.dll".
-				string assamblyName = args.Name.Split( new char[] { ',' }, 2 )[0] + ".dll";
+				string assemblyName = args.Name.Split( new char[] { ',' }, 2 )[0] + ".dll";
 				string path = System.IO.Path.Combine(
 					AppDomain.CurrentDomain.SetupInformation.ApplicationBase,
 					"Plugins",
 					"BrowserPlugin",
 					Environment.Is64BitProcess ? "x64" : "x86",
-					assamblyName );
+					assemblyName );
 				return File.Exists( path ) ? Assembly.LoadFile( path ) : null;
 			}
 			return null;
