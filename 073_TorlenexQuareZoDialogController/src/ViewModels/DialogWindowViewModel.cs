@@ -138,10 +138,10 @@ namespace Torlenex.QuareZo.DialogController.ViewModels {
                 _pleaseWaitService.Show(string.Empty);
             }
 
-            var task = base.InitializeAsync();
-            var task2 = DialogControl.InitializeViewModelAsync();
+            var baseInitializeTask = base.InitializeAsync();
+            var dialogControlInitializeTask = DialogControl.InitializeViewModelAsync();
 
-            var allTasks = Task.WhenAll(task, task2);
+            var allTasks = Task.WhenAll(baseInitializeTask, dialogControlInitializeTask);
 
             if (DialogControl is IRequireWait) {
                 // The busy indicator is hidden once both tasks end, even if one of them fails,
