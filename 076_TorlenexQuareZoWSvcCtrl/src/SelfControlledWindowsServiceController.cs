@@ -78,7 +78,7 @@ namespace Torlenex.QuareZo.WSvcCtrl {
         #endregion
 
         #region private
-        private void CheckState(object b = null) {
+        private void CheckState(object state = null) {
             // A null Tag or an active Execute skips the check; the constructor call relies on this
             // when no Tag is set yet.
             if (this.Suspend || this.Tag == null) {
@@ -88,10 +88,10 @@ namespace Torlenex.QuareZo.WSvcCtrl {
             try {
                 this.CheckInstallation().GetAwaiter().GetResult();
             }
-            catch (Exception x) {
+            catch (Exception ex) {
                 // Errors are logged and swallowed so a failed check cannot break the timer
                 // callback.
-                Logger.ErrorFormat(CultureInfo.CurrentCulture, "Fehler bei der Prüfung auf eine Installation. Message: {0}", x, x.Flatten());
+                Logger.ErrorFormat(CultureInfo.CurrentCulture, "Fehler bei der Prüfung auf eine Installation. Message: {0}", ex, ex.Flatten());
             }
         }
 
@@ -146,15 +146,15 @@ namespace Torlenex.QuareZo.WSvcCtrl {
             await Task.Run(() => {
                 var sleep = true;
                 var processService = this.GetDependencyResolver().Resolve<IProcessService>();
-                var prof = "";
+                var instanceArgument = "";
                 if (!string.IsNullOrEmpty(profileName)) {
                     // An empty or null profile adds no instance argument at all.
-                    prof = string.Format(CultureInfo.CurrentCulture, " -instance:{0}", profileName);
+                    instanceArgument = string.Format(CultureInfo.CurrentCulture, " -instance:{0}", profileName);
                 }
 
                 // The action comes first, e.g. "install -instance:A"; Trim removes the trailing
                 // space left when there is no instance.
-                processService.StartProcess(this.InternTag.ServiceExecutable, string.Format(CultureInfo.CurrentCulture, "{1} {0}", prof, action).Trim(), x => sleep = false);
+                processService.StartProcess(this.InternTag.ServiceExecutable, string.Format(CultureInfo.CurrentCulture, "{1} {0}", instanceArgument, action).Trim(), x => sleep = false);
                 // Blocks a pool thread until the exit callback clears the flag; if the callback
                 // never fires, this never returns.
                 while (sleep) {

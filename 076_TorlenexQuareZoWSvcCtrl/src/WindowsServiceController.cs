@@ -68,7 +68,7 @@ namespace Torlenex.QuareZo.WSvcCtrl {
         #endregion
 
         #region private
-        private void CheckState(object b = null) {
+        private void CheckState(object state = null) {
             // Skips only on Suspend, so InternTag must already be usable when the constructor
             // calls this.
             if (this.Suspend) {
