@@ -39,22 +39,22 @@ namespace Torlenex.QuareZo.SqlScriptAssetLoader.Storage
         {
             var builder = new DbContextOptionsBuilder<SqlScriptDbContext>();
 
-            SqlConnectionStringBuilder stringbuilder;
+            SqlConnectionStringBuilder connectionStringBuilder;
             if (_databaseSettingsService == null)
             {
-                stringbuilder = new SqlConnectionStringBuilder(
+                connectionStringBuilder = new SqlConnectionStringBuilder(
                     Environment.GetEnvironmentVariable("bamboo_TestConnectionString")
                     ?? "Server=.;Persist Security Info=true;Initial Catalog=QuareZo_SqlInitContext;User=sa;Password=<password>");
 
                 // Whichever source supplied the string, the catalog is always replaced by this
                 // name.
-                stringbuilder.InitialCatalog = "QuareZo_JobLogContext";
+                connectionStringBuilder.InitialCatalog = "QuareZo_JobLogContext";
             }
             else
             {
-                stringbuilder = new SqlConnectionStringBuilder(_databaseSettingsService.ConnectionString);
+                connectionStringBuilder = new SqlConnectionStringBuilder(_databaseSettingsService.ConnectionString);
             }
-            builder.UseSqlServer(stringbuilder.ConnectionString, serverOptions => { });
+            builder.UseSqlServer(connectionStringBuilder.ConnectionString, serverOptions => { });
 
             return new SqlScriptDbContext(builder.Options);
         }
