@@ -287,7 +287,7 @@ namespace Torlenex.QuareZo.Shared
                 var languageService = this.GetDependencyResolver().Resolve<ILanguageService>();
 
                 var uniqueEnumerator = this._plugins.OrderByDescending(plug => plug.Version).Distinct(new DesktopPluginComparer());
-                var erpVersion = ((IBaseService)this.GetDependencyResolver().Resolve<IJtlWawiDatabaseService>().GetElementByDefaultTenant<IMainService>()).Version;
+                var erpVersion = this.GetDependencyResolver().Resolve<IJtlWawiDatabaseService>().GetElementByDefaultTenant<IMainService>().Version;
                 var quarezoVersion = (XSemVersion)AssemblyHelper.AssemblyInformationalVersion(typeof(IDesktopPlugin).Assembly, false);
 
 
