@@ -41,7 +41,7 @@ namespace Torlenex.QuareZo.SimpleHelp
             {
                 // Needs a browser-system plugin, because help opens in its tab; the null range
                 // puts no limit on its version.
-                yield return new PluginDependencyIdentifier(PluginGroups.BrowserSystemPlugin, (VersionRange)null, false);
+                yield return new PluginDependencyIdentifier(PluginGroups.BrowserSystemPlugin, null, false);
             }
         }
 

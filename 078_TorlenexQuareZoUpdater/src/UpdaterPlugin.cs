@@ -25,7 +25,7 @@ namespace Torlenex.QuareZo.Updater
             {
                 // The only dependency is the visualizer plugin group, with a null version range;
                 // the false flag is passed as it stands.
-                yield return new PluginDependencyIdentifier(PluginGroups.VisualizerPlugin, (VersionRange)null, false);
+                yield return new PluginDependencyIdentifier(PluginGroups.VisualizerPlugin, null, false);
             }
         }
 
