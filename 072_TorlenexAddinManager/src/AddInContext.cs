@@ -148,10 +148,10 @@ namespace Torlenex.AddinManager
 					{
 						return _appName;
 					}
-					var ass = Assembly.GetEntryAssembly();
-					if (ass != null)
+					var assembly = Assembly.GetEntryAssembly();
+					if (assembly != null)
 					{
-						var productAttributes = ass.GetCustomAttributes(typeof(AssemblyProductAttribute), false);
+						var productAttributes = assembly.GetCustomAttributes(typeof(AssemblyProductAttribute), false);
 						if (productAttributes.Length > 0)
 						{
 							_appName = ((AssemblyProductAttribute)productAttributes[0]).Product;
@@ -159,12 +159,12 @@ namespace Torlenex.AddinManager
 					}
 					if (string.IsNullOrEmpty(_appName))
 					{
-						if (ass == null)
+						if (assembly == null)
 						{
-							ass = Assembly.GetExecutingAssembly();
+							assembly = Assembly.GetExecutingAssembly();
 						}
 
-						_appName = ass.GetName().Name;
+						_appName = assembly.GetName().Name;
 						if (_appName != null)
 						{
 							_appName = _appName.Trim();
@@ -179,8 +179,8 @@ namespace Torlenex.AddinManager
 
 		private static string ProgrammDataPath {
 			get {
-				var ass = Assembly.GetEntryAssembly();
-				return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), ass.AssemblyCompany(), ass.AssemblyProduct());
+				var assembly = Assembly.GetEntryAssembly();
+				return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), assembly.AssemblyCompany(), assembly.AssemblyProduct());
 			}
 		}
 
@@ -549,13 +549,13 @@ namespace Torlenex.AddinManager
 				{
 					if (descriptor.ActivationEnvironment == null)
 					{
-						var met = typeof(AddInToken).GetMethod("Activate", new Type[] { typeof(AddInSecurityLevel) });
-						var tpd = GetTokenType(tok);
-						if(tpd ==  null)
+						var activateMethod = typeof(AddInToken).GetMethod("Activate", new Type[] { typeof(AddInSecurityLevel) });
+						var hostViewType = GetTokenType(tok);
+						if(hostViewType ==  null)
 							return null;
 
-						theAddInEntryPoint = met.MakeGenericMethod(tpd).Invoke(token, new object[] { descriptor.SecurityLevel });
-						if (_activateAddinsHandler.TryGetValue(tpd, out var eh))
+						theAddInEntryPoint = activateMethod.MakeGenericMethod(hostViewType).Invoke(token, new object[] { descriptor.SecurityLevel });
+						if (_activateAddinsHandler.TryGetValue(hostViewType, out var eh))
 							eh(this, new AddInEventArgs(theAddInEntryPoint));
                         if(!_loadedAddIns.ContainsKey(tok))
                             _loadedAddIns.Add(tok, new List<object>());
@@ -563,12 +563,12 @@ namespace Torlenex.AddinManager
 					}
 					else
 					{
-						var met = typeof(AddInToken).GetMethod("Activate", new Type[] { typeof(AddInEnvironment) });
-						var tpd = GetTokenType(tok);
-						if(tpd ==  null)
+						var activateMethod = typeof(AddInToken).GetMethod("Activate", new Type[] { typeof(AddInEnvironment) });
+						var hostViewType = GetTokenType(tok);
+						if(hostViewType ==  null)
 							return null;
-						theAddInEntryPoint = met.MakeGenericMethod(tpd).Invoke(token, new object[] { descriptor.ActivationEnvironment });
-						if (_activateAddinsHandler.TryGetValue(tpd, out var eh))
+						theAddInEntryPoint = activateMethod.MakeGenericMethod(hostViewType).Invoke(token, new object[] { descriptor.ActivationEnvironment });
+						if (_activateAddinsHandler.TryGetValue(hostViewType, out var eh))
 							eh(this, new AddInEventArgs(theAddInEntryPoint));
                         if (!_loadedAddIns.ContainsKey(tok))
                             _loadedAddIns.Add(tok, new List<object>());
@@ -594,13 +594,13 @@ namespace Torlenex.AddinManager
 			                _startetProcessesData.Add(createdProcess.ProcessId, createdProcess.ProcessId);
 			            Process.GetProcessById(createdProcess.ProcessId).PriorityClass = Settings.Default.AddInProcessPriority;
 
-			            var met = typeof(AddInToken).GetMethod("Activate", new Type[] {typeof(AddInProcess), typeof(AddInSecurityLevel)});
-			            var tpd = GetTokenType(tok);
-						if(tpd ==  null)
+			            var activateMethod = typeof(AddInToken).GetMethod("Activate", new Type[] {typeof(AddInProcess), typeof(AddInSecurityLevel)});
+			            var hostViewType = GetTokenType(tok);
+						if(hostViewType ==  null)
 							return null;
 
-						theAddInEntryPoint = met.MakeGenericMethod(tpd).Invoke(token,new object[] {createdProcess, descriptor.SecurityLevel});
-			            if (_activateAddinsHandler.TryGetValue(tpd, out var eh))
+						theAddInEntryPoint = activateMethod.MakeGenericMethod(hostViewType).Invoke(token,new object[] {createdProcess, descriptor.SecurityLevel});
+			            if (_activateAddinsHandler.TryGetValue(hostViewType, out var eh))
 			                eh(this, new AddInEventArgs(theAddInEntryPoint));
 			            if (!_loadedAddIns.ContainsKey(tok))
 			                _loadedAddIns.Add(tok, new List<object>());
@@ -703,14 +703,14 @@ namespace Torlenex.AddinManager
 					Destroy(tok, h);
 
 			var processIds = new List<int>();
-            foreach (var va in _startetProcessesData)
+            foreach (var entry in _startetProcessesData)
             {
-	            if (va.Value == o)
-		            processIds.Add(va.Key);
+	            if (entry.Value == o)
+		            processIds.Add(entry.Key);
             }
 
-			var tp = GetTokenType(tok);
-			RaiseDeactivateEvents(tok, o, tp);
+			var hostViewType = GetTokenType(tok);
+			RaiseDeactivateEvents(tok, o, hostViewType);
 
             if (!_loadedAddIns.ContainsKey(tok))
                 return;
@@ -718,11 +718,11 @@ namespace Torlenex.AddinManager
 			_loadedAddIns[tok].Remove(o);
 			if (_loadedAddIns[tok].Count == 0)
 			{
-			    var actadd = _activeAddins.FirstOrDefault(x => Equals(x.Token, tok));
-			    if (actadd != null)
+			    var activeAddIn = _activeAddins.FirstOrDefault(x => Equals(x.Token, tok));
+			    if (activeAddIn != null)
 			    {
-			        _activeAddins.Remove(actadd);
-                    _activeAddins.Add(new AddInItem(actadd.Token, actadd.ActivationDescriptor, actadd.BaseType)); //Beim nächsten Start aktivieren
+			        _activeAddins.Remove(activeAddIn);
+                    _activeAddins.Add(new AddInItem(activeAddIn.Token, activeAddIn.ActivationDescriptor, activeAddIn.BaseType)); //Beim nächsten Start aktivieren
 			        _loadedAddIns.Remove(tok);
 			    }
 				
@@ -735,10 +735,10 @@ namespace Torlenex.AddinManager
 				return;
 			try
 			{
-				var ctr = AddInController.GetAddInController(o);
-				if (ctr.AddInEnvironment != null && ctr.AddInEnvironment.Process != null && ctr.AppDomain == null)
+				var controller = AddInController.GetAddInController(o);
+				if (controller.AddInEnvironment != null && controller.AddInEnvironment.Process != null && controller.AppDomain == null)
 				{
-					procId = ctr.AddInEnvironment.Process.ProcessId;
+					procId = controller.AddInEnvironment.Process.ProcessId;
 					process = GetProcess(procId.Value);
 					if (procId.Value == Process.GetCurrentProcess().Id)
 					{
@@ -756,14 +756,14 @@ namespace Torlenex.AddinManager
                     _startetProcessesData.Remove(t);
 				}
 				
-				var th = new Thread(ControllerShutdown);
-				th.Start(ctr);
+				var shutdownThread = new Thread(ControllerShutdown);
+				shutdownThread.Start(controller);
 
-				logger.DebugFormat("Addin: \"{0}\", Action: {1}, ShutdownWaitTime: {2}", ctr.Token, "WaitForShutdown", Settings.Default.WaitControllerShutdownTimeout);
+				logger.DebugFormat("Addin: \"{0}\", Action: {1}, ShutdownWaitTime: {2}", controller.Token, "WaitForShutdown", Settings.Default.WaitControllerShutdownTimeout);
 				try
 				{
 					Thread.Sleep(Settings.Default.WaitControllerShutdownTimeout);
-					if (th.ThreadState == System.Threading.ThreadState.Stopped)
+					if (shutdownThread.ThreadState == System.Threading.ThreadState.Stopped)
 					{
 						if (process?.Instance == null || process.Instance.HasExited)
 							return;
@@ -791,7 +791,7 @@ namespace Torlenex.AddinManager
 				try
 				{
 					if (process != null && process.Instance != null && process.Instance.HasExited == false)
-						KillProcess(ctr, process, procId.Value);
+						KillProcess(controller, process, procId.Value);
 				}
 				catch (Exception)
 				{
@@ -801,7 +801,7 @@ namespace Torlenex.AddinManager
 
 				try
 				{
-					th.Abort();
+					shutdownThread.Abort();
 				}
 				catch (Exception ex)
 				{
@@ -865,9 +865,9 @@ namespace Torlenex.AddinManager
 			}
 		}
 
-		private void RaiseDeactivateEvents(LocalAddInToken tok, object o, Type tp)
+		private void RaiseDeactivateEvents(LocalAddInToken tok, object o, Type hostViewType)
 		{
-			if (tp != null && _deactivateAddinsHandler.TryGetValue(tp, out EventHandler<AddInEventArgs> eh))
+			if (hostViewType != null && _deactivateAddinsHandler.TryGetValue(hostViewType, out EventHandler<AddInEventArgs> eh))
 				eh(this, new AddInEventArgs(o));
 			if (_isInit == true)
 				AddInDeactivated?.Invoke(this, new AddInDeactivatedEventArgs(tok));
@@ -905,8 +905,8 @@ namespace Torlenex.AddinManager
 		/// <param name="onDeactivate">Deaktiviert bei beenden eines AddIns.</param>
 		public void RegisterAddInTypes<T>(bool autoActivate, EventHandler<AddInEventArgs> onActivate, EventHandler<AddInEventArgs> onDeactivate)
         {
-            var tp = typeof(T);
-		    RegisterAddInTypes(tp,  autoActivate, onActivate, onDeactivate);
+            var hostViewType = typeof(T);
+		    RegisterAddInTypes(hostViewType,  autoActivate, onActivate, onDeactivate);
         }
 
 		/// <summary>
