@@ -279,13 +279,13 @@ namespace Torlenex.Projects.SupplyConnect
 					// Without a Sync restriction (WholeRepositoryDataSync) every active supplier article is
 					// read; in Sync mode the filter narrows to the matched Wawi supplier unless
 					// the plugin supports several suppliers.
-					var filter = (Expression<Func<ILieferArtikel, bool>>)(x => x.Artikel.Aktiv);
+					Expression<Func<ILieferArtikel, bool>> filter = x => x.Artikel.Aktiv;
 					if (supplier.StockExchangeOperationMode == ExchangeOperationMode.DataSync)
 					{
 						if (sourcePlugin.SupportedSourceFeatures.Contains(SupplyConnectFeature.MultiSupplierSupport))
 							filter = x => x.Artikel.Aktiv;
 						else
-							filter = (Expression<Func<ILieferArtikel, bool>>)(x => x.LieferantId == jtlSupplier.LieferantId && x.Artikel.Aktiv);
+							filter = x => x.LieferantId == jtlSupplier.LieferantId && x.Artikel.Aktiv;
 					}
 
 					// The count runs as a separate query before loading, so the progress total can
