@@ -627,7 +627,6 @@ namespace Torlenex.Projects.SupplyConnect
                     productFilters.Where(x => x.FilterStage == Data.FilterStage.PostPlugin).ToArray();
 
                 var tree = session.Tree;
-                var log = logSession;
                 IList<Task> allSubJobs = new List<Task>();
                 IList<SalesProduct> products;
                 try
@@ -651,7 +650,7 @@ namespace Torlenex.Projects.SupplyConnect
                                            "Daten aus Quelle abrufen: ");
                                        return x;
                                    })
-                               .Where(x => this.FilterStage(supplier, x, preProductFilters, categoryFilters, tree, log))
+                               .Where(x => this.FilterStage(supplier, x, preProductFilters, categoryFilters, tree, logSession))
                                .AsParallel();
 
                     // Without a setting above 1, PLINQ chooses its own degree of parallelism.
@@ -675,7 +674,7 @@ namespace Torlenex.Projects.SupplyConnect
                                             postProductFilters,
                                             null,
                                             null,
-                                            log)).Select(x => x.Item1.Product)
+                                            logSession)).Select(x => x.Item1.Product)
                                     .ToList();
                     // The demo limit is applied after all plugins and filters, so every fetched
                     // item is still processed before the list is cut.
@@ -961,7 +960,6 @@ namespace Torlenex.Projects.SupplyConnect
                     var postProductFilters = productFilters.Where(x => x.FilterStage == Data.FilterStage.PostPlugin).ToArray();
 
                     var tree = session.Tree;
-                    var log = logSession;
                     SalesProduct[] products;
                     try
                     {
@@ -981,7 +979,7 @@ namespace Torlenex.Projects.SupplyConnect
                                        });
 
                         items = items.Where(
-                            x => this.FilterStage(supplier, x, preProductFilters, categoryFilters, tree, log));
+                            x => this.FilterStage(supplier, x, preProductFilters, categoryFilters, tree, logSession));
                         // In this path AsParallel is applied only when a degree above 1 is
                         // configured; otherwise the whole pipeline runs sequentially.
                         if (Settings.Default.MaxFetchParallelism.HasValue && Settings.Default.MaxFetchParallelism.Value > 1)
@@ -1011,7 +1009,7 @@ namespace Torlenex.Projects.SupplyConnect
                                             postProductFilters,
                                             null,
                                             null,
-                                            log)).Select(x => x.Item1.Product)
+                                            logSession)).Select(x => x.Item1.Product)
                                     .ToArray();
                     }
                     catch (AggregateException ae)
