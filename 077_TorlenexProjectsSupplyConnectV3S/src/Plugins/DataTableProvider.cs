@@ -30,11 +30,11 @@ namespace Torlenex.Projects.SupplyConnect.V3ScStockImporter.Plugins
         /// <summary>
         /// Gets the data set.
         /// </summary>
-        /// <param name="obj">The object.</param>
+        /// <param name="supplier">The supplier.</param>
         /// <param name="session">The session.</param>
         /// <param name="maxRows"></param>
         /// <returns>System.Data.DataTable.</returns>
-        public abstract Task<DataTable?> GetDataAsync(SupplierModel obj, SourceSession session,int? maxRows);
+        public abstract Task<DataTable?> GetDataAsync(SupplierModel supplier, SourceSession session,int? maxRows);
 
         /// <summary>
         /// Called when [data changed].
@@ -55,13 +55,13 @@ namespace Torlenex.Projects.SupplyConnect.V3ScStockImporter.Plugins
         /// <summary>
         /// Gets the encoding.
         /// </summary>
-        /// <param name="obj">The object.</param>
+        /// <param name="supplier">The supplier.</param>
         /// <returns>Encoding.</returns>
-        public Encoding GetEncoding(SupplierModel obj)
+        public Encoding GetEncoding(SupplierModel supplier)
         {
             // Without a stored code page, the system default code page is used. An unknown stored
             // code page makes GetEncoding throw.
-            var ecCodePage = PluginPropertiesExtension.GetProperty(obj.Properties,
+            var ecCodePage = PluginPropertiesExtension.GetProperty(supplier.Properties,
                 "DataProviderFlatFileEncodingCodePageProperty",
                 Encoding.Default.CodePage);
 
@@ -72,14 +72,14 @@ namespace Torlenex.Projects.SupplyConnect.V3ScStockImporter.Plugins
         /// <summary>
         /// Gets the culure information.
         /// </summary>
-        /// <param name="obj">The object.</param>
+        /// <param name="supplier">The supplier.</param>
         /// <returns>CultureInfo.</returns>
-        public CultureInfo GetCultureInfo(SupplierModel obj)
+        public CultureInfo GetCultureInfo(SupplierModel supplier)
         {
             // Without a stored culture, the current UI culture is used. An invalid name makes
             // GetCultureInfo throw.
             string ci =
-                PluginPropertiesExtension.GetProperty(obj.Properties,
+                PluginPropertiesExtension.GetProperty(supplier.Properties,
                     "DataProviderFlatFileCultureInfoProperty",
                     CultureInfo.CurrentUICulture.Name);
 

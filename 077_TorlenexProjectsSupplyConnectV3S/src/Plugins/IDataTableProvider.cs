@@ -22,10 +22,10 @@ namespace Torlenex.Projects.SupplyConnect.V3ScStockImporter.Plugins
 
         ICommand SettingsCommand { get; }
 
-        Task<DataTable> GetDataAsync(SupplierModel obj, SourceSession session, int? maxRows = null);
+        Task<DataTable> GetDataAsync(SupplierModel supplier, SourceSession session, int? maxRows = null);
 
-        Encoding GetEncoding(SupplierModel obj);
+        Encoding GetEncoding(SupplierModel supplier);
 
-        CultureInfo GetCultureInfo(SupplierModel obj);
+        CultureInfo GetCultureInfo(SupplierModel supplier);
     }
 }

@@ -8,8 +8,8 @@ namespace Torlenex.Projects.SupplyConnect.V3ScStockImporter.Services
     /// </summary>
     public interface ITempCacheLogWriter
     {
-        CsvWriter CreateInterpretedWriter(string cacheFile, SupplierModel obj);
+        CsvWriter CreateInterpretedWriter(string cacheFile, SupplierModel supplier);
 
-        CsvWriter CreateOriginalWriter(string cacheFile, SupplierModel obj, int? maxRows);
+        CsvWriter CreateOriginalWriter(string cacheFile, SupplierModel supplier, int? maxRows);
     }
 }

@@ -36,7 +36,7 @@ namespace Torlenex.Projects.SupplyConnect.V3ScStockImporter.Services
         /// Returns null if cacheFile is blank, the directory cannot be created, or any step throws.
         /// The caller owns the writer and must dispose it.
         /// </summary>
-        public CsvWriter? CreateInterpretedWriter(string cacheFile, SupplierModel obj)
+        public CsvWriter? CreateInterpretedWriter(string cacheFile, SupplierModel supplier)
         {
             CsvWriter? writer = null;
 
@@ -50,9 +50,9 @@ namespace Torlenex.Projects.SupplyConnect.V3ScStockImporter.Services
                     // an Id with dashes gets underscores.
                     fileName = Path.Combine(
                         cacheFile,
-                        obj.Name.Replace(" ", "_").Replace("/", string.Empty).Replace("\\", string.Empty),
+                        supplier.Name.Replace(" ", "_").Replace("/", string.Empty).Replace("\\", string.Empty),
                         string.Format("{0:yyyy_MM_dd}", DateTime.Now),
-                        $"SupplierInterpretedFetched_{DateTime.Now:HH_mm_ss}_{obj.Id.ToString().Replace("-", "_")}.csv");
+                        $"SupplierInterpretedFetched_{DateTime.Now:HH_mm_ss}_{supplier.Id.ToString().Replace("-", "_")}.csv");
 
                     var file = new FileInfo(fileName);
 
@@ -84,7 +84,7 @@ namespace Torlenex.Projects.SupplyConnect.V3ScStockImporter.Services
         /// <summary>
         /// A maxRows value means a preview run, and no download cache file is written for it.
         /// </summary>
-        public CsvWriter? CreateOriginalWriter(string cacheFile, SupplierModel obj, int? maxRows)
+        public CsvWriter? CreateOriginalWriter(string cacheFile, SupplierModel supplier, int? maxRows)
         {
             CsvWriter? writer = null;
 
@@ -94,11 +94,11 @@ namespace Torlenex.Projects.SupplyConnect.V3ScStockImporter.Services
                 try
                 {
                     fileName = Path.Combine(cacheFile!,
-                        obj.Name.Replace(" ", "_")
+                        supplier.Name.Replace(" ", "_")
                             .Replace("/", string.Empty)
                             .Replace("\\", string.Empty),
                         string.Format("{0:yyyy_MM_dd}", DateTime.Now),
-                        $"SupplierDownload_{DateTime.Now:HH_mm_ss}_{obj.Id.ToString().Replace("-", "_")}.csv");
+                        $"SupplierDownload_{DateTime.Now:HH_mm_ss}_{supplier.Id.ToString().Replace("-", "_")}.csv");
 
                     var file = new FileInfo(fileName);
 

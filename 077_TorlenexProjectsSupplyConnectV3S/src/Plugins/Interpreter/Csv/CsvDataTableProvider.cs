@@ -40,13 +40,13 @@ namespace Torlenex.Projects.SupplyConnect.V3ScStockImporter.Plugins.Interpreter.
         /// <inheritdoc />
         public override ICommand SettingsCommand => _settingsCommand ??= new TaskCommand<SupplierModel>(OnSettingsCommandExecuteAsync);
 
-        private async Task OnSettingsCommandExecuteAsync([NotNull] SupplierModel obj)
+        private async Task OnSettingsCommandExecuteAsync([NotNull] SupplierModel supplier)
         {
-            if (obj is null) throw new ArgumentNullException(nameof(obj));
+            if (supplier is null) throw new ArgumentNullException(nameof(supplier));
 
             var uiService = this.GetDependencyResolver().Resolve<Core.Services.IVisualizerService>();
 
-            var vm = this.CreateInstance<CsvConfigViewModel>(obj);
+            var vm = this.CreateInstance<CsvConfigViewModel>(supplier);
             var result = await uiService.ShowWindowDialogAsync(vm).ConfigureAwait(false);
 
             if (result ?? true)
@@ -57,28 +57,28 @@ namespace Torlenex.Projects.SupplyConnect.V3ScStockImporter.Plugins.Interpreter.
 
 
         /// <inheritdoc />
-        public override async Task<DataTable> GetDataAsync([NotNull] SupplierModel obj, [NotNull] SourceSession session, int? maxRows)
+        public override async Task<DataTable> GetDataAsync([NotNull] SupplierModel supplier, [NotNull] SourceSession session, int? maxRows)
         {
-            if (obj is null) throw new ArgumentNullException(nameof(obj));
+            if (supplier is null) throw new ArgumentNullException(nameof(supplier));
             if (session is null) throw new ArgumentNullException(nameof(session));
 
             var config = new CsvHelper.Configuration.Configuration
             {
-                Encoding = GetEncoding(obj),
-                CultureInfo = GetCultureInfo(obj)
+                Encoding = GetEncoding(supplier),
+                CultureInfo = GetCultureInfo(supplier)
             };
             // The number of rows skipped before the header or the first data row is read.
-            var skipRows = obj.Properties.GetProperty("DataProviderCsvFromRowProperty", 0);
+            var skipRows = supplier.Properties.GetProperty("DataProviderCsvFromRowProperty", 0);
             // CsvHelper's header handling is turned off. The header row, when present, is read
             // manually below so its values become column names.
             config.HasHeaderRecord = false;
-            var hasHeaderData = obj.Properties.GetProperty("DataProviderCsvHasHeaderProperty", true);
-            config.Delimiter = obj.Properties.GetProperty("DataProviderCsvDelimiterProperty", ";");
-            config.Quote = obj.Properties.GetProperty("DataProviderCsvQuoteProperty", '\"');
+            var hasHeaderData = supplier.Properties.GetProperty("DataProviderCsvHasHeaderProperty", true);
+            config.Delimiter = supplier.Properties.GetProperty("DataProviderCsvDelimiterProperty", ";");
+            config.Quote = supplier.Properties.GetProperty("DataProviderCsvQuoteProperty", '\"');
 
             string cacheFile = null;
-            if(obj.Properties.GetProperty("CacheDownloadsProperty", false))
-                cacheFile = obj.Properties.GetProperty("CachePathProperty", Path.GetTempPath());
+            if(supplier.Properties.GetProperty("CacheDownloadsProperty", false))
+                cacheFile = supplier.Properties.GetProperty("CachePathProperty", Path.GetTempPath());
 
             var tempCacheWriter = this.GetDependencyResolver().Resolve<ITempCacheLogWriter>();
             var result = await Task.Run(() =>
@@ -89,7 +89,7 @@ namespace Torlenex.Projects.SupplyConnect.V3ScStockImporter.Plugins.Interpreter.
                 var table = new DataTable();
                 using (CsvReader csvReader = new CsvReader(new StreamReader(session.GetContentStream(), config.Encoding), config))
                 {
-                    CsvWriter writer = tempCacheWriter.CreateOriginalWriter(cacheFile, obj, maxRows);
+                    CsvWriter writer = tempCacheWriter.CreateOriginalWriter(cacheFile, supplier, maxRows);
                     try
                     {
                         // Skip Rows
@@ -131,13 +131,13 @@ namespace Torlenex.Projects.SupplyConnect.V3ScStockImporter.Plugins.Interpreter.
                             var row = table.NewRow();
 
                             var i = 0;
-                            foreach (var item1 in csvReader.Context.Record)
+                            foreach (var field in csvReader.Context.Record)
                             {
                                 var col = dataColumns[i];
-                                row.SetField(col, item1);
+                                row.SetField(col, field);
                                 i++;
 
-                                writer?.WriteField(item1);
+                                writer?.WriteField(field);
                             }
 
                             table.Rows.Add(row);

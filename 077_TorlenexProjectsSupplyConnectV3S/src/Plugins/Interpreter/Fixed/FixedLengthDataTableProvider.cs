@@ -36,11 +36,11 @@ namespace Torlenex.Projects.SupplyConnect.V3ScStockImporter.Plugins.Interpreter.
         /// <inheritdoc />
         public override ICommand SettingsCommand => _settingsCommand ??= new TaskCommand<SupplierModel>(OnSettingsCommandExecuteAsync);
 
-        private async Task OnSettingsCommandExecuteAsync(SupplierModel obj)
+        private async Task OnSettingsCommandExecuteAsync(SupplierModel supplier)
         {
             var uiService = this.GetDependencyResolver().Resolve<Core.Services.IVisualizerService>();
 
-            var vm = this.CreateInstance<FixedLengthConfigViewModel>(obj);
+            var vm = this.CreateInstance<FixedLengthConfigViewModel>(supplier);
             var result = await uiService.ShowWindowDialogAsync(vm).ConfigureAwait(false);
 
             // A null dialog result counts as accepted, so listeners are notified unless the dialog
@@ -64,15 +64,15 @@ namespace Torlenex.Projects.SupplyConnect.V3ScStockImporter.Plugins.Interpreter.
         }
 
         /// <inheritdoc />
-        public override Task<DataTable> GetDataAsync(SupplierModel obj, SourceSession session, int? maxRows)
+        public override Task<DataTable> GetDataAsync(SupplierModel supplier, SourceSession session, int? maxRows)
         {
             // Falls back to one column of width 100 when the supplier has no width list stored.
             // The parse flag is ignored here.
-            var columnDefinition = GetColumns(obj.Properties.GetProperty("DataProviderFixedLengthProperty", "100"), out _);
+            var columnDefinition = GetColumns(supplier.Properties.GetProperty("DataProviderFixedLengthProperty", "100"), out _);
 
             string cacheFile = null;
-            if (obj.Properties.GetProperty("CacheDownloadsProperty", false))
-                cacheFile = obj.Properties.GetProperty("CachePathProperty", "");
+            if (supplier.Properties.GetProperty("CacheDownloadsProperty", false))
+                cacheFile = supplier.Properties.GetProperty("CachePathProperty", "");
 
             var tempCacheWriter = this.GetDependencyResolver().Resolve<ITempCacheLogWriter>();
             // Parsing runs on a thread-pool thread, and the reader and cache writer are created
@@ -82,8 +82,8 @@ namespace Torlenex.Projects.SupplyConnect.V3ScStockImporter.Plugins.Interpreter.
                 IList<DataColumn> columns = new List<DataColumn>();
                 DataTable dt = new DataTable();
 
-                using var sr = new StreamReader(session.GetContentStream(), GetEncoding(obj), true);
-                CsvWriter writer = tempCacheWriter.CreateOriginalWriter(cacheFile, obj, maxRows);
+                using var sr = new StreamReader(session.GetContentStream(), GetEncoding(supplier), true);
+                CsvWriter writer = tempCacheWriter.CreateOriginalWriter(cacheFile, supplier, maxRows);
 
                 // CreateColumn takes the index by ref, so this loop depends on it advancing the
                 // index to end after one column per width.
