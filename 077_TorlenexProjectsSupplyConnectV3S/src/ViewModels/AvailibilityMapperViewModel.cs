@@ -79,9 +79,9 @@ namespace Torlenex.Projects.SupplyConnect.V3ScStockImporter.ViewModels
 
         private ICommand _removeCommand;
 
-        private void OnRemoveCommandExecute(AvailibitlityViewModel obj)
+        private void OnRemoveCommandExecute(AvailibitlityViewModel availability)
         {
-            Availibilities.Remove(obj);
+            Availibilities.Remove(availability);
         }
 
         protected override async Task<bool> SaveAsync()
