@@ -86,16 +86,16 @@ namespace Torlenex.Projects.ScUnkownProductResetter
             }
         }
 
-        private bool CheckAddInfo(SupplierProduct arg)
+        private bool CheckAddInfo(SupplierProduct product)
         {
-            if(arg.AdditionalProductInformations.ContainsKey("IsStockReset")) return false;
+            if(product.AdditionalProductInformations.ContainsKey("IsStockReset")) return false;
             return true;
         }
 
-        private SupplierToken SelectToken(SupplierProduct arg1)
+        private SupplierToken SelectToken(SupplierProduct product)
         {
             // Missing ids fall back to the default value, so such products join on that value.
-            return new SupplierToken(arg1.ProductIdentifier.SupplierId.ElseDefault(), arg1.ProductIdentifier.ProductId.ElseDefault(), arg1.SupplierProductId);
+            return new SupplierToken(product.ProductIdentifier.SupplierId.ElseDefault(), product.ProductIdentifier.ProductId.ElseDefault(), product.SupplierProductId);
         }
 
         public class SupplierToken
