@@ -222,18 +222,18 @@ namespace Torlenex.Projects.SupplyConnect.V3ScStockImporter.Services
             base.DisposeManaged();
         }
 
-        private SupplierProduct ResetStock(SupplierProduct arg)
+        private SupplierProduct ResetStock(SupplierProduct product)
         {
             // Stock is zeroed only for products that already belong to this supplier. For others,
             // returning null keeps them out of the result.
-            if (this.Service.JtlSupplier.LieferantId != arg.ProductIdentifier.SupplierId.ElseDefault())
+            if (this.Service.JtlSupplier.LieferantId != product.ProductIdentifier.SupplierId.ElseDefault())
             {
                 return null;
             }
 
-            arg.SupplierStock = Decimal.Zero;
+            product.SupplierStock = Decimal.Zero;
 
-            return arg;
+            return product;
         }
 
         private SupplierProduct MapData(DataRow row, SupplierProduct supplierProduct)
