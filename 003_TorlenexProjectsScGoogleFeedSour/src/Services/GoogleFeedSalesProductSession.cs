@@ -58,8 +58,8 @@ namespace Torlenex.Projects.ScGoogleFeedSource.Services
             _googleCategoryTaxonomyService = this.GetDependencyResolver().Resolve<IGoogleCategoryTaxonomyService>();
             _supplierId = service.Supplier.SupplierId ?? 0;
             _supplierName = service.JtlSupplier?.LieferantNummer;
-            _decodeDescription = bool.TryParse(service.Supplier.Properties.GetProperty("DecodeDescription", bool.TrueString), out bool val) && val;
-            _applyGoogleCat = bool.TryParse(service.Supplier.Properties.GetProperty("ApplyGoogleCat", bool.TrueString), out bool val2) && val2;
+            _decodeDescription = bool.TryParse(service.Supplier.Properties.GetProperty("DecodeDescription", bool.TrueString), out bool decodeDescription) && decodeDescription;
+            _applyGoogleCat = bool.TryParse(service.Supplier.Properties.GetProperty("ApplyGoogleCat", bool.TrueString), out bool applyGoogleCat) && applyGoogleCat;
             if (string.IsNullOrWhiteSpace(_supplierName)) _supplierName = service.JtlSupplier?.Firma;
             if (string.IsNullOrWhiteSpace(_supplierName)) _supplierName = service.Supplier.Name;
             _priceGenerator = this.GetDependencyResolver().Resolve<IPriceGeneratorService>();
