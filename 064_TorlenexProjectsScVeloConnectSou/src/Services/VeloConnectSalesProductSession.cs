@@ -268,17 +268,17 @@ namespace Torlenex.Projects.ScVeloConnectSource.Services
                 }
             }
 
-            var value1 = detail.Item?.StandardItemIdentification?.Id?.Value;
-            var value2 = detail.Item?.StandardItemIdentification?.Id?.IdentificationSchemeId;
+            var standardId = detail.Item?.StandardItemIdentification?.Id?.Value;
+            var identificationScheme = detail.Item?.StandardItemIdentification?.Id?.IdentificationSchemeId;
             // The identification scheme name is matched case-insensitively by substring. "ean" or
             // "gtin" fills the EAN, and "upc" fills the UPC. Any other scheme, or none, sets
             // neither.
-            if (value2 == null
+            if (identificationScheme == null
                     ? false
-                    : value2.ToLower()?.Contains("ean") == true || value2.ToLower()?.Contains("gtin") == true)
-                article.ProductIdentifier.Ean = value1 ?? May<string>.NoValue;
-            else if (value2 == null ? false : value2.ToLower()?.Contains("upc") == true)
-                article.ProductIdentifier.Upc = value1 ?? May<string>.NoValue;
+                    : identificationScheme.ToLower()?.Contains("ean") == true || identificationScheme.ToLower()?.Contains("gtin") == true)
+                article.ProductIdentifier.Ean = standardId ?? May<string>.NoValue;
+            else if (identificationScheme == null ? false : identificationScheme.ToLower()?.Contains("upc") == true)
+                article.ProductIdentifier.Upc = standardId ?? May<string>.NoValue;
             // These repeat the manufacturer assignments made earlier with the same expressions, so
             // the result is unchanged.
             article.ProductIdentifier.Manufactor =
