@@ -184,13 +184,13 @@ namespace Torlenex.Projects.ScGoogleFeedSource.Services
             {
                 // This builds the same key as CrawleGoogleCategories, so FindPath can match the
                 // crawled tree. A missing element gives ">ohne_kategorie".
-                IEnumerable<string> strings = (item.Element(GoogleFeedStatics.Single.GoogleProductCategory)?.Value ?? string.Empty).Split('>').Select(x => x.Trim());
-                foreach (string str in strings)
+                IEnumerable<string> pathParts = (item.Element(GoogleFeedStatics.Single.GoogleProductCategory)?.Value ?? string.Empty).Split('>').Select(x => x.Trim());
+                foreach (string part in pathParts)
                 {
-                    string s = str;
-                    if (string.IsNullOrEmpty(s))
-                        s = "Ohne Kategorie";
-                    id = id + ">" + s.Replace(" ", "_").ToLower();
+                    string name = part;
+                    if (string.IsNullOrEmpty(name))
+                        name = "Ohne Kategorie";
+                    id = id + ">" + name.Replace(" ", "_").ToLower();
                 }
 
                 string foundPath = treeRoot.FindPath(id);
