@@ -18,14 +18,12 @@ namespace Torlenex.Projects.ScVeloConnectSource
         {
             get
             {
-                const int x = 10;
-
                 return _partiallyAvailable
                        ?? (_partiallyAvailable =
                            new AvailabilityMapping(Guid.Parse("6ED453CA-F408-40D9-9748-E59994A3C282"),
                                                    DependencyResolverManager.Default.DefaultDependencyResolver.Resolve<Catel.Services.ILanguageService>()
                                                         .GetString("V3VPartiallyAvailableLabel"),
-                                                   null, x, 10))
+                                                   null, 10, 10))
                    .GetValueOrDefault();
             }
         }
