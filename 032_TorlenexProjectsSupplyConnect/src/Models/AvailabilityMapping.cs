@@ -62,10 +62,10 @@ namespace Torlenex.Projects.SupplyConnect.Models
         public override int GetHashCode() => this.TypeId.GetHashCode();
         private static string GetString(string name)
         {
-            string str = DependencyResolverManager.Default.DefaultDependencyResolver.Resolve<ILanguageService>().GetString(name);
-            if (!string.IsNullOrEmpty(str))
+            string text = DependencyResolverManager.Default.DefaultDependencyResolver.Resolve<ILanguageService>().GetString(name);
+            if (!string.IsNullOrEmpty(text))
             {
-                return str;
+                return text;
             }
             return null;
         }

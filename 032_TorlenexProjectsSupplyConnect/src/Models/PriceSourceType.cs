@@ -98,10 +98,10 @@ namespace Torlenex.Projects.SupplyConnect.Models
 #pragma warning disable 169
         private static string GetString(string name)
         {
-            string str = DependencyResolverManager.Default.DefaultDependencyResolver.Resolve<ILanguageService>().GetString(name);
-            if (!string.IsNullOrEmpty(str))
+            string text = DependencyResolverManager.Default.DefaultDependencyResolver.Resolve<ILanguageService>().GetString(name);
+            if (!string.IsNullOrEmpty(text))
             {
-                return str;
+                return text;
             }
             return null;
         }
