@@ -1014,18 +1014,18 @@ namespace Torlenex.Projects.SupplyConnect.Data
                     .Add("VendorId", Id.ToString());
             }
 
-            object cat = null;
-            object quick = null;
+            object catalogTriggerData = null;
+            object quickSyncTriggerData = null;
 
             if (triggerService.CanHandleTriggerConfiguration(CatalogDataSyncTriggerData))
-                cat = CatalogDataSyncTriggerData;
+                catalogTriggerData = CatalogDataSyncTriggerData;
 
             if (triggerService.CanHandleTriggerConfiguration(QuickSyncTriggerData))
-                quick = QuickSyncTriggerData;
+                quickSyncTriggerData = QuickSyncTriggerData;
 
             var first = triggerService.CreateTrigger(
                     triggerService.CreateTriggerIdentity($"ArticleDataTrigger_{{tenant}}_{Id}", "SupplyConnectImporter"),
-                    triggerService.CreateJobIdentity("ArticleDataJob", "SupplyConnectImporter"), AddTenantInfo, cat);
+                    triggerService.CreateJobIdentity("ArticleDataJob", "SupplyConnectImporter"), AddTenantInfo, catalogTriggerData);
 
             if (!string.IsNullOrWhiteSpace(CatalogDataSyncTriggerData))
                 await first.SaveAsync(cancellationToken);
@@ -1033,7 +1033,7 @@ namespace Torlenex.Projects.SupplyConnect.Data
             await triggerService
                 .CreateTrigger(
                     triggerService.CreateTriggerIdentity($"StockDataTrigger_{{tenant}}_{Id}", "SupplyConnectImporter"),
-                    triggerService.CreateJobIdentity("QuickSyncJob", "SupplyConnectImporter"), AddTenantInfo, quick).SaveAsync(cancellationToken); ;                    
+                    triggerService.CreateJobIdentity("QuickSyncJob", "SupplyConnectImporter"), AddTenantInfo, quickSyncTriggerData).SaveAsync(cancellationToken); ;                    
         }
 
         public void ClearDeleted()
