@@ -42,11 +42,11 @@ namespace Torlenex.Projects.SupplyConnect.Models
         {
             this.SpecialPriceId = Guid.Empty;
             this.PriceSource = source;
-            var val = new EnumDisplayConverter();
+            var converter = new EnumDisplayConverter();
             // Name and description come from the enum's display attributes and fall back to an
             // empty string.
-            this.Name = val.Convert(source, null, null, CultureInfo.InvariantCulture)?.ToString() ?? "";
-            this.Description = val.Convert(source, null, "tooltip", CultureInfo.InvariantCulture)?.ToString() ?? "";
+            this.Name = converter.Convert(source, null, null, CultureInfo.InvariantCulture)?.ToString() ?? "";
+            this.Description = converter.Convert(source, null, "tooltip", CultureInfo.InvariantCulture)?.ToString() ?? "";
         }
 
         public bool Equals(PriceSourceType other)
