@@ -358,11 +358,11 @@ public abstract class VcExchangeJob : SchedulerJobAddInView
     protected SupplierModel[] FetchVendors(SchedulerContextData context, bool ignoreMainCheck = false)
     {
         Guid? vendorId = null;
-        Guid tmp;
+        Guid parsedVendorId;
         var vendorIdString = context.GetValue<string>("VendorId");
         if (!string.IsNullOrEmpty(vendorIdString))
-            if (Guid.TryParse(vendorIdString, out tmp))
-                vendorId = tmp;
+            if (Guid.TryParse(vendorIdString, out parsedVendorId))
+                vendorId = parsedVendorId;
 
         using (var ctx = this.GetDependencyResolver().Resolve<IScContextFactory>().Create(Tenant))
         {
