@@ -55,7 +55,7 @@ internal class VeloConnectSupplierProductSession : SupplierProductBaseSession
     /// <summary>
     /// Narrowing cast of the context's count; only valid after InitializeSessionAsync.
     /// </summary>
-    public override int TotalItems => (int)this._productContext.TotalCount;
+    public override int TotalItems => this._productContext.TotalCount;
 
     /// <summary>
     /// Always returns true; connection failures surface as exceptions from the awaited task.
