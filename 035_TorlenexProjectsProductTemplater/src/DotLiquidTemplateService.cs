@@ -244,21 +244,21 @@ namespace Torlenex.Projects.ProductTemplater
             {
                 // The ticks are averaged as decimal and then truncated back to whole ticks. For
                 // example, 3 and 4 ticks give an average of 3.5, which becomes 3 ticks.
-                logger.InfoFormat("Durschnittliche Parse Time: {0}", TimeSpan.FromTicks((long) Convert.ToInt64(_parseTimes.ToArray().Select(x => Convert.ToDecimal(x.Ticks)).Average())));
-                logger.InfoFormat("Durschnittliche Render Time: {0}", TimeSpan.FromTicks((long) Convert.ToInt64(_renderTimes.ToArray().Select(x => Convert.ToDecimal(x.Ticks)).Average())));
-                logger.InfoFormat("Durschnittliche Overall Time: {0}", TimeSpan.FromTicks((long) Convert.ToInt64(_overallTimes.ToArray().Select(x => Convert.ToDecimal(x.Ticks)).Average())));
+                logger.InfoFormat("Durschnittliche Parse Time: {0}", TimeSpan.FromTicks(Convert.ToInt64(_parseTimes.ToArray().Select(x => Convert.ToDecimal(x.Ticks)).Average())));
+                logger.InfoFormat("Durschnittliche Render Time: {0}", TimeSpan.FromTicks(Convert.ToInt64(_renderTimes.ToArray().Select(x => Convert.ToDecimal(x.Ticks)).Average())));
+                logger.InfoFormat("Durschnittliche Overall Time: {0}", TimeSpan.FromTicks(Convert.ToInt64(_overallTimes.ToArray().Select(x => Convert.ToDecimal(x.Ticks)).Average())));
             
-                logger.InfoFormat("Min Parse Time: {0}", TimeSpan.FromTicks((long) Convert.ToInt64(_parseTimes.ToArray().Select(x => Convert.ToDecimal(x.Ticks)).Min())));
-                logger.InfoFormat("Min Render Time: {0}", TimeSpan.FromTicks((long) Convert.ToInt64(_renderTimes.ToArray().Select(x => Convert.ToDecimal(x.Ticks)).Min())));
-                logger.InfoFormat("Min Overall Time: {0}", TimeSpan.FromTicks((long) Convert.ToInt64(_overallTimes.ToArray().Select(x => Convert.ToDecimal(x.Ticks)).Min())));
+                logger.InfoFormat("Min Parse Time: {0}", TimeSpan.FromTicks(Convert.ToInt64(_parseTimes.ToArray().Select(x => Convert.ToDecimal(x.Ticks)).Min())));
+                logger.InfoFormat("Min Render Time: {0}", TimeSpan.FromTicks(Convert.ToInt64(_renderTimes.ToArray().Select(x => Convert.ToDecimal(x.Ticks)).Min())));
+                logger.InfoFormat("Min Overall Time: {0}", TimeSpan.FromTicks(Convert.ToInt64(_overallTimes.ToArray().Select(x => Convert.ToDecimal(x.Ticks)).Min())));
             
-                logger.InfoFormat("Max Parse Time: {0}", TimeSpan.FromTicks((long) Convert.ToInt64(_parseTimes.ToArray().Select(x => Convert.ToDecimal(x.Ticks)).Max())));
-                logger.InfoFormat("Max Render Time: {0}", TimeSpan.FromTicks((long) Convert.ToInt64(_renderTimes.ToArray().Select(x => Convert.ToDecimal(x.Ticks)).Max())));
-                logger.InfoFormat("Max Overall Time: {0}", TimeSpan.FromTicks((long) Convert.ToInt64(_overallTimes.ToArray().Select(x => Convert.ToDecimal(x.Ticks)).Max())));
+                logger.InfoFormat("Max Parse Time: {0}", TimeSpan.FromTicks(Convert.ToInt64(_parseTimes.ToArray().Select(x => Convert.ToDecimal(x.Ticks)).Max())));
+                logger.InfoFormat("Max Render Time: {0}", TimeSpan.FromTicks(Convert.ToInt64(_renderTimes.ToArray().Select(x => Convert.ToDecimal(x.Ticks)).Max())));
+                logger.InfoFormat("Max Overall Time: {0}", TimeSpan.FromTicks(Convert.ToInt64(_overallTimes.ToArray().Select(x => Convert.ToDecimal(x.Ticks)).Max())));
             
-                logger.InfoFormat("Sum Parse Time: {0}", TimeSpan.FromTicks((long) Convert.ToInt64(_parseTimes.ToArray().Select(x => Convert.ToDecimal(x.Ticks)).Sum())));
-                logger.InfoFormat("Sum Render Time: {0}", TimeSpan.FromTicks((long) Convert.ToInt64(_renderTimes.ToArray().Select(x => Convert.ToDecimal(x.Ticks)).Sum())));
-                logger.InfoFormat("Sum Overall Time: {0}", TimeSpan.FromTicks((long) Convert.ToInt64(_overallTimes.ToArray().Select(x => Convert.ToDecimal(x.Ticks)).Sum())));
+                logger.InfoFormat("Sum Parse Time: {0}", TimeSpan.FromTicks(Convert.ToInt64(_parseTimes.ToArray().Select(x => Convert.ToDecimal(x.Ticks)).Sum())));
+                logger.InfoFormat("Sum Render Time: {0}", TimeSpan.FromTicks(Convert.ToInt64(_renderTimes.ToArray().Select(x => Convert.ToDecimal(x.Ticks)).Sum())));
+                logger.InfoFormat("Sum Overall Time: {0}", TimeSpan.FromTicks(Convert.ToInt64(_overallTimes.ToArray().Select(x => Convert.ToDecimal(x.Ticks)).Sum())));
             }
 
             base.FinishProcessing();
