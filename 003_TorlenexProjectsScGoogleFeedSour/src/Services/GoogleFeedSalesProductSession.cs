@@ -326,15 +326,15 @@ namespace Torlenex.Projects.ScGoogleFeedSource.Services
             if (string.IsNullOrEmpty(grpId)) return;
             var size = detail.Element(GoogleFeedStatics.Single.Grp.Size)?.Value;
             // Add throws on a duplicate key; each key is added at most once per article here.
-            if (!string.IsNullOrEmpty(size)) ((IDictionary<string, string>)article.ProductGrouping).Add("size", size);
+            if (!string.IsNullOrEmpty(size)) article.ProductGrouping.Add("size", size);
             var color = detail.Element(GoogleFeedStatics.Single.Grp.Color)?.Value;
-            if (!string.IsNullOrEmpty(color)) ((IDictionary<string, string>)article.ProductGrouping).Add("color", color);
+            if (!string.IsNullOrEmpty(color)) article.ProductGrouping.Add("color", color);
             var gender = detail.Element(GoogleFeedStatics.Single.Grp.Gender)?.Value;
-            if (!string.IsNullOrEmpty(gender)) ((IDictionary<string, string>)article.ProductGrouping).Add("gender", gender);
+            if (!string.IsNullOrEmpty(gender)) article.ProductGrouping.Add("gender", gender);
             var pattern = detail.Element(GoogleFeedStatics.Single.Grp.Pattern)?.Value;
-            if (!string.IsNullOrEmpty(pattern)) ((IDictionary<string, string>)article.ProductGrouping).Add("pattern", pattern);
+            if (!string.IsNullOrEmpty(pattern)) article.ProductGrouping.Add("pattern", pattern);
             var material = detail.Element(GoogleFeedStatics.Single.Grp.Material)?.Value;
-            if (!string.IsNullOrEmpty(material)) ((IDictionary<string, string>)article.ProductGrouping).Add("material", material);
+            if (!string.IsNullOrEmpty(material)) article.ProductGrouping.Add("material", material);
             if (article.ProductGrouping.Any()) article.ProductGrouping.Key = grpId;
         }
 
