@@ -314,8 +314,7 @@ namespace Torlenex.Projects.ScGoogleFeedSource.Services
             if (decimal.TryParse(detail.Element(GoogleFeedStatics.Single.Quantity)?.Value, out var stock)) vendorArticle.SupplierStock = stock;
             CalculateStock(detail, article, vendorArticle);
             article.SupplierProducts.Add(vendorArticle);
-            var postotprecessTask = (Task) Task.FromResult<object>(null);
-            return new SalesProductItem(article, detail, postotprecessTask);
+            return new SalesProductItem(article, detail, Task.FromResult<object>(null));
         }
 
         private static void DetectGroupingInfos(XElement detail, SalesProduct article)
