@@ -290,8 +290,8 @@ namespace Torlenex.Projects.ScVeloConnectSource.Services
             // The lowest-quantity price tier is the purchase price. Tiers without a base quantity
             // sort as zero, so they win. For example, tiers at 10 and 1 pieces pick the 1-piece
             // amount.
-            decimal? purchasePrice = detail.Item?.BasePrice?.OrderBy((Func<BasePriceType, decimal>) (x =>
-                    x.BaseQuantity?.Value ?? Decimal.Zero))
+            decimal? purchasePrice = detail.Item?.BasePrice?.OrderBy(x =>
+                    x.BaseQuantity?.Value ?? Decimal.Zero)
                 .FirstOrDefault()?.PriceAmount?.Value;
             if (purchasePrice.HasValue)
                 article.PurchasePrice = PriceEntry.Parse(purchasePrice.Value);
