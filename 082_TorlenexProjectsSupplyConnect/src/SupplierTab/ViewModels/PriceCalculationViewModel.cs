@@ -134,17 +134,17 @@ namespace Torlenex.Projects.SupplyConnect.SupplierTab.ViewModels
 					    // instance is skipped.
 					    if (plugin.IsLicensed)
 					    {
-					        var plugin1 = plugin.Plugin;
+					        var calculatorPlugin = plugin.Plugin;
 
-					        if (plugin1 == null) continue;
+					        if (calculatorPlugin == null) continue;
 
-					        var type = plugin1.GetType();
+					        var type = calculatorPlugin.GetType();
 
 					        // Only the first plugin of each concrete type is listed, so a type
 					        // registered twice appears once in the list.
 					        if (availableTypes.Contains(type)) continue;
 
-					        availableCalculatorPlugins.Add(new ComboBoxViewModel<ISupplyConnectorPriceCalculationPlugin>(((IBasePlugin) plugin1).Name, plugin1, ((IBasePlugin) plugin1).Description));
+					        availableCalculatorPlugins.Add(new ComboBoxViewModel<ISupplyConnectorPriceCalculationPlugin>(((IBasePlugin) calculatorPlugin).Name, calculatorPlugin, ((IBasePlugin) calculatorPlugin).Description));
 
 					        availableTypes.Add(type);
 					    }
