@@ -144,7 +144,7 @@ namespace Torlenex.Projects.SupplyConnect.SupplierTab.ViewModels
 					        // registered twice appears once in the list.
 					        if (availableTypes.Contains(type)) continue;
 
-					        availableCalculatorPlugins.Add(new ComboBoxViewModel<ISupplyConnectorPriceCalculationPlugin>(((IBasePlugin) calculatorPlugin).Name, calculatorPlugin, ((IBasePlugin) calculatorPlugin).Description));
+					        availableCalculatorPlugins.Add(new ComboBoxViewModel<ISupplyConnectorPriceCalculationPlugin>(calculatorPlugin.Name, calculatorPlugin, calculatorPlugin.Description));
 
 					        availableTypes.Add(type);
 					    }
