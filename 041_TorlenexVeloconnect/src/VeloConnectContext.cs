@@ -227,7 +227,7 @@ public sealed class VeloConnectContext
 		switch (binding) {
 			case BindingType.Url:
 			case BindingType.UrlSecured:
-				// Url and Link share the GET path; XmlPost and HttpsPost share the POST path; any
+				// Url and UrlSecured share the GET path; XmlPost and XmlPostSecured share the POST path; any
 				// other binding gives a null response.
 				response = FixIfNeededXML(QueryGet(session, operation.GetUrlArgs(), alternativeUri));
 				break;
