@@ -94,12 +94,12 @@ namespace Torlenex.Projects.SupplyConnect
 			await Task.Run(() =>
 			{
                 var contextFactory = this.GetDependencyResolver().Resolve<IScContextFactory>();
-				using (var context1 = contextFactory.Create(tenant.DB))
+				using (var context = contextFactory.Create(tenant.DB))
 				{
 					// Recreation of the context is suspended while the database is initialized.
 					using (contextFactory.SuspendRecreate())
 					{
-						context1.Database.Initialize(force: false);
+						context.Database.Initialize(force: false);
 					}
 				}
 			});
