@@ -84,8 +84,8 @@ namespace Torlenex.Projects.SupplyConnect.ViewModels
             if (displayNameAttribute != null)
                 return displayNameAttribute.DisplayName;
 
-            var displayNameAttribute2 = propertyInfo.GetCustomAttribute<System.ComponentModel.DisplayNameAttribute>();
-            return displayNameAttribute2?.DisplayName ?? propertyInfo.Name;
+            var systemDisplayNameAttribute = propertyInfo.GetCustomAttribute<System.ComponentModel.DisplayNameAttribute>();
+            return systemDisplayNameAttribute?.DisplayName ?? propertyInfo.Name;
         }
 
         public static readonly PropertyData MappedPropertiesProperty = RegisterProperty<SourcePropertyConfigViewModel, FastObservableCollection<SourceEntityPropertyViewModel>>(x => x.MappedProperties, () => new FastObservableCollection<SourceEntityPropertyViewModel>());
