@@ -1643,14 +1643,14 @@ namespace Torlenex.Projects.SupplyConnect
         }
         private ISalesProductItem ExecutePluginServices(SupplierModel supplier, ISalesProductItem item)
         {
-            var tsk = this.PluginDataServices(supplier, item);
-            var tsk2 = this.PluginImageCrawlerServices(supplier, item);
-            var tsk4 = this.PluginPriceCalculationServices(supplier, item);
+            var dataTask = this.PluginDataServices(supplier, item);
+            var imageTask = this.PluginImageCrawlerServices(supplier, item);
+            var priceTask = this.PluginPriceCalculationServices(supplier, item);
             // The combined task ends only when the source's own post-processing task and the data,
             // image and price plugin tasks have all ended. A fault in any of them faults the
             // combined task, which surfaces in WaitIfNeeded or Task.WaitAll.
-            var tsk3 = Task.WhenAll(item.PostProcessingTask,tsk, tsk2,tsk4);
-            return new SalesProductItem(item.Product, item.BaseObject, tsk3);
+            var combinedTask = Task.WhenAll(item.PostProcessingTask,dataTask, imageTask,priceTask);
+            return new SalesProductItem(item.Product, item.BaseObject, combinedTask);
         }
 
         /// <summary>
