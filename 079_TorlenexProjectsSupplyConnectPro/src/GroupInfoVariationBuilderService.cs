@@ -332,11 +332,11 @@ namespace Torlenex.Projects.SupplyConnect.ProductGroupingVariationBuilder
                                     continue;
                                 }
 
-                                var example2 = variationProduct.ProductFeatureCombinations.First();
+                                var firstCombination = variationProduct.ProductFeatureCombinations.First();
                                 // Each variation value is removed case-insensitively from the
                                 // first child's name. For example, "Shirt Rot XL" with values Rot
                                 // and XL becomes "Shirt".
-                                var name = example2.Values.Aggregate(example2.Product.ProductName,
+                                var name = firstCombination.Values.Aggregate(firstCombination.Product.ProductName,
                                                                      (current, value) => current.Select(x => Regex
                                                                                                             .Replace(x,
                                                                                                                      Regex
