@@ -313,10 +313,10 @@ namespace Torlenex.Projects.ScVeloConnectSource.Services
             // This uses the same ordering as the purchase price, so the minimum order quantity
             // comes from the same tier. For example, a base quantity of 2.5 rounds to 2 under
             // banker's rounding, and 3.5 rounds to 4.
-            decimal? nullable1 = detail.Item?.BasePrice?.OrderBy(x => x.BaseQuantity?.Value ?? Decimal.Zero)
+            decimal? lowestBaseQuantity = detail.Item?.BasePrice?.OrderBy(x => x.BaseQuantity?.Value ?? Decimal.Zero)
                 .FirstOrDefault()?.BaseQuantity?.Value;
-            if (nullable1.HasValue)
-                vendorArticle.MinimumPurchasing = Convert.ToInt32(Math.Round(nullable1.Value));
+            if (lowestBaseQuantity.HasValue)
+                vendorArticle.MinimumPurchasing = Convert.ToInt32(Math.Round(lowestBaseQuantity.Value));
             article.SupplierProducts.Add(vendorArticle);
             // This is an already-completed task, so no further loading is pending for the item.
             var task  = Task.FromResult<object>(null);
