@@ -176,8 +176,8 @@ namespace Torlenex.Projects.ScVeloConnectSource.Services
 
             // Abnahmeintervall
             // Get the lowest quantity category
-            var basePrice2 = detail.Item?.BasePrice?.OrderBy(x => x.BaseQuantity?.Value ?? decimal.Zero).FirstOrDefault();
-            if (basePrice2?.MinimumAmount?.Value != null)
+            var intervalBasePrice = detail.Item?.BasePrice?.OrderBy(x => x.BaseQuantity?.Value ?? decimal.Zero).FirstOrDefault();
+            if (intervalBasePrice?.MinimumAmount?.Value != null)
             {
                 // The same rounding and range rules apply to the order interval taken from
                 // MinimumAmount.
