@@ -111,11 +111,11 @@ namespace Torlenex.Projects.V3VcHartjeImageCrawler
         /// </summary>
         private HtmlDocument CrawleDocument(string productId)
         {
-            var sWebRequest =
+            var searchRequest =
                 CreateRequest($"http://www5.eosweb.de/eosweb/index.php?hirID=-1&typ=artikel&q={productId}&seite=off&func=suche");
             try
             {
-                sWebRequest.GetResponse().Close();
+                searchRequest.GetResponse().Close();
             }
             catch (WebException ex)
             {
@@ -124,11 +124,11 @@ namespace Torlenex.Projects.V3VcHartjeImageCrawler
             }
 
             var doc = new HtmlDocument();
-            var sWebRequest2 = CreateRequest(
+            var resultRequest = CreateRequest(
                 $"http://www5.eosweb.de/eosweb/index.php?func=gruppenuebersicht&aktion=suche&hirID=-1&typ=artikel&q={productId}+&searchHirID=-1&seite=off&complete=false&part=noheader");
             try
             {
-                using (var stream = sWebRequest2.GetResponse().GetResponseStream())
+                using (var stream = resultRequest.GetResponse().GetResponseStream())
                 {
                     doc.Load(stream);
                 }
