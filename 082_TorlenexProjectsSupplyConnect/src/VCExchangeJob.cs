@@ -152,17 +152,17 @@ public abstract class VcExchangeJob : SchedulerJobAddInView
         // calcThreshold must be within 5..50, otherwise an argument exception is thrown.
         Argument.IsNotOutOfRange(() => calcThreshold, 5, 50);
 
-        decimal dblCount = Convert.ToDecimal(count);
-        decimal dblMaxThreads = Convert.ToDecimal(store.MaxThreadPoolSize);
+        decimal itemCount = Convert.ToDecimal(count);
+        decimal poolSize = Convert.ToDecimal(store.MaxThreadPoolSize);
 
         // If MaxThreadPoolSize is zero, this division throws.
-        decimal res = dblCount / dblMaxThreads;
+        decimal itemsPerThread = itemCount / poolSize;
 
         // Few items per thread give a pool of count / calcThreshold. For example, 40 items on a
         // pool of 8 gives 5 < 16, so the pool becomes round(40 / 16) = 2. Otherwise the supplier's
         // MaxThreads is used if set.
-        if (res < calcThreshold)
-            store.MaxThreadPoolSize = Convert.ToInt32(Math.Round(dblCount / calcThreshold, 0));
+        if (itemsPerThread < calcThreshold)
+            store.MaxThreadPoolSize = Convert.ToInt32(Math.Round(itemCount / calcThreshold, 0));
         else if (supplier.MaxThreads.HasValue)
             store.MaxThreadPoolSize = supplier.MaxThreads.Value;
 
