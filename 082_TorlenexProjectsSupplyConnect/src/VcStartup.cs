@@ -133,9 +133,9 @@ namespace Torlenex.Projects.SupplyConnect
 			JTLWawiDbCoreModule.UseJTLWawiDb(locator);
 		}
 
-		private static void InitPluginSystem(IDependencyResolver? defaultDefaultDependencyResolver)
+		private static void InitPluginSystem(IDependencyResolver? dependencyResolver)
 		{
-			var mefModuleService = defaultDefaultDependencyResolver.Resolve<IMefModuleService>();
+			var mefModuleService = dependencyResolver.Resolve<IMefModuleService>();
 			// Plugins are searched in these folders; the entries with a wildcard cover every
 			// subfolder below AddIns and Plugins.
 			mefModuleService.Initialize("Plugins", "Database", "AddIns\\*", "Plugins\\*");
