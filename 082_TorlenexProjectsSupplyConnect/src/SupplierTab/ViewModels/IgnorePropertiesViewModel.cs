@@ -98,14 +98,14 @@ namespace Torlenex.Projects.SupplyConnect.SupplierTab.ViewModels
         }
         #endregion
 
-        private ICommand _addCommandCommand;
+        private ICommand _addCommand;
         /// <summary>
         /// Gets the AddCommand command.
         /// </summary>
         public ICommand AddCommand
         {
             // The command is created once, on first access.
-            get { return _addCommandCommand ?? (_addCommandCommand = new Command(OnAddCommandExecute, OnAddCommandCanExecute)); }
+            get { return _addCommand ?? (_addCommand = new Command(OnAddCommandExecute, OnAddCommandCanExecute)); }
         }
 
         private ICommand _removeCommand;
