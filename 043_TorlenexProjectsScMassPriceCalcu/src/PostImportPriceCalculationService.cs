@@ -321,25 +321,25 @@ namespace Torlenex.Projects.ScMassPriceCalculationPlugin
                             return null;
                         }
 
-                        foreach (var a in session.LieferArtikel.AsQueryable().Where(x => x.ArtikelId == article.ArtikelId))
+                        foreach (var supplierArticle in session.LieferArtikel.AsQueryable().Where(x => x.ArtikelId == article.ArtikelId))
                         {
                             // Skips the row whose supplier product number matches this product,
                             // because its price is taken from the imported purchase price below.
-                            bool bContains = product.SupplierProductNumber.HasValue && a.LiefArtNr == product.SupplierProductNumber.ForceGetValue();
-                            if (bContains)
+                            bool isSameSupplierArticle = product.SupplierProductNumber.HasValue && supplierArticle.LiefArtNr == product.SupplierProductNumber.ForceGetValue();
+                            if (isSameSupplierArticle)
                             {
                                 continue;
                             }
 
                             // With the stock-only option, other supplier rows whose stock rounds
                             // to zero at 4 decimals are left out of the comparison prices.
-                            bool isAvailable = this._onlyAvailableStock && Math.Round(a.Lagerbestand, 4) == 0;
-                            if (isAvailable)
+                            bool isOutOfStock = this._onlyAvailableStock && Math.Round(supplierArticle.Lagerbestand, 4) == 0;
+                            if (isOutOfStock)
                             {
                                 continue;
                             }
 
-                            prices.Add(a.EkNetto);
+                            prices.Add(supplierArticle.EkNetto);
                         }
 
                         // Adds the imported purchase price when stock-only is off, when this
