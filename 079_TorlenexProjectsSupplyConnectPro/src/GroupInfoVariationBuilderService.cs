@@ -403,9 +403,9 @@ namespace Torlenex.Projects.SupplyConnect.ProductGroupingVariationBuilder
                         {
                             // The parent gets the lowest child price, but the purity of the first
                             // priced child. Prices of mixed purity are compared as raw values.
-                            var val = prices.Min(x => x.ForceGetValue().Value);
+                            var lowestPrice = prices.Min(x => x.ForceGetValue().Value);
                             var purity = prices.First().ForceGetValue().PricePurity;
-                            variationProduct.RetailPrice = PriceEntry.Parse(val, purity);
+                            variationProduct.RetailPrice = PriceEntry.Parse(lowestPrice, purity);
                         }
 
                         result.Add(variationProduct);
