@@ -56,9 +56,9 @@ namespace Torlenex.Projects.ScUnkownProductResetter
             using (VcResetContext eds = new VcResetContext(tenant))
             {
                 // Loads the stored records of every supplier id seen in this import.
-                foreach (int pair in supplierIds)
+                foreach (int supplierId in supplierIds)
                 {
-                    models = eds.DeliveryResets.Where(x => x.SupplierId == pair).ToArray()
+                    models = eds.DeliveryResets.Where(x => x.SupplierId == supplierId).ToArray()
                         .Union(models)
                         .ToArray();
                 }
