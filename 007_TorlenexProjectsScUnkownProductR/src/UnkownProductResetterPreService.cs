@@ -52,14 +52,14 @@ namespace Torlenex.Projects.ScUnkownProductResetter
 
             using (var ctx = new VcResetContext(tenant))
             {
-                var futureTreshhold = DateTime.Now.AddDays(_daysToCheck * -1);
+                var daysToCheckAgo = DateTime.Now.AddDays(_daysToCheck * -1);
                 // With 10 days, a record counts as stale only if last updated more than 10 days
                 // and 6 hours ago.
-                var time = futureTreshhold.AddHours(-6);
+                var staleBefore = daysToCheckAgo.AddHours(-6);
 
                 var id = Supplier.Id;
                 // Only records of the current supplier are considered.
-                var products = ctx.DeliveryResets.Where(x => x.LastUpdated < time && x.ScSupplierId == id);
+                var products = ctx.DeliveryResets.Where(x => x.LastUpdated < staleBefore && x.ScSupplierId == id);
                 foreach (var model in products)
                 {
                     var supplierProduct = supProducts.FirstOrDefault(x =>
