@@ -141,18 +141,18 @@ namespace Torlenex.Projects.ScGoogleFeedSource.Services
                 var supplierCategories = _googleCategoryTaxonomyService.CrawleSupplierCategories(items).ToArray();
 
 
-                var googleDoesNotContains = false;
+                var hasGoogleCategories = false;
                 var supplierCategoriesAvailable = false;
 
 
                 // The flag is set as soon as one item carries a real product category, i.e.
                 // anything other than the placeholder ">ohne_kategorie".
-                if (googleCategories.Any(x => x.CategoryId != ">ohne_kategorie")) googleDoesNotContains = true;
+                if (googleCategories.Any(x => x.CategoryId != ">ohne_kategorie")) hasGoogleCategories = true;
                 if (supplierCategories.Any()) supplierCategoriesAvailable = true;
                 // Supplier categories alone are used only when no item has a real product
                 // category; otherwise the product taxonomy is merged in and combined with any
                 // supplier categories.
-                if (!googleDoesNotContains && supplierCategoriesAvailable)
+                if (!hasGoogleCategories && supplierCategoriesAvailable)
                 {
                     categoryTree.AddRange(supplierCategories);
                 }
@@ -178,7 +178,7 @@ namespace Torlenex.Projects.ScGoogleFeedSource.Services
 
                     // With product categories but no supplier categories the merged product tree
                     // is used on its own; every other case combines both trees.
-                    if (googleDoesNotContains && !supplierCategoriesAvailable)
+                    if (hasGoogleCategories && !supplierCategoriesAvailable)
                     {
                         categoryTree.AddRange(googleCategories);
                     }
