@@ -136,7 +136,7 @@ namespace Torlenex.Projects.ScGoogleFeedSource.Services
             try
             {
                 var items = _channel.Elements(GoogleFeedStatics.Multi.Item).ToArray();
-                var categoryCrawleResult = _googleCategoryTaxonomyService.CrawleGoogleCategories(items, out var useCat);
+                var categoryCrawleResult = _googleCategoryTaxonomyService.CrawleGoogleCategories(items, out var isGoogleCategoryId);
                 var googleCategories = categoryCrawleResult as SupplierCategory[] ?? categoryCrawleResult.ToArray();
                 var supplierCategories = _googleCategoryTaxonomyService.CrawleSupplierCategories(items).ToArray();
 
@@ -161,7 +161,7 @@ namespace Torlenex.Projects.ScGoogleFeedSource.Services
                     var googleCategoryCsvPath = Service.Supplier.Properties.GetProperty("GoogleCategoryTreePath", this.GetDependencyResolver().Resolve<Catel.Services.ILanguageService>().GetString("GfGoogleCategoryTaxonomyUrl_de_DE"));
                     // The taxonomy file is downloaded only when the crawler asks for it and a path
                     // is configured; it defaults to the language service's localized URL.
-                    if (useCat && googleCategoryCsvPath != null)
+                    if (isGoogleCategoryId && googleCategoryCsvPath != null)
                     {
                         using (var response = WebRequest.CreateHttp(googleCategoryCsvPath).GetResponse())
                         {
