@@ -338,12 +338,12 @@ namespace Torlenex.Projects.ScVeloConnectSource.Services
                 case AvailabilityCodeType.Available:
                     vendorArticle.SupplierStock = AvailablitityRepositoryExtensions.GetPossibleDefaultStock(this.AvailabilityRepository,Statics.Available, this.Service.Supplier);
                     vendorArticle.TimeToDeliveryFromSupplier = this.Service.Supplier.DeliveryTimeFromSupplier;
-                    vendorArticle.TimeToDelivery = new int?(this.Service.Supplier.DefaultDeliveryTime);
+                    vendorArticle.TimeToDelivery = this.Service.Supplier.DefaultDeliveryTime;
                     break;
                 case AvailabilityCodeType.PartiallyAvailable:
                     vendorArticle.SupplierStock = AvailablitityRepositoryExtensions.GetPossibleDefaultStock(this.AvailabilityRepository, Statics.PartiallyAvailable, this.Service.Supplier);
                     vendorArticle.TimeToDeliveryFromSupplier = this.Service.Supplier.DeliveryTimeFromSupplier;
-                    vendorArticle.TimeToDelivery = new int?(this.Service.Supplier.DefaultDeliveryTime);
+                    vendorArticle.TimeToDelivery = this.Service.Supplier.DefaultDeliveryTime;
                     break;
                 case AvailabilityCodeType.ExpectingDelivery:
                     vendorArticle.SupplierStock = AvailablitityRepositoryExtensions.GetPossibleDefaultStock(this.AvailabilityRepository, Statics.ExpectedDelivery, this.Service.Supplier);
