@@ -319,8 +319,7 @@ namespace Torlenex.Projects.ScVeloConnectSource.Services
                 vendorArticle.MinimumPurchasing = Convert.ToInt32(Math.Round(lowestBaseQuantity.Value));
             article.SupplierProducts.Add(vendorArticle);
             // This is an already-completed task, so no further loading is pending for the item.
-            var task  = Task.FromResult<object>(null);
-            return new SalesProductItem(article, detail, task);
+            return new SalesProductItem(article, detail, Task.FromResult<object>(null));
         }
 
         private void CalculateStock(ItemDetail detail, SalesProduct article, MinimalSupplierProduct vendorArticle)
