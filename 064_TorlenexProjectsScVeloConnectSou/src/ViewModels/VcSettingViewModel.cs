@@ -130,7 +130,7 @@ namespace Torlenex.Projects.ScVeloConnectSource.ViewModels
 
         private SupplierCategory[] ReloadCategoryTree(IVeloConnectSession session = null)
         {
-            var newCt = false;
+            var sessionCreatedHere = false;
 
             try
             {
@@ -138,20 +138,20 @@ namespace Torlenex.Projects.ScVeloConnectSource.ViewModels
                 {
                     var context = new VeloConnectContext();
                     session = context.Connect(EndpointUrl.AbsoluteUri, Buyer, Password, true, false, true);
-                    newCt   = true;
+                    sessionCreatedHere = true;
                 }
 
                 if (session.Supports.HasFlag(SupportedFeatures.GetClassificationScheme))
                 {
-                    var schemes = session.GetClassificationSchemes()
+                    var scheme = session.GetClassificationSchemes()
                                          .FirstOrDefault(x => x.ClassificationSchemeId?.Value == _classificationSchemeId);
 
-                    if (schemes == null)
+                    if (scheme == null)
                     {
                         return Enumerable.Empty<SupplierCategory>().ToArray();
                     }
 
-                    return schemes.Items
+                    return scheme.Items
                                   .OfType<ClassificationSchemeGroup>()
                                   .Where(x => !string.IsNullOrEmpty(x.Id.Value) && !string.IsNullOrEmpty(x.Description.Value))
                                   .Select(x => new SupplierCategory(x.Id.Value,
@@ -167,7 +167,7 @@ namespace Torlenex.Projects.ScVeloConnectSource.ViewModels
             }
             finally
             {
-                if (newCt) session?.Dispose();
+                if (sessionCreatedHere) session?.Dispose();
             }
         }
 
