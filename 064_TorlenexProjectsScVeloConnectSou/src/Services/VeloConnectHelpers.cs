@@ -35,10 +35,10 @@ namespace Torlenex.Projects.ScVeloConnectSource.Services
             // Splitting on CR and LF separately means a CRLF pair produces an empty entry, and the
             // blank filter removes it. For "Bike\r\n\r\nRed frame" the name is "Bike" and the
             // description is "Red frame" followed by a newline.
-            var array = rawData!.Split(new[] { '\r', '\n' }).Where(x => !string.IsNullOrWhiteSpace(x)).ToArray();
-            if (array.Length == 1)
+            var lines = rawData!.Split(new[] { '\r', '\n' }).Where(x => !string.IsNullOrWhiteSpace(x)).ToArray();
+            if (lines.Length == 1)
             {
-                name = array.Single();
+                name = lines.Single();
                 if (name.Length > 255)
                 {
                     // Cutting to 250 characters and appending " ..." gives 254 characters, which
@@ -49,13 +49,13 @@ namespace Torlenex.Projects.ScVeloConnectSource.Services
             }
             else
             {
-                name = array.First();
+                name = lines.First();
                 if (name.Length > 255)
                 {
                     name = name.Substring(0, 250) + " ...";
                 }
                 var stringBuilder = new StringBuilder();
-                foreach (var line in array.Skip(1))
+                foreach (var line in lines.Skip(1))
                 {
                     stringBuilder.AppendLine(line);
                 }
