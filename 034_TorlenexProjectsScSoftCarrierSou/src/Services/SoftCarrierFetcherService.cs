@@ -734,15 +734,15 @@ internal class SoftCarrierFetcherService : DisposableServiceBase,ISoftCarrierFet
         DataTable table = new DataTable();
         foreach (var row in fileInfo.Structure)
         {
-            var tpye = row.Value;
+            var columnType = row.Value;
             // DataColumn cannot take a Nullable<T> type, so the underlying type is used and
             // nullability is expressed through AllowDBNull.
-            if (tpye.IsNullableType() && Nullable.GetUnderlyingType(tpye) != null)
+            if (columnType.IsNullableType() && Nullable.GetUnderlyingType(columnType) != null)
             {
-                tpye = Nullable.GetUnderlyingType(tpye);
+                columnType = Nullable.GetUnderlyingType(columnType);
             }
 
-            DataColumn column = new DataColumn(row.Key, tpye);
+            DataColumn column = new DataColumn(row.Key, columnType);
             if (row.Value.IsNullableType())
             {
                 column.AllowDBNull = true;
