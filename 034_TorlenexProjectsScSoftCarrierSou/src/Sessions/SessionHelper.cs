@@ -37,12 +37,12 @@ namespace Torlenex.Projects.ScSoftCarrierSource.Sessions
             if (nextDate.HasValue && supplierProduct.SupplierStock.ElseDefault() == 0)
             {
                 // The unwrapped date is itself nullable; if it is empty, the defaults apply.
-                var cal = nextDate.ForceGetValue();
-                if (cal.HasValue)
+                var nextDeliveryDate = nextDate.ForceGetValue();
+                if (nextDeliveryDate.HasValue)
                 {
                     // Whole days are counted, so a next date 3 days and 12 hours after today gives
                     // 3; a past date gives a negative value.
-                    supplierProduct.TimeToDelivery = (cal.Value - DateTime.Today).Days;
+                    supplierProduct.TimeToDelivery = (nextDeliveryDate.Value - DateTime.Today).Days;
                     supplierProduct.TimeToDeliveryFromSupplier = false;
                     return;
                 }
