@@ -129,10 +129,10 @@ namespace Torlenex.Projects.ScSoftCarrierSource.Sessions
             // row with the same number yield 2 products. Field<long> throws on a DBNull
             // ProductNumber. ToArray completes the whole join before the first product is yielded.
             var values = _stockTable.AsEnumerable().Join(_priceTable.AsEnumerable(), gd => gd.Field<long>("ProductNumber"), fd => fd.Field<long>("ProductNumber"), (gd, fd) => new Tuple<DataRow, DataRow>(gd, fd)).ToArray();
-            foreach (var valR in values)
+            foreach (var rows in values)
             {
-                var stock = valR.Item1;
-                var price = valR.Item2;
+                var stock = rows.Item1;
+                var price = rows.Item2;
 
                 var supplierProduct = Service.CreateSupplierProduct();
                 supplierProduct.SupplierProductNumber = stock.Field<long>("ProductNumber").ToString();
