@@ -92,8 +92,8 @@ namespace Torlenex.Projects.SupplyConnect.V3ScStockImporter.Services
             this._selectedStockColumn = service.Supplier.Properties.GetProperty("DataProviderStockColumnProperty", 0) - 1; //abzug wegen offset
             this._selectedCurrencyColumn = service.Supplier.Properties.GetProperty("DataProviderCurrencyColumn", 0) - 1; //abzug wegen offset
             this._selectedAvailibilityDateColumn = service.Supplier.Properties.GetProperty("DataProviderAvailibilityDateColumn", 0) - 1; //abzug wegen offset
-            this._selectedPurchasePricePurity = (PricePurity)service.Supplier.Properties.GetProperty("PurchasePricePurityProperty", 0);
-            this._selectedRecommdedRetailPricePurity = (PricePurity)service.Supplier.Properties.GetProperty("RecommdedRetailPricePurityProperty", 1);
+            this._selectedPurchasePricePurity = (PricePurity)service.Supplier.Properties.GetProperty("PurchasePricePurityProperty", (int)PricePurity.Net);
+            this._selectedRecommdedRetailPricePurity = (PricePurity)service.Supplier.Properties.GetProperty("RecommdedRetailPricePurityProperty", (int)PricePurity.Gross);
             var availiblityMappings = service.Supplier.Properties.GetProperty("DataProviderAvailibilityMappingProperty", string.Empty);
             var serializerService = this.GetDependencyResolver().Resolve<ISerializerService>();
             this._availiblityMappings = serializerService.Deserialize<DynamicAvailibility[]>(availiblityMappings);

@@ -293,10 +293,10 @@ namespace Torlenex.Projects.SupplyConnect.V3ScStockImporter.ViewModels
 
             // SingleOrDefault yields null when the stored number matches no PricePurity value, and
             // SaveAsync would then fail on that null.
-            this.SelectedPurchasePricePurity = this.PricePurities.SingleOrDefault(x => (int)x.GetValue() == this.GetProperty("PurchasePricePurityProperty", 0));
+            this.SelectedPurchasePricePurity = this.PricePurities.SingleOrDefault(x => (int)x.GetValue() == this.GetProperty("PurchasePricePurityProperty", (int)PricePurity.Net));
 			// The retail price type defaults to 1 and the purchase price type to 0 when nothing is
 			// stored.
-			this.SelectedRecommdedRetailPricePurity = this.PricePurities.SingleOrDefault(x => (int)x.GetValue() == this.GetProperty("RecommdedRetailPricePurityProperty", 1));
+			this.SelectedRecommdedRetailPricePurity = this.PricePurities.SingleOrDefault(x => (int)x.GetValue() == this.GetProperty("RecommdedRetailPricePurityProperty", (int)PricePurity.Gross));
 			this.OnlyChanged = this.GetProperty("OnlyIfChangedProperty", true);
 			this.CachePath = this.GetProperty("CachePathProperty", "");
 			this.CacheDownloads = this.GetProperty("CacheDownloadsProperty", false);
