@@ -355,8 +355,7 @@ namespace Torlenex.Projects.SupplyConnect.V3ScStockImporter.ViewModels
 					// Choice order: the saved provider type, then any provider whose type name
 					// contains "CsvDataTableProvider", then the first plugin found. If no plugin
 					// loaded, the selection stays null.
-					var s = this.AvailableInterpreter.SingleOrDefault(x => x.GetValue().GetType().FullName == this._sourceDataProvider) ?? this.AvailableInterpreter.FirstOrDefault(x => x.GetValue().GetType().FullName?.Contains("CsvDataTableProvider") ?? false) ?? this.AvailableInterpreter.FirstOrDefault();
-					this.SelectedInterpreter = s;
+					this.SelectedInterpreter = this.AvailableInterpreter.SingleOrDefault(x => x.GetValue().GetType().FullName == this._sourceDataProvider) ?? this.AvailableInterpreter.FirstOrDefault(x => x.GetValue().GetType().FullName?.Contains("CsvDataTableProvider") ?? false) ?? this.AvailableInterpreter.FirstOrDefault();
 
 					if (exceptions.Any())
 					{
