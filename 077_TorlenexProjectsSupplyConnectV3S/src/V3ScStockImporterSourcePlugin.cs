@@ -29,7 +29,7 @@ namespace Torlenex.Projects.SupplyConnect.V3ScStockImporter
 
         public override string Description => this.GetDependencyResolver().TryResolve<ILanguageService>()?.GetString("V3ScStockImporterPluginDesc") ?? base.Description;
 
-        public override SupportedSourcesFeatures SupportedFeatures => (SupportedSourcesFeatures)538;
+        public override SupportedSourcesFeatures SupportedFeatures => SupportedSourcesFeatures.QuickSync | SupportedSourcesFeatures.HasPurchasePrice | SupportedSourcesFeatures.HasRecommdedRetailPrice | SupportedSourcesFeatures.StockSync;
 
         public override Guid Identity => Statics.Identity;
 
