@@ -57,11 +57,11 @@ namespace Torlenex.Projects.SupplyConnect.Models
         }
 
         /// <summary>
-        /// Custom sources all use PriceSource value 99; only the Guid tells them apart.
+        /// Custom sources all use PriceSource.SpecialPrice; only the Guid tells them apart.
         /// </summary>
         public static PriceSourceType CreateSource(Guid priceId, string name, string description = null)
         {
-            return new PriceSourceType(priceId, name, description, (PriceSource)99);
+            return new PriceSourceType(priceId, name, description, PriceSource.SpecialPrice);
         }
 
         public ComboBoxViewModel<PriceSourceType> CreateViewModel()
