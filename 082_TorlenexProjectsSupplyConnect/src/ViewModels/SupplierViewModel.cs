@@ -369,10 +369,10 @@ namespace Torlenex.Projects.SupplyConnect.ViewModels {
     /// not hide it a second time.
     /// </summary>
     private void OnTestCommandExecute() {
-      var mainWindo = this.GetDependencyResolver().Resolve<IPleaseWaitService>();
+      var pleaseWaitService = this.GetDependencyResolver().Resolve<IPleaseWaitService>();
       if (ConnectionSuccess)
-        mainWindo = null;
-      mainWindo?.Show();
+        pleaseWaitService = null;
+      pleaseWaitService?.Show();
       try {
         DataError = null;
         IList<SupplierCategory> supplierCategories = new List<SupplierCategory>();
@@ -387,8 +387,8 @@ namespace Torlenex.Projects.SupplyConnect.ViewModels {
           ConnectionSuccess = success;
           _vendorSessionHelper.IsValidated = ConnectionSuccess;
         }, () => {
-          mainWindo?.Hide();
-          mainWindo = null;
+          pleaseWaitService?.Hide();
+          pleaseWaitService = null;
         });
         if (supplierCategories.Any())
           _vendorSessionHelper.SupplierCategories = supplierCategories.ToArray();
@@ -403,7 +403,7 @@ namespace Torlenex.Projects.SupplyConnect.ViewModels {
         DataError = exception.Message;
         ConnectionSuccess = false;
       } finally {
-        mainWindo?.Hide();
+        pleaseWaitService?.Hide();
       }
     }
 
