@@ -131,9 +131,9 @@ namespace Torlenex.Projects.SupplyConnect
 
             // LoadFrom uses the load-from context, so the same dll loaded by another path can give
             // a different assembly identity.
-            var ass = Assembly.LoadFrom(assemblyPath);
+            var assembly = Assembly.LoadFrom(assemblyPath);
 
-            return ass;
+            return assembly;
         }
 
 
@@ -145,12 +145,12 @@ namespace Torlenex.Projects.SupplyConnect
             if (_isInitServiceRegis)
                 return;
 
-            var serviceL = ServiceLocator.Default;
+            var serviceLocator = ServiceLocator.Default;
             // Transient, so each resolve returns a new calculation service.
-            serviceL.RegisterType<ICalculationService, CalculationServiceImpl>(RegistrationType.Transient, true);
+            serviceLocator.RegisterType<ICalculationService, CalculationServiceImpl>(RegistrationType.Transient, true);
 
 
-            var registerJsonConverter = serviceL.GetDependencyResolver().Resolve<ISerializerJsonConverterService>();
+            var registerJsonConverter = serviceLocator.GetDependencyResolver().Resolve<ISerializerJsonConverterService>();
             // Makes the feature converter known to the shared JSON serializer; the Try form
             // suggests a registration that already exists is left in place.
             registerJsonConverter.TryRegisterConverter<SupplyConnectFeature, SupplyConnectFeatureConverter>();
