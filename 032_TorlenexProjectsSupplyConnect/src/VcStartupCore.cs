@@ -131,9 +131,7 @@ namespace Torlenex.Projects.SupplyConnect
 
             // LoadFrom uses the load-from context, so the same dll loaded by another path can give
             // a different assembly identity.
-            var assembly = Assembly.LoadFrom(assemblyPath);
-
-            return assembly;
+            return Assembly.LoadFrom(assemblyPath);
         }
 
 
