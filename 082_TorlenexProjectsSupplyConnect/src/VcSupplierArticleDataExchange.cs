@@ -482,8 +482,8 @@ namespace Torlenex.Projects.SupplyConnect
 		/// </summary>
 		private async Task ProcessSupplierAsync(SupplierModel supplier, CancellationToken cancellationToken = default)
 		{
-			var check4run = new RunningJobs();
-			if (check4run.SetSupplierLock(supplier, true))
+			var runningJobs = new RunningJobs();
+			if (runningJobs.SetSupplierLock(supplier, true))
 			{
 				using (var logService = this.GetDependencyResolver().Resolve<IStorageLogService>())
 				{
@@ -586,7 +586,7 @@ namespace Torlenex.Projects.SupplyConnect
 						}
 						finally
 						{
-							check4run.SetSupplierLock(supplier, false);
+							runningJobs.SetSupplierLock(supplier, false);
 						}
 					}
 				}
