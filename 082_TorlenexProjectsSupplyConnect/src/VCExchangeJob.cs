@@ -427,8 +427,8 @@ public abstract class VcExchangeJob : SchedulerJobAddInView
         // several match, the last one becomes sourcePlugin.
         if (supplier.VendorSourcePluginId != Guid.Empty)
         {
-            var plu = pluginService.GetPlugins<ISupplyConnectorSourcePlugin>();
-            foreach (var pluginData in plu)
+            var sourcePlugins = pluginService.GetPlugins<ISupplyConnectorSourcePlugin>();
+            foreach (var pluginData in sourcePlugins)
             {
                 try
                 {
