@@ -1197,7 +1197,7 @@ namespace Torlenex.Projects.SupplyConnect
             storageManagerService.IntializeStorageEngine().Wait();
             logger.Info("Starte Speicherung");
             logSession.LogInfo("Starte Speicherung");
-            var tt = DateTime.Now;
+            var saveStart = DateTime.Now;
             // Progress is posted through Task.Run so a slow progress consumer does not stall the
             // store service. Its returned task is what the async handler awaits.
             Torlenex.Utils.Service.AsyncEventHandler<ProgressChangedEventArgs> handler = (sender, args) =>
@@ -1422,7 +1422,7 @@ namespace Torlenex.Projects.SupplyConnect
                 productStoreService.ProgressChanged -= handler;
             }
 
-            logger.InfoFormat("Speichern in {0} fertiggestellt.", DateTime.Now - tt);
+            logger.InfoFormat("Speichern in {0} fertiggestellt.", DateTime.Now - saveStart);
             logSession.LogInfo("Speicherung abgeschlossen");
         }
 
