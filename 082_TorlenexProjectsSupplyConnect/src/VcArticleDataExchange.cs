@@ -1555,8 +1555,7 @@ namespace Torlenex.Projects.SupplyConnect
                 logger.ErrorFormat($"{supplier.Name}) Fehler beim Ausführen eines Fetch Additional Product Information Jobs", ex);
             }
 
-            var ret = Task.WhenAll(taskList);
-            return ret;
+            return Task.WhenAll(taskList);
         }
 
         private Task PluginPostProcessings(SupplierModel supplier, IEnumerable<SalesProduct> items)
@@ -1581,8 +1580,7 @@ namespace Torlenex.Projects.SupplyConnect
                 logger.ErrorFormat($"{supplier.Name}) Fehler beim Ausführen eines Post Processing Plugins", ex);
             }
 
-            var ret = Task.WhenAll(taskList);
-            return ret;
+            return Task.WhenAll(taskList);
         }
 
         private Task PluginImageCrawlerServices(SupplierModel supplier, ISalesProductItem item)
@@ -1607,8 +1605,7 @@ namespace Torlenex.Projects.SupplyConnect
                 logger.ErrorFormat($"{supplier.Name}) Fehler beim Ausführen eines Image Crawler Jobs", ex);
             }
 
-            var ret = Task.WhenAll(taskList);
-            return ret;
+            return Task.WhenAll(taskList);
         }
 
         /// <summary>
@@ -1638,8 +1635,7 @@ namespace Torlenex.Projects.SupplyConnect
                 logger.ErrorFormat($"{supplier.Name}) Fehler beim Ausführen eines Image Crawler Jobs", ex);
             }
 
-            var ret = Task.WhenAll(taskList);
-            return ret;
+            return Task.WhenAll(taskList);
         }
         private ISalesProductItem ExecutePluginServices(SupplierModel supplier, ISalesProductItem item)
         {

@@ -201,8 +201,7 @@ namespace Torlenex.Projects.SupplyConnect
 			// here would end the load attempt.
 			if (!File.Exists(assemblyPath)) return null;
 
-			Assembly assembly = Assembly.LoadFrom(assemblyPath);
-			return assembly;
+			return Assembly.LoadFrom(assemblyPath);
 		}
 		
 		private static bool _isInitServiceRegis;

@@ -647,9 +647,7 @@ namespace Torlenex.Projects.SupplyConnect
 				logger.ErrorFormat("{1}) Fehler beim Ausführen eines Image Crawler Jobs. Message: {0}", ex, ex.Flatten(), supplier.Name);
 			}
 
-			var tsk = Task.WhenAll(result);
-
-			return tsk;
+			return Task.WhenAll(result);
 		}
 
 		private SupplierProduct ExecutePluginServices(SupplierModel supplier, SupplierProduct item)
@@ -700,9 +698,7 @@ namespace Torlenex.Projects.SupplyConnect
 				}
 			}
 
-			var tsk = Task.WhenAll(result);
-
-			return tsk;
+			return Task.WhenAll(result);
 		}
 
 		private void SaveSupplierProducts(SupplierModel supplier, IEnumerable<SupplierProduct> vendorArticles, IStorageLogSession logSession)
