@@ -65,8 +65,7 @@ namespace Torlenex.Projects.SupplyConnect.V3ScStockImporter.Plugins
                 "DataProviderFlatFileEncodingCodePageProperty",
                 Encoding.Default.CodePage);
 
-            var theEncoding = Encoding.GetEncoding(ecCodePage);
-            return theEncoding;
+            return Encoding.GetEncoding(ecCodePage);
         }
 
         /// <summary>
@@ -83,8 +82,7 @@ namespace Torlenex.Projects.SupplyConnect.V3ScStockImporter.Plugins
                     "DataProviderFlatFileCultureInfoProperty",
                     CultureInfo.CurrentUICulture.Name);
 
-            var theCulture = CultureInfo.GetCultureInfo(ci);
-            return theCulture;
+            return CultureInfo.GetCultureInfo(ci);
         }
 
         /// <summary>
