@@ -100,8 +100,7 @@ namespace Torlenex.Veloconnect
         {
             LoadBindings();
             var response = new Operations.CreateTextSearchOperation(this, searchPattern).Execute();
-            var context = new ProductSearchContext(this, response, searchPattern);
-            return context;
+            return new ProductSearchContext(this, response, searchPattern);
         }
 
         public IEnumerable<cat.ClassificationScheme> GetClassificationSchemes()
