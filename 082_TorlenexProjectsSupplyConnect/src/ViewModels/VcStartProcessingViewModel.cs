@@ -102,8 +102,8 @@ namespace Torlenex.Projects.SupplyConnect.ViewModels
                                 var vendors = db.Vendors.ToArray();
                                 var states = ComboBoxViewModelHelper.GenerateViewModels<ProcessingState>();
                                 // All supplier view models receive the same states array.
-                                var prdt = vendors.Select(x=>this.GetTypeFactory().CreateInstanceWithParametersAndAutoCompletion<ProcessingVendorViewModel>(x,states)).ToArray();
-                                AvailableVendors.AddRange(prdt);                                
+                                var vendorViewModels = vendors.Select(x=>this.GetTypeFactory().CreateInstanceWithParametersAndAutoCompletion<ProcessingVendorViewModel>(x,states)).ToArray();
+                                AvailableVendors.AddRange(vendorViewModels);                                
 
 
                             }
