@@ -92,8 +92,8 @@ namespace Torlenex.Projects.SupplyConnect.Plugins
         /// </summary>
         public virtual IEnumerable<PluginSourceTabConfigurationBaseViewModel> CreateSettingsTabViewModels(SupplierModel supplier, VendorSessionHelper vendorSessionHelper)
         {
-            var it = this.CreateSettingsTabViewModel(supplier, vendorSessionHelper);
-            if (it != null) yield return it;
+            var tabViewModel = this.CreateSettingsTabViewModel(supplier, vendorSessionHelper);
+            if (tabViewModel != null) yield return tabViewModel;
         }
 
         /// <summary>
