@@ -206,9 +206,9 @@ namespace Torlenex.Projects.SupplyConnect.Services
                 // saved.
                 foreach (var model in _modelsToRemove)
                 {
-                    var m = newEntities.FirstOrDefault(x => x.Id == model.Id);
-                    if (m != null)
-                        newEntities.Remove(m);
+                    var removedEntity = newEntities.FirstOrDefault(x => x.Id == model.Id);
+                    if (removedEntity != null)
+                        newEntities.Remove(removedEntity);
                 }
 
                 return newEntities;
