@@ -283,10 +283,10 @@ namespace Torlenex.Projects.SupplyConnect.ViewModels
                             MessageButton.YesNo, MessageImage.Question).ConfigureAwait(false);
             if (result != MessageResult.Yes) return;
             var model = SelectedVendor.Model;
-            var exiting = _modelsToAdd.SingleOrDefault(x => x.Id == model.Id);
-            if (exiting != null)
+            var pendingAddition = _modelsToAdd.SingleOrDefault(x => x.Id == model.Id);
+            if (pendingAddition != null)
             {
-                _modelsToAdd.Remove(exiting);
+                _modelsToAdd.Remove(pendingAddition);
                 Vendors.Remove(SelectedVendor);
                 SelectedVendor = null;
                 return;
