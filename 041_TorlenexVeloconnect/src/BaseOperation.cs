@@ -40,7 +40,7 @@ namespace Torlenex.Veloconnect
 		public abstract object Name { get; }
 
 		/// <summary>
-		/// Used for Url and Link bindings; an operation that does not override this fails on those
+		/// Used for Url and UrlSecured bindings; an operation that does not override this fails on those
 		/// bindings with NotSupportedException.
 		/// </summary>
 		public virtual NameValueCollection GetUrlArgs()
@@ -49,7 +49,7 @@ namespace Torlenex.Veloconnect
 		}
 
 		/// <summary>
-		/// Used for XmlPost and HttpsPost bindings; an operation that does not override this fails
+		/// Used for XmlPost and XmlPostSecured bindings; an operation that does not override this fails
 		/// on those bindings.
 		/// </summary>
 		public virtual XDocument GetXml()
