@@ -42,11 +42,7 @@ namespace Torlenex.Projects.SupplyConnect.ViewModels
         public static readonly PropertyData PriceSourcesProperty = RegisterProperty<VcPriceCalculationViewModel, FastObservableCollection<ComboBoxViewModel<PriceSourceType>>>(x => x.PriceSources, () => new FastObservableCollection<ComboBoxViewModel<PriceSourceType>>());
         public static readonly PropertyData TaxClassesProperty = RegisterProperty<VcPriceCalculationViewModel, FastObservableCollection<ComboBoxViewModel<ISteuerklasse>>>(x => x.TaxClasses, () => new FastObservableCollection<ComboBoxViewModel<ISteuerklasse>>());
         public static readonly PropertyData PriceBeatifiersProperty = RegisterProperty<VcPriceCalculationViewModel, FastObservableCollection<VcPriceBeatifierViewModel>>(x => x.PriceBeatifiers, () => new FastObservableCollection<VcPriceBeatifierViewModel>());
-        /// <summary>
-        /// This registration is named IsRetailPrice but backs IsPurchasePrice. The two names refer
-        /// to the same value.
-        /// </summary>
-        public static readonly PropertyData IsRetailPriceProperty = RegisterProperty<VcPriceCalculationViewModel, bool>(x => x.IsPurchasePrice);
+        public static readonly PropertyData IsPurchasePriceProperty = RegisterProperty<VcPriceCalculationViewModel, bool>(x => x.IsPurchasePrice);
 
         private static readonly ILog logger = LogManager.GetLogger(typeof(VcPriceCalculationViewModel));
 
@@ -205,7 +201,7 @@ namespace Torlenex.Projects.SupplyConnect.ViewModels
 
         public ICommand AddPriceBeatifierCommand => _addPriceBeatifierCommand ?? (_addPriceBeatifierCommand = new Command(OnAddPriceBeatifierCommandExecute));
 
-        public bool IsPurchasePrice { get => GetValue<bool>(IsRetailPriceProperty); set => SetValue(IsRetailPriceProperty, value); }
+        public bool IsPurchasePrice { get => GetValue<bool>(IsPurchasePriceProperty); set => SetValue(IsPurchasePriceProperty, value); }
 
         public ICommand RemovePriceBeatifierCommand => _removePriceBeatifierCommand ?? (_removePriceBeatifierCommand = new Command<VcPriceBeatifierViewModel>(OnRemovePriceBeatifierCommandExecute));
         #endregion Properties
