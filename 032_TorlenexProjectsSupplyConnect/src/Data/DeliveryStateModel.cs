@@ -25,15 +25,13 @@ namespace Torlenex.Projects.SupplyConnect.Data
         [Index("IX_DeliveryStateMapping", 1, IsUnique = true)]
         public Guid SupplierId
         {
-            // The backing property is registered as VendorIdProperty, not SupplierIdProperty; keep
-            // both names in step when renaming.
-            get { return GetValue<Guid>(VendorIdProperty); }
-            set { SetValue(VendorIdProperty, value); }
+            get { return GetValue<Guid>(SupplierIdProperty); }
+            set { SetValue(SupplierIdProperty, value); }
         }
 
         public static readonly PropertyData DeliveryStateIdProperty = RegisterProperty<DeliveryStateModel, int>(x => x.DeliveryStateId);
 
-        public static readonly PropertyData VendorIdProperty = RegisterProperty<DeliveryStateModel, Guid>(x => x.SupplierId);
+        public static readonly PropertyData SupplierIdProperty = RegisterProperty<DeliveryStateModel, Guid>(x => x.SupplierId);
 
 
         public int TimeToDeliveryFrom

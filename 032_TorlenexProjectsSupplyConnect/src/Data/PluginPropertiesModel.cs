@@ -49,11 +49,10 @@ namespace Torlenex.Projects.SupplyConnect.Data
         [Index("IX_PluginPropertie", 3, IsUnique = true)]
         public Guid? SupplierId
         {
-            // Backed by VendorIdProperty; the registered name differs from the property name.
-            get { return GetValue<Guid?>(VendorIdProperty); }
-            set { SetValue(VendorIdProperty, value); }
+            get { return GetValue<Guid?>(SupplierIdProperty); }
+            set { SetValue(SupplierIdProperty, value); }
         }
 
-        public static readonly PropertyData VendorIdProperty = RegisterProperty<PluginPropertiesModel, Guid?>(x => x.SupplierId);
+        public static readonly PropertyData SupplierIdProperty = RegisterProperty<PluginPropertiesModel, Guid?>(x => x.SupplierId);
     }
 }
