@@ -33,7 +33,7 @@ namespace Torlenex.Projects.SupplyConnect.Data
         public static readonly PropertyData EndpointUrlProperty = RegisterProperty<SupplierModel, string>(x => x.EndpointUrl);
 
         /// <inheritdoc cref="UserName" />
-        public static readonly PropertyData BuyerProperty = RegisterProperty<SupplierModel, string>(x => x.UserName);
+        public static readonly PropertyData UserNameProperty = RegisterProperty<SupplierModel, string>(x => x.UserName);
 
         /// <inheritdoc cref="Password" />
         public static readonly PropertyData PasswordProperty = RegisterProperty<SupplierModel, string>(x => x.Password);
@@ -343,8 +343,8 @@ namespace Torlenex.Projects.SupplyConnect.Data
         [Column("Buyer")]
         public string UserName
         {
-            get => GetValue<string>(BuyerProperty);
-            set => SetValue(BuyerProperty, value);
+            get => GetValue<string>(UserNameProperty);
+            set => SetValue(UserNameProperty, value);
         }
 
         /// <summary>
