@@ -50,10 +50,10 @@ namespace Torlenex.Projects.SupplyConnect.SupplierTab.ViewModels
 
         public override string Title => this._languageService.GetString("AvailibilityMapping");
 
-        public static readonly PropertyData AvailabilitiesProperties = RegisterProperty<AvailabilityMappingsViewModel, FastObservableCollection<AvailabilityOverrideViewModel>>(x => x.Availabilities, () => new FastObservableCollection<AvailabilityOverrideViewModel>());
+        public static readonly PropertyData AvailabilitiesProperty = RegisterProperty<AvailabilityMappingsViewModel, FastObservableCollection<AvailabilityOverrideViewModel>>(x => x.Availabilities, () => new FastObservableCollection<AvailabilityOverrideViewModel>());
         public FastObservableCollection<AvailabilityOverrideViewModel> Availabilities
         {
-            get { return GetValue<FastObservableCollection<AvailabilityOverrideViewModel>>(AvailabilitiesProperties); }
+            get { return GetValue<FastObservableCollection<AvailabilityOverrideViewModel>>(AvailabilitiesProperty); }
         }
 
         protected override async Task InitializeAsync()
