@@ -89,17 +89,17 @@ namespace Torlenex.Projects.SupplyConnect.SupplierTab.ViewModels
 
 		public static readonly PropertyData FatherPriceRecalculationModesProperty = RegisterProperty<StorageSettingsViewModel, FastObservableCollection<ComboBoxViewModel<FatherPriceRecalculationMode>>>(x => x.FatherPriceRecalculationModes, () => new FastObservableCollection<ComboBoxViewModel<FatherPriceRecalculationMode>>());
 		
-		public FastObservableCollection<ComboBoxViewModel<ProductCreationMode>> AvailableProductCreationModes => GetValue<FastObservableCollection<ComboBoxViewModel<ProductCreationMode>>>(ProductCreationModesProperty);
+		public FastObservableCollection<ComboBoxViewModel<ProductCreationMode>> AvailableProductCreationModes => GetValue<FastObservableCollection<ComboBoxViewModel<ProductCreationMode>>>(AvailableProductCreationModesProperty);
 
-		public static readonly PropertyData ProductCreationModesProperty = RegisterProperty<StorageSettingsViewModel, FastObservableCollection<ComboBoxViewModel<ProductCreationMode>>>(x => x.AvailableProductCreationModes, () => new FastObservableCollection<ComboBoxViewModel<ProductCreationMode>>());
+		public static readonly PropertyData AvailableProductCreationModesProperty = RegisterProperty<StorageSettingsViewModel, FastObservableCollection<ComboBoxViewModel<ProductCreationMode>>>(x => x.AvailableProductCreationModes, () => new FastObservableCollection<ComboBoxViewModel<ProductCreationMode>>());
 
 		public ComboBoxViewModel<ProductCreationMode> SelectedProductCreationMode
 		{
-			get => GetValue<ComboBoxViewModel<ProductCreationMode>>(ProductCreationModeProperty);
-			set => SetValue(ProductCreationModeProperty, value);
+			get => GetValue<ComboBoxViewModel<ProductCreationMode>>(SelectedProductCreationModeProperty);
+			set => SetValue(SelectedProductCreationModeProperty, value);
 		}
 
-		public static readonly PropertyData ProductCreationModeProperty = RegisterProperty<StorageSettingsViewModel, ComboBoxViewModel<ProductCreationMode>>(model => model.SelectedProductCreationMode);
+		public static readonly PropertyData SelectedProductCreationModeProperty = RegisterProperty<StorageSettingsViewModel, ComboBoxViewModel<ProductCreationMode>>(model => model.SelectedProductCreationMode);
 
 		[ViewModelToModel(nameof(Model), nameof(SupplierModel.UpdateAvaragePurchasePriceAutomatic), Mode = ViewModelToModelMode.Explicit)]
 		public bool RecalculateAveragePurchagePriceNet
