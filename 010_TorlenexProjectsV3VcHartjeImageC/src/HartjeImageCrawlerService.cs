@@ -30,7 +30,7 @@ namespace Torlenex.Projects.V3VcHartjeImageCrawler
     public class HartjeImageCrawlerService : ImporterImageCrawlerBaseService
     {
         private static readonly ILog logger = LogManager.GetLogger(typeof(HartjeImageCrawlerService));
-        private readonly CookieContainer _cc;
+        private readonly CookieContainer _cookieContainer;
         private readonly string _imageCachePath;
 
         private int _existingImages, _failedDownloads;
@@ -43,13 +43,13 @@ namespace Torlenex.Projects.V3VcHartjeImageCrawler
             // Without a "CachePath" property the system temp folder is used; SingleOrDefault
             // throws if the key appears more than once.
             _imageCachePath = Properties.SingleOrDefault(x => x.Key == "CachePath")?.Value ?? Path.GetTempPath();
-            _cc = new CookieContainer();
+            _cookieContainer = new CookieContainer();
             // Process-wide setting: it affects every ServicePoint in the application, not just
             // this crawler.
             ServicePointManager.Expect100Continue = false;
 
             // The login runs on a separate WebClientEx whose cookies live in that client, not in
-            // _cc, so later requests from CreateRequest do not carry this session.
+            // _cookieContainer, so later requests from CreateRequest do not carry this session.
             using (var wc = CreateWebClient())
             {
                 wc.Headers[HttpRequestHeader.ContentType] = "application/x-www-form-urlencoded";
@@ -88,13 +88,13 @@ namespace Torlenex.Projects.V3VcHartjeImageCrawler
         }
 
         /// <summary>
-        /// Every request shares _cc so cookies set by the search call reach the follow-up detail
+        /// Every request shares _cookieContainer so cookies set by the search call reach the follow-up detail
         /// call; timeout is 20 seconds.
         /// </summary>
         private WebRequest CreateRequest(Uri uri)
         {
             var req = WebRequest.CreateHttp(uri);
-            req.CookieContainer = _cc;
+            req.CookieContainer = _cookieContainer;
             req.UserAgent = "Mozilla/5.0 (Windows NT 6.2; WOW64; rv:22.0) Gecko/20100101 Firefox/22.0";
             req.Timeout = 20000;
             return req;
