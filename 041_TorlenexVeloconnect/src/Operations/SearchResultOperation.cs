@@ -22,7 +22,7 @@ namespace Torlenex.Veloconnect.Operations
     {
         private readonly int _limit;
         private readonly int _offset;
-        private readonly string _tan;
+        private readonly string _transactionId;
         /// <summary>
         /// Not set by the constructor; each Fetch method sets it before Execute, so GetUrlArgs and
         /// GetXml depend on which Fetch method is running.
@@ -32,7 +32,7 @@ namespace Torlenex.Veloconnect.Operations
         public SearchResultOperation(BaseSession session, string transactionId, int offset, int limit)
             : base(session)
         {
-            _tan = transactionId;
+            _transactionId = transactionId;
             _limit = limit;
             _offset = offset;
         }
@@ -44,7 +44,7 @@ namespace Torlenex.Veloconnect.Operations
             return new NameValueCollection
             {
                 { "RequestName", "SearchResultRequest" },
-                { "TransactionID", _tan },
+                { "TransactionID", _transactionId },
                 { "StartIndex", _offset.ToString() },
                 { "Count", _limit.ToString() },
                 { "ResultFormat", _resultFormat.GetXmlEnumAttributeValueFromEnum() },
@@ -58,7 +58,7 @@ namespace Torlenex.Veloconnect.Operations
             request.Count = _limit;
             request.StartIndex = _offset;
             request.ResultFormat = _resultFormat;
-            request.TransactionId = _tan;
+            request.TransactionId = _transactionId;
 
             return request.ToXml();
         }
@@ -99,7 +99,7 @@ namespace Torlenex.Veloconnect.Operations
             // results before the exception.
             if (exForReThrow is not null)
             {
-                throw new VeloConnectSearchExeption(_tan, _offset, _limit, _resultFormat, exForReThrow);
+                throw new VeloConnectSearchExeption(_transactionId, _offset, _limit, _resultFormat, exForReThrow);
             }
         }
 
@@ -134,7 +134,7 @@ namespace Torlenex.Veloconnect.Operations
             }
             if (exForReThrow is not null)
             {
-                throw new VeloConnectSearchExeption(_tan, _offset, _limit, _resultFormat, exForReThrow);
+                throw new VeloConnectSearchExeption(_transactionId, _offset, _limit, _resultFormat, exForReThrow);
             }
         }
         /// <summary>
@@ -167,7 +167,7 @@ namespace Torlenex.Veloconnect.Operations
             }
             if (exForReThrow is not null)
             {
-                throw new VeloConnectSearchExeption(_tan, _offset, _limit, _resultFormat, exForReThrow);
+                throw new VeloConnectSearchExeption(_transactionId, _offset, _limit, _resultFormat, exForReThrow);
             }
         }
     }
