@@ -76,7 +76,7 @@ namespace Torlenex.Projects.ScSoftCarrierSource.Services
 
 			// The cache folder is used only if it already exists; otherwise the fetcher keeps its
 			// own temp folder.
-			string path = Service.Supplier.Properties.GetProperty("ScPropertyCachePath", (string?)null);
+			string path = Service.Supplier.Properties.GetProperty("ScPropertyCachePath", null);
 
 			if (Directory.Exists(path))
 			{
