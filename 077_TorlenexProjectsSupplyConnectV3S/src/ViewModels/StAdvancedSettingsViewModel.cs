@@ -53,7 +53,7 @@ namespace Torlenex.Projects.SupplyConnect.V3ScStockImporter.ViewModels
 
             // A null default means no saved provider, so InitInterpreter falls back to the CSV
             // plugin or the first plugin found.
-            this._sourceDataProvider = GetProperty("DataProviderProperty", (string)null);
+            this._sourceDataProvider = GetProperty("DataProviderProperty", null);
             var identifier = this.GetProperty("DataProviderIdentifierTypeProperty", IdentityToFind.ArticleNumber.ToString());
             this.AvailableIdentifiers.AddItems(new[]
                                                {
