@@ -172,11 +172,11 @@ namespace Torlenex.Projects.SupplyConnect
 
         private async Task ProcessSupplierAsync(SupplierModel supplier, CancellationToken cancellationToken)
         {
-            RunningJobs check4run = new RunningJobs();
+            RunningJobs runningJobs = new RunningJobs();
             // Takes a per-supplier lock so two runs never process the same supplier at once. If it
             // is already held, the supplier is skipped silently. Every early return below releases
             // it explicitly, and the finally releases it again on success or error.
-            if (check4run.SetSupplierLock(supplier, true ))
+            if (runningJobs.SetSupplierLock(supplier, true ))
                 {
                     using (var logService = this.GetDependencyResolver().Resolve<IStorageLogService>())
                     {
@@ -219,7 +219,7 @@ namespace Torlenex.Projects.SupplyConnect
                                     logger.ErrorFormat(
                                         "Für den Lieferanten {0} wurde kein Wawi Lieferant gefunden",
                                         supplier.Name);
-                                    check4run.SetSupplierLock(supplier,false);
+                                    runningJobs.SetSupplierLock(supplier,false);
                                     return;
                                 }
 
@@ -229,7 +229,7 @@ namespace Torlenex.Projects.SupplyConnect
                                     logger.DebugFormat(
                                         "Für den Lieferanten {0} findet keine Verarbeitung statt, dass Modul sieht es nicht vor",
                                         supplier.Name);
-                                    check4run.SetSupplierLock(supplier, false);
+                                    runningJobs.SetSupplierLock(supplier, false);
                                     return;
                                 }
 
@@ -269,7 +269,7 @@ namespace Torlenex.Projects.SupplyConnect
                                             "Nicht Unterstützter OperationsModus. Bitte Einstellungen Prüfen und erneut Speichern. Abbruch");
                                         logSession.LogWarning(
                                             "Nicht Unterstützter OperationsModus. Bitte Einstellungen Prüfen und erneut Speichern. Abbruch");
-                                        check4run.SetSupplierLock(supplier, false);
+                                        runningJobs.SetSupplierLock(supplier, false);
                                         return;
                                     // Any mode value beyond the known ones throws. The outer catch
                                     // logs it, and the finally releases the lock.
@@ -292,7 +292,7 @@ namespace Torlenex.Projects.SupplyConnect
                                                            .ConfigureAwait(false);
                                     }
 
-                                    check4run.SetSupplierLock(supplier, false);
+                                    runningJobs.SetSupplierLock(supplier, false);
                                     return;
                                 }
 
@@ -402,7 +402,7 @@ namespace Torlenex.Projects.SupplyConnect
                             }
                             finally
                             {
-                                check4run.SetSupplierLock(supplier, false);
+                                runningJobs.SetSupplierLock(supplier, false);
                             }
                         }
                     }
