@@ -576,7 +576,7 @@ namespace Torlenex.Projects.SupplyConnect
             }
 
             // The session cannot be cancelled.
-            var cancelSource = CancellationToken.None;
+            var cancellationToken = CancellationToken.None;
 
             using (var session =
                 salesProductSourceService.FetchProducts(
@@ -586,7 +586,7 @@ namespace Torlenex.Projects.SupplyConnect
                 Task task;
                 try
                 {
-                    task = session.InitializeSessionAsync(cancelSource);
+                    task = session.InitializeSessionAsync(cancellationToken);
                 }
                 catch (Exception ex)
                 {
