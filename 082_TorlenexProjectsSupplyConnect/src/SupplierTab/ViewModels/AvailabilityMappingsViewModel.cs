@@ -128,7 +128,7 @@ namespace Torlenex.Projects.SupplyConnect.SupplierTab.ViewModels
 
                 // delete removed items
                 var removedModels = this.Availabilities.Where(x => x.IsDefault && x.Model.Id != Guid.Empty).Select(model => model.Model)
-                    .Join(this.Model.AvailibilityMappings, k => k.Id, trun => trun.Id, (k, trun) => trun).ToArray();
+                    .Join(this.Model.AvailibilityMappings, model => model.Id, mapping => mapping.Id, (model, mapping) => mapping).ToArray();
 
                 // Deletions are recorded before the instances leave the collection.
                 this.Model.AddDeletedEntities(removedModels.OfType<SupplyConnectBaseModel>().ToArray());
