@@ -73,10 +73,10 @@ namespace Torlenex.Projects.ScGoogleFeedSource.Services
             Service.LogSession.LogDebug("Insgesamt {0} Artikel gefunden.", TotalItems);
             // Items are converted in parallel, so CreateArticle runs on several threads at once
             // and must only read shared state; the output order is not the feed order.
-            var converterTask = _itemsList.AsParallel().Select(CreateArticle);
-            foreach (var items in converterTask)
+            var articleItems = _itemsList.AsParallel().Select(CreateArticle);
+            foreach (var articleItem in articleItems)
             {
-                yield return items;
+                yield return articleItem;
             }
 
             logger.InfoFormat("{0}) Artikel abgerufen", Service.Supplier.Name);
