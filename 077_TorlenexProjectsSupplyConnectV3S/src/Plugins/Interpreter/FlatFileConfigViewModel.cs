@@ -63,8 +63,8 @@ namespace Torlenex.Projects.SupplyConnect.V3ScStockImporter.Plugins.Interpreter
             // and not per item.
             using (AvailableEncodings.SuspendChangeNotifications())
             {
-                foreach (var es in Encoding.GetEncodings())
-                    AvailableEncodings.Add(new ComboBoxViewModel<Encoding>(es.DisplayName, es.GetEncoding()));
+                foreach (var encodingInfo in Encoding.GetEncodings())
+                    AvailableEncodings.Add(new ComboBoxViewModel<Encoding>(encodingInfo.DisplayName, encodingInfo.GetEncoding()));
 
                 SelectedEncoding =
                     AvailableEncodings.SingleOrDefault(x => x.GetValue().CodePage == eCodePage);
@@ -72,9 +72,9 @@ namespace Torlenex.Projects.SupplyConnect.V3ScStockImporter.Plugins.Interpreter
 
             using (AvailableCultureInfos.SuspendChangeNotifications())
             {
-                foreach (var es in CultureInfo.GetCultures(CultureTypes.SpecificCultures))
+                foreach (var culture in CultureInfo.GetCultures(CultureTypes.SpecificCultures))
                 {
-                    AvailableCultureInfos.Add(new ComboBoxViewModel<CultureInfo>(es.DisplayName, es));
+                    AvailableCultureInfos.Add(new ComboBoxViewModel<CultureInfo>(culture.DisplayName, culture));
                 }
 
                 // Only specific cultures are listed, so a stored neutral culture name finds no
