@@ -967,23 +967,23 @@ internal class SoftCarrierFetcherService : DisposableServiceBase,ISoftCarrierFet
                     // Fields are read by position in the order of Structure, and columns[counter]
                     // follows that same order. Both have to stay in step with the column order of
                     // the file.
-                    foreach (var struc in fileInfo.Structure)
+                    foreach (var column in fileInfo.Structure)
                     {
                         object data;
                         // The date column is read as text and turned into a DateTime? by
                         // AnalyseDate, so a column value that cannot be parsed ends up as null.
-                        if (fileInfo.TransformDateColumn == struc.Key)
+                        if (fileInfo.TransformDateColumn == column.Key)
                         {
                             data = csv.GetField(typeof(string), counter);
                             data = AnalyseDate(data?.ToString());
                         }
-                        else if (struc.Value == typeof(string))
+                        else if (column.Value == typeof(string))
                         {
-                            data = csv.GetField(struc.Value, counter)?.ToString().Trim();
+                            data = csv.GetField(column.Value, counter)?.ToString().Trim();
                         }
                         else
                         {
-                            data = csv.GetField(struc.Value, counter);
+                            data = csv.GetField(column.Value, counter);
                         }
 
                         // Null can only be stored in a DataRow as DBNull, and only in columns that
