@@ -6,6 +6,8 @@ namespace Torlenex.Projects.InterCompanyExchange.Model
 {
 	/// <summary>
 	///     eine Tenant für den Datenabgleich.
+	///     A tenant taking part in the exchange, comparable by equality so the same tenant from
+	///     different lookups can match.
 	/// </summary>
 	public interface ISyncTenant : IEquatable<ISyncTenant>
 	{
