@@ -59,10 +59,10 @@ namespace Torlenex.Projects.InterCompanyExchange
 
                 // A missing or unreadable RelationShipId is only logged as a warning, and the job
                 // then processes all relationships.
-                string value = null;
+                string relationshipIdText = null;
                 try
                 {
-                    value = context.GetValue<string> ("RelationShipId");
+                    relationshipIdText = context.GetValue<string> ("RelationShipId");
                 }
                 catch (Exception ex)
                 {
@@ -74,13 +74,13 @@ namespace Torlenex.Projects.InterCompanyExchange
                 dbInitTsk.Wait();
                 // If a valid RelationShipId is in the context, only that relationship is processed
                 // and the shared-shop staging is skipped.
-                if (!string.IsNullOrWhiteSpace(value) && Guid.TryParse(value, out var value2))
+                if (!string.IsNullOrWhiteSpace(relationshipIdText) && Guid.TryParse(relationshipIdText, out var relationshipId))
                 {
                     Task tsk;
                     using (UnitOfWork<IceDbContext> unitOfWork = new UnitOfWork<IceDbContext>(null))
                     {
                         ITenantRelationshipRepository repository = unitOfWork.GetRepository<ITenantRelationshipRepository>();
-                        TenantRelationshipModel model = repository.GetByKey(value2);
+                        TenantRelationshipModel model = repository.GetByKey(relationshipId);
                         // The task gets the tracked model, but ProcessRelationship only uses its
                         // Id to reload it in a fresh unit of work.
                         tsk = Task.Run(delegate
@@ -96,14 +96,14 @@ namespace Torlenex.Projects.InterCompanyExchange
                 }
 
                 IDependencyResolver dependencyResolver = this.GetDependencyResolver();
-                using UnitOfWork<IceDbContext> unitOfWork2 = new UnitOfWork<IceDbContext>(null);
-                ITenantRelationshipRepository repository2 = unitOfWork2.GetRepository<ITenantRelationshipRepository>();
+                using UnitOfWork<IceDbContext> relationshipsUnitOfWork = new UnitOfWork<IceDbContext>(null);
+                ITenantRelationshipRepository relationshipRepository = relationshipsUnitOfWork.GetRepository<ITenantRelationshipRepository>();
                 IJtlWawiDatabaseService jtlWawiDatabaseService = dependencyResolver.Resolve<IJtlWawiDatabaseService>();
 
                 // Only relationships that share a supplier tenant and sync shop with another
                 // enabled, not deleted relationship are grouped here. A group of one is handled
                 // directly by ProcessRelationship.
-                var ris = from t in repository2.GetQuery().Where((TenantRelationshipModel t) => t.PriceSyncEnabled).Where((TenantRelationshipModel t) => !t.Deleted)
+                var sharedShopGroups = from t in relationshipRepository.GetQuery().Where((TenantRelationshipModel t) => t.PriceSyncEnabled).Where((TenantRelationshipModel t) => !t.Deleted)
                     group t by new { t.TenantSupplierId, t.SyncShopId } into grp
                     select grp into k
                     where k.Count() > 1
@@ -111,12 +111,12 @@ namespace Torlenex.Projects.InterCompanyExchange
 
                 IArticleDataWorkingSet<IArticlePriceInformation> fetchedData = null;
                 bool shouldSave = false;
-                foreach (var by in ris)
+                foreach (var relationshipGroup in sharedShopGroups)
                 {
                     shouldSave = true;
                     // The first relationship of a group supplies the supplier tenant, and each
                     // member's own customer id is used for its price query.
-                    TenantRelationshipModel tenantRelationshipModel = by.First();
+                    TenantRelationshipModel tenantRelationshipModel = relationshipGroup.First();
                     using IProductService productService = jtlWawiDatabaseService.GetElementByTenant<IProductService>(tenantRelationshipModel.TenantSupplierId);
                     // This is a break, not a continue, so a shop without change listening ends
                     // staging for all groups that follow. The flag set just above still causes a
@@ -125,8 +125,8 @@ namespace Torlenex.Projects.InterCompanyExchange
                         break;
 
                     IChangeListenerContext productChangeListenerEx = productService.GetProductChangeListenerEx();
-                    TenantRelationshipModel[] fcts = by.ToArray();
-                    foreach (TenantRelationshipModel model in fcts)
+                    TenantRelationshipModel[] groupMembers = relationshipGroup.ToArray();
+                    foreach (TenantRelationshipModel model in groupMembers)
                     {
                         IEnumerable<IArticlePriceInformation> articlePriceInformation = productChangeListenerEx.GetArticlePriceInformation(model.SyncShopId, null, model.CustomerId);
                         // Changes are read separately for each member of the group, and an empty
@@ -140,7 +140,7 @@ namespace Torlenex.Projects.InterCompanyExchange
                             {
                                 using (fetchedData)
                                 {
-                                    DataUpdateModel[] array = fetchedData.Select((IArticlePriceInformation x) =>
+                                    DataUpdateModel[] updateModels = fetchedData.Select((IArticlePriceInformation x) =>
                                         new DataUpdateModel
                                         {
                                             ArticleNumber = x.ArticleNumber,
@@ -148,8 +148,7 @@ namespace Torlenex.Projects.InterCompanyExchange
                                         }
                                     ).ToArray();
 
-                                    DataUpdateModel[] array2 = array;
-                                    foreach (DataUpdateModel updateModel in array2)
+                                    foreach (DataUpdateModel updateModel in updateModels)
                                     {
                                         // New rows carry no RelationShipId here, and
                                         // SingleOrDefault throws if two staged rows already match
@@ -177,11 +176,11 @@ namespace Torlenex.Projects.InterCompanyExchange
                 // The save happens only if some group was seen, and it comes before the
                 // per-relationship tasks so each task's own unit of work reads the staged rows.
                 if(shouldSave)
-                    unitOfWork2.SaveChanges();
+                    relationshipsUnitOfWork.SaveChanges();
 
                 // The relationships are read once into an array, and each runs on its own task.
                 // Grouped relationships are run again here and pick up their staged rows.
-                Task[] tasks = (from model in repository2.GetQuery((TenantRelationshipModel x) => x.PriceSyncEnabled && !x.Deleted).ToArray()
+                Task[] tasks = (from model in relationshipRepository.GetQuery((TenantRelationshipModel x) => x.PriceSyncEnabled && !x.Deleted).ToArray()
                     select Task.Run(delegate
                     {
                         ProcessRelationship(model);
@@ -206,7 +205,7 @@ namespace Torlenex.Projects.InterCompanyExchange
             using (UnitOfWork<IceDbContext> unitOfWork = new UnitOfWork<IceDbContext>(null))
             {
                 ITenantRelationshipRepository repository = unitOfWork.GetRepository<ITenantRelationshipRepository>();
-                IDataUpdateRepository repository2 = unitOfWork.GetRepository<IDataUpdateRepository>();
+                IDataUpdateRepository dataUpdateRepository = unitOfWork.GetRepository<IDataUpdateRepository>();
                 // The entity is reloaded in this unit of work so that changes to it and its update
                 // rows are saved by the SaveChanges calls below.
                 model = repository.GetByKey(model.Id);
@@ -232,7 +231,7 @@ namespace Torlenex.Projects.InterCompanyExchange
                         models.ForEach(x => { x.Price = null; x.InProgress = false; });
                         // Rows left with nothing to apply are deleted, so the staged set does not
                         // keep growing from run to run.
-                        repository2.Delete(x => x.IsEmpty);
+                        dataUpdateRepository.Delete(x => x.IsEmpty);
                         unitOfWork.SaveChanges();
                     }
                 }
@@ -252,7 +251,7 @@ namespace Torlenex.Projects.InterCompanyExchange
                                 {
                                     using (fetchedData)
                                     {
-                                        DataUpdateModel[] array = fetchedData.Select((IArticlePriceInformation x) =>
+                                        DataUpdateModel[] updateModels = fetchedData.Select((IArticlePriceInformation x) =>
                                             new DataUpdateModel
                                             {
                                                 ArticleNumber = x.ArticleNumber,
@@ -263,9 +262,9 @@ namespace Torlenex.Projects.InterCompanyExchange
                                         // Entries are marked finished only when the batch is not
                                         // empty and after its prices have been written, so a
                                         // failed write leaves them unfinished.
-                                        if (array.Any())
+                                        if (updateModels.Any())
                                         {
-                                            ProcessRelationship(model, array);
+                                            ProcessRelationship(model, updateModels);
                                             fetchedData.ForEach(x => x.SetFinished());
                                         }
                                     }
@@ -303,15 +302,15 @@ namespace Torlenex.Projects.InterCompanyExchange
                         };
                 foreach (var item in queryable)
                 {
-                    using IProductService productService2 = jtlWawiDatabaseService.GetElementByTenant<IProductService>(model.TenantCustomerId);
+                    using IProductService lookupProductService = jtlWawiDatabaseService.GetElementByTenant<IProductService>(model.TenantCustomerId);
 
-                    IProductQueryableService featureSet2 = productService2.GetFeatureSet<IProductQueryableService>();
+                    IProductQueryableService lookupFeatureSet = lookupProductService.GetFeatureSet<IProductQueryableService>();
                     // Each article is looked up again through a new service for the same tenant.
                     // Single throws unless exactly one supplier article has this id.
-                    ILieferArtikel lastA = featureSet2.SupplierProducts.Single((ILieferArtikel x) => x.LiefArtikelId == item.supplierArticle.LiefArtikelId);
+                    ILieferArtikel supplierArticleToUpdate = lookupFeatureSet.SupplierProducts.Single((ILieferArtikel x) => x.LiefArtikelId == item.supplierArticle.LiefArtikelId);
                     // A row without a price sets the purchase price to 0.
-                    lastA.EkNetto = item.price ?? 0m;
-                    productService.AddOrUpdateLiefArtikel(lastA);
+                    supplierArticleToUpdate.EkNetto = item.price ?? 0m;
+                    productService.AddOrUpdateLiefArtikel(supplierArticleToUpdate);
                 }
             }
         }
