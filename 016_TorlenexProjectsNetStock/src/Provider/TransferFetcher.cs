@@ -75,14 +75,14 @@ namespace Torlenex.Projects.NetStock.Provider
 								};
 								// A transfer is dropped unless its source warehouse is mapped; the
 								// destination is checked only after the source succeeds.
-								int? num = await _warehouseConfigurationService.GetMappingAsync(model.SourceLocation, cancellationToken).ConfigureAwait(continueOnCapturedContext: false);
-								if (num.HasValue)
+								int? mappedLocation = await _warehouseConfigurationService.GetMappingAsync(model.SourceLocation, cancellationToken).ConfigureAwait(continueOnCapturedContext: false);
+								if (mappedLocation.HasValue)
 								{
-									model.SourceLocation = num.Value;
-									num = await _warehouseConfigurationService.GetMappingAsync(model.DestinationLocation, cancellationToken).ConfigureAwait(continueOnCapturedContext: false);
-									if (num.HasValue)
+									model.SourceLocation = mappedLocation.Value;
+									mappedLocation = await _warehouseConfigurationService.GetMappingAsync(model.DestinationLocation, cancellationToken).ConfigureAwait(continueOnCapturedContext: false);
+									if (mappedLocation.HasValue)
 									{
-										model.DestinationLocation = num.Value;
+										model.DestinationLocation = mappedLocation.Value;
 										entities.Add(model);
 										if (entities.Count >= 50)
 										{

@@ -70,11 +70,11 @@ namespace Torlenex.Projects.NetStock.Provider.SalesFetcher
                     }
                     // The cutoff is moved back to the first of its month at midnight, e.g. 90 days
                     // before 15 May gives 14 February, then 1 February 00:00.
-                    DateTime dateTime2 = DateTime.Now.AddDays(daysToExport * -1);
-                    dateTime2 = new DateTime(dateTime2.Year, dateTime2.Month, 1, 0, 0, 0);
+                    DateTime cutoff = DateTime.Now.AddDays(daysToExport * -1);
+                    cutoff = new DateTime(cutoff.Year, cutoff.Month, 1, 0, 0, 0);
                     SqlParameter parameter = new SqlParameter("@dateTo", SqlDbType.DateTime2)
                     {
-                        Value = dateTime2
+                        Value = cutoff
                     };
                     // Filter lists are comma separated ids such as "3, 7"; blank entries are
                     // skipped, and a non-numeric entry makes int.Parse throw before any row is
