@@ -223,7 +223,7 @@ namespace Torlenex.Projects.NetStock.Provider
                     }
                     finally
                     {
-                        ((IDisposable)script).Dispose();
+                        script.Dispose();
                     }
 
                 }

@@ -100,7 +100,7 @@ namespace Torlenex.Projects.NetStock.Provider
 						// released even when reading or mapping throws.
 						if (script != null)
 						{
-							((IDisposable)script).Dispose();
+							script.Dispose();
 						}
 					}
 				}

@@ -175,7 +175,7 @@ namespace Torlenex.Projects.NetStock.Provider.SalesFetcher
                     {
                         if (script != null)
                         {
-                            ((IDisposable)script).Dispose();
+                            script.Dispose();
                         }
                     }
                 }

@@ -68,7 +68,7 @@ namespace Torlenex.Projects.NetStock.ViewModels.Helper
                 case NotifyCollectionChangedAction.Reset:
                     // Replace, Move and Reset carry no simple add or remove list, so the whole
                     // selection is rebuilt from the view-model collection.
-                    Transfer((object)this.SelectedItems as IList, ComboBox.SelectedItems);
+                    Transfer(this.SelectedItems as IList, ComboBox.SelectedItems);
                     break;
                 default:
                     throw new ArgumentOutOfRangeException();
