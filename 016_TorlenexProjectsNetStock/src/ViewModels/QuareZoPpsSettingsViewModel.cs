@@ -217,10 +217,9 @@ namespace Torlenex.Projects.NetStock.ViewModels
         public static readonly PropertyData SelectedTargetWarehouseProperty = RegisterProperty(nameof(SelectedTargetWarehouse), typeof(ComboBoxViewModel<JTLWawi.Modell.V102000.Warehouse.IWarenlager102000>));
 
         /// <summary>
-        /// Field type ids treated as text. The values match FieldTypeFreetext and
-        /// FieldTypeShortText.
+        /// Field type ids treated as text.
         /// </summary>
-        private static readonly int[] field_type_string = { 3, 12 };
+        private static readonly int[] textFieldTypes = { FieldTypeFreetext, FieldTypeShortText };
         private static readonly Common.Logging.ILog logger = Common.Logging.LogManager.GetLogger(typeof(QuareZoPpsSettingsViewModel));
 
         public FastObservableCollection<ComboBoxViewModel<Tuple<JTLWawi.Modell.AttributeUsage.IAttribut, int>>> AvailableComponentFields => GetValue<FastObservableCollection<ComboBoxViewModel<Tuple<JTLWawi.Modell.AttributeUsage.IAttribut, int>>>>(AvailableComponentFieldsProperty);
@@ -266,8 +265,8 @@ namespace Torlenex.Projects.NetStock.ViewModels
 
                     // Keeps only free-text and short-text attributes, because only these can hold
                     // BOM data.
-                    _attributes.AddRange(temp.Where(x => field_type_string.Contains(x.Item3)));
-                    AvailableComponentFields.AddItems(_attributes.Where(x => field_type_string.Contains(x.Item3)).Select(_selector));
+                    _attributes.AddRange(temp.Where(x => textFieldTypes.Contains(x.Item3)));
+                    AvailableComponentFields.AddItems(_attributes.Where(x => textFieldTypes.Contains(x.Item3)).Select(_selector));
                 }
             }
             catch (Exception e)
