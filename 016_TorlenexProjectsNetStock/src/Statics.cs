@@ -213,19 +213,18 @@ namespace Torlenex.Projects.NetStock
 	    private static System.Reflection.Assembly LoadFromSameFolder(object sender, ResolveEventArgs args)
         {
             string folderPath = System.Reflection.Assembly.GetExecutingAssembly().Location;
-            System.IO.DirectoryInfo parrent = null;
+            System.IO.DirectoryInfo directory = null;
             string assemblyPath;
 	        var counter = 0;
             do
             {
                 counter++;
-				parrent = parrent != null ? parrent?.Parent : new System.IO.DirectoryInfo(Path.GetDirectoryName(folderPath));
+				directory = directory != null ? directory?.Parent : new System.IO.DirectoryInfo(Path.GetDirectoryName(folderPath));
 				var assemblyName = new System.Reflection.AssemblyName(args.Name).Name + ".dll";
-				assemblyPath = parrent != null ? Path.Combine(parrent.FullName, assemblyName) : null;
-                if (!File.Exists(assemblyPath) && parrent != null)
+				assemblyPath = directory != null ? Path.Combine(directory.FullName, assemblyName) : null;
+                if (!File.Exists(assemblyPath) && directory != null)
                 {
-                    var parent = parrent;
-                    var fileInfos = parent.GetFiles("*.dll", SearchOption.AllDirectories).Where(x => x.Name == assemblyName).ToArray();
+                    var fileInfos = directory.GetFiles("*.dll", SearchOption.AllDirectories).Where(x => x.Name == assemblyName).ToArray();
                     if (fileInfos.Any())
                     {
                         assemblyPath = fileInfos.First()?.FullName;

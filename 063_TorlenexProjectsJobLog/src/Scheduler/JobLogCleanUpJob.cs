@@ -65,8 +65,7 @@ namespace Torlenex.Projects.JobLog.Scheduler {
 
           var itemsPassed = 0;
 
-          foreach (var item in entries) {
-            var jobEntry = item;
+          foreach (var jobEntry in entries) {
             itemsPassed++;
 
             var sw = Stopwatch.StartNew();
@@ -157,8 +156,7 @@ namespace Torlenex.Projects.JobLog.Scheduler {
 
           var itemsPassed = 0;
 
-          foreach (var item in entries) {
-            var jobEntry = item;
+          foreach (var jobEntry in entries) {
 
             await ctx.Entry(jobEntry) // Force Load Lazy Entries
               .Collection(x => x.LogEntries)

@@ -68,8 +68,7 @@ namespace Torlenex.Projects.NetStock.Provider.GroupFetcher
                                 Value = string.Format(CultureInfo.CurrentCulture, "Grp_Commodity_{0}", reader.GetInt32(reader.GetOrdinal("kWarengruppe"))),
                                 Description = reader.GetString(reader.GetOrdinal("cName"))
                             };
-                            CustomGroupRequest entity = customGroupRequest;
-                            entities.Add(entity);
+                            entities.Add(customGroupRequest);
                             // Flushing at fifty keeps each batch bounded; the false flag marks it
                             // as not the last.
                             if (entities.Count >= 50)
