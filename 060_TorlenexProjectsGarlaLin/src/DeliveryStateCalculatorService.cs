@@ -122,24 +122,24 @@ namespace Torlenex.Projects.GarlaLin
 
                 // The entry with the lowest stock, then the shortest delivery time, decides the
                 // status.
-                var states2 = states.OrderBy(x => x.Stock).ThenBy(x => x.DeliveryTime).ToArray();
+                var orderedStates = states.OrderBy(x => x.Stock).ThenBy(x => x.DeliveryTime).ToArray();
                 // Rules are walked in ascending order, so the last rule whose thresholds are both
                 // met wins; rules FromStock 0 and FromStock 5 with stock 7 yield the second rule's
                 // state.
                 var modelsOrdered = modelsArr.OrderBy(x => x.FromStock).ThenBy(x => x.FromValue).ToArray();
 
-                var state = states2.First();
+                var state = orderedStates.First();
 
-                var val = May<int?>.NoValue;
+                var deliveryStateId = May<int?>.NoValue;
                 foreach (var model in modelsOrdered)
                 {
                     if (model.FromStock <= state.Stock && model.FromValue <= state.DeliveryTime)
                     {
-                        val = model.DeliveryStateId;
+                        deliveryStateId = model.DeliveryStateId;
                     }
                 }
 
-                return val;
+                return deliveryStateId;
             }
         }
     }

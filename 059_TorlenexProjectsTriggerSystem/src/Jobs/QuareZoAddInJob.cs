@@ -124,9 +124,9 @@ namespace Torlenex.Projects.TriggerSystem.Jobs
 								{
 									x.Destroy(jobHostView, addinTag);
 								}
-								catch (Exception ex2)
+								catch (Exception destroyException)
 								{
-									var aex = new AggregateException(ex, ex2);
+									var aex = new AggregateException(ex, destroyException);
 									Logger.TraceFormat(
 									                   "ERROR | Fehler beim Zerstören des AddIns nach einem Fehler. Message: {0}",
 									                   aex,

@@ -118,9 +118,9 @@ namespace Torlenex.Projects.TriggerSystem.Jobs
                                     // both are logged together.
                                     x.Destroy(addInCreate, tag);
                                 }
-                                catch (Exception e2)
+                                catch (Exception destroyException)
                                 {
-                                    var ae = new AggregateException(e, e2);
+                                    var ae = new AggregateException(e, destroyException);
                                     Logger.ErrorFormat("ERROR | Fehler beim Zerstören des AddIns nach einem Fehler. Message: {0}", ae, ae.Flatten());
                                 }
                             }

@@ -205,10 +205,10 @@ namespace Torlenex.Projects.JobLog.ViewModels
             foreach (var item in _levelStorages)
                 ((IDisposable)item.Value).Dispose();
 
-            var t1 = base.CloseAsync();
+            var baseCloseTask = base.CloseAsync();
             // The base close and this instance's Dispose run together, with Dispose on a
             // thread-pool thread. The returned task completes only when both have finished.
-            return Task.WhenAll(t1, Task.Run(() =>
+            return Task.WhenAll(baseCloseTask, Task.Run(() =>
             {
                 Dispose();
             }));

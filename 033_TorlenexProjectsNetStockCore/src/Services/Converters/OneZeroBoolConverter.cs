@@ -11,9 +11,9 @@ internal class OneZeroBoolConverter : BooleanConverter
 {
     public override string? ConvertToString(object? value, IWriterRow row, MemberMapData memberMapData)
     {
-        if (value is bool value1)
+        if (value is bool boolValue)
         {
-            if (!value1)
+            if (!boolValue)
                 return "0";
             return "1";
         }
