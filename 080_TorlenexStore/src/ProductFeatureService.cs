@@ -627,14 +627,14 @@ namespace Torlenex.Store
 		/// </summary>
 		private void CompareLocalFeaturesWithDbFeatures(IVariationConfiguration configuration, Queue<VariationTuple> notMatchedFeatures, Queue<ProductFeatureEntry> notMatchedFeatureEntries, IVariationCombinationService service, IComparer<string> comparer)
 		{
-			IList<VariationTuple> tmpAddBackToList = new List<VariationTuple>();
+			IList<VariationTuple> featuresToAddBack = new List<VariationTuple>();
 
 			while (notMatchedFeatures.Any())
 			{
 				var feature = notMatchedFeatures.Dequeue();
 				bool matchComplete = false;
 
-				IList<ProductFeatureEntry> tmpAddBackToList1 = new List<ProductFeatureEntry>();
+				IList<ProductFeatureEntry> entriesToAddBack = new List<ProductFeatureEntry>();
 				while (notMatchedFeatureEntries.Any())
 				{
 					var featureEntry = notMatchedFeatureEntries.Dequeue();
@@ -649,63 +649,63 @@ namespace Torlenex.Store
 						// Values are only paired when UpdateFeature reports a change.
 						if (updated)
 						{
-							var subTmp = new Queue<VariationValueTuple>(service.GetFeatureValueWithLanguages(feature.Feature.EigenschaftId));
-							var subValue = new Queue<ProductFeatureEntryValue>(featureEntry);
-							IList<ProductFeatureEntryValue> equalResultList = new List<ProductFeatureEntryValue>();
+							var storedValues = new Queue<VariationValueTuple>(service.GetFeatureValueWithLanguages(feature.Feature.EigenschaftId));
+							var localValues = new Queue<ProductFeatureEntryValue>(featureEntry);
+							IList<ProductFeatureEntryValue> unmatchedValues = new List<ProductFeatureEntryValue>();
 
-							while (subTmp.Any())
+							while (storedValues.Any())
 							{
-								var subValue1 = subTmp.Dequeue();
+								var storedValue = storedValues.Dequeue();
 
 								// Every remaining local value is compared with this stored value.
 								// Matched ones are not re-queued, so each local value is updated
 								// at most once.
-								while (subValue.Any())
+								while (localValues.Any())
 								{
-									var subValue2 = subValue.Dequeue();
-									var isValueEqual = CompareValueName(configuration, comparer, subValue1, subValue2, true);
+									var localValue = localValues.Dequeue();
+									var isValueEqual = CompareValueName(configuration, comparer, storedValue, localValue, true);
 
 									if (isValueEqual)
 									{
-										UpdateFeatureValue(service, subValue2, subValue1);
+										UpdateFeatureValue(service, localValue, storedValue);
 									}
 									else
 									{
-										equalResultList.Add(subValue2);
+										unmatchedValues.Add(localValue);
 									}
 								}
 
-								foreach (var subValue2 in equalResultList)
+								foreach (var localValue in unmatchedValues)
 								{
-									subValue.Enqueue(subValue2);
+									localValues.Enqueue(localValue);
 								}
 
-								equalResultList.Clear();
+								unmatchedValues.Clear();
 							}
 						}
 					}
 					else
 					{
-						tmpAddBackToList1.Add(featureEntry);
+						entriesToAddBack.Add(featureEntry);
 					}
 				}
 
-				foreach (var addBack in tmpAddBackToList1)
+				foreach (var addBack in entriesToAddBack)
 				{
 					notMatchedFeatureEntries.Enqueue(addBack);
 				}
 
-				tmpAddBackToList1.Clear();
+				entriesToAddBack.Clear();
 
-				if (!matchComplete) tmpAddBackToList.Add(feature);
+				if (!matchComplete) featuresToAddBack.Add(feature);
 			}
 
-			foreach (var variation in tmpAddBackToList)
+			foreach (var variation in featuresToAddBack)
 			{
 				notMatchedFeatures.Enqueue(variation);
 			}
 
-			tmpAddBackToList.Clear();
+			featuresToAddBack.Clear();
 		}
 
 		/// <summary>
@@ -829,13 +829,13 @@ namespace Torlenex.Store
 			{
 				ProductFeatureEntry featureEntry = null;
 				ProductFeatureEntryValue featureEntryValue = null;
-				foreach (var featureEntry1 in variations)
+				foreach (var candidateEntry in variations)
 				{
-					if (!CompareName(configuration, comparer, combination.Variation, featureEntry1, false))
+					if (!CompareName(configuration, comparer, combination.Variation, candidateEntry, false))
 						continue;
 
-					featureEntry = featureEntry1;
-					foreach (var entryValue in featureEntry1)
+					featureEntry = candidateEntry;
+					foreach (var entryValue in candidateEntry)
 					{
 						if (!CompareValueName(configuration, comparer, combination.VariationValue, entryValue, false))
 							continue;

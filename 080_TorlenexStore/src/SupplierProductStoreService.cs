@@ -90,13 +90,13 @@ namespace Torlenex.Store
                 // Tiers without a value are skipped.
                 if (pair.Value.HasValue)
                 {
-                    ILieferantArtikelPreis preis2 = supplierProductService.CreateInstance<ILieferantArtikelPreis>();
+                    ILieferantArtikelPreis preis = supplierProductService.CreateInstance<ILieferantArtikelPreis>();
 
-                    preis2.Ab = pair.Key.CountFrom;
+                    preis.Ab = pair.Key.CountFrom;
                     // The price is stored as a net amount, converted with the product's tax rate.
-                    preis2.PreisNetto = pair.Value.ForceGetValue().GetValueIn(PricePurity.Net, taxRate);
-                    preis2.LiefArtikelId = dbSupplierProduct.LiefArtikelId;
-                    preise.Add(preis2);
+                    preis.PreisNetto = pair.Value.ForceGetValue().GetValueIn(PricePurity.Net, taxRate);
+                    preis.LiefArtikelId = dbSupplierProduct.LiefArtikelId;
+                    preise.Add(preis);
                 }
             }
 

@@ -212,9 +212,9 @@ namespace Torlenex.Store
         /// quantity 2 and number A100, and "A100" alone gives quantity 1. Returns false when no
         /// article has that number; productNumber is still set.
         /// </summary>
-        internal bool FetchArticleData(IProductService service, string article2, out string productNumber, out IArtikel product, out decimal quantity)
+        internal bool FetchArticleData(IProductService service, string delimitedEntry, out string productNumber, out IArtikel product, out decimal quantity)
         {
-            var quantityArticle = article2.Split(new[] { ProductQuantitySeperator }, StringSplitOptions.RemoveEmptyEntries);
+            var quantityArticle = delimitedEntry.Split(new[] { ProductQuantitySeperator }, StringSplitOptions.RemoveEmptyEntries);
             // This default applies only when the entry has no quantity part.
             quantity = decimal.One;
             quantityArticle = quantityArticle
@@ -298,7 +298,7 @@ namespace Torlenex.Store
                         // components are read only to compute the new quantities.
                         var originalComponents = GetComponents(targetArticle).ToList();
 
-                        IList<BomToken> components2 = new List<BomToken>();
+                        IList<BomToken> syncTokens = new List<BomToken>();
                         foreach (var entry in components)
                         {
                             try
@@ -338,7 +338,7 @@ namespace Torlenex.Store
                                     if (newValue > 0)
                                     {
                                         // update
-                                        components2.Add(new BomToken
+                                        syncTokens.Add(new BomToken
                                         {
                                             ProductNumber = product.Artikelnummer,
                                             Quantity = newValue
@@ -351,7 +351,7 @@ namespace Torlenex.Store
                                     var newValue = entry.Quantity;
                                     if (newValue > 0)
                                     {
-                                        components2.Add(new BomToken
+                                        syncTokens.Add(new BomToken
                                         {
                                             ProductNumber = product.Artikelnummer,
                                             Quantity = newValue
@@ -367,11 +367,11 @@ namespace Torlenex.Store
                             }
                         }
 
-                        bomList.Components = components2.ToArray();
+                        bomList.Components = syncTokens.ToArray();
                         break;
 
                     case ActionCreationMode.Replace:
-                        IList<BomToken> components3 = new List<BomToken>();
+                        IList<BomToken> replaceTokens = new List<BomToken>();
                         // Entries with a quantity of zero or less are filtered out before lookup,
                         // so unknown articles among them raise no error.
                         foreach (var entry in components.Where(x => x.Quantity > 0))
@@ -379,7 +379,7 @@ namespace Torlenex.Store
                             try
                             {
                                 var product = FinderService.FindProduct(entry.Identifier, service, Identities);
-                                components3.Add(new BomToken
+                                replaceTokens.Add(new BomToken
                                 {
                                     ProductNumber = product.Artikelnummer,
                                     Quantity = entry.Quantity
@@ -391,7 +391,7 @@ namespace Torlenex.Store
                             }
                         }
 
-                        bomList.Components = components3.ToArray();
+                        bomList.Components = replaceTokens.ToArray();
                         break;
                 }
 
