@@ -74,12 +74,12 @@ namespace Torlenex.Projects.JobLog.Storages
         public override async Task<int> CountNewCategories([NotNull] Guid jobId, CancellationToken cancellationTokenSource) => await _context.JobLogEntries
             .Where(x => x.JobEntry.Id == jobId)
             .OfType<JobLogEntryCategoryData>()
-            .CountAsync(x => (int)x.State == 0, cancellationTokenSource).ConfigureAwait(false);
+            .CountAsync(x => x.State == Core.Saver.CategoryState.New, cancellationTokenSource).ConfigureAwait(false);
 
         public override async Task<int> CountNewProducts([NotNull] Guid jobId, CancellationToken cancellationTokenSource) => await _context.JobLogEntries
             .Where(x => x.JobEntry.Id == jobId)
             .OfType<JobLogEntryProductData>()
-            .CountAsync(x => (int)x.State == 1, cancellationTokenSource).ConfigureAwait(false);
+            .CountAsync(x => x.State == Core.Store.Model.ProductState.New, cancellationTokenSource).ConfigureAwait(false);
 
         public override async Task<int> CountProducts([NotNull] Guid jobId, CancellationToken cancellationTokenSource) => await _context.JobLogEntries
             .Where(x => x.JobEntry.Id == jobId)
@@ -89,22 +89,22 @@ namespace Torlenex.Projects.JobLog.Storages
         public override async Task<int> CountUnchangedCategories([NotNull] Guid jobId, CancellationToken cancellationTokenSource) => await _context.JobLogEntries
             .Where(x => x.JobEntry.Id == jobId)
             .OfType<JobLogEntryCategoryData>()
-            .CountAsync(x => (int)x.State == 1, cancellationTokenSource).ConfigureAwait(false);
+            .CountAsync(x => x.State == Core.Saver.CategoryState.ExistingUnModified, cancellationTokenSource).ConfigureAwait(false);
 
         public override async Task<int> CountUnchangedProducts([NotNull] Guid jobId, CancellationToken cancellationTokenSource) => await _context.JobLogEntries
             .Where(x => x.JobEntry.Id == jobId)
             .OfType<JobLogEntryProductData>()
-            .CountAsync(x => (int)x.State == 2, cancellationTokenSource).ConfigureAwait(false);
+            .CountAsync(x => x.State == Core.Store.Model.ProductState.ExistingUnModified, cancellationTokenSource).ConfigureAwait(false);
 
         public override async Task<int> CountUpdatedCategories([NotNull] Guid jobId, CancellationToken cancellationTokenSource) => await _context.JobLogEntries
             .Where(x => x.JobEntry.Id == jobId)
             .OfType<JobLogEntryCategoryData>()
-            .CountAsync(x => (int)x.State == 2, cancellationTokenSource).ConfigureAwait(false);
+            .CountAsync(x => x.State == Core.Saver.CategoryState.ExistingModified, cancellationTokenSource).ConfigureAwait(false);
 
         public override async Task<int> CountUpdatedProducts([NotNull] Guid jobId, CancellationToken cancellationTokenSource) => await _context.JobLogEntries
             .Where(x => x.JobEntry.Id == jobId)
             .OfType<JobLogEntryProductData>()
-            .CountAsync(x => (int)x.State == 3, cancellationTokenSource).ConfigureAwait(false);
+            .CountAsync(x => x.State == Core.Store.Model.ProductState.ExistingModified, cancellationTokenSource).ConfigureAwait(false);
 
         /// <summary>Categories whose stored state is none of the CategoryState members.</summary>
         public override async Task<int> CountUndefinedCategories([NotNull] Guid jobId, CancellationToken cancellationTokenSource) => await _context.JobLogEntries
@@ -116,7 +116,7 @@ namespace Torlenex.Projects.JobLog.Storages
         public override async Task<int> CountUndefinedProducts([NotNull] Guid jobId, CancellationToken cancellationTokenSource) => await _context.JobLogEntries
             .Where(x => x.JobEntry.Id == jobId)
             .OfType<JobLogEntryProductData>()
-            .CountAsync(x => (int)x.State == 0, cancellationTokenSource).ConfigureAwait(false);
+            .CountAsync(x => x.State == Core.Store.Model.ProductState.Unkown, cancellationTokenSource).ConfigureAwait(false);
 
         /// <summary>
         /// The view is built through the dispatcher so that it is created on the UI thread. The
