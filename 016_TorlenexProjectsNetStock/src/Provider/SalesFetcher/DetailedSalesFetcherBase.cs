@@ -90,7 +90,7 @@ namespace Torlenex.Projects.NetStock.Provider.SalesFetcher
                             {
                                 // Any matching filter excludes the row, so the three filters
                                 // combine as an OR over exclusion reasons.
-                                bool reset = false;
+                                bool excluded = false;
                                 // An enabled filter with an empty list excludes nothing.
                                 if (Properties.Settings.Default.ShipmentFilterEnabled && selectedShipmentMethods.Any())
                                 {
@@ -103,7 +103,7 @@ namespace Torlenex.Projects.NetStock.Provider.SalesFetcher
                                     // appears in the list.
                                     if (shipmentMethodId != 0 && selectedShipmentMethods.Any((int x) => x == shipmentMethodId))
                                     {
-                                        reset = true;
+                                        excluded = true;
                                     }
                                 }
                                 if (Properties.Settings.Default.PaymentFilterEnabled && selectedPaymentMethods.Any())
@@ -117,7 +117,7 @@ namespace Torlenex.Projects.NetStock.Provider.SalesFetcher
                                     // appears in the list.
                                     if (paymentMethodId != 0 && selectedPaymentMethods.Any((int x) => x == paymentMethodId))
                                     {
-                                        reset = true;
+                                        excluded = true;
                                     }
                                 }
                                 if (Properties.Settings.Default.FilterProductionOrders)
@@ -131,10 +131,10 @@ namespace Torlenex.Projects.NetStock.Provider.SalesFetcher
                                     // are dropped; a NULL or empty platform is kept.
                                     if (!string.IsNullOrEmpty(platformId) && Statics.BlockedProductionPlatforms.Any((string x) => x == platformId))
                                     {
-                                        reset = true;
+                                        excluded = true;
                                     }
                                 }
-                                if (!reset)
+                                if (!excluded)
                                 {
                                     SalesIssuesDetailedRequest model = new SalesIssuesDetailedRequest
                                     {
@@ -156,10 +156,10 @@ namespace Torlenex.Projects.NetStock.Provider.SalesFetcher
                                     model.IssuesQuantity = (await reader.IsDBNullAsync(reader.GetOrdinal("IssuesQuantity"), cancellationToken) ? null : new int?(Convert.ToInt32(Math.Round(reader.GetDecimal(reader.GetOrdinal("IssuesQuantity")), 0))));
                                     // A row whose warehouse has no mapping is left out of the
                                     // export.
-                                    int? num = await _warehouseConfigurationService.GetMappingAsync(model.Location, cancellationToken).ConfigureAwait(continueOnCapturedContext: false);
-                                    if (num.HasValue)
+                                    int? mappedLocation = await _warehouseConfigurationService.GetMappingAsync(model.Location, cancellationToken).ConfigureAwait(continueOnCapturedContext: false);
+                                    if (mappedLocation.HasValue)
                                     {
-                                        model.Location = num.Value;
+                                        model.Location = mappedLocation.Value;
                                         entities.Add(model);
                                         if (entities.Count >= 50)
                                         {
