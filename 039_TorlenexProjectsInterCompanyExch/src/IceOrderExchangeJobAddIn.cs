@@ -372,21 +372,21 @@ namespace Torlenex.Projects.InterCompanyExchange
 
                                     var sourceOrderExchanger = exchangeService.GetSupplierOrderExchangerFor(tenantId: model.TenantCustomerId, model.SupplierId);
                                     var sourceOrder = sourceOrderExchanger.GetSupplierOrder(supOrder.LieferantenBestellungId);
-                                    var _orderExchangers = new IOrderExchange[0];
+                                    var orderExchanges = new IOrderExchange[0];
                                     try
                                     {
-                                        _orderExchangers = exchangeService.GetOrderWithExternalNumberFor(tenantId: model.TenantSupplierId, externalOrderNumber: sourceOrder.Order.EigeneBestellnummer).ToArray();
-                                        bool ret = true;
+                                        orderExchanges = exchangeService.GetOrderWithExternalNumberFor(tenantId: model.TenantSupplierId, externalOrderNumber: sourceOrder.Order.EigeneBestellnummer).ToArray();
+                                        bool allSynced = true;
                                         int dropShippingDeliverySlipId = 0;
-                                        foreach (var o in _orderExchangers)
+                                        foreach (var orderExchange in orderExchanges)
                                         {
-                                            switch (o.DeliveryState)
+                                            switch (orderExchange.DeliveryState)
                                             {
                                                 case
                                                     DeliveryState.CompleteDelivered:
                                                 case
                                                     DeliveryState.PartialDelivered:
-                                                    ret &= SyncInformation(supOrder.LieferantenBestellungId, o, model, out dropShippingDeliverySlipId);
+                                                    allSynced &= SyncInformation(supOrder.LieferantenBestellungId, orderExchange, model, out dropShippingDeliverySlipId);
                                                     break;
                                             }
                                         }
@@ -396,7 +396,7 @@ namespace Torlenex.Projects.InterCompanyExchange
                                         int orderInTargetShipped = 0;
                                         using (var orderService = this.GetDependencyResolver().Resolve<IJtlWawiDatabaseService>().GetElementByTenant<IOrderServiceV2>(model.TenantSupplierId))
                                         {
-                                            foreach (var exchange in _orderExchangers)
+                                            foreach (var exchange in orderExchanges)
                                             {
                                                 var deliverySlips = orderService.DeliverySlips.Where(x => x.BestellungId == exchange.OrderId)
                                                                       .ToArray();
@@ -424,12 +424,12 @@ namespace Torlenex.Projects.InterCompanyExchange
                                         logger.DebugFormat(CultureInfo.CurrentCulture, $"Prüfung ob Lieferanten Bestellung geschlossen werden kann." +
                                                                                        $"Pakete beim Lieferanten {packagesInTarget}, davon Versendete Pakete im Lieferanten: {packagesShippedInTarget}, Versendete Pakete im Kunden: {packagesInSource}");
 
-                                        var count = _orderExchangers.Length;
+                                        var count = orderExchanges.Length;
                                         // An order in the supplier company counts as shipped when
                                         // it is completely delivered, canceled or closed without
                                         // delivery. Partial delivery never counts, so one
                                         // partially delivered order keeps the supplier order open.
-                                        orderInTargetShipped = _orderExchangers.Count(x => x.DeliveryState == DeliveryState.CompleteDelivered ||
+                                        orderInTargetShipped = orderExchanges.Count(x => x.DeliveryState == DeliveryState.CompleteDelivered ||
                                                                                            x.DeliveryState == DeliveryState.Canceled ||
                                                                                            x.DeliveryState == DeliveryState.ClosedWithoutDelivery);
 
@@ -463,7 +463,7 @@ namespace Torlenex.Projects.InterCompanyExchange
                                         // rethrown together after the loop and end up in the outer
                                         // log.
                                         IList<Exception> exs = new List<Exception>();
-                                        foreach (var orderExchanger in _orderExchangers)
+                                        foreach (var orderExchanger in orderExchanges)
                                         {
                                             try
                                             {

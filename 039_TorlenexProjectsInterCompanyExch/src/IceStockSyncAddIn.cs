@@ -84,8 +84,8 @@ public class IceStockSyncAddIn : IcePriceStockSyncBaseAddin
 
                 using (var unitOfWork = new UnitOfWork<IceDbContext>())
                 {
-                    var tenanRelationshipRepository = unitOfWork.GetRepository<ITenantRelationshipRepository>();
-                    var model = tenanRelationshipRepository.GetByKey(guidToSync);
+                    var tenantRelationshipRepository = unitOfWork.GetRepository<ITenantRelationshipRepository>();
+                    var model = tenantRelationshipRepository.GetByKey(guidToSync);
 
 
                     // The task is waited on only after the using block has ended;
@@ -102,11 +102,11 @@ public class IceStockSyncAddIn : IcePriceStockSyncBaseAddin
 
             using (var unitOfWork = new UnitOfWork<IceDbContext>())
             {
-                var tenanRelationshipRepository = unitOfWork.GetRepository<ITenantRelationshipRepository>();
+                var tenantRelationshipRepository = unitOfWork.GetRepository<ITenantRelationshipRepository>();
 
                 var dbService = dependencyResolver.Resolve<IJtlWawiDatabaseService>();
 
-                var query = tenanRelationshipRepository.GetQuery()
+                var query = tenantRelationshipRepository.GetQuery()
                     .Where(t => t.StockSyncEnabled)
                     .Where(t => !t.Deleted);
 
@@ -137,7 +137,7 @@ public class IceStockSyncAddIn : IcePriceStockSyncBaseAddin
 
                         var dataSupplier = changeListenerContext.GetArticleStockInformation(model.SyncShopId, customerId: model.CustomerId);
 
-                        var enumerable = shopTenantToSynchronize.ToArray();
+                        var groupMembers = shopTenantToSynchronize.ToArray();
                         // Items are marked finished only after their data has been copied into
                         // every relationship of the group.
                         if (changeListenerContext.BeginWorkingSet(dataSupplier.ToArray(), out var dataWorkingSetSupplier, true))
@@ -161,7 +161,7 @@ public class IceStockSyncAddIn : IcePriceStockSyncBaseAddin
                                                 OwnStock = x.StockInformation?.GetFeatureSet<IWarehouseStock100000>().OwnStock
                                             }).ToArray();
 
-                                        foreach (var relationShipToSync in enumerable)
+                                        foreach (var relationShipToSync in groupMembers)
                                         {
                                             foreach (var updateModel in data)
                                             {
@@ -193,7 +193,7 @@ public class IceStockSyncAddIn : IcePriceStockSyncBaseAddin
                             var priceCatalogData = changeListenerContext.GetArticleCatalogInformation(model.SyncShopId, customerId: model.CustomerId);
                             // Prices depend on the customer, so a member with another customer id
                             // gets the prices read for its own customer.
-                            var customerPrices = enumerable.Select(x => x.CustomerId).Where(x => x != model.CustomerId).Distinct()
+                            var customerPrices = groupMembers.Select(x => x.CustomerId).Where(x => x != model.CustomerId).Distinct()
                                 .ToDictionary(x => x, x => changeListenerContext.GetArticleCatalogInformation(model.SyncShopId, customerId: x).ToLookup(p => p.ArticleNumber, p => (decimal?)p.Price));
 
                             if (changeListenerContext.BeginWorkingSet(priceCatalogData.ToArray(), out var dataWorkingSet, true))
@@ -219,7 +219,7 @@ public class IceStockSyncAddIn : IcePriceStockSyncBaseAddin
                                                     Price = x.Price
                                                 }).ToArray();
 
-                                            foreach (var relationShipToSync in enumerable)
+                                            foreach (var relationShipToSync in groupMembers)
                                             {
                                                 foreach (var updateModel in data)
                                                 {
@@ -267,7 +267,7 @@ public class IceStockSyncAddIn : IcePriceStockSyncBaseAddin
 
                 // Each relationship runs in its own task with its own unit of work, because the
                 // context here is not shared across threads.
-                var tasks = tenanRelationshipRepository.GetQuery(x => x.StockSyncEnabled && !x.Deleted)
+                var tasks = tenantRelationshipRepository.GetQuery(x => x.StockSyncEnabled && !x.Deleted)
                     .ToArray()
                     .Select(model => Task.Run(() => ProcessRelationship(model)))
                     .ToArray();
@@ -297,12 +297,12 @@ public class IceStockSyncAddIn : IcePriceStockSyncBaseAddin
     {
         using (var unitOfWork = new UnitOfWork<IceDbContext>())
         {
-            var tenanRelationshipRepository = unitOfWork.GetRepository<ITenantRelationshipRepository>();
+            var tenantRelationshipRepository = unitOfWork.GetRepository<ITenantRelationshipRepository>();
             var dataUpdateRepository = unitOfWork.GetRepository<IDataUpdateRepository>();
 
             // The entity is loaded again in this unit of work because the passed model comes from
             // another context that may already be disposed.
-            model = tenanRelationshipRepository.GetByKey(model.Id);
+            model = tenantRelationshipRepository.GetByKey(model.Id);
 
             if (model.Deleted)
             {
