@@ -751,9 +751,9 @@ namespace Torlenex.Store
 					}
 				}
 
-				var b = GetUnkownChildProductConstraints(fatherProductId, productVariations, service, out var productConstraints);
+				var hasUnknownChildren = GetUnkownChildProductConstraints(fatherProductId, productVariations, service, out var productConstraints);
 
-				if (!b) return false;
+				if (!hasUnknownChildren) return false;
 
 				logger.TraceFormat("Es sind {0} Artikel mehr in der Datenbank vorhanden als in der Entität.", productConstraints.Count);
 				logger.TraceFormat("Die bereits vorhandenen bekommen die Default Werte zugewiesen.");

@@ -91,9 +91,9 @@ namespace Torlenex.Projects.JtlWorkflow.Connector.ViewModels
 
             var config = TriggerViewModel.TriggerConfiguration;
 
-            var str = _triggerService.SerializeTriggerXml(config);
+            var schedulerXml = _triggerService.SerializeTriggerXml(config);
 
-            Settings.Default.Scheduler = str;
+            Settings.Default.Scheduler = schedulerXml;
             Settings.Default.Enabled = Enabled;
             Settings.Default.Save();
 

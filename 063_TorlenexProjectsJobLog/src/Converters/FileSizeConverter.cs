@@ -14,18 +14,18 @@ namespace Torlenex.Projects.JobLog.Converters
         {
             // Suffixes begin at KB, so a raw value in kilobytes is assumed: 1536 gives "1.5 MB",
             // and 500 gives "500 KB".
-            var suf = new[] {"KB", "MB", "GB", "TB", "PB", "EB", "ZB", "YB"};
-            var val = System.Convert.ToDecimal(value);
+            var suffixes = new[] {"KB", "MB", "GB", "TB", "PB", "EB", "ZB", "YB"};
+            var size = System.Convert.ToDecimal(value);
 
-            var q = 0;
-            while (val >= 1024)
+            var suffixIndex = 0;
+            while (size >= 1024)
             {
-                val /= 1024;
-                q += 1;
+                size /= 1024;
+                suffixIndex += 1;
             }
-            // Eight suffixes cover values below 1024^8; a long never reaches that, so q cannot
+            // Eight suffixes cover values below 1024^8; a long never reaches that, so suffixIndex cannot
             // pass 6.
-            return $"{val:0.#} {suf[q]}";
+            return $"{size:0.#} {suffixes[suffixIndex]}";
         }
     }
 }

@@ -182,9 +182,9 @@ namespace Torlenex.Projects.JobLog.Storages
 
 		public abstract Task<JobEntry[]> SearchJobs(DateFormatFilter dateFilter, DateTime fromDate, string[] keywords, out int count, CancellationToken cancellationTokenSource, DateTime? toDate = null);
 
-		private async Task<JobEntry> CheckProcessDeath(Task<JobEntry> obj, CancellationToken cancellationTokenSource)
+		private async Task<JobEntry> CheckProcessDeath(Task<JobEntry> jobEntryTask, CancellationToken cancellationTokenSource)
 		{
-			var result = obj.Result;
+			var result = jobEntryTask.Result;
 			if (!result.EndDate.HasValue)
 				if (result.LastUpdate < DateTime.UtcNow.AddSeconds(Settings.Default.JobUpdateTimeout * -1))
 					await SetJobDeath(result, cancellationTokenSource);

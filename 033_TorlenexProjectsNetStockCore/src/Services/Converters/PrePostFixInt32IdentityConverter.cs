@@ -15,8 +15,8 @@ internal class PrePostFixInt32IdentityConverter : ITypeConverter
     {
         // The format's {0} becomes a digit group, so "Warehouse_{0}" matches "Warehouse_12". Regex
         // characters in the format are not escaped.
-        var ex = string.Format(memberMapData.TypeConverterOptions.CultureInfo, memberMapData.TypeConverterOptions.Formats.First(), "([0-9]*)");
-        var result = Regex.Match(text, ex, RegexOptions.IgnoreCase);
+        var pattern = string.Format(memberMapData.TypeConverterOptions.CultureInfo, memberMapData.TypeConverterOptions.Formats.First(), "([0-9]*)");
+        var result = Regex.Match(text, pattern, RegexOptions.IgnoreCase);
 
         if (result.Success && int.TryParse(result.Groups[1].Value, out int value))
             return value;

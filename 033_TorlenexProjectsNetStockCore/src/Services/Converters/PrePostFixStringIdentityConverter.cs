@@ -15,8 +15,8 @@ internal class PrePostFixStringIdentityConverter : ITypeConverter
     public object? ConvertFromString(string? text, IReaderRow row, MemberMapData memberMapData)
     {
         // The format's {0} becomes a greedy group, so with "{0}" the whole text is captured.
-        var ex = string.Format(memberMapData.TypeConverterOptions.CultureInfo, memberMapData.TypeConverterOptions.Formats.First(), "(.*)");
-        var result = Regex.Match(text, ex, RegexOptions.IgnoreCase);
+        var pattern = string.Format(memberMapData.TypeConverterOptions.CultureInfo, memberMapData.TypeConverterOptions.Formats.First(), "(.*)");
+        var result = Regex.Match(text, pattern, RegexOptions.IgnoreCase);
 
 
         if (result.Success)
