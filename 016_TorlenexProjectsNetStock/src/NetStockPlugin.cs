@@ -84,7 +84,7 @@ namespace Torlenex.Projects.NetStock
           Action<ILanguageSource> languageSourceRegister,
           CancellationToken cancellationToken)
         {
-            return Task.Run((Action)(() => languageSourceRegister((ILanguageSource)new LanguageResourceTypeSource<NetStockResources>())), cancellationToken);
+            return Task.Run(() => languageSourceRegister(new LanguageResourceTypeSource<NetStockResources>()), cancellationToken);
         }
 
         public override Task Initialize(
@@ -101,7 +101,7 @@ namespace Torlenex.Projects.NetStock
             ILanguageService service = this.GetDependencyResolver().Resolve<ILanguageService>();
             // If a licence exists, the suffix is empty and Trim removes the trailing space left by
             // the format string.
-            menuController.RegisterMenuNode(PluginMenuPosition.ExtensionNode, string.Format((IFormatProvider)CultureInfo.CurrentUICulture, "{0} {1}", (object)service.GetString("NetStock_WebBrowserTabTitle"), LicenseCache.License == null ? (object)service.GetString("NetStock_NotLicensed") : (object)string.Empty).Trim(), (ICommand)this._netstockCockpitCommand);
+            menuController.RegisterMenuNode(PluginMenuPosition.ExtensionNode, string.Format(CultureInfo.CurrentUICulture, "{0} {1}", service.GetString("NetStock_WebBrowserTabTitle"), LicenseCache.License == null ? service.GetString("NetStock_NotLicensed") : string.Empty).Trim(), this._netstockCockpitCommand);
             return TaskHelper.Completed;
         }
 

@@ -84,15 +84,15 @@ namespace Torlenex.Projects.NetStock.ViewModels.Helper
             // to a full copy from the control.
             if (e.AddedItems.Count > 0 && e.RemovedItems.Count == 0)
             {
-                TransferAdd(e.AddedItems, (object)this.SelectedItems as IList);
+                TransferAdd(e.AddedItems, this.SelectedItems as IList);
             }
             else if (e.AddedItems.Count == 0 && e.RemovedItems.Count > 0)
             {
-                TransferRemove(e.RemovedItems, (object)this.SelectedItems as IList);
+                TransferRemove(e.RemovedItems, this.SelectedItems as IList);
             }
             else
             {
-                Transfer(ComboBox.SelectedItems, (object)this.SelectedItems as IList);
+                Transfer(ComboBox.SelectedItems, this.SelectedItems as IList);
             }
             this.SubscribeToEvents();
         }
