@@ -13,12 +13,12 @@ namespace Torlenex.Projects.NetStock.Core.Properties
         /// </summary>
         protected override void Initialize()
         {
-            var vs = this.GetDependencyResolver().Resolve<ILanguageService>();
+            var languageService = this.GetDependencyResolver().Resolve<ILanguageService>();
             // Caching is turned off so edited resource values show up without a restart.
-            vs.CacheResults = false;
+            languageService.CacheResults = false;
 
-            var lrt = new LanguageResourceTypeSource<NetStockResources>();
-            vs.RegisterLanguageSource(lrt);
+            var resourceTypeSource = new LanguageResourceTypeSource<NetStockResources>();
+            languageService.RegisterLanguageSource(resourceTypeSource);
         }
     }
 }

@@ -16,15 +16,15 @@ namespace Torlenex.Projects.InterCompanyExchange.Properties
 		protected override void Initialize()
 		{
 		    var serviceLocator = this.GetDependencyResolver();
-		    var svc = serviceLocator.Resolve<ILanguageService>();
+		    var languageService = serviceLocator.Resolve<ILanguageService>();
 
             // Enable design support
-		    svc.CacheResults = false;
+		    languageService.CacheResults = false;
 
 
-            var type = new LanguageResourceTypeSource<Resources>();
+            var resourceTypeSource = new LanguageResourceTypeSource<Resources>();
 
-            svc.RegisterLanguageSource(type);
+            languageService.RegisterLanguageSource(resourceTypeSource);
 		}
 	}
 } 

@@ -20,8 +20,8 @@ namespace Torlenex.Projects.GarlaLin.Properties
             // Caching is turned off so that edited resource strings show up in the designer
             // without a restart.
             languageService.CacheResults = false;
-            var dataSource = new LanguageResourceTypeSource<Resources>();
-            languageService.RegisterLanguageSource(dataSource);
+            var resourceTypeSource = new LanguageResourceTypeSource<Resources>();
+            languageService.RegisterLanguageSource(resourceTypeSource);
         }
         #endregion
     }

@@ -10,11 +10,11 @@ namespace Torlenex.Projects.JobLog.Properties {
   /// </summary>
   internal class DesignTimeLanguageService : DesignTimeInitializer {
     protected override void Initialize() {
-      var ls = this.GetDependencyResolver().Resolve<ILanguageService>();
-      ls.CacheResults = false;
+      var languageService = this.GetDependencyResolver().Resolve<ILanguageService>();
+      languageService.CacheResults = false;
 
       var languageSource = new LanguageResourceTypeSource<global::Torlenex.Projects.JobLog.Properties.Resources>();
-      ls.RegisterLanguageSource(languageSource);
+      languageService.RegisterLanguageSource(languageSource);
     }
   }
 }
