@@ -140,9 +140,9 @@ namespace Torlenex.Projects.TriggerSystem.Jobs
 													// destroying also fails.
 													x.Destroy(hostView, tag);
 												}
-												catch(Exception dispose_ex)
+												catch(Exception destroyException)
 												{
-													var error = new AggregateException(ex, dispose_ex);
+													var error = new AggregateException(ex, destroyException);
 
 													logger.ErrorFormat("ERROR | Fehler beim Zerstören des AddIns nach einem Fehler. Message: {0}", error, error.Flatten());
 												}

@@ -80,7 +80,7 @@ namespace Torlenex.Projects.TriggerSystem.Jobs
 				// Only instances matching the job detail key survive. The rest are destroyed at
 				// once and return null, and so do instances whose creation or reload threw. With
 				// three add-ins of which one matches, one tuple remains.
-				var addammper = addins.AsParallel().WithCancellation(source.Token).Select(x =>
+				var matchingAddIns = addins.AsParallel().WithCancellation(source.Token).Select(x =>
 					{
 						QuartzJobHostView jobHostView = null;
 						try
@@ -141,7 +141,7 @@ namespace Torlenex.Projects.TriggerSystem.Jobs
 
 				if (Settings.Default.OnlyOneAddInAllowed)
 				{
-					if (addammper.Length > 1)
+					if (matchingAddIns.Length > 1)
 					{
 						Logger.ErrorFormat(
 						                   "Zuviele passende AddIns zum Key '{0}' der Gruppe '{1}' gefunden",
@@ -149,11 +149,11 @@ namespace Torlenex.Projects.TriggerSystem.Jobs
 						                   context.JobDetail.Key.Group);
 						// With more than one match and the setting on, the run aborts before any
 						// add-in executes, and the matched instances are destroyed.
-						foreach (var src in addammper)
+						foreach (var match in matchingAddIns)
 						{
 							try
 							{
-								src.Item1.Destroy(src.Item2, addinTag);
+								match.Item1.Destroy(match.Item2, addinTag);
 							}
 							catch (Exception e)
 							{
@@ -164,21 +164,21 @@ namespace Torlenex.Projects.TriggerSystem.Jobs
 						throw new JobExecutionException();
 					}
 
-					addinAndJobDataId = addammper.SingleOrDefault();
+					addinAndJobDataId = matchingAddIns.SingleOrDefault();
 				}
 				else
 				{
-					addinAndJobDataId = addammper.FirstOrDefault();
+					addinAndJobDataId = matchingAddIns.FirstOrDefault();
 
 					// Only the first match is kept. Each surplus instance is destroyed on a task
 					// that is polled every DestroyTaskWaitTime. After MaxDestroyTaskWaitTime
 					// failed polls the shared token is cancelled and the loop moves on to the next
 					// instance. The log text treats each poll as one second.
-					foreach (var src in addammper.Skip(1))
+					foreach (var match in matchingAddIns.Skip(1))
 					{
 						try
 						{
-							var destroyTask = Task.Run(() => src.Item1.Destroy(src.Item2, addinTag), source.Token);
+							var destroyTask = Task.Run(() => match.Item1.Destroy(match.Item2, addinTag), source.Token);
 
 							var waitCounter = 0;
 							while (!destroyTask.Wait(Settings.Default.DestroyTaskWaitTime))
@@ -255,14 +255,14 @@ namespace Torlenex.Projects.TriggerSystem.Jobs
 					// IsRunning is set on the add-in so that an overlapping run sees "already
 					// running" and returns without executing.
 					job.IsRunning = true;
-					IEnumerable<KeyValuePair<FieldInfo, object>> cleenedUp = null;
+					IEnumerable<KeyValuePair<FieldInfo, object>> cleanedUp = null;
 					try
 					{
 						Logger.InfoFormat(
 						                  "Execute Job for AddIn " + job.JobName + " of Group " + job.JobGroup + ".");
 						// The context is cleaned before execution and restored afterwards from the
 						// returned entries. Reset runs only when CleanUp returned a value.
-						cleenedUp = Helper.CleanUp(context);
+						cleanedUp = Helper.CleanUp(context);
 						job.Execute(context);
 					}
 					catch (RemotingException ex)
@@ -292,9 +292,9 @@ namespace Torlenex.Projects.TriggerSystem.Jobs
 						// so that the add-in is still destroyed.
 						try
 						{
-							if (cleenedUp != null)
+							if (cleanedUp != null)
 							{
-								Helper.Reset(context, cleenedUp.ToArray());
+								Helper.Reset(context, cleanedUp.ToArray());
 							}
 
 							job.IsRunning = false;

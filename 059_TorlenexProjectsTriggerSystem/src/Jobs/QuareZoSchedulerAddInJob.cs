@@ -168,15 +168,15 @@ namespace Torlenex.Projects.TriggerSystem.Jobs
                                 // Each extra match is destroyed on a worker task so that a hanging
                                 // add-in cannot block the run indefinitely.
                                 var task = Task.Run(() => tuple.Item1.Destroy(tuple.Item2, tag), cancellationTokenSource.Token);
-                                var i = 0;
+                                var waitCounter = 0;
                                 // Task.Wait takes milliseconds. The counter passes
                                 // MaxDestroyTaskWaitTime only after Max+1 timeouts. For example,
                                 // with a wait time of 1000 and a maximum of 5, the loop gives up
                                 // after about 6 seconds.
                                 while (!task.Wait(Settings.Default.DestroyTaskWaitTime))
                                 {
-                                    i++;
-                                    if (i > Settings.Default.MaxDestroyTaskWaitTime)
+                                    waitCounter++;
+                                    if (waitCounter > Settings.Default.MaxDestroyTaskWaitTime)
                                     {
                                         // The token is shared, so cancelling it also affects
                                         // destroy tasks for later matches. Those tasks are created
@@ -185,7 +185,7 @@ namespace Torlenex.Projects.TriggerSystem.Jobs
                                         cancellationTokenSource.Cancel();
                                         break;
                                     }
-                                    Logger.DebugFormat(CultureInfo.CurrentCulture, "Wartet auf Beenden des AddIns seit {0} Sekunden", i);
+                                    Logger.DebugFormat(CultureInfo.CurrentCulture, "Wartet auf Beenden des AddIns seit {0} Sekunden", waitCounter);
                                 }
                             }
                             catch (Exception e)
@@ -220,11 +220,11 @@ namespace Torlenex.Projects.TriggerSystem.Jobs
 
             jobRegisterService.RegisterJobHit(tag);
 
-            var jobtest = source.Item2;
+            var job = source.Item2;
 
             try
             {
-                if (!jobtest.Enabled)
+                if (!job.Enabled)
                 {
                     Logger.InfoFormat($@"AddIn {jobKeyName} of Group {jobKeyGroup} ist nicht aktiv.");
                     return;
@@ -232,13 +232,13 @@ namespace Torlenex.Projects.TriggerSystem.Jobs
 
                 // The flag lives on the add-in, so a run already in progress elsewhere causes this
                 // trigger to be skipped. The add-in is still destroyed afterwards.
-                if (jobtest.IsRunning)
+                if (job.IsRunning)
                 {
                     Logger.InfoFormat($@"AddIn {jobKeyName} of Group {jobKeyGroup} läuft bereits.");
                     return;
                 }
 
-                jobtest.IsRunning = true;
+                job.IsRunning = true;
                 try
                 {
                     Logger.InfoFormat($@"Execute Job for AddIn {jobKeyName} of Group {jobKeyGroup}.");
@@ -258,7 +258,7 @@ namespace Torlenex.Projects.TriggerSystem.Jobs
                         jobRunContext.RegisterValues(pair.Key, pair.Value);
                     }
 
-                    jobtest.Execute(jobRunContext);
+                    job.Execute(jobRunContext);
                 }
                 catch (RemotingException re)
                 {
@@ -280,7 +280,7 @@ namespace Torlenex.Projects.TriggerSystem.Jobs
                     {
                         // The remote add-in may already be unreachable, so a failure while
                         // resetting the flag is ignored.
-                        jobtest.IsRunning = false;
+                        job.IsRunning = false;
                     }
                     catch
                     {
