@@ -192,11 +192,11 @@ namespace Torlenex.Projects.NetStock
                 // reach the caller.
                 if (exceptions.Any())
                 {
-                    var en = new AggregateException("NetStock Verarbeitungsfehler", exceptions);
+                    var aggregateException = new AggregateException("NetStock Verarbeitungsfehler", exceptions);
 
-                    Logger.WarnFormat(CultureInfo.CurrentCulture, "Verarbeitungsfehler: {0}", en, en.Flatten());
+                    Logger.WarnFormat(CultureInfo.CurrentCulture, "Verarbeitungsfehler: {0}", aggregateException, aggregateException.Flatten());
 
-                    throw en;
+                    throw aggregateException;
                 }
             }
         }

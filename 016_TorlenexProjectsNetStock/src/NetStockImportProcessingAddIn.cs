@@ -49,15 +49,15 @@ namespace Torlenex.Projects.NetStock
                     return;
                 }
 
-                var ns = Path.Combine(Settings.Default.NetStockDirectory, "to_netstock", "GetFiles.exe");
+                var getFilesPath = Path.Combine(Settings.Default.NetStockDirectory, "to_netstock", "GetFiles.exe");
                 // The helper runs only when enabled and present; otherwise the files already in
                 // from_netstock are read as they are.
-                if (Settings.Default.EnableGetFiles && File.Exists(ns))
+                if (Settings.Default.EnableGetFiles && File.Exists(getFilesPath))
                 {
                     var swNs = Stopwatch.StartNew();
                     Logger.InfoFormat(CultureInfo.CurrentCulture, "Daten werden von NetStock abgerufen");
 
-                    var netStockStart = new ProcessStartInfo(ns);
+                    var netStockStart = new ProcessStartInfo(getFilesPath);
                     netStockStart.WorkingDirectory = Path.Combine(Settings.Default.NetStockDirectory, "to_netstock");
                     netStockStart.CreateNoWindow = false;
                     netStockStart.WindowStyle = ProcessWindowStyle.Hidden;

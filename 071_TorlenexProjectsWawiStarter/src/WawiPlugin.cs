@@ -329,9 +329,9 @@ namespace Torlenex.Projects.WawiStarter
             // process.
             if (Properties.Settings.Default.OpenWawiInQuareZo)
             {
-                var viza = this.GetDependencyResolver().Resolve<IVisualizerService>();
+                var visualizer = this.GetDependencyResolver().Resolve<IVisualizerService>();
 
-                viza.ChangeWorkspace(() => this.GetTypeFactory().CreateInstanceWithParametersAndAutoCompletion<WawiViewModel>(WawiProcess.JtlWawi));
+                visualizer.ChangeWorkspace(() => this.GetTypeFactory().CreateInstanceWithParametersAndAutoCompletion<WawiViewModel>(WawiProcess.JtlWawi));
                 return;
             }
 
@@ -383,11 +383,11 @@ namespace Torlenex.Projects.WawiStarter
         /// </summary>
         private Task StartPacktable()
         {
-            var viza = this.GetDependencyResolver().Resolve<IVisualizerService>();
+            var visualizer = this.GetDependencyResolver().Resolve<IVisualizerService>();
             // The argument is false here but true for the WMS dialog in StartWms.
             var viewModel = this.GetTypeFactory().CreateInstanceWithParametersAndAutoCompletion<SelectWarehouseViewModel>(false);
 
-            return viza.ShowWindowDialogAsync(viewModel, OpenPacktable);
+            return visualizer.ShowWindowDialogAsync(viewModel, OpenPacktable);
         }
 
         /// <summary>
@@ -401,12 +401,12 @@ namespace Torlenex.Projects.WawiStarter
             // Only a confirmed dialog with a selected warehouse goes on; cancelling does nothing.
             if (e.Result != true || model?.SelectedWarehouse == null) return;
 
-            var viza = this.GetDependencyResolver().Resolve<IVisualizerService>();
+            var visualizer = this.GetDependencyResolver().Resolve<IVisualizerService>();
             var warehouseName = model.SelectedWarehouse.GetValue().Name;
 
             if (Properties.Settings.Default.OpenPacktableInQuareZo)
             {
-                viza.ChangeWorkspace(() => this.GetTypeFactory().CreateInstanceWithParametersAndAutoCompletion<WawiViewModel>(WawiProcess.JtlPacktisch, warehouseName));
+                visualizer.ChangeWorkspace(() => this.GetTypeFactory().CreateInstanceWithParametersAndAutoCompletion<WawiViewModel>(WawiProcess.JtlPacktisch, warehouseName));
                 return;
             }
 
@@ -436,12 +436,12 @@ namespace Torlenex.Projects.WawiStarter
             var model = e.DataContext as SelectWarehouseViewModel;
             if (e.Result != true || model?.SelectedWarehouse == null) return;
 
-            var viza = this.GetDependencyResolver().Resolve<IVisualizerService>();
+            var visualizer = this.GetDependencyResolver().Resolve<IVisualizerService>();
             var warehouseName = model.SelectedWarehouse.GetValue().Name;
 
             if (Properties.Settings.Default.OpenWmsInQuareZo)
             {
-                viza.ChangeWorkspace(() => this.GetTypeFactory().CreateInstanceWithParametersAndAutoCompletion<WawiViewModel>(WawiProcess.JtlWms, warehouseName));
+                visualizer.ChangeWorkspace(() => this.GetTypeFactory().CreateInstanceWithParametersAndAutoCompletion<WawiViewModel>(WawiProcess.JtlWms, warehouseName));
                 return;
             }
 
@@ -465,10 +465,10 @@ namespace Torlenex.Projects.WawiStarter
         /// </summary>
         private Task StartWms()
         {
-            var viza = this.GetDependencyResolver().Resolve<IVisualizerService>();
+            var visualizer = this.GetDependencyResolver().Resolve<IVisualizerService>();
             var viewModel = this.GetTypeFactory().CreateInstanceWithParametersAndAutoCompletion<SelectWarehouseViewModel>(true);
 
-            return viza.ShowWindowDialogAsync(viewModel, OpenWms);
+            return visualizer.ShowWindowDialogAsync(viewModel, OpenWms);
         }
 
         /// <summary>

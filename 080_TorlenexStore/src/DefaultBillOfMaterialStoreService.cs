@@ -66,7 +66,7 @@ namespace Torlenex.Store
                                         // Single throws if the same article appears twice in the
                                         // current components, and the catch below records that as
                                         // an error for this entry.
-                                        var el = currentArticles.Single(x => x.Key.ArtikelId == product.ArtikelId);
+                                        var currentEntry = currentArticles.Single(x => x.Key.ArtikelId == product.ArtikelId);
                                         // With no mode, the entry's quantity sets the amount
                                         // outright. Example: current 3, entry 2 gives 5 with Add,
                                         // 1 with Substract, 2 without a mode.
@@ -75,10 +75,10 @@ namespace Torlenex.Store
                                             switch (entry.Mode.Value)
                                             {
                                                 case ItemActionMode.Add:
-                                                    target = el.Value + entry.Quantity;
+                                                    target = currentEntry.Value + entry.Quantity;
                                                     break;
                                                 case ItemActionMode.Remove:
-                                                    target = el.Value - entry.Quantity;
+                                                    target = currentEntry.Value - entry.Quantity;
                                                     break;
                                             }
 

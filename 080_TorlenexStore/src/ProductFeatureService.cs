@@ -165,18 +165,18 @@ namespace Torlenex.Store
 						{
 							ps.AddOrUpdateArtikel(childArticle);
 
-							var vers420 = false;
+							var isBeforeVersion130 = false;
 							try
 							{
 								// If the version cannot be read or compared, the flag stays false
 								// and the father's categories are copied.
-								vers420 = ps.Version < XSemVersion.Parse("1.3.0.0");
+								isBeforeVersion130 = ps.Version < XSemVersion.Parse("1.3.0.0");
 							}
 							catch (Exception)
 							{
 							}
 
-							if (vers420)
+							if (isBeforeVersion130)
 							{
 								ps.RemoveArticleKategorien(childArticle);
 							}

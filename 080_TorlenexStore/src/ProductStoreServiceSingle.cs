@@ -896,9 +896,9 @@ namespace Torlenex.Store
                 {
                     if (!item.Attributs.ContainsKey(field.Key.Name))
                     {
-                        var ap = item.Attributs.Add(field.Key.Name);
-                        ap.Value = field.Value;
-                        ap.AttributeType = AttributeType.DefaultAttribute;
+                        var attribute = item.Attributs.Add(field.Key.Name);
+                        attribute.Value = field.Value;
+                        attribute.AttributeType = AttributeType.DefaultAttribute;
                     }
                 }
             }

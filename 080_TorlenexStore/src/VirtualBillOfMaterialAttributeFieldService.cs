@@ -414,7 +414,7 @@ namespace Torlenex.Store
                         break;
 
                     case BomStoreFormat.Xml:
-                        var serizalizer = new XmlSerializer(typeof(BomList), new[] { typeof(BomTag) });
+                        var serializer = new XmlSerializer(typeof(BomList), new[] { typeof(BomTag) });
                         if (bomList == null)
                         {
                             blob = string.Empty;
@@ -423,7 +423,7 @@ namespace Torlenex.Store
                         {
                             using (var output = new StringWriter())
                             {
-                                serizalizer.Serialize(output, bomList);
+                                serializer.Serialize(output, bomList);
                                 // Flush is called before ToString so that the whole serialized
                                 // text is taken.
                                 output.Flush();

@@ -154,11 +154,11 @@ namespace Torlenex.Projects.GarlaLin.ViewModels
                                           }
 
                                           var deliveryStates = this.AvailableDeliveryStates.Select(x => x.Model).ToArray();
-                                          var serialzier = this.GetDependencyResolver().Resolve<IDeliveryStateSerializerService>();
+                                          var serializer = this.GetDependencyResolver().Resolve<IDeliveryStateSerializerService>();
 
                                           // The mappings are stored as one JSON string under this
                                           // key, and the same key is read back in InitializeAsync.
-                                          this.SetProperty("DeliveryStateMappings", serialzier.SerializeStates(deliveryStates));
+                                          this.SetProperty("DeliveryStateMappings", serializer.SerializeStates(deliveryStates));
                                           // An empty PufferDays stores null, so on load the
                                           // TryParse fails and PufferDays stays null.
                                           this.SetProperty("Days", this.PufferDays?.ToString());
