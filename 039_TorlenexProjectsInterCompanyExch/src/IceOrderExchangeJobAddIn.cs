@@ -542,10 +542,10 @@ namespace Torlenex.Projects.InterCompanyExchange
                         // and may go negative, for example 2 delivered against 5 open gives -3.
                         if (rPos.MengeOffen != 0 && artItemSent.ContainsKey(pos.LieferantenArtNr))
                         {
-                            var menigeSent = artItemSent[pos.LieferantenArtNr];
-                            menigeSent = menigeSent - rPos.MengeOffen;
+                            var sentQuantity = artItemSent[pos.LieferantenArtNr];
+                            sentQuantity = sentQuantity - rPos.MengeOffen;
                             rPos.MengeOffen = 0;
-                            artItemSent[pos.LieferantenArtNr] = menigeSent;
+                            artItemSent[pos.LieferantenArtNr] = sentQuantity;
                             sourceOrderService.AddOrUpdateSupplierOrderPos(rPos);
                         }
                     }
@@ -587,7 +587,7 @@ namespace Torlenex.Projects.InterCompanyExchange
 
                         using (var deliverySlipService = jtlService.GetElementByTenant<IShipmentService>(tenantId: model.TenantCustomerId))
                         {
-                            var allpakets = deliverySlipService.ShipmentPackages;
+                            var allPackages = deliverySlipService.ShipmentPackages;
                             foreach (var paket in pakete)
                             {
                                 // A negative weight is written as 0 before the package is copied.
@@ -595,17 +595,17 @@ namespace Torlenex.Projects.InterCompanyExchange
                                 // A tracking code that already exists on this slip is skipped,
                                 // comparing trimmed values. This makes repeated runs add nothing
                                 // new.
-                                if (!allpakets.Any(x => x.LieferscheinId == deliverySlipId && x.IdentCode.Trim().Equals(paket.IdentCode.Trim())))
+                                if (!allPackages.Any(x => x.LieferscheinId == deliverySlipId && x.IdentCode.Trim().Equals(paket.IdentCode.Trim())))
                                 {
                                     if (paket.Versendet.HasValue)
                                     {
                                         // Supplier shipping methods are mapped to customer
                                         // methods. An unmapped method becomes 0.
-                                        var track_method = model.ShipmentMethodMapping.Keys.Contains(paket.ShipmentMethodId.Value)
+                                        var customerShipmentMethodId = model.ShipmentMethodMapping.Keys.Contains(paket.ShipmentMethodId.Value)
                                             ? model.ShipmentMethodMapping[paket.ShipmentMethodId.Value]
                                             : 0;
 
-                                        var shipment = webClient.AddPacket(deliverySlipId, track_method, trackingId: paket.IdentCode, sendDate: paket.Versendet.Value, hinweis: paket.Hinweis, gewicht: paket.Gewicht);
+                                        var shipment = webClient.AddPacket(deliverySlipId, customerShipmentMethodId, trackingId: paket.IdentCode, sendDate: paket.Versendet.Value, hinweis: paket.Hinweis, gewicht: paket.Gewicht);
                                         shipment.Erstellt = DateTime.Now;
                                         shipments.Add(shipment);
                                         webClient.AddOrUpdatePacket(shipment);

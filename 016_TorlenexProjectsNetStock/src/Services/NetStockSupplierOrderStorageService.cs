@@ -44,9 +44,9 @@ namespace Torlenex.Projects.NetStock.Services
 
             var suppliedItems = new Dictionary<int, Tuple<ILieferArtikel100000, IArtikel100000, decimal>>();
             var supplier = 0;
-            var werehouseId = 0;
+            var warehouseId = 0;
             var orderNumber = string.Empty;
-            var mailAddy = string.Empty;
+            var mailAddress = string.Empty;
 
             // Supplier, warehouse, order number and mail address are overwritten on every entity,
             // so the values of the last PurchaseOrderResult apply to the whole order; each item is
@@ -54,9 +54,9 @@ namespace Torlenex.Projects.NetStock.Services
             foreach (var entity in entities.OfType<PurchaseOrderResult>())
             {
                 supplier = entity.Supplier;
-                werehouseId = entity.Location;
+                warehouseId = entity.Location;
                 orderNumber = entity.OrderId;
-                mailAddy = entity.Email;
+                mailAddress = entity.Email;
 
                 var item = productService.SupplierProducts
                     .Join(productService.Products.AsQueryable(), t => t.ArtikelId, k => k.ArtikelId, (t, k) => new { t, k })
@@ -80,7 +80,7 @@ namespace Torlenex.Projects.NetStock.Services
 
             // A missing warehouse only stops processing when falling back to the supplier's
             // default warehouse is disabled.
-            if (werehouseId == 0 && !this.SwitchToDefaultWereStorage)
+            if (warehouseId == 0 && !this.SwitchToDefaultWereStorage)
             {
                 logger.WarnFormat("Abbruch der Verarbeitung, für die Daten wurde kein Lager übergeben");
                 return;
@@ -106,28 +106,28 @@ namespace Torlenex.Projects.NetStock.Services
             var switchedToDefaultStorage = false;
             // A warehouse id of 0 means none was given; the supplier's standard warehouse replaces
             // it, and a missing standard warehouse leaves 0, which fails the lookup below.
-            if (this.SwitchToDefaultWereStorage && werehouseId == 0)
+            if (this.SwitchToDefaultWereStorage && warehouseId == 0)
             {
                 logger.InfoFormat("Warenlager Id ist unbekannt, wechsele zu im Lieferanten Eingestellten Standardlager");
-                werehouseId = supplierEntity.StandardLagerId ?? 0;
+                warehouseId = supplierEntity.StandardLagerId ?? 0;
 
                 switchedToDefaultStorage = true;
             }
 
-            var warehouse = ws.WereStorages.SingleOrDefault(x => x.WarenLagerId == werehouseId) as IWarenLager;
+            var warehouse = ws.WereStorages.SingleOrDefault(x => x.WarenLagerId == warehouseId) as IWarenLager;
 
             // A given but unknown warehouse gets one retry with the supplier's standard warehouse;
             // when the default was already chosen above, no second lookup is made.
             if (!switchedToDefaultStorage && warehouse == null)
             {
                 logger.InfoFormat("Warenlager unbekannt, versuche zu Standard Lager zu wechseln");
-                werehouseId = supplierEntity.StandardLagerId ?? 0;
-                warehouse = ws.WereStorages.SingleOrDefault(x => x.WarenLagerId == werehouseId) as IWarenLager;
+                warehouseId = supplierEntity.StandardLagerId ?? 0;
+                warehouse = ws.WereStorages.SingleOrDefault(x => x.WarenLagerId == warehouseId) as IWarenLager;
             }
 
             if (warehouse == null)
             {
-                logger.WarnFormat("Fehler bei der Verarbeitung, das Warenlager mit der ID {0} konnte nicht gefunden werden.", werehouseId);
+                logger.WarnFormat("Fehler bei der Verarbeitung, das Warenlager mit der ID {0} konnte nicht gefunden werden.", warehouseId);
                 return;
             }
 
@@ -135,7 +135,7 @@ namespace Torlenex.Projects.NetStock.Services
 
             // A user whose mail matches the order's mail address overrides the passed userId; with
             // no match the caller's userId is kept.
-            var user = mService.Benutzer.AsQueryable().FirstOrDefault(x => x.EMail == mailAddy);
+            var user = mService.Benutzer.AsQueryable().FirstOrDefault(x => x.EMail == mailAddress);
             if (user != null)
             {
                 userId = user.BenutzerId;
@@ -171,7 +171,7 @@ namespace Torlenex.Projects.NetStock.Services
             suppOrder.InternerKommentar = string.Format(_languageService.GetString("NetStock_SupOrderCreatedBy"), orderNumber);
             // The order's warehouse is the warehouse resolved above, which also supplies the
             // delivery address.
-            suppOrder.LagerId = werehouseId;
+            suppOrder.LagerId = warehouseId;
             suppOrder.UserId = userId;
             suppOrder.WaehrungIso = "EUR";
             suppOrder.DruckAnmerkung = string.Empty;

@@ -59,10 +59,10 @@ namespace Torlenex.Projects.JobLog.Storages
 		/// </summary>
 		public virtual ICollectionView CreateCollectionView(Guid id, CancellationToken none)
 		{
-			var dependecyResolver = this.GetDependencyResolver();
+			var dependencyResolver = this.GetDependencyResolver();
 			var typeFactory = this.GetTypeFactory();
 			ICollectionView collectionView = null;
-			var dispatcherService = dependecyResolver.Resolve<IDispatcherService>();
+			var dispatcherService = dependencyResolver.Resolve<IDispatcherService>();
 			var result = LoadLogEntries(id, out int? count, CancellationToken.None);
 			IList<JobLogEntryView> toAdd = new List<JobLogEntryView>();
 			// With a known count, empty placeholders are added first so the view appears at once;

@@ -39,22 +39,22 @@ namespace Torlenex.Store.Caches
         /// </summary>
         public override void InitializeCache()
         {
-            using (var mainSerivce = _jtlWawiDatabaseService.GetElementByTenant<IMainService>(Tag?.ToString()))
+            using (var mainService = _jtlWawiDatabaseService.GetElementByTenant<IMainService>(Tag?.ToString()))
             {
-                foreach (var mainService in mainSerivce.ActivatedSprachen)
+                foreach (var activatedLanguage in mainService.ActivatedSprachen)
                 {
-                    var sprache = mainService.Sprache;
+                    var sprache = activatedLanguage.Sprache;
 
-                    if (mainService.Standard)
+                    if (activatedLanguage.Standard)
                     {
                         // Add without a Contains check, so a second standard language or an
                         // earlier empty-key entry would make this fail.
-                        Storage.Add(string.Empty, mainService);
+                        Storage.Add(string.Empty, activatedLanguage);
                     }
 
                     if (!Storage.Contains(sprache.Iso))
                     {
-                        Storage.Add(sprache.Iso, mainService);
+                        Storage.Add(sprache.Iso, activatedLanguage);
                     }
                 }
             }
@@ -66,15 +66,15 @@ namespace Torlenex.Store.Caches
         /// </summary>
         public override void InitializeCache(IEnumerable<string> keys)
         {
-            using (var mainSerivce = _jtlWawiDatabaseService.GetElementByTenant<IMainService>(Tag?.ToString()))
+            using (var mainService = _jtlWawiDatabaseService.GetElementByTenant<IMainService>(Tag?.ToString()))
             {
                 foreach (var key in keys.Distinct())
                 {
                     if (!string.IsNullOrWhiteSpace(key) && !Storage.Contains(key))
                     {
-                        if (mainSerivce.TryGetLanguageId(key, out var sprachId))
+                        if (mainService.TryGetLanguageId(key, out var sprachId))
                         {
-                            var value = mainSerivce.ActivatedSprachen.AsQueryable().SingleOrDefault(x => x.SprachIdUsed == sprachId);
+                            var value = mainService.ActivatedSprachen.AsQueryable().SingleOrDefault(x => x.SprachIdUsed == sprachId);
                             Storage.Add(key, value);
                         }
                     }
