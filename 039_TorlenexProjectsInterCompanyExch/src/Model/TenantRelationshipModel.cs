@@ -293,12 +293,11 @@ namespace Torlenex.Projects.InterCompanyExchange.Model
 					{
 						try
 						{
-							var shiprepo = uow.GetRepository<IICEShippingMethodMappingRespository>().GetAll().Where(x =>
+							shipMapping = uow.GetRepository<IICEShippingMethodMappingRespository>().GetAll().Where(x =>
 								x.SenderTenantId == TenantSupplierId &&
 								x.RecieverTenantId == TenantCustomerId &&
 								x.SenderId > 0
 								).ToDictionary(x => x.MappedSenderId, x => x.MappedRecieverId);
-							shipMapping = shiprepo;
 							// The cache is a copy, so a caller that edits the returned map does
 							// not change the cached one on this read; later reads return the
 							// cached instance itself.
