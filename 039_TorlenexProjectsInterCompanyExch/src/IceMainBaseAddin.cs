@@ -55,8 +55,8 @@ namespace Torlenex.Projects.InterCompanyExchange
                 var stopwatch = Stopwatch.StartNew();
 
                 Logger.DebugFormat("Initialisiere JTL Wawi Database");
-                var ser = DependencyResolverExtensions.Resolve<IJtlWawiDatabaseService>(ObjectExtensions.GetDependencyResolver(this));
-                using (ser.GetElementByDefaultTenant<IMainService>())
+                var databaseService = DependencyResolverExtensions.Resolve<IJtlWawiDatabaseService>(ObjectExtensions.GetDependencyResolver(this));
+                using (databaseService.GetElementByDefaultTenant<IMainService>())
                 {
                 }
 

@@ -171,11 +171,11 @@ namespace Torlenex.Projects.InterCompanyExchange
             if (_initP2)
                 return;
 
-            var dman = DependencyResolverManager.Default;
-            var dres = dman.GetDependencyResolverForType(typeof(IceStartup));
-            var sc = dres.Resolve<ILanguageService>();
-            var lngS = new LanguageResourceSource("InterCompanyExchange", "Torlenex.Projects.InterCompanyExchange.Properties", "Resources");
-            sc.RegisterLanguageSource(lngS);
+            var resolverManager = DependencyResolverManager.Default;
+            var dependencyResolver = resolverManager.GetDependencyResolverForType(typeof(IceStartup));
+            var languageService = dependencyResolver.Resolve<ILanguageService>();
+            var languageSource = new LanguageResourceSource("InterCompanyExchange", "Torlenex.Projects.InterCompanyExchange.Properties", "Resources");
+            languageService.RegisterLanguageSource(languageSource);
 
             // Migrations run when the ICE database context is first initialised.
             Database.SetInitializer<IceDbContext>(new Migration());

@@ -247,18 +247,18 @@ namespace Torlenex.Projects.TriggerSystem
                         }
                     }
 
-                    var retStart = false;
+                    var started = false;
                     if (!addinView.IsAlive)
                     {
-                        retStart = addinView.Start();
+                        started = addinView.Start();
 
                         if (!_startedViews.Contains(identity))
                             _startedViews.Add(identity);
                     }
 
-                    // retStart stays false when the view was already alive; IsAlive then keeps it
+                    // started stays false when the view was already alive; IsAlive then keeps it
                     // out of this branch.
-                    if (!retStart && !addinView.IsAlive)
+                    if (!started && !addinView.IsAlive)
                     {
                         runningAddIn.Destroy(addinView);
                         Logger.WarnFormat(

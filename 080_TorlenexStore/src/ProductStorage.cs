@@ -402,10 +402,10 @@ namespace Torlenex.Store
                 // A zero or missing VaterArtikelId means the child has no father and is skipped.
                 if (article.VaterArtikelId.GetValueOrDefault() != 0 && foundFathers.All(x => x.ArtikelId != article.VaterArtikelId))
                 {
-                    var tempArticel = productService.FindProductById(article.VaterArtikelId.GetValueOrDefault());
-                    if (tempArticel != null)
+                    var father = productService.FindProductById(article.VaterArtikelId.GetValueOrDefault());
+                    if (father != null)
                     {
-                        foundFathers.Add(tempArticel);
+                        foundFathers.Add(father);
                     }
                 }
             }

@@ -234,9 +234,9 @@ namespace Torlenex.Projects.InterCompanyExchange.Tabs
         {
             await base.InitializeAsync();
 
-            var depresolver = this.GetDependencyResolver();
+            var dependencyResolver = this.GetDependencyResolver();
 
-            var jtlDbLocator = depresolver.Resolve<IJtlWawiDatabaseService>();
+            var jtlDbLocator = dependencyResolver.Resolve<IJtlWawiDatabaseService>();
 
             // SingleOrDefault throws if two tenants share the stored supplier id; no match leaves
             // the tenant and customer unset. Assigning the property also fills AvailableShops and

@@ -422,8 +422,8 @@ namespace Torlenex.Projects.InterCompanyExchange.ViewModels
             // relationship's own shop is never the tenant's first one.
             if (!mainService.Shops.Any())
             {
-                var mess = resolver.Resolve<IMessageService>();
-                await mess.ShowInformationAsync(
+                var messageService = resolver.Resolve<IMessageService>();
+                await messageService.ShowInformationAsync(
                     "Es ist noch kein Shop vorhanden. Daher wird ein Shop zur späteren Verwendung angelegt. " +
                     "Dieses Prozedere ist nötig, damit Sie keine Multishop Lizenz nur " +
                     "weil Sie den Mandanten Abgleich nutzen.",

@@ -260,12 +260,12 @@ namespace Torlenex.Projects.JobLog.ServiceImpl {
       logEntry.Message = string.Format(CultureInfo.InvariantCulture, format, args);
 
       if (ex != null) {
-        var errorLg = (JobLogEntryError) logEntry;
-        errorLg.ExceptionMessage = ex.Message;
-        errorLg.ExceptionType = ex.GetType().FullName;
-        errorLg.StackTrace = ex.StackTrace;
-        errorLg.Flatten = ex.Flatten();
-        errorLg.Data = ex;
+        var errorEntry = (JobLogEntryError) logEntry;
+        errorEntry.ExceptionMessage = ex.Message;
+        errorEntry.ExceptionType = ex.GetType().FullName;
+        errorEntry.StackTrace = ex.StackTrace;
+        errorEntry.Flatten = ex.Flatten();
+        errorEntry.Data = ex;
       }
 
       this.Log(logEntry);
