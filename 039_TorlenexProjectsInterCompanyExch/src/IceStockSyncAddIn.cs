@@ -467,7 +467,7 @@ public class IceStockSyncAddIn : IcePriceStockSyncBaseAddin
 
             // Only articles with a supplier article of this supplier at the customer are updated;
             // other article numbers of the batch are dropped without a log.
-            var datas = from sub in resultData
+            var matchedArticles = from sub in resultData
                 join k in dataUpdateModel on sub.LiefArtNr equals k.ArticleNumber
                 select new
                 {
@@ -475,7 +475,7 @@ public class IceStockSyncAddIn : IcePriceStockSyncBaseAddin
                     QuantityData = k
                 };
 
-            foreach (var item in datas)
+            foreach (var item in matchedArticles)
             {
                 // Each article uses its own service, so a failing article does not affect the next
                 // ones.

@@ -960,8 +960,8 @@ namespace Torlenex.Store
 			productConstraints = new Dictionary<int, VariationConstraint[]>();
 			foreach (var productId in allChildProductIds)
 			{
-				var contraints = service.GetChildVariationConstraints(productId).ToArray();
-				productConstraints.Add(productId, contraints);
+				var constraints = service.GetChildVariationConstraints(productId).ToArray();
+				productConstraints.Add(productId, constraints);
 			}
 
 			return true;
@@ -995,18 +995,18 @@ namespace Torlenex.Store
 		/// </summary>
 		private static void CreateVariationAndValues(int productId, IVariationConfiguration configuration, IVariationCombinationService service, ProductFeatureEntry entry)
 		{
-			var pfei = (IProductFeatureIdentifier)entry;
+			var entryIdentifier = (IProductFeatureIdentifier)entry;
 
 			var variationType = ProductFeatureEntryExtension.Map(entry.Type.ElseDefault(), out bool excludeValues);
 
 			// A type that needs values but has none is skipped, so it is never created empty.
 			if (excludeValues && !entry.Any()) return;
 
-			if (pfei.Identifier == 0)
+			if (entryIdentifier.Identifier == 0)
 			{
 				var variation = service.AddVariation(productId, entry.Name, configuration.UseSystemLanguage, entry.Sortierung.ElseDefault(), entry.Active.Else(true), variationType);
 
-				pfei.Identifier = variation.EigenschaftId;
+				entryIdentifier.Identifier = variation.EigenschaftId;
 			}
 
 			// Values are only created for types whose flag is true.
@@ -1014,12 +1014,12 @@ namespace Torlenex.Store
 
 			foreach (var value in entry)
 			{
-				var pfid = (IProductFeatureIdentifier)value;
+				var valueIdentifier = (IProductFeatureIdentifier)value;
 
-				if (pfid.Identifier != 0) continue;
+				if (valueIdentifier.Identifier != 0) continue;
 
-				var val = service.AddVariationValue(pfei.Identifier, value.Value, configuration.UseSystemLanguage, value.Sort.ElseDefault(), value.Active.Else(true));
-				pfid.Identifier = val.EigenschaftWertId;
+				var variationValue = service.AddVariationValue(entryIdentifier.Identifier, value.Value, configuration.UseSystemLanguage, value.Sort.ElseDefault(), value.Active.Else(true));
+				valueIdentifier.Identifier = variationValue.EigenschaftWertId;
 			}
 		}
 

@@ -1603,9 +1603,9 @@ namespace Torlenex.Store
 
         private May<int?> SelectSalesUnit(string s)
         {
-            if (SalesUnitCache.TryGetValue(s, out var y))
+            if (SalesUnitCache.TryGetValue(s, out var salesUnit))
             {
-                return y.EinheitId;
+                return salesUnit.EinheitId;
             }
 
             return May<int?>.NoValue;

@@ -96,9 +96,9 @@ namespace Torlenex.Projects.NetStock.Services
                     // sessions open concurrently.
                     using (this._masterSynchronizationContext.AcquireScope())
                     {
-                        foreach (var v in x.Instance._factories)
+                        foreach (var factory in x.Instance._factories)
                         {
-                            var fullFileName = Path.Combine(path, v.FileName);
+                            var fullFileName = Path.Combine(path, factory.FileName);
                             if (!this._syncContexts.ContainsKey(fullFileName))
                             {
                                 this._syncContexts.Add(fullFileName, new Catel.Threading.SynchronizationContext());

@@ -89,14 +89,14 @@ internal class JtlCustomerSyncProvider : CustomerSyncProviderBase
                     displayName = string.Format(CultureInfo.CurrentCulture, "{0} | {2} {1}", customer.Firma, customer.Name, customer.Vorname).Trim(' ', '|');
                 }
 
-                var cx = new JtlCustomerEntity(customer, cultureString, customerCultureInfo, displayName);
+                var customerEntity = new JtlCustomerEntity(customer, cultureString, customerCultureInfo, displayName);
 
                 // Each detail is wrapped as a one-element array so every kind keeps the same list
                 // shape as multi-value entries.
-                cx.InternalContactAddresses.Add("PhoneNumber", customer.Tel.Yield().ToArray());
-                cx.InternalContactAddresses.Add("FaxNumber", customer.Fax.Yield().ToArray());
-                cx.InternalContactAddresses.Add("MobileNumber", customer.Mobil.Yield().ToArray());
-                cx.InternalContactAddresses.Add("MailAddress", customer.EMail.Yield().ToArray());
+                customerEntity.InternalContactAddresses.Add("PhoneNumber", customer.Tel.Yield().ToArray());
+                customerEntity.InternalContactAddresses.Add("FaxNumber", customer.Fax.Yield().ToArray());
+                customerEntity.InternalContactAddresses.Add("MobileNumber", customer.Mobil.Yield().ToArray());
+                customerEntity.InternalContactAddresses.Add("MailAddress", customer.EMail.Yield().ToArray());
 
                 foreach (var custAdr in custAdresses)
                 {
@@ -105,7 +105,7 @@ internal class JtlCustomerSyncProvider : CustomerSyncProviderBase
                     adress.InternalContactAddresses.Add("FaxNumber", custAdr.Fax.Yield().ToArray());
                     adress.InternalContactAddresses.Add("MobileNumber", custAdr.Mobil.Yield().ToArray());
                     adress.InternalContactAddresses.Add("MailAddress", custAdr.Mail.Yield().ToArray());
-                    cx.InternalAddresses.Add(adress);
+                    customerEntity.InternalAddresses.Add(adress);
                 }
 
                 foreach (var custCon in custContacts)
@@ -115,7 +115,7 @@ internal class JtlCustomerSyncProvider : CustomerSyncProviderBase
                     contact.InternalContactAddresses.Add("FaxNumber", custCon.Fax.Yield().ToArray());
                     contact.InternalContactAddresses.Add("MobileNumber", custCon.Mobil.Yield().ToArray());
                     contact.InternalContactAddresses.Add("MailAddress", custCon.EMail.Yield().ToArray());
-                    cx.InternalContacts.Add(contact);
+                    customerEntity.InternalContacts.Add(contact);
                 }
 
                 // Versions before 1.4.0 keep custom information in customer attributes; newer ones
@@ -127,7 +127,7 @@ internal class JtlCustomerSyncProvider : CustomerSyncProviderBase
                     {
                         // Add would throw if two attributes of one customer share a name, assuming
                         // a dictionary-like collection.
-                        cx.InternalCustomInformation.Add(attribute.Name, attribute.Value);
+                        customerEntity.InternalCustomInformation.Add(attribute.Name, attribute.Value);
                     }
                 }
                 else
@@ -138,7 +138,7 @@ internal class JtlCustomerSyncProvider : CustomerSyncProviderBase
                     }
                 }
 
-                customers.Add(cx);
+                customers.Add(customerEntity);
             }
 
             return customers;
