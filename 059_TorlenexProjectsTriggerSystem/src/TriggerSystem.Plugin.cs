@@ -180,7 +180,7 @@ namespace Torlenex.Projects.TriggerSystem
         /// Disabled and stopped it is left alone, disabled but alive it is stopped and forgotten,
         /// enabled it is set up once and started whenever it is not alive.
         /// </summary>
-        private void InitStaticServiceAddIns(object obj)
+        private void InitStaticServiceAddIns(object state)
         {
             foreach (var runningAddIn in AddInContext.Instance.ActiveAddInsOfType<StaticServiceHostView>().ToArray())
             {

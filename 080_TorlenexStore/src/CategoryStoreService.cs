@@ -116,7 +116,7 @@ namespace Torlenex.Store
             return StartProcessing(cancellationToken).ContinueWith(ProcessFinish, cancellationToken);
         }
 
-        private KategoryItem ProcessFinish(Task obj)
+        private KategoryItem ProcessFinish(Task task)
         {
             return _tree;
         }

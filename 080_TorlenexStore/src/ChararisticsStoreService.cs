@@ -58,7 +58,7 @@ namespace Torlenex.Store
             return StartProcessing(cancellationToken).ContinueWith(FetchChararistics, cancellationToken);
         }
 
-        private IEnumerable<IChararistic> FetchChararistics(Task obj)
+        private IEnumerable<IChararistic> FetchChararistics(Task task)
         {
             return _bag.ToArray();
         }

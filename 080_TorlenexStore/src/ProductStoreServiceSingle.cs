@@ -1571,9 +1571,9 @@ namespace Torlenex.Store
         /// <summary>
         /// The shipping class id is narrowed to a byte, so ids above 255 wrap around.
         /// </summary>
-        private May<byte?> SelectShipmentClass(string arg)
+        private May<byte?> SelectShipmentClass(string key)
         {
-            if (ShippingClassCache.TryGetValue(arg, out var versand))
+            if (ShippingClassCache.TryGetValue(key, out var versand))
             {
                 return (byte)versand.VersandklasseId;
             }
@@ -1581,9 +1581,9 @@ namespace Torlenex.Store
             return May<byte?>.NoValue;
         }
 
-        private May<int?> SelectCommodityGroup(string arg)
+        private May<int?> SelectCommodityGroup(string key)
         {
-            if (CommodityGroupCache.TryGetValue(arg, out var warengruppe))
+            if (CommodityGroupCache.TryGetValue(key, out var warengruppe))
             {
                 return warengruppe.WarengruppeId;
             }
@@ -1591,19 +1591,19 @@ namespace Torlenex.Store
             return May<int?>.NoValue;
         }
 
-        private May<int?> SelectManufacturer(string arg)
+        private May<int?> SelectManufacturer(string key)
         {
-            if (ManufactorCache.TryGetValue(arg, out var x))
+            if (ManufactorCache.TryGetValue(key, out var manufacturer))
             {
-                return x.HerstellerId;
+                return manufacturer.HerstellerId;
             }
 
             return May<int?>.NoValue;
         }
 
-        private May<int?> SelectSalesUnit(string s)
+        private May<int?> SelectSalesUnit(string key)
         {
-            if (SalesUnitCache.TryGetValue(s, out var salesUnit))
+            if (SalesUnitCache.TryGetValue(key, out var salesUnit))
             {
                 return salesUnit.EinheitId;
             }

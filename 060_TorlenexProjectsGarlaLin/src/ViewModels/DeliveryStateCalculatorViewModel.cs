@@ -108,14 +108,14 @@ namespace Torlenex.Projects.GarlaLin.ViewModels
                                  this._deliveryStates.AsEnumerable()));
         }
 
-        private Task OnRemoveDeliveryStateCommandExecuteAsync(DeliveryStateViewModel obj)
+        private Task OnRemoveDeliveryStateCommandExecuteAsync(DeliveryStateViewModel deliveryState)
         {
-            return Task.Run(() => this.OnRemoveDeliveryStateCommandExecute(obj));
+            return Task.Run(() => this.OnRemoveDeliveryStateCommandExecute(deliveryState));
         }
 
-        private void OnRemoveDeliveryStateCommandExecute(DeliveryStateViewModel obj)
+        private void OnRemoveDeliveryStateCommandExecute(DeliveryStateViewModel deliveryState)
         {
-            this.AvailableDeliveryStates.Remove(obj);
+            this.AvailableDeliveryStates.Remove(deliveryState);
         }
         #endregion
 

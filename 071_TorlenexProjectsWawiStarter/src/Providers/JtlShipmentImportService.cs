@@ -128,9 +128,9 @@ namespace Torlenex.Projects.WawiStarter.Providers
                     .Select(ProcessMethod).ToList().AsReadOnly();
             }, cancellationToken);
 
-        private IDeliveryMethod ProcessMethod(IShipmentType arg)
+        private IDeliveryMethod ProcessMethod(IShipmentType shipmentType)
         {
-            return this.GetTypeFactory().CreateInstanceWithParametersAndAutoCompletion<DeliveryMethod>(arg);
+            return this.GetTypeFactory().CreateInstanceWithParametersAndAutoCompletion<DeliveryMethod>(shipmentType);
         }
 
         /// <summary>
