@@ -197,9 +197,9 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
 			// Walks private fields of the EF6 DbSet implementation (_internalSet, then its base
 			// type's _internalContext, then Owner); a renamed or moved field in another EF build
 			// makes GetField return null and this throws NullReferenceException.
-			object obj1 = ((object)dbSet).GetType().GetField("_internalSet", BindingFlags.Instance | BindingFlags.NonPublic).GetValue((object)dbSet);
-			object obj2 = obj1.GetType().BaseType.GetField("_internalContext", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(obj1);
-			return (DbContext)obj2.GetType().GetProperty("Owner", BindingFlags.Instance | BindingFlags.Public).GetValue(obj2, (object[])null);
+			object internalSet = dbSet.GetType().GetField("_internalSet", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dbSet);
+			object internalContext = internalSet.GetType().BaseType.GetField("_internalContext", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(internalSet);
+			return (DbContext)internalContext.GetType().GetProperty("Owner", BindingFlags.Instance | BindingFlags.Public).GetValue(internalContext, null);
 		}
 
 		public static TContext GetDbContext<TContext>(this object obj) where TContext : DbContext
@@ -229,7 +229,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
 			// The service is built on the same context the object is tracked by and disposed after
 			// the callback; a detached object yields a null context.
 			var dbContext = GetDbContext<DbContext>(obj);
-			using (TService service = obj.GetTypeFactory().CreateInstanceWithParameters<TService>((object)dbContext))
+			using (TService service = obj.GetTypeFactory().CreateInstanceWithParameters<TService>(dbContext))
 				return resultMethod(service);
 		}
 
@@ -241,7 +241,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
 				throw new ArgumentNullException(nameof(resultMethod));
 
 			var dbContext = GetDbContext<DbContext>(obj);
-			using (TService service = obj.GetTypeFactory().CreateInstanceWithParameters<TService>((object)dbContext))
+			using (TService service = obj.GetTypeFactory().CreateInstanceWithParameters<TService>(dbContext))
 				resultMethod(service);
 		}
 
