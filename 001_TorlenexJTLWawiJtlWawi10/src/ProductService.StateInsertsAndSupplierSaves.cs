@@ -26,87 +26,82 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
   {
     public async Task<IStateLanguage> InsertStateLanguageAsync([NotNull] IStateLanguage value)
     {
-      ProductService productService = this;
       // Every public method checks disposal first so no work starts on a released context.
-      productService.CheckDisposed();
-      Argument.IsNotNull<IStateLanguage>((Expression<Func<IStateLanguage>>) (() => value));
+      CheckDisposed();
+      Argument.IsNotNull<IStateLanguage>(() => value);
       // The cast below requires the concrete entity type; other implementations of the interface
       // are rejected here rather than failing inside Entity Framework.
-      Argument.IsOfType<IStateLanguage>((Expression<Func<IStateLanguage>>) (() => value), typeof (StateLanguage));
+      Argument.IsOfType<IStateLanguage>(() => value, typeof (StateLanguage));
       StateLanguage stateLanguage = (StateLanguage) value;
       // Helper.Update matches an existing row by the composite key of state and language, so one
       // state holds at most one translation per language from this path.
-      Helper.Update<StateLanguage>(productService.Context.StateLanguages, (Expression<Func<StateLanguage, bool>>) (k => k.ZustandId == value.ZustandId && k.SpracheId == value.SpracheId), stateLanguage);
+      Helper.Update<StateLanguage>(Context.StateLanguages, k => k.ZustandId == value.ZustandId && k.SpracheId == value.SpracheId, stateLanguage);
       // The save is retried on transient errors; the bool result only adapts the untyped
       // SaveChangesAsync to the generic retry helper and is discarded.
-      bool num = await productService.ExceptionService.ProcessWithRetryAsync<bool>((Func<Task<bool>>) (async () =>
+      await ExceptionService.ProcessWithRetryAsync<bool>(async () =>
       {
-        await productService.Context.SaveChangesAsync();
+        await Context.SaveChangesAsync();
         return true;
-      }));
+      });
       // The returned object is the same instance the caller passed in, after the save has
       // completed.
-      return (IStateLanguage) stateLanguage;
+      return stateLanguage;
     }
 
     public async Task<IStateTradingGroup> InsertStateTradingGroupAsync([NotNull] IStateTradingGroup value)
     {
-      ProductService productService = this;
-      productService.CheckDisposed();
-      Argument.IsNotNull<IStateTradingGroup>((Expression<Func<IStateTradingGroup>>) (() => value));
-      Argument.IsOfType<IStateTradingGroup>((Expression<Func<IStateTradingGroup>>) (() => value), typeof (StateTradingGroup));
+      CheckDisposed();
+      Argument.IsNotNull<IStateTradingGroup>(() => value);
+      Argument.IsOfType<IStateTradingGroup>(() => value, typeof (StateTradingGroup));
       StateTradingGroup stateTradingGroup = (StateTradingGroup) value;
       // Only ZustandWarengruppeId is used as the match key, unlike the state language path which
       // matches on two columns.
-      Helper.Update<StateTradingGroup>(productService.Context.StateTradingGroups, (Expression<Func<StateTradingGroup, bool>>) (k => k.ZustandWarengruppeId == value.ZustandWarengruppeId), stateTradingGroup);
-      bool num = await productService.ExceptionService.ProcessWithRetryAsync<bool>((Func<Task<bool>>) (async () =>
+      Helper.Update<StateTradingGroup>(Context.StateTradingGroups, k => k.ZustandWarengruppeId == value.ZustandWarengruppeId, stateTradingGroup);
+      await ExceptionService.ProcessWithRetryAsync<bool>(async () =>
       {
-        await productService.Context.SaveChangesAsync();
+        await Context.SaveChangesAsync();
         return true;
-      }));
-      return (IStateTradingGroup) stateTradingGroup;
+      });
+      return stateTradingGroup;
     }
 
     public async Task SaveChangesSupplierProductAsync([NotNull] ILieferArtikel100000 item, CancellationToken cancellationToken)
     {
-      ProductService productService = this;
-      productService.CheckDisposed();
+      CheckDisposed();
       if (item == null)
         throw new ArgumentNullException("item");
-      Argument.IsOfType<ILieferArtikel100000>((Expression<Func<ILieferArtikel100000>>) (() => item), typeof (SupplierProduct));
+      Argument.IsOfType<ILieferArtikel100000>(() => item, typeof (SupplierProduct));
       SupplierProduct supplierProduct = (SupplierProduct) item;
       // The match on LiefArtikelId decides which existing supplier product row receives the values
       // of the given item.
-      Helper.Update<SupplierProduct>(productService.Context.SupplierProducts, (Expression<Func<SupplierProduct, bool>>) (t => t.LiefArtikelId == item.LiefArtikelId), supplierProduct);
+      Helper.Update<SupplierProduct>(Context.SupplierProducts, t => t.LiefArtikelId == item.LiefArtikelId, supplierProduct);
       // The cancellation token reaches SaveChangesAsync, so cancelling stops the save; the
       // affected row count is not used.
-      int num = await productService.ExceptionService.ProcessWithRetryAsync<int>((Func<Task<int>>) (() => productService.Context.SaveChangesAsync(cancellationToken)));
+      await ExceptionService.ProcessWithRetryAsync<int>(() => Context.SaveChangesAsync(cancellationToken));
     }
 
     public async Task SaveChangesCustomerPriceAsync([NotNull] ILieferantArtikelPreis item, CancellationToken cancellationToken)
     {
-      ProductService productService = this;
-      productService.CheckDisposed();
+      CheckDisposed();
       if (item == null)
         throw new ArgumentNullException("item");
-      Argument.IsOfType<ILieferantArtikelPreis>((Expression<Func<ILieferantArtikelPreis>>) (() => item), typeof (SupplierProductPrice));
+      Argument.IsOfType<ILieferantArtikelPreis>(() => item, typeof (SupplierProductPrice));
       SupplierProductPrice supplierProductPrice = (SupplierProductPrice) item;
       // The match is on LiefArtikelPreisId, so a single price row is written, not every price of
       // the supplier product.
-      Helper.Update<SupplierProductPrice>(productService.Context.SupplierProductPrices, (Expression<Func<SupplierProductPrice, bool>>) (t => t.LiefArtikelPreisId == item.LiefArtikelPreisId), supplierProductPrice);
-      int num = await productService.ExceptionService.ProcessWithRetryAsync<int>((Func<Task<int>>) (() => productService.Context.SaveChangesAsync(cancellationToken)));
+      Helper.Update<SupplierProductPrice>(Context.SupplierProductPrices, t => t.LiefArtikelPreisId == item.LiefArtikelPreisId, supplierProductPrice);
+      await ExceptionService.ProcessWithRetryAsync<int>(() => Context.SaveChangesAsync(cancellationToken));
     }
 
     public async Task DeleteSupplierProductPricesAsync(int supplierProductId, CancellationToken cancellationToken)
     {
-      ProductService productService = this;
-      productService.CheckDisposed();
+      CheckDisposed();
       // All prices of the supplier product are loaded first because RemoveRange works on tracked
       // entities; an empty result leaves nothing to delete and the save changes no rows.
-      SupplierProductPrice[] array = await productService.Context.SupplierProductPrices.Where<SupplierProductPrice>((Expression<Func<SupplierProductPrice, bool>>) (x => x.LiefArtikelId == supplierProductId)).ToArrayAsync<SupplierProductPrice>(cancellationToken);
-      productService.Context.SupplierProductPrices.RemoveRange((IEnumerable<SupplierProductPrice>) array);
+      SupplierProductPrice[] prices = await Context.SupplierProductPrices.Where<SupplierProductPrice>(x => x.LiefArtikelId == supplierProductId).ToArrayAsync<SupplierProductPrice>(cancellationToken);
+      Context.SupplierProductPrices.RemoveRange(prices);
       // The load is not inside the retry, so only the save step is repeated on transient errors.
-      int num = await productService.ExceptionService.ProcessWithRetryAsync<int>((Func<Task<int>>) (() => productService.Context.SaveChangesAsync(cancellationToken)));
+      await ExceptionService.ProcessWithRetryAsync<int>(() => Context.SaveChangesAsync(cancellationToken));
     }
 
   }
