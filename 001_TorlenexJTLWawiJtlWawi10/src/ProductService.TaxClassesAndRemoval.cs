@@ -93,9 +93,9 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
 		{
 			base.CheckDisposed();
 			// The first attribute found in this order wins, even when its value is "0".
-			string text = this.GetFunktionsAttribute(articleId, "noimage") ?? (this.GetFunktionsAttribute(articleId, "v.noimage") ?? this.GetFunktionsAttribute(articleId, "v.noimageupdate"));
+			string noImageValue = this.GetFunktionsAttribute(articleId, "noimage") ?? (this.GetFunktionsAttribute(articleId, "v.noimage") ?? this.GetFunktionsAttribute(articleId, "v.noimageupdate"));
 			// Any value other than "0" blocks image updates, including an empty string.
-			return text != null && text != "0";
+			return noImageValue != null && noImageValue != "0";
 		}
 
 		public override bool NoImageUpdate(IArtikel article)

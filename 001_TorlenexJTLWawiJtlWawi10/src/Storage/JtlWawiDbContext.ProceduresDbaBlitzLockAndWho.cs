@@ -243,8 +243,8 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
         public List<DBA_SpBlitzWhoReturnModel> DBA_SpBlitzWho(byte? help, byte? showSleepingSpiDs, bool? expertMode, bool? debug, string outputDatabaseName, string outputSchemaName, string outputTableName, byte? outputTableRetentionDays, int? minElapsedSeconds, int? minCpuTime, int? minLogicalReads, int? minPhysicalReads, int? minWrites, int? minTempdbMb, int? minRequestedMemoryKb, int? minBlockingSeconds, DateTimeOffset? checkDateOverride, bool? showActualParameters, bool? getOuterCommand, bool? getLiveQueryPlan, out string version, out DateTime? versionDate, bool? versionCheckMode, string sortOrder)
         {
             // Receives the return code only to satisfy the out parameter; its value is never used.
-            int num;
-            return this.DBA_SpBlitzWho(help, showSleepingSpiDs, expertMode, debug, outputDatabaseName, outputSchemaName, outputTableName, outputTableRetentionDays, minElapsedSeconds, minCpuTime, minLogicalReads, minPhysicalReads, minWrites, minTempdbMb, minRequestedMemoryKb, minBlockingSeconds, checkDateOverride, showActualParameters, getOuterCommand, getLiveQueryPlan, out version, out versionDate, versionCheckMode, sortOrder, out num);
+            int procResult;
+            return this.DBA_SpBlitzWho(help, showSleepingSpiDs, expertMode, debug, outputDatabaseName, outputSchemaName, outputTableName, outputTableRetentionDays, minElapsedSeconds, minCpuTime, minLogicalReads, minPhysicalReads, minWrites, minTempdbMb, minRequestedMemoryKb, minBlockingSeconds, checkDateOverride, showActualParameters, getOuterCommand, getLiveQueryPlan, out version, out versionDate, versionCheckMode, sortOrder, out procResult);
         }
 
         /// <summary>
