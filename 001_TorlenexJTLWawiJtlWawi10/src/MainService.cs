@@ -514,14 +514,14 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
 		/// <returns>True wenn alle Scripte ausgeführt wurden, false wenn ein Script nicht ausgeführt werden konnte.</returns>
 		public override bool ExecuteScripts(params string[] scripts)
 		{
-			bool b = false;
+			bool openedHere = false;
 			try
 			{
 
 				if (this.Context.Database.Connection.State != ConnectionState.Open)
 				{
 					this.Context.Database.Connection.Open();
-					b = true;
+					openedHere = true;
 				}
 
 				foreach (var script in scripts)
@@ -543,7 +543,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
 			}
 			finally
 			{
-				if (b)
+				if (openedHere)
 				{
 					this.Context.Database.Connection.Close();
 				}
@@ -850,15 +850,15 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
 			Argument.IsNotNull(() => user);
 			Argument.IsNotNullOrWhitespace(() => newPassword);
 
-			var u = this.Context.Users.SingleOrDefault(x => x.BenutzerId == user.BenutzerId);
-			if (u == null)
+			var storedUser = this.Context.Users.SingleOrDefault(x => x.BenutzerId == user.BenutzerId);
+			if (storedUser == null)
 			{
 				return null;
 			}
-			var r = u.Passwort;
-			u.Passwort = GenerateEncyrptedPassword(u.Salt, newPassword);
+			var previousPassword = storedUser.Passwort;
+			storedUser.Passwort = GenerateEncyrptedPassword(storedUser.Salt, newPassword);
 			Context.SaveChanges();
-			return r;
+			return previousPassword;
 		}
 
 		/// <summary>
@@ -872,15 +872,15 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
 			Argument.IsNotNullOrWhitespace(() => userName);
 			Argument.IsNotNullOrWhitespace(() => newPassword);
 
-			var u = this.Context.Users.SingleOrDefault(x => x.LogOn == userName);
-			if (u == null)
+			var storedUser = this.Context.Users.SingleOrDefault(x => x.LogOn == userName);
+			if (storedUser == null)
 			{
 				return null;
 			}
-			var r = u.Passwort;
-			u.Passwort = GenerateEncyrptedPassword(u.Salt, newPassword);
+			var previousPassword = storedUser.Passwort;
+			storedUser.Passwort = GenerateEncyrptedPassword(storedUser.Salt, newPassword);
 			Context.SaveChanges();
-			return r;
+			return previousPassword;
 		}
 
 		public override void SetRawPassword(string userName, string rawPassword)
@@ -888,26 +888,26 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
 			Argument.IsNotNullOrWhitespace(() => userName);
 			Argument.IsNotNullOrWhitespace(() => rawPassword);
 
-			var u = this.Context.Users.SingleOrDefault(x => x.LogOn == userName);
-			if (u == null)
+			var storedUser = this.Context.Users.SingleOrDefault(x => x.LogOn == userName);
+			if (storedUser == null)
 			{
 				return;
 			}
-			u.Passwort = rawPassword;
+			storedUser.Passwort = rawPassword;
 			Context.SaveChanges();
 		}
 
 		private void AddRecht(IRecht recht)
 		{
 			Argument.IsNotNull(() => recht);
-			var rl = (RightView)recht;
+			var rightView = (RightView)recht;
 			if (recht.RechtId < 10000)
 			{
 				throw new RechteIdException("Es muss eine Recht Id > 10000 verwendet werden. Jede Id darf nur einmal verwendet werden.");
 			}
 			if (!this.Context.RightViews.Where(t => t.RechtId == recht.RechtId).Any())
 			{
-				this.Context.RightViews.Add(rl);
+				this.Context.RightViews.Add(rightView);
 				this.Context.SaveChanges();
 			}
 		}
@@ -970,13 +970,12 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
 		public override void RemoveNumberCicle(INumberCicle numberCicle)
 		{
 			if (numberCicle == null) throw new ArgumentNullException(nameof(numberCicle));
-			var oo = numberCicle;
-			var eo = this.Context.NumberCicles.SingleOrDefault(x => x.LaufendeNummerId == oo.LaufendeNummerId) ?? this.Context.NumberCicles.FirstOrDefault(x => x.Name == oo.Name && x.FirmaId == oo.FirmaId);
-			if (eo == null)
+			var stored = this.Context.NumberCicles.SingleOrDefault(x => x.LaufendeNummerId == numberCicle.LaufendeNummerId) ?? this.Context.NumberCicles.FirstOrDefault(x => x.Name == numberCicle.Name && x.FirmaId == numberCicle.FirmaId);
+			if (stored == null)
 			{
 				return;
 			}
-			this.Context.NumberCicles.Remove(eo);
+			this.Context.NumberCicles.Remove(stored);
 			this.Context.SaveChanges();
 		}
 

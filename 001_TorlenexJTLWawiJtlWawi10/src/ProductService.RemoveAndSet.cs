@@ -33,12 +33,12 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
         public override bool RemoveSpecialPrice(int articleId, int? customerGroupId = null, int? shopId = null)
         {
             var articleSpecialPrices = Context.ArticleSpecialPrices.Where(x => x.ArtikelId == articleId);
-            var specilaPrices = Context.SpecialPrices
+            var specialPrices = Context.SpecialPrices
                 .Join(Context.ArticleSpecialPrices, t => t.ArtikelSonderpreisId,
                     a => a.ArtikelSonderpreisId,
                     (t, a) => new { t, a }).Where(h => h.a.ArtikelId == articleId).Select(h => h.t);
 
-            var query = specilaPrices;
+            var query = specialPrices;
             if (customerGroupId.HasValue)
             {
                 query = query.Where(x => x.KundenGruppenId == customerGroupId.Value);
@@ -53,7 +53,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
             Context.SpecialPrices.RemoveRange(query);
             // Evaluated after the filters, against the unfiltered join: the article links are
             // removed only when the selected special prices are all that exist for the article.
-            if (specilaPrices.Any() && specilaPrices.Count() == query.Count())
+            if (specialPrices.Any() && specialPrices.Count() == query.Count())
             {
                 Context.ArticleSpecialPrices.RemoveRange(articleSpecialPrices);
             }
@@ -65,12 +65,12 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
         public override bool RemoveSpecialPrices(int articleId)
         {
             var articleSpecialPrices = Context.ArticleSpecialPrices.Where(x => x.ArtikelId == articleId);
-            var specilaPrices = Context.SpecialPrices
+            var specialPrices = Context.SpecialPrices
                 .Join(Context.ArticleSpecialPrices, t => t.ArtikelSonderpreisId,
                     a => a.ArtikelSonderpreisId,
                     (t, a) => new { t, a }).Where(h => h.a.ArtikelId == articleId).Select(h => h.t);
 
-            Context.SpecialPrices.RemoveRange(specilaPrices);
+            Context.SpecialPrices.RemoveRange(specialPrices);
             Context.ArticleSpecialPrices.RemoveRange(articleSpecialPrices);
             return Context.SaveChanges() != 0;
         }
