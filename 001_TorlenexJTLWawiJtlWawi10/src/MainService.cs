@@ -466,15 +466,15 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
 				throw new ArgumentException("currencies und defaultCurrency müssen beide null sein, oder gefüllt", nameof(currencies) + " " + nameof(defaultCurrency));
 			}
 
-			if (((languages != null) && (defaultLanguage.HasValue)) && (!((IEnumerable<int>)languages).Contains(defaultLanguage.Value)))
+			if (((languages != null) && (defaultLanguage.HasValue)) && (!languages.Contains(defaultLanguage.Value)))
 			{
 				throw new ArgumentException("defaultLanguage ist nicht in languages enthalten", nameof(defaultLanguage));
 			}
-			if (((customerGroups != null) && (defaultCustomerGroup.HasValue)) && (!((IEnumerable<int>)customerGroups).Contains(defaultCustomerGroup.Value)))
+			if (((customerGroups != null) && (defaultCustomerGroup.HasValue)) && (!customerGroups.Contains(defaultCustomerGroup.Value)))
 			{
 				throw new ArgumentException("defaultCustomerGroup ist nicht in customerGroups enthalten", nameof(defaultCustomerGroup));
 			}
-			if (((currencies != null) && (defaultCurrency.HasValue)) && (!((IEnumerable<int>)currencies).Contains(defaultCurrency.Value)))
+			if (((currencies != null) && (defaultCurrency.HasValue)) && (!currencies.Contains(defaultCurrency.Value)))
 			{
 				throw new ArgumentException("defaultCurrency ist nicht in currencies enthalten", nameof(defaultCurrency));
 			}

@@ -105,7 +105,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
         {
             CheckDisposed();
             var merk = (Characteristic)EnsureMerkmal(name, systemLanguage);
-            return EnsureMerkmalWert((IMerkmal)merk, value, systemLanguage);
+            return EnsureMerkmalWert(merk, value, systemLanguage);
         }
 
         public override int EnsureShippingClass(string shiipingClass)
@@ -157,7 +157,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
 
             foreach (var item in filter)
             {
-                if ((object)item != (object)filter.First())
+                if (item != filter.First())
                 {
                     sql += " AND ";
                 }
