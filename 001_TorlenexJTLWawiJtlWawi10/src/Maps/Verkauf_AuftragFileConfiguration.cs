@@ -1,5 +1,4 @@
-using Tps = System.Data.Entity.ModelConfiguration;
-using Vde = Torlenex.JTLWawi.JtlWawi1_0.Entities;
+using JtlWawiDb = Torlenex.JTLWawi.JtlWawi1_0.Entities;
 using System.Data.Entity.ModelConfiguration;
 using System.ComponentModel.DataAnnotations.Schema;
 
@@ -9,7 +8,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Maps
     /// Maps an order's attached file to the tAuftragFile table; each row links one order to one
     /// file.
     /// </summary>
-    public class Verkauf_AuftragFileConfiguration : EntityTypeConfiguration<Vde.Verkauf_AuftragFile>
+    public class Verkauf_AuftragFileConfiguration : EntityTypeConfiguration<JtlWawiDb.Verkauf_AuftragFile>
     {
         public Verkauf_AuftragFileConfiguration()
             : this("Verkauf")

@@ -1,5 +1,4 @@
-using Tps = System.Data.Entity.ModelConfiguration;
-using Vde = Torlenex.JTLWawi.JtlWawi1_0.Entities;
+using JtlWawiDb = Torlenex.JTLWawi.JtlWawi1_0.Entities;
 using System.Data.Entity.ModelConfiguration;
 using System.ComponentModel.DataAnnotations.Schema;
 
@@ -9,7 +8,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Maps
     /// Read model over the vAuftragFile view; it has no relations and no key of its own in the
     /// database.
     /// </summary>
-    public class Verkauf_AuftragFileViewConfiguration : EntityTypeConfiguration<Vde.Verkauf_AuftragFileView>
+    public class Verkauf_AuftragFileViewConfiguration : EntityTypeConfiguration<JtlWawiDb.Verkauf_AuftragFileView>
     {
         public Verkauf_AuftragFileViewConfiguration()
             : this("Verkauf")

@@ -1,11 +1,10 @@
-using Tps = System.Data.Entity.ModelConfiguration;
-using Vde = Torlenex.JTLWawi.JtlWawi1_0.Entities;
+using JtlWawiDb = Torlenex.JTLWawi.JtlWawi1_0.Entities;
 using System.Data.Entity.ModelConfiguration;
 using System.ComponentModel.DataAnnotations.Schema;
 
 namespace Torlenex.JTLWawi.JtlWawi1_0.Maps
 {
-    public class Verkauf_AuftragKampagneViewConfiguration : EntityTypeConfiguration<Vde.Verkauf_AuftragKampagneView>
+    public class Verkauf_AuftragKampagneViewConfiguration : EntityTypeConfiguration<JtlWawiDb.Verkauf_AuftragKampagneView>
     {
         public Verkauf_AuftragKampagneViewConfiguration()
             : this("Verkauf")

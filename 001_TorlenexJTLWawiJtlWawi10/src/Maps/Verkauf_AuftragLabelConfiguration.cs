@@ -1,11 +1,10 @@
-using Tps = System.Data.Entity.ModelConfiguration;
-using Vde = Torlenex.JTLWawi.JtlWawi1_0.Entities;
+using JtlWawiDb = Torlenex.JTLWawi.JtlWawi1_0.Entities;
 using System.Data.Entity.ModelConfiguration;
 using System.ComponentModel.DataAnnotations.Schema;
 
 namespace Torlenex.JTLWawi.JtlWawi1_0.Maps
 {
-    public class Verkauf_AuftragLabelConfiguration : EntityTypeConfiguration<Vde.Verkauf_AuftragLabel>
+    public class Verkauf_AuftragLabelConfiguration : EntityTypeConfiguration<JtlWawiDb.Verkauf_AuftragLabel>
     {
         public Verkauf_AuftragLabelConfiguration()
             : this("Verkauf")

@@ -1,5 +1,4 @@
-using Tps = System.Data.Entity.ModelConfiguration;
-using Vde = Torlenex.JTLWawi.JtlWawi1_0.Entities;
+using JtlWawiDb = Torlenex.JTLWawi.JtlWawi1_0.Entities;
 using System.Data.Entity.ModelConfiguration;
 using System.ComponentModel.DataAnnotations.Schema;
 
@@ -9,7 +8,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Maps
     /// Maps cost entries of an order; an order may have many, each optionally tied to one order
     /// position.
     /// </summary>
-    public class Verkauf_AuftragkostenConfiguration : EntityTypeConfiguration<Vde.Verkauf_Auftragkosten>
+    public class Verkauf_AuftragkostenConfiguration : EntityTypeConfiguration<JtlWawiDb.Verkauf_Auftragkosten>
     {
         public Verkauf_AuftragkostenConfiguration()
             : this("Verkauf")
