@@ -527,7 +527,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
         /// Reads the product's value of the named attribute for the shop and language (langId 0: default
         /// language; an attribute that is not multilingual keeps its value under language 0, as
         /// WriteAttributeConstraint stores it) and converts it to T. The kind is told apart as
-        /// ProductService.20 copies them: free fields by IstFreifeld, attributes by IstMehrsprachig,
+        /// ProductService.Duplication copies them: free fields by IstFreifeld, attributes by IstMehrsprachig,
         /// function attributes by neither. False when no value is stored or it does not convert.
         /// </summary>
         public override bool TryGetAttributeValue<T>(int articleId, string attributeName, out T item, NAttributeArt attributeArt = NAttributeArt.Any, int langId = 0, int shopId = 0, IFormatProvider provider = null)

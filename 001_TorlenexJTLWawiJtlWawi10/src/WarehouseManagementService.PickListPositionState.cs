@@ -1,4 +1,4 @@
-// Written from their caller (WareHouseManagementService.5 PickLists, SetPickListPositionStateAsync): the first commit lacks these members.
+// Written from their caller (WarehouseManagementService.PickListsLotsAndBuilders PickLists, SetPickListPositionStateAsync): the first commit lacks these members.
 namespace Torlenex.JTLWawi.JtlWawi1_0
 {
     using System;

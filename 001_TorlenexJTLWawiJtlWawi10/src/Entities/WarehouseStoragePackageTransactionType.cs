@@ -1,4 +1,4 @@
-// Written from its caller (WareHouseManagementService.5 SetPickListPositionStateAsync): the first commit lacks this enum.
+// Written from its caller (WarehouseManagementService.PickListsLotsAndBuilders SetPickListPositionStateAsync): the first commit lacks this enum.
 namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
 {
     /// <summary>

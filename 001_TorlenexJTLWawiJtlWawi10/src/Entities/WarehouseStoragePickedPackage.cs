@@ -1,4 +1,4 @@
-// Written from its callers (WareHouseManagementService.5 SetPickListPositionStateAsync): the first commit lacks this class.
+// Written from its callers (WarehouseManagementService.PickListsLotsAndBuilders SetPickListPositionStateAsync): the first commit lacks this class.
 using System;
 
 using Torlenex.JTLWawi.JtlWawi1_0.Ef;

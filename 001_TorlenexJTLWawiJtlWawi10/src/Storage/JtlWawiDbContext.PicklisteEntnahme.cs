@@ -1,4 +1,4 @@
-// Written from its caller (WareHouseManagementService.5 SetPickListPositionStateAsync): the first commit lacks this method.
+// Written from its caller (WarehouseManagementService.PickListsLotsAndBuilders SetPickListPositionStateAsync): the first commit lacks this method.
 namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
 {
     using System.Linq;
