@@ -1506,19 +1506,19 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
                 yield return startItem;
                 foreach (var p in pos.Components)
                 {
-                    foreach (var p2 in this.ProcessComponentRecursive(item, p, level + 1))
+                    foreach (var componentItem in this.ProcessComponentRecursive(item, p, level + 1))
                     {
-                        yield return p2;
+                        yield return componentItem;
                     }
                 }
 
-                var startItem2 = mapper.Map<OrderPosition>(item);
-                startItem2.ArtikelId = 0;
-                startItem2.PositionType = NPosType.Position;
+                var endItem = mapper.Map<OrderPosition>(item);
+                endItem.ArtikelId = 0;
+                endItem.PositionType = NPosType.Position;
                 // The closing line reuses the opening line's name, which already carries the ">>"
                 // prefix.
-                startItem2.Bezeichnung = "<<".Repeat(level + 1) + " " + startItem.Bezeichnung;
-                yield return startItem2;
+                endItem.Bezeichnung = "<<".Repeat(level + 1) + " " + startItem.Bezeichnung;
+                yield return endItem;
             }
             else
             {

@@ -56,15 +56,15 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
 		public override IArtikel GetVaterArtikelByEAN(string ean)
 		{
 			base.CheckDisposed();
-			IQueryable<Product> products = base.Context.Products.Decompile<Product>();
-			IQueryable<Product> products2 = base.Context.Products.Decompile<Product>();
-			var v = from vatArtikel in products
-					join artikel in products2 on (int?)vatArtikel.ArtikelId equals artikel.VaterArtikelId
+			IQueryable<Product> fathers = base.Context.Products.Decompile<Product>();
+			IQueryable<Product> variants = base.Context.Products.Decompile<Product>();
+			var fathersOfMatches = from vaterArtikel in fathers
+					join artikel in variants on (int?)vaterArtikel.ArtikelId equals artikel.VaterArtikelId
 					where artikel.EAN == ean || "0" + ean == artikel.EAN
-					select vatArtikel;
+					select vaterArtikel;
 			// Returns the parent of the first matching variant; a product without a parent never
 			// matches because the join needs VaterArtikelId.
-			return v.FirstOrDefault<Product>();
+			return fathersOfMatches.FirstOrDefault<Product>();
 		}
 
 		public override int MapKategorie(string name)

@@ -205,10 +205,10 @@ namespace SharedJtlWawiDb1_0
                 // Runs only when no text exists yet for this language and type; it takes the
                 // characteristic of that id, and FirstOrDefaultAsync gives null when none exists,
                 // so the next line then throws.
-                var charType1 = await Context.Characteristics.FirstOrDefaultAsync(k => k.MerkmalId == charType);
+                var characteristic = await Context.Characteristics.FirstOrDefaultAsync(k => k.MerkmalId == charType);
                 // The new text is attached to the first value of that characteristic; if the
                 // characteristic has no values, First throws.
-                var mwr = charType1.Werte.First();
+                var mwr = characteristic.Werte.First();
                 var cvl = new CharacteristicValueLanguage()
                 {
                     SprachId = langaugeId,
