@@ -1826,7 +1826,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
                         logger.ErrorFormat("Fehler beim ermitteln der Firma");
                     }
 
-                    auftrag.PlattformId = (int) (this._platform?.PlattformId ?? 1);
+                    auftrag.PlattformId = this._platform?.PlattformId ?? 1;
                     // Order language fallback chain: explicit or loaded value, then the customer's
                     // SprachId, then the standard language. A value of 0 counts as unset.
                     if ((this._orderLang ?? 0) == 0)
