@@ -40,11 +40,10 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
       // (300, 300, 50).
       foreach (IEnumerable<int> partition in Torlenex.Utils.Linq.EnumerableExtensions.InSetsOf(placeIds, 300))
       {
-        var temp = partition.ToArray();
-        IEnumerable<StoragePlace> dirtyPlaces = places;
-        var cleanPlaces = await this.Context.StoragePlaces.Where(x => temp.Contains(x.WarenLagerPlatzId)).ToArrayAsync(cancellationToken);
+        var partitionIds = partition.ToArray();
+        var cleanPlaces = await this.Context.StoragePlaces.Where(x => partitionIds.Contains(x.WarenLagerPlatzId)).ToArrayAsync(cancellationToken);
 
-        places = dirtyPlaces.Union(cleanPlaces).ToArray();
+        places = places.Union(cleanPlaces).ToArray();
       }
       // This also throws when placeIds is empty, because no query runs and the array stays empty.
       if (!places.Any())

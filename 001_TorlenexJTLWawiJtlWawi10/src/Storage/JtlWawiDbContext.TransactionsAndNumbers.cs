@@ -28,8 +28,8 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
                 if (IsInTransaction)
                     return new QuareZoAllreadyInTransactionTransaction(_currentTransaction, OnSlaveCommit, OnSlaveRollback, OnSlaveTransactionDisposed);
 
-                var tmp = Database.BeginTransaction(isolationLevel);
-                _currentTransaction = new QuareZoTransaction(tmp.UnderlyingTransaction, OnCommit, OnRollback, OnTransactionDisposed);
+                var databaseTransaction = Database.BeginTransaction(isolationLevel);
+                _currentTransaction = new QuareZoTransaction(databaseTransaction.UnderlyingTransaction, OnCommit, OnRollback, OnTransactionDisposed);
                 return _currentTransaction;
             }
             catch (Exception)
