@@ -10,7 +10,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Maps
         /// Links a payment to its matched bank transaction through ZahlungsabgleichUmsatzId. A null
         /// value means no match.
         /// </summary>
-        partial void InitializePartial1_2()
+        partial void InitializeBankTransactionLink()
         {
             // CashTuningUmsatz
             HasOptional(x => x.CashTuningSales).WithMany().HasForeignKey(x => x.ZahlungsabgleichUmsatzId);

@@ -22,9 +22,9 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Maps
             HasOptional(x => x.Bestellung).WithMany().HasForeignKey(x => x.BestellungsId);
 
             // Chains to a further partial step, which adds the bank transaction link.
-            InitializePartial1_2();
+            InitializeBankTransactionLink();
         }
 
-        partial void InitializePartial1_2();
+        partial void InitializeBankTransactionLink();
     }
 }
