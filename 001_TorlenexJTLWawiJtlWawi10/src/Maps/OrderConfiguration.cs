@@ -154,10 +154,10 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Maps
 
             // Runs after all foreign keys above, so the relationship it adds sees the same
             // property mappings.
-            InitializePartialPart2();
+            InitializeBlockingReason();
         }
 
-        private void InitializePartialPart2()
+        private void InitializeBlockingReason()
         {
             // The hold reason is optional: a null RueckhalteGrundId means the order is not held,
             // and deleting a hold reason does not require removing its orders.

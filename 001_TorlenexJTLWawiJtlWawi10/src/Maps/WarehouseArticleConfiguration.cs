@@ -52,9 +52,9 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Maps {
 			HasOptional(x => x.Warenlager).WithMany().HasForeignKey(x => x.WarenlagerId);
 			// The return position link is set up in a second method; the resulting model is the
 			// same as if it were set up here.
-			this.InitializePartialPart2();
+			this.InitializeReturnsPosition();
 		}
-		private void InitializePartialPart2() {
+		private void InitializeReturnsPosition() {
 			HasOptional(x => x.ReturnsPosition).WithMany().HasForeignKey(x => x.RmRetourePosId);
 		}
 	}

@@ -120,10 +120,10 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Maps
 
             // Empty hook kept as a place for further configuration. It runs last and so may
             // override anything set above.
-            InitializePartial1_2();
+            InitializeAdditional();
         }
 
-        private void InitializePartial1_2()
+        private void InitializeAdditional()
         {
         }
     }

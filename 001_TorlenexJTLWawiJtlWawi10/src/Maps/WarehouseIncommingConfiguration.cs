@@ -76,10 +76,10 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Maps
             HasOptional(x => x.Lhm).WithMany().HasForeignKey(x => x.LhmId);
             HasOptional(x => x.Session).WithMany().HasForeignKey(x => x.SessionId);
             HasRequired(x => x.WarenLagerPlatz).WithMany().HasForeignKey(x => x.WarenLagerPlatzId);
-            IntializePartialPart2();
+            InitializeRearrangementAndReturns();
         }
 
-        private void IntializePartialPart2()
+        private void InitializeRearrangementAndReturns()
         {
             HasOptional(x => x.OrderPositionRearrangement).WithMany().HasForeignKey(x => x.BestellPosUmlagerungId);
             HasOptional(x => x.ReturnsPosition).WithMany().HasForeignKey(x => x.RmRetourePosId);

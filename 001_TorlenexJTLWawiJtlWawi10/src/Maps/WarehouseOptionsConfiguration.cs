@@ -108,7 +108,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Maps
             Property(x => x.PackCompleteOrderOnlyInEazyShipPick).HasColumnName(@"nGanzeBestellungVerpackenNurPickInEazyShip").IsRequired().HasColumnType("intbool");
             Property(x => x.MobilePacktableQuantityConfirm).HasColumnName(@"nMobilerPacktischMengeBestaetigen").IsRequired().HasColumnType("intbool");
             Property(x => x.AllPackingCommentsAsPopUp).HasColumnName(@"nAllePackHinweiseAlsPopUp").IsRequired().HasColumnType("intbool");
-            // The foreign key used by the relationship configured in InitializePartialPart2. It
+            // The foreign key used by the relationship configured in InitializeReturnsPlace. It
             // must stay an optional (nullable) int, or EF will treat the relationship as required
             // and reject rows where the column is null.
             Property(x => x.WarehousePlaceReturnsId).HasColumnName(@"kWarenLagerPlatzRetoure").IsOptional().HasColumnType("int");
@@ -192,7 +192,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Maps
             Property(x => x.MhdChargenOnDifferendPlatzen).HasColumnName(@"nMhdChargenOnDifferendPlatzen").IsRequired().HasColumnType("bit");
             Property(x => x.PartialPickEnabled).HasColumnName(@"nPartialPickEnabled").IsRequired().HasColumnType("bit");
             Property(x => x.MobileInventurOhneVorladen).HasColumnName(@"nMobileInventurOhneVorladen").IsRequired().HasColumnType("tinyint");
-            // Runs after all scalar mappings, so the relationship in InitializePartialPart2 can
+            // Runs after all scalar mappings, so the relationship in InitializeReturnsPlace can
             // refer to the foreign key property configured above.
             InitializePartial();
         }
@@ -202,7 +202,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Maps
         /// </summary>
         private void InitializePartial()
         {
-            InitializePartialPart2();
+            InitializeReturnsPlace();
         }
         /// <summary>
         /// Declares the only relationship of this entity: an optional many-to-one from the settings
@@ -210,7 +210,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Maps
         /// collection back to the settings. A null WarehousePlaceReturnsId means no default returns
         /// place is set, and loading WarehousePlaceReturns then yields null.
         /// </summary>
-        private void InitializePartialPart2()
+        private void InitializeReturnsPlace()
         {
             // Foreign keys
             HasOptional(a => a.WarehousePlaceReturns).WithMany().HasForeignKey(c => c.WarehousePlaceReturnsId);
