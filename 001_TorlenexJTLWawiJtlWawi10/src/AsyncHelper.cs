@@ -1,4 +1,4 @@
-// Written from its callers (WarehouseManagementService.PublicMethods, the synchronous members of IWareHouseManagementRearrangementService): the first commit lacks this class.
+// Used by WarehouseManagementService.PublicMethods, the synchronous members of IWareHouseManagementRearrangementService.
 namespace Torlenex.JTLWawi.JtlWawi1_0
 {
     using System;

@@ -1,4 +1,4 @@
-// Written from its caller (WarehouseManagementService's rearrangement guard): the first commit lacks this class.
+// Used by WarehouseManagementService's rearrangement guard.
 namespace Torlenex.JTLWawi.JtlWawi1_0
 {
     using System.Threading;

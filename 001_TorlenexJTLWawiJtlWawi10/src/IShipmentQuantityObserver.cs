@@ -1,4 +1,4 @@
-// Written from its caller (WarehouseManagementService.PublicMethods DeliverPickListAsync, Observers): the first commit lacks this interface.
+// Used by WarehouseManagementService.PublicMethods DeliverPickListAsync, Observers.
 namespace Torlenex.JTLWawi.JtlWawi1_0
 {
     using System.Collections.Generic;

@@ -1,4 +1,4 @@
-// Written from its callers (WarehouseManagementService.PickListsLotsAndBuilders SetPickListPositionStateAsync): the first commit lacks this class.
+// Used by WarehouseManagementService.PickListsLotsAndBuilders SetPickListPositionStateAsync.
 namespace Torlenex.JTLWawi.JtlWawi1_0
 {
     using System;

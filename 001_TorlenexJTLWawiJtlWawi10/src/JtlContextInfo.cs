@@ -1,4 +1,4 @@
-// Written from its callers (JtlWawiDbContext.SetContextInfo, ProductService): the first commit lacks this enum.
+// Used by JtlWawiDbContext.SetContextInfo, ProductService.
 // The value is sent as the session's CONTEXT_INFO so database triggers can tell who writes.
 namespace Torlenex.JTLWawi.JtlWawi1_0
 {

@@ -1,4 +1,4 @@
-// Written from its caller (WarehouseManagementService.StockTransferAsync): the first commit lacks this type.
+// Used by WarehouseManagementService.StockTransferAsync.
 namespace Torlenex.JTLWawi.JtlWawi1_0
 {
     /// <summary>

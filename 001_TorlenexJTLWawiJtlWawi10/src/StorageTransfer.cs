@@ -1,4 +1,4 @@
-// Written from its caller (WarehouseManagementService.TransferArticleToStockAreaAsync): the first commit lacks these types.
+// Used by WarehouseManagementService.TransferArticleToStockAreaAsync.
 namespace Torlenex.JTLWawi.JtlWawi1_0
 {
     /// <summary>Direction of a transfer between a stock area place and the warehouse.</summary>

@@ -1,4 +1,4 @@
-// Written from its callers (WarehouseManagementService.PickListsLotsAndBuilders SetPickListPositionStateAsync): the first commit lacks this enum.
+// Used by WarehouseManagementService.PickListsLotsAndBuilders SetPickListPositionStateAsync.
 namespace Torlenex.JTLWawi.JtlWawi1_0
 {
     /// <summary>

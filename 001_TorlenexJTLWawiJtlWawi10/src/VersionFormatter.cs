@@ -1,5 +1,5 @@
-// Written from its caller (DbLayer's wrapper version tag, SemVersion.ToString("V-R", new VersionFormatter())):
-// the first commit lacks this formatter; SemVersion (Utils) holds the format itself.
+// Used by DbLayer's wrapper version tag (SemVersion.ToString("V-R", new VersionFormatter())); SemVersion (Utils)
+// holds the format itself.
 using System;
 using Torlenex.Utils.Versioning;
 

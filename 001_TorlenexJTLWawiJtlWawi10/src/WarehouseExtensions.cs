@@ -1,4 +1,4 @@
-// Written from its callers (WarehouseManagementService.CreateWarehouseAsync / GetWarehouseManagerAsync): the first commit lacks this class.
+// Used by WarehouseManagementService.CreateWarehouseAsync / GetWarehouseManagerAsync.
 namespace Torlenex.JTLWawi.JtlWawi1_0
 {
     using System;

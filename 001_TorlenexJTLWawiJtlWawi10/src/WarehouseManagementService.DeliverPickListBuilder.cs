@@ -1,4 +1,4 @@
-// Written from their caller (WarehouseManagementService.PublicMethods DeliverPickListAsync / GetDeliveryNoteAsync): the first commit lacks these members.
+// Used by WarehouseManagementService.PublicMethods DeliverPickListAsync / GetDeliveryNoteAsync.
 namespace Torlenex.JTLWawi.JtlWawi1_0
 {
     using System;

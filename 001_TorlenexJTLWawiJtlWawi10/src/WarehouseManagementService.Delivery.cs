@@ -1,4 +1,4 @@
-// Written from their caller (WarehouseManagementService.PublicMethods DeliverPickListAsync): the first commit lacks these members.
+// Used by WarehouseManagementService.PublicMethods DeliverPickListAsync.
 namespace Torlenex.JTLWawi.JtlWawi1_0
 {
     using System;

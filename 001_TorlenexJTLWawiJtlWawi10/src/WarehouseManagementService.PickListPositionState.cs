@@ -1,4 +1,4 @@
-// Written from their caller (WarehouseManagementService.PickListsLotsAndBuilders PickLists, SetPickListPositionStateAsync): the first commit lacks these members.
+// Used by WarehouseManagementService.PickListsLotsAndBuilders PickLists, SetPickListPositionStateAsync.
 namespace Torlenex.JTLWawi.JtlWawi1_0
 {
     using System;

@@ -1,5 +1,5 @@
-// Written from their callers (WarehouseManagementService.PublicMethods, IWareHouseManagementRearrangementService.EvaluateWmsPackRule
-// and IWareHouseManagementAsyncService.CreateDefaultManagerAsync): the first commit lacks these members.
+// Used by WarehouseManagementService.PublicMethods, IWareHouseManagementRearrangementService.EvaluateWmsPackRule
+// and IWareHouseManagementAsyncService.CreateDefaultManagerAsync.
 namespace Torlenex.JTLWawi.JtlWawi1_0
 {
     using System;

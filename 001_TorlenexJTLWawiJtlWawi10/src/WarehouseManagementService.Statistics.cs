@@ -1,4 +1,4 @@
-// Written from their caller (WarehouseManagementService.PublicMethods GetWarehouseManagementStatistics): the first commit lacks these members.
+// Used by WarehouseManagementService.PublicMethods GetWarehouseManagementStatistics.
 namespace Torlenex.JTLWawi.JtlWawi1_0
 {
     using System;

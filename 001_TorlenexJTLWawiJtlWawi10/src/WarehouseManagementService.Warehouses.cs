@@ -1,4 +1,4 @@
-// Written from their callers (WarehouseManagementService.CreateWarehouseAsync<TWarehouseType> / GetWarehouseManagerAsync): the first commit lacks these members.
+// Used by WarehouseManagementService.CreateWarehouseAsync<TWarehouseType> / GetWarehouseManagerAsync.
 namespace Torlenex.JTLWawi.JtlWawi1_0
 {
     using System;

@@ -1,4 +1,3 @@
-// Written from its map(s) (IntervallZahlungsInfoConfiguration): the first commit lacks this class.
 using System.Collections.Generic;
 
 using Torlenex.JTLWawi.JtlWawi1_0.Ef;

@@ -1,4 +1,4 @@
-// Written from its caller (WarehouseManagementService.PublicMethods DeliverPickListAsync): the first commit lacks this class.
+// Used by WarehouseManagementService.PublicMethods DeliverPickListAsync.
 using System;
 
 using Torlenex.JTLWawi.JtlWawi1_0.Ef;

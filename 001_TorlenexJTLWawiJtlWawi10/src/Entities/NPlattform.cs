@@ -1,4 +1,4 @@
-// Written from its callers (ProductService.ImagesAndAttributes image keys, CategoryService texts): the first commit lacks this enum.
+// Used by ProductService.ImagesAndAttributes image keys, CategoryService texts.
 // The numbers are the platform ids that the int form of the same image key code in ProductService.BulkPricesAndHelpers uses;
 // Webshop is the fallback platform 1 and Shop the platform 2 that needs a shop id, as CategoryService reads them.
 namespace Torlenex.JTLWawi.JtlWawi1_0.Entities

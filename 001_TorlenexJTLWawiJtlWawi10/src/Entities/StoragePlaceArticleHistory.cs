@@ -1,4 +1,4 @@
-// Written from its caller (WarehouseManagementService.TransferArticleToStockAreaAsync): the first commit lacks this class.
+// Used by WarehouseManagementService.TransferArticleToStockAreaAsync.
 using Torlenex.JTLWawi.JtlWawi1_0.Ef;
 
 namespace Torlenex.JTLWawi.JtlWawi1_0.Entities

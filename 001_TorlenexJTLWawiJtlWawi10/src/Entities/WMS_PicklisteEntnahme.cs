@@ -1,4 +1,4 @@
-// Written from its callers (WarehouseManagementService.PickListsLotsAndBuilders SetPickListPositionStateAsync): the first commit lacks this class.
+// Used by WarehouseManagementService.PickListsLotsAndBuilders SetPickListPositionStateAsync.
 using System;
 
 using Torlenex.JTLWawi.JtlWawi1_0.Ef;

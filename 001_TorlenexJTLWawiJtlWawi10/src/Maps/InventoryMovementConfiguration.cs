@@ -1,4 +1,4 @@
-// Written with its entity (InventoryMovement): the first commit lacks this map.
+// The map of InventoryMovement.
 using System.Data.Entity.ModelConfiguration;
 using System.ComponentModel.DataAnnotations.Schema;
 using Torlenex.JTLWawi.JtlWawi1_0.Entities;

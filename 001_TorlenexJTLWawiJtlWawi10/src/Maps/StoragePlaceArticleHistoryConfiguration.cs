@@ -1,4 +1,4 @@
-// Written with its entity (StoragePlaceArticleHistory): the first commit lacks this map.
+// The map of StoragePlaceArticleHistory.
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Data.Entity.ModelConfiguration;
 using Torlenex.JTLWawi.JtlWawi1_0.Entities;

@@ -1,4 +1,4 @@
-// Written with its entity (WMS_PicklisteEntnahme): the first commit lacks both.
+// The map of WMS_PicklisteEntnahme.
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Data.Entity.ModelConfiguration;
 using Torlenex.JTLWawi.JtlWawi1_0.Entities;

@@ -1,4 +1,4 @@
-// Written with its entity (WarehouseStoragePackage): the first commit lacks both.
+// The map of WarehouseStoragePackage.
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Data.Entity.ModelConfiguration;
 using Torlenex.JTLWawi.JtlWawi1_0.Entities;

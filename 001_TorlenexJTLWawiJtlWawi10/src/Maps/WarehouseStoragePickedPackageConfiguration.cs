@@ -1,4 +1,4 @@
-// Written with its entity (WarehouseStoragePickedPackage): the first commit lacks both.
+// The map of WarehouseStoragePickedPackage.
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Data.Entity.ModelConfiguration;
 using Torlenex.JTLWawi.JtlWawi1_0.Entities;

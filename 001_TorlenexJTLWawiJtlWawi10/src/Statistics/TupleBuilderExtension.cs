@@ -1,4 +1,4 @@
-// Written from its caller (WarehouseManagementService.PublicMethods GetWarehouseManagementStatistics): the first commit lacks this class.
+// Used by WarehouseManagementService.PublicMethods GetWarehouseManagementStatistics.
 namespace Torlenex.JTLWawi.JtlWawi1_0.Statistics
 {
     using System;

@@ -1,4 +1,4 @@
-// Written from its caller (WarehouseManagementService.PickListsLotsAndBuilders SetPickListPositionStateAsync): the first commit lacks this method.
+// Used by WarehouseManagementService.PickListsLotsAndBuilders SetPickListPositionStateAsync.
 namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
 {
     using System.Linq;

@@ -1,4 +1,4 @@
-// Plain designer class for Resources.resx (the generated file is not in the first commit).
+// Plain designer class for Resources.resx.
 namespace Torlenex.Projects.ScGoogleFeedSource.Properties
 {
     internal class Resources

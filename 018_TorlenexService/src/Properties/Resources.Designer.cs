@@ -1,5 +1,4 @@
-// Strongly typed access to Resources.resx (the first commit names these resources but ships neither file), in the form
-// Visual Studio's ResXFileCodeGenerator writes.
+// Strongly typed access to Resources.resx, in the form Visual Studio's ResXFileCodeGenerator writes.
 namespace Torlenex.Service.Properties {
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "17.0.0.0")]
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

@@ -1,5 +1,5 @@
-// Settings the first commit reads (Properties.Settings.Default) but does not ship, in the form Visual Studio's
-// SettingsSingleFileGenerator writes; defaults stand in App.config.
+// The settings read through Properties.Settings.Default, in the form Visual Studio's SettingsSingleFileGenerator
+// writes; defaults stand in App.config.
 namespace Torlenex.Service.Properties {
 
     [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]

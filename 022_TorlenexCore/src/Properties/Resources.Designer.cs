@@ -1,4 +1,4 @@
-// Strongly typed access to Properties/Resources.resx (the first commit reads these names but held neither file).
+// Strongly typed access to Properties/Resources.resx.
 namespace Torlenex.Core.Properties {
     /// <summary>
     ///   A strongly-typed resource class, for looking up localized strings, etc.

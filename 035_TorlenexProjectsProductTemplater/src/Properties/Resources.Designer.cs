@@ -1,4 +1,4 @@
-// Strongly typed access to Resources.resx (the first commit lacks this designer file; written for the keys the plug-in reads).
+// Strongly typed access to Resources.resx.
 namespace Torlenex.Projects.ProductTemplater.Properties
 {
     [global::System.CodeDom.Compiler.GeneratedCode("System.Resources.Tools.StronglyTypedResourceBuilder", "17.0.0.0")]

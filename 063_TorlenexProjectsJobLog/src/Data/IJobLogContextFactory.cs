@@ -1,8 +1,8 @@
 namespace Torlenex.Projects.JobLog.Data
 {
 	/// <summary>
-	/// Creates job log contexts; written from its callers (JobLogCorePlugin, ProtocolService, StorageLogServiceImpl,
-	/// the database storages, JobSettingsViewModel) and its implementer JobLogContextFactory. The caller disposes
+	/// Creates job log contexts for JobLogCorePlugin, ProtocolService, StorageLogServiceImpl,
+	/// the database storages and JobSettingsViewModel; JobLogContextFactory implements it. The caller disposes
 	/// each context.
 	/// </summary>
 	public interface IJobLogContextFactory

@@ -11,7 +11,7 @@ namespace Torlenex.Projects.JobLog.ViewModels
 {
     /// <summary>
     /// Workspace for one job: the job and its log entries, read from the storage level the job lies in.
-    /// Written from its callers ProtocolService (GetJobDetailsViewModel / OpenJobDetails, which pass the job id
+    /// Opened by ProtocolService (GetJobDetailsViewModel / OpenJobDetails, which pass the job id
     /// and the storage) and JobOverviewViewModel; the storage is owned by this view model and disposed on close.
     /// </summary>
     internal class JobEntryDetailsViewModel : WorkspaceViewModel

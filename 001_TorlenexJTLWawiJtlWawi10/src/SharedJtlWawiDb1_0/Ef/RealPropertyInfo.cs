@@ -1,5 +1,5 @@
-// Written from its callers (ColumnMappingCollection's PropertyInfo indexer, ColumnMapping.Create): the first commit
-// lacks this IPropertyInfo over a reflection property. Two of them are equal when they wrap the same property
+// An IPropertyInfo over a reflection property, used by ColumnMappingCollection's PropertyInfo indexer and
+// ColumnMapping.Create. Two of them are equal when they wrap the same property
 // under the same parent, which the collection's dictionary lookup relies on.
 using System;
 using System.ComponentModel.DataAnnotations;

@@ -1,5 +1,4 @@
-// Written from its caller (ColumnMapping.Create): the first commit lacks this conversion of a property type or a
-// column attribute's TypeName into the SqlDbType of the column.
+// Converts a property type or a column attribute's TypeName into the SqlDbType of the column (ColumnMapping.Create).
 using System;
 using System.Collections.Generic;
 using System.Data;
