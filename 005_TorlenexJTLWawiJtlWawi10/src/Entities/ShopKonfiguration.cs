@@ -1,62 +1,58 @@
-using Torlenex.JTLWawi.Modell;
-
 namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
 {
-    using System;
-    using Catel.Data;
-    using Torlenex.JTLWawi.JtlWawi1_0.Ef;
-
-    public partial class ShopKonfiguration : EfBaseEntity
+    // tShopConfig
+    public class ShopKonfiguration : Ef.EfBaseEntity
     {
-        public int ShopId { get; set; } // shopId (Primary key)
-        public byte? Import { get; set; } // import
-        public byte? ImportArtikelKategorien { get; set; } // importArtikelKategorien
-        public byte? ImportBestellungenKunden { get; set; } // importBestellungenKunden
-        public byte? Upload { get; set; } // upload
-        public byte? UploadArtikelKomplett { get; set; } // uploadArtikelKomplett
-        public byte? UploadArtikelPreise { get; set; } // uploadArtikelPreise
-        public byte? UploadArtikelBestand { get; set; } // uploadArtikelBestand
-        public byte? UploadKundendaten { get; set; } // uploadKundendaten
-        public byte? UploadBilder { get; set; } // uploadBilder
-        public byte? ArtikelMergen { get; set; } // artikelMergen
-        public decimal? MaxMb { get; set; } // maxMB
-        public int? MaxBilder { get; set; } // maxBilder
-
         /// <summary>
-        /// Unlike its neighbours this property carries no column-name comment, so the mapped column
-        /// name is not given here.
+        /// Connector settings per shop. Most import and upload switches are nullable bytes, so null
+        /// must be handled apart from 0.
         /// </summary>
-        public System.Nullable<int> MaxEntities { get; set; } 
-        public byte? HerstellerGefiltertSenden { get; set; } // herstellerGefiltertSenden
-        public byte? ImportBilder { get; set; } // importBilder
-        public int MaxPull { get; set; } // maxPull
-        public bool SteuerDurchWawiBerechnen { get; set; } // steuerDurchWawiBerechnen
-        public bool KundendatenAktualisieren { get; set; } // kundendatenAktualisieren
-        public bool BilderBeiImportLoeschen { get; set; } // bilderBeiImportLöschen
-
-        public byte[] Rowversion { get; set; } // rowversion
-        public string VersandlandIso { get; set; } // versandlandIso
-        public int MaxQuickSync { get; set; } // maxQuickSync
-        public bool VersandSteuernDurchWawiBerechnen { get; set; } // versandSteuernDurchWawiBerechnen
+        public int ShopId { get; set; } // kShop (Primary key)
+        public byte? Import { get; set; } // nImport
+        public byte? ImportArtikelKategorien { get; set; } // nImportArtikelKategorien
+        public byte? ImportBestellungenKunden { get; set; } // nImportBestellungenKunden
+        public byte? Upload { get; set; } // nUpload
+        public byte? UploadArtikelKomplett { get; set; } // nUploadArtikelKomplett
+        public byte? UploadArtikelPreise { get; set; } // nUploadArtikelPreise
+        public byte? UploadArtikelBestand { get; set; } // nUploadArtikelBestand
+        public byte? UploadKundendaten { get; set; } // nUploadKundendaten
+        public byte? UploadBilder { get; set; } // nUploadBilder
+        public byte? ArtikelMergen { get; set; } // nArtikelMergen
+        /// <summary>
+        /// Size limit as a decimal number of megabytes. Null means no value is stored.
+        /// </summary>
+        public decimal? MaxMb { get; set; } // nMaxMB
+        public int? MaxBilder { get; set; } // nMaxBilder
+        public int? MaxEntities { get; set; } // nMaxEntities
+        public byte? HerstellerGefiltertSenden { get; set; } // nHerstellerGefiltertSenden
+        public byte? ImportBilder { get; set; } // nImportBilder
+        /// <summary>
+        /// Non-nullable limit that defaults to 50.
+        /// </summary>
+        public int MaxPull { get; set; } // nMaxPull
+        public bool SteuerDurchWawiBerechnen { get; set; } // nSteuerDurchWawiBerechnen
+        public bool KundendatenAktualisieren { get; set; } // nKundendatenAktualisieren
+        public bool BilderBeiImportLoeschen { get; set; } // nBilderBeiImportLoeschen
+        public string VersandlandIso { get; set; } // cVersandlandISO (length: 3)
+        public byte[] Rowversion { get; set; } // Rowversion (Length: 8)
+        public int MaxQuickSync { get; set; } // nMaxQuickSync
+        public bool VersandSteuernDurchWawiBerechnen { get; set; } // nVersandSteuernDurchWawiBerechnen
 
         /// <summary>
-        /// These defaults apply only to objects built in code; rows loaded by EF overwrite them
-        /// with the stored column values.
+        /// Defaults applied to new rows only. Values loaded from the database replace them.
         /// </summary>
         public ShopKonfiguration()
         {
-            // MaxBilder and MaxEntities start at 10, MaxPull and MaxQuickSync at 50, so a new
-            // configuration has batch limits even before anyone sets them.
-            MaxBilder = 10;
-            MaxEntities = 10;
+            // Images and entities default to 10 each. The quick sync limit also defaults to 10.
+            MaxBilder = ((int?)10);
+            MaxEntities = ((int?)10);
             MaxPull = 50;
+            // Tax calculation by the merchandise system and customer data updates start switched
+            // off.
             SteuerDurchWawiBerechnen = false;
             KundendatenAktualisieren = false;
-            MaxQuickSync = 50;
+            MaxQuickSync = 10;
             VersandSteuernDurchWawiBerechnen = false;
-            InitializePartial();
         }
-        partial void InitializePartial();
     }
-
 }

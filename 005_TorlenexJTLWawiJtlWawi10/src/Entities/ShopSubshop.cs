@@ -1,29 +1,26 @@
-using Torlenex.JTLWawi.Modell;
-
 namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
 {
-    using Catel.Data;
-    using Torlenex.JTLWawi.JtlWawi1_0.Ef;
-
-    public partial class ShopSubshop : EfBaseEntity
+    // tShopSubshop
+    public class ShopSubshop : Ef.EfBaseEntity
     {
-        public int ShopSubshopId { get; set; } // shopSubshopId (Primary key)
-        public int ShopId { get; set; } // shopId
-        public string Identifier { get; set; } // identifier
-        public byte Gesperrt { get; set; } // gesperrt
-
-        public string AuthToken { get; set; } // authToken
-        public byte[] Rowversion { get; set; } // rowversion
-        public long MaxLastChanged { get; set; } // maxLastChanged
+        /// <summary>
+        /// Subshop of a shop, with a lock flag and an auth token.
+        /// </summary>
+        public int ShopSubshopId { get; set; } // kShopSubshop (Primary key)
+        public int ShopId { get; set; } // kShop
+        public string Identifier { get; set; } // cIdentifier (length: 50)
+        public byte Gesperrt { get; set; } // nGesperrt
+        public string AuthToken { get; set; } // cAuthToken (length: 255)
+        public byte[] Rowversion { get; set; } // Rowversion (Length: 8)
+        /// <summary>
+        /// Highest change marker already processed. It starts at 0 so that the first run reads
+        /// everything.
+        /// </summary>
+        public long MaxLastChanged { get; set; } // nMaxLastChanged
 
         public ShopSubshop()
         {
-            // Zero is the starting value for a new subshop, so it begins with no recorded last
-            // change.
-            MaxLastChanged = 0;
-            InitializePartial();
+            MaxLastChanged = 0L;
         }
-        partial void InitializePartial();
     }
-
 }

@@ -1,71 +1,47 @@
+using System.ComponentModel.DataAnnotations.Schema;
+using Torlenex.JTLWawi.JtlWawi1_0.Ef;
 using Torlenex.JTLWawi.Modell;
 using AutoMapper;
-using System.ComponentModel.DataAnnotations.Schema;
+using Torlenex.JTLWawi.Modell.UnsupportedFeatures;
 
 namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
 {
-    using Catel.Data;
-    using Torlenex.JTLWawi.JtlWawi1_0.Ef;
-
-    public partial class SpecialPrice : EfBaseEntity, ISonderpreis
+    /// <summary>
+    /// Entity for a customer-group special price, also exposed through ISonderpreis so callers see
+    /// only model interfaces.
+    /// </summary>
+    public class SpecialPrice : EfBaseEntity, ISonderpreis
     {
-        public int ArtikelSonderpreisId { get; set; } // kArtikelSonderpreis (Primary key)
-        public int KundenGruppenId { get; set; } // kKundenGruppe (Primary key)
-        public int ShopId { get; set; } // kShop (Primary key)
-        public decimal NettoPreis { get; set; } // fNettoPreis
-        public byte[] Rowversion { get; set; } // rowversion
+        public int ArtikelSonderpreisId { get; set; }
+        public int KundenGruppenId { get; set; }
+        public int ShopId { get; set; }
+        public decimal NettoPreis { get; set; }
 
+
+
+        public byte[] Rowversion { get; set; }
         /// <summary>
-        /// The key spans special price, customer group and shop, so one net price exists per
-        /// article special price for each group in each shop.
-        /// </summary>
-        public SpecialPrice()
-        {
-            InitializePartial();
-        }
-        partial void InitializePartial();
-
-        #region Navigation Properties
-
-        /// <summary>
-        /// The interface getters are read-only and marked IgnoreMap so AutoMapper skips them as
-        /// well as the EF navigations they expose.
+        /// Explicit interface view of Shop; NotMapped keeps EF from mapping it twice and IgnoreMap
+        /// keeps AutoMapper from copying the navigation.
         /// </summary>
         [NotMapped]
         [IgnoreMap]
-        IShop ISonderpreis.Shop
-        {
-            get { return Shop; }
-        }
-
+        IShop ISonderpreis.Shop => Shop;
+        [IgnoreMap]
+        public virtual EfShop Shop { get; set; }
+        [NotMapped]
+        [IgnoreMap]
+        IArtikelSonderpreis ISonderpreis.ArtikelSonderpreis => ArtikelSonderpreis;
         /// <summary>
-        /// IgnoreMap keeps AutoMapper from copying or walking this navigation when mapping a
-        /// SpecialPrice.
+        /// IgnoreMap means AutoMapper leaves this navigation untouched, so only scalar values and
+        /// keys are copied.
         /// </summary>
         [IgnoreMap]
-        public virtual EfShop Shop { get; set; } // FK_tArtikelSonderpreis_Shop
-
+        public virtual ArticleSpecialPrice ArtikelSonderpreis { get; set; }
         [NotMapped]
         [IgnoreMap]
-        IArtikelSonderpreis ISonderpreis.ArtikelSonderpreis
-        {
-            get { return ArtikelSonderpreis; }
-        }
-
+        IKundenGruppe ISonderpreis.KundenGruppe => KundenGruppe;
         [IgnoreMap]
-        public virtual ArticleSpecialPrice ArtikelSonderpreis { get; set; } // FK_tArtikelSonderpreis_tArtikelSonderpreis
-
-        [NotMapped]
-        [IgnoreMap]
-        IKundenGruppe ISonderpreis.KundenGruppe
-        {
-            get { return KundenGruppe; }
-        }
-
-        [IgnoreMap]
-        public virtual EfCustomerGroup KundenGruppe { get; set; } // FK_tArtikelSonderpreis_tKundenGruppe
-
-        #endregion
+        public virtual EfCustomerGroup KundenGruppe { get; set; }
     }
-
 }

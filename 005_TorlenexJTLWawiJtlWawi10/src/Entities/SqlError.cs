@@ -2,27 +2,21 @@ using Torlenex.JTLWawi.JtlWawi1_0.Ef;
 
 namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
 {
-    using Catel.Data;
-
-    public partial class SqlError : EfBaseEntity
+    /// <summary>
+    /// Logged SQL error row pointing at its message through ErrorMessageId.
+    /// </summary>
+    public class SqlError : EfBaseEntity
     {
-        public int SqlErrorId { get; set; } // SqlErrorId (Primary key)
-        /// <summary>
-        /// Foreign key to SqlErrorMessage; ErrorData holds the details of this occurrence.
-        /// </summary>
-        public int ErrorMessageId { get; set; } // ErrorMessageId
-        public string ErrorData { get; set; } // ErrorData
-        public byte[] Rowversion { get; set; } // rowversion
+        public int SqlErrorId { get; set; }
+        public int ErrorMessageId { get; set; }
+        public string ErrorData { get; set; }
 
+
+
+        public byte[] Rowversion { get; set; }
         /// <summary>
-        /// Navigation to the shared message entry that many SqlError rows can point to.
+        /// Navigation that resolves ErrorMessageId to the shared message text.
         /// </summary>
-        public virtual SqlErrorMessage SqlErrorMessage { get; set; } // FK__SqlError__SqlErr__4AB81AF0
-        public SqlError()
-        {
-            InitializePartial();
-        }
-        partial void InitializePartial();
+        public virtual SqlErrorMessage SqlErrorMessage { get; set; }
     }
-
 }

@@ -1,89 +1,41 @@
-using System.Data.Entity.ModelConfiguration;
+using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
+using System.Data.Entity.ModelConfiguration;
 using Torlenex.JTLWawi.JtlWawi1_0.Entities;
 namespace Torlenex.JTLWawi.JtlWawi1_0.Maps
 {
-    public partial class Auslieferung_LagerartikelViewConfiguration : EntityTypeConfiguration<Auslieferung_LagerartikelView>
+    /// <summary>
+    /// Maps the stock-item view of the delivery area; the view is read through a key made of three
+    /// of its columns, because EF6 needs a key on every entity.
+    /// </summary>
+    public class Auslieferung_LagerartikelViewConfiguration : EntityTypeConfiguration<Torlenex.JTLWawi.JtlWawi1_0.Entities.Auslieferung_LagerartikelView>
     {
         /// <summary>
-        /// Without an argument the view is read from the "Auslieferung" schema, which matches the
-        /// namespace prefix in the class name.
+        /// With no argument the view is looked up in the "Auslieferung" schema.
         /// </summary>
-        public Auslieferung_LagerartikelViewConfiguration()
-            : this("Auslieferung")
+        public Auslieferung_LagerartikelViewConfiguration() : this("Auslieferung")
         {
         }
-    
         /// <summary>
-        /// The schema is joined to the view name with a dot, so passing "X" maps to
-        /// X.vLagerartikel; null or empty gives a name that starts with a dot.
+        /// The schema is joined to the view name with a dot, so "Auslieferung" gives
+        /// "Auslieferung.vLagerartikel".
         /// </summary>
         public Auslieferung_LagerartikelViewConfiguration(string schema)
         {
             ToTable(schema + ".vLagerartikel");
-            // Entity Framework needs a key to track rows, so the key is declared here on the view;
-            // all three parts must be non-null, so they are mapped as required.
-            HasKey(x => new {
-                    x.LagerartikelId,
-                    x.LieferscheinId,
-                    x.PicklistePosId
-                });
-    
-            // Properties
-            Property(x => x.LagerartikelId)
-                .HasColumnName(@"kLagerartikel")
-                .IsRequired()
-                .HasColumnType("int");
-            // Nullable columns map as optional, and none of them may join the key because a key
-            // part must never be null.
-            Property(x => x.BestellPosId)
-                .HasColumnName(@"kBestellPos")
-                .IsOptional()
-                .HasColumnType("int");
-            Property(x => x.LieferscheinPosId)
-                .HasColumnName(@"kLieferscheinPos")
-                .IsOptional()
-                .HasColumnType("int");
-            Property(x => x.LieferscheinId)
-                .HasColumnName(@"kLieferschein")
-                .IsRequired()
-                .HasColumnType("int");
-            Property(x => x.SessionId)
-                .HasColumnName(@"kSessionId")
-                .IsOptional()
-                .HasColumnType("int");
-            Property(x => x.PicklistePosId)
-                .HasColumnName(@"kPicklistePos")
-                .IsRequired()
-                .HasColumnType("int");
-            Property(x => x.WarenlagerId)
-                .HasColumnName(@"kWarenlager")
-                .IsOptional()
-                .HasColumnType("int");
-            // varchar (non-Unicode) here, so parameters compare against the column without
-            // conversion to nvarchar; values over 128 characters fail validation.
-            Property(x => x.Seriennr)
-                .HasColumnName(@"cSeriennr")
-                .IsOptional()
-                .IsUnicode(false)
-                .HasColumnType("varchar")
-                .HasMaxLength(128);
-            Property(x => x.Beschreibung1)
-                .HasColumnName(@"cBeschreibung1")
-                .IsOptional()
-                .IsUnicode(false)
-                .HasColumnType("varchar")
-                .HasMaxLength(64);
-            Property(x => x.Beschreibung2)
-                .HasColumnName(@"cBeschreibung2")
-                .IsOptional()
-                .IsUnicode(false)
-                .HasColumnType("varchar")
-                .HasMaxLength(64);
-            // Hook for the other half of this partial class to add mappings; it runs last, so it
-            // can override anything set above.
-            InitializePartial();
+            // Rows that share all three key values are treated by EF as the same entity, so within
+            // one context only the first such row is materialized and later ones repeat it.
+            HasKey(x => new { x.LagerartikelId, x.LieferscheinId, x.PicklistePosId});
+            Property(x => x.LagerartikelId).HasColumnName(@"kLagerartikel").IsRequired().HasColumnType("int");
+            Property(x => x.BestellPosId).HasColumnName(@"kBestellPos").IsOptional().HasColumnType("int");
+            Property(x => x.LieferscheinPosId).HasColumnName(@"kLieferscheinPos").IsOptional().HasColumnType("int");
+            Property(x => x.LieferscheinId).HasColumnName(@"kLieferschein").IsRequired().HasColumnType("int");
+            Property(x => x.SessionId).HasColumnName(@"kSessionId").IsOptional().HasColumnType("int");
+            Property(x => x.PicklistePosId).HasColumnName(@"kPicklistePos").IsRequired().HasColumnType("int");
+            Property(x => x.WarenlagerId).HasColumnName(@"kWarenlager").IsOptional().HasColumnType("int");
+            Property(x => x.Seriennr).HasColumnName(@"cSeriennr").IsOptional().HasColumnType("nvarchar").HasMaxLength(128);
+            Property(x => x.Beschreibung1).HasColumnName(@"cBeschreibung1").IsOptional().HasColumnType("nvarchar").HasMaxLength(64);
+            Property(x => x.Beschreibung2).HasColumnName(@"cBeschreibung2").IsOptional().HasColumnType("nvarchar").HasMaxLength(64);
         }
-        partial void InitializePartial();
     }
 }

@@ -1,82 +1,34 @@
-using System.Data.Entity.ModelConfiguration;
+using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
+using System.Data.Entity.ModelConfiguration;
 using Torlenex.JTLWawi.JtlWawi1_0.Entities;
 namespace Torlenex.JTLWawi.JtlWawi1_0.Maps
 {
-    public partial class Auslieferung_LieferscheinPosDetailViewConfiguration : EntityTypeConfiguration<Auslieferung_LieferscheinPosDetailView>
+    /// <summary>
+    /// Maps the delivery note line detail view, keyed on five of its columns.
+    /// </summary>
+    public class Auslieferung_LieferscheinPosDetailViewConfiguration : EntityTypeConfiguration<Torlenex.JTLWawi.JtlWawi1_0.Entities.Auslieferung_LieferscheinPosDetailView>
     {
-        /// <summary>
-        /// Uses the default "Auslieferung" schema, the same as the other view configurations.
-        /// </summary>
-        public Auslieferung_LieferscheinPosDetailViewConfiguration()
-            : this("Auslieferung")
+        public Auslieferung_LieferscheinPosDetailViewConfiguration() : this("Auslieferung")
         {
         }
-    
         public Auslieferung_LieferscheinPosDetailViewConfiguration(string schema)
         {
             ToTable(schema + ".vLieferscheinPosDetail");
-            // The key spans quantity and warehouse name too, because one delivery note line can
-            // split across several warehouse rows. Rows that agree on all five values collapse
-            // into one tracked entity.
-            HasKey(x => new {
-                    x.LieferscheinId,
-                    x.LieferscheinPosId,
-                    x.Anzahl,
-                    x.WarenlagerId,
-                    x.WarenlagerName
-                });
-    
-            // Properties
-            Property(x => x.LieferscheinId)
-                .HasColumnName(@"kLieferschein")
-                .IsRequired()
-                .HasColumnType("int");
-            Property(x => x.LieferscheinPosId)
-                .HasColumnName(@"kLieferscheinPos")
-                .IsRequired()
-                .HasColumnType("int");
-            // decimal(28,14) allows 14 integer and 14 fractional digits, e.g. up to
-            // 99999999999999.99999999999999.
-            Property(x => x.Anzahl)
-                .HasColumnName(@"fAnzahl")
-                .IsRequired()
-                .HasColumnType("decimal")
-                .HasPrecision(28,14);
-            Property(x => x.WarenlagerId)
-                .HasColumnName(@"kWarenlager")
-                .IsRequired()
-                .HasColumnType("int");
-            // Required because it is part of the key; a null from the view would fail
-            // materialization.
-            Property(x => x.WarenlagerName)
-                .HasColumnName(@"cWarenlagerName")
-                .IsRequired()
-                .IsUnicode(false)
-                .HasColumnType("varchar")
-                .HasMaxLength(255);
-            // A length of 157 differs from the 255 used for the warehouse name and must match the
-            // view column.
-            Property(x => x.WarenlagerplatzName)
-                .HasColumnName(@"cWarenlagerplatzName")
-                .IsOptional()
-                .IsUnicode(false)
-                .HasColumnType("varchar")
-                .HasMaxLength(157);
-            Property(x => x.Charge)
-                .HasColumnName(@"cCharge")
-                .IsOptional()
-                .IsUnicode(false)
-                .HasColumnType("varchar")
-                .HasMaxLength(255);
-            // The SQL datetime type cannot store dates before 1753, unlike .NET DateTime.
-            Property(x => x.Mhd)
-                .HasColumnName(@"dMHD")
-                .IsOptional()
-                .HasColumnType("datetime");
-            // Runs after all mappings above, so partial code can change them.
-            InitializePartial();
+            // Anzahl and WarenlagerName are part of the key, so two rows that differ only in
+            // place, batch or date are merged by EF into one entity.
+            HasKey(x => new { x.LieferscheinId, x.LieferscheinPosId, x.Anzahl, x.WarenlagerId, x.WarenlagerName});
+            Property(x => x.LieferscheinId).HasColumnName(@"kLieferschein").IsRequired().HasColumnType("int");
+            Property(x => x.LieferscheinPosId).HasColumnName(@"kLieferscheinPos").IsRequired().HasColumnType("int");
+            // Precision 25 with scale 13 leaves 12 digits before the decimal point.
+            Property(x => x.Anzahl).HasColumnName(@"fAnzahl").IsRequired().HasColumnType("decimal").HasPrecision(25,13);
+            Property(x => x.WarenlagerId).HasColumnName(@"kWarenlager").IsRequired().HasColumnType("int");
+            Property(x => x.WarenlagerName).HasColumnName(@"cWarenlagerName").IsRequired().HasColumnType("nvarchar").HasMaxLength(255);
+            // The length 157 is taken as it stands; values read from the view are not checked
+            // against it.
+            Property(x => x.WarenlagerplatzName).HasColumnName(@"cWarenlagerplatzName").IsOptional().HasColumnType("nvarchar").HasMaxLength(157);
+            Property(x => x.Charge).HasColumnName(@"cCharge").IsOptional().HasColumnType("nvarchar").HasMaxLength(255);
+            Property(x => x.Mhd).HasColumnName(@"dMHD").IsOptional().HasColumnType("datetime");
         }
-        partial void InitializePartial();
     }
 }

@@ -1,26 +1,19 @@
-using System;
+namespace Torlenex.JTLWawi.JtlWawi1_0.UserDefinedTypes;
+
+#region
+
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
-namespace Torlenex.JTLWawi.JtlWawi1_0.UserDefinedTypes {
-  /// <summary>
-  /// User Defined Type TYPE_spUpdateKundeSuche
-  /// used in spUpdateKundeSuche
-  /// </summary> 
-  [Table("TYPE_spUpdateKundeSuche", Schema = "dbo")]
-  public class TypeSpUpdateKundeSuche 
-  
-  {
-    /// <summary>
-    /// One row per customer key handed to the search update procedure.
-    /// </summary>
-    [Column("kKunde", TypeName="int")]
+
+#endregion
+
+/// <summary>
+/// One row per customer whose search entry is to be rebuilt; the id must be set.
+/// </summary>
+[Table("TYPE_spUpdateKundeSuche", Schema = "dbo")]
+public class TypeSpUpdateKundeSuche
+{
+    [Column("kKunde", TypeName = "int")]
     [Required]
     public int KundeId { get; set; }
-    
-
-    public TypeSpUpdateKundeSuche()
-    {
-    }
-
-  }
 }

@@ -1,26 +1,19 @@
-using System;
+namespace Torlenex.JTLWawi.JtlWawi1_0.UserDefinedTypes;
+
+#region
+
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
-namespace Torlenex.JTLWawi.JtlWawi1_0.UserDefinedTypes {
-  /// <summary>
-  /// User Defined Type TYPE_spAktualisiereVarkombivater
-  /// used in spAktualisiereVarkombivater
-  /// </summary> 
-  [Table("TYPE_spAktualisiereVarkombivater", Schema = "dbo")]
-  public class Udt_AktualisiereVarkombivater 
-  
-  {
-    /// <summary>
-    /// One row per article key handed to the procedure of the same name.
-    /// </summary>
-    [Column("kArtikel", TypeName="int")]
-    [Required]
-    public int ArtikelId { get; set; }
-    
 
-    public Udt_AktualisiereVarkombivater()
-    {
-    }
+#endregion
 
-  }
+/// <summary>
+/// Class name differs from the table type name, but the Table attribute sets the mapping; one row
+/// per article.
+/// </summary>
+[Table("TYPE_spAktualisiereVarkombivater", Schema = "dbo")]
+public class Udt_AktualisiereVarkombivater
+{
+    [Column("kArtikel", TypeName = "int")]
+    public int? ArtikelId { get; set; }
 }

@@ -1,26 +1,18 @@
-using System;
+namespace Torlenex.JTLWawi.JtlWawi1_0.UserDefinedTypes;
+
+#region
+
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
-namespace Torlenex.JTLWawi.JtlWawi1_0.UserDefinedTypes {
-  /// <summary>
-  /// User Defined Type TYPE_spNextLieferdatum
-  /// used in spNextLieferdatum
-  /// </summary> 
-  [Table("TYPE_spNextLieferdatum", Schema = "dbo")]
-  public class Udt_NextLieferdatum 
-  
-  {
-    /// <summary>
-    /// One row per article key handed to the procedure of the same name.
-    /// </summary>
-    [Column("kArtikel", TypeName="int")]
-    [Required]
-    public int ArtikelId { get; set; }
-    
 
-    public Udt_NextLieferdatum()
-    {
-    }
+#endregion
 
-  }
+/// <summary>
+/// One row per article for the procedure; the column allows null ids.
+/// </summary>
+[Table("TYPE_spNextLieferdatum", Schema = "dbo")]
+public class Udt_NextLieferdatum
+{
+    [Column("kArtikel", TypeName = "int")]
+    public int? ArtikelId { get; set; }
 }

@@ -1,26 +1,18 @@
-using System;
+namespace Torlenex.JTLWawi.JtlWawi1_0.UserDefinedTypes;
+
+#region
+
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
-namespace Torlenex.JTLWawi.JtlWawi1_0.UserDefinedTypes {
-  /// <summary>
-  /// User Defined Type TYPE_spUpdateLagerbestand
-  /// used in spUpdateLagerbestand
-  /// </summary> 
-  [Table("TYPE_spUpdateLagerbestand", Schema = "dbo")]
-  public class Udt_UpdateLagerbestand 
-  
-  {
-    /// <summary>
-    /// One row per article key whose stock figure is to be refreshed.
-    /// </summary>
-    [Column("kArtikel", TypeName="int")]
-    [Required]
-    public int ArtikelId { get; set; }
-    
 
-    public Udt_UpdateLagerbestand()
-    {
-    }
+#endregion
 
-  }
+/// <summary>
+/// One row per article whose stock is to be refreshed; null ids allowed.
+/// </summary>
+[Table("TYPE_spUpdateLagerbestand", Schema = "dbo")]
+public class Udt_UpdateLagerbestand
+{
+    [Column("kArtikel", TypeName = "int")]
+    public int? ArtikelId { get; set; }
 }

@@ -1,32 +1,22 @@
-using System;
+namespace Torlenex.JTLWawi.JtlWawi1_0.UserDefinedTypes;
+
+#region
+
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
-namespace Torlenex.JTLWawi.JtlWawi1_0.UserDefinedTypes {
-  /// <summary>
-  /// User Defined Type TYPE_spUpdateLagerbestandProLager
-  /// used in spUpdateLagerbestandProLager
-  /// </summary> 
-  [Table("TYPE_spUpdateLagerbestandProLager", Schema = "dbo")]
-  public class Udt_UpdateLagerbestandProLager 
-  
-  {
-    /// <summary>
-    /// Together with WarenlagerId this restricts the stock refresh to one article in one warehouse
-    /// per row.
-    /// </summary>
-    [Column("kArtikel", TypeName="int")]
-    [Required]
-    public int ArtikelId { get; set; }
-    
-    
-    [Column("kWarenlager", TypeName="int")]
-    [Required]
-    public int WarenlagerId { get; set; }
-    
 
-    public Udt_UpdateLagerbestandProLager()
-    {
-    }
+#endregion
 
-  }
+/// <summary>
+/// One row per article and warehouse pair; both columns allow null, so one row may leave either id
+/// unset.
+/// </summary>
+[Table("TYPE_spUpdateLagerbestandProLager", Schema = "dbo")]
+public class Udt_UpdateLagerbestandProLager
+{
+    [Column("kArtikel", TypeName = "int")]
+    public int? ArtikelId { get; set; }
+
+    [Column("kWarenlager", TypeName = "int")]
+    public int? WarenlagerId { get; set; }
 }

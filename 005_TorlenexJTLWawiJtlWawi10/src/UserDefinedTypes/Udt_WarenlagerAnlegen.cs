@@ -1,278 +1,189 @@
 using System;
-using System.ComponentModel.DataAnnotations;
-using System.ComponentModel.DataAnnotations.Schema;
-namespace Torlenex.JTLWawi.JtlWawi1_0.UserDefinedTypes {
-  /// <summary>
-  /// User Defined Type TYPE_spWarenlagerAnlegen
-  /// used in spWarenlagerAnlegen
-  /// </summary> 
-  [Table("TYPE_spWarenlagerAnlegen", Schema = "dbo")]
-  public class Udt_WarenlagerAnlegen 
-  
-  {
-    /// <summary>
-    /// Every string column is Required, so a null in any of them fails validation; an optional
-    /// field needs a non-null value instead.
-    /// </summary>
-    [Column("cName", TypeName="varchar")]
-    [Required]
-    public string Name { get; set; }
-    
-    
-    [Column("cKuerzel", TypeName="varchar")]
-    [Required]
-    public string Kuerzel { get; set; }
-    
-    
-    [Column("cLagerTyp", TypeName="varchar")]
-    [Required]
-    public string LagerTyp { get; set; }
-    
-    
-    [Column("cBeschreibung", TypeName="varchar")]
-    [Required]
-    public string Beschreibung { get; set; }
-    
-    
-    [Column("cStrasse", TypeName="varchar")]
-    [Required]
-    public string Strasse { get; set; }
-    
-    
-    [Column("cPLZ", TypeName="varchar")]
-    [Required]
-    public string Plz { get; set; }
-    
-    
-    [Column("cOrt", TypeName="varchar")]
-    [Required]
-    public string Ort { get; set; }
-    
-    
-    [Column("cLand", TypeName="varchar")]
-    [Required]
-    public string Land { get; set; }
-    
-    
-    [Column("cAnsprechpartnerAnrede", TypeName="varchar")]
-    [Required]
-    public string AnsprechpartnerAnrede { get; set; }
-    
-    
-    [Column("cAnsprechpartnerVorname", TypeName="varchar")]
-    [Required]
-    public string AnsprechpartnerVorname { get; set; }
-    
-    
-    [Column("cAnsprechpartnerName", TypeName="varchar")]
-    [Required]
-    public string AnsprechpartnerName { get; set; }
-    
-    
-    [Column("cAnsprechpartnerTel", TypeName="varchar")]
-    [Required]
-    public string AnsprechpartnerTel { get; set; }
-    
-    
-    [Column("cAnsprechpartnerFax", TypeName="varchar")]
-    [Required]
-    public string AnsprechpartnerFax { get; set; }
-    
-    
-    [Column("cAnsprechpartnerEMail", TypeName="varchar")]
-    [Required]
-    public string AnsprechpartnerEMail { get; set; }
-    
-    
-    [Column("cAnsprechpartnerAbteilung", TypeName="varchar")]
-    [Required]
-    public string AnsprechpartnerAbteilung { get; set; }
-    
-    
-    [Column("cBundesland", TypeName="varchar")]
-    [Required]
-    public string Bundesland { get; set; }
-    
-    
-    /// <summary>
-    /// FirmaId is an int here, unlike the tinyint kFirma column in TypeSpkundeUpdate.
-    /// </summary>
-    [Column("kFirma", TypeName="int")]
-    [Required]
-    public int FirmaId { get; set; }
-    
-    
-    [Column("kUser", TypeName="int")]
-    [Required]
-    public int UserId { get; set; }
-    
-    
-    /// <summary>
-    /// The n-prefixed tinyint columns map to byte, so each accepts only 0 through 255.
-    /// </summary>
-    [Column("nFulfillment", TypeName="tinyint")]
-    [Required]
-    public byte Fulfillment { get; set; }
-    
-    
-    [Column("nLagerplatzVerwaltung", TypeName="tinyint")]
-    [Required]
-    public byte LagerplatzVerwaltung { get; set; }
-    
-    
-    [Column("nAuslieferungsPrio", TypeName="int")]
-    [Required]
-    public int AuslieferungsPrio { get; set; }
-    
-    
-    [Column("nPackStationAktiv", TypeName="tinyint")]
-    [Required]
-    public byte PackStationAktiv { get; set; }
-    
-    
-    /// <summary>
-    /// Five dimension groups follow, each holding a name, a separator, a length and a type; all
-    /// five must be filled even if fewer are used, because every column is Required or
-    /// non-nullable.
-    /// </summary>
-    [Column("cDimension1Name", TypeName="varchar")]
-    [Required]
-    public string Dimension1Name { get; set; }
-    
-    
-    [Column("cDimension1Trennzeichen", TypeName="varchar")]
-    [Required]
-    public string Dimension1Trennzeichen { get; set; }
-    
-    
-    /// <summary>
-    /// The length is a byte, limiting one dimension to at most 255.
-    /// </summary>
-    [Column("nDimension1Laenge", TypeName="tinyint")]
-    [Required]
-    public byte Dimension1Laenge { get; set; }
-    
-    
-    [Column("nDimension1Typ", TypeName="tinyint")]
-    [Required]
-    public byte Dimension1Typ { get; set; }
-    
-    
-    [Column("cDimension2Name", TypeName="varchar")]
-    [Required]
-    public string Dimension2Name { get; set; }
-    
-    
-    [Column("cDimension2Trennzeichen", TypeName="varchar")]
-    [Required]
-    public string Dimension2Trennzeichen { get; set; }
-    
-    
-    [Column("nDimension2Laenge", TypeName="tinyint")]
-    [Required]
-    public byte Dimension2Laenge { get; set; }
-    
-    
-    [Column("nDimension2Typ", TypeName="tinyint")]
-    [Required]
-    public byte Dimension2Typ { get; set; }
-    
-    
-    [Column("cDimension3Name", TypeName="varchar")]
-    [Required]
-    public string Dimension3Name { get; set; }
-    
-    
-    [Column("cDimension3Trennzeichen", TypeName="varchar")]
-    [Required]
-    public string Dimension3Trennzeichen { get; set; }
-    
-    
-    [Column("nDimension3Laenge", TypeName="tinyint")]
-    [Required]
-    public byte Dimension3Laenge { get; set; }
-    
-    
-    [Column("nDimension3Typ", TypeName="tinyint")]
-    [Required]
-    public byte Dimension3Typ { get; set; }
-    
-    
-    [Column("cDimension4Name", TypeName="varchar")]
-    [Required]
-    public string Dimension4Name { get; set; }
-    
-    
-    [Column("cDimension4Trennzeichen", TypeName="varchar")]
-    [Required]
-    public string Dimension4Trennzeichen { get; set; }
-    
-    
-    [Column("nDimension4Laenge", TypeName="tinyint")]
-    [Required]
-    public byte Dimension4Laenge { get; set; }
-    
-    
-    [Column("nDimension4Typ", TypeName="tinyint")]
-    [Required]
-    public byte Dimension4Typ { get; set; }
-    
-    
-    [Column("cDimension5Name", TypeName="varchar")]
-    [Required]
-    public string Dimension5Name { get; set; }
-    
-    
-    [Column("cDimension5Trennzeichen", TypeName="varchar")]
-    [Required]
-    public string Dimension5Trennzeichen { get; set; }
-    
-    
-    [Column("nDimension5Laenge", TypeName="tinyint")]
-    [Required]
-    public byte Dimension5Laenge { get; set; }
-    
-    
-    [Column("nDimension5Typ", TypeName="tinyint")]
-    [Required]
-    public byte Dimension5Typ { get; set; }
-    
-    
-    [Column("cEmpfaengerFirma", TypeName="varchar")]
-    [Required]
-    public string EmpfaengerFirma { get; set; }
-    
-    
-    /// <summary>
-    /// Source and target warehouse keys are plain ints, so an unset key is sent as 0 rather than
-    /// null.
-    /// </summary>
-    [Column("kQuellLager", TypeName="int")]
-    [Required]
-    public int QuellLagerId { get; set; }
-    
-    
-    [Column("kZielLager", TypeName="int")]
-    [Required]
-    public int ZielLagerId { get; set; }
-    
-    
-    [Column("nAktiv", TypeName="tinyint")]
-    [Required]
-    public byte Aktiv { get; set; }
-    
-    
-    [Column("cJfwid", TypeName="varchar")]
-    [Required]
-    public string Jfwid { get; set; }
-    
+using System.Data.Entity;
+using System.Data.Entity.Infrastructure;
+using Torlenex.JtlWawiDb;
+using Torlenex.Utils;
 
+namespace Torlenex.JTLWawi.JtlWawi1_0.UserDefinedTypes
+{
     /// <summary>
-    /// Rows are built with the parameterless constructor and filled through the setters.
+    /// Row shape of the table type the warehouse-creation procedure takes. Each Column name must
+    /// match a column of the database type, since the rows are bound to it by name and type.
     /// </summary>
-    public Udt_WarenlagerAnlegen()
+    [System.ComponentModel.DataAnnotations.Schema.Table("TYPE_spWarenlagerAnlegen", Schema = "dbo")]
+    public class Udt_WarenlagerAnlegen
     {
-    }
+        /// <summary>
+        /// Every nvarchar column is declared without a length, so the length limit is enforced only
+        /// by the database type. A longer value fails or truncates there, not here.
+        /// </summary>
+        [System.ComponentModel.DataAnnotations.Schema.Column("cName", TypeName = "nvarchar")]
+        public string Name { get; set; }
 
-  }
+        [System.ComponentModel.DataAnnotations.Schema.Column("cKuerzel", TypeName = "nvarchar")]
+        public string Kuerzel { get; set; }
+
+        [System.ComponentModel.DataAnnotations.Schema.Column("cLagerTyp", TypeName = "nvarchar")]
+        public string LagerTyp { get; set; }
+
+        [System.ComponentModel.DataAnnotations.Schema.Column("cBeschreibung", TypeName = "nvarchar")]
+        public string Beschreibung { get; set; }
+
+        [System.ComponentModel.DataAnnotations.Schema.Column("cStrasse", TypeName = "nvarchar")]
+        public string Strasse { get; set; }
+
+        [System.ComponentModel.DataAnnotations.Schema.Column("cPLZ", TypeName = "nvarchar")]
+        public string Plz { get; set; }
+
+        [System.ComponentModel.DataAnnotations.Schema.Column("cOrt", TypeName = "nvarchar")]
+        public string Ort { get; set; }
+
+        [System.ComponentModel.DataAnnotations.Schema.Column("cLand", TypeName = "nvarchar")]
+        public string Land { get; set; }
+
+        [System.ComponentModel.DataAnnotations.Schema.Column("cAnsprechpartnerAnrede", TypeName = "nvarchar")]
+        public string AnsprechpartnerAnrede { get; set; }
+
+        [System.ComponentModel.DataAnnotations.Schema.Column("cAnsprechpartnerVorname", TypeName = "nvarchar")]
+        public string AnsprechpartnerVorname { get; set; }
+
+        [System.ComponentModel.DataAnnotations.Schema.Column("cAnsprechpartnerName", TypeName = "nvarchar")]
+        public string AnsprechpartnerName { get; set; }
+
+        [System.ComponentModel.DataAnnotations.Schema.Column("cAnsprechpartnerTel", TypeName = "nvarchar")]
+        public string AnsprechpartnerTel { get; set; }
+
+        [System.ComponentModel.DataAnnotations.Schema.Column("cAnsprechpartnerFax", TypeName = "nvarchar")]
+        public string AnsprechpartnerFax { get; set; }
+
+        [System.ComponentModel.DataAnnotations.Schema.Column("cAnsprechpartnerEMail", TypeName = "nvarchar")]
+        public string AnsprechpartnerEMail { get; set; }
+
+        [System.ComponentModel.DataAnnotations.Schema.Column("cAnsprechpartnerAbteilung", TypeName = "nvarchar")]
+        public string AnsprechpartnerAbteilung { get; set; }
+
+        [System.ComponentModel.DataAnnotations.Schema.Column("cBundesland", TypeName = "nvarchar")]
+        public string Bundesland { get; set; }
+
+        /// <summary>
+        /// Nullable int columns map SQL NULL to null. Turning one into a plain int would send 0 in
+        /// place of NULL.
+        /// </summary>
+        [System.ComponentModel.DataAnnotations.Schema.Column("kFirma", TypeName = "int")]
+        public Nullable<int> FirmaId { get; set; }
+
+        [System.ComponentModel.DataAnnotations.Schema.Column("kUser", TypeName = "int")]
+        public Nullable<int> UserId { get; set; }
+
+        /// <summary>
+        /// Required has no effect on a value type. A byte that is never set still goes out as 0,
+        /// not as NULL.
+        /// </summary>
+        [System.ComponentModel.DataAnnotations.Schema.Column("nFulfillment", TypeName = "tinyint")]
+        [System.ComponentModel.DataAnnotations.Required]
+        public byte Fulfillment { get; set; }
+
+        [System.ComponentModel.DataAnnotations.Schema.Column("nLagerplatzVerwaltung", TypeName = "tinyint")]
+        [System.ComponentModel.DataAnnotations.Required]
+        public byte LagerplatzVerwaltung { get; set; }
+
+        [System.ComponentModel.DataAnnotations.Schema.Column("nAuslieferungsPrio", TypeName = "int")]
+        public Nullable<int> AuslieferungsPrio { get; set; }
+
+        [System.ComponentModel.DataAnnotations.Schema.Column("nPackStationAktiv", TypeName = "tinyint")]
+        public Nullable<byte> PackStationAktiv { get; set; }
+
+        /// <summary>
+        /// The five dimension groups share one layout of name, separator, length and type. A change
+        /// to one group should be made to all five.
+        /// </summary>
+        [System.ComponentModel.DataAnnotations.Schema.Column("cDimension1Name", TypeName = "nvarchar")]
+        public string Dimension1Name { get; set; }
+
+        [System.ComponentModel.DataAnnotations.Schema.Column("cDimension1Trennzeichen", TypeName = "nvarchar")]
+        public string Dimension1Trennzeichen { get; set; }
+
+        /// <summary>
+        /// tinyint holds 0 to 255, which matches the byte range, so no value set here can overflow
+        /// the column.
+        /// </summary>
+        [System.ComponentModel.DataAnnotations.Schema.Column("nDimension1Laenge", TypeName = "tinyint")]
+        public Nullable<byte> Dimension1Laenge { get; set; }
+
+        [System.ComponentModel.DataAnnotations.Schema.Column("nDimension1Typ", TypeName = "tinyint")]
+        public Nullable<byte> Dimension1Typ { get; set; }
+
+        [System.ComponentModel.DataAnnotations.Schema.Column("cDimension2Name", TypeName = "nvarchar")]
+        public string Dimension2Name { get; set; }
+
+        [System.ComponentModel.DataAnnotations.Schema.Column("cDimension2Trennzeichen", TypeName = "nvarchar")]
+        public string Dimension2Trennzeichen { get; set; }
+
+        [System.ComponentModel.DataAnnotations.Schema.Column("nDimension2Laenge", TypeName = "tinyint")]
+        public Nullable<byte> Dimension2Laenge { get; set; }
+
+        [System.ComponentModel.DataAnnotations.Schema.Column("nDimension2Typ", TypeName = "tinyint")]
+        public Nullable<byte> Dimension2Typ { get; set; }
+
+        [System.ComponentModel.DataAnnotations.Schema.Column("cDimension3Name", TypeName = "nvarchar")]
+        public string Dimension3Name { get; set; }
+
+        [System.ComponentModel.DataAnnotations.Schema.Column("cDimension3Trennzeichen", TypeName = "nvarchar")]
+        public string Dimension3Trennzeichen { get; set; }
+
+        [System.ComponentModel.DataAnnotations.Schema.Column("nDimension3Laenge", TypeName = "tinyint")]
+        public Nullable<byte> Dimension3Laenge { get; set; }
+
+        [System.ComponentModel.DataAnnotations.Schema.Column("nDimension3Typ", TypeName = "tinyint")]
+        public Nullable<byte> Dimension3Typ { get; set; }
+
+        [System.ComponentModel.DataAnnotations.Schema.Column("cDimension4Name", TypeName = "nvarchar")]
+        public string Dimension4Name { get; set; }
+
+        [System.ComponentModel.DataAnnotations.Schema.Column("cDimension4Trennzeichen", TypeName = "nvarchar")]
+        public string Dimension4Trennzeichen { get; set; }
+
+        [System.ComponentModel.DataAnnotations.Schema.Column("nDimension4Laenge", TypeName = "tinyint")]
+        public Nullable<byte> Dimension4Laenge { get; set; }
+
+        [System.ComponentModel.DataAnnotations.Schema.Column("nDimension4Typ", TypeName = "tinyint")]
+        public Nullable<byte> Dimension4Typ { get; set; }
+
+        [System.ComponentModel.DataAnnotations.Schema.Column("cDimension5Name", TypeName = "nvarchar")]
+        public string Dimension5Name { get; set; }
+
+        [System.ComponentModel.DataAnnotations.Schema.Column("cDimension5Trennzeichen", TypeName = "nvarchar")]
+        public string Dimension5Trennzeichen { get; set; }
+
+        [System.ComponentModel.DataAnnotations.Schema.Column("nDimension5Laenge", TypeName = "tinyint")]
+        public Nullable<byte> Dimension5Laenge { get; set; }
+
+        [System.ComponentModel.DataAnnotations.Schema.Column("nDimension5Typ", TypeName = "tinyint")]
+        public Nullable<byte> Dimension5Typ { get; set; }
+
+        [System.ComponentModel.DataAnnotations.Schema.Column("cEmpfaengerFirma", TypeName = "nvarchar")]
+        public string EmpfaengerFirma { get; set; }
+
+        /// <summary>
+        /// Both source and target ids are non-nullable ints. When they are left unset, each is sent
+        /// as 0, never as NULL.
+        /// </summary>
+        [System.ComponentModel.DataAnnotations.Schema.Column("kQuellLager", TypeName = "int")]
+        [System.ComponentModel.DataAnnotations.Required]
+        public int QuellLagerId { get; set; }
+
+        [System.ComponentModel.DataAnnotations.Schema.Column("kZielLager", TypeName = "int")]
+        [System.ComponentModel.DataAnnotations.Required]
+        public int ZielLagerId { get; set; }
+
+        /// <summary>
+        /// The Required byte flags are sent as 0 unless they are set explicitly.
+        /// </summary>
+        [System.ComponentModel.DataAnnotations.Schema.Column("nAktiv", TypeName = "tinyint")]
+        [System.ComponentModel.DataAnnotations.Required]
+        public byte Aktiv { get; set; }
+
+        [System.ComponentModel.DataAnnotations.Schema.Column("cJfwid", TypeName = "nvarchar")]
+        public string Jfwid { get; set; }
+    }
 }

@@ -1,38 +1,34 @@
+using System;
 using Torlenex.JTLWawi.JtlWawi1_0.Ef;
 
 namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
 {
-    public class AdressExportVorlage : EfBaseEntity
+    public partial class AdressExportVorlage : EfBaseEntity
     {
         /// <summary>
-        /// New templates use "." for Komma and 0 for Kopfzeile, so rows never start with these
-        /// values null.
-        /// </summary>
-        public AdressExportVorlage()
-        {
-            Komma = ".";
-            Kopfzeile = 0;
-        }
-
-        /// <summary>
-        /// Key value comes from the JtlPkGenerated key source named after the table, not from the
-        /// caller.
+        /// The key is produced through the JTL key generator for tAdressExportVorlage, not by the
+        /// database identity.
         /// </summary>
         [JtlPkGenerated("tAdressExportVorlage")]
         public int AdressExportVorlageId { get; set; }
-
-        public string Name { get; set; }
-        public string Beschreibung { get; set; }
+        public System.String Name { get; set; }
+        public System.String Beschreibung { get; set; }
         /// <summary>
-        /// Stored as a nullable byte rather than bool, so flag-like values keep the column's type.
+        /// Byte flags here are used as 0/1 switches rather than bool.
         /// </summary>
-        public byte? Standard { get; set; }
-        public string Erstellt { get; set; }
-        public string Trennzeichen { get; set; }
-        public string Komma { get; set; }
-        public byte? Kopfzeile { get; set; }
-        public string Pfad { get; set; }
-        public byte? Zusatzzeile { get; set; }
-        public byte[] Rowversion { get; set; }
+        public System.Byte? Standard { get; set; }
+        public System.String Erstellt { get; set; }
+        public System.String Trennzeichen { get; set; }
+        /// <summary>
+        /// Decimal separator defaults to a period.
+        /// </summary>
+        public System.String Komma { get; set; } = ".";
+        /// <summary>
+        /// Header line is off by default.
+        /// </summary>
+        public System.Byte? Kopfzeile { get; set; } = 0;
+        public System.String Pfad { get; set; }
+        public System.Byte? Zusatzzeile { get; set; }
+        public System.Byte[] Rowversion { get; set; }
     }
 }

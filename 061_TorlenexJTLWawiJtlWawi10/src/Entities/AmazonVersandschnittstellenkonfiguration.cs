@@ -1,33 +1,34 @@
+using System;
 using Torlenex.JTLWawi.JtlWawi1_0.Ef;
 
 namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
 {
-    public class AmazonVersandschnittstellenkonfiguration : EfBaseEntity
+    public partial class AmazonVersandschnittstellenkonfiguration : EfBaseEntity
     {
         /// <summary>
-        /// AdditionalInsurance starts at 0 on new rows.
+        /// Default package data for a shipping method when labels are requested.
         /// </summary>
-        public AmazonVersandschnittstellenkonfiguration()
-        {
-            AdditionalInsurance = 0;
-        }
-
         public int AmazonVersandschnittstellenkonfigurationId { get; set; }
-        public int? VersandartId { get; set; }
-        public string VersandartName { get; set; }
-        public decimal Weight { get; set; }
-        public decimal Height { get; set; }
-        public decimal Length { get; set; }
-        public decimal Width { get; set; }
+        public System.Int32? VersandartId { get; set; }
+        public System.String VersandartName { get; set; }
+        public System.Decimal Weight { get; set; }
+        public System.Decimal Height { get; set; }
+        public System.Decimal Length { get; set; }
+        public System.Decimal Width { get; set; }
         /// <summary>
-        /// Byte flags rather than bool, matching the column type; MinWeight sits beside Weight as a
-        /// separate value.
+        /// Byte flags here act as 0/1 switches.
         /// </summary>
-        public byte AutoCalcWeight { get; set; }
-        public byte CarrierWillPickUp { get; set; }
-        public decimal MinWeight { get; set; }
-        public byte AdditionalInsurance { get; set; }
-        public byte? UseWarenlagerAdresse { get; set; }
-        public byte[] Rowversion { get; set; }
+        public System.Byte AutoCalcWeight { get; set; }
+        public System.Byte CarrierWillPickUp { get; set; }
+        /// <summary>
+        /// Lower bound on the weight, used as a floor when weight is calculated automatically.
+        /// </summary>
+        public System.Decimal MinWeight { get; set; }
+        /// <summary>
+        /// Extra insurance is off by default.
+        /// </summary>
+        public System.Byte AdditionalInsurance { get; set; } = 0;
+        public System.Byte? UseWarenlagerAdresse { get; set; }
+        public System.Byte[] Rowversion { get; set; }
     }
 }

@@ -1,44 +1,41 @@
-using Torlenex.JTLWawi.JtlWawi1_0.Ef;
 using System;
+using Torlenex.JTLWawi.JtlWawi1_0.Ef;
 
 namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
 {
-    /// <summary>
-    /// Queue entry for one document to be generated and uploaded; attempt counters and status track
-    /// its progress.
-    /// </summary>
-    public class Amazon_IduUploadQueue : EfBaseEntity
+    public partial class Amazon_IduUploadQueue : EfBaseEntity
     {
-        public int IduUploadQueueId { get; set; }
-        public int BelegId { get; set; }
-        public byte Belegtyp { get; set; }
-        public string OrderId { get; set; }
-        public string Belegnummer { get; set; }
-        public int UserId { get; set; }
-        public int AusgabeVersuche { get; set; }
-        public int UploadVersuche { get; set; }
-        public byte Status { get; set; }
-        public DateTime ErstelltUtc { get; set; }
         /// <summary>
-        /// Document date, distinct from ErstelltUtc, which is when the queue entry was created.
+        /// Queue of documents for invoice upload; one row per document and order.
         /// </summary>
-        public DateTime Belegdatum { get; set; }
-        public DateTime? AusgabeGestartetUtc { get; set; }
-        public DateTime? AusgabeBeendetUtc { get; set; }
-        public DateTime? UploadErfolgtUtc { get; set; }
-        public string Meldung { get; set; }
-        public string Bezugsbelegnummer { get; set; }
-        public byte Herkunftstyp { get; set; }
+        public int IduUploadQueueId { get; set; }
+        public System.Int32  BelegId { get; set; }
+        public System.Byte  Belegtyp { get; set; }
+        public System.String OrderId { get; set; }
+        public System.String Belegnummer { get; set; }
+        public System.Int32  UserId { get; set; }
+        /// <summary>
+        /// Output and upload attempts are counted separately, both starting at zero.
+        /// </summary>
+        public System.Int32  AusgabeVersuche { get; set; } = 0;
+        public System.Int32  UploadVersuche { get; set; } = 0;
+        /// <summary>
+        /// Status starts at 0 for newly queued rows.
+        /// </summary>
+        public System.Byte  Status { get; set; } = 0;
+        /// <summary>
+        /// Time stamps ending in Utc are UTC; Belegdatum is the document's own date.
+        /// </summary>
+        public System.DateTime  ErstelltUtc { get; set; }
+        public System.DateTime  Belegdatum { get; set; }
+        public System.DateTime? AusgabeGestartetUtc { get; set; }
+        public System.DateTime? AusgabeBeendetUtc { get; set; }
+        public System.DateTime? UploadErfolgtUtc { get; set; }
+        public System.String Meldung { get; set; }
 
         /// <summary>
-        /// A new entry has zero generation and upload attempts and status 0, the starting state
-        /// before any attempt.
+        /// Number of the document this one refers to.
         /// </summary>
-        public Amazon_IduUploadQueue()
-        {
-            AusgabeVersuche = 0;
-            UploadVersuche = 0;
-            Status = 0;
-        }
+        public System.String Bezugsbelegnummer { get; set; }
     }
 }

@@ -1,30 +1,29 @@
-using Torlenex.JTLWawi.JtlWawi1_0.Ef;
 using System;
+using Torlenex.JTLWawi.JtlWawi1_0.Ef;
 
 namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
 {
-    /// <summary>
-    /// Read-only upload row joining the queue entry with its generated file; file columns are
-    /// nullable when no file exists yet.
-    /// </summary>
-    public class Amazon_IduUploadView : EfBaseEntity
+    public partial class Amazon_IduUploadView : EfBaseEntity
     {
-        public int IduUploadQueueId { get; set; }
-        public int BelegId { get; set; }
-        public byte Belegtyp { get; set; }
-        public string Belegnummer { get; set; }
-        public string Bezugsbelegnummer { get; set; }
-        public string OrderId { get; set; }
-        public int UserId { get; set; }
-        public int UploadVersuche { get; set; }
-        public byte Status { get; set; }
-        public byte Herkunftstyp { get; set; }
-        public int? FileId { get; set; }
         /// <summary>
-        /// File content bytes, null while FileId is null.
+        /// Queue rows joined with their file; FileId, Data and file fields are null until a file
+        /// exists.
         /// </summary>
-        public byte[] Data { get; set; }
-        public DateTime? FileErstelltUtc { get; set; }
-        public string FileName { get; set; }
+        public int IduUploadQueueId { get; set; }
+        public System.Int32  BelegId { get; set; }
+        public System.Byte  Belegtyp { get; set; }
+        public System.String Belegnummer { get; set; }
+        public System.String Bezugsbelegnummer { get; set; }
+        public System.String OrderId { get; set; }
+        public System.Int32  UserId { get; set; }
+        public System.Int32  UploadVersuche { get; set; }
+        public System.Byte  Status { get; set; }
+        public System.Int32? FileId { get; set; }
+        /// <summary>
+        /// Full file content is loaded with each row.
+        /// </summary>
+        public System.Byte[] Data { get; set; }
+        public System.DateTime? FileErstelltUtc { get; set; }
+        public System.String FileName { get; set; }
     }
 }

@@ -1,41 +1,42 @@
+using System;
 using Torlenex.JTLWawi.JtlWawi1_0.Ef;
 
 namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
 {
-    /// <summary>
-    /// Label settings for one shipping method; the sender address fields apply when
-    /// CustomAdresseVerwenden is set.
-    /// </summary>
-    public class Amazon_SfpVersand : EfBaseEntity
+    public partial class Amazon_SfpVersand : EfBaseEntity
     {
+        /// <summary>
+        /// Shipping settings per method.
+        /// </summary>
         public int SfpVersandId { get; set; }
-        public int VersandArtId { get; set; }
-        public string ShippingOption { get; set; }
+        public System.Int32 VersandArtId { get; set; }
+        public System.String ShippingOption { get; set; }
+        public System.Byte[] Rowversion { get; set; }
         /// <summary>
-        /// Row version bytes, usable for concurrency checks on update.
+        /// Label cost above this value should raise a warning.
         /// </summary>
-        public byte[] Rowversion { get; set; }
-        public decimal WarnIfLabelCostExceeds { get; set; }
-        public bool PrintErrorLabel { get; set; }
+        public System.Decimal WarnIfLabelCostExceeds { get; set; }
+        public System.Boolean PrintErrorLabel { get; set; } = false;
         /// <summary>
-        /// Separate from PrintErrorLabel above; both are stored and both start false.
+        /// When set, the sender fields below are used instead of the default address.
         /// </summary>
-        public bool PrintErrorLabels { get; set; }
-        public bool CustomAdresseVerwenden { get; set; }
-        public string Firma { get; set; }
-        public string Strasse { get; set; }
-        public string Plz { get; set; }
-        public string Ort { get; set; }
-        public string LandIso { get; set; }
-        public string Tel { get; set; }
-        public string Mail { get; set; }
-        public virtual ShipmentMethod ShipmentMethod { get; set; }
+        public System.Boolean CustomAdresseVerwenden { get; set; } = false;
+        public System.String Firma { get; set; }
+        public System.String Strasse { get; set; }
+        public System.String Plz { get; set; }
+        public System.String Ort { get; set; }
+        public System.String LandIso { get; set; }
+        public System.String Tel { get; set; }
+        public System.String Mail { get; set; }
+        /// <summary>
+        /// Second error-label flag beside PrintErrorLabel; both default to false.
+        /// </summary>
+        public System.Boolean PrintErrorLabels { get; set; } = false;
 
-        public Amazon_SfpVersand()
-        {
-            PrintErrorLabel = false;
-            PrintErrorLabels = false;
-            CustomAdresseVerwenden = false;
-        }
+
+        /// <summary>
+        /// Navigation to the shipping method given by VersandArtId.
+        /// </summary>
+        public virtual ShipmentMethod ShipmentMethod { get; set; }
     }
 }

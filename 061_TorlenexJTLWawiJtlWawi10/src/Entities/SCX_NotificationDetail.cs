@@ -1,27 +1,22 @@
-using System.ComponentModel.DataAnnotations.Schema;
+using System.CodeDom.Compiler;
 using Torlenex.JTLWawi.JtlWawi1_0.Ef;
+
 namespace Torlenex.JTLWawi.JtlWawi1_0.Entities
 {
-    public class SCX_NotificationDetail : EfBaseEntity // SCX_NotificationDetail
+    // xplugin_torlenex_scx_jfl8mq_scx_notificationdetail
+    public class SCX_NotificationDetail : EfBaseEntity
     {
+        /// <summary>
+        /// Detail line of a notification, keyed to it via NotificationId.
+        /// </summary>
         public long NotificationDetailId { get; set; } // NotificationDetailId (Primary key)
-        /// <summary>
-        /// Foreign key to SCX_Notification.NotificationId; every detail belongs to exactly one
-        /// notification.
-        /// </summary>
         public long NotificationId { get; set; } // NotificationId
+        public string Code { get; set; } // Code
+        public string Message { get; set; } // Message
+
         /// <summary>
-        /// Code and Message are limited to 255 characters in the column.
+        /// Many details may belong to one notification.
         /// </summary>
-        public string Code { get; set; } // Code (length: 255)
-        public string Message { get; set; } // Message (length: 255)
-
         public virtual SCX_Notification SCX_Notification { get; set; } // FK_SCX_NotificationDetail_SCX_Notification
-
-        public SCX_NotificationDetail()
-        {
-        }
     }
-
 }
-// </auto-generated>
