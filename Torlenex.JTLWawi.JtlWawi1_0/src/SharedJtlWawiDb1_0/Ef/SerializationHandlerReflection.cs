@@ -1,4 +1,4 @@
-// Used by DbModule registers it before the mapper.
+// DbModule registers it before the mapper.
 // It moves the named properties of an object to and from a positional value array by reflection, and is
 // registered in DataSerializationHandlerLocator for every type.
 using System;
