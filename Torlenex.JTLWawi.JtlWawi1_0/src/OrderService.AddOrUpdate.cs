@@ -19,7 +19,7 @@ using OrderPosition = Torlenex.JTLWawi.JtlWawi1_0.Entities.OrderPosition;
 
 namespace Torlenex.JTLWawi.JtlWawi1_0
 {
-    // Members moved from OrderService.cs and OrderService.LookupsImportAndRelease.cs of this folder (those copies stay out of the build);
+    // Members moved from OrderService.cs and OrderService.LookupsImportAndRelease.cs of 005_TorlenexJTLWawiJtlWawi10/src (those copies stay out of the build);
     // the built OrderService pieces call them through the base class.
     internal partial class OrderService
     {

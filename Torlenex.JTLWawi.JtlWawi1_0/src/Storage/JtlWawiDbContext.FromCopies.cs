@@ -7,7 +7,7 @@ using Torlenex.JTLWawi.JtlWawi1_0.Entities;
 
 namespace Torlenex.JTLWawi.JtlWawi1_0.Storage
 {
-    // Members that stood only in copies left out of the build (JtlWawi.1-05-29-00.cs,
+    // Members that stood only in copies left out of the build (005_TorlenexJTLWawiJtlWawi10/src/Storage: JtlWawi.1-05-29-00.cs,
     // JtlWawiDbContext.DbSetsLieferantToShipment.cs, JtlWawiDbContext.ProceduresGutschriftToKunde.cs, JtlWawiDbContext.Methods.cs), moved here because built code uses them.
     public partial class JtlWawiDbContext
     {
