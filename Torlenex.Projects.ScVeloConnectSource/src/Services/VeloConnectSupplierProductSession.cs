@@ -53,7 +53,7 @@ internal class VeloConnectSupplierProductSession : SupplierProductBaseSession
 
 
     /// <summary>
-    /// Narrowing cast of the context's count; only valid after InitializeSessionAsync.
+    /// The context's count; only valid after InitializeSessionAsync.
     /// </summary>
     public override int TotalItems => this._productContext.TotalCount;
 
