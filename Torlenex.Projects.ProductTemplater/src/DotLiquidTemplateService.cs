@@ -242,8 +242,8 @@ namespace Torlenex.Projects.ProductTemplater
             // Average, Min and Max would throw on an empty sequence.
             if (!_overallTimes.IsEmpty)
             {
-                // The ticks are averaged as decimal and then truncated back to whole ticks. For
-                // example, 3 and 4 ticks give an average of 3.5, which becomes 3 ticks.
+                // The ticks are averaged as decimal and then rounded to whole ticks, half to even. For
+                // example, 3 and 4 ticks give an average of 3.5, which becomes 4 ticks.
                 logger.InfoFormat("Durschnittliche Parse Time: {0}", TimeSpan.FromTicks(Convert.ToInt64(_parseTimes.ToArray().Select(x => Convert.ToDecimal(x.Ticks)).Average())));
                 logger.InfoFormat("Durschnittliche Render Time: {0}", TimeSpan.FromTicks(Convert.ToInt64(_renderTimes.ToArray().Select(x => Convert.ToDecimal(x.Ticks)).Average())));
                 logger.InfoFormat("Durschnittliche Overall Time: {0}", TimeSpan.FromTicks(Convert.ToInt64(_overallTimes.ToArray().Select(x => Convert.ToDecimal(x.Ticks)).Average())));
