@@ -333,6 +333,7 @@ namespace Torlenex.Projects.InterCompanyExchange.ViewModels
             if (scheduler.CheckExists(AssemblyInfo.StockTrigger).GetAwaiter().GetResult()) scheduler.UnscheduleJob(AssemblyInfo.StockTrigger).GetAwaiter().GetResult();
             if (scheduler.CheckExists(AssemblyInfo.ArticleDataTrigger).GetAwaiter().GetResult()) scheduler.UnscheduleJob(AssemblyInfo.ArticleDataTrigger).GetAwaiter().GetResult();
             if (scheduler.CheckExists(AssemblyInfo.PriceTrigger).GetAwaiter().GetResult()) scheduler.UnscheduleJob(AssemblyInfo.PriceTrigger).GetAwaiter().GetResult();
+            if (scheduler.CheckExists(AssemblyInfo.CollectiveInvoiceTrigger).GetAwaiter().GetResult()) scheduler.UnscheduleJob(AssemblyInfo.CollectiveInvoiceTrigger).GetAwaiter().GetResult();
 
             // The master switch and a present license gate every job. When either is off, the
             // triggers removed above stay removed and only the settings are saved.
