@@ -281,7 +281,7 @@ namespace Torlenex.Projects.InterCompanyExchange.Model
 			{
 				// The map is only queried again when TenantCustomerId has changed since the last
 				// read; a change to TenantSupplierId on its own returns the cached map.
-				var shipMapping = new Dictionary<int, int>();
+				Dictionary<int, int> shipMapping;
 				// The cache key starts at 0, so a customer id of 0 skips the query and returns the
 				// field, which is null until a query has run.
 				if (_tenantCustomerId != TenantCustomerId)
