@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using Torlenex.Utils.Service;
@@ -103,7 +102,7 @@ namespace Torlenex.Core.Store.Impl
                 }
                 // Errors from plugins tried before the match are only reported when no plugin
                 // was registered.
-                if (!success && errors.Any())
+                if (!success)
                 {
                     throw new AggregateException("Fehler beim Initialisieren der Storage Plugins", errors);
                 }
