@@ -217,7 +217,7 @@ namespace Torlenex.Core.Controls.ViewModels
 
         /// <summary>
         /// Async void, because property-change callbacks cannot be awaited. Errors not caught in
-        /// InitItems have no caller to receive them.
+        /// InitItems have no caller to receive them, so they are caught and dropped here.
         /// </summary>
         private async void OnItemsMustChange(AdvancedPropertyChangedEventArgs e)
         {
