@@ -28,17 +28,7 @@ namespace Torlenex.Utils.PrecisionMath
 
         public static decimal PrecAverage(this IQueryable<decimal> source, Expression<Func<decimal, decimal>> selector)
         {
-            var service = source.GetDependencyResolver().Resolve<IPrecisionCalcService>();
-            var precisionService = service as PrecisionCalcService;
-
-            Expression<Func<decimal, decimal>> expression = x => Math.Round(x, service.Precision ?? 20);
-            if (precisionService != null)
-                expression = precisionService.GetExpression();
-
-            return source
-                .Select(selector)
-                .Select(expression)
-                .Average();
+            return source.Select(selector).PrecAverage();
         }
 
         public static decimal PrecSum(this IQueryable<decimal> source)
@@ -57,17 +47,7 @@ namespace Torlenex.Utils.PrecisionMath
 
         public static decimal PrecSum(this IQueryable<decimal> source, Expression<Func<decimal, decimal>> selector)
         {
-            var service = source.GetDependencyResolver().Resolve<IPrecisionCalcService>();
-            var precisionService = service as PrecisionCalcService;
-
-            Expression<Func<decimal, decimal>> expression = x => Math.Round(x, service.Precision ?? 20);
-            if (precisionService != null)
-                expression = precisionService.GetExpression();
-
-            return source
-                .Select(selector)
-                .Select(expression)
-                .Sum();
+            return source.Select(selector).PrecSum();
         }
     }
 }
