@@ -80,7 +80,8 @@ namespace Torlenex.Core.Store.Model
         /// <summary>
         /// Parsing ignores case on the enum name, like the text identifier; a null string
         /// yields an empty array and throws InvalidCastException. Because it splits on the last '-', a
-        /// platform such as "JTL-Wawi" stays whole and reads back as JtlWawi.
+        /// key such as "jtl-wawi-" or "jtl-wawi-3" (ToString always writes the dash) keeps
+        /// "JTL-Wawi" whole and reads back as JtlWawi; a bare "JTL-Wawi" gives code "JTL", shop "Wawi".
         /// </summary>
         public static implicit operator ImagePlattformIdentifier(string value)
         {
