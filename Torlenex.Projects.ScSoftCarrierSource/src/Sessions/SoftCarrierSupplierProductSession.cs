@@ -29,7 +29,6 @@ namespace Torlenex.Projects.ScSoftCarrierSource.Sessions
         private readonly string _supplierName;
         private readonly int _supplierNumber;
         private IPriceGeneratorService _priceGenerator;
-        private IReadOnlyCollection<ICatalogData> _products;
         private DataTable _stockTable;
         private DataTable _priceTable;
 
@@ -113,7 +112,7 @@ namespace Torlenex.Projects.ScSoftCarrierSource.Sessions
             return true;
         }
 
-        public override int TotalItems => _products?.Count ?? (_stockTable == null || _priceTable == null ? 0 : _stockTable.AsEnumerable().Join(_priceTable.AsEnumerable(), gd => gd.Field<long>("ProductNumber"), fd => fd.Field<long>("ProductNumber"), (gd, fd) => gd).Count());
+        public override int TotalItems => _stockTable == null || _priceTable == null ? 0 : _stockTable.AsEnumerable().Join(_priceTable.AsEnumerable(), gd => gd.Field<long>("ProductNumber"), fd => fd.Field<long>("ProductNumber"), (gd, fd) => gd).Count();
 
         public override IEnumerable<SupplierProduct> Fetch()
         {
