@@ -129,10 +129,9 @@ namespace Torlenex.Projects.SupplyConnect.Services
                 {
                     // A queued edit of the same row is dropped, so only one instance per key is
                     // attached on save.
-                    foreach (var pending in _modelsToAdd.Where(x => x.Id == mappingId).ToList())
-                        _modelsToAdd.Remove(pending);
+                    _modelsToAdd.Remove(entity);
                     // Each call loads a new instance, so duplicates are found by Id.
-                    if (!_modelsToRemove.Any(x => x.Id == entity.Id))
+                    if (!_modelsToRemove.Contains(entity))
                         _modelsToRemove.Add(entity);
                 }
             }
