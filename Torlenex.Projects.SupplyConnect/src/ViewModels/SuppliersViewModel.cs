@@ -292,7 +292,7 @@ namespace Torlenex.Projects.SupplyConnect.ViewModels
                 return;
             }
 
-            foreach (var pending in _modelsToSave.Where(x => x.Id == model.Id).ToList()) _modelsToSave.Remove(pending);
+            _modelsToSave.Remove(model);
             _modelsToDelete.Add(model);
             Vendors.Remove(SelectedVendor);
             SelectedVendor = null;
