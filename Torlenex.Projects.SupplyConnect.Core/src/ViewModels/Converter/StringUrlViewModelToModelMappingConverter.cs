@@ -27,8 +27,7 @@ namespace Torlenex.Projects.SupplyConnect.ViewModels.Converter
         {
             var uri = values.OfType<string>().FirstOrDefault();
             // A null, empty or malformed string gives no Uri.
-            Uri result;
-            return uri != null && Uri.TryCreate(uri, UriKind.Absolute, out result) ? result : default(Uri);
+            return Uri.TryCreate(uri, UriKind.Absolute, out var result) ? result : default(Uri);
         }
 
         public override object[] ConvertBack(object value, IViewModel viewModel)
