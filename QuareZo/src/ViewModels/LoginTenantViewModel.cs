@@ -43,8 +43,7 @@ namespace Torlenex.QuareZo.ViewModels
                 {
                     // The last user and tenant are saved only after both logins succeed.
                     Settings.Default.WawiLastUser = cachedUserName;
-                    if (Tenant != null)
-                        Settings.Default.WawiLastMandant = Tenant.GetValue().MandantID;
+                    Settings.Default.WawiLastMandant = Tenant.GetValue().MandantID;
                     Settings.Default.Save();
                     return true;
                 }
