@@ -255,6 +255,11 @@ namespace Torlenex.QuareZo3.ConnectorHost.Implementations {
                     }
                 }
             }
+
+            // A caller argument left over has no parameter to take it: the call is refused.
+            if (skipCount + argumentIndex < args.Length) {
+                throw new InvalidOperationException("Different Count of Parameters");
+            }
         }
 
         #endregion
