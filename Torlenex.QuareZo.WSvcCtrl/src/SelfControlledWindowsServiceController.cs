@@ -126,7 +126,7 @@ namespace Torlenex.QuareZo.WSvcCtrl {
                     }
                     // Any process whose name equals the executable name without ".exe" counts as
                     // running.
-                    var process = Process.GetProcesses().ToArray().FirstOrDefault(x => string.Equals(x.ProcessName, this.InternTag.ServiceExecutable.Replace(".exe", ""), StringComparison.OrdinalIgnoreCase));
+                    var process = Process.GetProcessesByName(this.InternTag.ServiceExecutable.Replace(".exe", "")).FirstOrDefault();
                     this.IsRunning = process != null;
                 } finally {
                     // Listeners are notified on every path, including when the lookup throws.
