@@ -966,8 +966,7 @@ namespace Torlenex.QuareZo.Shared
 
                 var autoStart = this.GetDependencyResolver().TryResolve<IAppAutostartService>();
 
-                if (autoStart != null)
-                    autoStart.ExecuteAutoStart(CancellationToken.None);
+                autoStart?.ExecuteAutoStart(CancellationToken.None);
                 Application.Current.ShutdownMode = ShutdownMode.OnMainWindowClose;
                 this.PostInitializePlugins().ContinueWith(this.AfterPostInit);
                 this.Container.ResolveType<IMenuController>().Refresh();
