@@ -11,7 +11,6 @@ using Torlenex.Core;
 using Torlenex.Core.Plugin;
 using Torlenex.Core.Services;
 using Torlenex.Utils.PluginSystem;
-using Torlenex.Utils.Versioning;
 
 namespace Torlenex.QuareZo.SimpleHelp
 {

@@ -7,7 +7,6 @@ using Torlenex.Core;
 using Torlenex.Core.Plugin;
 using Torlenex.Core.Services;
 using Torlenex.Utils.PluginSystem;
-using Torlenex.Utils.Versioning;
 using Torlenex.QuareZo.Updater.ViewModels;
 
 namespace Torlenex.QuareZo.Updater
