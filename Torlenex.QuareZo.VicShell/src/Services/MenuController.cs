@@ -3,7 +3,6 @@ namespace Torlenex.QuareZo.VicShell.Services
     using System;
     using System.Collections.Generic;
     using System.Collections.ObjectModel;
-    using System.Diagnostics;
     using System.Linq.Expressions;
     using System.Threading.Tasks;
     using System.Windows.Input;
