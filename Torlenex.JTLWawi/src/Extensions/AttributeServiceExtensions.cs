@@ -441,8 +441,8 @@ namespace Torlenex.JTLWawi.Extensions
 
 			// Activated languages that get no value from localizedValues are given an empty string
 			// below, so every activated language ends up with an entry. For example, with
-			// languages 1, 2 and 3 activated, default 1 and a value only for 2, language 3 gets an
-			// empty entry.
+			// languages 1, 2 and 3 activated, default 1 and a value only for 2, languages 1 and 3
+			// get an empty entry.
 			IList<int> languageIdsOfActivatedLanguages = service.ActivatedSprachen.Select(x => x.SprachIdUsed).ToList();
 			foreach (var localizedName in localizedValues)
 			{
