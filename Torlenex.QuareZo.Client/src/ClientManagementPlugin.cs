@@ -15,7 +15,6 @@ namespace Torlenex.QuareZo.Client
     using Torlenex.SettingHelper;
     using Torlenex.Utils;
     using Torlenex.Utils.PluginSystem;
-    using Torlenex.Utils.Versioning;
     using Torlenex.QuareZo.Client.Service;
 
     [Export(typeof(Torlenex.Core.Plugin.ICorePlugin))]
