@@ -104,7 +104,7 @@ namespace Torlenex.Connector.JtlWawi
             {
                 var type = argument?.GetType();
                 if (type == typeof(string))
-                    return new string(Enumerable.Repeat('*', argument.ToString().Length).ToArray());
+                    return new string('*', argument.ToString().Length);
             }
             return argument;
         }
