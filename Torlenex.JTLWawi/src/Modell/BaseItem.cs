@@ -362,15 +362,13 @@ namespace Torlenex.JTLWawi.Modell
         protected BaseItem(TimeSpan enumCachingTime, TimeSpan referenceCachingTime)
         {
             // Each cache expires after its duration; InvalidateCache empties both caches at once.
-            var enumCompPolicy = new CompositeExpirationPolicy();
-            enumCompPolicy.Add(ExpirationPolicy.Duration(enumCachingTime));
+            var enumPolicy = ExpirationPolicy.Duration(enumCachingTime);
 
-            var refCompPolicy = new CompositeExpirationPolicy();
-            refCompPolicy.Add(ExpirationPolicy.Duration(referenceCachingTime));
+            var refPolicy = ExpirationPolicy.Duration(referenceCachingTime);
 
-            // The factory returns the same composite policy instance for every cache entry.
-            _enumarableAttributeCache = new CacheStorage<string, IEnumerable>(() => enumCompPolicy);
-            _referenceAttributeCache = new CacheStorage<string, object>(() => refCompPolicy);
+            // The factory returns the same policy instance for every cache entry.
+            _enumarableAttributeCache = new CacheStorage<string, IEnumerable>(() => enumPolicy);
+            _referenceAttributeCache = new CacheStorage<string, object>(() => refPolicy);
         }
 
         #endregion Konstruktoren
