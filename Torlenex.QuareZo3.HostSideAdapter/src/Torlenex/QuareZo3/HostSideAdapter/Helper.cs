@@ -1,6 +1,8 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.Serialization;
 
 using Quartz;
 
@@ -11,6 +13,28 @@ namespace Torlenex.QuareZo3.HostSideAdapter
 {
     internal static class Helper
     {
+        /// <summary>
+        /// Reads back only the types a job execution context is written with: Quartz's own and the time zone,
+        /// collection and comparer types its triggers and job data hold; any other type is refused.
+        /// </summary>
+        internal sealed class ContextBinder : SerializationBinder
+        {
+            private static readonly HashSet<Type> ContextTypes = new HashSet<Type>
+            {
+                typeof(object), typeof(DateTimeOffset), typeof(DayOfWeek), typeof(TimeZoneInfo), typeof(TimeZoneInfo.AdjustmentRule),
+                typeof(TimeZoneInfo.TransitionTime), typeof(Dictionary<string, object>), typeof(KeyValuePair<string, object>),
+                typeof(HashSet<DayOfWeek>), EqualityComparer<string>.Default.GetType(), EqualityComparer<DayOfWeek>.Default.GetType()
+            };
+
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                var type = Type.GetType(typeName + ", " + assemblyName, false);
+                if (type != null && (type.Assembly == typeof(IJob).Assembly || ContextTypes.Contains(type)))
+                    return type;
+                throw new SerializationException($"Der Typ '{typeName}' gehört nicht zum Job Kontext.");
+            }
+        }
+
         internal static void CleanUp(this IJobExecutionContext context)
         {
             if (context?.JobDetail == null)

@@ -70,7 +70,7 @@ namespace Torlenex.QuareZo3.HostSideAdapter
             IJobExecutionContext returnedContext;
             using (var ms = new MemoryStream(returnedBytes))
             {
-                var bf = new BinaryFormatter();
+                var bf = new BinaryFormatter { Binder = new Helper.ContextBinder() };
                 returnedContext = (IJobExecutionContext) bf.Deserialize(ms);
             }
 
@@ -101,7 +101,7 @@ namespace Torlenex.QuareZo3.HostSideAdapter
             IJobExecutionContext returnedContext;
             using (var ms = new MemoryStream(result))
             {
-                var bf = new BinaryFormatter();
+                var bf = new BinaryFormatter { Binder = new Helper.ContextBinder() };
                 returnedContext = (IJobExecutionContext) bf.Deserialize(ms);
             }
 
