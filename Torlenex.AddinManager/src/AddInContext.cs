@@ -12,6 +12,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.CompilerServices;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
@@ -407,7 +408,7 @@ namespace Torlenex.AddinManager
 
         private void LoadAddInDict()
         {
-            var ser = new BinaryFormatter();
+            var ser = new BinaryFormatter { Binder = new StoreBinder() };
             if (!File.Exists(Path.Combine(ProgrammDataPath, ActiveStore)))
                 return;
             try
@@ -427,6 +428,27 @@ namespace Torlenex.AddinManager
             catch (Exception)
             {
                 File.Delete(Path.Combine(ProgrammDataPath, ActiveStore));
+            }
+        }
+
+        /// <summary>
+        /// Reads the store back with only the types <see cref="SaveAddInDict"/> writes it with; any other type is refused.
+        /// </summary>
+        private sealed class StoreBinder : SerializationBinder
+        {
+            private static readonly Type[] StoreTypes =
+            {
+                typeof(AddInItem), typeof(LocalAddInToken), typeof(AddInActivationDescriptor), typeof(AddInActivationType), typeof(AddInSecurityLevel),
+                typeof(Dictionary<string, string>), typeof(KeyValuePair<string, string>), EqualityComparer<string>.Default.GetType(),
+                Type.GetType("System.UnitySerializationHolder")
+            };
+
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                var type = Type.GetType(typeName + ", " + assemblyName, false);
+                if (type != null && StoreTypes.Contains(type))
+                    return type;
+                throw new SerializationException($"Der Typ '{typeName}' gehört nicht zum AddIn Speicher.");
             }
         }
 
