@@ -114,7 +114,7 @@ namespace Torlenex.Connector.JtlWawi
 
             if (tuple.Item1 == userId &&
                 tuple.Item2 == tenant &&
-                tuple.Item3 != profile)
+                tuple.Item3 == profile)
             {
                 return false;
             }
@@ -124,10 +124,10 @@ namespace Torlenex.Connector.JtlWawi
                    string.IsNullOrEmpty(tenant) &&
                    userId == 0)
             {
-                return true;
+                return false;
             }
 
-            return false;
+            return true;
         }
 
         private string DetermineUrl(string address, object message)
