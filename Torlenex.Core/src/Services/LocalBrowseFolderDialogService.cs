@@ -26,17 +26,15 @@ namespace Torlenex.Core.Services
         public override string SelectedPath { get; set; }
 
         /// <summary>
-        /// Always returns true regardless of how the dialog closes, and SelectedPath is not updated
-        /// here.
+        /// Returns true only when the dialog closes with a result of true; SelectedPath is not
+        /// updated here.
         /// </summary>
         public override async Task<bool> DetermineFolderAsync()
         {
-            var resultFolderDetermined = true;
-
             var dialogViewModel = this.GetTypeFactory().CreateInstanceWithParametersAndAutoCompletion<QuareZoOpenFolderDialogViewModel>();
 
-            await _visualizerService.ShowWindowDialogAsync(dialogViewModel);
-            return resultFolderDetermined;
+            var resultFolderDetermined = await _visualizerService.ShowWindowDialogAsync(dialogViewModel);
+            return resultFolderDetermined.GetValueOrDefault();
         }
     }
 }
