@@ -210,6 +210,9 @@ namespace Torlenex.Liquid.Tests
             {
                 Assert.Equal("Query geblockt|Query geblockt|DELETE FROM t", Render(
                     "{{ 'DELETE FROM t' | DirectQueryScalar }}|{% assign r = 'DELETE FROM t' | DirectQuery %}{{ r.Fehler }}|{{ r.Query }}"));
+                // Statements and procedure calls other than SELECT are blocked too, not only the listed keywords.
+                Assert.Equal("Query geblockt|Query geblockt", Render(
+                    "{{ 'sp_updatestats' | DirectQueryScalar }}|{% assign r = 'GRANT SELECT ON t TO public' | DirectQuery %}{{ r.Fehler }}"));
                 Assert.Equal("Fehler beim Verbindungsaufbau kein Server|Fehler bei Verbindungsaufbau, kein Server", Render(
                     "{{ 'SELECT 1' | DirectQueryScalar }}|{% assign r = 'SELECT 1' | DirectQuery %}{{ r.Fehler }}"));
             }

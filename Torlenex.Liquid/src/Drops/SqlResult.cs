@@ -1,9 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Data.Common;
+using System.IO;
+using System.Linq;
 using System.Text.RegularExpressions;
 using Catel.IoC;
 using DotLiquid;
+using Microsoft.SqlServer.TransactSql.ScriptDom;
 
 namespace Torlenex.Liquid.Drops
 {
@@ -30,9 +33,15 @@ namespace Torlenex.Liquid.Drops
         /// </summary>
         public IList<IDictionary<string, object>> Daten { get; }
 
+        /// <summary>
+        /// Lets a query through only when it parses as SELECT statements alone, so that no other
+        /// statement or procedure call reaches the database.
+        /// </summary>
         public static bool CheckQuery(string query)
         {
-            return !string.IsNullOrEmpty(query) && !Regex.IsMatch(query, QueryCheckRegex, RegexOptions.IgnoreCase);
+            return !string.IsNullOrEmpty(query) && !Regex.IsMatch(query, QueryCheckRegex, RegexOptions.IgnoreCase)
+                && new TSql160Parser(true).Parse(new StringReader(query), out var errors) is TSqlScript script
+                && errors.Count == 0 && script.Batches.SelectMany(x => x.Statements).All(x => x is SelectStatement);
         }
 
         private void Init()
