@@ -103,11 +103,18 @@ END";
                 _isSupported =(bool) await command.ExecuteScalarAsync(cancellationToken);
                 if (_isSupported)
                 {
-                    // Returns '' when the table is empty, which makes TryParse fail and leaves the
-                    // item unsupported.
-                    command.CommandText = $"SELECT ISNULL(MAX([cVersion]),'') FROM [dbo].[tversion]";
-                    _isSupported = XSemVersion.TryParse((await command.ExecuteScalarAsync(cancellationToken))?.ToString(),
-                        out _version);
+                    // The highest stored version compared as a version, not as text (1.10 is above
+                    // 1.9); an empty table or no parsable row leaves the item unsupported.
+                    command.CommandText = $"SELECT [cVersion] FROM [dbo].[tversion]";
+                    _version = null;
+                    using var reader = await command.ExecuteReaderAsync(cancellationToken);
+                    while (await reader.ReadAsync(cancellationToken))
+                    {
+                        if (XSemVersion.TryParse(reader[0]?.ToString(), out var version) && (_version == null || version > _version))
+                            _version = version;
+                    }
+
+                    _isSupported = _version != null;
                 }
             }
             catch (Exception)
