@@ -112,5 +112,24 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Tests
                                    .Where(name => System.Text.RegularExpressions.Regex.IsMatch(name, @"\.[A-Z][A-Za-z0-9]*_[A-Z][A-Za-z0-9]*Id$"));
             Assert.Empty(invented);
         }
+
+        [Fact]
+        public void A_user_group_reads_its_rights_by_the_group_key()
+        {
+            var builder = new DbModelBuilder();
+            var context = (JtlWawiDbContext)FormatterServices.GetUninitializedObject(typeof(JtlWawiDbContext));
+            typeof(JtlWawiDbContext).GetMethod("OnModelCreating", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(context, new object[] { builder });
+            var edmx = new StringBuilder();
+            using (var writer = XmlWriter.Create(edmx))
+            {
+                EdmxWriter.WriteEdmx(builder.Build(new DbProviderInfo("System.Data.SqlClient", "2012")), writer);
+            }
+
+            // The rights rows of a group (Torlenex.Rights) are those whose kRechtBenutzerGruppe is the group's key.
+            var dependent = XDocument.Parse(edmx.ToString()).Descendants().Where(e => e.Name.LocalName == "StorageModels").Descendants()
+                                     .Where(e => e.Name.LocalName == "Dependent" && e.Attribute("Role").Value == "RightsView")
+                                     .Single(e => e.Parent.Elements().Any(p => p.Name.LocalName == "Principal" && p.Attribute("Role").Value == "RightUserGroup"));
+            Assert.Equal("kRechtBenutzerGruppe", dependent.Elements().Single().Attribute("Name").Value);
+        }
     }
 }

@@ -39,7 +39,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Maps
 			Property(x => x.IsAdmin).HasColumnName("nIsAdmin").IsRequired().HasColumnType("intbool");
 
 			// Foreign keys
-			HasMany<Torlenex.JTLWawi.JtlWawi1_0.Entities.RightsView>(x => x.Rechte).WithRequired(x => x.Group).HasForeignKey(x => x.RechteId);
+			HasMany<Torlenex.JTLWawi.JtlWawi1_0.Entities.RightsView>(x => x.Rechte).WithRequired(x => x.Group).HasForeignKey(x => x.RechtBenutzerGruppeId);
 			HasMany<Torlenex.JTLWawi.JtlWawi1_0.Entities.User>(x => x.Users).WithMany(x => x.UserGroups).Map(x => 
 			{
 				x.ToTable("RightUserGroupConstraint", "Torlenex");
