@@ -8,6 +8,8 @@ using System.Linq;
 using System.Linq.Expressions;
 using System.Reflection;
 using System.Runtime.Serialization;
+using System.Threading;
+using System.Threading.Tasks;
 using Catel.IoC;
 using Torlenex.JTLWawi.JtlWawi1_0.Entities;
 using Torlenex.JTLWawi.JtlWawi1_0.Storage;
@@ -60,7 +62,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Tests
             void Save(IEnumerable<DbEntityEntry> entries);
         }
 
-        private sealed class InMemorySet<T> : DbSet<T>, IQueryable, IEnumerable<T>, IInMemoryTable where T : class
+        private sealed class InMemorySet<T> : DbSet<T>, IQueryable, IEnumerable<T>, IDbAsyncEnumerable<T>, IInMemoryTable where T : class
         {
             private readonly List<T> _list;
             private readonly IQueryable<T> _rows;
@@ -82,8 +84,9 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Tests
 
             Type IQueryable.ElementType => _rows.ElementType;
             Expression IQueryable.Expression => _rows.Expression;
-            IQueryProvider IQueryable.Provider => _rows.Provider;
+            IQueryProvider IQueryable.Provider => new AsyncProvider(_rows.Provider);
             IEnumerator<T> IEnumerable<T>.GetEnumerator() => _rows.GetEnumerator();
+            IDbAsyncEnumerator<T> IDbAsyncEnumerable<T>.GetAsyncEnumerator() => new AsyncEnumerator<T>(_rows.GetEnumerator());
             IEnumerator IEnumerable.GetEnumerator() => _rows.GetEnumerator();
             public override T Create() => _context.Set<T>().Create();
             public override T Add(T entity) => _context.Set<T>().Add(entity);
@@ -98,6 +101,37 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Tests
                     if (entry.State == EntityState.Deleted) _list.Remove((T)entry.Entity);
                 }
             }
+        }
+
+        /// <summary>EF's async queries (AnyAsync, ToArrayAsync ...) over the in-memory rows, run at once.</summary>
+        private sealed class AsyncProvider : IDbAsyncQueryProvider
+        {
+            private readonly IQueryProvider _rows;
+            public AsyncProvider(IQueryProvider rows) { _rows = rows; }
+            public IQueryable<TElement> CreateQuery<TElement>(Expression expression) => new AsyncQuery<TElement>(expression);
+            public IQueryable CreateQuery(Expression expression) => _rows.CreateQuery(expression);
+            public TResult Execute<TResult>(Expression expression) => _rows.Execute<TResult>(expression);
+            public object Execute(Expression expression) => _rows.Execute(expression);
+            public Task<TResult> ExecuteAsync<TResult>(Expression expression, CancellationToken token) => Task.FromResult(Execute<TResult>(expression));
+            public Task<object> ExecuteAsync(Expression expression, CancellationToken token) => Task.FromResult(Execute(expression));
+        }
+
+        private sealed class AsyncQuery<T> : EnumerableQuery<T>, IQueryable<T>, IDbAsyncEnumerable<T>
+        {
+            public AsyncQuery(Expression expression) : base(expression) { }
+            IQueryProvider IQueryable.Provider => new AsyncProvider(this);
+            public IDbAsyncEnumerator<T> GetAsyncEnumerator() => new AsyncEnumerator<T>(this.AsEnumerable().GetEnumerator());
+            IDbAsyncEnumerator IDbAsyncEnumerable.GetAsyncEnumerator() => GetAsyncEnumerator();
+        }
+
+        private sealed class AsyncEnumerator<T> : IDbAsyncEnumerator<T>
+        {
+            private readonly IEnumerator<T> _rows;
+            public AsyncEnumerator(IEnumerator<T> rows) { _rows = rows; }
+            public T Current => _rows.Current;
+            object IDbAsyncEnumerator.Current => _rows.Current;
+            public Task<bool> MoveNextAsync(CancellationToken token) => Task.FromResult(_rows.MoveNext());
+            public void Dispose() => _rows.Dispose();
         }
 
         /// <summary>Records what a save would write instead of sending it.</summary>
@@ -133,6 +167,8 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Tests
 
                 return entries.Count;
             }
+
+            public override Task<int> SaveChangesAsync(CancellationToken cancellationToken) => Task.FromResult(SaveChanges());
         }
 
         [Fact]
@@ -262,6 +298,26 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Tests
             service.EnsureEigenschaften(7, false, new KeyValuePair<string, IEnumerable<string>>("Farbe", new[] { "rot" }));
 
             Assert.Contains(valueNames, x => x.Name == "rot");
+        }
+
+        [Fact]
+        public async Task Deleting_a_characteristic_s_name_in_one_language_keeps_the_characteristic()
+        {
+            var context = NewContext<StoreContext>();
+            var characteristics = new InMemorySet<Characteristic>(context, new Characteristic { MerkmalId = 3 });
+            context.Characteristics = characteristics;
+            var names = new InMemorySet<CharacteristicLanguage>(context, new CharacteristicLanguage { MerkmalId = 3, SprachId = 1, Name = "Farbe" },
+                                                                       new CharacteristicLanguage { MerkmalId = 3, SprachId = 2, Name = "Colour" });
+            context.CharacteristicLanguages = names;
+            context.ChararisticImages = new InMemorySet<ChararisticImage>(context);
+            context.CharacteristicValues = new InMemorySet<CharacteristicValue>(context);
+            context.MerkmalGruppeMerkmals = new InMemorySet<MerkmalGruppeMerkmal>(context);
+            var service = (IChararisticService)TypeFactory.Default.CreateInstanceWithParameters(typeof(JtlWawiDbContext).Assembly.GetType("SharedJtlWawiDb1_0.ChararisticService", true), context);
+
+            await service.DeleteChararisticLanguage(3, 2);
+
+            Assert.Equal(new[] { "Farbe" }, names.Select(x => x.Name));
+            Assert.Single(characteristics);
         }
 
         [Fact]

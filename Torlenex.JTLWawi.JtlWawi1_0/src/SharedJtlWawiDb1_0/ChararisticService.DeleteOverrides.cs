@@ -59,29 +59,8 @@ namespace SharedJtlWawiDb1_0
             }
 
 
-            // Every removal in this method is only queued on the context; nothing reaches the
-            // database until the single SaveChangesAsync at the end, so an exception in any query
-            // before it writes nothing.
-            Context.CharacteristicLanguages.RemoveRange(Context.CharacteristicLanguages.Where(x => x.MerkmalId == chararisticId));
-
-            Context.ChararisticImages.RemoveRange(Context.ChararisticImages.Where(x => x.MerkmalId == chararisticId));
-
-            // The values are loaded into an array once, so their ids drive the per-value removals
-            // below and the same array is then removed without a second query.
-            var characteristicValues = await Context.CharacteristicValues.Where(x => x.MerkmalId == chararisticId).ToArrayAsync();
-            foreach (var characteristicValue in characteristicValues)
-            {
-                // One query per value, so a characteristic with many values costs that many extra
-                // round trips before the save.
-                Context.CharacteristicValueLanguages.RemoveRange(Context.CharacteristicValueLanguages.Where(x => x.MerkmalWertId == characteristicValue.MerkmalWertId));
-                Context.ChararisticValueImages.RemoveRange(Context.ChararisticValueImages.Where(x => x.MerkmalwertId == characteristicValue.MerkmalWertId));
-            }
-
-            Context.CharacteristicValues.RemoveRange(characteristicValues);
-
-            Context.MerkmalGruppeMerkmals.RemoveRange(Context.MerkmalGruppeMerkmals.Where(x => x.MerkmalId == chararisticId));
-
-            Context.Characteristics.RemoveRange(Context.Characteristics.Where(x => x.MerkmalId == chararisticId));
+            // Both keys must match, so the characteristic and its names in other languages stay.
+            Context.CharacteristicLanguages.RemoveRange(Context.CharacteristicLanguages.Where(x => x.MerkmalId == chararisticId && x.SprachId == languageId));
 
             await ExceptionService.ProcessWithRetryAsync(() => Context.SaveChangesAsync());
         }
