@@ -2,8 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.Reflection;
 using System.Runtime.Serialization;
+using System.Data;
 using System.Data.Entity;
+using System.Data.Entity.Core.Metadata.Edm;
+using System.Data.Entity.Core.Objects;
 using System.Data.Entity.Infrastructure;
+using System.Data.Entity.ModelConfiguration;
+using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -14,6 +19,7 @@ using Torlenex.JTLWawi;
 using Torlenex.JTLWawi.BaseServices;
 using Torlenex.JTLWawi.Features;
 using Torlenex.JTLWawi.JtlWawi1_0.Entities;
+using Torlenex.JTLWawi.JtlWawi1_0.Maps;
 using Torlenex.JTLWawi.JtlWawi1_0.Storage;
 using Torlenex.Utils.Versioning;
 using Torlenex.Utils.Service;
@@ -130,6 +136,51 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Tests
                                      .Where(e => e.Name.LocalName == "Dependent" && e.Attribute("Role").Value == "RightsView")
                                      .Single(e => e.Parent.Elements().Any(p => p.Name.LocalName == "Principal" && p.Attribute("Role").Value == "RightUserGroup"));
             Assert.Equal("kRechtBenutzerGruppe", dependent.Elements().Single().Attribute("Name").Value);
+        }
+
+        /// <summary>The model of one map alone, built as the context builds its model.</summary>
+        private static DbModel ModelOf<TEntity>(EntityTypeConfiguration<TEntity> map) where TEntity : class
+        {
+            var builder = new DbModelBuilder();
+            builder.Configurations.Add(map);
+            return builder.Build(new DbProviderInfo("System.Data.SqlClient", "2012"));
+        }
+
+        /// <summary>
+        /// Rows as the server returns them for the map's table or view (columns named after the
+        /// properties), read into tracked entities as a query reads them.
+        /// </summary>
+        private static List<T> Read<T>(DbModel model, params Dictionary<string, object>[] rows) where T : class
+        {
+            var table = new DataTable();
+            foreach (var property in typeof(T).GetProperties())
+            {
+                table.Columns.Add(property.Name, Nullable.GetUnderlyingType(property.PropertyType) ?? property.PropertyType);
+            }
+            foreach (var row in rows)
+            {
+                var dataRow = table.NewRow();
+                foreach (var value in row)
+                {
+                    dataRow[value.Key] = value.Value;
+                }
+                table.Rows.Add(dataRow);
+            }
+            using (var context = model.Compile().CreateObjectContext<ObjectContext>(new SqlConnection(ConnectionString)))
+            {
+                var set = context.MetadataWorkspace.GetItems<EntityContainer>(DataSpace.CSpace).Single().BaseEntitySets.Single();
+                return context.Translate<T>(table.CreateDataReader(), set.Name, MergeOption.AppendOnly).ToList();
+            }
+        }
+
+        [Fact]
+        public void Custom_action_check_rows_with_the_same_status_stay_apart()
+        {
+            var rows = Read<CustomWorkflows_CustomActionCheckView>(ModelOf(new CustomWorkflows_CustomActionCheckViewConfiguration()),
+                new Dictionary<string, object> { { "Name", "spAuftragVersendet" }, { "Status", "OK" } },
+                new Dictionary<string, object> { { "Name", "spAuftragBezahlt" }, { "Status", "OK" } });
+
+            Assert.Equal(new[] { "spAuftragVersendet", "spAuftragBezahlt" }, rows.Select(x => x.Name));
         }
     }
 }

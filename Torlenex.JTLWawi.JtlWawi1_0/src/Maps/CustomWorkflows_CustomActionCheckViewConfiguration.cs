@@ -28,15 +28,15 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Maps
         public CustomWorkflows_CustomActionCheckViewConfiguration(string schema)
         {
             ToTable(schema + ".vCustomActionCheck");
-            // Primary Key
-            this.HasKey(x => x.Status);
+            // Primary Key: one row per custom action; many actions share a status
+            this.HasKey(x => new { x.Name, x.Status });
 
             // Properties
     
             // Property Name
             this.Property(x => x.Name)
                .HasColumnName("cName")
-               .IsOptional()
+               .IsRequired()
                .HasColumnType("nvarchar")
                .HasMaxLength(255);
 
