@@ -182,5 +182,14 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Tests
 
             Assert.Equal(new[] { "spAuftragVersendet", "spAuftragBezahlt" }, rows.Select(x => x.Name));
         }
+
+        [Fact]
+        public void An_extended_export_field_is_not_keyed_on_the_row_version_the_server_renews_on_update()
+        {
+            // After an update EF reads the saved row back by its key, which then no longer matches.
+            var key = ModelOf(new AdressExportFelderErweitertConfiguration()).StoreModel.EntityTypes.Single().KeyProperties;
+
+            Assert.DoesNotContain(key, p => p.StoreGeneratedPattern == StoreGeneratedPattern.Computed);
+        }
     }
 }

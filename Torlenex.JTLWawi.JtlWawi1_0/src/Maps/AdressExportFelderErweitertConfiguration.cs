@@ -20,19 +20,19 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Maps
         public AdressExportFelderErweitertConfiguration(string schema)
         {
             this.ToTable(schema + ".tAdressExportFelderErweitert");
-            // Keyed on the rowversion, which the database regenerates on each update, so entity
-            // identity follows that value.
-            this.HasKey(x => x.Rowversion);
+            // Keyed by template and field number; the rowversion, which the database regenerates
+            // on each update, stays out of the key.
+            this.HasKey(x => new { x.AdressExportVorlageId, x.FeldNr });
     
             // Properties
             this.Property(x => x.AdressExportVorlageId)
                 .HasColumnName(@"kAdressExportVorlage")
-                .IsOptional()
+                .IsRequired()
                 .HasColumnType("int");
     
             this.Property(x => x.FeldNr)
                 .HasColumnName(@"nFeldNr")
-                .IsOptional()
+                .IsRequired()
                 .HasColumnType("int");
     
             this.Property(x => x.Name)
@@ -54,8 +54,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Maps
                 .HasColumnType("nvarchar")
                 .HasMaxLength(255);
     
-            // Computed by the database; Entity Framework uses it both as the key and as the
-            // concurrency check.
+            // Computed by the database; Entity Framework uses it as the concurrency check.
             this.Property(x => x.Rowversion)
                 .HasColumnName(@"bRowversion")
                 .IsRequired()
