@@ -191,5 +191,13 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Tests
 
             Assert.DoesNotContain(key, p => p.StoreGeneratedPattern == StoreGeneratedPattern.Computed);
         }
+
+        [Fact]
+        public void A_chart_setting_is_not_keyed_on_the_row_version_the_server_renews_on_update()
+        {
+            var key = ModelOf(new Torlenex.QuadeDor.QuadeDor1_0.Maps.StatistikVorlageChartEinstellungConfiguration()).StoreModel.EntityTypes.Single().KeyProperties;
+
+            Assert.DoesNotContain(key, p => p.StoreGeneratedPattern == StoreGeneratedPattern.Computed);
+        }
     }
 }

@@ -18,17 +18,17 @@ namespace Torlenex.QuadeDor.QuadeDor1_0.Maps {
         /// </summary>
         public StatistikVorlageChartEinstellungConfiguration(string schema) {
             ToTable(schema + ".tStatistikVorlageChartEinstellung");
-            // The entity key pairs the template id with the database-computed row version, so rows
-            // of one template are told apart by their stamp.
-            HasKey(x => new { x.StatistikVorlageId, x.Rowversion });
+            // The entity key pairs the template id with the setting's name; the database-computed
+            // row version stays out of it.
+            HasKey(x => new { x.StatistikVorlageId, x.Name });
 
             Property(x => x.StatistikVorlageId).HasColumnName("kStatistikVorlage").IsRequired().HasColumnType("int");
-            Property(x => x.Name).HasColumnName("cName").IsOptional().HasColumnType("nvarchar").HasMaxLength(255);
+            Property(x => x.Name).HasColumnName("cName").IsRequired().HasColumnType("nvarchar").HasMaxLength(255);
             Property(x => x.Value).HasColumnName("cValue").IsOptional().HasColumnType("nvarchar").HasMaxLength(255);
             Property(x => x.Sort).HasColumnName("nSort").IsOptional().HasColumnType("int");
             
-            // Being computed and part of the key, this value is read back after insert and changes
-            // on every update.
+            // Being computed, this value is read back after insert and update; it changes on every
+            // update.
             Property(x => x.Rowversion).HasColumnName("bRowversion").IsRequired().IsFixedLength().HasColumnType("timestamp").HasMaxLength(8)
                 .IsRowVersion().HasDatabaseGeneratedOption(DatabaseGeneratedOption.Computed);        // timestamp
         }
