@@ -83,8 +83,8 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Tests
                 x => Assert.NotNull(locator.GetRegistrationInfo(x, typeof(JtlWawiDbContext).Assembly.FullName)));
         }
 
-        [Fact]
-        public void The_context_model_builds_from_all_maps()
+        /// <summary>The context's model from all maps and the sets it declares, as DbContext builds it, in EDMX; built once for the tests that read it.</summary>
+        private static readonly Lazy<XDocument> ContextModel = new Lazy<XDocument>(() =>
         {
             var builder = new DbModelBuilder();
             var context = (JtlWawiDbContext)FormatterServices.GetUninitializedObject(typeof(JtlWawiDbContext));
@@ -102,7 +102,13 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Tests
                 EdmxWriter.WriteEdmx(model, writer);
             }
 
-            var document = XDocument.Parse(edmx.ToString());
+            return XDocument.Parse(edmx.ToString());
+        });
+
+        [Fact]
+        public void The_context_model_builds_from_all_maps()
+        {
+            var document = ContextModel.Value;
             var tables = document.Descendants()
                                  .Where(e => e.Name.LocalName == "EntitySet" && e.Attribute("Table") != null)
                                  .Select(e => e.Attribute("Table").Value).ToList();
@@ -122,17 +128,8 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Tests
         [Fact]
         public void A_user_group_reads_its_rights_by_the_group_key()
         {
-            var builder = new DbModelBuilder();
-            var context = (JtlWawiDbContext)FormatterServices.GetUninitializedObject(typeof(JtlWawiDbContext));
-            typeof(JtlWawiDbContext).GetMethod("OnModelCreating", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(context, new object[] { builder });
-            var edmx = new StringBuilder();
-            using (var writer = XmlWriter.Create(edmx))
-            {
-                EdmxWriter.WriteEdmx(builder.Build(new DbProviderInfo("System.Data.SqlClient", "2012")), writer);
-            }
-
             // The rights rows of a group (Torlenex.Rights) are those whose kRechtBenutzerGruppe is the group's key.
-            var dependent = XDocument.Parse(edmx.ToString()).Descendants().Where(e => e.Name.LocalName == "StorageModels").Descendants()
+            var dependent = ContextModel.Value.Descendants().Where(e => e.Name.LocalName == "StorageModels").Descendants()
                                      .Where(e => e.Name.LocalName == "Dependent" && e.Attribute("Role").Value == "RightsView")
                                      .Single(e => e.Parent.Elements().Any(p => p.Name.LocalName == "Principal" && p.Attribute("Role").Value == "RightUserGroup"));
             Assert.Equal("kRechtBenutzerGruppe", dependent.Elements().Single().Attribute("Name").Value);
