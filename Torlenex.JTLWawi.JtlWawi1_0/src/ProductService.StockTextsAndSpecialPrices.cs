@@ -139,7 +139,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
             // The stock and history recalculations run after SaveChanges, so the procedures read
             // the quantities that have already been written.
             Context.SpUpdateLagerbestand(new[] { new Udt_UpdateLagerbestand { ArtikelId = articleId } }.CreateUdts(), false);
-            Context.SpUpdateLagerbestandProLager(Context.Warehouses.ToArray().Select( a => new Udt_UpdateLagerbestandProLager {ArtikelId = articleId, WarenlagerId = 0}).ToArray().CreateUdts());
+            Context.SpUpdateLagerbestandProLager(Context.Warehouses.ToArray().Select( a => new Udt_UpdateLagerbestandProLager {ArtikelId = articleId, WarenlagerId = a.WarenLagerId}).ToArray().CreateUdts());
             Context.SpArtikelHistoryNachrechnen(articleId, null);
         }
 

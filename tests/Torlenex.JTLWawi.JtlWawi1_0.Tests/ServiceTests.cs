@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Data.Common;
 using System.Data.Entity;
 using System.Data.Entity.Infrastructure;
 using System.Data.SqlClient;
@@ -11,6 +12,7 @@ using System.Runtime.Serialization;
 using System.Threading;
 using System.Threading.Tasks;
 using Catel.IoC;
+using Microsoft.SqlServer.Server;
 using Torlenex.JTLWawi.JtlWawi1_0.Entities;
 using Torlenex.JTLWawi.JtlWawi1_0.Storage;
 using Torlenex.JTLWawi.Modell.Workflow;
@@ -43,14 +45,74 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Tests
             return builder.Build(new DbProviderInfo("System.Data.SqlClient", "2012")).Compile();
         });
 
-        private static T NewContext<T>() where T : JtlWawiDbContext
+        private static T NewContext<T>(DbConnection connection = null) where T : JtlWawiDbContext
         {
             // No instance constructor runs, so the static one (no database initializer) is run here.
             System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(T).TypeHandle);
             var context = (T)FormatterServices.GetUninitializedObject(typeof(T));
             typeof(DbContext).GetConstructor(new[] { typeof(System.Data.Common.DbConnection), typeof(DbCompiledModel), typeof(bool) })
-                .Invoke(context, new object[] { new SqlConnection(ConnectionString), Model.Value, true });
+                .Invoke(context, new object[] { connection ?? new SqlConnection(ConnectionString), Model.Value, true });
             return context;
+        }
+
+        /// <summary>
+        /// A connection that opens, starts and ends transactions at once and records each command it
+        /// runs with its parameters; an output parameter comes back as 0.
+        /// </summary>
+        private sealed class RecordingConnection : DbConnection
+        {
+            public readonly List<KeyValuePair<string, DbParameter[]>> Sent = new List<KeyValuePair<string, DbParameter[]>>();
+            private System.Data.ConnectionState _state;
+            public override string ConnectionString { get; set; } = ServiceTests.ConnectionString;
+            public override string Database => "eazybusiness";
+            public override string DataSource => "localhost";
+            public override string ServerVersion => "11.00.2100";
+            public override System.Data.ConnectionState State => _state;
+            protected override DbProviderFactory DbProviderFactory => SqlClientFactory.Instance;
+            public override void Open() => OnStateChange(new System.Data.StateChangeEventArgs(_state, _state = System.Data.ConnectionState.Open));
+            public override void Close() => OnStateChange(new System.Data.StateChangeEventArgs(_state, _state = System.Data.ConnectionState.Closed));
+            public override void ChangeDatabase(string databaseName) { }
+            protected override DbTransaction BeginDbTransaction(System.Data.IsolationLevel isolationLevel) => new Transaction(this);
+            protected override DbCommand CreateDbCommand() => new Command(this);
+
+            private sealed class Transaction : DbTransaction
+            {
+                public Transaction(DbConnection connection) { DbConnection = connection; }
+                protected override DbConnection DbConnection { get; }
+                public override System.Data.IsolationLevel IsolationLevel => System.Data.IsolationLevel.ReadCommitted;
+                public override void Commit() { }
+                public override void Rollback() { }
+            }
+
+            private sealed class Command : DbCommand
+            {
+                private readonly SqlCommand _parameters = new SqlCommand();
+                private readonly RecordingConnection _connection;
+                public Command(RecordingConnection connection) { _connection = connection; }
+                public override string CommandText { get; set; }
+                public override int CommandTimeout { get; set; }
+                public override System.Data.CommandType CommandType { get; set; }
+                public override System.Data.UpdateRowSource UpdatedRowSource { get; set; }
+                public override bool DesignTimeVisible { get; set; }
+                protected override DbConnection DbConnection { get; set; }
+                protected override DbTransaction DbTransaction { get; set; }
+                protected override DbParameterCollection DbParameterCollection => _parameters.Parameters;
+                protected override DbParameter CreateDbParameter() => new SqlParameter();
+                public override void Cancel() { }
+                public override void Prepare() { }
+                public override object ExecuteScalar() => ExecuteNonQuery();
+                protected override DbDataReader ExecuteDbDataReader(System.Data.CommandBehavior behavior) { ExecuteNonQuery(); return new System.Data.DataTable().CreateDataReader(); }
+                public override int ExecuteNonQuery()
+                {
+                    foreach (var parameter in Parameters.Cast<DbParameter>().Where(x => x.Direction != System.Data.ParameterDirection.Input))
+                    {
+                        parameter.Value = 0;
+                    }
+
+                    _connection.Sent.Add(new KeyValuePair<string, DbParameter[]>(CommandText, Parameters.Cast<DbParameter>().ToArray()));
+                    return 0;
+                }
+            }
         }
 
         /// <summary>A service of the layer on the given context, as the database service builds it.</summary>
@@ -341,6 +403,22 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Tests
             var sql = context.Products.Include(x => x.CommodityGroup).ToString();
 
             Assert.Contains("LEFT OUTER JOIN [dbo].[tWarengruppe]", sql);
+        }
+
+        [Fact]
+        public void A_stock_update_recalculates_the_article_s_stock_in_each_warehouse()
+        {
+            var connection = new RecordingConnection();
+            var context = NewContext<StoreContext>(connection);
+            context.WarehouseIncommings = new InMemorySet<WarehouseIncomming>(context, new WarehouseIncomming { WarenLagerEingangId = 1, ArtikelId = 7, Anzahl = 5, AnzahlAktuell = 5 });
+            context.Warehouses = new InMemorySet<Warehouse>(new Warehouse { WarenLagerId = 3 }, new Warehouse { WarenLagerId = 4 });
+            var service = NewService<IProductService>("ProductService", context);
+
+            service.UpdateStock(7, 2);
+
+            // spUpdateLagerbestandProLager is given one row per warehouse, each with its own kWarenlager.
+            var rows = (IEnumerable<SqlDataRecord>)connection.Sent.Single(x => x.Key.Contains("spUpdateLagerbestandProLager")).Value.Single(x => x.ParameterName == "@Artikel").Value;
+            Assert.Equal(new object[] { 3, 4 }, rows.Select(x => x.GetValue(x.GetOrdinal("kWarenlager"))));
         }
     }
 }
