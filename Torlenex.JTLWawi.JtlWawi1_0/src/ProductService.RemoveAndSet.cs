@@ -147,6 +147,15 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
             // concurrent callers with an identical mapping run the insert one at a time.
             var im = characteristic_mapping_lock.GetOrAdd(key, new Catel.Threading.SynchronizationContext());
             im.Acquire();
+            // A caller that waited on a lock whose key its holder has dropped takes the key's
+            // current lock, or puts its own back when the key has none, so no later caller with
+            // the same key runs beside it.
+            while (characteristic_mapping_lock.GetOrAdd(key, im) != im)
+            {
+                im.Release();
+                im = characteristic_mapping_lock.GetOrAdd(key, new Catel.Threading.SynchronizationContext());
+                im.Acquire();
+            }
             using (DbTransaction transaction = BeginTransaction())
             {
                 try
@@ -177,14 +186,14 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
                 finally
                 {
                     // Runs on every path, including the early return inside the try, so the lock
-                    // is always released and its key dropped from the dictionary.
-                    im.Release();
-                    // Removal can fail when another caller already removed the same key; that is
-                    // only traced, not treated as an error.
+                    // is always released and its key dropped from the dictionary. The key is
+                    // dropped before the release, so a caller that waited on this lock finds it
+                    // gone. A failed removal is only traced, not treated as an error.
                     if (!characteristic_mapping_lock.TryRemove(key, out Catel.Threading.SynchronizationContext _))
                     {
                         logger.TraceFormat("Cant Remove Merkmal Lock Object");
                     }
+                    im.Release();
                 }
             }
         }

@@ -47,11 +47,13 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Tests
 
         private static T NewContext<T>(DbConnection connection = null) where T : JtlWawiDbContext
         {
-            // No instance constructor runs, so the static one (no database initializer) is run here.
+            // No instance constructor runs, so the static one (no database initializer) is run here,
+            // and the lock that the context's transactions take is set.
             System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(T).TypeHandle);
             var context = (T)FormatterServices.GetUninitializedObject(typeof(T));
             typeof(DbContext).GetConstructor(new[] { typeof(System.Data.Common.DbConnection), typeof(DbCompiledModel), typeof(bool) })
                 .Invoke(context, new object[] { connection ?? new SqlConnection(ConnectionString), Model.Value, true });
+            typeof(JtlWawiDbContext).GetField("_syncContext", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(context, new Catel.Threading.SynchronizationContext());
             return context;
         }
 
@@ -144,6 +146,14 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Tests
                 }
             }
 
+            /// <summary>One table that several contexts write, each through its own set.</summary>
+            public InMemorySet(DbContext context, List<T> table)
+            {
+                _context = context;
+                _list = table;
+                _rows = table.AsQueryable();
+            }
+
             Type IQueryable.ElementType => _rows.ElementType;
             Expression IQueryable.Expression => _rows.Expression;
             IQueryProvider IQueryable.Provider => new AsyncProvider(_rows.Provider);
@@ -213,8 +223,10 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Tests
         private class StoreContext : JtlWawiDbContext
         {
             static StoreContext() { System.Data.Entity.Database.SetInitializer<StoreContext>(null); }
+            public Action Saving;
             public override int SaveChanges()
             {
+                Saving?.Invoke();
                 var entries = ChangeTracker.Entries().Where(x => x.State == EntityState.Added || x.State == EntityState.Deleted).ToList();
                 foreach (var table in typeof(JtlWawiDbContext).GetProperties().Where(p => p.PropertyType.IsGenericType && p.PropertyType.GetGenericTypeDefinition() == typeof(DbSet<>))
                                                               .Select(p => p.GetValue(this)).OfType<IInMemoryTable>())
@@ -419,6 +431,51 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Tests
             // spUpdateLagerbestandProLager is given one row per warehouse, each with its own kWarenlager.
             var rows = (IEnumerable<SqlDataRecord>)connection.Sent.Single(x => x.Key.Contains("spUpdateLagerbestandProLager")).Value.Single(x => x.ParameterName == "@Artikel").Value;
             Assert.Equal(new object[] { 3, 4 }, rows.Select(x => x.GetValue(x.GetOrdinal("kWarenlager"))));
+        }
+
+        [Fact]
+        public void Callers_with_one_characteristic_mapping_store_it_once_after_the_first_one_fails()
+        {
+            var table = new List<ProductCharacteristic>();
+            var contexts = Enumerable.Range(0, 3).Select(x => NewContext<StoreContext>(new RecordingConnection())).ToArray();
+            var services = contexts.Select(x =>
+            {
+                x.ProductCharacteristics = new InMemorySet<ProductCharacteristic>(x, table);
+                return NewService<IProductService>("ProductService", x);
+            }).ToArray();
+            var firstSaving = new ManualResetEventSlim();
+            var secondSaving = new ManualResetEventSlim();
+            var firstGoes = new ManualResetEventSlim();
+            var secondGoes = new ManualResetEventSlim();
+            contexts[0].Saving = () => { firstSaving.Set(); firstGoes.Wait(); throw new InvalidOperationException("The save failed."); };
+            contexts[1].Saving = () => { secondSaving.Set(); secondGoes.Wait(); };
+            var errors = new List<Exception>();
+            Thread Call(IProductService service)
+            {
+                var thread = new Thread(() => { try { service.SetMerkmalToArtikel(7, 8, 9); } catch (Exception e) { lock (errors) errors.Add(e); } }) { IsBackground = true };
+                thread.Start();
+                return thread;
+            }
+
+            // The first caller saves and fails while the second waits for the mapping's lock.
+            var first = Call(services[0]);
+            Assert.True(firstSaving.Wait(TimeSpan.FromSeconds(30)));
+            var second = Call(services[1]);
+            SpinWait.SpinUntil(() => (second.ThreadState & ThreadState.WaitSleepJoin) != 0, TimeSpan.FromSeconds(30));
+            Thread.Sleep(500);
+            firstGoes.Set();
+            Assert.True(first.Join(TimeSpan.FromSeconds(30)));
+            Assert.True(secondSaving.Wait(TimeSpan.FromSeconds(30)));
+
+            // A third caller comes while the second saves: it waits for the second and then finds the row.
+            var third = Call(services[2]);
+            third.Join(TimeSpan.FromSeconds(2));
+            secondGoes.Set();
+            Assert.True(second.Join(TimeSpan.FromSeconds(30)));
+            Assert.True(third.Join(TimeSpan.FromSeconds(30)));
+
+            Assert.Equal("The save failed.", Assert.Single(errors).Message);
+            Assert.Single(table);
         }
     }
 }
