@@ -934,6 +934,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
 
             this._positions.Remove(pos);
             this._positionsToRemove.Add(pos);
+            this._isDirty = true;
             return true;
         }
 
@@ -952,6 +953,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
 
             this._positions.Remove(pos);
             this._positionsToRemove.Add(pos);
+            this._isDirty = true;
             return true;
         }
 
@@ -1976,6 +1978,11 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
                             logger.WarnFormat("Fehler beim Speichern der Bestellung. Nummer: {0}, Message:{1}", e, this.OrderNumber, e.Flatten("", false));
                             throw;
                         }
+
+                        // Removed positions that were saved before are deleted with the order;
+                        // one never saved (id 0) has no row.
+                        var removedPositionIds = this._positionsToRemove.SelectMany(this.FetchChildBom).Select(x => x.Reference.FinalPositionId).Where(x => x > 0).ToArray();
+                        this._context.Verkauf_AuftragPositions.RemoveRange(this._context.Verkauf_AuftragPositions.Where(x => removedPositionIds.Contains(x.AuftragPositionId)));
 
                         var removePositions = new List<PositionBomContainer>();
                         // Loaded positions arrive as a flat list. A child whose
