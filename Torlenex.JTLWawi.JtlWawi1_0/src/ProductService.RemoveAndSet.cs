@@ -146,20 +146,22 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
             // Per-key lock: the same article, characteristic and value share one key, so
             // concurrent callers with an identical mapping run the insert one at a time.
             var im = characteristic_mapping_lock.GetOrAdd(key, new Catel.Threading.SynchronizationContext());
-            im.Acquire();
-            // A caller that waited on a lock whose key its holder has dropped takes the key's
-            // current lock, or puts its own back when the key has none, so no later caller with
-            // the same key runs beside it.
-            while (characteristic_mapping_lock.GetOrAdd(key, im) != im)
-            {
-                im.Release();
-                im = characteristic_mapping_lock.GetOrAdd(key, new Catel.Threading.SynchronizationContext());
-                im.Acquire();
-            }
             using (DbTransaction transaction = BeginTransaction())
             {
                 try
                 {
+                    // Taken inside the try, so the finally below releases it; a transaction that
+                    // cannot start leaves no lock held.
+                    im.Acquire();
+                    // A caller that waited on a lock whose key its holder has dropped takes the
+                    // key's current lock, or puts its own back when the key has none, so no later
+                    // caller with the same key runs beside it.
+                    while (characteristic_mapping_lock.GetOrAdd(key, im) != im)
+                    {
+                        im.Release();
+                        im = characteristic_mapping_lock.GetOrAdd(key, new Catel.Threading.SynchronizationContext());
+                        im.Acquire();
+                    }
                     // Rechecked under the lock and transaction, because another caller may have
                     // inserted the row between the first check and Acquire.
                     if (Context.ProductCharacteristics.Where(t => t.ArtikelId == articleId).Where(t => t.MerkmalWertId == merkmalWertId).Any())

@@ -59,11 +59,12 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Tests
 
         /// <summary>
         /// A connection that opens, starts and ends transactions at once and records each command it
-        /// runs with its parameters; an output parameter comes back as 0.
+        /// runs with its parameters; an output parameter comes back as 0. An unreachable one does not open.
         /// </summary>
         private sealed class RecordingConnection : DbConnection
         {
             public readonly List<KeyValuePair<string, DbParameter[]>> Sent = new List<KeyValuePair<string, DbParameter[]>>();
+            public bool Unreachable;
             private System.Data.ConnectionState _state;
             public override string ConnectionString { get; set; } = ServiceTests.ConnectionString;
             public override string Database => "eazybusiness";
@@ -71,7 +72,16 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Tests
             public override string ServerVersion => "11.00.2100";
             public override System.Data.ConnectionState State => _state;
             protected override DbProviderFactory DbProviderFactory => SqlClientFactory.Instance;
-            public override void Open() => OnStateChange(new System.Data.StateChangeEventArgs(_state, _state = System.Data.ConnectionState.Open));
+            public override void Open()
+            {
+                if (Unreachable)
+                {
+                    throw new InvalidOperationException("No database answers.");
+                }
+
+                OnStateChange(new System.Data.StateChangeEventArgs(_state, _state = System.Data.ConnectionState.Open));
+            }
+
             public override void Close() => OnStateChange(new System.Data.StateChangeEventArgs(_state, _state = System.Data.ConnectionState.Closed));
             public override void ChangeDatabase(string databaseName) { }
             protected override DbTransaction BeginDbTransaction(System.Data.IsolationLevel isolationLevel) => new Transaction(this);
@@ -476,6 +486,22 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Tests
 
             Assert.Equal("The save failed.", Assert.Single(errors).Message);
             Assert.Single(table);
+        }
+
+        [Fact]
+        public void A_characteristic_mapping_whose_transaction_cannot_start_keeps_no_other_caller_waiting()
+        {
+            var context = NewContext<JtlWawiDbContext>(new RecordingConnection { Unreachable = true });
+            context.ProductCharacteristics = new InMemorySet<ProductCharacteristic>();
+            var service = NewService<IProductService>("ProductService", context);
+
+            // No database answers, so the transaction does not start.
+            Assert.ThrowsAny<Exception>(() => service.SetMerkmalToArtikel(4, 5, 6));
+
+            // Another job's thread with the same mapping is not held.
+            var other = new Thread(() => { try { service.SetMerkmalToArtikel(4, 5, 6); } catch (Exception) { } }) { IsBackground = true };
+            other.Start();
+            Assert.True(other.Join(TimeSpan.FromSeconds(60)));
         }
     }
 }
