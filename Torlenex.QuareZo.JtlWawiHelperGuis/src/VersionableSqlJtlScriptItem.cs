@@ -105,7 +105,7 @@ END";
                 {
                     // The highest stored version compared as a version, not as text (1.10 is above
                     // 1.9); an empty table or no parsable row leaves the item unsupported.
-                    command.CommandText = $"SELECT [cVersion] FROM [dbo].[tversion]";
+                    command.CommandText = "SELECT [cVersion] FROM [dbo].[tversion]";
                     _version = null;
                     using var reader = await command.ExecuteReaderAsync(cancellationToken);
                     while (await reader.ReadAsync(cancellationToken))
