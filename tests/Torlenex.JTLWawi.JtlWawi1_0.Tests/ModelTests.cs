@@ -83,8 +83,8 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Tests
                 x => Assert.NotNull(locator.GetRegistrationInfo(x, typeof(JtlWawiDbContext).Assembly.FullName)));
         }
 
-        /// <summary>The context's model from all maps and the sets it declares, as DbContext builds it, in EDMX; built once for the tests that read it.</summary>
-        private static readonly Lazy<XDocument> ContextModel = new Lazy<XDocument>(() =>
+        /// <summary>The context's model from all maps and the sets it declares, as DbContext builds it; built once for the tests of this assembly (it takes minutes under Mono).</summary>
+        internal static readonly Lazy<DbModel> BuiltModel = new Lazy<DbModel>(() =>
         {
             var builder = new DbModelBuilder();
             var context = (JtlWawiDbContext)FormatterServices.GetUninitializedObject(typeof(JtlWawiDbContext));
@@ -94,12 +94,16 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Tests
             {
                 builder.RegisterEntityType(set.PropertyType.GetGenericArguments()[0]);
             }
-            var model = builder.Build(new DbProviderInfo("System.Data.SqlClient", "2012"));
+            return builder.Build(new DbProviderInfo("System.Data.SqlClient", "2012"));
+        });
 
+        /// <summary>The built model in EDMX, for the tests that read it.</summary>
+        private static readonly Lazy<XDocument> ContextModel = new Lazy<XDocument>(() =>
+        {
             var edmx = new StringBuilder();
             using (var writer = XmlWriter.Create(edmx))
             {
-                EdmxWriter.WriteEdmx(model, writer);
+                EdmxWriter.WriteEdmx(BuiltModel.Value, writer);
             }
 
             return XDocument.Parse(edmx.ToString());

@@ -31,18 +31,10 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Tests
 
         private static readonly Lazy<DbCompiledModel> Model = new Lazy<DbCompiledModel>(() =>
         {
-            var builder = new DbModelBuilder();
-            typeof(JtlWawiDbContext).GetMethod("OnModelCreating", BindingFlags.Instance | BindingFlags.NonPublic)
-                .Invoke(FormatterServices.GetUninitializedObject(typeof(JtlWawiDbContext)), new object[] { builder });
-            foreach (var set in typeof(JtlWawiDbContext).GetProperties().Where(p => p.PropertyType.IsGenericType && p.PropertyType.GetGenericTypeDefinition() == typeof(DbSet<>)))
-            {
-                builder.RegisterEntityType(set.PropertyType.GetGenericArguments()[0]);
-            }
-
             // The layer's registrations (context factory, service wrapper, repositories), as the host starts it.
             var module = typeof(JtlWawiDbContext).Assembly.GetType("SharedJtlWawiDb1_0.DbModule", true);
             ((IServiceLocatorInitializer)Activator.CreateInstance(module, true)).Initialize(ServiceLocator.Default);
-            return builder.Build(new DbProviderInfo("System.Data.SqlClient", "2012")).Compile();
+            return ModelTests.BuiltModel.Value.Compile();
         });
 
         private static T NewContext<T>(DbConnection connection = null) where T : JtlWawiDbContext
