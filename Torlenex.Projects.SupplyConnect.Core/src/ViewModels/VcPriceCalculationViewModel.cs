@@ -294,10 +294,6 @@ namespace Torlenex.Projects.SupplyConnect.ViewModels
                 // A null TaxClass clears the stored tax class.
                 Model.TaxClass = TaxClass?.GetValue().SteuerklasseId;
 
-                // The model list is cleared before the beatifier check, and it is refilled only
-                // when every beatifier saved.
-                Model.PriceBeatifiers.Clear();
-
                 // Each beatifier view model is saved and awaited synchronously through Result on
                 // the worker thread. Any stops at the first false result, so beatifiers after it
                 // are not saved in that pass.
@@ -305,6 +301,10 @@ namespace Torlenex.Projects.SupplyConnect.ViewModels
 
                 if (check)
                     return false;
+
+                // The model list is cleared only when every beatifier saved, and refilled from
+                // them.
+                Model.PriceBeatifiers.Clear();
 
                 foreach (var pBeatifier in PriceBeatifiers.Select(x => x.Model))
                     Model.PriceBeatifiers.Add(pBeatifier);
