@@ -78,14 +78,14 @@ namespace Torlenex.Projects.SupplyConnect.V3ScStockImporter
                             exceptions.Add(ex);
                         }
                     }
-                    // Thrown after the loop so every loadable plugin is listed first, but the
-                    // selection below is then skipped and only the log records the failure.
-                    if (exceptions.Any()) throw new AggregateException(exceptions);
-
                     // SingleOrDefault throws if two plugins share one type name; with no plugins
                     // the selection stays null and nothing loads.
                     SelectedSourceProvider = AvailableSourceProviders.SingleOrDefault(x => x.GetValue().GetType().FullName == sourceProvider)
                         ?? AvailableSourceProviders.FirstOrDefault();
+
+                    // Thrown after the loop and the selection, so every loadable plugin is listed
+                    // and chosen from first; only the log records the failure.
+                    if (exceptions.Any()) throw new AggregateException(exceptions);
                 }
             }
             catch (Exception ex)
