@@ -119,7 +119,7 @@ namespace Torlenex.Projects.SupplyConnect.SupplierTab.ViewModels
                 // diff sees the full list.
                 if (_isInitialized == false)
                 {
-                    await this.InitializeAsync().ConfigureAwait(false);
+                    await this.InitializeViewModelAsync().ConfigureAwait(false);
                 }
 
                 // The supplier's mapping collection is changed only while the context is held. It
