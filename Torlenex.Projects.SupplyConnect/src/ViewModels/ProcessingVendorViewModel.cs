@@ -187,12 +187,13 @@ namespace Torlenex.Projects.SupplyConnect.ViewModels
                 // Nothing to poll until InitializeAsync has created the trigger view model.
                 if (StartProcessingViewModel == null)
                     return;
-                // Only a deleted trigger leaves CanExecute untouched; every other state disables
-                // starting another run.
+                // Only a deleted trigger (no run pending) enables starting another run; every other
+                // state disables it.
                 switch (StartProcessingViewModel.Trigger.GetState())
                 {
                     case TriggerState.None:
                         Status = _states.ElementFor(ProcessingState.Sleep);
+                        CanExecute = true;
                         break;
                     case TriggerState.Complete:
                         Status = _states.ElementFor(ProcessingState.Executing);
