@@ -1,13 +1,18 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel.Composition.Hosting;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using Catel.IoC;
+using Catel.Services;
 using Torlenex.Core.Plugin;
 using Torlenex.Core.Services;
 using Torlenex.Projects.WawiStarter.Providers;
+using Torlenex.Projects.WawiStarter.ViewModels;
+using Torlenex.QuareZo.WSvcCtrl;
 using Torlenex.Utils;
+using Torlenex.Utils.Json;
 using Torlenex.Utils.Service;
 using Xunit;
 
@@ -31,6 +36,44 @@ namespace Torlenex.Projects.WawiStarter.Tests
             await Assert.ThrowsAsync<ArgumentNullException>(() => import.ProcessShipmentInformationAsync(null, b => { }, "DHL"));
             await Assert.ThrowsAsync<ArgumentNullException>(() => import.ProcessShipmentInformationAsync(1, null, "DHL"));
             await Assert.ThrowsAsync<ArgumentException>(() => import.ProcessShipmentInformationAsync(1, b => { }, ""));
+        }
+
+        /// <summary>An address the user types without "http://" or with another scheme is refused on save with the same error as a connector that does not answer.</summary>
+        [Theory]
+        [InlineData("quarezo-host/cn")]
+        [InlineData("ftp://quarezo-host/cn")]
+        public async Task SettingsSave_WithAnAddressThatIsNoHttpAddress_ShowsTheErrorAndReturnsFalse(string address)
+        {
+            var locator = ServiceLocator.Default;
+            locator.UseUtils();
+            await new WSvcCtrlPlugin().InitializePluginAsync(locator, new PluginContainerStandIn(), CancellationToken.None);
+            var messages = new RecordingMessageService();
+            locator.RegisterInstance<IMessageService>(messages);
+            var viewModel = new WawiSettingsViewModel(new LanguageService(), new InstallationService(new JsonSerializerService()), messages)
+            {
+                AllowToChangeConnectorAdress = true,
+                QuareZoConnectorHostBaseUrl = address
+            };
+
+            Assert.False(await viewModel.SaveViewModelAsync());
+            Assert.Equal("Der Connector Endpunkt konnte nicht gespeichert werden. L\u00e4uft der Dienst?", Assert.Single(messages.Shown));
+        }
+
+        private sealed class RecordingMessageService : IMessageService
+        {
+            public List<string> Shown { get; } = new List<string>();
+
+            private Task<MessageResult> Show(string message)
+            {
+                Shown.Add(message);
+                return Task.FromResult(MessageResult.OK);
+            }
+
+            public Task<MessageResult> ShowAsync(string message, string caption = "", MessageButton button = MessageButton.OK, MessageImage icon = MessageImage.None) => Show(message);
+            public Task<MessageResult> ShowErrorAsync(string message, string caption = "") => Show(message);
+            public Task<MessageResult> ShowErrorAsync(Exception exception) => Show(exception.Message);
+            public Task<MessageResult> ShowWarningAsync(string message, string caption = "") => Show(message);
+            public Task<MessageResult> ShowInformationAsync(string message, string caption = "") => Show(message);
         }
 
         private sealed class PluginContainerStandIn : Torlenex.Utils.PluginSystem.IPluginContainer

@@ -243,14 +243,13 @@ namespace Torlenex.Projects.WawiStarter.ViewModels
         protected override async Task<bool> SaveAsync()
         {
             // The new address is only stored after a HEAD request to it succeeds; on a
-            // WebException nothing is saved, the dialog stays open and false is returned.
+            // WebException or an address that is no HTTP address nothing is saved, the dialog
+            // stays open and false is returned.
             if (AllowToChangeConnectorAdress)
             {
                 // Check if connector is available under the new URL
                 try
                 {
-                    // A malformed address throws UriFormatException here, which the WebException
-                    // handler does not catch.
                     var webClient = HttpWebRequest.CreateHttp(QuareZoConnectorHostBaseUrl);
                     webClient.Method = "HEAD";
                     using (await webClient.GetResponseAsync())
@@ -258,7 +257,7 @@ namespace Torlenex.Projects.WawiStarter.ViewModels
 
                     }
                 }
-                catch (WebException)
+                catch (Exception ex) when (ex is WebException || ex is UriFormatException || ex is NotSupportedException)
                 {
                     await this.GetDependencyResolver().Resolve<IMessageService>()
                         .ShowErrorAsync("Der Connector Endpunkt konnte nicht gespeichert werden. Läuft der Dienst?", "");
