@@ -30,6 +30,16 @@ namespace Torlenex.JTLWawi.Tests
         }
 
         [Fact]
+        public void ProductFeatures_without_argument_turns_the_option_on()
+        {
+#pragma warning disable 618
+            var built = DuplicationSettingsBuilder.Create().ProductFeatures().Build();
+#pragma warning restore 618
+
+            Assert.True(built.ProductFeatures);
+        }
+
+        [Fact]
         public void Build_on_a_thread_with_a_single_threaded_context_returns()
         {
             IDuplicationSettings built = null;

@@ -489,11 +489,11 @@ namespace Torlenex.JTLWawi.Settings.Builder
         }
 
         /// <summary>
-        /// The default argument is false, so ProductFeatures() with no argument turns product
-        /// features off, unlike WithVariations, which turns them on. Any call gives the field a
+        /// The default argument is true, so ProductFeatures() with no argument turns product
+        /// features on, like WithVariations. Any call gives the field a
         /// value, so Build always writes ProductFeatures after it.
         /// </summary>
-        public DuplicationSettingsBuilder ProductFeatures(bool value = false)
+        public DuplicationSettingsBuilder ProductFeatures(bool value = true)
         {
             _productFeatures = value;
             return this;
@@ -537,7 +537,7 @@ namespace Torlenex.JTLWawi.Settings.Builder
 
         /// <summary>
         /// The default argument here is true, so ProductFeatureCombinations() enables combinations,
-        /// the opposite default to ProductFeatures().
+        /// the same default as ProductFeatures().
         /// </summary>
         public DuplicationSettingsBuilder ProductFeatureCombinations(bool value = true)
         {
