@@ -110,10 +110,9 @@ namespace Torlenex.JTLWawi.Modell.Shops
 		UnterstütztFreifelder = 1 << 15,
 
 		/// <summary>
-		/// Bit 65536. Its Description key is the same as UnterstütztFreifelder, so a lookup by key
-		/// cannot tell these two members apart.
+		/// Bit 65536.
 		/// </summary>
-		[Display(Name = "Benötigt Wurzelkategorie der Wawi", Description = "free_field_supported")]
+		[Display(Name = "Benötigt Wurzelkategorie der Wawi", Description = "needs_category_root")]
 		BenötigtWurzelkategorie = 1 << 16
 	}
 }
