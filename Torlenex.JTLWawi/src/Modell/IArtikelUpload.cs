@@ -5,7 +5,7 @@ namespace Torlenex.JTLWawi.Modell
     /// <summary>
     /// File a customer may or must upload when ordering this product.
     /// </summary>
-    public interface IArtikelUpload : IMultiLanguage<IArtikelAttributSprache>, IEntity, ICreateableEntity
+    public interface IArtikelUpload : IMultiLanguage<IArtikelUploadSprache>, IEntity, ICreateableEntity
     {
         int ArtikelUploadId { get; set; }
         int ArtikelId { get; set; }
