@@ -34,6 +34,9 @@ namespace Torlenex.Projects.TriggerSystem.Tests
             var quartz = locator.ResolveType<IQuartzSchedulingService>();
             Assert.False(quartz.IsInitialized);
             Assert.NotNull(locator.ResolveType<ITriggerService>());
+            // The full trigger service stands under its own mode only: a tiny trigger service is not the same one.
+            Assert.True(locator.IsTypeRegistered<ITriggerService>(TriggerControlMode.FullTrigger));
+            Assert.False(locator.IsTypeRegistered<ITriggerService>(TriggerControlMode.TinyTrigger));
             // No SQL Server here: the service's SQL scheduler is made (not started, its schema unchecked) only for its name,
             // and an in-memory scheduler stands under that name, which the service then hands out (Quartz keeps one per name).
             var sql = quartz.GetScheduler(false, new NameValueCollection { { "quartz.jobStore.performSchemaValidation", "false" } });
