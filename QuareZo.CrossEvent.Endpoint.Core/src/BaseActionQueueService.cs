@@ -361,6 +361,12 @@ namespace QuareZo.CrossEvent.Endpoint.Core
             WebMessageFormat format = WebMessageFormat.Json,
             Guid? identifier = null)
         {
+            // Without an override of either method the two would call each other without end.
+            if (this.GetType().GetMethod(nameof(this.GenerateListenerUri)).DeclaringType == typeof(BaseActionQueueService))
+            {
+                throw new NotImplementedException();
+            }
+
             return this.GenerateListenerUri(tenant, objectIdVariable, objektType, @event, format, identifier)
                 .ToString()
                 .Replace("%25", "%");

@@ -91,6 +91,15 @@ namespace QuareZo.CrossEvent.Endpoint.Core.Tests
             Assert.Equal("http://127.0.0.1:8080/v1/t1/Offer/1/%OBJECTID%/tr.json", text);
         }
 
+        [Fact]
+        public void Listener_uri_of_a_queue_that_overrides_neither_method_throws_instead_of_overflowing_the_stack()
+        {
+            var queue = new BareQueue();
+
+            Assert.Throws<NotImplementedException>(() => queue.GenerateListenerUriText("t1", "%OBJECTID%", EventObjektType.Offer, 1));
+            Assert.Throws<NotImplementedException>(() => queue.GenerateListenerUri("t1", "%OBJECTID%", EventObjektType.Offer, 1));
+        }
+
         /// <summary>A queue that records what the base class and the extensions hand it.</summary>
         private sealed class RecordingQueue : BaseActionQueueService
         {
@@ -150,6 +159,26 @@ namespace QuareZo.CrossEvent.Endpoint.Core.Tests
             }
 
             private static string Show(byte[] payLoad) => payLoad == null ? "<none>" : string.Join(",", payLoad);
+        }
+
+        /// <summary>A queue that overrides only what the base class leaves abstract.</summary>
+        private sealed class BareQueue : BaseActionQueueService
+        {
+            public override Task AttachListenerAsync(Guid listenerId, EventObjektType objektType, int @event, CancellationToken cancellationToken = default(CancellationToken)) => throw new NotSupportedException();
+
+            public override Task ClearListenersAsync(CancellationToken cancellationToken = default(CancellationToken)) => throw new NotSupportedException();
+
+            public override Task<IEnumerable<IWfAction>> DequeueWfExecutionsAsync(Guid listenerId, int take, CancellationToken cancellationToken = default(CancellationToken)) => throw new NotSupportedException();
+
+            public override Task<IEnumerable<Lazy<IWfAction>>> DequeueWfExecutionsLazyAsync(Guid listenerId, int take, CancellationToken cancellationToken = default(CancellationToken)) => throw new NotSupportedException();
+
+            public override Task DetachListenerAsync(Guid listenerId, CancellationToken cancellationToken = default(CancellationToken)) => throw new NotSupportedException();
+
+            public override Task<bool> EnqueueExecutionAsync(EventObjektType objektType, string tenant, int @event, int objectId, byte[] payLoad, string format, CancellationToken cancellationToken = default(CancellationToken)) => throw new NotSupportedException();
+
+            public override Task<bool> EnqueueExecutionAsync(EventObjektType objektType, string tenant, int @event, int objectId, Guid listenerIdentifier, byte[] payLoad, string format, CancellationToken cancellationToken = default(CancellationToken)) => throw new NotSupportedException();
+
+            public override Task<bool> ExistsListenerAsync(Guid listenerId, CancellationToken cancellationToken = default(CancellationToken)) => throw new NotSupportedException();
         }
 
         private sealed class FakeAction : IWfAction
