@@ -4,8 +4,10 @@ using System.Collections.Specialized;
 using System.Threading;
 using System.Threading.Tasks;
 using Catel.IoC;
+using Moq;
 using Quartz;
 using Torlenex.Core.TriggerManagement;
+using Torlenex.JTLWawi.Services;
 using Torlenex.Projects.TriggerSystem.Jobs;
 using Torlenex.Projects.TriggerSystem.ServiceImpl;
 using Torlenex.SettingHelper;
@@ -60,6 +62,44 @@ namespace Torlenex.Projects.TriggerSystem.Tests
             {
                 settings["AddInSchedulerActive"] = false;
                 await activator.ShutdownAsync(CancellationToken.None);
+            }
+        }
+
+        [Fact]
+        public async Task A_stored_trigger_whose_job_exists_is_saved_again_onto_that_job()
+        {
+            // The same host set-up as above: the real services, with an in-memory scheduler under the SQL scheduler's name.
+            var locator = ServiceLocator.Default;
+            Torlenex.Utils.UtilsModule.UseUtils(locator);
+            var programData = System.IO.Directory.CreateDirectory(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "TriggerTests_" + Guid.NewGuid().ToString("N"))).FullName;
+            locator.RegisterInstance<Torlenex.Utils.Service.IPathService>(new TempPathService(programData));
+            new SettingsProfile();
+            System.Runtime.CompilerServices.RuntimeHelpers.RunModuleConstructor(typeof(Torlenex.SettingsProvider.ISettingStore).Module.ModuleHandle);
+            locator.ResolveType<IDatabaseSettingsService>().LastProfile = new SettingsProfile { ProfileName = "Test", DataSource = "127.0.0.1,1", User = "sa", DecryptedPassword = "pw" };
+            await new TriggerPlugin().InitializePluginAsync(locator, null, CancellationToken.None);
+            var sql = locator.ResolveType<IQuartzSchedulingService>().GetScheduler(false, new NameValueCollection { { "quartz.jobStore.performSchemaValidation", "false" } });
+            await sql.Shutdown();
+            var ram = await new Quartz.Impl.StdSchedulerFactory(new NameValueCollection { { "quartz.scheduler.instanceName", sql.SchedulerName }, { "quartz.jobStore.type", "Quartz.Simpl.RAMJobStore, Quartz" } }).GetScheduler();
+            // The user logged in to the ERP, whose name a saved trigger records.
+            locator.RegisterInstance(Mock.Of<ILoginManager>(x => x.LogtinTenant.DB == "eazybusiness" && x.LogtinUser.LogOn == "admin"));
+            try
+            {
+                // A job with its daily trigger, as the scheduler holds them from an earlier save.
+                var job = JobBuilder.Create<QuareZoAddInJob>().WithIdentity("Export", "Tests").StoreDurably().Build();
+                await ram.AddJob(job, false);
+                await ram.ScheduleJob(TriggerBuilder.Create().WithIdentity("ExportTrigger", "Tests").ForJob(job).WithCronSchedule("0 0 3 * * ?").Build());
+                var triggerService = locator.ResolveType<ITriggerService>();
+
+                await triggerService.GetTrigger(triggerService.CreateTriggerIdentity("ExportTrigger", "Tests")).SaveAsync();
+
+                Assert.Equal(typeof(QuareZoAddInJob), (await ram.GetJobDetail(job.Key)).JobType);
+                var saved = Assert.Single(await ram.GetTriggersOfJob(job.Key));
+                Assert.Equal("0 0 3 * * ?", ((ICronTrigger)saved).CronExpressionString);
+                Assert.Equal("admin", saved.JobDataMap.GetString("CreatedUserId"));
+            }
+            finally
+            {
+                await ram.Shutdown();
             }
         }
 

@@ -185,8 +185,9 @@ namespace Torlenex.Projects.TriggerSystem.Data
                 .UsingJobData("CreatedUserId", loginManager.LogtinUser.LogOn)
                 .Build();
             // An existing job of the wrong class, or a plugin job for another module type, is
-            // deleted so it can be recreated below with the right class.
-            if (scheduler.CheckExists(_baseTrigger.JobKey).GetAwaiter().GetResult())
+            // deleted so it can be recreated below with the right class. A wrapped stored trigger
+            // has no job identity to check against, so its existing job is kept.
+            if (_jobIdentity != null && scheduler.CheckExists(_baseTrigger.JobKey).GetAwaiter().GetResult())
             {
                 var doDelete = false;
                 var job = scheduler.GetJobDetail(_baseTrigger.JobKey).GetAwaiter().GetResult();
