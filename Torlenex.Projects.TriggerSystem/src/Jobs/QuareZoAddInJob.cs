@@ -47,8 +47,8 @@ namespace Torlenex.Projects.TriggerSystem.Jobs
 		private static readonly Catel.Threading.SynchronizationContext synchronization_context = new Catel.Threading.SynchronizationContext();
 
 		/// <summary>
-		/// This method is async void, so exceptions thrown after the first await do not return to
-		/// the scheduler as a normal failure.
+		/// The returned task carries lookup and execution failures, including the job exceptions that
+		/// ask for a refire, back to the scheduler.
 		/// </summary>
 		public async Task Execute(IJobExecutionContext context)
 		{
