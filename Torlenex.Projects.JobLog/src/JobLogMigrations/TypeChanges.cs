@@ -73,19 +73,20 @@ namespace Torlenex.Projects.JobLog.JobLogMigrations
             AlterColumn("Torlenex.JobLogEntryProducts", "Id", c => c.Guid(nullable: false, identity: true));
             AlterColumn("Torlenex.JobLogEntryErrors", "Id", c => c.Guid(nullable: false, identity: true));
             AlterColumn("Torlenex.JobLogEntryCategories", "Id", c => c.Guid(nullable: false, identity: true));
-            AddPrimaryKey("Torlenex.JobLogEntryProducts", "Id");
-            AddPrimaryKey("Torlenex.JobLogEntryErrors", "Id");
-            AddPrimaryKey("Torlenex.JobLogEntryCategories", "Id");
-            // The key column is renamed back to Entry_Id while keeping its values, so each row's
+            // The old key column is renamed back to Entry_Id while keeping its values, so each row's
             // link to its entry survives.
             RenameColumn(table: "Torlenex.JobLogEntryProducts", name: "Id", newName: "Entry_Id");
             RenameColumn(table: "Torlenex.JobLogEntryErrors", name: "Id", newName: "Entry_Id");
             RenameColumn(table: "Torlenex.JobLogEntryCategories", name: "Id", newName: "Entry_Id");
             RenameColumn(table: "Torlenex.JobLogEntryProducts", name: "EntityType", newName: "Type");
-            // The re-added Id has identity: true, so the database fills it for existing rows.
+            // The re-added Id has identity: true, so the database fills it for existing rows before
+            // it becomes the key again.
             AddColumn("Torlenex.JobLogEntryProducts", "Id", c => c.Guid(nullable: false, identity: true));
             AddColumn("Torlenex.JobLogEntryErrors", "Id", c => c.Guid(nullable: false, identity: true));
             AddColumn("Torlenex.JobLogEntryCategories", "Id", c => c.Guid(nullable: false, identity: true));
+            AddPrimaryKey("Torlenex.JobLogEntryProducts", "Id");
+            AddPrimaryKey("Torlenex.JobLogEntryErrors", "Id");
+            AddPrimaryKey("Torlenex.JobLogEntryCategories", "Id");
             CreateIndex("Torlenex.JobLogEntryProducts", "Entry_Id");
             CreateIndex("Torlenex.JobLogEntryProducts", "Type");
             CreateIndex("Torlenex.JobLogEntryErrors", "Entry_Id");
