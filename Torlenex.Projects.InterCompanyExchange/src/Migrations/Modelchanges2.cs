@@ -13,19 +13,16 @@ namespace Torlenex.Projects.InterCompanyExchange.Migrations
         
         public override void Down()
         {
-            // The recreated table has an older shape of the columns and key, not the EditMode
-            // column or the later shape, and it holds no rows.
+            // The recreated table has the columns and key that Modelchanges left, and it holds no
+            // rows.
             CreateTable(
                 "Torlenex.ICEShippingMethodMapping",
                 c => new
                     {
                         ICEShippingMethodMappingId = c.Int(nullable: false, identity: true),
-                        TenantRelationshipId = c.Int(nullable: false),
-                        OriginalShippingMethodId = c.Int(nullable: false),
-                        MappedShippingMethodId = c.Int(nullable: false),
-                        MappedPaymentMethodId = c.Int(nullable: false),
-                        MappedSenderId = c.Int(nullable: false),
-                        MappedRecieverId = c.Int(nullable: false),
+                        SenderTenantId = c.Int(nullable: false),
+                        RecieverTenantId = c.Int(nullable: false),
+                        EditMode = c.Int(nullable: false),
                     })
                 .PrimaryKey(t => t.ICEShippingMethodMappingId);
         }
