@@ -32,6 +32,9 @@ namespace Torlenex.DbTool.Tests
     [Export(typeof(IDbMigrationPlugin))]
     public class ShopMigration : TestMigration { public ShopMigration() : base(ShopId, "Shop", new Version(1, 5, 0, 0), true, null) { } }
 
+    /// <summary>Not exported: only the tests that build it see it.</summary>
+    public class VersionedMigration : TestMigration { public VersionedMigration(Version version) : base(CoreId, "Core", version, false, null) { } }
+
     /// <summary>Master database on a port nothing listens on; no tenants.</summary>
     public class UnreachableTenantService : IDatabaseTenantService
     {
@@ -62,7 +65,7 @@ namespace Torlenex.DbTool.Tests
 
             var update = new DatabaseUpdateService();
             update.RegisterCoreModules<ShopMigration>();
-            // The others follow in VersionInfo order; a missing VersionInfo is the version's four parts.
+            // The others follow in MigrationVersion order; a missing VersionInfo is the version's four parts.
             Assert.Equal(new[] { "ShopMigration", "CoreV1Migration", "CoreV2Migration" }, update.GetPendingPlugins().Select(x => x.GetType().Name));
             Assert.Equal("1.0.0.0", update.GetPendingPlugins(TestMigration.CoreId).First().VersionInfo);
         }
@@ -109,6 +112,14 @@ namespace Torlenex.DbTool.Tests
             Assert.Equal(1, plugin.CompareTo((IDbMigrationPlugin)null));
             Assert.Throws<ArgumentException>(() => plugin.CompareTo((object)"2.0.0.0"));
             Assert.True(plugin.CompareTo((object)new CoreV1Migration()) > 0);
+        }
+
+        [Fact]
+        public void PluginCompare_OrdersByVersionNumbers_NotByText()
+        {
+            var plugins = new IDbMigrationPlugin[] { new VersionedMigration(new Version(1, 10)), new VersionedMigration(new Version(1, 9)) };
+
+            Assert.Equal(new[] { "1.9", "1.10" }, plugins.OrderBy(x => x, Comparer<IDbMigrationPlugin>.Default).Select(x => x.VersionInfo));
         }
     }
 }

@@ -73,7 +73,7 @@ namespace Torlenex.DbTool.DbMigration
         
         public IEnumerable<KeyValuePair<Guid, Version>> ModuleVersion { get { return new ReadOnlyDictionary<Guid, Version>(_moduleInformation.ToDictionary(x => x.Key, y => y.Value.Item2)); } }
         
-        public IEnumerable<KeyValuePair<Guid, string>> Modules { get { return new ReadOnlyDictionary<Guid, string>(_migrationPlugins.OrderBy(t => t.VersionInfo).GroupBy(t => t.ModuleId).Select(grp => grp.Last()).Join(_migrationPlugins, k => new { k.ModuleId, k.VersionInfo }, j => new { j.ModuleId, j.VersionInfo }, (k, j) => k).ToDictionary(x => x.ModuleId, y => y.ModuleName)); } }
+        public IEnumerable<KeyValuePair<Guid, string>> Modules { get { return new ReadOnlyDictionary<Guid, string>(_migrationPlugins.OrderBy(t => t.MigrationVersion).GroupBy(t => t.ModuleId).Select(grp => grp.Last()).Join(_migrationPlugins, k => new { k.ModuleId, k.VersionInfo }, j => new { j.ModuleId, j.VersionInfo }, (k, j) => k).ToDictionary(x => x.ModuleId, y => y.ModuleName)); } }
 
         /// <summary>
         /// Replaces the plugin list with whatever the module service exports after its own refresh;

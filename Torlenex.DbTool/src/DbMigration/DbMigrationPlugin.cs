@@ -81,15 +81,13 @@ namespace Torlenex.DbTool.DbMigration
         /// <param name="other">An object to compare with this instance. </param>
         public int CompareTo(IDbMigrationPlugin other)
         {
-            var stringComparer = StringComparer.InvariantCultureIgnoreCase;
-
             if (other == null)
             {
                 // A null other sorts first, which follows the usual IComparable rule.
                 return 1;
             }
 
-            return stringComparer.Compare(VersionInfo, other.VersionInfo);
+            return MigrationVersion.CompareTo(other.MigrationVersion);
         }
 
         public abstract IEnumerable<IDbAssembly> GetAssemblies();

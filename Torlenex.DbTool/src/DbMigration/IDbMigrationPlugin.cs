@@ -4,7 +4,7 @@ using System.Collections.Generic;
 namespace Torlenex.DbTool.DbMigration
 {
     /// <summary>
-    /// Plugins order by the CompareTo result, which DbMigrationPlugin bases on VersionInfo text.
+    /// Plugins order by the CompareTo result, which DbMigrationPlugin bases on MigrationVersion.
     /// </summary>
     public interface IDbMigrationPlugin : IComparable<IDbMigrationPlugin>, IComparable
     {
@@ -17,7 +17,7 @@ namespace Torlenex.DbTool.DbMigration
         /// </summary>
         bool IsTenantSpecific { get; }
         /// <summary>
-        /// The text that ordering and per-module selection use.
+        /// The text that per-module selection uses.
         /// </summary>
         string VersionInfo { get; }
 
