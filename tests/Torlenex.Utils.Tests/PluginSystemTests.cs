@@ -3,6 +3,7 @@ using System.CodeDom.Compiler;
 using System.ComponentModel.Composition;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading.Tasks;
 using Catel.IoC;
 using Microsoft.CSharp;
@@ -148,6 +149,20 @@ namespace DemoPlugins
 
             Assert.Empty(await resolver.ResolvePluginsAsync(noPlugin));
             Assert.Null(locator.ResolveType<IPluginLoader>().Load((await locator.ResolveType<IPluginCache>().FetchPluginDataAsync()).First()));
+        }
+
+        [Fact]
+        public void PluginResolver_ChildDomainResolvesAnAssemblyByItsOwnFile_NotByAPathThatContainsItsName()
+        {
+            var utils = typeof(IPluginResolver).Assembly;
+            var proxy = Activator.CreateInstance(utils.GetType("Torlenex.Utils.PluginSystem.Impl.PluginResolver+PluginProxy", true));
+            var resolve = proxy.GetType().GetMethod("CurrentDomain_AssemblyResolve", BindingFlags.Instance | BindingFlags.NonPublic);
+            // The test assembly's path holds the name Torlenex.Utils and comes first.
+            var hostAssemblies = new[] { typeof(PluginSystemTests).Assembly.Location, utils.Location };
+
+            var resolved = (Assembly)resolve.Invoke(proxy, new object[] { null, new ResolveEventArgs(utils.FullName), hostAssemblies });
+
+            Assert.Equal("Torlenex.Utils", resolved.GetName().Name);
         }
     }
 }

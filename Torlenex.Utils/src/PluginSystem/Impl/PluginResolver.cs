@@ -381,7 +381,7 @@ namespace Torlenex.Utils.PluginSystem.Impl
 			private Assembly CurrentDomain_AssemblyResolve(object sender, ResolveEventArgs args, string[] assemblyArray)
 			{
 				string assemblyName = args.Name.Split(new[] { "," }, StringSplitOptions.RemoveEmptyEntries).First();
-				string assemblyToLoad = assemblyArray.FirstOrDefault(x => x.Contains(assemblyName));
+				string assemblyToLoad = assemblyArray.FirstOrDefault(x => string.Equals(Path.GetFileNameWithoutExtension(x), assemblyName, StringComparison.OrdinalIgnoreCase));
 				if ((assemblyToLoad != null) && File.Exists(assemblyToLoad))
 				{
 					return Assembly.LoadFrom(assemblyToLoad);
