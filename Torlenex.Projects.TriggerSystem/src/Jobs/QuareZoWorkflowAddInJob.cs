@@ -93,8 +93,8 @@ namespace Torlenex.Projects.TriggerSystem.Jobs
                 catch (Exception ex)
                 {
                     logger.Error("", ex);
-                    // The method is async void, so failures are reported here and in the finally
-                    // block rather than surfacing to the scheduler.
+                    // Failures are caught and reported here and in the finally block rather than
+                    // surfacing to the scheduler.
                     await ProcessErrorAsync(ex, nameof(QuareZoWorkflowAddInJob), "Quartz", "JobExecuter");
                 }
             }
