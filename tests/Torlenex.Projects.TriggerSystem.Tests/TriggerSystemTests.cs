@@ -20,18 +20,7 @@ namespace Torlenex.Projects.TriggerSystem.Tests
         [Fact]
         public async Task Service_activator_installs_the_add_in_scheduler_job_with_a_trigger_per_expression_of_its_settings()
         {
-            // The real settings service (SettingHelper registers it on load), pointed at this machine and not validated:
-            // the SQL job store setup is skipped.
-            var locator = ServiceLocator.Default;
-            Torlenex.Utils.UtilsModule.UseUtils(locator);
-            // The profile file goes to a folder of the test's own, not to the machine's program data.
-            var programData = System.IO.Directory.CreateDirectory(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "TriggerTests_" + Guid.NewGuid().ToString("N"))).FullName;
-            locator.RegisterInstance<Torlenex.Utils.Service.IPathService>(new TempPathService(programData));
-            new SettingsProfile();
-            System.Runtime.CompilerServices.RuntimeHelpers.RunModuleConstructor(typeof(Torlenex.SettingsProvider.ISettingStore).Module.ModuleHandle);
-            locator.ResolveType<IDatabaseSettingsService>().LastProfile = new SettingsProfile { ProfileName = "Test", DataSource = "127.0.0.1,1", User = "sa", DecryptedPassword = "pw" };
-
-            await new TriggerPlugin().InitializePluginAsync(locator, null, CancellationToken.None);
+            var locator = await StartTriggerPluginAsync();
 
             var quartz = locator.ResolveType<IQuartzSchedulingService>();
             Assert.False(quartz.IsInitialized);
@@ -39,11 +28,7 @@ namespace Torlenex.Projects.TriggerSystem.Tests
             // The full trigger service stands under its own mode only: a tiny trigger service is not the same one.
             Assert.True(locator.IsTypeRegistered<ITriggerService>(TriggerControlMode.FullTrigger));
             Assert.False(locator.IsTypeRegistered<ITriggerService>(TriggerControlMode.TinyTrigger));
-            // No SQL Server here: the service's SQL scheduler is made (not started, its schema unchecked) only for its name,
-            // and an in-memory scheduler stands under that name, which the service then hands out (Quartz keeps one per name).
-            var sql = quartz.GetScheduler(false, new NameValueCollection { { "quartz.jobStore.performSchemaValidation", "false" } });
-            await sql.Shutdown();
-            var ram = await new Quartz.Impl.StdSchedulerFactory(new NameValueCollection { { "quartz.scheduler.instanceName", sql.SchedulerName }, { "quartz.jobStore.type", "Quartz.Simpl.RAMJobStore, Quartz" } }).GetScheduler();
+            var ram = await InMemorySchedulerAsync(quartz);
             // The add-in scheduler switched on with one expression, as the user configuration of the host can hold it.
             var settings = (System.Configuration.ApplicationSettingsBase)typeof(TriggerPlugin).Assembly.GetType("Torlenex.Projects.TriggerSystem.Properties.Settings").GetProperty("Default").GetValue(null);
             settings["AddInSchedulerActive"] = true;
@@ -68,18 +53,8 @@ namespace Torlenex.Projects.TriggerSystem.Tests
         [Fact]
         public async Task A_stored_trigger_whose_job_exists_is_saved_again_onto_that_job()
         {
-            // The same host set-up as above: the real services, with an in-memory scheduler under the SQL scheduler's name.
-            var locator = ServiceLocator.Default;
-            Torlenex.Utils.UtilsModule.UseUtils(locator);
-            var programData = System.IO.Directory.CreateDirectory(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "TriggerTests_" + Guid.NewGuid().ToString("N"))).FullName;
-            locator.RegisterInstance<Torlenex.Utils.Service.IPathService>(new TempPathService(programData));
-            new SettingsProfile();
-            System.Runtime.CompilerServices.RuntimeHelpers.RunModuleConstructor(typeof(Torlenex.SettingsProvider.ISettingStore).Module.ModuleHandle);
-            locator.ResolveType<IDatabaseSettingsService>().LastProfile = new SettingsProfile { ProfileName = "Test", DataSource = "127.0.0.1,1", User = "sa", DecryptedPassword = "pw" };
-            await new TriggerPlugin().InitializePluginAsync(locator, null, CancellationToken.None);
-            var sql = locator.ResolveType<IQuartzSchedulingService>().GetScheduler(false, new NameValueCollection { { "quartz.jobStore.performSchemaValidation", "false" } });
-            await sql.Shutdown();
-            var ram = await new Quartz.Impl.StdSchedulerFactory(new NameValueCollection { { "quartz.scheduler.instanceName", sql.SchedulerName }, { "quartz.jobStore.type", "Quartz.Simpl.RAMJobStore, Quartz" } }).GetScheduler();
+            var locator = await StartTriggerPluginAsync();
+            var ram = await InMemorySchedulerAsync(locator.ResolveType<IQuartzSchedulingService>());
             // The user logged in to the ERP, whose name a saved trigger records.
             locator.RegisterInstance(Mock.Of<ILoginManager>(x => x.LogtinTenant.DB == "eazybusiness" && x.LogtinUser.LogOn == "admin"));
             try
@@ -101,6 +76,36 @@ namespace Torlenex.Projects.TriggerSystem.Tests
             {
                 await ram.Shutdown();
             }
+        }
+
+        /// <summary>
+        /// The trigger plug-in started as the host starts it, on the real settings service (SettingHelper registers it on
+        /// load), pointed at this machine and not validated: the SQL job store setup is skipped.
+        /// </summary>
+        private static async Task<IServiceLocator> StartTriggerPluginAsync()
+        {
+            var locator = ServiceLocator.Default;
+            Torlenex.Utils.UtilsModule.UseUtils(locator);
+            // The profile file goes to a folder of the test's own, not to the machine's program data.
+            var programData = System.IO.Directory.CreateDirectory(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "TriggerTests_" + Guid.NewGuid().ToString("N"))).FullName;
+            locator.RegisterInstance<Torlenex.Utils.Service.IPathService>(new TempPathService(programData));
+            new SettingsProfile();
+            System.Runtime.CompilerServices.RuntimeHelpers.RunModuleConstructor(typeof(Torlenex.SettingsProvider.ISettingStore).Module.ModuleHandle);
+            locator.ResolveType<IDatabaseSettingsService>().LastProfile = new SettingsProfile { ProfileName = "Test", DataSource = "127.0.0.1,1", User = "sa", DecryptedPassword = "pw" };
+
+            await new TriggerPlugin().InitializePluginAsync(locator, null, CancellationToken.None);
+            return locator;
+        }
+
+        /// <summary>
+        /// No SQL Server here: the service's SQL scheduler is made (not started, its schema unchecked) only for its name,
+        /// and an in-memory scheduler stands under that name, which the service then hands out (Quartz keeps one per name).
+        /// </summary>
+        private static async Task<IScheduler> InMemorySchedulerAsync(IQuartzSchedulingService quartz)
+        {
+            var sql = quartz.GetScheduler(false, new NameValueCollection { { "quartz.jobStore.performSchemaValidation", "false" } });
+            await sql.Shutdown();
+            return await new Quartz.Impl.StdSchedulerFactory(new NameValueCollection { { "quartz.scheduler.instanceName", sql.SchedulerName }, { "quartz.jobStore.type", "Quartz.Simpl.RAMJobStore, Quartz" } }).GetScheduler();
         }
 
         private sealed class TempPathService : Torlenex.Utils.Service.PathServiceBase
