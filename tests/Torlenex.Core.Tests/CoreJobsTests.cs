@@ -277,6 +277,25 @@ namespace Torlenex.Core.Tests
             Assert.True(numeric.CheckFilter(May<int>.NoValue, "", Torlenex.Core.Store.Filter.ExpressionType.Empty));
             Assert.True(numeric.CheckFilter((May<int>)3, "", Torlenex.Core.Store.Filter.ExpressionType.NotEmpty));
         }
+
+        private sealed class StockFetcher : Torlenex.Core.Store.Impl.BaseCachedStockInventoryInformationFetcherService
+        {
+            /// <summary>Answers with as many entries as the details' value, so each answer shows which details it was fetched for.</summary>
+            protected override Task<IReadOnlyCollection<Torlenex.Core.Store.Model.SalesProcess.IStockInventoryInformation>> FetchStockInternal(IProductIdentifier identifier, Torlenex.Core.Store.Model.SalesProcess.StockDetails details)
+                => Task.FromResult<IReadOnlyCollection<Torlenex.Core.Store.Model.SalesProcess.IStockInventoryInformation>>(new Torlenex.Core.Store.Model.SalesProcess.IStockInventoryInformation[(int)details]);
+        }
+
+        [Fact]
+        public async Task Cached_stock_is_kept_apart_per_stock_details()
+        {
+            var fetcher = new StockFetcher();
+            var product = new ProductIdentifier { ProductId = 7 };
+
+            var warehouse = await fetcher.FetchStock(product, Torlenex.Core.Store.Model.SalesProcess.StockDetails.WarehouseStock);
+
+            Assert.Same(warehouse, await fetcher.FetchStock(product, Torlenex.Core.Store.Model.SalesProcess.StockDetails.WarehouseStock));
+            Assert.Equal(4, (await fetcher.FetchStock(product, Torlenex.Core.Store.Model.SalesProcess.StockDetails.SupplierStock)).Count);
+        }
     }
 
     public class SalesProcessTests

@@ -18,16 +18,16 @@ namespace Torlenex.Core.Store.Impl
 
         /// <summary>
         /// Entries expire one minute after they are stored. The key is the product identifier
-        /// alone, so the result depends on how IProductIdentifier defines equality.
+        /// with the details, so the result depends on how IProductIdentifier defines equality.
         /// </summary>
-        private readonly ICacheStorage<IProductIdentifier, IReadOnlyCollection<IStockInventoryInformation>> _cache = new CacheStorage<IProductIdentifier, IReadOnlyCollection<IStockInventoryInformation>>(() => ExpirationPolicy.Duration(TimeSpan.FromMinutes(1), false));
+        private readonly ICacheStorage<(IProductIdentifier, StockDetails), IReadOnlyCollection<IStockInventoryInformation>> _cache = new CacheStorage<(IProductIdentifier, StockDetails), IReadOnlyCollection<IStockInventoryInformation>>(() => ExpirationPolicy.Duration(TimeSpan.FromMinutes(1), false));
 
 
         public Task<IReadOnlyCollection<IStockInventoryInformation>> FetchStock(IProductIdentifier identifier, StockDetails details)
         {
-            // The details argument is not part of the cache key, so a hit returns whatever was
-            // stored for this identifier, whatever details the call passes.
-            return this._cache.GetFromCacheOrFetchAsync(identifier,async () =>
+            // The details are part of the cache key, so a hit returns only what was stored for
+            // this identifier with the same details.
+            return this._cache.GetFromCacheOrFetchAsync((identifier, details),async () =>
             {
                 var information = await this.FetchStockInternal(identifier, details);
                 return information;
