@@ -296,6 +296,19 @@ namespace Torlenex.Core.Tests
             Assert.Same(warehouse, await fetcher.FetchStock(product, Torlenex.Core.Store.Model.SalesProcess.StockDetails.WarehouseStock));
             Assert.Equal(4, (await fetcher.FetchStock(product, Torlenex.Core.Store.Model.SalesProcess.StockDetails.SupplierStock)).Count);
         }
+
+        [Fact]
+        public void Removing_a_component_leaves_another_product_with_the_same_ean()
+        {
+            var bill = new Torlenex.Core.Store.Model.Impl.BillOfMaterialContainer(new SalesProduct());
+            var first = new ProductIdentifier { ProductId = 1, Ean = "4006381333931" };
+            bill.Add(first, 1);
+            bill.Add(new ProductIdentifier { ProductId = 2, Ean = "4006381333931" }, 1);
+
+            bill.Remove(first);
+
+            Assert.Equal(2, Assert.Single(bill).Identifier.ProductId.ElseDefault());
+        }
     }
 
     public class SalesProcessTests

@@ -357,7 +357,7 @@ namespace Torlenex.Core.Store.Model
 		public override bool Equals(object obj)
 		{
 			// Equality is the identifier's loose match, so products sharing any single identifier
-			// compare equal.
+			// compare equal unless their ProductIds differ.
 			return _productIdentifier.Equals(obj);
 		}
 

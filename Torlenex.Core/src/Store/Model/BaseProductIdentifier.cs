@@ -14,7 +14,8 @@ using Newtonsoft.Json;
 namespace Torlenex.Core.Store.Model
 {
 	/// <summary>
-	/// Holds the lookup keys for a product and matches products on any one shared key.
+	/// Holds the lookup keys for a product and matches products on any one shared key, unless
+	/// both have a ProductId and these differ.
 	/// </summary>
 	[Serializable]
 	public abstract class BaseProductIdentifier : BaseIdentifier, IProductIdentifier
@@ -171,8 +172,9 @@ namespace Torlenex.Core.Store.Model
 		public bool Equals(IProductIdentifier other)
 		{
 			if (other == null) return false;
-			// Matches on the first equal key. Unset values never count as a match.
-			if (ProductId.HasValue && ProductId == other.ProductId) return true;
+			// Matches on the first equal key. Unset values never count as a match. Two ProductIds
+			// decide alone, so products with different ProductIds never match on another key.
+			if (ProductId.HasValue && other.ProductId.HasValue) return ProductId == other.ProductId;
 
 			var options = other as ProductIdentifier;
 			if (options != null)
