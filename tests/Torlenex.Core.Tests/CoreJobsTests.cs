@@ -311,6 +311,16 @@ namespace Torlenex.Core.Tests
         }
     }
 
+    public class OperationEndpointTests
+    {
+        [Fact]
+        public void An_unregistered_operation_is_not_supported()
+        {
+            OperationEndpointServiceBase service = new OperationEndpointService();
+            Assert.Throws<NotSupportedException>(() => service.GetOperation(System.Net.Http.HttpMethod.Get, "Unbekannt"));
+        }
+    }
+
     public class SalesProcessTests
     {
         [Fact]

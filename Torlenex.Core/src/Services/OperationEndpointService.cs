@@ -66,7 +66,7 @@ namespace Torlenex.Core.Services
                 return value.Value;
             }
 
-            throw new InvalidOperationException("Die Operation ist unbekannt");
+            throw new NotSupportedException("Die Operation ist unbekannt");
         }
 
         public override IEnumerable<IOperationIdentifier> GetOperations()
