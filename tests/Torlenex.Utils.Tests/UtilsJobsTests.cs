@@ -262,6 +262,17 @@ namespace Torlenex.Utils.Tests
             Assert.NotSame(first, resolver.TryResolve<ScopedWorker, string>("Lieferant A"));
         }
 
+        [Fact]
+        public void CombinedTag_WithAndWithoutParent_DifferInBothDirections()
+        {
+            var withParent = new CombinedTag<string>("Lieferant A", "Mandant 1");
+            var withoutParent = new CombinedTag<string>("Lieferant A", null);
+
+            Assert.False(withoutParent.Equals(withParent));
+            Assert.False(withParent.Equals(withoutParent));
+            Assert.True(withParent.Equals(new CombinedTag<string>("Lieferant A", "Mandant 1")));
+        }
+
         public class GreetingSettings : System.Configuration.ApplicationSettingsBase
         {
             [System.Configuration.UserScopedSetting, System.Configuration.DefaultSettingValue("Anna")]

@@ -39,8 +39,7 @@ public struct CombinedTag<TTagType> : IEquatable<CombinedTag<TTagType>>
     /// <returns><c>true</c> if equal, <c>false</c> otherwise.</returns>
     public bool Equals(CombinedTag<TTagType> other)
     {
-        // Tag must not be null. A null ParentTag on this side matches any ParentTag on the other
-        // side: (1, null) equals (1, "p"), but (1, "p") does not equal (1, null).
-        return this.Tag!.Equals(other.Tag) && (this.ParentTag == null || this.ParentTag.Equals(other.ParentTag));
+        // Tag must not be null. ParentTag must match on both sides, null only null.
+        return this.Tag!.Equals(other.Tag) && object.Equals(this.ParentTag, other.ParentTag);
     }
 }
