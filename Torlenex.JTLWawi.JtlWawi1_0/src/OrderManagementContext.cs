@@ -1026,7 +1026,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
                 noLang = await this._context.EfLanguages.Where(t => t.SprachIdUsed == this._orderLang).Where(t => t.Standard).AnyAsync(cancellationToken);
             }
 
-            if (noLang || localized)
+            if (noLang || !localized)
             {
                 return this.GetDefaultArticleName(article);
             }
