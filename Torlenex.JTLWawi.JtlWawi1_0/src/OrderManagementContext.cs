@@ -1979,6 +1979,25 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
                             throw;
                         }
 
+                        // Attributes removed and not set again are deleted; the others are written
+                        // under the order's id.
+                        foreach (var key in this._removedOrderAttributes.Where(x => !this._orderAttributes.ContainsKey(x)))
+                        {
+                            this._context.OrderAttributes.RemoveRange(this._context.OrderAttributes.Where(x => x.BestellungsId == auftrag.AuftragId && x.Name == key));
+                        }
+
+                        foreach (var attribute in this._orderAttributes)
+                        {
+                            var orderAttribute = this._context.OrderAttributes.FirstOrDefault(x => x.BestellungsId == auftrag.AuftragId && x.Name == attribute.Key);
+                            if (orderAttribute == null)
+                            {
+                                orderAttribute = new OrderAttribute { BestellungsId = auftrag.AuftragId, Name = attribute.Key };
+                                this._context.OrderAttributes.Add(orderAttribute);
+                            }
+
+                            orderAttribute.Wert = attribute.Value;
+                        }
+
                         // Removed positions that were saved before are deleted with the order;
                         // one never saved (id 0) has no row.
                         var removedPositionIds = this._positionsToRemove.SelectMany(this.FetchChildBom).Select(x => x.Reference.FinalPositionId).Where(x => x > 0).ToArray();
