@@ -198,6 +198,8 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
                 logger.TraceFormat("Transaction Rollbacked");
                 _transaction.Rollback();
             }
+            _transaction.Dispose();
+            _context.Dispose();
             base.DisposeManaged();
         }
 
