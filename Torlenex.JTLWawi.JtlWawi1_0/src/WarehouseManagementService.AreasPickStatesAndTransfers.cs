@@ -74,7 +74,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
         public async Task RemovePickListIfEmpty(int pickListId, CancellationToken cancellationToken)
         {
             var pickList = await Context.PickLists.SingleOrDefaultAsync(x => x.PicklisteId == pickListId, cancellationToken).ConfigureAwait(false);
-            if (pickList == null)
+            if (pickList == null || await Context.PickListPositions.AnyAsync(x => x.PicklisteId == pickListId, cancellationToken).ConfigureAwait(false))
             {
                 return;
             }

@@ -25,7 +25,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Tests
     /// compiled model and an unopened connection (its own constructors send a command at once), and the
     /// sets a job reads hold rows in memory (EF6's DbSet test doubles).
     /// </summary>
-    public class ServiceTests
+    public partial class ServiceTests
     {
         private const string ConnectionString = "Data Source=localhost,1;Initial Catalog=eazybusiness;User ID=sa;Password=x;Persist Security Info=True;Connect Timeout=1";
 
