@@ -166,9 +166,10 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
 			}
 			catch (Exception ex)
 			{
-				// Every failure is only logged; Initialize never throws, so callers cannot tell
-				// whether setup succeeded.
+				// A failure is logged and passed on, so the caller does not count the database as
+				// set up and tries again.
 				logger.ErrorFormat("Unbekannter Fehler beim Ausführen der Initialisierungs Scripte", ex);
+				throw;
 			}
 		}
 

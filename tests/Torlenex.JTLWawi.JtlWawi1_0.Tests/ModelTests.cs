@@ -71,8 +71,8 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Tests
             Assert.All(layer.Services, t => Assert.True(typeof(IBaseService).IsAssignableFrom(t), t.FullName));
 
             // Started for a tenant database: the module's services are registered before the database
-            // is asked for its wrappers; the unreachable database is only logged.
-            layer.Initialize(ConnectionString);
+            // is asked for its wrappers; the unreachable database fails the start, so the host tries it again.
+            Assert.Throws<SqlException>(() => layer.Initialize(ConnectionString));
             var locator = ServiceLocator.Default;
             Assert.True(locator.IsTypeRegistered(typeof(IDatabaseContextFactory<JtlWawiDbContext>)));
             Assert.NotNull(locator.GetRegistrationInfo(typeof(IBaseServiceWrapper), typeof(JtlWawiDbContext).Assembly.FullName));
