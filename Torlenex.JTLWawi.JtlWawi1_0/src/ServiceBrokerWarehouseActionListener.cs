@@ -1,6 +1,7 @@
 using System.Linq;
 using System.Threading.Tasks;
 
+using Common.Logging;
 using Torlenex.DbChangeNotify;
 using Torlenex.JTLWawi.JtlWawi1_0.Entities;
 
@@ -12,6 +13,8 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
     /// </summary>
     internal class ServiceBrokerWarehouseActionListener : WarehouseActionListener
     {
+        private static readonly ILog logger = LogManager.GetLogger(typeof(ServiceBrokerWarehouseActionListener));
+
         private readonly EntityChangeNotifier<WmsByLight, Storage.JtlWawiDbContext> _entityChangeNotifier;
 
         public ServiceBrokerWarehouseActionListener(string connectionString) :
@@ -31,7 +34,9 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
 
         private void EntityChangeNotifier_Error(object sender, NotifierErrorEventArgs e)
         {
-
+            // The notifier does not register again after an error, so from here on no pick-by-light
+            // change is reported.
+            logger.ErrorFormat("Pick-by-Light Änderungen werden nicht mehr gemeldet: {0} {1} {2}", e.Reason.Type, e.Reason.Info, e.Reason.Source);
         }
 
         private void EntityChangeNotifier_Changed(object sender, EntityChangeEventArgs<WmsByLight> e)
