@@ -295,15 +295,18 @@ namespace Torlenex.Projects.InterCompanyExchange.Tabs
             var shops = new List<IShop>();
             using (var mainService = databaseService.GetElementByTenant<IMainService>(this.SelectedTenant.GetValue().Id))
             {
-                // Failures while reading shops are swallowed, leaving an empty list and no
-                // selected shop.
+                // A failure while reading shops leaves an empty list and no selected shop and
+                // reaches the caller, so InitializeAsync does not finish and SaveAsync keeps the
+                // stored shop id.
                 try
                 {
                     shops.AddRange(mainService.Shops.ToArray());
                 }
                 catch (Exception)
                 {
-                    // ignore
+                    this.AvailableShops.Clear();
+                    this.SelectedShop = null;
+                    throw;
                 }
             }
 
