@@ -338,14 +338,14 @@ namespace Torlenex.AddinManager
 				_instance.UpdateCache();
 				_instance.RebuildCache();
 			}
+            if (mode != AddInHostRunMode.Client)
+                _instance.LoadAddInDict();
+
 		    if (types != null && mode != AddInHostRunMode.Client)
 		    {
 				foreach (AddInTypeDescription t in types)
 			        _instance.RegisterAddInTypes(t.AddInType, t.AutoActivate, t.OnActivate, t.OnDeactivate);
 		    }
-
-            if (mode != AddInHostRunMode.Client)
-                _instance.LoadAddInDict();
 
 		    if (mode != AddInHostRunMode.Client)
 		    {
