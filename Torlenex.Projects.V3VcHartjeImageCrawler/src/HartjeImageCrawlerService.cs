@@ -48,8 +48,8 @@ namespace Torlenex.Projects.V3VcHartjeImageCrawler
             // this crawler.
             ServicePointManager.Expect100Continue = false;
 
-            // The login runs on a separate WebClientEx whose cookies live in that client, not in
-            // _cookieContainer, so later requests from CreateRequest do not carry this session.
+            // The login runs on a WebClientEx that keeps its cookies in _cookieContainer, so later
+            // requests from CreateRequest carry this session.
             using (var wc = CreateWebClient())
             {
                 wc.Headers[HttpRequestHeader.ContentType] = "application/x-www-form-urlencoded";
@@ -84,7 +84,7 @@ namespace Torlenex.Projects.V3VcHartjeImageCrawler
 
         private WebClient CreateWebClient()
         {
-            return new WebClientEx();
+            return new WebClientEx(container: _cookieContainer);
         }
 
         /// <summary>

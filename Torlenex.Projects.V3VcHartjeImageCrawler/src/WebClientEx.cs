@@ -14,9 +14,9 @@ namespace Torlenex.Projects.V3VcHartjeImageCrawler
         private readonly CookieContainer _container;
         private readonly string _currentNode;
 
-        public WebClientEx(string baseUrl = "https://www.eosweb.de")
+        public WebClientEx(string baseUrl = "https://www.eosweb.de", CookieContainer container = null)
         {
-            _container = new CookieContainer();
+            _container = container ?? new CookieContainer();
             Headers[HttpRequestHeader.UserAgent] = "Mozilla/5.0 (Windows NT 6.2; WOW64; rv:22.0) Gecko/20100101 Firefox/22.0";
 
             var baseUri = new Uri(baseUrl);
