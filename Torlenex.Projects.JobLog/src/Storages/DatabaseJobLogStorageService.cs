@@ -163,8 +163,8 @@ namespace Torlenex.Projects.JobLog.Storages
                 throw new InvalidOperationException();
             }
 
-            // The lock covers building the query and the synchronous count. The returned array
-            // task keeps running after the finally has released it.
+            // The lock covers building the query, the synchronous count and the fetch, so the
+            // shared context is free again once the method returns.
             _synchronizationContext.Acquire();
             try
             {
@@ -230,8 +230,8 @@ namespace Torlenex.Projects.JobLog.Storages
                                 // the two results may differ if rows change in between.
                                 count = entryQuery.Count();
 
-                                return entryQuery
-                                    .ToArrayAsync(cancellationTokenSource);
+                                return Task.FromResult(entryQuery
+                                    .ToArrayAsync(cancellationTokenSource).GetAwaiter().GetResult());
 
                             default:
                                 throw new ArgumentOutOfRangeException();
