@@ -235,9 +235,9 @@ namespace Torlenex.Projects.JobLog.Storages
                         // The count runs as a separate query before the array is fetched, so the
                         // two can disagree if rows change in between.
                         count = query.Count();
-                        // The lock is released in finally as soon as this task is returned, not
-                        // when it completes, so the asynchronous fetch runs outside the lock.
-                        return query.ToArrayAsync(cancellationTokenSource);
+                        // The fetch completes before finally releases the lock, so the shared
+                        // context is free again once the method returns.
+                        return Task.FromResult(query.ToArrayAsync(cancellationTokenSource).GetAwaiter().GetResult());
                 }
 
                 // Reached only for filter values not listed in the outer switch.
