@@ -127,9 +127,10 @@ namespace Torlenex.SettingsProvider
                 return;
             }
 
-            // The row is looked up first over raw ADO.NET. A found row is attached to this context
-            // so SaveChanges issues an UPDATE instead of an INSERT.
-            var item = GetSettingItem(appName, section, scope, name, host, userId, tenantId, version);
+            // The row is looked up first over raw ADO.NET, disabled or not. A found row is attached
+            // to this context so SaveChanges issues an UPDATE instead of an INSERT; its Enabled
+            // flag is left as it is.
+            var item = GetSettingItem(appName, section, scope, name, host, userId, tenantId, version, false);
 
             using (var db = new SettingsDbContext(ConnString))
             {
@@ -318,10 +319,10 @@ namespace Torlenex.SettingsProvider
         }
 
         /// <summary>
-        /// Returns the single enabled row matching all key parts, or null. Also returns null when
-        /// the service is not validated.
+        /// Returns the single enabled row matching all key parts (with enabledOnly false, the
+        /// row whether enabled or not), or null. Also returns null when the service is not validated.
         /// </summary>
-        private SettingsItem GetSettingItem(string appName, string section, byte scope, string name, string host, string userId, string tenantId, Version version)
+        private SettingsItem GetSettingItem(string appName, string section, byte scope, string name, string host, string userId, string tenantId, Version version, bool enabledOnly = true)
         {
             if (!this.GetDependencyResolver().Resolve<IDatabaseSettingsService>().IsValidated)
             {
@@ -335,7 +336,7 @@ namespace Torlenex.SettingsProvider
             IList<DbParameter> sqlParameters = new List<DbParameter>();
             var sql = new System.Text.StringBuilder();
 
-            sql.AppendFormat("SELECT * FROM [Torlenex].[SettingsStore] where [Enabled] = 1 AND ApplicationName = @applicationName AND Section = @section " +
+            sql.AppendFormat("SELECT * FROM [Torlenex].[SettingsStore] where " + (enabledOnly ? "[Enabled] = 1 AND " : string.Empty) + "ApplicationName = @applicationName AND Section = @section " +
                 " AND SettingScope = @settingScope " +
                 " AND Name = @name");
 
