@@ -76,6 +76,14 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Tests
 
             public override void Close() => OnStateChange(new System.Data.StateChangeEventArgs(_state, _state = System.Data.ConnectionState.Closed));
             public override void ChangeDatabase(string databaseName) { }
+
+            // Disposing it closes it, as SqlClient's does.
+            protected override void Dispose(bool disposing)
+            {
+                Close();
+                base.Dispose(disposing);
+            }
+
             protected override DbTransaction BeginDbTransaction(System.Data.IsolationLevel isolationLevel) => new Transaction(this);
             protected override DbCommand CreateDbCommand() => new Command(this);
 
