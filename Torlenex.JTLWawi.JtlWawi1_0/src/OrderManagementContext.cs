@@ -1980,22 +1980,18 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
                         }
 
                         // Attributes removed and not set again are deleted; the others are written
-                        // under the order's id.
-                        foreach (var key in this._removedOrderAttributes.Where(x => !this._orderAttributes.ContainsKey(x)))
+                        // under the order's id, through the order service on this context.
+                        using (var service = new OrderService(this._context))
                         {
-                            this._context.OrderAttributes.RemoveRange(this._context.OrderAttributes.Where(x => x.BestellungsId == auftrag.AuftragId && x.Name == key));
-                        }
-
-                        foreach (var attribute in this._orderAttributes)
-                        {
-                            var orderAttribute = this._context.OrderAttributes.FirstOrDefault(x => x.BestellungsId == auftrag.AuftragId && x.Name == attribute.Key);
-                            if (orderAttribute == null)
+                            foreach (var key in this._removedOrderAttributes.Where(x => !this._orderAttributes.ContainsKey(x)))
                             {
-                                orderAttribute = new OrderAttribute { BestellungsId = auftrag.AuftragId, Name = attribute.Key };
-                                this._context.OrderAttributes.Add(orderAttribute);
+                                service.RemoveAttribute(auftrag.AuftragId, key);
                             }
 
-                            orderAttribute.Wert = attribute.Value;
+                            foreach (var attribute in this._orderAttributes)
+                            {
+                                service.SetAttribute(auftrag.AuftragId, attribute.Key, attribute.Value);
+                            }
                         }
 
                         // Removed positions that were saved before are deleted with the order;
