@@ -188,6 +188,8 @@ namespace Torlenex.Liquid.Tests
             var huelle = new Huelle { Kunde = new Kunde { Name = "Max", Datum = new DateTime(2024, 1, 31) } };
             Assert.Contains("\"Name\": \"Max\"", Render("{{ Vorgang | ToJson }}", huelle));
             Assert.StartsWith("<Kunde><Name>Max</Name>", Render("{{ Vorgang | ToXml }}", huelle));
+            Assert.StartsWith("<root><Name>Max</Name><Strasse />", Render("{{ Vorgang | ToXml }}", huelle.Kunde));
+            Assert.Equal("<root><Item>A</Item><Item>B</Item><Item>C</Item></root>", Render("{{ Vorgang.Positionen | ToXml }}"));
         }
 
         [Fact]

@@ -11,6 +11,7 @@ using DotLiquid.Util;
 using System.ComponentModel;
 using Torlenex.Liquid.Drops;
 using Newtonsoft.Json.Converters;
+using Newtonsoft.Json.Linq;
 
 namespace Torlenex.Liquid.Filters
 {
@@ -81,9 +82,16 @@ namespace Torlenex.Liquid.Filters
                 return string.Empty;
             }
 
-            // The object goes through JSON first; DeserializeXmlNode needs a single root property,
-            // so other JSON shapes fail.
-            return JsonConvert.DeserializeXmlNode(ToJson(context, item)).OuterXml;
+            // The object goes through JSON first. A JSON object with a single property that is no list
+            // becomes that element; any other value goes under a "root" element, a list or single value
+            // as "Item" elements.
+            var json = ToJson(context, item);
+            var token = JToken.Parse(json);
+            if (token is JObject obj && obj.Count <= 1 && !(obj.First?.First is JArray))
+            {
+                return JsonConvert.DeserializeXmlNode(json).OuterXml;
+            }
+            return JsonConvert.DeserializeXmlNode(token is JObject ? json : "{\"Item\":" + json + "}", "root").OuterXml;
         }
 
         private class DropifierConverter : JsonConverter
