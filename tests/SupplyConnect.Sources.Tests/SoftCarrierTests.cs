@@ -100,6 +100,16 @@ namespace SupplyConnect.Sources.Tests
             }
         }
 
+        [Fact]
+        public void SoftCarrier_DateColumn_WeekAndYear_KeepsTheGivenYear()
+        {
+            var fetcher = Activator.CreateInstance(Type.GetType(FetcherType, true), new object[] { null });
+            Func<string, object> analyse = value => fetcher.GetType().GetMethod("AnalyseDate", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(fetcher, new object[] { value });
+            Assert.Equal(new DateTime(2020, 1, 3), analyse("01/2020"));
+            // Week 0 lies before the current week on any day.
+            Assert.Equal(new DateTime(2021, 1, 1), analyse("00/2021"));
+        }
+
         /// <summary>
         /// Plain FTP stand-in on 127.0.0.1 serving the given files (passive mode, no features).
         /// </summary>

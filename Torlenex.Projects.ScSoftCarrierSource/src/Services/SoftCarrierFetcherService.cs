@@ -1084,8 +1084,7 @@ internal class SoftCarrierFetcherService : DisposableServiceBase,ISoftCarrierFet
         }
         else
         {
-            // Handles "week/year". The year is used as written, unless the week is earlier than
-            // the current ISO week, in which case one is added.
+            // Handles "week/year". The year is used as written.
             if (value.Contains("/"))
             {
                 var values = value.Split('/');
@@ -1098,12 +1097,6 @@ internal class SoftCarrierFetcherService : DisposableServiceBase,ISoftCarrierFet
                     {
                         if (int.TryParse(values[1], out year))
                         {
-                            int cweek = DateTime.Today.GetIso8601WeekOfYear();
-                            if (week < cweek)
-                            {
-                                year++;
-                            }
-
                             return LastDateOfWeekISO8601(year, week);
                         }
                     }
