@@ -721,8 +721,11 @@ namespace Torlenex.AddinManager
 			Argument.IsNotNull(() => tok);
 
 			if (o is IEnumerable)
+			{
 				foreach (var h in ((IEnumerable)o).Cast<object>().ToList())
 					Destroy(tok, h);
+				return;
+			}
 
 			var processIds = new List<int>();
             foreach (var entry in _startetProcessesData)
