@@ -1292,9 +1292,9 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
                     break;
                 case SortPosition.Before:
                     // Sort slots are spaced by 100 so neighbours can be inserted at ±1. "Above"
-                    // places the new item at the reference's sort + 1, and "below" at sort − 1. An
+                    // places the new item at the reference's sort − 1, and "below" at sort + 1. An
                     // unknown reference yields 0, which falls through to appending at the end.
-                    posSort = this._positions.OrderBy(x => x.Reference.Sort).FirstOrDefault(x => x.Reference.Equals(builderSettings.SortPosition))?.Reference?.Sort + 1 ?? 0;
+                    posSort = this._positions.OrderBy(x => x.Reference.Sort).FirstOrDefault(x => x.Reference.Equals(builderSettings.SortPosition))?.Reference?.Sort - 1 ?? 0;
                     break;
                 case SortPosition.First:
                     // GetFirstSort counts down from 0, so successive "first" inserts get 0, -100,
@@ -1303,7 +1303,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
                     posSort = this.GetFirstSort() * 100;
                     break;
                 case SortPosition.After:
-                    posSort = this._positions.OrderBy(x => x.Reference.Sort).FirstOrDefault(x => x.Reference.Equals(builderSettings.SortPosition))?.Reference?.Sort - 1 ?? 0;
+                    posSort = this._positions.OrderBy(x => x.Reference.Sort).FirstOrDefault(x => x.Reference.Equals(builderSettings.SortPosition))?.Reference?.Sort + 1 ?? 0;
                     break;
             }
 

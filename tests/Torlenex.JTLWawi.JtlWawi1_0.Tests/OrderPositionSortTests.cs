@@ -1,0 +1,25 @@
+using System.Linq;
+using System.Threading.Tasks;
+using Torlenex.JTLWawi.JtlWawi1_0.Storage;
+using Xunit;
+
+namespace Torlenex.JTLWawi.JtlWawi1_0.Tests
+{
+    public partial class ServiceTests
+    {
+        [Fact]
+        public async Task A_position_sorted_after_or_before_another_lands_directly_below_or_above_it()
+        {
+            var service = NewService<IOrderService>("OrderService", NewContext<JtlWawiDbContext>());
+            var order = service.CreateOrderManagementContext(x => x.NewOrder().WithSharedConnection());
+            var first = await order.AddPositionAsync(x => x.AsFreePosition().WithPositionName("A").WithSalesPrice(10m, 19m));
+            var last = await order.AddPositionAsync(x => x.AsFreePosition().WithPositionName("D").WithSalesPrice(10m, 19m));
+
+            await order.AddPositionAsync(x => x.AsFreePosition().WithPositionName("B").WithSalesPrice(10m, 19m).SortAfter(first.Reference));
+            await order.AddPositionAsync(x => x.AsFreePosition().WithPositionName("C").WithSalesPrice(10m, 19m).SortBefore(last.Reference));
+
+            // Positions are saved in ascending sort.
+            Assert.Equal("ABCD", string.Concat(order.OrderPositionsWithReference.OrderBy(x => x.Reference.Sort).Select(x => x.PositionItem.Bezeichnung)));
+        }
+    }
+}
