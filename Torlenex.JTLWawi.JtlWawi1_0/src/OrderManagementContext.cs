@@ -986,7 +986,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
 
         private int GetFirstSort()
         {
-            return this._firstSort--;
+            return --this._firstSort;
         }
 
 
@@ -1297,9 +1297,8 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
                     posSort = this._positions.OrderBy(x => x.Reference.Sort).FirstOrDefault(x => x.Reference.Equals(builderSettings.SortPosition))?.Reference?.Sort - 1 ?? 0;
                     break;
                 case SortPosition.First:
-                    // GetFirstSort counts down from 0, so successive "first" inserts get 0, -100,
-                    // -200. The first call yields 0 and therefore ends up appended last by the
-                    // check below.
+                    // GetFirstSort counts down from -1, so successive "first" inserts get -100, -200,
+                    // -300, each above the one before.
                     posSort = this.GetFirstSort() * 100;
                     break;
                 case SortPosition.After:

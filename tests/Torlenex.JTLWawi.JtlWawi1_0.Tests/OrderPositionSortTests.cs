@@ -21,5 +21,17 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Tests
             // Positions are saved in ascending sort.
             Assert.Equal("ABCD", string.Concat(order.OrderPositionsWithReference.OrderBy(x => x.Reference.Sort).Select(x => x.PositionItem.Bezeichnung)));
         }
+
+        [Fact]
+        public async Task The_first_position_sorted_first_lands_above_the_others()
+        {
+            var service = NewService<IOrderService>("OrderService", NewContext<JtlWawiDbContext>());
+            var order = service.CreateOrderManagementContext(x => x.NewOrder().WithSharedConnection());
+            await order.AddPositionAsync(x => x.AsFreePosition().WithPositionName("B").WithSalesPrice(10m, 19m));
+
+            await order.AddPositionAsync(x => x.AsFreePosition().WithPositionName("A").WithSalesPrice(10m, 19m).SortFirst());
+
+            Assert.Equal("AB", string.Concat(order.OrderPositionsWithReference.OrderBy(x => x.Reference.Sort).Select(x => x.PositionItem.Bezeichnung)));
+        }
     }
 }
