@@ -294,16 +294,18 @@ namespace Torlenex.Store
                         break;
 
                     case ActionCreationMode.Sync:
-                        // Only entries from the request end up in the new list. Existing
-                        // components are read only to compute the new quantities.
+                        // Entries from the request are applied to the existing components;
+                        // existing components the request does not name are kept as they are.
                         var originalComponents = GetComponents(targetArticle).ToList();
 
                         IList<BomToken> syncTokens = new List<BomToken>();
+                        var namedArticleIds = new HashSet<int>();
                         foreach (var entry in components)
                         {
                             try
                             {
                                 var product = FinderService.FindProduct(entry.Identifier, service, Identities);
+                                namedArticleIds.Add(product.ArtikelId);
                                 if (originalComponents.Any(x => x.Product.ArtikelId == product.ArtikelId))
                                 {
                                     // Single throws if the stored list holds the same article
@@ -365,6 +367,15 @@ namespace Torlenex.Store
                                 // AggregateException reports every bad entry at once.
                                 exceptions.Add(ex);
                             }
+                        }
+
+                        foreach (var originalComponent in originalComponents.Where(x => x.Product != null && !namedArticleIds.Contains(x.Product.ArtikelId)))
+                        {
+                            syncTokens.Add(new BomToken
+                            {
+                                ProductNumber = originalComponent.Product.Artikelnummer,
+                                Quantity = originalComponent.Quantity
+                            });
                         }
 
                         bomList.Components = syncTokens.ToArray();

@@ -84,9 +84,9 @@ namespace Torlenex.Store.Tests
         }
 
         [Fact]
-        public void VirtualBillOfMaterialSyncAddsToTheStoredQuantityAndClearEmptiesTheField()
+        public void VirtualBillOfMaterialSyncAddsToTheStoredQuantityKeepsTheOtherComponentsAndClearEmptiesTheField()
         {
-            var (service, v1) = VirtualBom("5;A100", Article(1, "OWNER"), Article(2, "A100"));
+            var (service, v1) = VirtualBom("5;A100|1;B7", Article(1, "OWNER"), Article(2, "A100"), Article(3, "B7"));
             var owner = new SalesProduct();
             owner.ProductIdentifier.ProductNumber = "OWNER";
             var part = new SalesProduct();
@@ -96,7 +96,7 @@ namespace Torlenex.Store.Tests
             container.Add(part.ProductIdentifier, 2m);
 
             service.StoreBillOfMaterial(owner, container);
-            v1.Verify(x => x.SetAttributeValue(1, "PartsList", "7;A100", 0, 0));
+            v1.Verify(x => x.SetAttributeValue(1, "PartsList", "7;A100|1;B7", 0, 0));
 
             container.CreationMode = ActionCreationMode.Clear;
             service.StoreBillOfMaterial(owner, container);
