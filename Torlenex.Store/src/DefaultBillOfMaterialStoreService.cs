@@ -56,11 +56,13 @@ namespace Torlenex.Store
                             var currentArticles = bomArticleContext.Components.ToList();
 
                             var newBomComponents = new List<KeyValuePair<IArtikel, decimal>>();
+                            var namedArticleIds = new HashSet<int>();
                             foreach (var entry in components)
                             {
                                 try
                                 {
                                     var product = FinderService.FindProduct(entry.Identifier, service, Identities);
+                                    namedArticleIds.Add(product.ArtikelId);
                                     if (currentArticles.Any(x => x.Key.ArtikelId == product.ArtikelId))
                                     {
                                         // Single throws if the same article appears twice in the
@@ -105,8 +107,9 @@ namespace Torlenex.Store
                                 }
                             }
 
-                            // Components already present but not named in the request are removed
-                            // here too, because only newBomComponents is written back.
+                            // Components already present but not named in the request are carried
+                            // over with their quantity, since only newBomComponents is written back.
+                            newBomComponents.AddRange(currentArticles.Where(x => !namedArticleIds.Contains(x.Key.ArtikelId)));
                             bomArticleContext.ClearComponents();
                             foreach (var comp in newBomComponents)
                             {

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Data.Common;
 using System.Linq;
 using Catel.IoC;
@@ -103,6 +104,28 @@ namespace Torlenex.Store.Tests
             v1.Verify(x => x.SetAttributeValue(1, "PartsList", string.Empty, 0, 0));
         }
     
+        [Fact]
+        public void DefaultBillOfMaterialSyncKeepsTheStoredComponentsItDoesNotName()
+        {
+            var (_, v1) = VirtualBom(null, Article(1, "OWNER"), Article(2, "A100"), Article(3, "B7"));
+            var context = new Mock<IBomArticleContext>();
+            context.Setup(x => x.Components).Returns(new[] { new KeyValuePair<IArtikel, decimal>(Article(2, "A100"), 5m), new KeyValuePair<IArtikel, decimal>(Article(3, "B7"), 1m) });
+            v1.Setup(x => x.GetBomArticleContext(It.IsAny<IArtikel>())).Returns(context.Object);
+            var db = new Mock<IJtlWawiDatabaseService>();
+            db.Setup(x => x.GetElement<IProductService>("Server=127.0.0.1;Database=" + Tenant)).Returns(() => v1.Object);
+            var service = new DefaultBillOfMaterialStoreService(db.Object, new ProductFinderService()) { Tag = new BomTag(BillOfMaterialType.Default, Tenant) };
+            var owner = new SalesProduct();
+            owner.ProductIdentifier.ProductNumber = "OWNER";
+            var part = new SalesProduct();
+            part.ProductIdentifier.ProductNumber = "A100";
+            owner.BillOfMaterial.Add(part.ProductIdentifier, 2m);
+
+            service.StoreBillOfMaterial(owner, owner.BillOfMaterial);
+
+            context.Verify(x => x.AddComponent(It.Is<IArtikel>(a => a.ArtikelId == 2), 7m));
+            context.Verify(x => x.AddComponent(It.Is<IArtikel>(a => a.ArtikelId == 3), 1m));
+        }
+
         [Fact]
         public void VirtualBillOfMaterialSyncReadsAJsonFieldThatClearEmptied()
         {
