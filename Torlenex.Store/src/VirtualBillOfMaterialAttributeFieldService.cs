@@ -349,9 +349,9 @@ namespace Torlenex.Store
                                 }
                                 else
                                 {
-                                    // article does not exist in bom
+                                    // article does not exist in bom, so removing it adds nothing
                                     var newValue = entry.Quantity;
-                                    if (newValue > 0)
+                                    if (newValue > 0 && entry.Mode != ItemActionMode.Remove)
                                     {
                                         syncTokens.Add(new BomToken
                                         {

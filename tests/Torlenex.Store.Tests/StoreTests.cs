@@ -85,16 +85,19 @@ namespace Torlenex.Store.Tests
         }
 
         [Fact]
-        public void VirtualBillOfMaterialSyncAddsToTheStoredQuantityKeepsTheOtherComponentsAndClearEmptiesTheField()
+        public void VirtualBillOfMaterialSyncAddsToTheStoredQuantityKeepsTheOtherComponentsAddsNoRemovedOneAndClearEmptiesTheField()
         {
-            var (service, v1) = VirtualBom("5;A100|1;B7", Article(1, "OWNER"), Article(2, "A100"), Article(3, "B7"));
+            var (service, v1) = VirtualBom("5;A100|1;B7", Article(1, "OWNER"), Article(2, "A100"), Article(3, "B7"), Article(4, "C9"));
             var owner = new SalesProduct();
             owner.ProductIdentifier.ProductNumber = "OWNER";
             var part = new SalesProduct();
             part.ProductIdentifier.ProductNumber = "A100";
+            var unstored = new SalesProduct();
+            unstored.ProductIdentifier.ProductNumber = "C9";
             var container = owner.BillOfMaterialContainers[BillOfMaterialType.Virtual];
             container.CreationMode = ActionCreationMode.Sync;
             container.Add(part.ProductIdentifier, 2m);
+            container.Remove(unstored.ProductIdentifier);
 
             service.StoreBillOfMaterial(owner, container);
             v1.Verify(x => x.SetAttributeValue(1, "PartsList", "7;A100|1;B7", 0, 0));
