@@ -94,8 +94,9 @@ namespace Torlenex.Store
                                     }
                                     else
                                     {
+                                        // Removing a component that is not present adds nothing.
                                         var target = entry.Quantity;
-                                        if (target > decimal.Zero)
+                                        if (target > decimal.Zero && entry.Mode != ItemActionMode.Remove)
                                         {
                                             newBomComponents.Add(new KeyValuePair<IArtikel, decimal>(product, target));
                                         }

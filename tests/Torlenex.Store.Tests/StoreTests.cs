@@ -108,9 +108,9 @@ namespace Torlenex.Store.Tests
         }
     
         [Fact]
-        public void DefaultBillOfMaterialSyncKeepsTheStoredComponentsItDoesNotName()
+        public void DefaultBillOfMaterialSyncKeepsTheStoredComponentsItDoesNotNameAndAddsNoRemovedOne()
         {
-            var (_, v1) = VirtualBom(null, Article(1, "OWNER"), Article(2, "A100"), Article(3, "B7"));
+            var (_, v1) = VirtualBom(null, Article(1, "OWNER"), Article(2, "A100"), Article(3, "B7"), Article(4, "C9"));
             var context = new Mock<IBomArticleContext>();
             context.Setup(x => x.Components).Returns(new[] { new KeyValuePair<IArtikel, decimal>(Article(2, "A100"), 5m), new KeyValuePair<IArtikel, decimal>(Article(3, "B7"), 1m) });
             v1.Setup(x => x.GetBomArticleContext(It.IsAny<IArtikel>())).Returns(context.Object);
@@ -121,12 +121,16 @@ namespace Torlenex.Store.Tests
             owner.ProductIdentifier.ProductNumber = "OWNER";
             var part = new SalesProduct();
             part.ProductIdentifier.ProductNumber = "A100";
+            var unstored = new SalesProduct();
+            unstored.ProductIdentifier.ProductNumber = "C9";
             owner.BillOfMaterial.Add(part.ProductIdentifier, 2m);
+            owner.BillOfMaterial.Remove(unstored.ProductIdentifier);
 
             service.StoreBillOfMaterial(owner, owner.BillOfMaterial);
 
             context.Verify(x => x.AddComponent(It.Is<IArtikel>(a => a.ArtikelId == 2), 7m));
             context.Verify(x => x.AddComponent(It.Is<IArtikel>(a => a.ArtikelId == 3), 1m));
+            context.Verify(x => x.AddComponent(It.Is<IArtikel>(a => a.ArtikelId == 4), It.IsAny<decimal>()), Times.Never);
         }
 
         [Fact]
