@@ -14,7 +14,7 @@ namespace Torlenex.Store
     /// Validates kits against the merchandise management system: the owning product and every part
     /// must be found, and no part may itself be a kit.
     /// </summary>
-    internal abstract class BaseStoreBillOfMaterialService : BaseBillOfMaterialService
+    public abstract class BaseStoreBillOfMaterialService : BaseBillOfMaterialService
     {
 
         protected BaseStoreBillOfMaterialService(IJtlWawiDatabaseService jtlWawiDatabaseService,IProductFinderService productFinderService)

@@ -22,7 +22,7 @@ namespace Torlenex.Store
     /// FieldName. StoreFormat decides whether that value is delimited text, XML or JSON. Reading
     /// and writing must use the same format and separators.
     /// </summary>
-    internal class VirtualBillOfMaterialAttributeFieldService : BaseStoreBillOfMaterialService, IVirtualJtlWawiBillOfMaterialService
+    public class VirtualBillOfMaterialAttributeFieldService : BaseStoreBillOfMaterialService, IVirtualJtlWawiBillOfMaterialService
     {
         #region Dependencies
 

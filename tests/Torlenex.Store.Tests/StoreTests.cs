@@ -85,6 +85,15 @@ namespace Torlenex.Store.Tests
         }
 
         [Fact]
+        public void VirtualBillOfMaterialIsReadFromAnXmlField()
+        {
+            var (service, _) = VirtualBom("<BomList><Components><BomToken><ProductNumber>A100</ProductNumber><Quantity>2</Quantity></BomToken></Components></BomList>", Article(1, "OWNER"), Article(2, "A100"));
+            service.StoreFormat = BomStoreFormat.Xml;
+
+            Assert.Equal(2m, service.GetComponents(Article(1, "OWNER")).Single().Quantity);
+        }
+
+        [Fact]
         public void VirtualBillOfMaterialSyncAddsToTheStoredQuantityKeepsTheOtherComponentsAddsNoRemovedOneAndClearEmptiesTheField()
         {
             var (service, v1) = VirtualBom("5;A100|1;B7", Article(1, "OWNER"), Article(2, "A100"), Article(3, "B7"), Article(4, "C9"));
