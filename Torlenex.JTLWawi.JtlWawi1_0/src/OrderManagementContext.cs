@@ -788,7 +788,8 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
         /// <summary>
         /// Reuses the existing shipping line, or appends one. It sorts to the very end when
         /// AutoSortShipmentToEnd is set. The given price is treated as gross and converted to net
-        /// with the given tax or the shipment's own rate.
+        /// with the given tax or the shipment's own rate, or with 0 for foreign or intra-community
+        /// customers.
         /// </summary>
         public override Int32 SetShipment(IShipmentType shipment, Decimal? salesPriceGross = null, Decimal? tax = null, Decimal? discount = null)
         {
@@ -813,10 +814,11 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
             {
                 orderPosition.MwSt = 0M;
             }
+            else
+            {
+                orderPosition.MwSt = tax ?? shipment.Tax;
+            }
 
-            // This assignment replaces the 0 set for foreign or intra-community customers just
-            // above.
-            orderPosition.MwSt = tax ?? shipment.Tax;
             orderPosition.VkNetto = this.CalcNetPrice(orderPosition.VkNetto, orderPosition.MwSt) ?? 0;
             orderPosition.Rabatt = discount ?? 0.0M;
 
