@@ -779,9 +779,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
                     throw new ShipmentMethodNotFoundException();
                 }
 
-                // The discount argument is not passed on, so the shipping line's discount becomes
-                // 0.
-                return this.SetShipment(shipment, salesPriceGross, tax);
+                return this.SetShipment(shipment, salesPriceGross, tax, discount);
             }
         }
 
