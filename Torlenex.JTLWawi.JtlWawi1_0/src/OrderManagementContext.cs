@@ -1480,18 +1480,21 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
         }
 
         /// <summary>
-        /// Flattens one BOM component for storage. Its quantity is multiplied by the parent
-        /// quantity, and parts that are not divisible are rounded up, so 0.5 per parent × 3 gives
-        /// 1.5, which becomes 2. This changes the component's own stored quantity each time it
-        /// runs.
+        /// Flattens one BOM component for storage. A new component's quantity is multiplied by the
+        /// parent quantity, and parts that are not divisible are rounded up, so 0.5 per parent × 3
+        /// gives 1.5, which becomes 2. A component that is already stored holds its total and is
+        /// kept as it is.
         /// </summary>
         private IEnumerable<OrderPosition> ProcessComponentRecursive(OrderPosition orderPosition, PositionBomContainer pos, Int32 level)
         {
             var item = pos.Container.Position;
-            item.Anzahl = item.Anzahl * orderPosition.Anzahl;
-            if (!pos.Container.Product.Teilbar)
+            if (item.BestellPosId == 0)
             {
-                item.Anzahl = Math.Ceiling(item.Anzahl);
+                item.Anzahl = item.Anzahl * orderPosition.Anzahl;
+                if (!pos.Container.Product.Teilbar)
+                {
+                    item.Anzahl = Math.Ceiling(item.Anzahl);
+                }
             }
 
             if (pos.Components.Any())

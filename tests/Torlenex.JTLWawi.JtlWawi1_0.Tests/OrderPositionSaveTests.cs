@@ -1,0 +1,28 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using Torlenex.JTLWawi.JtlWawi1_0.Entities;
+using Torlenex.JTLWawi.JtlWawi1_0.Storage;
+using Xunit;
+
+namespace Torlenex.JTLWawi.JtlWawi1_0.Tests
+{
+    public partial class ServiceTests
+    {
+        [Fact]
+        public void Saving_a_bill_of_materials_multiplies_only_its_new_parts_by_the_parent_quantity()
+        {
+            var order = NewService<IOrderService>("OrderService", NewContext<JtlWawiDbContext>()).CreateOrderManagementContext(x => x.NewOrder().WithSharedConnection());
+            var container = order.GetType().GetNestedType("PositionBomContainer", BindingFlags.NonPublic);
+            var process = order.GetType().GetMethod("ProcessComponentRecursive", BindingFlags.Instance | BindingFlags.NonPublic);
+            var parent = new OrderPosition { BestellPosId = 11, Anzahl = 3 };
+            OrderPosition Save(OrderPosition part) => ((IEnumerable<OrderPosition>)process.Invoke(order, new[] { parent, Activator.CreateInstance(container, part, new Product { Teilbar = true }, 100, order), 0 })).Single();
+
+            // As the order's save writes the parts under a parent of 3: a new part holds 2 per parent,
+            // a part loaded with the order already holds its total.
+            Assert.Equal(6m, Save(new OrderPosition { Anzahl = 2 }).Anzahl);
+            Assert.Equal(6m, Save(new OrderPosition { BestellPosId = 12, Anzahl = 6 }).Anzahl);
+        }
+    }
+}
