@@ -2303,10 +2303,10 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
             posEntity.Anzahl = pos.Anzahl;
             posEntity.Name = pos.Bezeichnung;
             posEntity.NameStandard = pos.DefaultBezeichnung;
-            // On update, the tax class is always reset to 0, and the fixed totals are recomputed
-            // as quantity × net and quantity × gross. For example, 3 × 10.00 gives a net total of
-            // 30.00.
-            posEntity.SteuerklasseId = 0;
+            // On update, the tax class is taken from the product as on insert, and the fixed totals
+            // are recomputed as quantity × net and quantity × gross. For example, 3 × 10.00 gives a
+            // net total of 30.00.
+            posEntity.SteuerklasseId = this._context.Products.FirstOrDefault(p => p.ArtikelId == pos.ArtikelId)?.SteuerklasseId ?? 1;
             posEntity.Type = (Byte)pos.PositionType;
             posEntity.EkNetto = pos.EkNetto;
             posEntity.VkNetto = pos.VkNetto;

@@ -24,5 +24,20 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Tests
             Assert.Equal(6m, Save(new OrderPosition { Anzahl = 2 }).Anzahl);
             Assert.Equal(6m, Save(new OrderPosition { BestellPosId = 12, Anzahl = 6 }).Anzahl);
         }
+
+        [Fact]
+        public void Saving_a_position_that_exists_keeps_its_product_s_tax_class()
+        {
+            var context = NewContext<StoreContext>();
+            context.Products = new InMemorySet<Product>(new Product { ArtikelId = 9, SteuerklasseId = 2 });
+            var row = new Verkauf_AuftragPosition { AuftragPositionId = 5, AuftragId = 3, ArtikelId = 9, SteuerklasseId = 2 };
+            context.Verkauf_AuftragPositions = new InMemorySet<Verkauf_AuftragPosition>(context, row);
+            var order = NewService<IOrderService>("OrderService", context).CreateOrderManagementContext(x => x.NewOrder().WithSharedConnection());
+
+            // As the order's save writes a position loaded with the order.
+            order.GetType().GetMethod("AddOrUpdateAuftragPosition").Invoke(order, new object[] { new Verkauf_Auftrag { AuftragId = 3 }, new OrderPosition { BestellPosId = 5, BestellungId = 3, ArtikelId = 9, Anzahl = 2 } });
+
+            Assert.Equal(2, row.SteuerklasseId);
+        }
     }
 }
