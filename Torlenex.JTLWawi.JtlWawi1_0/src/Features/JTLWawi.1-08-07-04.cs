@@ -234,17 +234,22 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Features
                     IEnumerable<int> shopIds = page.GroupBy(t => t.ShopId).Select(grp => grp.Key).ToArray();
                     IEnumerable<int> articleIds = page.GroupBy(t => t.ArticleId).Select(grp => grp.Key).ToArray();
 
-                    // Marks only the rows matching one of the page's (ArtikelId, ShopId) pairs.
-                    // The flag must be saved before the check below re-queries the database.
-                    _context.ProductShops
+                    // Marks only the rows matching one of the page's (ArtikelId, ShopId) pairs that
+                    // no other process holds; the page handed out keeps only their elements. A row
+                    // that another process marks between this read and the save fails the save on
+                    // its row version. The flag must be saved before the check below re-queries the
+                    // database.
+                    var claimed = _context.ProductShops
                         .Where(t => shopIds.Contains(t.ShopId))
                         .Where(t => articleIds.Contains(t.ArtikelId))
+                        .Where(t => !t.InBearbeitung)
                         .ToArray()
                         .Join(page,
                             t => new { t.ArtikelId, t.ShopId },
                             k => new { ArtikelId = k.ArticleId, k.ShopId },
-                            (t, k) => t)
-                        .ForEach(x => x.InBearbeitung = true);
+                            (t, k) => new { ArtikelShop = t, Obj = k })
+                        .ToArray();
+                    claimed.ForEach(x => x.ArtikelShop.InBearbeitung = true);
                     _context.SaveChanges();
 
                     var lockedEntries = _context.ProductShops
@@ -257,10 +262,11 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Features
                     _dataSet = _dataSet.Skip(pageSize).ToArray();
 
                     // Returns false when none of the page's rows exist in the database. The caller
-                    // then gets no working set to dispose for this page.
+                    // then gets no working set to dispose for this page. When other processes hold
+                    // all of them, the page handed out is empty.
                     if (lockedEntries.Any())
                     {
-                        result = new ArticleDataWorkingSet<T>(page, _connectionString, _storeExecutionFinished);
+                        result = new ArticleDataWorkingSet<T>(claimed.Select(x => x.Obj).ToArray(), _connectionString, _storeExecutionFinished);
                         return true;
                     }
 
