@@ -349,8 +349,9 @@ namespace Torlenex.JTLWawi.JtlWawi1_0
                 if (this.GetDependencyResolver().TryResolve<IDbProviderConfiguration>()?.FixCustomerGroupPricesByPercent == true)
                 {
                     // The discount is stored relative to the base. Example: base 20, net 15 gives
-                    // 100 - 75 = 25 percent. A base of 0 throws DivideByZeroException.
-                    percent = 100m - (nettoPrice / vKNetto) * 100m;
+                    // 100 - 75 = 25 percent. A base of 0 gives no ratio, so the percent is 0 as for
+                    // fixed net prices.
+                    percent = vKNetto == default ? default : 100m - (nettoPrice / vKNetto) * 100m;
                 }
                 else
                 {
