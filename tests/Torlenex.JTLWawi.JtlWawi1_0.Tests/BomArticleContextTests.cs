@@ -11,13 +11,13 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Tests
 {
     public partial class ServiceTests
     {
-        /// <summary>Makes this test's contexts over their own connections, and hands every other request to the layer's factory.</summary>
-        private sealed class BomContextFactory : IDatabaseContextFactory<JtlWawiDbContext>
+        /// <summary>Makes this test's contexts over their own connections, filled with the test's rows, and hands every other request to the layer's factory.</summary>
+        private sealed class InMemoryContextFactory : IDatabaseContextFactory<JtlWawiDbContext>
         {
             private readonly IDatabaseContextFactory<JtlWawiDbContext> _layer;
-            private readonly Product _product;
+            private readonly System.Action<JtlWawiDbContext> _fill;
             public readonly List<RecordingConnection> Connections = new List<RecordingConnection>();
-            public BomContextFactory(IDatabaseContextFactory<JtlWawiDbContext> layer, Product product) { _layer = layer; _product = product; }
+            public InMemoryContextFactory(IDatabaseContextFactory<JtlWawiDbContext> layer, System.Action<JtlWawiDbContext> fill) { _layer = layer; _fill = fill; }
 
             public JtlWawiDbContext Create(string connectionString)
             {
@@ -33,7 +33,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Tests
                 }
 
                 var context = NewContext<JtlWawiDbContext>(connection);
-                context.Products = new InMemorySet<Product>(_product);
+                _fill(context);
                 return context;
             }
 
@@ -48,7 +48,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Tests
             var model = Model.Value;
             var product = new Product { ArtikelId = 7, Artikelnummer = "A-7" };
             var layer = ServiceLocator.Default.ResolveType<IDatabaseContextFactory<JtlWawiDbContext>>();
-            var factory = new BomContextFactory(layer, product);
+            var factory = new InMemoryContextFactory(layer, x => x.Products = new InMemorySet<Product>(product));
             ServiceLocator.Default.RegisterInstance<IDatabaseContextFactory<JtlWawiDbContext>>(factory);
             try
             {

@@ -1,5 +1,3 @@
-using System.Data;
-using System.Data.Entity;
 using Catel.IoC;
 using Torlenex.JTLWawi.BaseServices;
 using Torlenex.JTLWawi.JtlWawi1_0.Entities;
@@ -10,24 +8,6 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Tests
 {
     public partial class ServiceTests
     {
-        /// <summary>Makes each context over its own connection, holding the given shipment method.</summary>
-        private sealed class ShipmentContextFactory : IDatabaseContextFactory<JtlWawiDbContext>
-        {
-            private readonly ShipmentMethod _shipment;
-            public ShipmentContextFactory(ShipmentMethod shipment) { _shipment = shipment; }
-
-            public JtlWawiDbContext Create(string connectionString)
-            {
-                var context = NewContext<JtlWawiDbContext>(new RecordingConnection());
-                context.ShipmentMethods = new InMemorySet<ShipmentMethod>(_shipment);
-                return context;
-            }
-
-            public JtlWawiDbContext Create(IDbConnection connection) => Create(connection.ConnectionString);
-            public JtlWawiDbContext Create(DbContext context) => Create(context.Database.Connection.ConnectionString);
-            public JtlWawiDbContext Create() => Create(ConnectionString);
-        }
-
         [Fact]
         public void A_customer_outside_the_EU_is_charged_the_shipping_price_without_tax()
         {
@@ -50,7 +30,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Tests
         {
             var model = Model.Value;
             var layer = ServiceLocator.Default.ResolveType<IDatabaseContextFactory<JtlWawiDbContext>>();
-            ServiceLocator.Default.RegisterInstance<IDatabaseContextFactory<JtlWawiDbContext>>(new ShipmentContextFactory(new ShipmentMethod { ShipmentId = 3, Name = "Paket", Tax = 19m }));
+            ServiceLocator.Default.RegisterInstance<IDatabaseContextFactory<JtlWawiDbContext>>(new InMemoryContextFactory(layer, x => x.ShipmentMethods = new InMemorySet<ShipmentMethod>(new ShipmentMethod { ShipmentId = 3, Name = "Paket", Tax = 19m })));
             try
             {
                 var order = NewService<IOrderService>("OrderService", NewContext<JtlWawiDbContext>()).CreateOrderManagementContext(x => x.NewOrder().WithSharedConnection());
