@@ -27,8 +27,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Tests
 
             context.EfLanguages = new InMemorySet<EfLanguage>(german, english);
             context.ProductDescriptions = new InMemorySet<ProductDescription>(names);
-            var service = NewService<IOrderService>("OrderService", context);
-            var order = service.CreateOrderManagementContext(x => x.NewOrder().WithSharedConnection());
+            var order = NewOrder(context);
             order.SetLanguage(2);
 
             // As a product position is filled: the default name unlocalized, the name localized.

@@ -13,7 +13,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Tests
         [Fact]
         public void Saving_a_bill_of_materials_multiplies_only_its_new_parts_by_the_parent_quantity()
         {
-            var order = NewService<IOrderService>("OrderService", NewContext<JtlWawiDbContext>()).CreateOrderManagementContext(x => x.NewOrder().WithSharedConnection());
+            var order = NewOrder(NewContext<JtlWawiDbContext>());
             var container = order.GetType().GetNestedType("PositionBomContainer", BindingFlags.NonPublic);
             var process = order.GetType().GetMethod("ProcessComponentRecursive", BindingFlags.Instance | BindingFlags.NonPublic);
             var parent = new OrderPosition { BestellPosId = 11, Anzahl = 3 };
@@ -32,7 +32,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Tests
             context.Products = new InMemorySet<Product>(new Product { ArtikelId = 9, SteuerklasseId = 2 });
             var row = new Verkauf_AuftragPosition { AuftragPositionId = 5, AuftragId = 3, ArtikelId = 9, SteuerklasseId = 2 };
             context.Verkauf_AuftragPositions = new InMemorySet<Verkauf_AuftragPosition>(context, row);
-            var order = NewService<IOrderService>("OrderService", context).CreateOrderManagementContext(x => x.NewOrder().WithSharedConnection());
+            var order = NewOrder(context);
 
             // As the order's save writes a position loaded with the order.
             order.GetType().GetMethod("AddOrUpdateAuftragPosition").Invoke(order, new object[] { new Verkauf_Auftrag { AuftragId = 3 }, new OrderPosition { BestellPosId = 5, BestellungId = 3, ArtikelId = 9, Anzahl = 2 } });

@@ -10,8 +10,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Tests
         [Fact]
         public async Task A_position_sorted_after_or_before_another_lands_directly_below_or_above_it()
         {
-            var service = NewService<IOrderService>("OrderService", NewContext<JtlWawiDbContext>());
-            var order = service.CreateOrderManagementContext(x => x.NewOrder().WithSharedConnection());
+            var order = NewOrder(NewContext<JtlWawiDbContext>());
             var first = await order.AddPositionAsync(x => x.AsFreePosition().WithPositionName("A").WithSalesPrice(10m, 19m));
             var last = await order.AddPositionAsync(x => x.AsFreePosition().WithPositionName("D").WithSalesPrice(10m, 19m));
 
@@ -25,8 +24,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Tests
         [Fact]
         public async Task The_first_position_sorted_first_lands_above_the_others()
         {
-            var service = NewService<IOrderService>("OrderService", NewContext<JtlWawiDbContext>());
-            var order = service.CreateOrderManagementContext(x => x.NewOrder().WithSharedConnection());
+            var order = NewOrder(NewContext<JtlWawiDbContext>());
             await order.AddPositionAsync(x => x.AsFreePosition().WithPositionName("B").WithSalesPrice(10m, 19m));
 
             await order.AddPositionAsync(x => x.AsFreePosition().WithPositionName("A").WithSalesPrice(10m, 19m).SortFirst());

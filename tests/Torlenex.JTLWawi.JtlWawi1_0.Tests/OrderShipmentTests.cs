@@ -14,7 +14,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Tests
             var context = NewContext<JtlWawiDbContext>();
             context.EfCountries = new InMemorySet<EfCountry>(new EfCountry { ISO = "CH", Name = "Schweiz", EU = false });
             context.EfCompanies = new InMemorySet<EfCompany>(new EfCompany { Aktiv = true, Land = "Deutschland" });
-            var order = NewService<IOrderService>("OrderService", context).CreateOrderManagementContext(x => x.NewOrder().WithSharedConnection());
+            var order = NewOrder(context);
             order.SetCustomer(new Customer { KundeId = 5, CountryIso = "CH" });
 
             order.SetShipment(new ShipmentMethod { Name = "Paket", Price = 11.90m, Tax = 19m });
@@ -33,7 +33,7 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Tests
             ServiceLocator.Default.RegisterInstance<IDatabaseContextFactory<JtlWawiDbContext>>(new InMemoryContextFactory(layer, x => x.ShipmentMethods = new InMemorySet<ShipmentMethod>(new ShipmentMethod { ShipmentId = 3, Name = "Paket", Tax = 19m })));
             try
             {
-                var order = NewService<IOrderService>("OrderService", NewContext<JtlWawiDbContext>()).CreateOrderManagementContext(x => x.NewOrder().WithSharedConnection());
+                var order = NewOrder(NewContext<JtlWawiDbContext>());
 
                 order.SetShipment(3, 11.90m, 19m, 10m);
 

@@ -131,6 +131,10 @@ namespace Torlenex.JTLWawi.JtlWawi1_0.Tests
         private static T NewService<T>(string name, JtlWawiDbContext context)
             => (T)TypeFactory.Default.CreateInstanceWithParameters(typeof(JtlWawiDbContext).Assembly.GetType("Torlenex.JTLWawi.JtlWawi1_0." + name, true), context);
 
+        /// <summary>A new order on the given context, opened through the order service as the jobs open one.</summary>
+        private static IOrderManagementContext NewOrder(JtlWawiDbContext context)
+            => NewService<IOrderService>("OrderService", context).CreateOrderManagementContext(x => x.NewOrder().WithSharedConnection());
+
         private interface IInMemoryTable
         {
             void Save(IEnumerable<DbEntityEntry> entries);
